@@ -1,0 +1,15 @@
+using Costs.Eis.Scheme.ComplexTypes;
+using Costs.Eis.Scheme.Fz223;
+using Costs.Eis.Scheme.SchemeInterfaces223;
+
+namespace Costs.Presentation.ИмпортИзЕис.FZ223.Common 
+{
+    /// <summary>
+    /// Explicit values: 0 is a natural person, 1 a legal entity.
+    /// </summary>
+    public enum ТипОрганизации
+    {
+        ФизическоеЛицо = 0, 
+        ЮридическоеЛицо = 1
+    }
+}

@@ -1,0 +1,29 @@
+using Costs.Decree.Dictionary.Interfaces;
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using static Costs.Decree.Dictionary.КлассификаторStandard;
+
+namespace Costs.Decree
+{
+    /// <summary>
+    /// Анализ текста на наличие ссылок на постановления № 656 и № 791.
+    /// </summary>
+    public static class ЗапретПо14СтStringAnalysis
+    {
+        static Lazy<Regex> regex_656 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("656")));
+        /// <summary>
+        /// The number must follow a №, N or # sign, optionally after spaces, and must not be
+        /// followed by another digit, so "№ 6560" does not match.
+        /// </summary>
+        private static string CreatePatternByНомерПостановления(string номерПостановления) =>
+            @"[№N#]\s*" + номерПостановления + @"(\D|$)";
+        static Lazy<Regex> regex_791 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("791")));
+
+        /// <summary>
+        /// A null input is treated as empty text and never matches.
+        /// </summary>
+        public static bool УстановленЗапрет656(string input) => regex_656.Value.IsMatch(input ?? "");
+        public static bool УстановленЗапрет791(string input) => regex_791.Value.IsMatch(input ?? "");
+    }
+}

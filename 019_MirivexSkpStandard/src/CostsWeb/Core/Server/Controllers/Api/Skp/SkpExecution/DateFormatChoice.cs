@@ -1,0 +1,9 @@
+namespace CostsWeb.Core.Server.Controllers.Api.Skp.SkpExecution
+{
+	public enum DateFormatChoice
+	{
+		WorkDays,
+		CalendarDays,
+		ExactDate
+	}
+}

@@ -1,0 +1,22 @@
+using System.ComponentModel;
+
+namespace Costs.ClientApi.Core
+{
+	/// <summary>
+	/// Starting has the value 0, so default(ServiceState) is Starting. The Description attributes
+	/// hold the display text.
+	/// </summary>
+	public enum ServiceState
+    {
+        [Description("Запуск")]
+        Starting,
+        [Description("Готов")]
+        Ready,
+        [Description("Ошибка")]
+        Error,
+        [Description("Подключение к базе данных")]
+        WaitingForDb,
+        [Description("Неверная версия базы данных")]
+        WrongDbVersion
+    }
+}

@@ -1,0 +1,8 @@
+namespace Costs.ClientApi.Interfaces.ЗакупкаDtoSearch
+{
+    public class ЗакупкаDtoSearchRequest
+    {
+        public string SearchPattern;
+        public int? ЗаказчикId;
+    }
+}

@@ -1,0 +1,10 @@
+namespace Costs.Domain.Interfaces
+{
+    public interface IЗаказчикService : IEntityService<Заказчик>
+    {
+        /// <summary>
+        /// Tells whether any customer exists at all.
+        /// </summary>
+        bool Exist();
+    }
+}

@@ -1,0 +1,18 @@
+using JetBrains.Annotations;
+using Mirivex.Utils;
+using System;
+using System.Windows.Forms;
+
+namespace Costs.Tools.CustomizableImportFromExcel
+{
+    public enum DataType
+    {
+        String,
+        Decimal,
+        DateTime,
+        Integer,
+        Long,
+        Boolean,
+        Object,
+    }
+}

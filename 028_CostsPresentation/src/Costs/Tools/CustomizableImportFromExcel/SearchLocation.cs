@@ -1,0 +1,8 @@
+namespace Costs.Tools.CustomizableImportFromExcel
+{
+    public enum SearchLocation
+    {
+        Header,
+        Data
+    }
+}

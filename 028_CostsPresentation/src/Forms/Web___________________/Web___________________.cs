@@ -1,0 +1,35 @@
+using Costs.Presentation.Search;
+using Mirivex.UICommon;
+using Costs.Statistic;
+
+namespace Costs.Presentation.Forms.WebПланированиеЗакупок
+{
+    /// <summary>
+    /// Statistics event types for the planning page. This set has no Transfer event, and only
+    /// Return carries a value.
+    /// </summary>
+    public static class WebПланированиеЗакупки
+    {
+        public class Refresh : StatisticsEventBase
+        {
+        }
+
+        public class Home : StatisticsEventBase
+        {
+        }
+
+        public class Backward : StatisticsEventBase
+        {
+        }
+
+        public class Run : StatisticsEventBase
+        {
+        }
+
+        public class Return : StatisticsEventBase
+        {
+            public string value { get; set; }
+        }
+
+    }
+}

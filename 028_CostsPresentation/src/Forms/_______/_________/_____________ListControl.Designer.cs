@@ -1,0 +1,53 @@
+namespace Costs.Presentation.Forms.Закупки.Извещения
+{
+    partial class ОбъектЗакупкиListControl
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // dxGridView
+            // 
+            this.dxGridView.Location = new System.Drawing.Point(0, 39);
+            this.dxGridView.ShowBottomPanel = true;
+            this.dxGridView.Size = new System.Drawing.Size(911, 366);
+            this.dxGridView.TopBarVisible = true;
+            // 
+            // ОбъектЗакупкиListControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "ОбъектЗакупкиListControl";
+            this.Size = new System.Drawing.Size(911, 405);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,20 @@
+using Costs.Domain;
+using Costs.Domain.Закупки;
+using Costs.Domain.Справочники.ДекретныйКод;
+using Costs.NetUtils.Common;
+using Mirivex.Domain.Standard_1_2;
+ using System.Collections.Generic;
+ using Costs.Decree.Сведения;
+ using Mirivex.Domain;
+ using Mirivex.Domain.Protocols;
+
+namespace Costs.Presentation.Forms.ЗагрузкаПрямыхДоговоров
+{
+    public interface IЗагрузкаПрямыхДоговоровService
+    {
+       /// <summary>
+       /// Loads for one law and one customer per call and returns the procurements as a list.
+       /// </summary>
+       IList<Закупка> Загрузить(Закон закон, Заказчик заказчик);
+    }
+}

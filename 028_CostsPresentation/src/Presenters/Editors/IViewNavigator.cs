@@ -1,0 +1,10 @@
+namespace Costs.Presentation.Presenters.Editors
+{
+    /// <summary>
+    /// Moves the user to another view.
+    /// </summary>
+    public interface IViewNavigator
+    {
+        void Navigate();
+    }
+}

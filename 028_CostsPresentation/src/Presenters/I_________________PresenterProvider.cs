@@ -1,0 +1,10 @@
+namespace Costs.Presentation.Presenters
+{
+    public interface IРасшифровкаЛимитаPresenterProvider : IPresenterProvider
+    {
+        /// <summary>
+        /// Returns a presenter for the limit breakdown.
+        /// </summary>
+        IРасшифровкаЛимитаPresenter GetPresenter();
+    }
+}

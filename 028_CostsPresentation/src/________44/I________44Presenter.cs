@@ -1,0 +1,7 @@
+namespace Costs.Presentation.Контроль44
+{
+    public interface IКонтроль44Presenter
+    {
+        void Run();
+    }
+}

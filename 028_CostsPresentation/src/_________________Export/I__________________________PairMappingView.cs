@@ -1,0 +1,17 @@
+using Mirivex.UICommon;
+using Costs.Domain.ПГ;
+using Costs.Domain.ПГ20;
+
+namespace Costs.Presentation.ПланГрафикЗакупокExport
+{
+    public interface IПозицияПланаГрафикаЗакупокPairMappingView
+    {
+        IDataSource<bool> ВключитьВИзменения { get; }
+
+        IDataSource<ПричинаВнесенияИзменений?> ПричинаИзменений { get; }
+
+        IDataSource<ТипИзмененияПпг?> ТипИзменения { get; }
+
+        IDataSource<string> Комментарий { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Costs.Domain
+{
+    public interface IItemFilter<in T>
+    {
+        bool Подходит(T item);
+    }
+}

@@ -1,0 +1,11 @@
+using Costs.Decree.Dictionary.Interfaces;
+
+namespace Costs.Domain.ReadonlyСправочники {
+	public interface IОкпд2Service {
+		/// <summary>
+		/// Both views share one type, so the compiler cannot catch picking the wrong one.
+		/// </summary>
+		IПростойСправочник Actual { get; }
+		IПростойСправочник All { get; }
+	}
+}

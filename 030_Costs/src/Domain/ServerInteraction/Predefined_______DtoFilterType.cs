@@ -1,0 +1,26 @@
+using Mirivex.Clr.Standard;
+
+namespace Costs.Domain.ServerInteraction
+{
+    /// <summary>
+    /// Implicit values from 0, so Все is the default; append new filters to keep existing values
+    /// stable.
+    /// </summary>
+    public enum PredefinedЗакупкаDtoFilterType
+    {
+        [Description("Все закупки")]
+        Все,
+        [Description("Запланированы к проведению")]
+        ЗапланированыКПроведению,
+        [Description("Проведены")]
+        Проведены,
+        [Description("Заключены контракты")]
+        ЗаключеныКонтракты,
+        [Description("На исполнении")]
+        НаИсполнении,
+        [Description("Прямые договоры")]
+        ПрямыеДоговоры,
+        [Description("План закупок по 223-ФЗ")]
+        ПланированиеПо223
+    }
+}

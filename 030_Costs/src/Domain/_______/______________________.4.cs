@@ -1,0 +1,20 @@
+using System;
+using Mirivex.Clr.Standard;
+
+
+namespace Costs.Domain.Закупки {
+	/// <summary>
+	/// Flags: values combine, e.g. Преимущество | Ограничение is 3; Нет is 0, no bits set.
+	/// </summary>
+	[Flags]
+	public enum ОграниченияПоНацРежиму {
+		[Mirivex.Clr.Standard.Description("Нет")]
+		Нет = 0,
+		[Mirivex.Clr.Standard.Description("Преимущество")]
+		Преимущество = 1,
+		[Mirivex.Clr.Standard.Description("Ограничение")]
+		Ограничение = 2,
+		[Mirivex.Clr.Standard.Description("Запрет")]
+		Запрет = 4
+	}
+}

@@ -1,0 +1,16 @@
+using Mirivex.Clr.Standard;
+using Mirivex.Clr.Standard.Collections;
+using Mirivex.Domain;
+using Mirivex.Skp.Standard;
+using Costs.Domain.Основание;
+
+namespace Costs.Domain.Контракты
+{
+    /// <summary>
+    /// Wraps the contract execution information that is being sent.
+    /// </summary>
+    public class ОтправкаИнформацииОбИсполненииКонтракта
+    {
+        public ИнформацияОбИсполнении ИнформацияОбИсполнении { get; set; }
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+
+namespace Costs.Domain.Контракты
+{
+    public static class УниверсальныеПлатежныеРеквизитыВКонтрактеExtensions
+    {
+        /// <summary>
+        /// Maps the account type to a two-digit code. A value outside the six listed types throws
+        /// rather than falling back to a default.
+        /// </summary>
+        public static string GetТипЛицевогоСчетаValue(this УниверсальныеПлатежныеРеквизитыВКонтракте универсальныеПлатежныеРеквизитыВКонтракте)
+        {
+            switch (универсальныеПлатежныеРеквизитыВКонтракте.ТипЛицевогоСчета)
+            {
+                case ТипЛицевогоСчета.ЛицевойСчетВФК:
+                    return "01";
+                case ТипЛицевогоСчета.ЛицевойСчетВФО:
+                    return "02";
+                case ТипЛицевогоСчета.РасчетныйСчетВБанке:
+                    return "03";
+                case ТипЛицевогоСчета.СчетЭскроу:
+                    return "04";
+                case ТипЛицевогоСчета.СчетДляДенежныхСредств:
+                    return "05";
+                case ТипЛицевогоСчета.СчетДляНалогов:
+                    return "06";
+                default:
+                    throw new ArgumentException("Неизвестный тип лицевого счета");
+            }
+        }
+
+        /// <summary>
+        /// GetValueOrDefault turns null into the enum's zero value, so null counts as ignored
+        /// exactly when one of these three types is zero.
+        /// </summary>
+        public static bool ОдинИзИгнорируемыхТиповЛицевогоСчетаЗаказчика(this ТипЛицевогоСчета? типЛицевогоСчета)
+        {
+            return типЛицевогоСчета.GetValueOrDefault() == ТипЛицевогоСчета.ЛицевойСчетВФК
+                   || типЛицевогоСчета.GetValueOrDefault() == ТипЛицевогоСчета.ЛицевойСчетВФО
+                   || типЛицевогоСчета.GetValueOrDefault() == ТипЛицевогоСчета.РасчетныйСчетВБанке;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Costs.Decree.Dictionary.Interfaces;
+using System.Collections.Generic;
+
+namespace Costs.Domain.СправочникиНСИ
+{
+    public class ДокументОснованиеЗаключенияКонтрактаЕП
+    {
+        public string Код { get; set; }
+        public string Описание { get; set; }
+    }
+    /// <summary>
+    /// A flat lookup item: the parent code is always null and the item is always current.
+    /// </summary>
+    public class ОснованиеЗаключенияКонтракта : IОснованиеЗаключенияКонтракта
+    {
+        public string Код { get; set; }
+
+        public string Описание { get; set; }
+
+        public string КодРодителя { get => null; }
+
+        public bool Актуален { get => true; }
+
+        public string ПунктСтатьи { get; set; }
+
+        /// <summary>
+        /// Can be null when no documents are set.
+        /// </summary>
+        public List<ДокументОснованиеЗаключенияКонтрактаЕП> Документы { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+using Costs.Domain.Interfaces;
+using Costs.Domain.Закупки;
+
+namespace Costs.Eis.FZ44.Export.XmlGenerators.Helpers
+{
+    public static class КтруSearchHelper
+    {
+        /// <summary>
+        /// The OKPD2 code is chosen in this order: the item's own OKPD when OKPD2 is used;
+        /// otherwise the KTRU refinement when it is set; otherwise the code from the KTRU lookup.
+        /// The result is null when the item is null, when neither flag is set, or when the lookup
+        /// finds nothing.
+        /// </summary>
+        public static string GetОкпдByСпецификация(СпецификацияЗакупки спец, IКтруLookupService поискКТРУService)
+        {
+            if (спец == null)
+            {
+                return null;
+            }
+
+            if (спец.ИспользуетсяОКПД2)
+            {
+                return спец.ОКПД;
+            }
+            
+            if (спец.ИспользуетсяКТРУ)
+            {
+                if (!string.IsNullOrEmpty(спец.УточнениеОКПД2))
+                {
+                    return спец.УточнениеОКПД2;
+                }
+
+                var ктру = поискКТРУService.LookupКтруByCode(спец.КТРУ);
+                return ктру?.КодОКПД;
+            }
+
+            return null;
+        }
+    }
+}

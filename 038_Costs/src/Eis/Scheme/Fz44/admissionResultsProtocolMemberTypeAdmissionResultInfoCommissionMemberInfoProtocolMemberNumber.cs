@@ -1,0 +1,20 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace Costs.Eis.Scheme.Fz44 {
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+[GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+public enum admissionResultsProtocolMemberTypeAdmissionResultInfoCommissionMemberInfoProtocolMemberNumber {
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlEnumAttribute("1")]
+    Item1,
+    
+    /// <remarks/>
+    [System.Xml.Serialization.XmlEnumAttribute("2")]
+    Item2,
+}
+}

@@ -1,0 +1,29 @@
+namespace Costs.Eis.Scheme.Fz44
+{
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://zakupki.gov.ru/oos/CETypes/1")]
+    public partial class contractExecutionPenaltyAccrualTypeModificationReasonInfo
+    {
+
+        private bool isModificationReasonField;
+
+        /// <remarks/>
+        public bool isModificationReason
+        {
+            get
+            {
+                return this.isModificationReasonField;
+            }
+            set
+            {
+                this.isModificationReasonField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Xml.Serialization;
+
+namespace Costs.Eis.Scheme.Fz44
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://zakupki.gov.ru/oos/EPtypes/1")]
+	public class customerRequirementEOK2020TypeContractConditionsInfoAdvancePaymentSum
+	{
+		private double sumInPercentsField;
+
+		public double sumInPercents
+		{
+			get
+			{
+				return this.sumInPercentsField;
+			}
+			set
+			{
+				this.sumInPercentsField = value;
+			}
+		}
+	}
+}

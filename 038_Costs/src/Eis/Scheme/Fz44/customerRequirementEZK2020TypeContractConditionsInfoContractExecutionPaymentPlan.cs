@@ -1,0 +1,120 @@
+using System;
+using System.Xml.Serialization;
+
+namespace Costs.Eis.Scheme.Fz44
+{
+	/// <remarks/>
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+	[System.SerializableAttribute()]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://zakupki.gov.ru/oos/EPtypes/1")]
+	public class customerRequirementEZK2020TypeContractConditionsInfoContractExecutionPaymentPlan
+	{
+		private relativeAndNotRelativeTerms2022Type contractExecutionTermsInfoField;
+		private financingSourcesInfoType financingSourcesInfoField;
+		private stagesInfoTypeStageInfo[] stagesInfoField;
+		private BOBudgetFinancingsType budgetFinancingsField;
+		private customerRequirementEZK2020TypeContractConditionsInfoContractExecutionPaymentPlanNonbudgetFinancings nonbudgetFinancingsField;
+		private KVRFinancingsType kVRsInfoField;
+		private targetArticleFinancingsType targetArticlesInfoField;
+		private KOKSFinancingsType kOKSsInfoField;
+
+		public relativeAndNotRelativeTerms2022Type contractExecutionTermsInfo
+		{
+			get
+			{
+				return this.contractExecutionTermsInfoField;
+			}
+			set
+			{
+				this.contractExecutionTermsInfoField = value;
+			}
+		}
+
+		public financingSourcesInfoType financingSourcesInfo
+		{
+			get
+			{
+				return this.financingSourcesInfoField;
+			}
+			set
+			{
+				this.financingSourcesInfoField = value;
+			}
+		}
+
+		[System.Xml.Serialization.XmlArrayItemAttribute("stageInfo", IsNullable = false)]
+		public stagesInfoTypeStageInfo[] stagesInfo
+		{
+			get
+			{
+				return this.stagesInfoField;
+			}
+			set
+			{
+				this.stagesInfoField = value;
+			}
+		}
+
+		public BOBudgetFinancingsType budgetFinancings
+		{
+			get
+			{
+				return this.budgetFinancingsField;
+			}
+			set
+			{
+				this.budgetFinancingsField = value;
+			}
+		}
+
+		public customerRequirementEZK2020TypeContractConditionsInfoContractExecutionPaymentPlanNonbudgetFinancings nonbudgetFinancings
+		{
+			get
+			{
+				return this.nonbudgetFinancingsField;
+			}
+			set
+			{
+				this.nonbudgetFinancingsField = value;
+			}
+		}
+
+		public KVRFinancingsType KVRsInfo
+		{
+			get
+			{
+				return this.kVRsInfoField;
+			}
+			set
+			{
+				this.kVRsInfoField = value;
+			}
+		}
+
+		public targetArticleFinancingsType targetArticlesInfo
+		{
+			get
+			{
+				return this.targetArticlesInfoField;
+			}
+			set
+			{
+				this.targetArticlesInfoField = value;
+			}
+		}
+
+		public KOKSFinancingsType KOKSsInfo
+		{
+			get
+			{
+				return this.kOKSsInfoField;
+			}
+			set
+			{
+				this.kOKSsInfoField = value;
+			}
+		}
+	}
+}

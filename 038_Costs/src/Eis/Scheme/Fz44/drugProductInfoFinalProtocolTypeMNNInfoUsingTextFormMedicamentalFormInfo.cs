@@ -1,0 +1,27 @@
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+namespace Costs.Eis.Scheme.Fz44 {
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public class drugProductInfoFinalProtocolTypeMNNInfoUsingTextFormMedicamentalFormInfo {
+        
+        private object itemField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("medicamentalForm", typeof(medicamentalFormRef))]
+        [System.Xml.Serialization.XmlElementAttribute("medicamentalFormName", typeof(string))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+namespace Costs.Eis.Scheme.Fz44
+{
+	[GeneratedCode("xsd", "4.8.3928.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://zakupki.gov.ru/oos/EPtypes/1")]
+	public class notificationEZPType : notificationEZPPFType
+	{
+		private documentationZPType documentationField;
+
+		public documentationZPType documentation
+		{
+			get
+			{
+				return documentationField;
+			}
+			set
+			{
+				documentationField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace Costs.Eis.Scheme.Fz44 {
+    using System.Xml.Serialization;
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public class notificationEZT2020TypeNotificationInfoDrugPurchaseObjectsInfo : purchaseDrugObjectsEZTInfoType {
+    }
+}

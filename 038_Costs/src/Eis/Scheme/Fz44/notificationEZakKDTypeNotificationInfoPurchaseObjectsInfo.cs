@@ -1,0 +1,31 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+namespace Costs.Eis.Scheme.Fz44
+{
+	[GeneratedCode("xsd", "4.8.3928.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://zakupki.gov.ru/oos/EPtypes/1", AnonymousType = true)]
+	public class notificationEZakKDTypeNotificationInfoPurchaseObjectsInfo
+	{
+		private object itemField;
+
+		[XmlElement("drugPurchaseObjectsInfo", typeof(notificationEZakKDTypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo))]
+		[XmlElement("notDrugPurchaseObjectsInfo", typeof(notificationEZakKDTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo))]
+		public object Item
+		{
+			get
+			{
+				return itemField;
+			}
+			set
+			{
+				itemField = value;
+			}
+		}
+	}
+}

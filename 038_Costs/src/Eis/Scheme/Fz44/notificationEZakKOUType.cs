@@ -1,0 +1,42 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+namespace Costs.Eis.Scheme.Fz44
+{
+	[GeneratedCode("xsd", "4.8.3928.0")]
+	[Serializable]
+	[DebuggerStepThrough]
+	[DesignerCategory("code")]
+	[XmlType(Namespace = "http://zakupki.gov.ru/oos/EPtypes/1")]
+	public class notificationEZakKOUType : notificationType
+	{
+		private notificationEZakKOUTypeNotificationInfo notificationInfoField;
+		private notificationModificationType modificationInfoField;
+
+		public notificationEZakKOUTypeNotificationInfo notificationInfo
+		{
+			get
+			{
+				return notificationInfoField;
+			}
+			set
+			{
+				notificationInfoField = value;
+			}
+		}
+
+		public notificationModificationType modificationInfo
+		{
+			get
+			{
+				return modificationInfoField;
+			}
+			set
+			{
+				modificationInfoField = value;
+			}
+		}
+	}
+}

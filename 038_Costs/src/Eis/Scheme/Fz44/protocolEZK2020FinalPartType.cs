@@ -1,0 +1,33 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using System;
+
+namespace Costs.Eis.Scheme.Fz44
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [DebuggerStepThrough()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "http://zakupki.gov.ru/oos/EPtypes/1")]
+    [Serializable()]
+    public class protocolEZK2020FinalPartType : protocolEZK2020FinalType, IProtocol2020
+    {
+
+        private protocolEZK2020FinalPartTypeAppParticipantsInfo appParticipantsInfoField;
+
+        /// <remarks/>
+        public protocolEZK2020FinalPartTypeAppParticipantsInfo appParticipantsInfo
+        {
+            get
+            {
+                return this.appParticipantsInfoField;
+            }
+            set
+            {
+                this.appParticipantsInfoField = value;
+            }
+        }
+    }
+}

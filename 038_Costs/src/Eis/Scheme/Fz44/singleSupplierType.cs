@@ -1,0 +1,56 @@
+namespace Costs.Eis.Scheme.Fz44 {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/CPtypes/1")]
+    public class singleSupplierType {
+        
+        private commonCPWithRevisionInfoType commonInfoField;
+        
+        private foundationContractProjectInfoType foundationInfoField;
+        
+        private participantContractProjectInfoType participantInfoField;
+        
+        private contractProjectInfoType contractInfoField;
+
+		public commonCPWithRevisionInfoType commonInfo {
+			get {
+				return this.commonInfoField;
+			}
+			set {
+				this.commonInfoField = value;
+			}
+		}
+
+		public foundationContractProjectInfoType foundationInfo {
+			get {
+				return this.foundationInfoField;
+			}
+			set {
+				this.foundationInfoField = value;
+			}
+		}
+
+		public participantContractProjectInfoType participantInfo {
+			get {
+				return this.participantInfoField;
+			}
+			set {
+				this.participantInfoField = value;
+			}
+		}
+
+		public contractProjectInfoType contractInfo {
+			get {
+				return this.contractInfoField;
+			}
+			set {
+				this.contractInfoField = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace Costs.Eis.Scheme.Fz44
+{
+    using System.Xml.Serialization;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_complaintObjectTypeSketchPlan {
+        
+        private string planDescriptionField;
+        
+        private int yearPlanField;
+        
+        public string planDescription {
+            get {
+                return this.planDescriptionField;
+            }
+            set {
+                this.planDescriptionField = value;
+            }
+        }
+        
+        public int yearPlan {
+            get {
+                return this.yearPlanField;
+            }
+            set {
+                this.yearPlanField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,36 @@
+namespace Costs.Eis.Scheme.Fz44 {
+  using System.Xml.Serialization;
+  
+  
+  /// <remarks/>
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+  [System.SerializableAttribute()]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+  public partial class zfcs_control99ProtocolExtractTypePurchaseResponsibleInfo : zfcs_control99CustomerInfoType {
+    private zfcs_responsibleRoleType responsibleRoleField;
+
+    private zfcs_purchaseOrganizationType specializedOrgField;
+
+    /// <remarks/>
+    public zfcs_responsibleRoleType responsibleRole {
+      get {
+        return this.responsibleRoleField;
+      }
+      set {
+        this.responsibleRoleField = value;
+      }
+    }
+
+    /// <remarks/>
+    public zfcs_purchaseOrganizationType specializedOrg {
+      get {
+        return this.specializedOrgField;
+      }
+      set {
+        this.specializedOrgField = value;
+      }
+    }
+  }
+}

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+  using System.Xml.Serialization;
+  
+  
+  /// <remarks/>
+  [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+  [System.SerializableAttribute()]
+  [System.Diagnostics.DebuggerStepThroughAttribute()]
+  [System.ComponentModel.DesignerCategoryAttribute("code")]
+  [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+  public partial class zfcs_control99UniversalExtractType {
+    private zfcs_control99UniversalExtractTypeControlObjects controlObjectsField;
+
+    private schemeVersionType schemeVersionField;
+
+    /// <remarks/>
+    public zfcs_control99UniversalExtractTypeControlObjects controlObjects {
+      get {
+        return this.controlObjectsField;
+      }
+      set {
+        this.controlObjectsField = value;
+      }
+    }
+
+    /// <remarks/>
+    [System.Xml.Serialization.XmlAttributeAttribute()]
+    public schemeVersionType schemeVersion {
+      get {
+        return this.schemeVersionField;
+      }
+      set {
+        this.schemeVersionField = value;
+      }
+    }
+  }
+}

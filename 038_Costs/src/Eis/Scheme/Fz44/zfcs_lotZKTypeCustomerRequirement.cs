@@ -1,0 +1,265 @@
+namespace Costs.Eis.Scheme.Fz44 {
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public class zfcs_lotZKTypeCustomerRequirement : ICustomerRequirementFcs, ICustomerRegnumProvider
+    {
+        private zfcs_organizationRef customerField;
+        
+        private string maxPriceField;
+        
+        private string maxPriceCurrencyField;
+        
+        private zfcs_lotZKTypeCustomerRequirementAdvancePaymentSum advancePaymentSumField;
+        
+        private object itemField;
+        
+        private string deliveryTermField;
+        
+        private string onesideRejectionField;
+        
+        private zfcs_contractGuaranteePaymentInfoType contractGuaranteeField;
+        
+        private zfcs_attachmentType[] unableProvideContractGuaranteeDocsField;
+        
+        private paymentGuaranteeInfoType provisionWarrantyField;
+        
+        private string purchaseCodeField;
+        
+        private zfcs_lotZKTypeCustomerRequirementIKZInfo iKZInfoField;
+        
+        private object item1Field;
+        
+        private zfcs_lotZKTypeCustomerRequirementContractExecutionPaymentPlan contractExecutionPaymentPlanField;
+        
+        private zfcs_nonbudgetFinancingsType nonbudgetFinancingsField;
+        
+        private zfcs_budgetFinancingsType budgetFinancingsField;
+        
+        private zfcs_purchaseBOInfoType bOInfoField;
+        
+        private string purchaseObjectDescriptionField;
+        
+        private bankSupportContractRequiredInfoType bankSupportContractRequiredInfoField;
+        
+        private string contractPriceFormulaField;
+        
+        public ITenderPlanInfoType PlanInfo =>
+            (ITenderPlanInfoType)(this.Item1 as zfcs_tendePlanInfoType) ?? this.Item1 as tenderPlan2020InfoType;
+
+        public string CustomerRegnum => this.customer.regNum;
+
+        public string MaxPrice => this.maxPrice;
+        
+        /// <remarks/>
+        public zfcs_organizationRef customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string maxPrice {
+            get {
+                return this.maxPriceField;
+            }
+            set {
+                this.maxPriceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string maxPriceCurrency {
+            get {
+                return this.maxPriceCurrencyField;
+            }
+            set {
+                this.maxPriceCurrencyField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_lotZKTypeCustomerRequirementAdvancePaymentSum advancePaymentSum {
+            get {
+                return this.advancePaymentSumField;
+            }
+            set {
+                this.advancePaymentSumField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("deliveryPlace", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("kladrPlaces", typeof(zfcs_kladrPlacesType))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string deliveryTerm {
+            get {
+                return this.deliveryTermField;
+            }
+            set {
+                this.deliveryTermField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string onesideRejection {
+            get {
+                return this.onesideRejectionField;
+            }
+            set {
+                this.onesideRejectionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contractGuaranteePaymentInfoType contractGuarantee {
+            get {
+                return this.contractGuaranteeField;
+            }
+            set {
+                this.contractGuaranteeField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("attachment", IsNullable=false)]
+        public zfcs_attachmentType[] unableProvideContractGuaranteeDocs {
+            get {
+                return this.unableProvideContractGuaranteeDocsField;
+            }
+            set {
+                this.unableProvideContractGuaranteeDocsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public paymentGuaranteeInfoType provisionWarranty {
+            get {
+                return this.provisionWarrantyField;
+            }
+            set {
+                this.provisionWarrantyField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string purchaseCode {
+            get {
+                return this.purchaseCodeField;
+            }
+            set {
+                this.purchaseCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_lotZKTypeCustomerRequirementIKZInfo IKZInfo {
+            get {
+                return this.iKZInfoField;
+            }
+            set {
+                this.iKZInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("tenderPlan2020Info", typeof(tenderPlan2020InfoType))]
+        [System.Xml.Serialization.XmlElementAttribute("tenderPlanInfo", typeof(zfcs_tendePlanInfoType))]
+        public object Item1 {
+            get {
+                return this.item1Field;
+            }
+            set {
+                this.item1Field = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_lotZKTypeCustomerRequirementContractExecutionPaymentPlan contractExecutionPaymentPlan {
+            get {
+                return this.contractExecutionPaymentPlanField;
+            }
+            set {
+                this.contractExecutionPaymentPlanField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_nonbudgetFinancingsType nonbudgetFinancings {
+            get {
+                return this.nonbudgetFinancingsField;
+            }
+            set {
+                this.nonbudgetFinancingsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_budgetFinancingsType budgetFinancings {
+            get {
+                return this.budgetFinancingsField;
+            }
+            set {
+                this.budgetFinancingsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseBOInfoType BOInfo {
+            get {
+                return this.bOInfoField;
+            }
+            set {
+                this.bOInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string purchaseObjectDescription {
+            get {
+                return this.purchaseObjectDescriptionField;
+            }
+            set {
+                this.purchaseObjectDescriptionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bankSupportContractRequiredInfoType bankSupportContractRequiredInfo {
+            get {
+                return this.bankSupportContractRequiredInfoField;
+            }
+            set {
+                this.bankSupportContractRequiredInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string contractPriceFormula {
+            get {
+                return this.contractPriceFormulaField;
+            }
+            set {
+                this.contractPriceFormulaField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+namespace Costs.Eis.Scheme.Fz44 {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_positionTradeNameTypeAncestorListInfo {
+        
+        private string positionTradeNameExternalCodeField;
+        
+        /// <remarks/>
+        public string positionTradeNameExternalCode {
+            get {
+                return this.positionTradeNameExternalCodeField;
+            }
+            set {
+                this.positionTradeNameExternalCodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace Costs.Eis.Scheme.Fz44 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_unplannedCheckCheckedObjectTypeCheckedOrderSingleCustomerPurchase {
+        
+        private bool isSingleCustomerField;
+        
+        public zfcs_unplannedCheckCheckedObjectTypeCheckedOrderSingleCustomerPurchase() {
+            this.isSingleCustomerField = true;
+        }
+        
+        public bool isSingleCustomer {
+            get {
+                return this.isSingleCustomerField;
+            }
+            set {
+                this.isSingleCustomerField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,35 @@
+namespace Costs.Eis.Scheme.Fz44 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_unplannedCheckSubjectPlanTypeContractService {
+        
+        private object itemField;
+        
+        private string infoField;
+        
+        [System.Xml.Serialization.XmlElementAttribute("organization", typeof(zfcs_organizationInfoWithAddressType))]
+        [System.Xml.Serialization.XmlElementAttribute("organizationNew", typeof(zfcs_organizationControlRegistersRef))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+        
+        public string info {
+            get {
+                return this.infoField;
+            }
+            set {
+                this.infoField = value;
+            }
+        }
+    }
+}

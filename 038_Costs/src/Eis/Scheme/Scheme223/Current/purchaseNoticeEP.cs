@@ -1,0 +1,44 @@
+namespace Costs.Eis.Scheme.Scheme223.Current {
+    using System.Xml.Serialization;
+    using Eis.Scheme.SchemeInterfaces223;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true, Namespace = "http://zakupki.gov.ru/223fz/purchase/1")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "http://zakupki.gov.ru/223fz/purchase/1", IsNullable = false)]
+    public partial class purchaseNoticeEP : packetType, IPurchaseNotice {
+
+        private extendedType extendedTypeField;
+
+        private purchaseNoticeEPBody bodyField;
+
+        public IPurchaseNoticeBody Body {
+            get {
+                return this.body;
+            }
+        }
+
+        /// <remarks/>
+        public extendedType extendedType {
+            get {
+                return this.extendedTypeField;
+            }
+            set {
+                this.extendedTypeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public purchaseNoticeEPBody body {
+            get {
+                return this.bodyField;
+            }
+            set {
+                this.bodyField = value;
+            }
+        }
+    }
+}

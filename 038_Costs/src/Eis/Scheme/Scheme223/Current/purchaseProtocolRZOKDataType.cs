@@ -1,0 +1,127 @@
+namespace Costs.Eis.Scheme.Scheme223.Current {
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Атрибутивная информация протокола рассмотрения заявок участников конкурса
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/purchase/1")]
+    public class purchaseProtocolRZOKDataType : purchaseProtocolBaseDataType {
+        
+        private System.DateTime procedureDateField;
+
+        private bool procedureDateFieldSpecified;
+
+        private string procedurePlaceField;
+
+        private string commissionNumberField;
+
+        private string commissionNameField;
+
+        private string commissionResultField;
+
+        private string protocolVKRegistrationNumberField;
+
+        private long protocolVKVersionField;
+
+        private protocolRZOKLotApplications[] lotApplicationsListField;
+
+        private System.DateTime protocolSignDateField;
+
+        public System.DateTime procedureDate {
+            get {
+                return this.procedureDateField;
+            }
+            set {
+                this.procedureDateField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool procedureDateSpecified {
+            get {
+                return this.procedureDateFieldSpecified;
+            }
+            set {
+                this.procedureDateFieldSpecified = value;
+            }
+        }
+
+        public string procedurePlace {
+            get {
+                return this.procedurePlaceField;
+            }
+            set {
+                this.procedurePlaceField = value;
+            }
+        }
+
+        public string commissionNumber {
+            get {
+                return this.commissionNumberField;
+            }
+            set {
+                this.commissionNumberField = value;
+            }
+        }
+
+        public string commissionName {
+            get {
+                return this.commissionNameField;
+            }
+            set {
+                this.commissionNameField = value;
+            }
+        }
+
+        public string commissionResult {
+            get {
+                return this.commissionResultField;
+            }
+            set {
+                this.commissionResultField = value;
+            }
+        }
+
+        public string protocolVKRegistrationNumber {
+            get {
+                return this.protocolVKRegistrationNumberField;
+            }
+            set {
+                this.protocolVKRegistrationNumberField = value;
+            }
+        }
+
+        public long protocolVKVersion {
+            get {
+                return this.protocolVKVersionField;
+            }
+            set {
+                this.protocolVKVersionField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("protocolLotApplications", IsNullable=false)]
+        public protocolRZOKLotApplications[] lotApplicationsList {
+            get {
+                return this.lotApplicationsListField;
+            }
+            set {
+                this.lotApplicationsListField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime protocolSignDate {
+            get {
+                return this.protocolSignDateField;
+            }
+            set {
+                this.protocolSignDateField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,97 @@
+#pragma warning disable 1591
+
+namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v7_5 {
+    using System.Xml.Serialization;
+
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="contractItemType", Namespace="http://zakupki.gov.ru/223fz/types/1")]
+    public partial class contractItemType2 {
+        
+        private object itemField;
+        
+        private object item1Field;
+        
+        private okeiProductType okeiField;
+        
+        private decimal qtyField;
+        
+        private deliveryPlaceType deliveryPlaceField;
+        
+        private string additionalInfoField;
+        
+        private int ordinalNumberField;
+
+        [System.Xml.Serialization.XmlElementAttribute("okdp", typeof(okdpProductType))]
+        [System.Xml.Serialization.XmlElementAttribute("okpd2", typeof(okpd2ProductType))]
+        public object Item {
+            get {
+                return this.itemField;
+            }
+            set {
+                this.itemField = value;
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute("okved", typeof(okvedProductType))]
+        [System.Xml.Serialization.XmlElementAttribute("okved2", typeof(okved2ProductType))]
+        public object Item1 {
+            get {
+                return this.item1Field;
+            }
+            set {
+                this.item1Field = value;
+            }
+        }
+
+        public okeiProductType okei {
+            get {
+                return this.okeiField;
+            }
+            set {
+                this.okeiField = value;
+            }
+        }
+        
+        public decimal qty {
+            get {
+                return this.qtyField;
+            }
+            set {
+                this.qtyField = value;
+            }
+        }
+        
+        public deliveryPlaceType deliveryPlace {
+            get {
+                return this.deliveryPlaceField;
+            }
+            set {
+                this.deliveryPlaceField = value;
+            }
+        }
+        
+        public string additionalInfo {
+            get {
+                return this.additionalInfoField;
+            }
+            set {
+                this.additionalInfoField = value;
+            }
+        }
+        
+        public int ordinalNumber {
+            get {
+                return this.ordinalNumberField;
+            }
+            set {
+                this.ordinalNumberField = value;
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,10 @@
+namespace Mirivex.Domain
+{
+	public interface IOrderedEntity
+	{
+		/// <summary>
+		/// Position of the entity within its ordered set.
+		/// </summary>
+		int Order { get; set; }
+	}
+}

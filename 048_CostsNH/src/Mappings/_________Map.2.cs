@@ -1,0 +1,17 @@
+using Costs.Domain.Контракты;
+using Mirivex.NHibernate;
+
+namespace Costs.NH.Mappings
+{
+    /// <summary>
+    /// Versioned mapping of an overpayment: date and amount only.
+    /// </summary>
+    public class ПереплатаMap : VersionedClassMap<Переплата>
+    {
+        public ПереплатаMap()
+        {
+            Map(z => z.Дата);
+            Map(z => z.Сумма);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using Costs.Decree.Models;
+using Mirivex.Domain.Standard_1_2;
+
+namespace Costs.ПостановленияValidators.Standard
+{
+    /// <summary>
+    /// Maps the schedule-kind value to the decree-model law enum.
+    /// </summary>
+    public static class ЗаконEnumMapper
+    {
+        public static ЗаконEnum Map(Закон закон)
+        {
+            switch (закон)
+            {
+                case Закон.ПланГрафик44ФЗ:
+                    return ЗаконEnum.Fz44;
+
+                case Закон.ПланПоПП615:
+                    return ЗаконEnum.PlanPP_615;
+
+                case Закон.ПланГрафик223ФЗ:
+                    return ЗаконEnum.Fz223;
+
+                case Закон.None:
+                    return ЗаконEnum.None;
+
+                // Any kind not listed, including values added later, throws rather than mapping to
+                // None silently.
+                default:
+                    throw new ArgumentOutOfRangeException();
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Costs.ClientApi.ServerInteraction.Services
+{
+    public interface IClientInstallerService
+    {
+        byte[] GetFile(bool linux);
+    }
+}

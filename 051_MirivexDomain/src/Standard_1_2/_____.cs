@@ -1,0 +1,19 @@
+using Mirivex.Clr.Standard;
+
+namespace Mirivex.Domain.Standard_1_2
+{
+    /// <summary>
+    /// The enum numbers do not follow the law numbers; use Description to get the law's name.
+    /// </summary>
+    public enum Закон
+    {
+        [Description("-")]
+        НеУказан = 0,
+        [Description("94-ФЗ")]
+        ФЗ_94 = 1,
+        [Description("223-ФЗ")]
+        ФЗ_223 = 2,
+        [Description("44-ФЗ")]
+        ФЗ_44 = 3
+    }
+}

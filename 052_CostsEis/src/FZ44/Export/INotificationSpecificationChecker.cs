@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Costs.Domain.Контракты;
+using Costs.Domain.Обоснования;
+
+namespace Costs.Eis.FZ44.Export
+{
+    public interface INotificationSpecificationChecker
+    {
+        /// <summary>
+        /// Compares the contract with its change information and returns the change flags found,
+        /// possibly an empty list.
+        /// </summary>
+        List<ПризнакИзменения> CheckNotificationSpecificationNames(Контракт контракт, ИнформацияОбИзмененииКонтракта информацияОбИзменении);
+    }
+}

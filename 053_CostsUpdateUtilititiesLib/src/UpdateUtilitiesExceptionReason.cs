@@ -1,0 +1,10 @@
+namespace Costs.UpdateUtilititiesLib
+{
+	public enum UpdateUtilitiesExceptionReason
+	{
+		ПустойОтветОтСервераОбновлений,
+		НеУдалосьСвязатьсяССерверомОбновления,
+		НеизвестныйФорматОтветаСервераОбновлений,
+
+	}
+}

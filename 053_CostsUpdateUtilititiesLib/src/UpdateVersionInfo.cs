@@ -1,0 +1,7 @@
+namespace Costs.UpdateUtilititiesLib
+{
+    public class UpdateVersionInfo
+    {
+        public string CommitHash { get; set; }
+    }
+}

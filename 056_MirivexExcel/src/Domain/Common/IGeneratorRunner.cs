@@ -1,0 +1,7 @@
+namespace Mirivex.Excel.Domain.Common
+{
+    public interface IGeneratorRunner
+    {
+        void Generate();
+    }
+}

@@ -1,0 +1,10 @@
+namespace Mirivex.Excel.Printer
+{
+	public interface IPrinter<T>
+	{
+		/// <summary>
+		/// Formats a value as text.
+		/// </summary>
+		string Print(T value);
+	}
+}

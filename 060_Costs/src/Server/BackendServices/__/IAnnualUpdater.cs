@@ -1,0 +1,15 @@
+using Costs.Domain.ЛекарственныеПрепараты;
+using Costs.Infrastructure.Repositories;
+using Costs.Infrastructure.Repositories.Dapper;
+
+ namespace Costs.Server.BackendServices.ПГ
+{
+	/// <summary>
+	/// A job run once a year that returns its result of type T.
+	/// </summary>
+	public interface IAnnualUpdater<T>
+	{
+		T Update();
+	}
+
+}

@@ -1,0 +1,10 @@
+namespace Costs.Server.ExternalServices
+{
+    /// <summary>
+    /// A procurement document whose XML body is held compressed.
+    /// </summary>
+    public interface IZakupkaDocument
+    {
+        byte[] CompressedXml { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Mirivex.Controls
+{
+    /// <summary>
+    /// Text of the confirm button; member names are the captions shown.
+    /// </summary>
+    public enum OkButtonCaption
+    {
+        Сохранить,
+        OK
+    }
+}
