@@ -12,7 +12,7 @@ namespace Costs.Decree
     /// once per process on first access and the same instance is returned afterwards, so callers
     /// share and can mutate one object graph.
     /// </summary>
-    public static class EmbeddedDataReaderПостановления
+    public static partial class EmbeddedDataReaderПостановления
     {
         /// <summary>
         /// Returns the cached instance, so any change a caller makes to the returned data is seen

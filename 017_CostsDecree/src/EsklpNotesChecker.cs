@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Decree.BusinessLogic;
 using Costs.Decree.Models;
 
 namespace Costs.Decree

@@ -36,7 +36,7 @@ namespace Costs.Decree
                 // % как минимум код 11.06.10.000-00000007 не содержит классификаторов %
                 Classifiers = ktru.Классификации?.Select(x => new DecreeKtruClassifierCode
                 {
-                    Type = x.IsНКМИ() ? DecreeKtruClassifierCodeType.НКМИ : DecreeKtruClassifierCodeType.ОКПД2,
+                    Type = x.IsНКМИ() ? DecreeKtruClassifierCodeType.Nkmi : DecreeKtruClassifierCodeType.Okpd2,
                     Code = x.Код
                 }).ToList() ?? new List<DecreeKtruClassifierCode>(),
                 Actual = ktru.Актуален,

@@ -586,7 +586,7 @@ namespace Costs.Decree
                 List<DecreeCommentData> list = ((IEnumerable<DecreeCommentData>)rev.AllComments).Where<DecreeCommentData>((Func<DecreeCommentData, bool>)(x => x.Type == DecreeCodeCommentType.Custom)).ToList<DecreeCommentData>();
                 foreach (ICustomCommentsProcessor customCommentsProcessor in (IEnumerable<ICustomCommentsProcessor>)this.customCommentsProcessors)
                 {
-                    List<MatchedComment> collection = customCommentsProcessor.Match((IReadOnlyList<DecreeCommentData>)list, rev, okpdCode, nkmiCodes, mergedCodes, isKtru);
+                    List<MatchedComment> collection = customCommentsProcessor.Match(list, rev, okpdCode, nkmiCodes, mergedCodes, isKtru);
                     matchedComments.AddRange((IEnumerable<MatchedComment>)collection);
                 }
             }

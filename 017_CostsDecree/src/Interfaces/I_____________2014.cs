@@ -1,9 +1,6 @@
 using Costs.Decree.Models;
-using Costs.Decree.Объекты.Implementations;
 using Costs.Decree.Постановления;
 using Costs.Decree.Постановления.Implementations.Постановление102;
-using Costs.Decree.Результаты;
-using Costs.UtilsCore;
 using System;
 
 namespace Costs.Decree.Interfaces

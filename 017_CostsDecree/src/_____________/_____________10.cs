@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Decree.Dictionary.Interfaces;
-using Costs.Decree.Dictionary.Lists;
-using Costs.Decree.Dictionary.ОКДП;
 using Costs.Decree.KtruService;
 using Costs.Decree.Models;
 using Newtonsoft.Json;

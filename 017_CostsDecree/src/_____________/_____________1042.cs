@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Costs.Decree.Dictionary.Interfaces;
-using Costs.Decree.Dictionary.Lists;
 using Costs.Decree.Models;
 
 namespace Costs.Decree.Постановления

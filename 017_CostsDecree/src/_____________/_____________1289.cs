@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Decree.BusinessLogic;
 using Costs.Decree.Models;
 
 namespace Costs.Decree.Постановления

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Costs.Decree.Dictionary.Interfaces;
-using Costs.Decree.Dictionary.Lists;
 using Costs.Decree.KtruService;
 using Costs.Decree.Models;
 
@@ -84,7 +83,7 @@ namespace Costs.Decree.Постановления
             return new ПостановлениеCheckerCommonLogic().CheckDecree(Data, code, at, law);
         }
 
-        public DecreeKtruCheckResult? CheckDecree(DecreeKtru code, DateTimeOffset at, ЗаконEnum law = ЗаконEнум.НеУказан)
+        public DecreeKtruCheckResult? CheckDecree(DecreeKtru code, DateTimeOffset at, ЗаконEnum law = ЗаконEnum.НеУказан)
         {
             return new ПостановлениеCheckerCommonLogic().CheckKtruDecree(Data, code, at, law);
         }

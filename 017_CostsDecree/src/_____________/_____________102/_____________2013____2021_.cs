@@ -3,7 +3,6 @@ using System.Linq;
 using Costs.Decree.Dictionary;
 using Costs.Decree.Interfaces;
 using Costs.Decree.Models;
-using Costs.Decree.Данные;
 using Costs.Decree.Постановления.Implementations.Постановление102.CustomCommentsProcessor;
 
 namespace Costs.Decree.Постановления.Постановление102

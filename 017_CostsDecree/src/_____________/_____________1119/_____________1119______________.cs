@@ -3,7 +3,6 @@ using System.Linq;
 using Costs.Decree.Models;
 using Costs.Decree.Постановления;
 using Costs.Decree.Постановления.Interfaces;
-using Costs.Decree.Расширения;
 
 // ReSharper disable once CheckNamespace
 namespace Costs.Decree.Постановления.Постановление1119

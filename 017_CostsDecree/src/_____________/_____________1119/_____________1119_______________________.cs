@@ -2,7 +2,6 @@ using System;
 using Costs.Decree.Models;
 using Costs.Decree.Постановления;
 using Costs.Decree.Постановления.Interfaces;
-using Costs.Decree.Расширения;
 using System.Linq;
 // ReSharper disable once CheckNamespace
 

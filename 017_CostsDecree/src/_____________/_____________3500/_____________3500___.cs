@@ -2,10 +2,8 @@ namespace Costs.Decree.Постановления.Постановления3500
 {
     using System;
     using System.Linq;
-    using Costs.Decree.Интерфейсы;
     using Implementations;
     using Models;
-    using Primitives;
 
     /// <summary>
     /// Checker for the УИС variant; it adds no custom comments beyond the common logic.

@@ -3,10 +3,8 @@ namespace Costs.Decree.Постановления.Постановления3500
     using System;
     using System.Linq;
     using System.Collections.Generic;
-    using Primitives;
     using Models;
     using Implementations;
-    using Costs.Decree.Интерфейсы;
 
     /// <summary>
     /// Реализация поиска КОЗ и КОЗС из Постановления 3500.

@@ -2,7 +2,6 @@ namespace Costs.Decree.Постановления.Постановление688
 {
     using System;
     using System.Linq;
-    using Primitives;
     using Models;
     using Implementations;
 

@@ -3,7 +3,6 @@ namespace Costs.Decree.Постановления.Постановление792
     using System;
     using System.Linq;
     using System.Collections.Generic;
-    using Primitives;
     using Models;
     using Implementations;
 
@@ -47,7 +46,7 @@ namespace Costs.Decree.Постановления.Постановление792
             // Custom processing for this decree runs inside the common logic, unlike the 3500
             // disabled-organisations checker, which appends its comments itself.
             _checkerLogic =
-                new ПостановлениеCheckerCommonLogic(new List<Interfaces.ICustomCommentsProcessor>
+                new ПостановлениеCheckerCommonLogic(new List<Decree.Interfaces.ICustomCommentsProcessor>
                     {new
                         Постановления.Implementations.Постановление792.CustomCommentProcessor.ПП792CommentsProcessor()
                     });

@@ -1,5 +1,4 @@
 using Costs.Decree.Dictionary;
-using Costs.Decree.Dictionary.Интерфейсы;
 using Costs.Decree.Постановления.Interfaces;
 using Newtonsoft.Json;
 using System;

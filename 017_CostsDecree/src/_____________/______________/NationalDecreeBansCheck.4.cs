@@ -1,10 +1,5 @@
 using Costs.Decree.Dictionary;
-using Costs.Decree.Dictionary.Okpd2;
-using Costs.Decree.Dictionary.Outdated;
 using Costs.Decree.Interfaces;
-using Costs.Decree.Okpd2ToKtruMatchingRules;
-using Costs.Decree.Postanovleniya.NatRegim;
-using Costs.Decree.Postanovleniya.NatRegim.Okpd2ToKtruMatchingRules;
 using Costs.Decree.Постановления.Common;
 using Costs.Decree.Постановления.Implementations.НацРежимЗапрет;
 using Costs.Decree.Постановления.Interfaces;

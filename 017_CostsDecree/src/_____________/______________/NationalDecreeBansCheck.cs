@@ -67,7 +67,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
                 return new NationalDecreeBansCheckResult { UnderDecree = false, DecreeInfo = this };
             }
 
-            var applicableRuleInfos = ActiveRules.Select(rule => new { Rule = rule, ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.Code) })
+            var applicableRuleInfos = ActiveRules.Select(rule => new { Rule = rule, ApplicableInfo = ((bool isApplicable, string prefix))rule.IsApplicableWitchMatchCodeTo(request.Code) })
                                                  .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.isApplicable)
                                                  .ToList();
 
@@ -143,7 +143,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
             // Origin-country comments use only the rules that match the original code, and after
             // the swap above that may be the specified OKPD2 code. They are computed even when the
             // result is not under the decree, but they are attached only when it is.
-            var activeRules = ActiveRules.Select(rule => new { Rule = rule, ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.OriginalCode) })
+            var activeRules = ActiveRules.Select(rule => new { Rule = rule, ApplicableInfo = ((bool isApplicable, string prefix))rule.IsApplicableWitchMatchCodeTo(request.OriginalCode) })
                                          .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.isApplicable)
                                          .ToList()
                                          .Select(x => x.Rule);
@@ -176,7 +176,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
             var rulesResult = new List<NationalDecreeBansCheckRuleResult>();
             foreach (var rule in ActiveRules)
             {
-                var isApplicableInfo = ((IDecreeCheckKtruRule)rule).IsApplicableTo(request.OriginalCode, request.Nkmis.First());
+                var isApplicableInfo = ((bool isApplicable, (bool isApplicable, string matchedCode, string prefix) PrimaryCodeCheckInfo, (bool isApplicable, string matchedCode) NkmiCheckInfo))((IDecreeCheckKtruRule)rule).IsApplicableTo(request.OriginalCode, request.Nkmis.First());
 
                 var primaryCodeCheckInfo = isApplicableInfo.PrimaryCodeCheckInfo;
                 var nkmiCheckInfo = isApplicableInfo.NkmiCheckInfo;
@@ -197,7 +197,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
                     rulesResult.Add(rule.ToRuleCheckResult(primaryCodeCheckInfo.matchedCode, nkmiCheckInfo.isApplicable ? new List<string> { nkmiCheckInfo.matchedCode } : new List<string>(), applyType, primaryCodeCheckInfo.prefix));
                 }
 
-                foreach (var isApplicableToClassifierCodeInfo in request.ClassifierCodes.Select(classifierCode => ((IDecreeCheckKtruRule)rule).IsApplicableTo(classifierCode, request.Nkmis.First())))
+                foreach (var isApplicableToClassifierCodeInfo in request.ClassifierCodes.Select(classifierCode => ((bool isApplicable, (bool isApplicable, string matchedCode, string prefix) PrimaryCodeCheckInfo, (bool isApplicable, string matchedCode) NkmiCheckInfo))((IDecreeCheckKtruRule)rule).IsApplicableTo(classifierCode, request.Nkmis.First())))
                 {
                     var primaryCodeClassifCheckInfo = isApplicableToClassifierCodeInfo.PrimaryCodeCheckInfo;
                     var nkmiClassifCheckInfo = isApplicableToClassifierCodeInfo.NkmiCheckInfo;
@@ -268,7 +268,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
                     rulesResult.ForEach(rr =>
                     {
                         rr.IsIgnoreCheck = true;
-                        rr.Reason = $"У товаров ({rr.PrimaryCode.Value} {rr.NkmiCode.Value}) по единице материала не указаны наименование, полная " +
+                        rr.Reason = $"У товаров ({rr.MatchedByCode} {string.Join(", ", rr.MatchedByNkmi)}) по единице материала не указаны наименование, полная " +
                                     $"номенклатурная позиция и обозначение ОКПД 2 (КТРУ), а в случае отсутствия позиции товара в ОКПД 2 - страна " +
                                     $"происхождения, что исключает применение к таким товарам ограничений, установленных Постановлением Правительства № 1875.";
                     });
@@ -299,7 +299,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
             var rulesResult = new List<NationalDecreeBansCheckRuleResult>();
             foreach (var rule in ActiveRules)
             {
-                var isApplicableInfo = ((IDecreeCheckKtruRule)rule).IsApplicableTo(request.OriginalCode, request.Nkmis);
+                var isApplicableInfo = ((bool isApplicable, (bool isApplicable, string matchedCode, string prefix) PrimaryCodeCheckInfo, List<(bool isApplicable, string matchedCode)> NkmiCheckInfos))((IDecreeCheckKtruRule)rule).IsApplicableTo(request.OriginalCode, request.Nkmis);
 
                 var primaryCodeCheckInfo = isApplicableInfo.PrimaryCodeCheckInfo;
                 var nkmiCheckInfos = isApplicableInfo.NkmiCheckInfos;
@@ -319,7 +319,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
                     rulesResult.Add(rule.ToRuleCheckResult(primaryCodeCheckInfo.matchedCode, nkmiCheckInfos.Where(x => x.isApplicable).Select(x => x.matchedCode).ToList(), applyType, primaryCodeCheckInfo.prefix));
                 }
 
-                foreach (var isApplicableToClassifierCodeInfo in request.ClassifierCodes.Select(classifierCode => ((IDecreeCheckKtruRule)rule).IsApplicableTo(classifierCode, request.Nkmis)))
+                foreach (var isApplicableToClassifierCodeInfo in request.ClassifierCodes.Select(classifierCode => ((bool isApplicable, (bool isApplicable, string matchedCode, string prefix) PrimaryCodeCheckInfo, List<(bool isApplicable, string matchedCode)> NkmiCheckInfos))((IDecreeCheckKtruRule)rule).IsApplicableTo(classifierCode, request.Nkmis)))
                 {
                     var primaryCodeClassifCheckInfo = isApplicableToClassifierCodeInfo.PrimaryCodeCheckInfo;
                     var nkmiClassifCheckInfos = isApplicableToClassifierCodeInfo.NkmiCheckInfos;
@@ -391,7 +391,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
                                               rules: ActiveRules.Select(rule => new
                                               {
                                                   Rule = rule,
-                                                  ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.OriginalCode)
+                                                  ApplicableInfo = ((bool isApplicable, string prefix))rule.IsApplicableWitchMatchCodeTo(request.OriginalCode)
                                               })
                                               .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.isApplicable)
                                               .ToList());
@@ -401,7 +401,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
                                                                                                         rules: ActiveRules.Select(rule => new
                                                                                                         {
                                                                                                             Rule = rule,
-                                                                                                            ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(classifierCode),
+                                                                                                            ApplicableInfo = ((bool isApplicable, string prefix))rule.IsApplicableWitchMatchCodeTo(classifierCode),
                                                                                                         })
                                                                                                         .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.isApplicable)))
                                                           .ToList();

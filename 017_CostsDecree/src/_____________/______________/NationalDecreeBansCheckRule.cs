@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace Costs.Decree.Постановления.НацРежимЗапрет
 {
-    public class NationalDecreeBansCheckRule : IDecreeCheckKtruRule, IDecreeCheckOkpdRule
+    public partial class NationalDecreeBansCheckRule : IDecreeCheckKtruRule, IDecreeCheckOkpdRule
     {
         private const string SPECIAL_COMMENT =
             "Запрет применяется также к устройствам числового программного управления (код ОКПД2 26.20.40.150), если такие устройства входят в состав закупаемого товара (подп. \"н\" п. 4)";
@@ -293,6 +293,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
         {
             return new NationalDecreeBansCheckRuleResult
             {
+                Rule = this,
                 MatchedByCode = matchedByCode,
                 MatchedForCode = matchedForCode,
                 DecreeOkpd2Code = ResolveMatchedDecreeCode(DecreeOkpd2Codes, matchedForCode),

@@ -1,4 +1,3 @@
-using Costs.Decree.Classifiers;
 using Costs.Decree.Постановления.Implementations.НацРежимСовместимость;
 using System;
 using System.Linq;

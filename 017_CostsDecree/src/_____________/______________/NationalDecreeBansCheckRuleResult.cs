@@ -6,7 +6,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
     /// <summary>
     /// One rule match together with the texts to show beside it.
     /// </summary>
-    public class NationalDecreeBansCheckRuleResult
+    public partial class NationalDecreeBansCheckRuleResult
     {
         public string MatchedByCode { get; set; }
         public string MatchedForCode { get; set; }
@@ -16,7 +16,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
         /// caller assigns null through the public setter.
         /// </summary>
         public List<string> MatchedByNkmi { get; set; } = new List<string>();
-        public Classifiers.MatchedCodeType MatchedCodeType { get; set; }
+        public MatchedCodeType MatchedCodeType { get; set; }
         public string SpecificationComment { get; set; } //комментарии требованию на страну происхождения товара из спецификации
         public string NkmiSpecificationComment { get; set; } //комментарии требованию на страну происхождения товара из спецификации для Нкми
         public string SpecialComment { get; set; } //спец. комментарии к требованию в спецификации п.3

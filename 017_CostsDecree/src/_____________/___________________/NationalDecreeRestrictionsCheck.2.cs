@@ -18,13 +18,13 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
         {
             var primaryCodeApplicableRules = (request.OriginalCode,
                     ActiveRules
-                        .Select(rule => new { Rule = rule, ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.OriginalCode) })
+                        .Select(rule => new { Rule = rule, ApplicableInfo = ((bool IsApplicable, string ResultComment))rule.IsApplicableWitchMatchCodeTo(request.OriginalCode) })
                         .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.IsApplicable)
                         .ToList());
 
             var classifierCodeApplicableRules = request.ClassifierCodes
                 .Select(classifierCode => (classifierCode, ActiveRules
-                        .Select(rule => new { Rule = rule, ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(classifierCode) })
+                        .Select(rule => new { Rule = rule, ApplicableInfo = ((bool IsApplicable, string ResultComment))rule.IsApplicableWitchMatchCodeTo(classifierCode) })
                         .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.IsApplicable)))
                 .ToList();
 

@@ -42,7 +42,7 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
         }
     }
 
-    internal static class NationalDecreeRestrictionsFishRules
+    internal static partial class NationalDecreeRestrictionsFishRules
     {
         /// <summary>
         /// OKPD2 code prefixes grouped as one rule set.

@@ -56,7 +56,7 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
             var applicableRules = ActiveRules.Select(rule => new
             {
                 Rule= rule,
-                ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.Code)
+                ApplicableInfo = ((bool IsApplicable, string MatchedCode))rule.IsApplicableWitchMatchCodeTo(request.Code)
             })
                 .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.IsApplicable)
                 .ToList();
@@ -116,7 +116,7 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
             var applicableRules = ActiveRules.Select(rule => new
             {
                 Rule = rule,
-                ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.Code)
+                ApplicableInfo = ((bool IsApplicable, string MatchedCode))rule.IsApplicableWitchMatchCodeTo(request.Code)
             })
                 .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.IsApplicable)
                 .ToList();
@@ -194,7 +194,7 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
             var rules = ActiveRules.Select(rule => new
             {
                 Rule = rule,
-                ApplicableInfo = rule.IsApplicableWitchMatchCodeTo(request.OriginalCode)
+                ApplicableInfo = ((bool IsApplicable, string MatchedCode))rule.IsApplicableWitchMatchCodeTo(request.OriginalCode)
             })
                 .Where(applicableRuleInfo => applicableRuleInfo.ApplicableInfo.IsApplicable)
                 .ToList()
@@ -325,7 +325,7 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
             NationalDecreeRestrictionsKtruCheckRequest request,
             string singleNkmi)
         {
-            var applicableOriginalCodeInfo = rule.IsApplicableTo(request.OriginalCode, singleNkmi);
+            var applicableOriginalCodeInfo = ((bool IsApplicable, (bool IsApplicable, string MatchedCode, string MatchedCodeText) OkpdInfo, (bool IsApplicable, string MatchedCode) NkmiInfo))rule.IsApplicableTo(request.OriginalCode, singleNkmi);
             var matchedForCode = applicableOriginalCodeInfo.OkpdInfo.MatchedCodeText;
 
             // The original-code match text is reused as matchedForCode for the classifier-code
@@ -446,7 +446,7 @@ namespace Costs.Decree.Постановления.НацРежимОгранич
             var ruleResults = new List<NationalDecreeRestrictionsCheckRuleResult>();
             foreach (var rule in this.ActiveRules)
             {
-                var applicableOriginalCodeInfo = rule.IsApplicableTo(request.OriginalCode, request.Nkmis);
+                var applicableOriginalCodeInfo = ((bool IsApplicable, (bool IsApplicable, string MatchedCode, string MatchedCodeText) OkpdInfo, List<(bool IsApplicable, string MatchedCode)> NkmiInfo))rule.IsApplicableTo(request.OriginalCode, request.Nkmis);
                 var matchedForCode = applicableOriginalCodeInfo.OkpdInfo.MatchedCodeText;
                 AddMultipleNkmiRuleResult(ruleResults, rule, applicableOriginalCodeInfo, MatchedCodeType.OriginalCode, matchedForCode);
 

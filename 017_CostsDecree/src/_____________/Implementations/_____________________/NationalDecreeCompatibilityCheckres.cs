@@ -536,7 +536,7 @@ namespace Costs.Decree.Постановления.Implementations.НацРежи
                 { NationalDecreeCompatibilityCheckRuleGroups.Medicine, "Медицина" },
                 { NationalDecreeCompatibilityCheckRuleGroups.SoundEquipment, "Звуковое оборудование" },
                 { NationalDecreeCompatibilityCheckRuleGroups.Microphones, "Микрофоны" },
-                { NationalDecreeCompatibilityCheckRuleGroups.NoGroup, "Без группы" },
+                { NationalDecreeCompatibilityCheckRuleGroups.WithoutGroup, "Без группы" },
             };
     }
 

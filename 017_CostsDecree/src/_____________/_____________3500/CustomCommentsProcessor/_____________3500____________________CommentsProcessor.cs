@@ -3,7 +3,6 @@ namespace Costs.Decree.Постановления.Постановления3500
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Интерфейсы;
     using Models;
 
     /// <summary>

@@ -1,6 +1,5 @@
 using Costs.Decree.Interfaces;
 using Costs.Decree.Models;
-using Costs.Decree.Объекты.Implementations;
 using Costs.Decree.Постановления.Implementations.Постановление102.CustomCommentsProcessor.Models;
 using System;
 using System.Collections.Generic;

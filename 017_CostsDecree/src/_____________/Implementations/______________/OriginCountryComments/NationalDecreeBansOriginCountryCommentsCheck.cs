@@ -19,7 +19,7 @@ namespace Costs.Decree.Постановления.Implementations.НацРежи
             => CheckInternal(
                 request: request,
                 applicableBanRules: applicableBanRules,
-                isApplicable: rule => DecreeCommonLogic.IsApplicableWitchMatchCodeTo(rule, request.Code).isApplicable
+                isApplicable: rule => DecreeCommonLogic.IsApplicableWitchMatchCodeTo(rule, request.Code).Matches
             );
 
         /// <summary>

@@ -1,0 +1,44 @@
+using Costs.Decree.Dictionary.Interfaces;
+
+namespace Costs.Decree.Dictionary
+{
+    /// <summary>
+    /// Элемент классификатора; a new element is current until told otherwise.
+    /// </summary>
+    public class ЭлементКлассификатора : IЭлементСправочника
+    {
+        public ЭлементКлассификатора()
+        {
+        }
+
+        public ЭлементКлассификатора(string код, string описание)
+        {
+            Код = код;
+            Описание = описание;
+        }
+
+        public string Код { get; set; }
+
+        public string Описание { get; set; }
+
+        public string КодРодителя { get; set; }
+
+        public bool Актуален { get; set; } = true;
+
+        public override string ToString() => $"{Код} - {Описание}";
+    }
+
+    /// <summary>
+    /// Элемент классификатора ОКПД.
+    /// </summary>
+    public class ОКПД : ЭлементКлассификатора
+    {
+    }
+
+    /// <summary>
+    /// Элемент классификатора ОКПД2 (ОК 034-2014, КПЕС 2008).
+    /// </summary>
+    public class ОКПД2_КПЕС2008 : ОКПД
+    {
+    }
+}
