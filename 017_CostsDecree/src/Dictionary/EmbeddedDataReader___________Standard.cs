@@ -9,7 +9,7 @@ namespace Costs.Decree.Dictionary
     /// Reads the classifiers embedded as JSON arrays in the Costs.Decree assembly
     /// (resources "Costs.Decree.EmbeddedData.&lt;file&gt;").
     /// </summary>
-    public static class EmbeddedDataReaderСправочникиStandard
+    public static partial class EmbeddedDataReaderСправочникиStandard
     {
         public const string ОКПД2_КПЕС2008File = "ОКПД2_КПЕС2008.json";
         public const string ОКПДFile = "ОКПД.json";

@@ -6,7 +6,7 @@ namespace Costs.Decree.Dictionary
     /// <summary>
     /// Стандартные классификаторы, built once per process from the embedded data on first use.
     /// </summary>
-    public static class КлассификаторStandard
+    public static partial class КлассификаторStandard
     {
         private static readonly Lazy<IПростойСправочник> окпд =
             new Lazy<IПростойСправочник>(() => new ПростойСправочник(EmbeddedDataReaderСправочникиStandard.ReadОКПД()));
