@@ -1,7 +1,11 @@
 using System;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Collections.Generic;
 using Costs.Decree;
+using Costs.Decree.Dictionary;
+using Costs.Decree.Dictionary.Interfaces;
 using Costs.Decree.Interfaces;
 using Costs.Decree.Models;
 using Costs.Decree.Постановления;
@@ -15,6 +19,16 @@ namespace Costs.Tests.Decree
         private sealed class FixedClock : IDecreeClock
         {
             public DateTimeOffset UtcNow { get; } = new DateTimeOffset(2025, 3, 1, 0, 0, 0, TimeSpan.Zero);
+        }
+
+        private sealed class Ktru : IКТРУ
+        {
+            public string Код { get; set; }
+            public string Описание { get; set; }
+            public string КодРодителя { get; set; }
+            public bool Актуален { get; set; } = true;
+            public string КодОКПД { get; set; }
+            public IList<КлассификацияКТРУ> Классификации { get; set; } = new List<КлассификацияКТРУ>();
         }
 
         private static DecreeCheckerService CreateService() =>
@@ -40,7 +54,7 @@ namespace Costs.Tests.Decree
         }
 
         [Fact]
-        public async void CheckDecrees_CodeUnderBan_IsRefused()
+        public async Task CheckDecrees_CodeUnderBan_IsRefused()
         {
             var results = await CreateService().CheckDecrees(new КодОкпд2("26.20.11.110"), CancellationToken.None);
 
@@ -50,7 +64,7 @@ namespace Costs.Tests.Decree
         }
 
         [Fact]
-        public async void CheckDecrees_CodeUnderNoRule_IsAllowed()
+        public async Task CheckDecrees_CodeUnderNoRule_IsAllowed()
         {
             var results = await CreateService().CheckDecrees(new КодОкпд2("10.20.2"), CancellationToken.None);
 
@@ -78,6 +92,23 @@ namespace Costs.Tests.Decree
             Assert.True(banned.UnderDecree);
             Assert.Equal("1", banned.RuleResults.Single().OrdinalNumber);
             Assert.False(free.UnderDecree);
+        }
+
+        [Fact]
+        public async Task CheckDecrees_KtruListedInMinfinLetter_Gets3500OiThroughItsClassifierCode()
+        {
+            var ktru = new Ktru
+            {
+                Код = "31.01.12.160-00000002",
+                КодОКПД = "31.01.12.160",
+                Классификации = { new КлассификацияКТРУ { Наименование = "ОКПД2", Код = "31.01.11" } },
+            }.Map(КлассификаторStandard.ОКПД2_КПЕС2008);
+
+            var results = await CreateService().CheckDecrees(ktru, ktru.OriginalCode, CancellationToken.None);
+
+            var oi = results.Single(x => x.CheckResult.DecreeInfo.УсловныйКод == КодПостановления._3500ОИ).CheckResult;
+            Assert.True(oi.UnderDecree);
+            Assert.Contains("письму Минфина", oi.MatchedComments.Single().Comment.Text);
         }
     }
 }
