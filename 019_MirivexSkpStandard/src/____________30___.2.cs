@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
-using Mirivex.Skp.Standard.Data;
-using Mirivex.Skp.Standard.Расчеты;
 
 namespace Mirivex.Skp.Standard
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mirivex.Standard;
 using static Mirivex.Skp.Standard.ВидыОбновленияДат;
 
 namespace Mirivex.Skp.Standard
