@@ -7,7 +7,7 @@ namespace Mirivex.Skp.Standard
 
     public static class SkpCalcHelper
     {
-        public static void CalculateChanges(IList<IЭтапСкп> stages, IЭтапСкп updatedStage)
+        public static void CalculateChanges(this IList<IЭтапСкп> stages, IЭтапСкп updatedStage)
         {
             // A stage that is not in the list leaves every stage untouched.
             if (stages.IndexOf(updatedStage) >= 0)
@@ -50,7 +50,7 @@ namespace Mirivex.Skp.Standard
             CalcFromDate(fromDate, stages[0], stages, calendar);
         }
 
-        public static void CalcFromToday(IList<IЭтапСкп> stages, РабочийCalendarInstance calendar)
+        public static void CalcFromToday(this IList<IЭтапСкп> stages, РабочийCalendarInstance calendar)
         {
             if (stages.Count == 0)
             {

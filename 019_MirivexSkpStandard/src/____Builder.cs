@@ -37,7 +37,7 @@ namespace Mirivex.Skp.Standard
         /// Adds a lower bound to ДатаС. Every lower-bound helper adds to ДатаС and every
         /// upper-bound helper adds to ДатаДо.
         /// </summary>
-        public ЭтапBuilder НеРанееЧемЧерез(int колвоДней, ТипДней типДней, bool сдвигатьНаРабочийДень, IЭтапСкп этап, string цитата)
+        public ЭтапBuilder НеРанееЧемЧерез(int колвоДней, ТипДней типДней, bool сдвигатьНаРабочийДень, IЭтапСкп этап, string цитата = "")
         {
             ТекущийЭтап.ДатаС.ЗависимостиОтДругихДат.Add(new ЗависимостьДатыРасчета(ВидыОбновленияДат.НеРанееЧемЧерез, 
                 колвоДней, 
@@ -61,7 +61,7 @@ namespace Mirivex.Skp.Standard
             return this;
         }
 
-        public ЭтапBuilder НеПозднее(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool соСдвигомНаРабочийДень, string цитата = "", ДатаОтКоторойРасчитываем датаОтКоторой = ДатаОтКоторойРасчитываем.ВыбраннаяДата)
+        public ЭтапBuilder НеПозднее(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool соСдвигомНаРабочийДень = false, string цитата = "", ДатаОтКоторойРасчитываем датаОтКоторой = ДатаОтКоторойРасчитываем.ВыбраннаяДата)
         {
             ТекущийЭтап.ДатаДо.ЗависимостиОтДругихДат.Add(new ЗависимостьДатыРасчета(ВидыОбновленияДат.НеПозднее,
                 колвоДней, 
@@ -76,7 +76,7 @@ namespace Mirivex.Skp.Standard
             return this;
         }
 
-        public ЭтапBuilder ВТечение(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool соСдвигомНарабочийДень, string цитата, ДатаОтКоторойРасчитываем датаОтКоторой = ДатаОтКоторойРасчитываем.ВыбраннаяДата)
+        public ЭтапBuilder ВТечение(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool соСдвигомНарабочийДень = false, string цитата = "", ДатаОтКоторойРасчитываем датаОтКоторой = ДатаОтКоторойРасчитываем.ВыбраннаяДата)
         {
             ТекущийЭтап.ДатаДо.ЗависимостиОтДругихДат.Add(new ЗависимостьДатыРасчета(ВидыОбновленияДат.ВТечение,
                 колвоДней,
@@ -94,7 +94,7 @@ namespace Mirivex.Skp.Standard
         /// <summary>
         /// Overload without the Friday flag; the other overload takes it as an extra argument.
         /// </summary>
-        public ЭтапBuilder НеПозднееЧемЗа(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool сдвигатьКалендарныйДеньНазадДоБлижайшегоРабочегоДня, string цитата)
+        public ЭтапBuilder НеПозднееЧемЗа(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool сдвигатьКалендарныйДеньНазадДоБлижайшегоРабочегоДня = false, string цитата = "")
         {
             ТекущийЭтап.ДатаДо.ЗависимостиОтДругихДат.Add(new ЗависимостьДатыРасчета(ВидыОбновленияДат.НеПозднееЧемЗа,
                 колвоДней, 
@@ -106,7 +106,7 @@ namespace Mirivex.Skp.Standard
             return this;
         }
 
-        public ЭтапBuilder НеПозднееЧемЗа(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool сдвигатьКалендарныйДеньНазадДоБлижайшегоРабочегоДня, bool сдвигатьПятницуНаКонецНедели, string цитата)
+        public ЭтапBuilder НеПозднееЧемЗа(int колвоДней, ТипДней типДней, IЭтапСкп этап, bool сдвигатьКалендарныйДеньНазадДоБлижайшегоРабочегоДня, bool сдвигатьПятницуНаКонецНедели, string цитата = "")
         {
             ТекущийЭтап.ДатаДо.ЗависимостиОтДругихДат.Add(new ЗависимостьДатыРасчета(ВидыОбновленияДат.НеПозднееЧемЗа,
                 колвоДней,
@@ -136,7 +136,7 @@ namespace Mirivex.Skp.Standard
         /// applies only while the other stage has a non-null selected date. A custom
         /// условиеПрименения replaces that check completely.
         /// </summary>
-        public ЭтапBuilder СдвинутьДатуНачалаЕслиЗаполненаДата(IЭтапСкп этапКоторыйДолженБытьЗаполнен, IЭтапСкп этапОтКоторогоСдвиг, int колвоДней, ТипДней типДней, bool сдвигатьНаРабочийДень, string цитата = "", Func<bool> условиеПрименения = null)
+        public ЭтапBuilder СдвинутьДатуНачалаЕслиЗаполненаДата(IЭтапСкп этапКоторыйДолженБытьЗаполнен, IЭтапСкп этапОтКоторогоСдвиг, int колвоДней, ТипДней типДней = ТипДней.Календарные, bool сдвигатьНаРабочийДень = false, string цитата = "", Func<bool> условиеПрименения = null)
         {
             var зависимость = new ЗависимостьДатыРасчета(ВидыОбновленияДат.НеРанееЧемЧерез, колвоДней, типДней, этапОтКоторогоСдвиг, сдвигатьНаРабочийДень, цитата);
             зависимость.УсловиеПрименения = условиеПрименения ?? (() => { var x = этапКоторыйДолженБытьЗаполнен.ВыбраннаяДата; if (x == null) { return false; } return x.Дата != null; });
@@ -215,7 +215,7 @@ namespace Mirivex.Skp.Standard
         /// A later СместитьДатуОтносительно overwrites АвтоматическийСдвигДаты, so call order
         /// decides which mode is kept.
         /// </summary>
-        public ЭтапBuilder ВернутьДатуЭтапаВДопустимыйДиапазон(СмещениеДатыВДиапазоне смещениеДаты, bool сдвигатьДатуВсегда=false)
+        public ЭтапBuilder ВернутьДатуЭтапаВДопустимыйДиапазон(СмещениеДатыВДиапазоне смещениеДаты = СмещениеДатыВДиапазоне.НачалоДиапазона, bool сдвигатьДатуВсегда=false)
         {
             ТекущийЭтап.ВыбраннаяДата.АвтоматическийСдвигДаты = смещениеДаты;
             ТекущийЭтап.ВыбраннаяДата.СдвигатьДатуВсегда = сдвигатьДатуВсегда;
@@ -286,7 +286,7 @@ namespace Mirivex.Skp.Standard
         /// earlier one is false. With cases [a, b] and both true, only thenArr[0] applies. thenArr
         /// must be at least as long as caseArr; extra entries are ignored.
         /// </summary>
-        public ЭтапBuilder switchForDateTo(Func<bool>[] caseArr, IЗависимостьДатыРасчета[] thenArr)
+        public ЭтапBuilder switchForDateTo(Func<bool>[] caseArr, params IЗависимостьДатыРасчета[] thenArr)
         {
             for (int i = 0; i < caseArr.Length; i++)
             {
@@ -316,7 +316,7 @@ namespace Mirivex.Skp.Standard
         /// <summary>
         /// Shorthand with 0 calendar days and no shift to a working day.
         /// </summary>
-        public ЭтапBuilder НеПозднее(IЭтапСкп stage, string цитата)
+        public ЭтапBuilder НеПозднее(IЭтапСкп stage, string цитата = "")
         {
             ТекущийЭтап.ДатаДо.ЗависимостиОтДругихДат.Add(new ЗависимостьДатыРасчета(ВидыОбновленияДат.НеПозднее, 0,
                 ТипДней.Календарные, stage, false, цитата));
@@ -326,7 +326,7 @@ namespace Mirivex.Skp.Standard
         /// <summary>
         /// Lower bound from the stage and a 0-calendar-day upper bound from the same stage.
         /// </summary>
-        public ЭтапBuilder ВТотЖеДень(IЭтапСкп этап, string цитата)
+        public ЭтапBuilder ВТотЖеДень(IЭтапСкп этап, string цитата = "")
         {
             НачинаяС(этап, цитата)
                 .НеПозднее(0, ТипДней.Календарные, этап, false, цитата);

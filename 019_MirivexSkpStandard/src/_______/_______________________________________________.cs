@@ -106,7 +106,7 @@ namespace Mirivex.Skp.Standard.Частное
                 var remedyDays = (_03УстранениеНарушенийИКомпенсация.ДатаДо.Дата.Value -
                                   _02ПоступлениеРешенияОбОтказе.ВыбраннаяДата.Дата.Value).Days;
                 var isWorkingDay = _calendar.IsРабочийДень(_03УстранениеНарушенийИКомпенсация.ДатаДо.Дата.Value,
-                    РабочаяНеделяТип.Пятидневная);
+                    РабочаяНеделяТип.Пятидневка);
                 // If stage 3's deadline is a working day, termination may fall remedyDays to
                 // remedyDays+1 days after receipt. Otherwise the window moves one day later. For
                 // example, with a 10-day gap, the window is 10–11 days on a working day and 11–12
