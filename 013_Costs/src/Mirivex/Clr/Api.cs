@@ -1,4 +1,3 @@
-using Costs.KeyValueLib;
 using Costs.Настройки;
 using JetBrains.Annotations;
 using Microsoft.Win32;
