@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.IO;
@@ -56,8 +57,8 @@ namespace ToolLauncher
                             {
                                 SiteInfo = new SiteInfo
                                            {
-                                               DownloadUrlCommon = "https://ulm.aeroadmin.com/AeroAdmin.exe",
-                                               OpenInBrowserDownloadPage = "https://www.aeroadmin.com/ru/downloads.html"
+                                               DownloadUrlCommon = ConfigurationManager.AppSettings["AeroAdminDownloadUrl"],
+                                               OpenInBrowserDownloadPage = ConfigurationManager.AppSettings["AeroAdminDownloadPage"]
                                            },
                                 ProgramInfo = new ProgramInfo
                                               {
@@ -71,10 +72,10 @@ namespace ToolLauncher
                                 SiteInfo = new SiteInfo
                                            {
                                                DownloadUrlx32 = 
-                                                   "https://rudesktop.ru/download/rudesktop-x32.msi",
+                                                   ConfigurationManager.AppSettings["RuDesktopDownloadUrlx32"],
                                                DownloadUrlx64 =
-                                                   "https://rudesktop.ru/download/rudesktop-x64.msi",
-                                               OpenInBrowserDownloadPage = "https://rudesktop.ru/downloads/"
+                                                   ConfigurationManager.AppSettings["RuDesktopDownloadUrlx64"],
+                                               OpenInBrowserDownloadPage = ConfigurationManager.AppSettings["RuDesktopDownloadPage"]
                                            },
                                 ProgramInfo = new ProgramInfo
                                               {
@@ -87,8 +88,8 @@ namespace ToolLauncher
                           {
                               SiteInfo = new SiteInfo
                                          {
-                                             DownloadUrlCommon = "https://download.anydesk.com/AnyDesk.exe",
-                                             OpenInBrowserDownloadPage = "https://anydesk.com/ru/downloads/windows"
+                                             DownloadUrlCommon = ConfigurationManager.AppSettings["AnyDeskDownloadUrl"],
+                                             OpenInBrowserDownloadPage = ConfigurationManager.AppSettings["AnyDeskDownloadPage"]
                                          },
                               ProgramInfo = new ProgramInfo
                                             {
@@ -110,11 +111,11 @@ namespace ToolLauncher
                                 SiteInfo = new SiteInfo
                                            {
                                                DownloadUrlCommon =
-                                                   "https://lk3.downloads.example/WebApi/Platforms/Download/1508",
+                                                   ConfigurationManager.AppSettings["AssistantDownloadUrl"],
                                                DownloadFileName = "assistant-7.0-install.exe",
                                                DownloadDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), @"Solteno\Эконом Эксперт. Договоры\downloads"),
                                                OpenInBrowserDownloadPage =
-                                                   "https://lk3.downloads.example/WebApi/Platforms/Download/1508"
+                                                   ConfigurationManager.AppSettings["AssistantDownloadPage"]
                                            },
                                 ProgramInfo = new ProgramInfo
                                               {
