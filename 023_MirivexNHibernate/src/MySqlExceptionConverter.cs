@@ -3,7 +3,7 @@ using NHibernate.Exceptions;
 using System;
 using System.Data.Common;
 
-using MySQLException = MySql.Data.MySqlClient.MySqlException;
+using MySQLException = MySqlConnector.MySqlException;
 
 namespace Mirivex.NHibernate
 {
