@@ -11,17 +11,16 @@ using Xunit;
 
 namespace Costs.Tests.NHibernate
 {
-    public class ТестоваяЗапись : EntityImpl
+    public class ТестоваяЗапись : VersionedEntityImpl
     {
         public virtual string Наименование { get; set; }
         public virtual int Количество { get; set; }
     }
 
-    public class ТестоваяЗаписьMap : ClassMap<ТестоваяЗапись>
+    public class ТестоваяЗаписьMap : VersionedClassMap<ТестоваяЗапись>
     {
         public ТестоваяЗаписьMap()
         {
-            Id(x => x.Id);
             Map(x => x.Наименование).Unique();
             Map(x => x.Количество);
         }
@@ -148,6 +147,35 @@ namespace Costs.Tests.NHibernate
                 var e = Assert.Throws<ConstraintViolationUnitOfWorkException>(() => uow.SaveOrUpdateDetached(duplicate));
                 Assert.IsType<ConstraintViolationException>(e.InnerException);
                 tx.Rollback();
+            }
+        }
+    
+        [Fact]
+        public void StaleCopy_FailsOnCommit()
+        {
+            var entity = new ТестоваяЗапись { Наименование = "Версия", Количество = 1 };
+            using (var uow = factory.Create())
+            using (var tx = uow.BeginTransaction())
+            {
+                repository.Add(uow, entity);
+                tx.Commit();
+            }
+
+            using (var first = factory.Create())
+            using (var second = factory.Create())
+            {
+                var stale = repository.Get(first, entity.Id);
+                using (var tx = second.BeginTransaction())
+                {
+                    repository.Get(second, entity.Id).Количество = 2;
+                    tx.Commit();
+                }
+
+                using (var tx = first.BeginTransaction())
+                {
+                    stale.Количество = 3;
+                    Assert.Throws<StaleStateUnitOfWorkException>(() => tx.Commit());
+                }
             }
         }
     }
