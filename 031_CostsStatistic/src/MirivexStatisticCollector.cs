@@ -15,7 +15,7 @@ namespace Costs.Statistic.Статистика
 	/// <summary>
 	/// Сборщик статистики и телеметрии
 	/// </summary>
-	public class MirivexStatisticCollector : IStatisticsCollector
+	public class MirivexStatisticCollector : IDisposable
 	{
 		private readonly string appComponent;
 		private readonly string sessionId;

@@ -1,5 +1,5 @@
 using System;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 
 namespace Costs.DbConnectivity
 {
@@ -26,7 +26,7 @@ namespace Costs.DbConnectivity
 				return settings.OverrideConnectionString.Trim();
 
 			// false keeps the password from the base string so it survives into the result.
-			var css = new MySqlConnectionStringBuilder(cs, false);
+			var css = new MySqlConnectionStringBuilder(cs);
 
 			// Only non-empty values override, so a blank field in the file inherits the base
 			// value.
@@ -51,14 +51,14 @@ namespace Costs.DbConnectivity
 
 		public static string HidePassword(string connectionString)
 		{
-			var css = new MySqlConnectionStringBuilder(connectionString, false);
+			var css = new MySqlConnectionStringBuilder(connectionString);
 			// false drops the password, so the result is suitable for logs.
 			return css.GetConnectionString(false);
 		}
 
 		public static CostsDbConnectionSettings MakeSettings(string connectionString)
 		{
-			var css = new MySqlConnectionStringBuilder(connectionString, false);
+			var css = new MySqlConnectionStringBuilder(connectionString);
 
 			// The user and password are left out, so a first-run settings file holds no
 			// credentials.

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using Mirivex.Clr;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 using Costs.BackupManager.Core;
 
 namespace Costs.DbConnectivity

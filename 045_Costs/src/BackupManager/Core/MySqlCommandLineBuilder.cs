@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Costs.DbConnectivity;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 
 namespace Costs.BackupManager.Core
 {
@@ -56,7 +56,7 @@ namespace Costs.BackupManager.Core
         {
             // Passing false keeps the password in the parsed values, which the builder needs for
             // --password.
-            var css = new MySqlConnectionStringBuilder(connectionString, false);
+            var css = new MySqlConnectionStringBuilder(connectionString);
 
             return new MySqlCommandLineBuilder
             {
