@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain.Закупки;
-using Costs.Domain.Протоколы;
 using Costs.Domain.Справочники;
 
 namespace Costs.Domain

@@ -4,7 +4,6 @@ using Costs.Decree.Постановления;
 using Costs.Decree.Постановления.Постановление1236;
 using Costs.DecreeValidation;
 using Costs.Domain.Interfaces;
-using Costs.ПостановленияValidators.Standard.Helpers;
 using Costs.ПостановленияValidators.Standard.Interfaces;
 using Mirivex.Clr.Standard;
 using System.Linq;

@@ -5,11 +5,8 @@ using JetBrains.Annotations;
 using Newtonsoft.Json;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
-using Costs.Domain.Бюджетирование;
-using Costs.Domain.Интерфейсы;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПГ;
-using Costs.Domain.Поставщики;
 using Costs.Domain.Справочники;
 using Mirivex.Clr.Standard;
 

@@ -1,5 +1,3 @@
-using Costs.Domain.Closedlists;
-using Costs.Domain.Closedlists.Standard_1_2;
 using Costs.Domain.Контракты;
 using Costs.Domain.Закупки;
 using Costs.Domain.ReadonlyСправочники;

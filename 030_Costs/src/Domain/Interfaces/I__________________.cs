@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Costs.Domain.Закупки;
-using Costs.Domain.Интеграция44Main;
 using JetBrains.Annotations;
 using Mirivex.Domain.Standard_1_2;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 
 using Costs.Decree.Dictionary.ОптовыеНадбавки;
-using Costs.Domain.EmbeddedData;
 using Costs.Domain.СправочникиНСИ;
 
 using Newtonsoft.Json;

@@ -1,4 +1,3 @@
-using Costs.Domain.Интеграция44Main;
 using KeyValueDictionary.Interface;
 using Mirivex.Clr.Standard;
 

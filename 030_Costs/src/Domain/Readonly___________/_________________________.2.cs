@@ -1,4 +1,3 @@
-using Costs.Domain.Интеграция44Main;
 using JetBrains.Annotations;
 using Mirivex.Clr.Standard;
 

@@ -1,10 +1,7 @@
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using Mirivex.Domain.Extensions;
-using Costs.Domain.Аналитика;
-using Costs.Domain.Decree.Dictionary;
 using Costs.Domain.ReadonlyСправочники;
-using Costs.Domain.Типы;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.Справочники;
 using Mirivex.Domain.Standard;

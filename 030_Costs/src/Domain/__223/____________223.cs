@@ -3,12 +3,9 @@ using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using Costs.Domain;
 using Costs.Domain.Справочники;
-using Costs.Domain.Decree.Dictionary;
 using Costs.Domain.ReadonlyСправочники;
-using Costs.Domain.Типы;
 
 using Строгость = Costs.Domain.ReadonlyСправочники.Строгость;
-using Costs.Domain.Mappings.Справочники;
 using Mirivex.Domain.Standard;
 using Mirivex.Domain.Standard.ПараметрыБюджетнойКлассификации;
 using Mirivex.Domain.Standard_1_2;

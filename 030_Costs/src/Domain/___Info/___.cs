@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Costs.Decree.Dictionary;
-using Costs.Domain.ПГ16;
-using Costs.Domain.СпецификацияТоваров;
 using Mirivex.Clr;
 
 namespace Costs.Domain.ИКЗInfo {

@@ -9,11 +9,6 @@ using Mirivex.Domain.Standard.Периоды;
 
 namespace Costs.Domain.Лимиты
 {
-	public interface IЭлементЛимитаTransformer
-	{
-		IEnumerable<ЭлементЛимита> Aggregate(IEnumerable<ЭлементЛимита> элементыЛимита);
-	}
-
 	public class ЭлементЛимитаTransformer : IЭлементЛимитаTransformer
 	{
 		private Func<IEnumerable<ЭлементЛимита>, IEnumerable<ЭлементЛимита>> FromTransformer;

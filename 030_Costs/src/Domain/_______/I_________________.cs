@@ -1,17 +1,4 @@
 using System;
-using Costs.Domain.Интеграция44Main;
-using Costs.Domain.Интеграция44Main.Dtos.Оператор_электронной_площадки;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos.CommonDataSubtypes;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos.Контракт223ФЗ;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos.Контракт223ФЗ.Subtypes;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos.Контракт223ФЗ.Subtypes.Заказчик;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos.КонтрактЕП;
-using Costs.Domain.Интеграция44Main.Реестр_контрактов.Dtos.КонтрактОИ;
-using Costs.Domain.Интеграция44Main.ЕРУЗ.Dtos;
-using Costs.Domain.Интеграция44Main.ЕИС;
-using Costs.Domain.Интеграция44Main.СообщениеИзОбластиСмс.Dtos.Извещение.Типовой;
 using Costs.Domain.Interfaces;
 using Costs.Domain.Справочники;
 using Costs.Domain.Контракты;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Costs.Domain.Справочники;
-using Costs.Domain.Справочники.ЕИС;
 using JetBrains.Annotations;
 using Mirivex.Domain.Standard_1_2;
 

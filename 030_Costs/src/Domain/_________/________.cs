@@ -9,7 +9,6 @@ using Mirivex.Domain;
 using Mirivex.Domain.Standard;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.Exceptions;
-using Costs.Domain.Интерфейсы;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Контракты.Исполнение;
 

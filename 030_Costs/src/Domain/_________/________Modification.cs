@@ -1,10 +1,7 @@
 using System;
 using System.Security;
 using Mirivex.Domain;
-using Costs.Domain.Акты;
-using Costs.Domain.НаборыДанных;
 using Costs.Domain.Справочники;
-using Costs.Domain.Этапы;
 using Costs.Domain.Закупки;
 using Mirivex.Clr.Standard;
 using Mirivex.Skp.Standard;

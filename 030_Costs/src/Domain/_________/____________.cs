@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Mirivex.Domain;
-using Costs.Domain.НаборыДанных;
 using Mirivex.Clr.Standard;
 using Mirivex.Skp.Standard;
 using Costs.Domain.Справочники;

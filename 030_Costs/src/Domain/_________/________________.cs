@@ -4,8 +4,6 @@ using Mirivex.Clr.Standard;
 using Mirivex.Domain.Standard;
 using Mirivex.Domain.Standard.Периоды;
 using Mirivex.Domain.Standard_1_2;
-using Costs.Domain.Интерфейсы;
-using Costs.Domain.Контракты.Оплата;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Справочники;
 

@@ -2,7 +2,6 @@ using Mirivex.Clr.Standard;
 using Mirivex.Clr.Standard.Collections;
 using Mirivex.Domain;
 using Mirivex.Skp.Standard;
-using Costs.Domain.Основание;
 
 namespace Costs.Domain.Контракты
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Domain.Versions;
 using Costs.Domain.Справочники;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;

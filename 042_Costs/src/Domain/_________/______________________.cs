@@ -11,7 +11,6 @@ namespace Costs.Domain.Контракты
     using Mirivex.Domain.Standard_1_2;
     using Costs.Domain.Контракты.Исполнение;
     using Newtonsoft.Json;
-    using Costs.Domain.МетодОбоснованияНцкВКонтракте;
 
     [Description("Информация об исполнении")]
     public class ИнформацияОбИсполнении : VersionedEntityImpl, ICopyFactory<ИнформацияОбИсполнении>, IValidable

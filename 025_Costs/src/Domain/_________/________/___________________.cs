@@ -1,7 +1,6 @@
 using Costs.ClientApi.Interfaces;
 using Costs.Decree.Dictionary.Interfaces;
 using Costs.Domain.Interfaces;
-using Costs.Domain.Legacy;
 using Costs.Domain.Аналитики.Поставки;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;

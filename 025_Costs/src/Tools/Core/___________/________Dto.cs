@@ -4,7 +4,6 @@ using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Caculators.Аналитика;
 using Costs.Domain.Контракты;
-using Costs.Domain.ОбеспечительныеБК;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 

@@ -1,5 +1,4 @@
 using System;
-using Costs.Domain.ЭтапыПроцедуры;
 using Mirivex.Clr.Standard;
 using Mirivex.Skp.Standard;
 

@@ -1,4 +1,3 @@
-using Costs.Domain.ЭтапыПроцедуры;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Skp.Standard;
 using System;

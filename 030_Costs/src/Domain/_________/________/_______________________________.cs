@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Costs.Domain.Интеграция44Main;
 using JetBrains.Annotations;
 using MoreLinq;
 using Mirivex.Domain;

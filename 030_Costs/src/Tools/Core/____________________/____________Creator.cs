@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Domain.ExtentionMethod;
 using Costs.Domain.ИКЗInfo;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;

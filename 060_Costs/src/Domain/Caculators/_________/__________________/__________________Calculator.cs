@@ -4,7 +4,6 @@ using System.Linq;
 using Costs.ClientApi.Interfaces.АналитикаЭкономия;
 using Costs.DecreeValidation;
 using Costs.Domain.Закупки;
-using Costs.Domain.ИТ_объекты;
 using Costs.Domain.Контракты;
 using Costs.Domain.Лимиты;
 using Costs.Domain.ПГ;
