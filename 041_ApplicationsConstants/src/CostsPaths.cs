@@ -6,7 +6,7 @@ namespace ApplicationsConstants
 	/// <summary>
 	/// Перечень путей, используемых в приложениях семейства
 	/// </summary>
-	public class CostsPaths
+	public partial class CostsPaths
 	{
 		/// <summary>
 		/// Имя каталога с данными, хранящимися под управлением СУБД.
