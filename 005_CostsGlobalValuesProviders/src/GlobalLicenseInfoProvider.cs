@@ -30,7 +30,7 @@ namespace Costs.GlobalValuesProviders {
             if (!initialized) {
                 // Callers always get a LicenseInfo; an uninitialized provider reads as a run
                 // refusal.
-                return LicenseInfo.DenyRun(null, "License provider was not initialized", LicenseErrorType.UNKNOWN_ERROR);
+                return LicenseInfo.DenyRun(null, "License provider was not initialized", LicenseErrorType.UnhandledError);
             }
             LicenseInfo licenseInfo;
             // Any exception from the remote call is swallowed and treated like a null answer, so a
@@ -41,7 +41,7 @@ namespace Costs.GlobalValuesProviders {
                 licenseInfo = null;
             }
             if (licenseInfo == null) {
-                return LicenseInfo.DenyRun(null, "Could not retrieve license info", LicenseErrorType.UNKNOWN_ERROR);
+                return LicenseInfo.DenyRun(null, "Could not retrieve license info", LicenseErrorType.UnhandledError);
             }
             return licenseInfo;
         }

@@ -821,10 +821,10 @@ namespace Costs.Presentation
 
             switch (licenseInfo.ErrorType)
             {
-                case LicenseErrorType.RequiredLicenseKey:
-                case LicenseErrorType.InvalidLicense:
-                case LicenseErrorType.InvalidBinding:
-                case LicenseErrorType.ExpiredLicenseKey:
+                case LicenseErrorType.ЛицензияНеНайдена:
+                case LicenseErrorType.ЛицензияИзЧерногоСписка:
+                case LicenseErrorType.СтараяВерсия:
+                case LicenseErrorType.СрокДействияИстек:
                     var requestPresenter =
                         new LicenseRequestPresenter(KnownPresenters.LicenseRequest.Id,
                             viewContainer.Resolve<ILicenseRequestView>(), utilityService,

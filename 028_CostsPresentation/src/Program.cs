@@ -723,10 +723,10 @@ namespace Costs.Presentation
             {
                 switch (licenseInfo.ErrorType)
                 {
-                    case LicenseErrorType.LicenseNotFound:
-                    case LicenseErrorType.EmptyClientId:
-                    case LicenseErrorType.EmptyAuthenticationCode:
-                    case LicenseErrorType.AutenficationCodeNotMatchClientId:
+                    case LicenseErrorType.ЛицензияНеНайдена:
+                    case LicenseErrorType.ЛицензияИзЧерногоСписка:
+                    case LicenseErrorType.СрокДействияИстек:
+                    case LicenseErrorType.СтараяВерсия:
                         var licensePresenter = new LicenseRequestPresenter(KnownPresenters.LicenseRequest.Id,
                             viewContainer.Resolve<ILicenseRequestView>(), utilityService, new Costs.Tools.MessageView());
                         if (licensePresenter.ShowDialog() == DialogResult.OK)
@@ -735,14 +735,14 @@ namespace Costs.Presentation
                         }
                         break;
 
-                    case LicenseErrorType.LicenseExceeded:
+                    case LicenseErrorType.МногоПодключений:
                     {
                         var betaTestMessageView = new Costs.Tools.MessageView();
                         betaTestMessageView.Error(licenseInfo.Error, "Проблемы с лицензией");
                         UIFactory.CreateПодключенияPresenter(serviceFactory).RunDialog();
                         break;
                     }
-                    case LicenseErrorType.CustomerLimitReached:
+                    case LicenseErrorType.БлокировкаПрограммыИзЗаЗаказчиковНеПредусмотренныхЛицензией:
                     {
                         var form = new CustomersLimitBlockedForm();
                         form.ShowDialog();
@@ -777,7 +777,7 @@ namespace Costs.Presentation
 
             switch (licenseInfo.LicenseWarningType)
             {
-                case LicenseWarningType.CustomerLimitExceeded:
+                case LicenseWarningType.ЗаказчикиНеПредусмотренныеЛицензией:
                 {
                     var form = new CustomersLimitWarningForm()
                     {

@@ -35,7 +35,7 @@ namespace Costs.LicenseChecker
                 return true;
             }
 
-            if (lic.DemoLicenseType == DemoLicenseType.Internal)
+            if (lic.DemoLicenseType == DemoLicenseType.Demo)
             {
                 return true;
             }

@@ -49,7 +49,7 @@ namespace Costs.Presentation.Presenters
             {
                 // A customer INN/KPP mismatch gets a fixed message with support contacts; every
                 // other failure shows the service's own error text.
-                if (licInfo.ErrorType == LicenseErrorType.PublisherInnKppMissmatch)
+                if (licInfo.ErrorType == LicenseErrorType.ЗаказчикиНеПредусмотренныеЛицензией)
                     messageView.Error(
                         "Применить ключ невозможно. Информация о заказчиках в базе не соответствует лицензии.\r\nДля решения проблемы обратитесь в службу технической поддержки:  8 (800) 000 00 00",
                         "Запрос лицензии");
@@ -92,9 +92,9 @@ namespace Costs.Presentation.Presenters
                     sb.AppendLine($"Максимальное количество рабочих мест: {lic.MaxWorkPlaces}");
                 if (lic.MaxOrganzations != null)
                     sb.AppendLine($"Максимальное количество организаций заказчиков: {lic.MaxOrganzations}");
-                if (lic.Zakon == LicenseZakon.Z223)
+                if (lic.Zakon == LicenseZakon.FZ223)
                     sb.AppendLine($"Закон: 223-ФЗ");
-                if (lic.Zakon == LicenseZakon.Z44)
+                if (lic.Zakon == LicenseZakon.FZ44)
                     sb.AppendLine($"Закон: 44-ФЗ");
                 if (lic.Zakon == LicenseZakon.All)
                     sb.AppendLine($"Закон: 44-ФЗ и 223-ФЗ");

@@ -1254,7 +1254,7 @@ namespace Costs.Presentation.Presenters
 			// The banner is hidden first so that a licence that has left the warning window clears
 			// any earlier state. Only RunTime demo licences go on to the date checks.
 			view.HideLicenseExpirationInfo();
-			if (license.DemoLicenseType != DemoLicenseType.RunTime)
+			if (license.DemoLicenseType != DemoLicenseType.Demo)
 			{
 				return;
 			}
@@ -1391,7 +1391,7 @@ namespace Costs.Presentation.Presenters
 				{
 					startInfo.LicType = "Temporary";
 				}
-				else if (license.LicenseType == LicenseType.Unlimited)
+				else if (license.LicenseType == LicenseType.Standard)
 				{
 					startInfo.LicType = "Unlimited";
 				}

@@ -67,7 +67,7 @@ namespace Costs.Presentation.ОценкаЛояльности
 
 		bool платнаяЛицензия
 		{
-			get { return лицензия.DemoLicenseType == DemoLicenseType.Licensed; }
+			get { return лицензия.DemoLicenseType == DemoLicenseType.Paid; }
 		}
 
 		bool сопровождениеЗакончилось

@@ -70,7 +70,7 @@ namespace Costs.Server.Controllers
         public LicenseInfo GetLicenseInfo()
         {
             Guard licenseGuard = _licenseGuardService.GetGuard();
-            if (licenseGuard.LicenseInfo.ErrorType == LicenseErrorType.NotFound || licenseGuard.LicenseInfo.ErrorType == LicenseErrorType.EmptyKeyFile)
+            if (licenseGuard.LicenseInfo.ErrorType == LicenseErrorType.ЛицензияНеНайдена || licenseGuard.LicenseInfo.ErrorType == LicenseErrorType.ЛицензияНеНайдена)
             {
                 licenseCheckerService.ForceRemoteCheckLicenseUpdates();
             }
@@ -95,7 +95,7 @@ namespace Costs.Server.Controllers
             }
             catch (LicenseNotFoundException ex)
             {
-                return LicenseInfo.DenyRun(null, ex.Message, LicenseErrorType.BadLicenseFormat);
+                return LicenseInfo.DenyRun(null, ex.Message, LicenseErrorType.ЛицензияНеНайдена);
             }
             var licenseGuard = _licenseGuardService.GetGuard();
             var licenseInfo = licenseGuard.ValidateLicense(license); // если лицензия не пройдена, нет нужды запускать защиту

@@ -80,7 +80,7 @@ namespace Costs.Server.Licensing
             catch (Exception ex)
             {
                 // license may still be null here if reading the key itself failed.
-                LicenseInfo = LicenseInfo.DenyRun(license, ex.Message, LicenseErrorType.InternalValidationError);
+                LicenseInfo = LicenseInfo.DenyRun(license, ex.Message, LicenseErrorType.UnhandledError);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Costs.Server.Licensing
             }
             catch (Exception ex)
             {
-                LicenseInfo = LicenseInfo.DenyRun(license, ex.Message, LicenseErrorType.InternalValidationError);
+                LicenseInfo = LicenseInfo.DenyRun(license, ex.Message, LicenseErrorType.UnhandledError);
             }
         }
 
@@ -311,26 +311,26 @@ namespace Costs.Server.Licensing
         {
             if (license == null)
             {
-                return LicenseInfo.DenyRun(null, "Лицензия не найдена", LicenseErrorType.LicenseNotFound);
+                return LicenseInfo.DenyRun(null, "Лицензия не найдена", LicenseErrorType.ЛицензияНеНайдена);
             }
 
             var item = blackList.FirstOrDefault(x => x.LicenseGuid == license.UserId);
             // A listed licence keeps working until its cut-off date passes.
             if (item != null && item.TimeToBrokeLicense < DateTime.Now)
             {
-                return LicenseInfo.DenyRun(license, "Срок действия лицензии истек", LicenseErrorType.LicenseLifetimeExpired);
+                return LicenseInfo.DenyRun(license, "Срок действия лицензии истек", LicenseErrorType.СрокДействияИстек);
             }
 
             if (license.IsExpired())
             {
-                return LicenseInfo.DenyRun(license, "Срок действия лицензии истек", LicenseErrorType.LicenseExpired);
+                return LicenseInfo.DenyRun(license, "Срок действия лицензии истек", LicenseErrorType.СрокДействияИстек);
             }
 
             // Only UpdateExpire licences are tied to the release date: an update expiry of the 1st
             // of March denies a build released on the 2nd of March.
-            if (license.LicenseType == LicenseType.UpdateExpire && license.UpdateExpirationDateNotNull < currentVersionReleaseDate)
+            if (license.LicenseType == LicenseType.Standard && license.UpdateExpirationDateNotNull < currentVersionReleaseDate)
             {
-                return LicenseInfo.DenyRun(license, $"Текущая лицензия не позволяет работать с версиями программы выпущенными после {license.UpdateExpirationDateNotNull.ToStringRuFormat()}", LicenseErrorType.VersionNotAllowed);
+                return LicenseInfo.DenyRun(license, $"Текущая лицензия не позволяет работать с версиями программы выпущенными после {license.UpdateExpirationDateNotNull.ToStringRuFormat()}", LicenseErrorType.СтараяВерсия);
             }
 
             var activeUserCount = activeUserCountProvider.GetActiveUserCount();
@@ -338,7 +338,7 @@ namespace Costs.Server.Licensing
             if (license.MaxWorkPlaces.HasValue && license.MaxWorkPlaces.Value < activeUserCount)
             {
                 var message = $"Обнаружено {activeUserCount} подключений к базе, хотя по условиям лицензии разрешено {license.MaxWorkPlaces}";
-                return LicenseInfo.DenyRun(license, message, LicenseErrorType.WorkPlacesCountExceeded);
+                return LicenseInfo.DenyRun(license, message, LicenseErrorType.МногоПодключений);
             }
 
             // When the allowed-customer list is enabled it replaces the plain organisation count
@@ -350,14 +350,14 @@ namespace Costs.Server.Licensing
 
                 if (!licenseLimitHelper.AllowRun())
                 {
-                    return LicenseInfo.DenyRun(license, "Программа блокирована, т.к. в программе есть заказчики не предусмотренные условиями лицензии", LicenseErrorType.ForbiddenAllowedCustomers);
+                    return LicenseInfo.DenyRun(license, "Программа блокирована, т.к. в программе есть заказчики не предусмотренные условиями лицензии", LicenseErrorType.ЗаказчикиНеПредусмотренныеЛицензией);
                 }
 
                 // Customers outside the list before the blocking date still allow the run, with a
                 // warning.
                 if (licenseLimitHelper.HasЗапрещенныеЗаказчики())
                 {
-                    return LicenseInfo.AllowRun(license, "Программа вскоре будет заблокирована, т.к. в программе есть заказчики не предусмотренные условиями лицензии", LicenseWarningType.ForbiddenAllowedCustomers);
+                    return LicenseInfo.AllowRun(license, "Программа вскоре будет заблокирована, т.к. в программе есть заказчики не предусмотренные условиями лицензии", LicenseWarningType.ЗаказчикиНеПредусмотренныеЛицензией);
                 }
 
                 return LicenseInfo.AllowRun(license);
@@ -370,7 +370,7 @@ namespace Costs.Server.Licensing
                 {
                     var message = $"Обнаружено {организаций} организаций заказчиков, хотя по условиям лицензии разрешено {license.MaxOrganzations}";
 
-                    return LicenseInfo.DenyRun(license, message, LicenseErrorType.ForbiddenAllowedCustomers);
+                    return LicenseInfo.DenyRun(license, message, LicenseErrorType.ЗаказчикиНеПредусмотренныеЛицензией);
                 }
                 else
                 {
