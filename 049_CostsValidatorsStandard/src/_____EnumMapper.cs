@@ -14,16 +14,16 @@ namespace Costs.ПостановленияValidators.Standard
             switch (закон)
             {
                 case Закон.ПланГрафик44ФЗ:
-                    return ЗаконEnum.Fz44;
+                    return ЗаконEnum.ФЗ_44;
 
                 case Закон.ПланПоПП615:
-                    return ЗаконEnum.PlanPP_615;
+                    return ЗаконEnum.НеУказан;
 
                 case Закон.ПланГрафик223ФЗ:
-                    return ЗаконEnum.Fz223;
+                    return ЗаконEnum.ФЗ_223;
 
                 case Закон.None:
-                    return ЗаконEnum.None;
+                    return ЗаконEnum.НеУказан;
 
                 // Any kind not listed, including values added later, throws rather than mapping to
                 // None silently.

@@ -91,8 +91,8 @@ namespace Costs.ПостановленияValidators.Standard
             // view of it.
             var закупкаWrapper = new ЗакупкаWrapper(закупка);
             // Local helper for validators that need no pre-check. Like the named wrappers, it
-            // always passes ЗаконEnum.Any and leaves any filtering by law to the validator.
-            void ValidateПостановление(IПостановлениеValidator validator) => result.AddFromAnotherValidationResult(validator.Validate(закупкаWrapper, ЗаконEnum.Any));
+            // always passes ЗаконEnum.НеУказан and leaves any filtering by law to the validator.
+            void ValidateПостановление(IПостановлениеValidator validator) => result.AddFromAnotherValidationResult(validator.Validate(закупкаWrapper, ЗаконEnum.НеУказан));
             // Warnings are appended in call order, so reordering these calls changes the order of
             // messages in the result.
             ValidateРаспоряжениеПравительства737(закупкаWrapper, result);
@@ -122,12 +122,12 @@ namespace Costs.ПостановленияValidators.Standard
 
         private void ValidateПостановление617(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(постановление617.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(постановление617.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПостановление616ОЗапретеИностранныхПромышленныхТоваров(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(постановление616пром.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(постановление616пром.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         /// <summary>
@@ -140,18 +140,18 @@ namespace Costs.ПостановленияValidators.Standard
             if (проверяемая.КодыНПА.УстановленЗапрет1236()) return;
             // Both 1236 validators run and can each add a warning for the same codes: one for
             // direct matches and one for codes that may fall under the ban.
-            result.AddFromAnotherValidationResult(постановление1236.Validate(проверяемая, ЗаконEnum.Any));
-            result.AddFromAnotherValidationResult(постановление1236MayBeCode.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(постановление1236.Validate(проверяемая, ЗаконEnum.НеУказан));
+            result.AddFromAnotherValidationResult(постановление1236MayBeCode.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПостановление587ОВнесенииИзмененийВПереченьТРУ(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(постановление587.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление587.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПриказ126нПриложение1(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(приказ126нПриложение1.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(приказ126нПриложение1.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         /// <summary>
@@ -159,12 +159,12 @@ namespace Costs.ПостановленияValidators.Standard
         /// </summary>
         private void ValidateПриказ126нПриложение1ПоНПА(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(приказ126нНпаПриложение1.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(приказ126нНпаПриложение1.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПриказ126нПриложение2(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(приказ126нПриложение2.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(приказ126нПриложение2.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         /// <summary>
@@ -175,12 +175,12 @@ namespace Costs.ПостановленияValidators.Standard
         {
             if (проверяемая.ЗапретПо14ст.УстановленЗапрет656()) return;
             if (проверяемая.КодыНПА.УстановленЗапрет656()) return;
-            result.AddFromAnotherValidationResult(постановление656ОЗапретеЗарубежныхТоваров.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(постановление656ОЗапретеЗарубежныхТоваров.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateРаспоряжение471(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(постановление471.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление471.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         /// <summary>
@@ -190,27 +190,27 @@ namespace Costs.ПостановленияValidators.Standard
         private void ValidateПостановление1289(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
             if (проверяемая.ЗапретПо14ст.УстановленЗапрет1289()) return;
-            validationResult.AddFromAnotherValidationResult(постановление1289Лекарства.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление1289Лекарства.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПостановлениеПравительства99(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(постановление99.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление99.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateРаспоряжениеПравительства737(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(распоряжение737.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(распоряжение737.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateРаспоряжениеПравительства455р(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(распоряжение455р.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(распоряжение455р.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateРаспоряжениеПравительства21р(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(распоряжение21р.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(распоряжение21р.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         /// <summary>
@@ -222,17 +222,17 @@ namespace Costs.ПостановленияValidators.Standard
             if (проверяемая.ЗапретПо14ст.УстановленЗапрет832()) return;
             if (проверяемая.КодыНПА.УстановленЗапрет832()) return;
 
-            validationResult.AddFromAnotherValidationResult(постановлениеЕда832.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановлениеЕда832.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         internal void Validate3500УИС(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(постановление3500УИС.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(постановление3500УИС.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void Validate3500ОИ(IИнформацияОЗакупке проверяемая, ValidationResult result)
         {
-            result.AddFromAnotherValidationResult(постановление3500ОрганизацииИнвалидов.Validate(проверяемая, ЗаконEnum.Any));
+            result.AddFromAnotherValidationResult(постановление3500ОрганизацииИнвалидов.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         /// <summary>
@@ -242,22 +242,22 @@ namespace Costs.ПостановленияValidators.Standard
         {
             if (проверяемая.ЗапретПо14ст.УстановленЗапрет102()) return;
             if (проверяемая.КодыНПА.УстановленЗапрет102()) return;
-            validationResult.AddFromAnotherValidationResult(постановление102ОбщееДляПВХи1268.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление102ОбщееДляПВХи1268.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПостановление1119ОбОграниченииДопускаОружия(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(постановление1119.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление1119.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПостановление1221(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(постановление1221.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление1221.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
 
         private void ValidateПостановление2571(IИнформацияОЗакупке проверяемая, ValidationResult validationResult)
         {
-            validationResult.AddFromAnotherValidationResult(постановление2571.Validate(проверяемая, ЗаконEnum.Any));
+            validationResult.AddFromAnotherValidationResult(постановление2571.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
     }
 }

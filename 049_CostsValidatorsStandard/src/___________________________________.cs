@@ -64,7 +64,7 @@ namespace Costs.ПостановленияValidators.Standard
                 {
                     return null;
                 }
-                var codeCheckResult = checker.CheckDecree(KtruToDecreeKtruMapper.Map(ктру, справочницКтруОкпд2), GetДатаПроверяемой(закупка), ЗаконEnum.Any);
+                var codeCheckResult = checker.CheckDecree(KtruToDecreeKtruMapper.Map(ктру, справочницКтруОкпд2), GetДатаПроверяемой(закупка), ЗаконEnum.НеУказан);
                 // A KTRU check can yield several matched codes. The first direct one is kept, and
                 // the others are ignored.
                 var matchedCode = codeCheckResult?.MatchedCodes?.FirstOrDefault(x => x.MatchType == CodeMatchTypeEnum.Direct);
@@ -85,7 +85,7 @@ namespace Costs.ПостановленияValidators.Standard
                 // own OKPD2 field, or is null when neither classifier is set.
                 var код = GetКодОКПД(спецификация);
                 if (код == null) return null;
-                var codeCheckResult = checker.CheckDecree(new КодОкпд2(код), GetДатаПроверяемой(закупка), ЗаконEnum.Any);
+                var codeCheckResult = checker.CheckDecree(new КодОкпд2(код), GetДатаПроверяемой(закупка), ЗаконEnum.НеУказан);
                 var matchedCode = codeCheckResult?.MatchedCode;
                 if (codeCheckResult?.NotActualYet == true 
                     || matchedCode == null 

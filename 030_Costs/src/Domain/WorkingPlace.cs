@@ -1,5 +1,4 @@
 using System;
-using Mirivex.Clr.Standard.ExpressiveAnnotations;
 using Mirivex.Domain;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain.Standard_1_2;

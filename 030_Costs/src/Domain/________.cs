@@ -9,7 +9,6 @@ using Newtonsoft.Json;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
-using Mirivex.Domain.Interfaces;
 using Mirivex.Domain.Standard_1_2;
 
 using Costs.Domain.Interfaces;

@@ -4,7 +4,6 @@ using System.Linq;
 using JetBrains.Annotations;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Interfaces;
 using Mirivex.Domain.Standard_1_2;
 
 namespace Costs.Domain

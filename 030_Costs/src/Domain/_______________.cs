@@ -1,4 +1,3 @@
-using Mirivex.Clr.Standard.ExpressiveAnnotations;
 using Mirivex.Domain;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain.Standard_1_2;

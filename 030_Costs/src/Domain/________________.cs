@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using Costs.Decree.Dictionary.Interfaces;
-using Mirivex.Clr.Standard.Interfaces;
 using JetBrains.Annotations;
 
 namespace Costs.Domain

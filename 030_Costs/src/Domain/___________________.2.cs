@@ -2,7 +2,6 @@ using System;
 using JetBrains.Annotations;
 using Mirivex.Domain;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Interfaces;
 
 namespace Costs.Domain
 {

@@ -1,5 +1,4 @@
 using System.IO;
-using MirivexDescr = Mirivex.Clr.Standard.DescriptionAttribute;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 

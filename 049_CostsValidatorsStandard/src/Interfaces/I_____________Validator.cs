@@ -3,7 +3,6 @@ using Costs.Domain;
 using Costs.Domain.Interfaces;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain.Standard_1_2;
-using Mirivex.Domain.Standard_1_2.КБК_Entities;
 using Mirivex.Helpers;
 
 namespace Costs.ПостановленияValidators.Standard.Interfaces
@@ -17,6 +16,6 @@ namespace Costs.ПостановленияValidators.Standard.Interfaces
         /// См. реализация
         /// </summary>
         /// <returns></returns>
-        ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.Все);
+        ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.НеУказан);
     }
 }

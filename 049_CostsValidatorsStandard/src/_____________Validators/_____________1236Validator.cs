@@ -40,7 +40,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
                 return result;
             }
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Law223)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_223)
             {
                 return result;
             }

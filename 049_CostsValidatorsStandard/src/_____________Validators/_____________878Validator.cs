@@ -29,7 +29,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
 
             // Unlike the 616 validator this checks the law argument, not the purchase's own law;
             // the default argument value passes this check.
-            if (закон == ЗаконEnum.Закон223 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
+            if (закон == ЗаконEnum.ФЗ_223 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
                 return validationResult;
 
             var checkResult = _проверкаСпецификацийНаПостановления.CheckPurchase(проверяемая);

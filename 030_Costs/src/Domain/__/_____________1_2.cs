@@ -1,14 +1,11 @@
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
-using Mirivex.Domain.Extensions;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.Справочники;
 using Mirivex.Domain.Standard;
-using Mirivex.Domain.Standard.ПараметрыБюджетнойКлассификации;
 using Mirivex.Domain.Standard_1_2;
 using Подразделение = Costs.Domain.Справочники.Подразделение;
-using Справочники = Mirivex.Domain.Standard.Справочники;
 namespace Costs.Domain.ПГ
 {
     [Mirivex.Clr.Standard.Description("План оплаты позиции плана-графика")]

@@ -2,12 +2,10 @@ using System;
 using System.ComponentModel;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
-using Mirivex.Domain.Extensions;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.Справочники;
 using Mirivex.Domain.Standard;
-using Mirivex.Domain.Standard.ПараметрыБюджетнойКлассификации;
 using Mirivex.Domain.Standard_1_2;
 
 using Подразделение = Costs.Domain.Справочники.Подразделение;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Linq;
 using Costs.Domain.Справочники;
 using Costs.Domain.ПГ;

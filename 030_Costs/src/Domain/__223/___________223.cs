@@ -5,9 +5,6 @@ using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 
-using ГруппаЗакупки = Costs.Domain.ReadonlyСправочники.ГруппаЗакупки;
-using ТипЭтапаИсполнения = Mirivex.Domain.Standard_1_2.ТипЭтапаИсполнения;
-using Справочники = Mirivex.Domain.Standard.Справочники;
 
 namespace Costs.Domain.ПЗ223
 {

@@ -5,12 +5,9 @@ using Costs.Domain;
 using Costs.Domain.Справочники;
 using Costs.Domain.ReadonlyСправочники;
 
-using Строгость = Costs.Domain.ReadonlyСправочники.Строгость;
 using Mirivex.Domain.Standard;
-using Mirivex.Domain.Standard.ПараметрыБюджетнойКлассификации;
 using Mirivex.Domain.Standard_1_2;
 
-using Справочники = Mirivex.Domain.Standard.Справочники;
 
 namespace Costs.Domain.ПЗ223
 {

@@ -7,11 +7,7 @@ using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using ЕдиницаИзмерения = Costs.Domain.ReadonlyСправочники.ЕдиницаИзмерения;
-using ОрганизаторПроцедуры = Costs.Domain.ReadonlyСправочники.ОрганизаторПроцедуры;
 using Регион = Costs.Domain.ReadonlyСправочники.Регион;
-using ТипЗаказчика = Costs.Domain.ReadonlyСправочники.ТипЗаказчика;
-using ТипЭтапаИсполнения = Mirivex.Domain.Standard_1_2.ТипЭтапаИсполнения;
-using Справочники = Mirivex.Domain.Standard.Справочники;
 
 namespace Costs.Domain.ПЗ223
 {

@@ -1,3 +1,4 @@
+using Mirivex.Domain;
 using System;
 using System.Collections.Generic;
 using System.Linq;

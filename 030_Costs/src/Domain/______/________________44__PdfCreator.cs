@@ -6,9 +6,8 @@ using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Costs.Domain.Справочники;
-using Costs.Domain.Требования;
+using static Costs.Domain.Требования;
 using Mirivex.Domain;
-using UglyToad.PdfPig.Content;
 
 namespace Costs.Domain.Импорт;
 

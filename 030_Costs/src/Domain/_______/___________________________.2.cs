@@ -3,7 +3,6 @@ using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 using System;
-using System.ComponentModel;
 
 namespace Costs.Domain.Закупки
 {

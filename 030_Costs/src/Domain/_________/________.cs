@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Infrastructure;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard;
 using Mirivex.Domain.Standard_1_2;

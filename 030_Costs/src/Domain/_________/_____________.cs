@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Clr.Standard;

@@ -1,3 +1,4 @@
+using Mirivex.Domain;
 using System.Collections.Generic;
 using System.Linq;
 using Mirivex.Domain.Standard_1_2;

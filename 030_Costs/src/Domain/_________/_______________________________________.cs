@@ -1,5 +1,4 @@
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Collections;
 using Mirivex.Domain;
 using Mirivex.Skp.Standard;
 

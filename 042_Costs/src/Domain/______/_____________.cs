@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
+using ValidationResult = Mirivex.Clr.Standard.ValidationResult;
 using Costs.Domain.Контракты;
 using Costs.Domain.Справочники;
 using Mirivex.Clr;

@@ -4,7 +4,6 @@ using Mirivex.Clr.Standard;
 using Mirivex.Domain.Standard;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard.Периоды;
-using Mirivex.Domain.Расширения;
 
 namespace Costs.Domain.Контракты
 {

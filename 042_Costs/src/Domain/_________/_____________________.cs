@@ -11,7 +11,6 @@ using Costs.Domain.СправочникиНСИ;
 using Costs.Models.Deps.Interfaces.DecreeValidation;
 using Costs.Decree.Dictionary;
 using Costs.Domain.Закупки;
-using Costs.Helpers;
 using Newtonsoft.Json;
 // ReSharper disable InconsistentNaming
 

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Linq;
 
 namespace Costs.Domain.Характеристики

@@ -1,6 +1,5 @@
 namespace Costs.Domain.Характеристики
 {
-	using System.ComponentModel;
 	using Mirivex;
 	using Mirivex.Clr;
 	using Mirivex.Clr.Standard;

@@ -25,7 +25,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             this.ктруLookupService = ктруLookupService;
         }
 
-        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.Все)
+        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var validationResult = new ValidationResult();
 

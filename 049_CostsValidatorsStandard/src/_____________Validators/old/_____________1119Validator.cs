@@ -25,7 +25,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             this.ктруLookupService = ктруLookupService;
         }
 
-        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, Decree.Models.ЗаконEnum закон = Decree.Models.ЗаконEnum.empty)
+        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, Decree.Models.ЗаконEnum закон = Decree.Models.ЗаконEnum.НеУказан)
         {
             var validationResult = new ValidationResult();
             PurchaseCheckResult результат = проверкаСпецификацийНаПостановления.CheckPurchase(проверяемая);

@@ -27,7 +27,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             this.ктруLookupService = ктруLookupService;
         }
 
-        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.empty)
+        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var validationResult = new ValidationResult();
             var результат = проверкаСпецификацийНаПостановления.CheckPurchase(проверяемая);

@@ -16,10 +16,10 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
     /// </summary>
     public class Постановление1289Validator : IПостановлениеValidator
     {
-        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.empty)
+        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var validationResult = new ValidationResult();
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Закон223 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_223 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
             {
                 return validationResult;
             }

@@ -28,7 +28,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         ///     Проверка по 455Р Распоряжению для ФЗ-44
         /// </summary>
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 

@@ -26,7 +26,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         }
 
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 

@@ -33,7 +33,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         ///     Проверка по 617 Постановлению для ФЗ-44
         /// </summary>
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 

@@ -6,7 +6,7 @@ using System.Linq;
 using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Newtonsoft.Json;
-using Mirivex.Clr.Maybe;
+using static Mirivex.Clr.Maybe;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;

@@ -2,7 +2,7 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using Mirivex.Clr.Maybe;
+using static Mirivex.Clr.Maybe;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;

@@ -33,7 +33,7 @@ namespace Costs.DecreeValidation.ПостановлениеValidators
             this.окпд2Service = окпд2Service;
         }
 
-        public ValidationResult Validate(IИнформацияОЗакупке информацияОзакупке, ЗаконEnum закон = ЗаконEnum.None)
+        public ValidationResult Validate(IИнформацияОЗакупке информацияОзакупке, ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             ValidationResult validationResult = new ValidationResult();
             // Only 44-FZ schedule records are checked. A null record or null method yields an

@@ -36,9 +36,9 @@ namespace Costs.DecreeValidation.ПостановлениеValidators.old
             // Electronic-form purchases are exempt and get no 616 messages. A null method counts
             // as non-electronic, so the check runs.
             if (проверяемая.СпособЗакупки?.ВЭлектроннойФорме ?? false) return;
-            // ЗаконEnum.None is passed explicitly, so the 616 validator gets no law context from
+            // ЗаконEnum.НеУказан is passed explicitly, so the 616 validator gets no law context from
             // here.
-            result.AddFromAnotherValidationResult(постановление616.Validate(проверяемая, ЗаконEnum.None));
+            result.AddFromAnotherValidationResult(постановление616.Validate(проверяемая, ЗаконEnum.НеУказан));
         }
     }
 }
