@@ -4,12 +4,10 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Infrastructure;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.Exceptions;
-using Costs.Domain.Интерфейсы;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Контракты.Исполнение;
 
