@@ -21,7 +21,23 @@ namespace CSharpJExcel.Jxl
         private readonly Dictionary<string, IFont> _fonts = new Dictionary<string, IFont>();
         private int _tempNames;
 
-        internal static readonly DataFormatter Formatter = new DataFormatter(CultureInfo.CurrentCulture);
+        [ThreadStatic] private static DataFormatter _formatter;
+        [ThreadStatic] private static CultureInfo _formatterCulture;
+
+        /// <summary>A formatter for the current culture of this thread.</summary>
+        private static DataFormatter Formatter
+        {
+            get
+            {
+                var culture = CultureInfo.CurrentCulture;
+                if (_formatter == null || !Equals(_formatterCulture, culture))
+                {
+                    _formatter = new DataFormatter(culture);
+                    _formatterCulture = culture;
+                }
+                return _formatter;
+            }
+        }
 
         internal Book(IWorkbook npoi)
         {
@@ -229,9 +245,40 @@ namespace CSharpJExcel.Jxl
             }
         }
 
+        /// <summary>
+        /// A number as its format shows it; the built-in short date formats (14, 22) follow the current culture, as
+        /// spreadsheet programs show them.
+        /// </summary>
         internal static string Display(double value, short formatIndex, string formatString)
         {
-            return Formatter.FormatRawCellContents(value, formatIndex, formatString ?? "General");
+            if ((formatIndex == 14 || formatIndex == 22) && DateUtil.IsValidExcelDate(value))
+            {
+                var date = DateUtil.GetJavaDate(value);
+                return formatIndex == 14
+                    ? date.ToString("d", CultureInfo.CurrentCulture)
+                    : date.ToString("g", CultureInfo.CurrentCulture);
+            }
+            if (formatIndex == 0 || string.IsNullOrEmpty(formatString) || formatString.Equals("General", StringComparison.OrdinalIgnoreCase))
+                return value.ToString("G15", CultureInfo.CurrentCulture);
+
+            // NPOI's formatter parses some of its own output with the thread's culture, so it runs under the
+            // invariant culture and formats for the current one.
+            var formatter = Formatter;
+            var thread = System.Threading.Thread.CurrentThread;
+            var culture = thread.CurrentCulture;
+            try
+            {
+                thread.CurrentCulture = CultureInfo.InvariantCulture;
+                return formatter.FormatRawCellContents(value, formatIndex, formatString);
+            }
+            catch (FormatException)
+            {
+                return value.ToString("G15", culture);
+            }
+            finally
+            {
+                thread.CurrentCulture = culture;
+            }
         }
     }
 }
