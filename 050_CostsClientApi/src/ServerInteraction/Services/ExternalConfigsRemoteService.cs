@@ -1,5 +1,4 @@
 using System.Net.Http;
-using Costs.ClientApi.Core.Exceptions;
 using Costs.NetUtils;
 using Mirivex.Domain;
 
