@@ -55,5 +55,6 @@ namespace Costs.Infrastructure.Настройки
 		СпособРаспределенияЛимитов СпособРаспределенияЛимитов { get; set; }
 		/// <summary>Есть ли сертификат минцифры в Хранилище / Реестре сертификатов Windows </summary>
 		Boolean ИспользуетсяСертификатМинцифры { get; set; }
+		Boolean EAP { get; set; }
 	}
 }
