@@ -4,7 +4,6 @@ using Costs.Decree.Постановления;
 using Costs.Decree.Постановления.Постановление1236;
 using Costs.DecreeValidation;
 using Costs.Domain.Interfaces;
-using Costs.ПостановленияValidators.Standard.Helpers;
 using Costs.ПостановленияValidators.Standard.Interfaces;
 using Mirivex.Clr.Standard;
 using System.Linq;
@@ -42,7 +41,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
                 return result;
             }
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Law223)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_223)
             {
                 return result;
             }

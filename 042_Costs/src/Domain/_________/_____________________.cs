@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Domain.Versions;
 using Costs.Domain.Справочники;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
@@ -12,7 +11,6 @@ using Costs.Domain.СправочникиНСИ;
 using Costs.Models.Deps.Interfaces.DecreeValidation;
 using Costs.Decree.Dictionary;
 using Costs.Domain.Закупки;
-using Costs.Helpers;
 using Newtonsoft.Json;
 // ReSharper disable InconsistentNaming
 
