@@ -49,12 +49,12 @@ namespace Costs.EedUtil
                 if (parsedArgs.CreateAllLogsArchive)
                 {
                     new CreateAllLogsArchiveScript().Run(outputFile);
-                    System.Diagnostics.Process.Start("explorer.exe", rootPath);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) System.Diagnostics.Process.Start("explorer.exe", rootPath);
                 }
                 else if (parsedArgs.CreateClientLogsArchive)
                 {
                     new CreateClientLogsArchiveScript().Run(outputFile);
-                    System.Diagnostics.Process.Start("explorer.exe", rootPath);
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT) System.Diagnostics.Process.Start("explorer.exe", rootPath);
                 }
                 else if (parsedArgs.DownloadClientLinuxInstaller)
                 {
