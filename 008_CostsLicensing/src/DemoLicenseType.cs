@@ -8,6 +8,7 @@ namespace Costs.Licensing
         /// </summary>
         Unknown = 0,
         Demo = 1,
-        Paid = 2
+        Paid = 2,
+        Internal = 3
     }
 }

@@ -35,7 +35,7 @@ namespace Costs.LicenseChecker
                 return true;
             }
 
-            if (lic.DemoLicenseType == DemoLicenseType.Demo)
+            if (lic.DemoLicenseType == DemoLicenseType.Internal)
             {
                 return true;
             }
