@@ -22,7 +22,7 @@ namespace Costs.ServerControlCenter.Infrastructure
             serviceCollection.AddSingleton<IDirectServerConfigsService, DirectServerConfigsService>();
             serviceCollection.AddSingleton<IServerStateService, ServerStatusRemoteService>();
             serviceCollection.AddSingleton<IServerProxyRemoteService, ServerProxyRemoteService>();
-            serviceCollection.AddSingleton<IConnectionsRemoteService, ConnectionsRemoteService>();
+            serviceCollection.AddSingleton<ServiceInterfaces.IConnectionsRemoteService, ConnectionsRemoteService>();
             serviceCollection.AddSingleton<IWindowsServiceControlService, WindowsServiceControlService>();
             var appPort = System.Configuration.ConfigurationManager.AppSettings["AppPort"];
             var p = DEFAULT_PORT;

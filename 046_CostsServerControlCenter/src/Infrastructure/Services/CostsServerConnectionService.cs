@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Costs.ClientApi.Core;
 using Costs.Licensing;
 using Costs.ServerControlCenter.ServiceInterfaces;
 

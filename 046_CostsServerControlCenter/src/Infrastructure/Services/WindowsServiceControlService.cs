@@ -209,7 +209,7 @@ namespace Costs.ServerControlCenter.Infrastructure.Services
         {
             return name switch
             {
-                CostsServiceName.MirivexMySql => PERSISMYSQL_NAME,
+                CostsServiceName.MirivexMySQL => PERSISMYSQL_NAME,
                 CostsServiceName.MirivexCostsServer => PERSISCOSTSSERVER_NAME,
                 _ => null
             };

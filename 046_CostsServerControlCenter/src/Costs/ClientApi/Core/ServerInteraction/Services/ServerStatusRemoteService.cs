@@ -20,14 +20,14 @@ namespace Costs.ClientApi.Core.ServerInteraction.Services
             client = CostsSCCHttpClientFactory.CreateHttpClient(options);
         }
 
-        public async Task<ServerStateInfo> GetServerState()
+        public async Task<Costs.ServerControlCenter.ServiceInterfaces.ServerStateInfo> GetServerState()
         {
             try
             {
                 var response = await client.GetAsync($"api/ServerState/StateInfo");
                 if (response.IsSuccessStatusCode)
                 {
-                    var result = JsonConvert.DeserializeObject<ServerStateInfo>(
+                    var result = JsonConvert.DeserializeObject<Costs.ServerControlCenter.ServiceInterfaces.ServerStateInfo>(
                         await response.Content.ReadAsStringAsync());
                     return result;
                 }
