@@ -181,7 +181,7 @@ namespace Costs.ServerControlCenter.Infrastructure.Services
                 // read reveals a missing service.
                 status = controller.Status;
             }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is InvalidOperationException || ex is NotImplementedException)
             {
                 // служба не найдена на компьютере
                 return WindowsServiceState.NotFound;
