@@ -181,7 +181,7 @@ namespace Costs.ServerControlCenter.Infrastructure.Services
                 // read reveals a missing service.
                 status = controller.Status;
             }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is InvalidOperationException || ex is NotImplementedException)
             {
                 // служба не найдена на компьютере
                 return WindowsServiceState.NotFound;
@@ -209,7 +209,7 @@ namespace Costs.ServerControlCenter.Infrastructure.Services
         {
             return name switch
             {
-                CostsServiceName.MirivexMySql => PERSISMYSQL_NAME,
+                CostsServiceName.MirivexMySQL => PERSISMYSQL_NAME,
                 CostsServiceName.MirivexCostsServer => PERSISCOSTSSERVER_NAME,
                 _ => null
             };
