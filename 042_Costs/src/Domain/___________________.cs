@@ -1,5 +1,6 @@
 using System;
 using Costs.Domain.Контракты;
+using Costs.Domain.Закупки;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 

@@ -565,7 +565,7 @@ namespace Costs.Domain.Закупки
             // case, planning present and no contract yet. In that situation the creation year is
             // the only year available for list filtering.
             if (способЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
-                способЗакупки?.СлучайРазмещения != СлучайРазмещения.Undefined &&
+                способЗакупки?.СлучайРазмещения != СлучайРазмещения.НеУказан &&
                 контракт == null &&
                 explicitSpecifiedПланированиеЗакупки != null
                 )

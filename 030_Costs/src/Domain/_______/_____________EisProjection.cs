@@ -89,7 +89,7 @@ namespace Costs.Domain.Закупки
 				stringBuilder.Append(" ");
 				stringBuilder.Append(Extensions.GetDescription(ПодтипРазмещения));
 			}
-			if (СлучайРазмещения != СлучайРазмещения.Unknown)
+			if (СлучайРазмещения != СлучайРазмещения.НеУказан)
 			{
 				stringBuilder.Append(". ");
 				stringBuilder.Append(Extensions.GetDescription(СлучайРазмещения));

@@ -105,11 +105,11 @@ namespace Costs.Domain.Контракты
 		[NotNull]
 		public virtual ValidationResult Validate()
 		{
-			return Validate(Domain.Контракты.ValidationPurpose.FormValidation);
+			return Validate(Domain.ValidationPurpose.FormValidation);
 		}
 
 		[NotNull]
-		public virtual ValidationResult Validate([NotNull] Domain.Контракты.ValidationPurpose validationPurpose)
+		public virtual ValidationResult Validate([NotNull] Domain.ValidationPurpose validationPurpose)
 		{
 			var result = new ValidationResult();
 

@@ -2,7 +2,6 @@ using System;
 
 namespace Costs.Domain.Характеристики
 {
-	using Classifiers;
 	using Mirivex.Clr;
 	using Mirivex.Clr.Standard;
 	using Mirivex.Domain;
