@@ -35,14 +35,14 @@ namespace Costs.Tests.Infrastructure
         }
 
         [Fact]
-        public void Ended_demo_or_run_period_and_no_licence_do_not_block_the_update()
+        public void Internal_licence_ended_run_period_and_no_licence_do_not_block_the_update()
         {
-            var demo = PaidRunning(Release.AddDays(-1));
-            demo.DemoLicenseType = DemoLicenseType.Demo;
+            var internalLicence = PaidRunning(Release.AddDays(-1));
+            internalLicence.DemoLicenseType = DemoLicenseType.Internal;
             var runEnded = PaidRunning(Release.AddDays(-1));
             runEnded.RunExpirationDate = Today.AddDays(-1);
 
-            Assert.True(Checker.CanUpdate(demo, Release, Today));
+            Assert.True(Checker.CanUpdate(internalLicence, Release, Today));
             Assert.True(Checker.CanUpdate(runEnded, Release, Today));
             Assert.True(Checker.CanUpdate(null, Release, Today));
         }

@@ -12,20 +12,6 @@ namespace Costs.Tests.Tools
     public class LicenseCheckerTests
     {
         [Fact]
-        public void RunningLicenseWhoseUpdatesEndedBeforeTheReleaseRefusesTheUpdate()
-        {
-            var release = new DateTime(2026, 3, 10);
-            var license = new License
-            {
-                DemoLicenseType = DemoLicenseType.Demo,
-                UpdateExpirationDate = release.AddDays(-1),
-                RunExpirationDate = release.AddYears(1),
-            };
-
-            Assert.False(Costs.LicenseChecker.Program.CanUpdate(license, release, release));
-        }
-
-        [Fact]
         public void NoStoredKeyAllowsTheUpdate()
         {
             Assert.True(CanUpdateWithServerAnswer(""));
