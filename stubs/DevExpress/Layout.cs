@@ -1,0 +1,572 @@
+// Stands in for DevExpress WinForms (DevExpress.XtraLayout: LayoutControl, groups and items): keeps the designer's
+// item/control positions, adds item captions, stretches with the control, hides hidden items, switches tabbed
+// groups; written from the callers in this tree.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutMode { Regular, Flow, Table }
+    public enum LayoutType { Horizontal, Vertical }
+
+    public struct Padding
+    {
+        public Padding(int all) { Left = Top = Right = Bottom = all; }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+        public int All { get => Left == Right && Left == Top && Left == Bottom ? Left : -1; set { Left = Right = Top = Bottom = value; } }
+        public int Width => Left + Right;
+        public int Height => Top + Bottom;
+        public static readonly Padding Empty = new Padding(0);
+        public static Padding Invalid => new Padding(-1);
+        public static implicit operator System.Windows.Forms.Padding(Padding p) => new System.Windows.Forms.Padding(p.Left, p.Top, p.Right, p.Bottom);
+        public static implicit operator Padding(System.Windows.Forms.Padding p) => new Padding(p.Left, p.Right, p.Top, p.Bottom);
+        public static bool operator ==(Padding a, Padding b) => a.Left == b.Left && a.Right == b.Right && a.Top == b.Top && a.Bottom == b.Bottom;
+        public static bool operator !=(Padding a, Padding b) => !(a == b);
+        public override bool Equals(object o) => o is Padding p && p == this;
+        public override int GetHashCode() => Left ^ (Right << 8) ^ (Top << 16) ^ (Bottom << 24);
+    }
+
+    public class BaseItemCollection : CollectionBase, IEnumerable<BaseLayoutItem>
+    {
+        public BaseLayoutItem this[int i] => (BaseLayoutItem)List[i];
+        public int Add(BaseLayoutItem item) => List.Contains(item) ? List.IndexOf(item) : List.Add(item);
+        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+        public void Remove(BaseLayoutItem item) => List.Remove(item);
+        public bool Contains(BaseLayoutItem item) => List.Contains(item);
+        public int IndexOf(BaseLayoutItem item) => List.IndexOf(item);
+        public BaseLayoutItem FindByName(string name) { foreach (BaseLayoutItem i in List) if (i.Name == name) return i; return null; }
+        public int ItemCount => Count;
+        IEnumerator<BaseLayoutItem> IEnumerable<BaseLayoutItem>.GetEnumerator() { foreach (BaseLayoutItem i in List) yield return i; }
+        public new IEnumerator<BaseLayoutItem> GetEnumerator() { foreach (BaseLayoutItem x in InnerList) yield return x; }
+    }
+
+    public class LayoutGroupEventArgs : EventArgs { public LayoutGroupEventArgs(LayoutGroup group) { Group = group; } public LayoutGroup Group { get; } }
+    public delegate void LayoutGroupEventHandler(object sender, LayoutGroupEventArgs e);
+}
+
+namespace DevExpress.XtraLayout
+{
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AutoSizeInGroup }
+    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AlignWithChildren, AutoSize, CustomSize }
+    public enum ControlMaxSizeCalcMode { Default, UseControlMaximumSize, UseControlMaximumSizeIfNotZero, CombineControlMaximumSizeAndIXtraResizableMaxSize }
+    public enum ItemDragDropMode { Default, Allow, Disable }
+    public enum SplitterItemResizeMode { Default, OnlyAdjacentControls, AllSiblings }
+    public enum TextLocationShim { }
+    public enum SizeMode { Absolute, Percent, AutoSize }
+
+    public class OptionsTableLayoutItem { public int RowIndex { get; set; } public int ColumnIndex { get; set; } public int RowSpan { get; set; } = 1; public int ColumnSpan { get; set; } = 1; }
+    public class RowDefinition { public RowDefinition() { } public RowDefinition(double height, SizeType type) { Height = height; SizeType = type; } public double Height { get; set; } public SizeType SizeType { get; set; } }
+    public class ColumnDefinition { public ColumnDefinition() { } public ColumnDefinition(double width, SizeType type) { Width = width; SizeType = type; } public double Width { get; set; } public SizeType SizeType { get; set; } }
+    public class RowDefinitions : List<RowDefinition> { public void AddRange(RowDefinition[] r) => base.AddRange(r); }
+    public class ColumnDefinitions : List<ColumnDefinition> { public void AddRange(ColumnDefinition[] c) => base.AddRange(c); }
+    public class OptionsTableLayoutGroup { public RowDefinitions RowDefinitions { get; } = new RowDefinitions(); public ColumnDefinitions ColumnDefinitions { get; } = new ColumnDefinitions(); public bool AutoSizeDefaultDefinitionLength { get; set; } }
+    public class OptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } public ToolTipIconType ToolTipIconType { get; set; } public bool EnableIconToolTip { get; set; } public string IconToolTip { get; set; } public DefaultBoolean AllowHtmlString { get; set; } }
+    public class OptionsPrintItem { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public AppearanceObject AppearanceItem { get; } = new AppearanceObject(); public bool AllowPrint { get; set; } = true; }
+    public class OptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }
+
+    public abstract class BaseLayoutItem : Component
+    {
+        private LayoutVisibility visibility;
+        private string text = "";
+        internal LayoutGroup ParentGroup;
+        internal bool Dirty() { Owner?.RequestArrange(); return true; }
+        public string Name { get; set; } = "";
+        public virtual string Text { get => text; set { text = value ?? ""; Dirty(); } }
+        public string CustomizationFormText { get; set; }
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public int Width { get => Size.Width; set => Size = new Size(value, Size.Height); }
+        public int Height { get => Size.Height; set => Size = new Size(Size.Width, value); }
+        public int X => Location.X;
+        public int Y => Location.Y;
+        public Rectangle Bounds => new Rectangle(Location, Size);
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
+        public Utils.Padding Spacing { get; set; }
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public Locations TextLocation { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public bool AllowHotTrack { get; set; }
+        public bool AllowHide { get; set; } = true;
+        public bool AllowHtmlStringInCaption { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool StartNewLine { get; set; }
+        public double BestFitWeight { get; set; } = 100;
+        public object Tag { get; set; }
+        public Image Image { get; set; }
+        public ItemImageOptions ImageOptions { get; } = new ItemImageOptions();
+        public int ImageIndex { get; set; } = -1;
+        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceItemCaptionDisabled { get; } = new AppearanceObject();
+        public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
+        public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
+        public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
+        public LayoutVisibility Visibility { get => visibility; set { visibility = value; Dirty(); } }
+        public bool IsHidden => visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization;
+        public bool Visible => !IsHidden && (ParentGroup == null || (ParentGroup.Visible && ParentGroup.ChildVisible(this)));
+        public LayoutGroup Parent { get => ParentGroup; set => ParentGroup = value; }
+        public virtual LayoutControl Owner { get; set; }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() => Dirty();
+        public void HideToCustomization() => Visibility = LayoutVisibility.OnlyInCustomization;
+        public void RestoreFromCustomization() => Visibility = LayoutVisibility.Always;
+        public void RestoreFromCustomization(BaseLayoutItem baseItem, InsertType type) => Visibility = LayoutVisibility.Always;
+        public void Move(BaseLayoutItem baseItem, InsertType type) { }
+        public void Invalidate() => Owner?.Invalidate();
+        public bool IsGroup => this is LayoutGroup;
+        public virtual string TypeName => GetType().Name;
+        public bool Selected { get; set; }
+        public override string ToString() => Name;
+    }
+    public enum InsertType { Left, Right, Top, Bottom }
+    public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public ImageAlignToText ImageToTextDistanceShim { get; set; } }
+
+    /// <summary>Places a control with its caption.</summary>
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        private Control control;
+        public LayoutControlItem() { }
+        public LayoutControlItem(LayoutControl layoutControl, Control control) { Owner = layoutControl; Control = control; }
+        public Control Control { get => control; set { control = value; Dirty(); } }
+        public ContentAlignment ControlAlignment { get; set; }
+        public bool TrimClientAreaToControl { get; set; } = true;
+        public bool FillControlToClientArea { get; set; } = true;
+        public ControlMaxSizeCalcMode ControlMaxSizeCalcMode { get; set; }
+        public int ContentVisibleShim { get; set; }
+        public bool ContentVisible { get; set; } = true;
+        internal Label CaptionLabel;
+        internal bool? LastHidden;
+    }
+    public class EmptySpaceItem : BaseLayoutItem { public EmptySpaceItem() { TextVisible = false; } public EmptySpaceItem(LayoutControlGroup parent) : this() { } }
+    public class SimpleSeparator : BaseLayoutItem { public SimpleSeparator() { TextVisible = false; } }
+    public class SimpleLabelItem : BaseLayoutItem { internal Label CaptionLabel; }
+    public class SplitterItem : BaseLayoutItem { public SplitterItemResizeMode ResizeMode { get; set; } public bool IsCollapsible { get; set; } public bool IsVertical { get; set; } public bool ShowSplitGlyph { get; set; } public event EventHandler PositionChanged; }
+
+    public class LayoutGroup : BaseLayoutItem
+    {
+        private bool expanded = true;
+        public LayoutGroup() { Items = new GroupItems(this); Padding = new Utils.Padding(9); }
+        public BaseItemCollection Items { get; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public bool EnableIndentsWithoutBorders { get; set; } = true;
+        public bool ExpandButtonVisible { get; set; }
+        public bool ExpandOnDoubleClick { get; set; }
+        public bool Expanded { get => expanded; set { if (expanded == value) return; expanded = value; Dirty(); Owner?.RaiseGroupExpandChanged(this); } }
+        public bool AllowDrawBackground { get; set; } = true;
+        public bool AllowCustomizeChildren { get; set; } = true;
+        public bool AllowBorderColorBlending { get; set; }
+        public LayoutMode LayoutMode { get; set; }
+        public DefaultBoolean HeaderButtonsLocationShim { get; set; }
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+        public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public TextAlignModeGroup TextAlignModeGroup { get; set; }
+        public Locations CaptionImageLocation { get; set; }
+        public ItemDragDropMode DefaultLayoutType { get; set; }
+        public LayoutType DefaultLayoutTypeShim { get; set; }
+        public XtraEditors.ButtonPanel.BaseButtonCollection CustomHeaderButtons { get; } = new XtraEditors.ButtonPanel.BaseButtonCollection();
+        internal virtual bool ChildVisible(BaseLayoutItem child) => Expanded;
+        public override LayoutControl Owner { get => base.Owner ?? ParentGroup?.Owner; set => base.Owner = value; }
+        public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
+        public LayoutControlItem AddItem(string text) { var i = new LayoutControlItem { Text = text }; Items.Add(i); return i; }
+        public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
+        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        public BaseLayoutItem AddItem(BaseLayoutItem item, BaseLayoutItem baseItem, InsertType type) { Items.Add(item); return item; }
+        public LayoutControlGroup AddGroup() { var g = new LayoutControlGroup(); Items.Add(g); return g; }
+        public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; }
+        public TabbedControlGroup AddTabbedGroup() { var g = new TabbedControlGroup(); Items.Add(g); return g; }
+        public void Remove(BaseLayoutItem item) => Items.Remove(item);
+        public void RemoveAll() => Items.Clear();
+        public void Clear() => Items.Clear();
+        public IEnumerable<BaseLayoutItem> Descendants()
+        {
+            foreach (BaseLayoutItem i in Items)
+            {
+                yield return i;
+                if (i is LayoutGroup g) foreach (var d in g.Descendants()) yield return d;
+                if (i is TabbedGroup t) foreach (LayoutGroup p in t.TabPages) { yield return p; foreach (var d in p.Descendants()) yield return d; }
+            }
+        }
+        public int ItemCount => Items.Count;
+        private sealed class GroupItems : BaseItemCollection
+        {
+            private readonly LayoutGroup owner;
+            public GroupItems(LayoutGroup owner) { this.owner = owner; }
+            protected override void OnInsertComplete(int index, object value) { ((BaseLayoutItem)value).ParentGroup = owner; owner.Dirty(); }
+            protected override void OnRemoveComplete(int index, object value) { owner.Dirty(); }
+        }
+    }
+    public class LayoutControlGroup : LayoutGroup
+    {
+        public LayoutControlGroup() { }
+        public LayoutControlGroup(LayoutControl owner) { Owner = owner; }
+    }
+
+    public class TabbedGroup : BaseLayoutItem
+    {
+        private LayoutGroup selected;
+        public TabbedGroup() { TabPages = new TabPageCollection(this); }
+        public TabPageCollection TabPages { get; }
+        public LayoutGroup SelectedTabPage
+        {
+            get => selected ?? (TabPages.Count > 0 ? TabPages[0] : null);
+            set
+            {
+                var prev = SelectedTabPage;
+                if (prev == value) return;
+                selected = value;
+                Dirty();
+                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(prev, value));
+            }
+        }
+        public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
+        public AppearanceTabPageShim AppearanceTabPage { get; } = new AppearanceTabPageShim();
+        public bool MultiLine { get; set; }
+        public bool ShowTabHeader { get; set; } = true;
+        public XtraTab.TabHeaderLocation HeaderLocation { get; set; }
+        public XtraTab.TabOrientation HeaderOrientation { get; set; }
+        public bool HeaderAutoFill { get; set; }
+        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+        public event LayoutTabPageChangingEventHandler SelectedPageChanging;
+        public LayoutControlGroup AddTabPage() { var g = new LayoutControlGroup(); TabPages.Add(g); return g; }
+        public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
+        public LayoutGroup InsertTabPage(int index, LayoutGroup page) { TabPages.Insert(index, page); return page; }
+        public override LayoutControl Owner { get => base.Owner ?? ParentGroup?.Owner; set => base.Owner = value; }
+        internal TabControl HeaderControl;
+        public class TabPageCollection : CollectionBase, IEnumerable<LayoutGroup>
+        {
+            private readonly TabbedGroup owner;
+            public TabPageCollection(TabbedGroup owner) { this.owner = owner; }
+            public LayoutGroup this[int i] => (LayoutGroup)List[i];
+            public int Add(LayoutGroup g) => List.Add(g);
+            public void AddRange(BaseLayoutItem[] pages) { foreach (var p in pages) List.Add(p); }
+            public void Insert(int index, LayoutGroup g) => List.Insert(index, g);
+            public void Remove(LayoutGroup g) => List.Remove(g);
+            public int IndexOf(LayoutGroup g) => List.IndexOf(g);
+            public bool Contains(LayoutGroup g) => List.Contains(g);
+            protected override void OnInsertComplete(int index, object value) { ((LayoutGroup)value).ParentGroup = new TabPageParent(owner); owner.Dirty(); }
+            IEnumerator<LayoutGroup> IEnumerable<LayoutGroup>.GetEnumerator() { foreach (LayoutGroup g in List) yield return g; }
+        public new IEnumerator<LayoutGroup> GetEnumerator() { foreach (LayoutGroup x in InnerList) yield return x; }
+        }
+        /// <summary>Links a tab page to its tabbed group: its items show only while it is the selected page.</summary>
+        internal sealed class TabPageParent : LayoutGroup
+        {
+            public readonly TabbedGroup Tabbed;
+            public TabPageParent(TabbedGroup t) { Tabbed = t; }
+            internal override bool ChildVisible(BaseLayoutItem child) => Tabbed.SelectedTabPage == child && !Tabbed.IsHidden && (Tabbed.ParentGroup == null || Tabbed.ParentGroup.Visible);
+            public override LayoutControl Owner { get => Tabbed.Owner; set { } }
+        }
+    }
+    public class TabbedControlGroup : TabbedGroup
+    {
+        public TabbedControlGroup() { }
+        public TabbedControlGroup(LayoutControlGroup parent) { }
+    }
+    public class AppearanceTabPageShim
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
+        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+    public class LayoutTabPageChangedEventArgs : EventArgs { public LayoutTabPageChangedEventArgs(LayoutGroup prev, LayoutGroup page) { PrevPage = prev; Page = page; } public LayoutGroup PrevPage { get; } public LayoutGroup Page { get; } }
+    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+    public class LayoutTabPageChangingEventArgs : LayoutTabPageChangedEventArgs { public LayoutTabPageChangingEventArgs(LayoutGroup prev, LayoutGroup page) : base(prev, page) { } public bool Cancel { get; set; } }
+    public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
+
+    public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } public bool ShowLayoutTreeView { get; set; } = true; public bool ShowPropertyGrid { get; set; } public bool EnableUndoManager { get; set; } = true; public bool ShowLoadButton { get; set; } = true; public bool ShowSaveButton { get; set; } = true; public bool AllowHandleDeleteKey { get; set; } }
+    public class LayoutControlOptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; public bool DrawItemBorders { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } = true; public bool ShareLookAndFeelWithChildren { get; set; } = true; public Color ItemBorderColor { get; set; } public bool UseParentAutoScaleFactor { get; set; } public bool AutoSizeInLayoutControl { get; set; } public DefaultBoolean AllowItemSkinning { get; set; } public bool HighlightFocusedItem { get; set; } public ControlDefaultMaxSizeCalcModeShim ControlDefaultMaxSizeCalcMode { get; set; } public bool EnableIndentsInGroupsWithoutBorders { get; set; } public bool DrawAdornerLayer { get; set; } public bool AllowHotTrack { get; set; } }
+    public enum ControlDefaultMaxSizeCalcModeShim { Default, UseControlMaximumSize, UseControlMaximumSizeIfNotZero, CombineControlMaximumSizeAndIXtraResizableMaxSize }
+    public class LayoutControlOptionsFocus { public bool AllowFocusReadonlyEditors { get; set; } = true; public bool AllowFocusGroups { get; set; } = true; public bool AllowFocusTabbedGroups { get; set; } = true; public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusControlOnLabelClick { get; set; } public bool MoveFocusRightToLeft { get; set; } public bool MoveFocusDirection { get; set; } public bool ActivateSelectedControlOnGotFocus { get; set; } = true; }
+    public class LayoutControlOptionsCustomization { public bool AllowDrag { get; set; } = true; public bool AllowDrop { get; set; } = true; public bool ShowPropertyGridShim { get; set; } }
+    public class LayoutControlOptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }
+    public class LayoutControlOptionsPrint { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject(); }
+
+    /// <summary>A panel whose Root group describes where its controls go.</summary>
+    public class LayoutControl : Panel, ISupportInitialize, IStyleController
+    {
+        private LayoutControlGroup root;
+        private readonly Dictionary<Control, Rectangle> designRects = new Dictionary<Control, Rectangle>();
+        private Size designSize;
+        private bool captured, arranging, initializing;
+
+        public LayoutControl() { DoubleBuffered = true; }
+        public LayoutControl(bool createDefaultRoot) : this() { if (createDefaultRoot) Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; }
+        public LayoutControlGroup Root
+        {
+            get => root ?? (root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false, Owner = this });
+            set { root = value; if (value != null) value.Owner = this; RequestArrange(); }
+        }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public LayoutControlOptionsView OptionsView { get; } = new LayoutControlOptionsView();
+        public LayoutControlOptionsFocus OptionsFocus { get; } = new LayoutControlOptionsFocus();
+        public LayoutControlOptionsCustomization OptionsCustomization { get; } = new LayoutControlOptionsCustomization();
+        public LayoutControlOptionsItemText OptionsItemText { get; } = new LayoutControlOptionsItemText();
+        public LayoutControlOptionsPrint OptionsPrint { get; } = new LayoutControlOptionsPrint();
+        public bool AllowCustomization { get; set; }
+        public bool AllowCustomizationMenu { get; set; } = true;
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LayoutAppearanceShim AppearanceShim { get; } = new LayoutAppearanceShim();
+        public IEnumerable<BaseLayoutItem> Items => new[] { (BaseLayoutItem)Root }.Concat(Root.Descendants());
+        public BaseItemCollection HiddenItems { get; } = new BaseItemCollection();
+        public object MenuManager { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public bool IsUpdateLocked => initializing;
+        public event Utils.LayoutGroupEventHandler GroupExpandChanged;
+        public event Utils.LayoutGroupEventHandler GroupExpandChanging;
+        public event EventHandler LayoutUpdate;
+        public event EventHandler Changed;
+        public event EventHandler PropertiesChanged;
+        internal void RaiseGroupExpandChanged(LayoutGroup g) => GroupExpandChanged?.Invoke(this, new Utils.LayoutGroupEventArgs(g));
+
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; RequestArrange(); }
+        public void BeginUpdate() { initializing = true; }
+        public void EndUpdate() { initializing = false; RequestArrange(); }
+        public void BestFit() => RequestArrange();
+        public void Refresh(bool a, bool b) => RequestArrange();
+        public LayoutControlItem GetItemByControl(Control c) => Root.Descendants().OfType<LayoutControlItem>().FirstOrDefault(i => i.Control == c);
+        public LayoutControlItem GetItemByControl(Control c, LayoutControlGroup g) => GetItemByControl(c);
+        public BaseLayoutItem GetItemByName(string name) => Items.FirstOrDefault(i => i.Name == name);
+        public LayoutControlGroup AddGroup(string text) => Root.AddGroup(text);
+        public LayoutControlItem AddItem(string text, Control c) { if (c.Parent != this) Controls.Add(c); return Root.AddItem(text, c); }
+        public void ShowCustomizationForm() { }
+        public void HideCustomizationForm() { }
+        public void RestoreDefaultLayout() { }
+        public void SetDefaultLayout() { }
+        public void SaveLayoutToXml(string path) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void SaveLayoutToStream(System.IO.Stream s) { }
+        public void RestoreLayoutFromStream(System.IO.Stream s) { }
+        public void SaveLayoutToRegistry(string path) { }
+        public void RestoreLayoutFromRegistry(string path) { }
+        public void FocusHelperShim() { }
+
+        internal void RequestArrange()
+        {
+            if (initializing || arranging) return;
+            if (IsHandleCreated) BeginInvoke((Action)Arrange); else if (captured) Arrange();
+        }
+        protected override void OnCreateControl() { base.OnCreateControl(); Arrange(); }
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); if (captured && !arranging) Arrange(); }
+        protected override void OnResize(EventArgs e) { base.OnResize(e); if (captured) Arrange(); }
+
+        private void Capture()
+        {
+            if (captured) return;
+            captured = true;
+            designSize = root != null && root.Size.Width > 0 ? root.Size : ClientSize;
+            foreach (var item in Root.Descendants().OfType<LayoutControlItem>())
+                if (item.Control != null && item.Control.Width > 0) designRects[item.Control] = item.Control.Bounds;
+        }
+
+        /// <summary>Positions controls and captions for the current size and visibility.</summary>
+        private void Arrange()
+        {
+            if (root == null || arranging || IsDisposed) return;
+            arranging = true;
+            SuspendLayout();
+            try
+            {
+                Capture();
+                var items = Root.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null).ToList();
+                foreach (var item in items)
+                    if (!designRects.ContainsKey(item.Control)) designRects[item.Control] = ComputeRect(item);
+                var W = ClientSize.Width; var H = ClientSize.Height;
+                double sx = designSize.Width > 0 && W > designSize.Width && !AutoScroll ? (double)W / designSize.Width : 1.0;
+                var stretch = items.Where(i => designRects[i.Control].Height > 60 && !IsSingleLine(i.Control)).Select(i => designRects[i.Control]).ToList();
+                int extraY = designSize.Height > 0 && H > designSize.Height ? H - designSize.Height : 0;
+                Func<int, int> mapY = y => y + (extraY == 0 ? 0 : (int)(extraY * StretchBelow(stretch, y)));
+                foreach (var item in items)
+                {
+                    var c = item.Control;
+                    if (c.Parent != this && c.Parent == null) Controls.Add(c);
+                    var d = designRects[c];
+                    int x1 = (int)(d.Left * sx), x2 = (int)(d.Right * sx);
+                    if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width <= d.Width) x2 = x1 + d.Width;
+                    int y1 = mapY(d.Top), y2 = IsSingleLine(c) ? y1 + d.Height : mapY(d.Bottom);
+                    var hidden = !item.Visible;
+                    if (item.LastHidden != hidden)
+                    {
+                        if (hidden) c.Visible = false; else if (item.LastHidden == true) c.Visible = true;
+                        item.LastHidden = hidden;
+                    }
+                    if (c.Parent == this) c.Bounds = new Rectangle(x1, y1, Math.Max(1, x2 - x1), Math.Max(1, y2 - y1));
+                    PlaceCaption(item, c.Bounds, hidden);
+                }
+                foreach (var label in Root.Descendants().OfType<SimpleLabelItem>()) PlaceLabelItem(label, sx, mapY);
+                foreach (var tabbed in Root.Descendants().OfType<TabbedGroup>()) PlaceTabs(tabbed);
+                LayoutUpdate?.Invoke(this, EventArgs.Empty);
+            }
+            finally { ResumeLayout(false); arranging = false; Invalidate(); }
+        }
+        private static bool IsSingleLine(Control c) => (c is BaseEdit && !(c is MemoEdit) && !(c is XtraEditors.PictureEdit)) || c is Button || c is CheckBox || (c is Label && c.Height < 40);
+        private static double StretchBelow(List<Rectangle> stretch, int y)
+        {
+            if (stretch.Count == 0) return 0;
+            var intervals = stretch.Select(r => Tuple.Create(r.Top, r.Bottom)).OrderBy(t => t.Item1).ToList();
+            var merged = new List<Tuple<int, int>>();
+            foreach (var t in intervals)
+            {
+                if (merged.Count > 0 && t.Item1 <= merged[merged.Count - 1].Item2) merged[merged.Count - 1] = Tuple.Create(merged[merged.Count - 1].Item1, Math.Max(merged[merged.Count - 1].Item2, t.Item2));
+                else merged.Add(t);
+            }
+            double total = merged.Sum(t => t.Item2 - t.Item1), above = merged.Sum(t => Math.Max(0, Math.Min(y, t.Item2) - t.Item1));
+            return total <= 0 ? 0 : above / total;
+        }
+
+        private Point GroupOrigin(LayoutGroup g)
+        {
+            if (g == null || g == root) return new Point(root?.Padding.Left ?? 0, root?.Padding.Top ?? 0);
+            if (g is TabbedGroup.TabPageParent tp)
+            {
+                var o = GroupOrigin(tp.Tabbed.ParentGroup);
+                return new Point(o.X + tp.Tabbed.Location.X, o.Y + tp.Tabbed.Location.Y + 24);
+            }
+            var parent = GroupOrigin(g.ParentGroup);
+            var borders = g.GroupBordersVisible;
+            return new Point(parent.X + g.Location.X + (borders ? g.Padding.Left + 2 : 0), parent.Y + g.Location.Y + (borders ? g.Padding.Top + (g.TextVisible ? 20 : 2) : 0));
+        }
+        private Rectangle ItemRect(BaseLayoutItem item) { var o = GroupOrigin(item.ParentGroup); return new Rectangle(o.X + item.Location.X, o.Y + item.Location.Y, item.Size.Width, item.Size.Height); }
+        private Rectangle ComputeRect(LayoutControlItem item)
+        {
+            var r = ItemRect(item);
+            r = new Rectangle(r.X + item.Padding.Left, r.Y + item.Padding.Top, Math.Max(1, r.Width - item.Padding.Width), Math.Max(1, r.Height - item.Padding.Height));
+            if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
+            {
+                var tw = TextWidth(item);
+                if (item.TextLocation == Locations.Top) { var th = item.TextSize.Height > 0 ? item.TextSize.Height : Font.Height; r = new Rectangle(r.X, r.Y + th + item.TextToControlDistance, r.Width, Math.Max(1, r.Height - th - item.TextToControlDistance)); }
+                else r = new Rectangle(r.X + tw + item.TextToControlDistance, r.Y, Math.Max(1, r.Width - tw - item.TextToControlDistance), r.Height);
+            }
+            return r;
+        }
+        private int TextWidth(BaseLayoutItem item)
+        {
+            if (item.TextAlignMode == TextAlignModeItem.CustomSize && item.TextSize.Width > 0) return item.TextSize.Width;
+            if (item.TextSize.Width > 0) return item.TextSize.Width;
+            return TextRenderer.MeasureText(DxHtml.Strip(item.Text), CaptionFont(item)).Width;
+        }
+        private Font CaptionFont(BaseLayoutItem item) => item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font;
+
+        private void PlaceCaption(LayoutControlItem item, Rectangle ctrl, bool hidden)
+        {
+            bool show = !hidden && item.TextVisible && !string.IsNullOrEmpty(item.Text);
+            if (!show) { if (item.CaptionLabel != null) item.CaptionLabel.Visible = false; return; }
+            if (item.CaptionLabel == null)
+            {
+                item.CaptionLabel = new Label { AutoSize = false, BackColor = Color.Transparent, AutoEllipsis = true };
+                Controls.Add(item.CaptionLabel);
+            }
+            var l = item.CaptionLabel;
+            l.Text = item.AllowHtmlStringInCaption ? DxHtml.Strip(item.Text) : item.Text;
+            l.Font = CaptionFont(item);
+            if (item.AppearanceItemCaption.Options.UseForeColor) l.ForeColor = item.AppearanceItemCaption.ForeColor;
+            var tw = TextWidth(item);
+            var dist = item.TextToControlDistance;
+            switch (item.TextLocation)
+            {
+                case Locations.Top:
+                    { var th = item.TextSize.Height > 0 ? item.TextSize.Height : l.Font.Height + 2; l.TextAlign = System.Drawing.ContentAlignment.BottomLeft; l.Bounds = new Rectangle(ctrl.X, ctrl.Y - dist - th, Math.Max(ctrl.Width, tw), th); break; }
+                case Locations.Right:
+                    l.TextAlign = System.Drawing.ContentAlignment.MiddleLeft; l.Bounds = new Rectangle(ctrl.Right + dist, ctrl.Y, tw + 2, Math.Min(ctrl.Height, 24)); break;
+                default:
+                    var wrap = item.AppearanceItemCaption.TextOptions.WordWrap == WordWrap.Wrap;
+                    l.TextAlign = ctrl.Height > 30 && !wrap ? System.Drawing.ContentAlignment.TopLeft : System.Drawing.ContentAlignment.MiddleLeft;
+                    l.Bounds = new Rectangle(ctrl.X - dist - tw, ctrl.Y + (ctrl.Height > 30 && !wrap ? 3 : 0), tw + 1, wrap ? ctrl.Height : Math.Max(ctrl.Height > 30 ? l.Font.Height + 4 : ctrl.Height, 1));
+                    break;
+            }
+            if (!string.IsNullOrEmpty(item.OptionsToolTip.ToolTip)) ToolTipController.DefaultController.SetToolTip(l, item.OptionsToolTip.ToolTip);
+            l.Visible = true;
+        }
+
+        private void PlaceLabelItem(SimpleLabelItem item, double sx, Func<int, int> mapY)
+        {
+            if (item.CaptionLabel == null) { item.CaptionLabel = new Label { AutoSize = false, BackColor = Color.Transparent }; Controls.Add(item.CaptionLabel); }
+            var r = ItemRect(item);
+            item.CaptionLabel.Text = DxHtml.Strip(item.Text);
+            item.CaptionLabel.Font = CaptionFont(item);
+            item.CaptionLabel.Bounds = new Rectangle((int)(r.X * sx) + item.Padding.Left, mapY(r.Y) + item.Padding.Top, Math.Max(1, (int)(r.Width * sx) - item.Padding.Width), Math.Max(1, r.Height - item.Padding.Height));
+            item.CaptionLabel.Visible = item.Visible && item.TextVisible;
+        }
+
+        private void PlaceTabs(TabbedGroup tabbed)
+        {
+            if (tabbed.HeaderControl == null)
+            {
+                var tc = new TabControl();
+                tabbed.HeaderControl = tc;
+                tc.SelectedIndexChanged += (s, e) => { if (tc.SelectedIndex >= 0 && tc.SelectedIndex < tabbed.TabPages.Count) tabbed.SelectedTabPage = tabbed.TabPages[tc.SelectedIndex]; };
+                Controls.Add(tc);
+            }
+            var h = tabbed.HeaderControl;
+            var names = tabbed.TabPages.Cast<LayoutGroup>().Select(p => p.Text).ToList();
+            if (h.TabPages.Count != names.Count || !h.TabPages.Cast<TabPage>().Select(p => p.Text).SequenceEqual(names))
+            {
+                h.TabPages.Clear();
+                foreach (var n in names) h.TabPages.Add(new TabPage(n));
+            }
+            if (h.SelectedIndex != tabbed.SelectedTabPageIndex && tabbed.SelectedTabPageIndex >= 0) h.SelectedIndex = tabbed.SelectedTabPageIndex;
+            var r = ItemRect(tabbed);
+            var sx = designSize.Width > 0 && ClientSize.Width > designSize.Width ? (double)ClientSize.Width / designSize.Width : 1.0;
+            h.Bounds = new Rectangle((int)(r.X * sx), r.Y, Math.Max(10, (int)(r.Width * sx)), Math.Max(24, r.Height));
+            h.Visible = tabbed.Visible;
+            h.SendToBack();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (root == null) return;
+            foreach (var g in Root.Descendants().OfType<LayoutGroup>())
+            {
+                if (!g.GroupBordersVisible || !g.Visible || g.ParentGroup is TabbedGroup.TabPageParent) continue;
+                var rects = g.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.Visible && i.Control.Parent == this).Select(i => i.CaptionLabel != null && i.CaptionLabel.Visible ? Rectangle.Union(i.Control.Bounds, i.CaptionLabel.Bounds) : i.Control.Bounds).ToList();
+                if (rects.Count == 0) continue;
+                var u = rects.Aggregate(Rectangle.Union);
+                var box = Rectangle.FromLTRB(u.Left - 6, u.Top - (g.TextVisible ? 22 : 6), u.Right + 6, u.Bottom + 6);
+                using (var pen = new Pen(SystemColors.ControlDark)) e.Graphics.DrawRectangle(pen, box);
+                if (g.TextVisible && !string.IsNullOrEmpty(g.Text))
+                {
+                    var f = g.AppearanceGroup.Options.UseFont ? g.AppearanceGroup.Font : new Font(Font, FontStyle.Bold);
+                    using (var b = new SolidBrush(g.AppearanceGroup.Options.UseForeColor ? g.AppearanceGroup.ForeColor : ForeColor)) e.Graphics.DrawString(DxHtml.Strip(g.Text), f, b, box.Left + 4, box.Top + 3);
+                }
+            }
+        }
+    }
+    public class LayoutAppearanceShim { public AppearanceObject Control { get; } = new AppearanceObject(); }
+}
+
+namespace DevExpress.XtraLayout.Converter
+{
+    public class LayoutConverter
+    {
+        public LayoutConverter(LayoutControl layout) { Layout = layout; }
+        public LayoutControl Layout { get; }
+        public void ConvertToLayout(Control container) { }
+        public void ConvertToLayout(Control container, bool flag) { }
+        public static LayoutConverter Default => new LayoutConverter(null);
+    }
+}
+namespace DevExpress.XtraLayout.ViewInfo { public static class DxNamespacePlaceholder { } }

@@ -1,0 +1,397 @@
+// Stands in for DevExpress WinForms: look-and-feel and skins, splash and wait forms, editor painters/view-infos,
+// calendar args, button panels, image cache, localizers and the namespaces the code only imports; plain stand-ins
+// written from the callers in this tree.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+    public class UserLookAndFeel
+    {
+        private static UserLookAndFeel defaultLf;
+        public UserLookAndFeel(object owner) { }
+        public static UserLookAndFeel Default => defaultLf ?? (defaultLf = new UserLookAndFeel(null));
+        public string SkinName { get; set; } = "DevExpress Style";
+        public string ActiveSkinName => SkinName;
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public LookAndFeelStyle ActiveStyle => Style;
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+        public Color SkinMaskColor { get; set; }
+        public Color SkinMaskColor2 { get; set; }
+        public UserLookAndFeel ActiveLookAndFeel => this;
+        public event EventHandler StyleChanged;
+        public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
+        public void SetSkinStyle(string skinName, string palette) => SetSkinStyle(skinName);
+        public void SetDefaultStyle() { }
+        public void SetFlatStyle() { Style = LookAndFeelStyle.Flat; }
+        public void SetUltraFlatStyle() { Style = LookAndFeelStyle.UltraFlat; }
+        public void SetStyle3D() { Style = LookAndFeelStyle.Style3D; }
+        public void SetWindowsXPStyle() { }
+        public void Assign(UserLookAndFeel lf) { if (lf != null) { SkinName = lf.SkinName; Style = lf.Style; } }
+        public void Reset() { }
+        public UserLookAndFeel GetActiveLookAndFeel() => this;
+    }
+    public class DefaultLookAndFeel : Component { public DefaultLookAndFeel() { } public DefaultLookAndFeel(IContainer c) { c?.Add(this); } public UserLookAndFeel LookAndFeel => UserLookAndFeel.Default; }
+}
+
+namespace DevExpress.Skins
+{
+    public class SkinColors
+    {
+        public Color GetColor(string name) => name != null && name.IndexOf("Text", StringComparison.OrdinalIgnoreCase) >= 0 ? SystemColors.ControlText : name != null && name.IndexOf("Hyperlink", StringComparison.OrdinalIgnoreCase) >= 0 ? Color.Blue : SystemColors.Control;
+        public Color GetColor(string name, Color defaultColor) => defaultColor;
+        public Color this[string name] => GetColor(name);
+    }
+    public class SkinElement { public SkinColors Colors { get; } = new SkinColors(); public SkinColors Color2 => Colors; public SkinElementColor Color { get; } = new SkinElementColor(); public SkinElementInfoShim Image { get; } = new SkinElementInfoShim(); public object Properties { get; } = new Hashtable(); }
+    public class SkinElementColor { public Color BackColor { get; set; } = SystemColors.Control; public Color ForeColor { get; set; } = SystemColors.ControlText; public Color SolidImageCenterColor => BackColor; }
+    public class SkinElementInfoShim { }
+    public class Skin
+    {
+        public SkinColors Colors { get; } = new SkinColors();
+        public SkinColors CommonColors => Colors;
+        public SkinElement this[string name] => new SkinElement();
+        public object Properties { get; } = new Hashtable();
+        public string Name { get; set; } = "DevExpress Style";
+        public Color GetSystemColor(Color c) => c;
+    }
+    public static class CommonSkins
+    {
+        public static Skin GetSkin(object lookAndFeel) => new Skin();
+        public const string SkinForm = "Form", SkinButton = "Button", SkinLabel = "Label", SkinGroupPanel = "GroupPanel", SkinTextBorder = "TextBorder";
+    }
+    public static class EditorsSkins
+    {
+        public static Skin GetSkin(object lookAndFeel) => new Skin();
+        public const string SkinHyperlinkTextColor = "HyperLinkTextColor", SkinCheckBox = "CheckBox", SkinProgressBar = "ProgressBar";
+    }
+    public static class GridSkins { public static Skin GetSkin(object lf) => new Skin(); }
+    public static class RibbonSkins { public static Skin GetSkin(object lf) => new Skin(); }
+    public static class BarSkins { public static Skin GetSkin(object lf) => new Skin(); }
+    public static class CommonColors { public const string WindowText = "WindowText", Window = "Window", DisabledText = "DisabledText", Control = "Control", ControlText = "ControlText", HighlightText = "HighlightText", Highlight = "Highlight", Info = "Info", InfoText = "InfoText", Critical = "Critical", Warning = "Warning", Question = "Question", Information = "Information", HotTrackedColor = "HotTrackedColor", ReadOnly = "ReadOnly", DisabledControl = "DisabledControl"; }
+    public class SkinContainer { public string SkinName { get; set; } public Skin GetSkin(string product) => new Skin(); }
+    public class SkinContainerCollection : List<SkinContainer> { public SkinContainer this[string name] => this.FirstOrDefault(s => s.SkinName == name); }
+    public class SkinManager
+    {
+        private static readonly SkinManager def = new SkinManager();
+        public static SkinManager Default => def;
+        public SkinContainerCollection Skins { get; } = new SkinContainerCollection { new SkinContainer { SkinName = "DevExpress Style" } };
+        public static void EnableFormSkins() { }
+        public static void EnableMdiFormSkins() { }
+        public static void DisableFormSkins() { }
+        public static void DisableMdiFormSkins() { }
+        public static bool AllowFormSkins => false;
+        public void RegisterAssembly(System.Reflection.Assembly asm) { }
+        public void RegisterSkins(object o) { }
+        public Skin GetSkin(string product, string skinName) => new Skin();
+        public Skin GetSkin(string product, object lf) => new Skin();
+        public static void SetupSkins() { }
+        public static void SaveChoosenSkin() { }
+    }
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    public enum SplashFormStartPosition { Default, Manual }
+    public enum ParentFormState { Locked, Unlocked }
+    /// <summary>A splash form (a borderless form).</summary>
+    public class SplashScreen : XtraEditors.XtraForm
+    {
+        public SplashScreen() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterScreen; ShowInTaskbar = false; }
+        public virtual void ProcessCommand(Enum cmd, object arg) { }
+        public bool ShowMode { get; set; }
+        public void SendCommand(Enum cmd, object arg) => ProcessCommand(cmd, arg);
+    }
+    public class WaitForm : XtraEditors.XtraForm
+    {
+        public WaitForm() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterParent; ShowInTaskbar = false; }
+        public virtual void SetCaption(string caption) { Text = caption; }
+        public virtual void SetDescription(string description) { }
+        public virtual void ProcessCommand(Enum cmd, object arg) { }
+    }
+    public class DemoWaitForm : WaitForm
+    {
+        private readonly XtraWaitForm.ProgressPanel panel = new XtraWaitForm.ProgressPanel { Dock = DockStyle.Fill };
+        public DemoWaitForm() { ClientSize = new Size(260, 66); Controls.Add(panel); }
+        public override void SetCaption(string caption) { base.SetCaption(caption); panel.Caption = caption; }
+        public override void SetDescription(string description) { panel.Description = description; }
+    }
+
+    /// <summary>Shows the splash/wait form of the given type on the UI thread until CloseForm.</summary>
+    public class SplashScreenManager : Component
+    {
+        private static readonly SplashScreenManager def = new SplashScreenManager();
+        private static Form current;
+        public SplashScreenManager() { }
+        public SplashScreenManager(IContainer c) { c?.Add(this); }
+        public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { ParentForm = parent; ActiveSplashFormTypeInfo = splashFormType; }
+        public static SplashScreenManager Default => current != null ? def : null;
+        public Form ParentForm { get; set; }
+        public Type ActiveSplashFormTypeInfo { get; set; }
+        public bool IsSplashFormVisible => current != null && !current.IsDisposed && current.Visible;
+        public static bool IsSplashFormVisibleStatic => current != null && !current.IsDisposed && current.Visible;
+        public SplashFormStartPosition SplashFormStartPosition { get; set; }
+        public Point SplashFormLocation { get; set; }
+        public bool ClosingDelay { get; set; }
+        public static void ShowForm(Type type) => ShowForm(null, type, false, false, false);
+        public static void ShowForm(Type type, bool useFadeIn, bool useFadeOut) => ShowForm(null, type, useFadeIn, useFadeOut, false);
+        public static void ShowForm(Form parent, Type type) => ShowForm(parent, type, false, false, false);
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
+        {
+            if (current != null && !current.IsDisposed)
+            {
+                if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form is already shown.");
+                return;
+            }
+            current = (Form)Activator.CreateInstance(type);
+            Show(parent);
+        }
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwIfOpened, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, throwIfOpened);
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, SplashFormStartPosition pos, Point location, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
+        public static void ShowForm(Form form, bool useFadeIn, bool useFadeOut)
+        {
+            if (current != null && !current.IsDisposed) return;
+            current = form;
+            Show(null);
+        }
+        private static void Show(Form parent)
+        {
+            if (parent != null && !parent.IsDisposed) { current.StartPosition = FormStartPosition.CenterParent; current.Show(parent); }
+            else current.Show();
+            current.Refresh();
+            Application.DoEvents();
+        }
+        public static void ShowDefaultWaitForm() => ShowForm(typeof(DemoWaitForm));
+        public static void ShowDefaultWaitForm(string caption, string description) { ShowDefaultWaitForm(); def.SetWaitFormCaption(caption); def.SetWaitFormDescription(description); }
+        public static void ShowDefaultSplashScreen(string title, string subtitle) => ShowForm(typeof(DemoWaitForm));
+        public static void CloseForm() => CloseForm(false);
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed)
+        {
+            var f = current;
+            current = null;
+            if (f == null || f.IsDisposed) { if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash form is not shown."); return; }
+            f.Close();
+            f.Dispose();
+        }
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm) => CloseForm(throwExceptionIfAlreadyClosed);
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm, bool waitForClose) { CloseForm(throwExceptionIfAlreadyClosed); parentForm?.Activate(); }
+        public void ShowWaitForm() { if (ActiveSplashFormTypeInfo != null) ShowForm(ParentForm, ActiveSplashFormTypeInfo); }
+        public void CloseWaitForm() => CloseForm(false);
+        public void SetWaitFormCaption(string caption) { if (current is WaitForm w) w.SetCaption(caption); }
+        public void SetWaitFormDescription(string description) { if (current is WaitForm w) w.SetDescription(description); }
+        public void SendCommand(Enum cmd, object arg) { if (current is SplashScreen s) s.ProcessCommand(cmd, arg); else if (current is WaitForm w) w.ProcessCommand(cmd, arg); }
+        public static void ActivateParentOnSplashFormClosing(bool a) { }
+    }
+}
+
+namespace DevExpress.XtraWaitForm
+{
+    public class ProgressPanel : Panel
+    {
+        private readonly Label caption = new Label { AutoSize = false, Dock = DockStyle.Top, Height = 20, Font = new Font(Control.DefaultFont, FontStyle.Bold) };
+        private readonly Label description = new Label { AutoSize = false, Dock = DockStyle.Top, Height = 20 };
+        private readonly ProgressBar bar = new ProgressBar { Style = ProgressBarStyle.Marquee, Dock = DockStyle.Top, Height = 10 };
+        public ProgressPanel() { Controls.Add(bar); Controls.Add(description); Controls.Add(caption); }
+        public string Caption { get => caption.Text; set => caption.Text = value; }
+        public string Description { get => description.Text; set => description.Text = value; }
+        public bool ShowCaption { get => caption.Visible; set => caption.Visible = value; }
+        public bool ShowDescription { get => description.Visible; set => description.Visible = value; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
+        public int AnimationToTextDistance { get; set; }
+        public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public Image Image { get; set; }
+        public int WaitAnimationType { get; set; }
+        public int LineAnimationElementType { get; set; }
+        public bool AutoHeight { get; set; }
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
+    }
+}
+
+namespace DevExpress.XtraEditors.Drawing
+{
+    public class ControlGraphicsInfoArgs : Utils.Drawing.GraphicsInfoArgs
+    {
+        public ControlGraphicsInfoArgs(ViewInfo.BaseEditViewInfo viewInfo, Utils.Drawing.GraphicsCache cache, Rectangle bounds) : base(cache, bounds) { ViewInfo = viewInfo; }
+        public ViewInfo.BaseEditViewInfo ViewInfo { get; }
+    }
+    public class BaseEditPainter { public virtual void Draw(ControlGraphicsInfoArgs info) { } }
+    public class BaseControlPainter : BaseEditPainter { }
+    public class CheckEditPainter : BaseEditPainter
+    {
+        public override void Draw(ControlGraphicsInfoArgs info)
+        {
+            var state = info.ViewInfo is ViewInfo.CheckEditViewInfo c ? c.CheckState : CheckState.Unchecked;
+            var r = info.Bounds;
+            var box = new Rectangle(r.X + Math.Max(0, (r.Width - 13) / 2), r.Y + Math.Max(0, (r.Height - 13) / 2), 13, 13);
+            ControlPaint.DrawCheckBox(info.Graphics, box, state == CheckState.Checked ? ButtonState.Checked : ButtonState.Normal);
+        }
+    }
+}
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    public class BaseEditViewInfo
+    {
+        public BaseEditViewInfo(Repository.RepositoryItem item) { Item = item; }
+        public Repository.RepositoryItem Item { get; }
+        public object EditValue { get; set; }
+        public Rectangle Bounds { get; set; }
+        public AppearanceObject PaintAppearance { get; } = new AppearanceObject();
+        public Utils.Drawing.ObjectState State { get; set; }
+        public virtual void CalcViewInfo(Graphics g) { }
+        public void CalcViewInfo(Graphics g, MouseButtons b, Point p, Rectangle bounds) { Bounds = bounds; }
+        public string DisplayText => Item?.GetDisplayText(EditValue) ?? "";
+        public bool AllowDrawFocusRect { get; set; }
+        public bool ShowErrorIcon { get; set; }
+        public string ErrorIconText { get; set; }
+        public ErrorTypeShim ErrorType { get; set; }
+    }
+    public enum ErrorTypeShim { None }
+    public class CheckEditViewInfo : BaseEditViewInfo
+    {
+        public CheckEditViewInfo(Repository.RepositoryItem item) : base(item) { }
+        public CheckState CheckState { get => (Item as Repository.RepositoryItemCheckEdit)?.GetStateByValue(EditValue) ?? CheckState.Unchecked; set => EditValue = (Item as Repository.RepositoryItemCheckEdit)?.GetValueByState(value) ?? (value == CheckState.Checked); }
+    }
+    public class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(Repository.RepositoryItem item) : base(item) { } }
+    public class ButtonEditViewInfo : TextEditViewInfo { public ButtonEditViewInfo(Repository.RepositoryItem item) : base(item) { } }
+}
+namespace DevExpress.XtraEditors.Repository
+{
+    public static class RepositoryItemPaintingExtensionsShim { }
+}
+namespace DevExpress.XtraEditors.Calendar
+{
+    public class CustomDrawDayNumberCellEventArgs : EventArgs
+    {
+        public DateTime Date { get; set; }
+        public Utils.Drawing.GraphicsCache Cache { get; set; }
+        public Graphics Graphics => Cache?.Graphics;
+        public Rectangle Bounds { get; set; }
+        public AppearanceObject Style { get; } = new AppearanceObject();
+        public bool Selected { get; set; }
+        public bool Inactive { get; set; }
+        public bool Holiday { get; set; }
+        public bool Today { get; set; }
+        public bool Handled { get; set; }
+        public bool Disabled { get; set; }
+        public ViewType View { get; set; }
+        public bool IsPressed { get; set; }
+        public object ViewInfo { get; set; }
+    }
+    public enum ViewType { Month, Year, Years, YearsGroup, Quarter }
+    public delegate void CustomDrawDayNumberCellEventHandler(object sender, CustomDrawDayNumberCellEventArgs e);
+    public class CalendarControl : MonthCalendar { public DateTime DateTime { get => SelectionStart; set => SetDate(value); } public object EditValue { get => SelectionStart; set { if (value is DateTime d) SetDate(d); } } public event EventHandler DateTimeChanged; }
+}
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public interface IBaseButton { string Caption { get; set; } bool Visible { get; set; } bool Enabled { get; set; } object Tag { get; set; } }
+    public class BaseButtonCollection : CollectionBase
+    {
+        public object this[int i] => List[i];
+        public int Add(object b) => List.Add(b);
+        public void AddRange(object[] buttons) { foreach (var b in buttons) List.Add(b); }
+    }
+}
+namespace DevExpress.XtraEditors.Filtering { public static class DxNamespacePlaceholder { } }
+
+namespace DevExpress.Images
+{
+    public class ImageResourceCache
+    {
+        private static readonly ImageResourceCache def = new ImageResourceCache();
+        public static ImageResourceCache Default => def;
+        /// <summary>No image library here: returns a small blank image of the size named in the path (16 or 32).</summary>
+        public Image GetImage(string path) { var size = path != null && path.Contains("32x32") ? 32 : 16; return new Bitmap(size, size); }
+        public Image GetImageById(string id, ImageSize size, ImageType type) => new Bitmap(size == ImageSize.Size32x32 ? 32 : 16, size == ImageSize.Size32x32 ? 32 : 16);
+        public string[] GetAllResourceKeys() => new string[0];
+    }
+    public enum ImageSize { Any, Size16x16, Size32x32 }
+    public enum ImageType { Colored, GrayScaled, Office2013 }
+}
+
+namespace DevExpress.XtraScheduler
+{
+    public class DateNavigator : MonthCalendar
+    {
+        public object SchedulerControl { get; set; }
+        public DateTime DateTime { get => SelectionStart; set => SetDate(value); }
+        public DateTime EditValue { get => SelectionStart; set => SetDate(value); }
+        public bool ShowWeekNumbers2 { get; set; }
+        public Utils.DefaultBoolean HighlightHolidays { get; set; }
+        public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public DayOfWeek FirstDayOfWeekShim { get; set; }
+        public event XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler CustomDrawDayNumberCell;
+        public event EventHandler EditDateModified;
+        public event EventHandler DateTimeChanged;
+        public DatesCollection Selection { get; } = new DatesCollection();
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+    public class DatesCollection : List<DateTime> { }
+}
+namespace DevExpress.XtraScheduler.Drawing.Themes { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraScheduler.Storage { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraScheduler.UI { public static class DxNamespacePlaceholder { } }
+
+namespace DevExpress.XtraPrinting
+{
+    public enum HtmlExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public enum TextExportMode { Value, Text }
+    public class ExportOptionsBase { public TextExportMode TextExportMode { get; set; } }
+    public class HtmlExportOptions : ExportOptionsBase { public HtmlExportMode ExportMode { get; set; } public string CharacterSet { get; set; } public bool EmbedImagesInHTML { get; set; } public string Title { get; set; } public bool RemoveSecondarySymbols { get; set; } }
+    public class PdfExportOptions : ExportOptionsBase { public bool ConvertImagesToJpeg { get; set; } public int ImageQuality { get; set; } }
+    public class XlsExportOptions : ExportOptionsBase { public bool ShowGridLines { get; set; } public string SheetName { get; set; } public bool ExportHyperlinks { get; set; } public Export.ExportType ExportType { get; set; } }
+    public class XlsxExportOptions : XlsExportOptions { public XlsxExportOptions() { } public XlsxExportOptions(TextExportMode mode) { TextExportMode = mode; } }
+    public class XlsExportOptionsEx : XlsExportOptions { public event Export.CustomizeCellEventHandler CustomizeCell; public bool AllowGrouping { get; set; } public bool AllowFixedColumns { get; set; } public bool AllowSortingAndFiltering { get; set; } public bool ShowTotalSummaries { get; set; } }
+    public class XlsxExportOptionsEx : XlsxExportOptions
+    {
+        public XlsxExportOptionsEx() { }
+        public XlsxExportOptionsEx(TextExportMode mode) : base(mode) { }
+        public event Export.CustomizeCellEventHandler CustomizeCell;
+        public Utils.DefaultBoolean AllowGrouping { get; set; }
+        public Utils.DefaultBoolean AllowFixedColumns { get; set; }
+        public Utils.DefaultBoolean AllowSortingAndFiltering { get; set; }
+        public Utils.DefaultBoolean ShowTotalSummaries { get; set; }
+        public Utils.DefaultBoolean ShowGroupSummaries { get; set; }
+        public Utils.DefaultBoolean AllowCellMerge { get; set; }
+        public Utils.DefaultBoolean ShowColumnHeaders { get; set; }
+        public Utils.DefaultBoolean AllowLookupValues { get; set; }
+        public Utils.DefaultBoolean ApplyFormattingToEntireColumn { get; set; }
+        public Utils.DefaultBoolean AllowConditionalFormatting { get; set; }
+        public Utils.DefaultBoolean AllowHyperLinks { get; set; }
+        public Utils.DefaultBoolean ExportHyperlinksShim { get; set; }
+        public Utils.DefaultBoolean AllowBandHeaderCellMerge { get; set; }
+        public Utils.DefaultBoolean SuppressEmptyStrings { get; set; }
+        public bool ShowPageTitle { get; set; }
+        public Utils.DefaultBoolean ShowBandHeaders { get; set; }
+        public Utils.DefaultBoolean RightToLeftDocument { get; set; }
+        public Utils.DefaultBoolean AllowCombinedBandAndColumnHeaderCellMerge { get; set; }
+    }
+    public class CsvExportOptions : ExportOptionsBase { public string Separator { get; set; } = ";"; public System.Text.Encoding Encoding { get; set; } }
+    public class PrintingSystem : Component { }
+}
+namespace DevExpress.XtraPrinting.Native { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Printing { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraReports.UI { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Xpo { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Xpo.DB { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Xpo.Helpers { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Office.Utils { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Charts.Native { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Spreadsheet { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Spreadsheet.Export { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraSpreadsheet.Commands { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraSpreadsheet.Menu { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraSpreadsheet.Model { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraSpreadsheet.Utils { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraSpreadsheet.Layout { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Spreadsheet.Layout { public static class DxNamespacePlaceholder { } }

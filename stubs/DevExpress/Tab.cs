@@ -1,0 +1,212 @@
+// Stands in for DevExpress WinForms (DevExpress.XtraTab: XtraTabControl and XtraTabPage on TabControl/TabPage),
+// written from the callers in this tree.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTab
+{
+    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+    public enum TabOrientation { Default, Horizontal, Vertical }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InActiveTabPageAndTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
+    public enum TabButtons { None = 0, Prev = 1, Next = 2, Close = 4, Default = 8 }
+    public enum TabButtonShowMode { Default, Always, WhenNeeded, Never }
+    public enum TabPageImagePosition { Near, Center, Far }
+
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
+        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+    public class TabPageImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public Image SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+
+    public class XtraTabPage : TabPage
+    {
+        private bool pageVisible = true;
+        public XtraTabPage() { UseVisualStyleBackColor = true; }
+        public XtraTabPage(string text) : this() { Text = text; }
+        public PageAppearance Appearance { get; } = new PageAppearance();
+        public TabPageImageOptions ImageOptions { get; } = new TabPageImageOptions();
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
+        public DefaultBoolean ShowCloseButton { get; set; }
+        public bool PageEnabled { get => Enabled; set => Enabled = value; }
+        public string Tooltip { get; set; }
+        public string TooltipTitle { get; set; }
+        public SuperToolTip SuperTip { get; set; }
+        public int TabPageWidth { get; set; }
+        public bool AllowTouchScroll { get; set; }
+        public TabControlAppearanceShim AppearanceShim { get; } = new TabControlAppearanceShim();
+        public XtraTabControl TabControl => Parent as XtraTabControl ?? owner;
+        internal XtraTabControl owner;
+        /// <summary>Hidden pages are taken out of the tab strip and put back at their place when shown.</summary>
+        public bool PageVisible
+        {
+            get => pageVisible;
+            set { if (pageVisible == value) return; pageVisible = value; TabControl?.UpdatePageVisibility(this); }
+        }
+    }
+    public class TabControlAppearanceShim { }
+
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        private readonly List<XtraTabPage> allPages = new List<XtraTabPage>();
+        private XtraTabPage lastSelected;
+        public XtraTabControl()
+        {
+            TabPages = new XtraTabPageCollection(this);
+        }
+        public new XtraTabPageCollection TabPages { get; }
+        internal TabControl.TabPageCollection BasePages => base.TabPages;
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
+        public TabHeaderLocation HeaderLocation
+        {
+            get => Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : Alignment == TabAlignment.Left ? TabHeaderLocation.Left : Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top;
+            set => Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top;
+        }
+        public TabOrientation HeaderOrientation { get; set; }
+        public DefaultBoolean HeaderAutoFill { get; set; }
+        public int MaxTabPageWidth { get; set; }
+        public int TabPageWidth { get; set; }
+        public DefaultBoolean ShowTabHeader { get => Appearance2; set { Appearance2 = value; if (value == DefaultBoolean.False) { base.Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; } } }
+        private DefaultBoolean Appearance2;
+        public DefaultBoolean ShowHeaderFocus { get; set; }
+        public DefaultBoolean ShowToolTips { get; set; }
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public TabButtons HeaderButtons { get; set; }
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
+        public new DefaultBoolean Multiline { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
+        public object Images { get; set; }
+        public Utils.Drawing.ImageLayoutMode PageImagePositionShim { get; set; }
+        public TabPageImagePosition PageImagePosition { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
+        public BorderStyles BorderStylePage { get; set; }
+        public XtraEditors.Controls.BorderStyles BorderStyleShim { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public object CustomHeaderButtons { get; } = new XtraEditors.ButtonPanel.BaseButtonCollection();
+        public bool AllowDrag { get; set; }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get => base.SelectedTab as XtraTabPage;
+            set { if (value != null && base.TabPages.Contains(value)) base.SelectedTab = value; }
+        }
+        public int SelectedTabPageIndex
+        {
+            get { var p = SelectedTabPage; return p == null ? -1 : TabPages.IndexOf(p); }
+            set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; }
+        }
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        public event TabPageChangingEventHandler SelectedPageChanging;
+        public event EventHandler CloseButtonClick;
+        public event EventHandler HeaderButtonClick;
+        public event EventHandler CustomHeaderButtonClick;
+        public event TabPageCancelEventHandler TabPageClosing;
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            if (SelectedPageChanging != null)
+            {
+                var args = new TabPageChangingEventArgs(lastSelected, e.TabPage as XtraTabPage);
+                SelectedPageChanging(this, args);
+                e.Cancel = args.Cancel;
+            }
+        }
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            var prev = lastSelected;
+            lastSelected = SelectedTabPage;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, lastSelected));
+        }
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control is XtraTabPage p) { p.owner = this; if (!allPages.Contains(p)) allPages.Add(p); if (lastSelected == null) lastSelected = p; }
+        }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Middle && ClosePageButtonShowMode != ClosePageButtonShowMode.Default)
+                for (int i = 0; i < base.TabPages.Count; i++)
+                    if (GetTabRect(i).Contains(e.Location)) CloseButtonClick?.Invoke(this, new XtraTab.ViewInfo.ClosePageButtonEventArgs(base.TabPages[i] as XtraTabPage, base.TabPages[i] as XtraTabPage));
+        }
+        internal List<XtraTabPage> AllPages => allPages;
+        internal void UpdatePageVisibility(XtraTabPage page)
+        {
+            if (page.PageVisible)
+            {
+                if (base.TabPages.Contains(page)) return;
+                var index = 0;
+                foreach (var p in allPages) { if (p == page) break; if (base.TabPages.Contains(p)) index++; }
+                base.TabPages.Insert(Math.Min(index, base.TabPages.Count), page);
+            }
+            else if (base.TabPages.Contains(page)) base.TabPages.Remove(page);
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void BeginUpdate() => SuspendLayout();
+        public void EndUpdate() => ResumeLayout();
+        public XtraTab.ViewInfo.XtraTabHitInfo CalcHitInfo(Point p)
+        {
+            var hi = new XtraTab.ViewInfo.XtraTabHitInfo();
+            for (int i = 0; i < base.TabPages.Count; i++) if (GetTabRect(i).Contains(p)) { hi.Page = base.TabPages[i] as XtraTabPage; hi.HitTest = XtraTab.ViewInfo.XtraTabHitTest.PageHeader; }
+            return hi;
+        }
+        public bool MakePageVisible(XtraTabPage page) { page.PageVisible = true; return true; }
+    }
+
+    /// <summary>All pages of the control (shown or hidden), in their order.</summary>
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>, IEnumerable
+    {
+        private readonly XtraTabControl owner;
+        internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
+        private List<XtraTabPage> Pages => owner.AllPages;
+        public int Count => Pages.Count;
+        public XtraTabPage this[int i] => Pages[i];
+        public XtraTabPage Add() { var p = new XtraTabPage(); Add(p); return p; }
+        public XtraTabPage Add(string text) { var p = new XtraTabPage(text); Add(p); return p; }
+        public void Add(XtraTabPage page)
+        {
+            page.owner = owner;
+            if (!Pages.Contains(page)) Pages.Add(page);
+            if (page.PageVisible && !owner.BasePages.Contains(page)) owner.BasePages.Add(page);
+        }
+        public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
+        public void Insert(int index, XtraTabPage page) { page.owner = owner; Pages.Remove(page); Pages.Insert(Math.Min(index, Pages.Count), page); if (owner.BasePages.Contains(page)) owner.BasePages.Remove(page); owner.UpdatePageVisibility(page); }
+        public void Remove(XtraTabPage page) { Pages.Remove(page); if (owner.BasePages.Contains(page)) owner.BasePages.Remove(page); }
+        public void RemoveAt(int index) => Remove(Pages[index]);
+        public void Clear() { Pages.Clear(); owner.BasePages.Clear(); }
+        public bool Contains(XtraTabPage page) => Pages.Contains(page);
+        public int IndexOf(XtraTabPage page) => Pages.IndexOf(page);
+        public void Move(int newIndex, XtraTabPage page) => Insert(newIndex, page);
+        public IEnumerator<XtraTabPage> GetEnumerator() => Pages.ToList().GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class TabPageChangedEventArgs : EventArgs { public TabPageChangedEventArgs(XtraTabPage prev, XtraTabPage page) { PrevPage = prev; Page = page; } public XtraTabPage PrevPage { get; } public XtraTabPage Page { get; } }
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+    public class TabPageChangingEventArgs : TabPageChangedEventArgs { public TabPageChangingEventArgs(XtraTabPage prev, XtraTabPage page) : base(prev, page) { } public bool Cancel { get; set; } }
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+    public class TabPageCancelEventArgs : CancelEventArgs { public TabPageCancelEventArgs(XtraTabPage page) { Page = page; } public XtraTabPage Page { get; } }
+    public delegate void TabPageCancelEventHandler(object sender, TabPageCancelEventArgs e);
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+}
+
+namespace DevExpress.XtraTab.ViewInfo
+{
+    public enum XtraTabHitTest { None, PageHeader, PageHeaderButtons, PageClient }
+    public class XtraTabHitInfo { public XtraTabPage Page { get; set; } public XtraTabHitTest HitTest { get; set; } }
+    public class ClosePageButtonEventArgs : EventArgs { public ClosePageButtonEventArgs(XtraTabPage prev, XtraTabPage page) { PrevPage = prev; Page = page; } public XtraTabPage PrevPage { get; } public XtraTabPage Page { get; } }
+}
+namespace DevExpress.XtraTabbedMdi { public class XtraTabbedMdiManager : System.ComponentModel.Component { public XtraTabbedMdiManager() { } public XtraTabbedMdiManager(System.ComponentModel.IContainer c) { c?.Add(this); } public System.Windows.Forms.Form MdiParent { get; set; } } }
