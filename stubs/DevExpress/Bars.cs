@@ -90,8 +90,7 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
         public bool CausesValidation { get; set; }
         public bool AllowRightClickInMenu { get; set; } = true;
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextShim { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public int Width { get; set; }
         public int SmallWithTextWidth { get; set; }
         public BarMenuMerge MergeType { get; set; }
@@ -101,7 +100,7 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
         public event ItemClickEventHandler ItemDoubleClick;
-        public event EventHandler HyperlinkClick;
+        public event HyperlinkClickEventHandler HyperlinkClick;
         public void PerformClick() => OnClick(null);
         internal virtual void OnClick(BarItemLink link)
         {
@@ -323,6 +322,7 @@ namespace DevExpress.XtraBars
         public bool Enabled => Item.Enabled;
         public int Width { get; set; }
         public BarItemLinkCollection Links { get; internal set; }
+        public void Dispose() { Links?.Remove(this); }
         public void Focus() { }
         public Rectangle ScreenBounds => Rectangle.Empty;
         public Rectangle Bounds => Rectangle.Empty;
@@ -414,6 +414,7 @@ namespace DevExpress.XtraBars
         public bool DrawDragBorder { get; set; } = true;
         public bool DrawBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
+        public BarAutoPopupMode AutoPopupMode { get; set; }
         public bool AllowQuickCustomization { get; set; } = true;
         public bool AllowDelete { get; set; }
         public bool AllowRename { get; set; }
@@ -600,6 +601,7 @@ namespace DevExpress.XtraBars
                 foreach (var b in orphans) { var ts = b.BuildStrip(); form.Controls.Add(ts); }
         }
         public BarItemLink GetLinkUnderCursor() => null;
+        public void CloseMenus() { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) { } foreach (BarItem i in Items) foreach (var v in i.Views.OfType<ToolStripDropDownItem>().ToList()) v.HideDropDown(); }
         public bool IsCustomizing => false;
         public void SetPopupContextMenu(Control control, PopupMenuBase menu) { if (control != null && menu != null) control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) menu.ShowPopup(control.PointToScreen(e.Location)); }; }
         public PopupMenuBase GetPopupContextMenu(Control control) => null;
@@ -675,8 +677,9 @@ namespace DevExpress.XtraBars
     /// <summary>A panel shown as a drop-down.</summary>
     public class PopupControlContainer : Panel
     {
+        public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         private ToolStripDropDown dropDown;
-        public PopupControlContainer() { Visible = false; BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+        public PopupControlContainer() { Visible = false; base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public BarManager Manager { get; set; }
         public object Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
@@ -709,7 +712,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Localization
 {
-    public enum BarString { None, AddOrRemove, ResetBar, ResetBarCaption, ResetButton, CustomizeButton, CustomizeWindowCaption, MenuAnimationSystem, MenuAnimationNone, MenuAnimationSlide, MenuAnimationFade, MenuAnimationUnfold, MenuAnimationRandom, RibbonToolbarAbove, RibbonToolbarBelow, RibbonToolbarAdd, RibbonToolbarRemove, RibbonToolbarMinimizeRibbon, RibbonUnMinimizeRibbon, RibbonCaptionTextSeparator, PopupMenuEditor_Text, ToolBarMenu, ShowOnlyInRuntime, RibbonGalleryFilter, RibbonGalleryFilterNone, ToolbarNameCaption, NewToolbarCaption, DockPanelCaption, AutoHideButton, CloseButton, MaximizeButton, RestoreButton, Customize, MinimizeButton, MoreButtons, CloseRibbonPageCategory }
+    public enum BarString { None, SkinsCommonSection, FormSkins, HolidaySkins, SkinsBonus, SkinsOffice, SkinsCustom, SkinsTheme, ToolbarAddToQat, ToolbarRemoveFromQat, CollapseOptionsPanel, ToolbarCustomizeItemCollapseOptionsRibbonPanel, ToolbarCustomizeItemExpandOptionsRibbonPanel, DropDownGalleryDisplayIconAndText, DropDownGalleryDisplayTextOnly, AddOrRemove, ResetBar, ResetBarCaption, ResetButton, CustomizeButton, CustomizeWindowCaption, MenuAnimationSystem, MenuAnimationNone, MenuAnimationSlide, MenuAnimationFade, MenuAnimationUnfold, MenuAnimationRandom, RibbonToolbarAbove, RibbonToolbarBelow, RibbonToolbarAdd, RibbonToolbarRemove, RibbonToolbarMinimizeRibbon, RibbonUnMinimizeRibbon, RibbonCaptionTextSeparator, PopupMenuEditor_Text, ToolBarMenu, ShowOnlyInRuntime, RibbonGalleryFilter, RibbonGalleryFilterNone, ToolbarNameCaption, NewToolbarCaption, DockPanelCaption, AutoHideButton, CloseButton, MaximizeButton, RestoreButton, Customize, MinimizeButton, MoreButtons, CloseRibbonPageCategory }
     public class BarLocalizer
     {
         private static BarLocalizer active = new BarLocalizer();

@@ -157,8 +157,10 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowRibbonFormArea { get; set; }
         public DefaultBoolean RibbonVisibility { get; set; }
     }
-    public class GalleryItem { public GalleryItem() { } public GalleryItem(Image image, string caption, string description) { Image = image; Caption = caption; Description = description; } public Image Image { get; set; } public string Caption { get; set; } public string Description { get; set; } public object Tag { get; set; } public bool Checked { get; set; } public string Hint { get; set; } public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions(); }
+    public class GalleryItem { public GalleryItem() { } public GalleryItem(Image image, string caption, string description) { Image = image; Caption = caption; Description = description; } public Image Image { get; set; } public string Caption { get; set; } public string Description { get; set; } public object Tag { get; set; } public bool Checked { get; set; } public string Hint { get; set; } public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions(); public event EventHandler<Gallery.GalleryItemClickEventArgs> ItemClick; }
     public class GalleryItemImageOptions { public Image Image { get; set; } }
+    public class GalleryItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); }
+    public class GalleryItemClickEventArgsShim : EventArgs { public GalleryItem Item { get; set; } }
     public class GalleryItemCollection : List<GalleryItem> { public void AddRange(GalleryItem[] i) => base.AddRange(i); }
     public class GalleryItemGroup { public string Caption { get; set; } public GalleryItemCollection Items { get; } = new GalleryItemCollection(); public bool Visible { get; set; } = true; }
     public class GalleryItemGroupCollection : List<GalleryItemGroup> { public void AddRange(GalleryItemGroup[] g) => base.AddRange(g); }
@@ -167,6 +169,8 @@ namespace DevExpress.XtraBars.Ribbon
         public GalleryDropDown() { }
         public GalleryDropDown(IContainer c) : base(c) { }
         public Gallery.InDropDownGallery Gallery { get; } = new Gallery.InDropDownGallery();
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
     }
     public class BackstageViewControl : Control { public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object SelectedTab { get; set; } public int SelectedTabIndex { get; set; } public object OwnerControl { get; set; } public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { } }
     public class BackstageViewItemBase : Component { public string Caption { get; set; } public string Name { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public Image Glyph { get; set; } public object Tag { get; set; } public BackstageViewItemImageOptions ImageOptions { get; } = new BackstageViewItemImageOptions(); }
@@ -186,9 +190,13 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         public bool ShowItemText { get; set; }
         public bool AllowFilter { get; set; }
         public Size ImageSize { get; set; }
+        public Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
+        public Locations ItemImageLocation { get; set; }
+        public GalleryAppearanceShim Appearance { get; } = new GalleryAppearanceShim();
         public event EventHandler<GalleryItemClickEventArgs> ItemClick;
     }
     public class GalleryItemClickEventArgs : EventArgs { public Ribbon.GalleryItem Item { get; set; } }
+    public class GalleryAppearanceShim { public Ribbon.GalleryItemAppearances ItemCaptionAppearance { get; } = new Ribbon.GalleryItemAppearances(); public Ribbon.GalleryItemAppearances ItemDescriptionAppearance { get; } = new Ribbon.GalleryItemAppearances(); }
 }
 namespace DevExpress.XtraBars.Ribbon.ViewInfo { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.XtraBars.Navigation
@@ -202,7 +210,8 @@ namespace DevExpress.XtraBars.Docking
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
     public enum DockVisibility { Visible, Hidden, AutoHide }
     public class DockPanelOptions { public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public bool AllowFloating { get; set; } = true; public bool AllowDockTop { get; set; } = true; public bool AllowDockLeft { get; set; } = true; public bool AllowDockRight { get; set; } = true; public bool AllowDockBottom { get; set; } = true; public bool AllowDockFill { get; set; } = true; public bool AllowDockAsTabbedDocument { get; set; } public bool FloatOnDblClick { get; set; } = true; public bool ResizeDirectionShim { get; set; } }
-    public class CustomHeaderButtonImageOptions { public Image Image { get; set; } public Image SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+    public class DxImageUri { public string Uri { get; set; } public bool HasImage => !string.IsNullOrEmpty(Uri); }
+    public class CustomHeaderButtonImageOptions { public DxImageUri ImageUri { get; } = new DxImageUri(); public Image Image { get; set; } public Image SvgImage { get; set; } public Size SvgImageSize { get; set; } }
     public class CustomHeaderButton : Docking2010.IButton
     {
         public CustomHeaderButton() { }
@@ -524,7 +533,8 @@ namespace DevExpress.XtraBars.Alerter
     public class AlertButtonImageOptions { public Image Image { get; set; } }
     public enum AlertButtonStyle { Button, CheckButton }
     public class AlertButtonCollection : List<AlertButton> { public void AddRange(AlertButton[] b) => base.AddRange(b); }
-    public class AlertFormEventArgs : EventArgs { public AlertFormEventArgs(Form form) { AlertForm = form; } public Form AlertForm { get; } }
+    public class AlertFormEventArgs : EventArgs { public AlertFormEventArgs(Form form) { AlertForm = form; } public Form AlertForm { get; } public Point Location { get => AlertForm.Location; set => AlertForm.Location = value; } }
+    public class AlertFormLocationEventArgsShim : EventArgs { }
     public delegate void AlertFormEventHandler(object sender, AlertFormEventArgs e);
     public class AlertButtonClickEventArgs : EventArgs { public AlertButtonClickEventArgs(AlertButton button, AlertInfo info, Form form) { Button = button; Info = info; AlertForm = form; } public AlertButton Button { get; } public AlertInfo Info { get; } public Form AlertForm { get; } public string ButtonName => Button?.Name; }
     public delegate void AlertButtonClickEventHandler(object sender, AlertButtonClickEventArgs e);
@@ -545,7 +555,9 @@ namespace DevExpress.XtraBars.Alerter
         public bool AllowHtmlText { get; set; }
         public bool AutoHeight { get; set; }
         public int FormMaxCount { get; set; }
-        public int FormShowingEffectShim { get; set; }
+        public bool AllowHotTrack { get; set; } = true;
+        public AlertFormShowingEffect FormShowingEffect { get; set; }
+        public List<Form> AlertFormList { get; } = new List<Form>();
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject AppearanceText { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHotTrackedText { get; } = new AppearanceObject();
@@ -570,6 +582,8 @@ namespace DevExpress.XtraBars.Alerter
             var area = Screen.FromControl((Control)owner ?? f).WorkingArea;
             f.Location = new Point(area.Right - f.Width - 8, area.Bottom - f.Height - 8);
             FormLoad?.Invoke(this, new AlertFormEventArgs(f));
+            AlertFormList.Add(f);
+            f.Disposed += (s, e) => AlertFormList.Remove(f);
             var t = new Timer { Interval = Math.Max(1000, AutoFormDelay) };
             t.Tick += (s, e) => { t.Stop(); t.Dispose(); if (!f.IsDisposed) f.Close(); };
             if (owner != null) f.Show(owner); else f.Show();
@@ -581,7 +595,7 @@ namespace DevExpress.XtraBars.Alerter
 namespace DevExpress.XtraNavBar
 {
     public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
-    public class NavBarGroupControlContainer : Panel { }
+    public class NavBarGroupControlContainer : Panel { public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public class NavBarItem : Component { public string Caption { get; set; } public string Name { get; set; } public Image SmallImage { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public object Tag { get; set; } public event NavBarLinkEventHandler LinkClicked; }
     public class NavBarItemLink { public NavBarItemLink(NavBarItem item) { Item = item; } public NavBarItem Item { get; } }
     public class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; } public NavBarItemLink Link { get; } }
@@ -734,7 +748,7 @@ namespace DevExpress.XtraNavBar
 }
 namespace DevExpress.XtraNavBar.ViewInfo
 {
-    public class NavBarViewInfo { public NavBarViewInfo(NavBarControl nav) { NavBar = nav; } public NavBarControl NavBar { get; } public NavBarHitInfo CalcHitInfo(Point p) => NavBar.CalcHitInfo(p); public List<NavGroupInfoArgs> Groups { get; } = new List<NavGroupInfoArgs>(); }
+    public class NavBarViewInfo { public NavBarViewInfo(NavBarControl nav) { NavBar = nav; } public NavBarControl NavBar { get; } public void Calc(Rectangle bounds) { } public NavGroupInfoArgs GetGroupInfo(NavBarGroup group) => new NavGroupInfoArgs(group, group?.Header?.Bounds ?? Rectangle.Empty) { CaptionBounds = group?.Header?.Bounds ?? Rectangle.Empty }; public NavBarHitInfo CalcHitInfo(Point p) => NavBar.CalcHitInfo(p); public List<NavGroupInfoArgs> Groups { get; } = new List<NavGroupInfoArgs>(); }
     public class NavBarHitInfo { public NavBarGroup Group { get; set; } public bool InGroupCaption { get; set; } public bool InGroup => Group != null; public NavBarItemLink Link { get; set; } public bool InLink => Link != null; public Point HitPoint { get; set; } }
     public class NavGroupInfoArgs : Utils.Drawing.ObjectInfoArgs { public NavGroupInfoArgs() { } public NavGroupInfoArgs(NavBarGroup group, Rectangle bounds) { Group = group; Bounds = bounds; } public NavBarGroup Group { get; set; } public Rectangle CaptionBounds { get; set; } public Rectangle CaptionClientBounds { get; set; } public Rectangle ButtonBounds { get; set; } public Rectangle ImageBounds { get; set; } public Rectangle ClientInfoBounds { get; set; } }
     public class BaseNavGroupPainter : Utils.Drawing.ObjectPainter { public BaseNavGroupPainter() { } public BaseNavGroupPainter(object navBar) { } public virtual void DrawCaption(Utils.Drawing.ObjectInfoArgs e) { } }
@@ -903,16 +917,16 @@ namespace DevExpress.XtraCharts
     public class ChartTitleCollection : List<ChartTitle> { public void AddRange(ChartTitle[] t) => base.AddRange(t); }
     public class SeriesPoint { public SeriesPoint() { } public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; } public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument); } public string Argument { get; set; } public double[] Values { get; set; } public Color Color { get; set; } public object Tag { get; set; } }
     public class SeriesPointCollection : List<SeriesPoint> { public void AddRange(SeriesPoint[] p) => base.AddRange(p); public void BeginUpdate() { } public void EndUpdate() { } }
-    public class SeriesLabelBase { public string TextPattern { get; set; } public Font Font { get; set; } public Color BackColor { get; set; } public Color TextColor { get; set; } public DefaultBoolean Antialiasing { get; set; } public BorderShim Border { get; } = new BorderShim(); public FillStyleShim FillStyle { get; } = new FillStyleShim(); public DefaultBoolean ResolveOverlappingMode { get; set; } public int LineLength { get; set; } public bool LineVisible { get; set; } public DefaultBoolean LineVisibility { get; set; } }
+    public class SeriesLabelBase { public string TextPattern { get; set; } public Font Font { get; set; } public Color BackColor { get; set; } public Color TextColor { get; set; } public bool Antialiasing { get; set; } public BorderShim Border { get; } = new BorderShim(); public FillStyleShim FillStyle { get; } = new FillStyleShim(); public DefaultBoolean ResolveOverlappingMode { get; set; } public int LineLength { get; set; } public bool LineVisible { get; set; } public DefaultBoolean LineVisibility { get; set; } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { public BarSeriesLabelPosition Position { get; set; } }
-    public class PointSeriesLabel : SeriesLabelBase { }
+    public class PointSeriesLabel : SeriesLabelBase { public int Angle { get; set; } public StringAlignment TextAlignment { get; set; } }
     public class DoughnutSeriesLabel : SeriesLabelBase { public object Position { get; set; } }
     public class PieSeriesLabel : SeriesLabelBase { }
-    public class SeriesViewBase { public Color Color { get; set; } public FillStyleShim FillStyle { get; } = new FillStyleShim(); public BorderShim Border { get; } = new BorderShim(); public bool ColorEach { get; set; } }
+    public class SeriesViewBase { public void Assign(SeriesViewBase other) { if (other != null) { Color = other.Color; ColorEach = other.ColorEach; } } public Color Color { get; set; } public FillStyleShim FillStyle { get; } = new FillStyleShim(); public BorderShim Border { get; } = new BorderShim(); public bool ColorEach { get; set; } }
     public class SideBySideBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } }
     public class LineSeriesView : SeriesViewBase { public LineStyleShim LineStyle { get; } = new LineStyleShim(); public DefaultBoolean MarkerVisibility { get; set; } }
     public class LineStyleShim { public DashStyle DashStyle { get; set; } public int Thickness { get; set; } }
-    public class DoughnutSeriesView : SeriesViewBase { public int HoleRadiusPercent { get; set; } public PieSweepDirection SweepDirection { get; set; } public ChartTitleCollection Titles { get; } = new ChartTitleCollection(); }
+    public class DoughnutSeriesView : SeriesViewBase { public bool RuntimeExploding { get; set; } public int HoleRadiusPercent { get; set; } public PieSweepDirection SweepDirection { get; set; } public ChartTitleCollection Titles { get; } = new ChartTitleCollection(); }
     public class PieSeriesView : DoughnutSeriesView { }
     public class Series
     {
@@ -937,9 +951,9 @@ namespace DevExpress.XtraCharts
         public object CrosshairLabelPattern { get; set; }
     }
     public class ValueDataMemberCollectionShim : List<string> { public void AddRange(string[] s) => base.AddRange(s); }
-    public class SeriesCollection : List<Series> { public void AddRange(Series[] s) => base.AddRange(s); }
-    public class AxisRange { public object MinValue { get; set; } public object MaxValue { get; set; } public bool Auto { get; set; } = true; public DefaultBoolean AutoSideMargins { get; set; } public double SideMarginsValue { get; set; } public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; } }
-    public class AxisBase { public AxisRange WholeRange { get; } = new AxisRange(); public AxisRange VisualRange { get; } = new AxisRange(); public AxisTitle Title { get; } = new AxisTitle(); public AxisLabel Label { get; } = new AxisLabel(); public DefaultBoolean Visibility { get; set; } public bool Reverse { get; set; } public object NumericScaleOptions { get; set; } public object DateTimeScaleOptions { get; set; } public GridLinesShim GridLines { get; } = new GridLinesShim(); }
+    public class SeriesCollection : List<Series> { public void AddRange(Series[] s) => base.AddRange(s); public void BeginUpdate() { } public void EndUpdate() { } }
+    public class AxisRange { public string MinValueSerializable { get; set; } public string MaxValueSerializable { get; set; } public object MinValue { get; set; } public object MaxValue { get; set; } public bool Auto { get; set; } = true; public bool AutoSideMargins { get; set; } = true; public double SideMarginsValue { get; set; } public void SetMinMaxValues(object min, object max) { MinValue = min; MaxValue = max; } }
+    public class AxisBase { public bool Visible { get; set; } = true; public string VisibleInPanesSerializable { get; set; } public AxisRange WholeRange { get; } = new AxisRange(); public AxisRange VisualRange { get; } = new AxisRange(); public AxisTitle Title { get; } = new AxisTitle(); public AxisLabel Label { get; } = new AxisLabel(); public DefaultBoolean Visibility { get; set; } public bool Reverse { get; set; } public object NumericScaleOptions { get; set; } public object DateTimeScaleOptions { get; set; } public GridLinesShim GridLines { get; } = new GridLinesShim(); }
     public class GridLinesShim { public bool Visible { get; set; } public bool MinorVisible { get; set; } }
     public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } }
     public class AxisLabel { public int Angle { get; set; } public string TextPattern { get; set; } public Font Font { get; set; } public bool Staggered { get; set; } public DefaultBoolean Visible { get; set; } }
@@ -947,13 +961,14 @@ namespace DevExpress.XtraCharts
     public class AxisY : AxisBase { }
     public class Diagram { }
     public class XYDiagram : Diagram { public AxisX AxisX { get; } = new AxisX(); public AxisY AxisY { get; } = new AxisY(); public bool Rotated { get; set; } public bool EnableAxisXScrolling { get; set; } public bool EnableAxisXZooming { get; set; } public bool EnableAxisYScrolling { get; set; } public bool EnableAxisYZooming { get; set; } }
-    public class SimpleDiagram : Diagram { public int Dimension { get; set; } public object LayoutDirection { get; set; } }
-    public class Legend { public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } public LegendAlignmentVertical AlignmentVertical { get; set; } public LegendDirection Direction { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } public BorderShim Border { get; } = new BorderShim(); public int MaxHorizontalPercentage { get; set; } public Color BackColor { get; set; } public DefaultBoolean MarkerVisible { get; set; } public DefaultBoolean EquallySpacedItems { get; set; } }
+    public class SimpleDiagram : Diagram { public bool EqualPieSize { get; set; } = true; public int Dimension { get; set; } public object LayoutDirection { get; set; } }
+    public class Legend { public bool Visible { get; set; } = true; public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } public LegendAlignmentVertical AlignmentVertical { get; set; } public LegendDirection Direction { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } public BorderShim Border { get; } = new BorderShim(); public int MaxHorizontalPercentage { get; set; } public Color BackColor { get; set; } public DefaultBoolean MarkerVisible { get; set; } public bool EquallySpacedItems { get; set; } = true; }
     /// <summary>Chart stand-in: a panel that lists its series' points as text.</summary>
     public class ChartControl : Control, ISupportInitialize
     {
         public ChartControl() { BackColor = Color.White; }
         public SeriesCollection Series { get; } = new SeriesCollection();
+        public Series[] SeriesSerializable { get => Series.ToArray(); set { Series.Clear(); if (value != null) Series.AddRange(value); } }
         public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
         public Diagram Diagram { get; set; } = new XYDiagram();
         public Legend Legend { get; } = new Legend();
@@ -1008,7 +1023,7 @@ namespace DevExpress.XtraRichEdit
         public object Fields { get; } = new object();
     }
     public class VerticalScrollbarOptionsShim { public RichEditScrollbarVisibility Visibility { get; set; } }
-    public class BehaviorOptionsShim { public bool ShowPopupMenu { get; set; } public object ShowPopupMenuShim { get; set; } public DefaultBoolean Drag { get; set; } public DefaultBoolean Drop { get; set; } public DefaultBoolean Printing { get; set; } public DefaultBoolean Zooming { get; set; } }
+    public class BehaviorOptionsShim { public RichEditBaseValueSource FontSource { get; set; } public RichEditBaseValueSource ForeColorSource { get; set; } public bool ShowPopupMenu { get; set; } public object ShowPopupMenuShim { get; set; } public DefaultBoolean Drag { get; set; } public DefaultBoolean Drop { get; set; } public DefaultBoolean Printing { get; set; } public DefaultBoolean Zooming { get; set; } }
     public class HyperlinksOptionsShim { public Keys ModifierKeys { get; set; } public bool ShowToolTip { get; set; } }
     public class RichEditViews { public SimpleViewShim SimpleView { get; } = new SimpleViewShim(); public SimpleViewShim DraftView { get; } = new SimpleViewShim(); }
     public class SimpleViewShim { public System.Windows.Forms.Padding Padding { get; set; } public bool AllowDisplayLineNumbers { get; set; } public Color BackColor { get; set; } }

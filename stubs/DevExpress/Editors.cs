@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
     public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public enum PopupWidthMode { Default, ContentWidth, UseEditorWidth }
+    public enum PopupWidthMode { Default, ContentWidth, UseEditorWidth, UseTextWidth }
     public enum PopupFilterMode { Default, StartsWith, Contains }
     public enum FindMode { Default, Always, FindClick }
     public enum PopupCloseMode { Normal, Cancel, Immediate, CloseUpKey, ButtonClick }
@@ -262,6 +262,7 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public bool ShowLineShadow { get; set; }
+        public new BorderStyles BorderStyle { get; set; }
         public LabelControlImageOptions ImageOptions { get; } = new LabelControlImageOptions();
         public new Image Image { get => base.Image; set => base.Image = value; }
         public event HyperlinkClickEventHandler HyperlinkClick;
@@ -313,7 +314,7 @@ namespace DevExpress.XtraEditors
         public Color LinkColor { get => ForeColor; set => ForeColor = value; }
         public Color LinkVisitedColor { get; set; }
         public bool LinkVisited { get; set; }
-        public new AppearanceObject Appearance { get; } = new HyperlinkAppearance();
+        public new HyperlinkAppearance Appearance { get; } = new HyperlinkAppearance();
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
@@ -343,8 +344,8 @@ namespace DevExpress.XtraEditors
         public Icon Icon { get; set; }
         public int DefaultButtonIndex { get; set; }
         public int AutoCloseOptionsDelay { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextEx { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
+        public UserLookAndFeel LookAndFeel { get; set; }
         public event EventHandler<XtraMessageShowingArgs> Showing;
         public event EventHandler<XtraMessageBoxClosedArgs> Closed;
         internal void RaiseShowing(Form f) => Showing?.Invoke(this, new XtraMessageShowingArgs(f));
@@ -389,8 +390,8 @@ namespace DevExpress.XtraEditors
         {
             var buttons = ToButtons(args.Buttons);
             args.RaiseShowing(null);
-            var r = args.Owner != null ? MessageBox.Show(args.Owner, T(args.Text, args.AllowHtmlText || args.AllowHtmlTextEx == DefaultBoolean.True), args.Caption ?? "", buttons)
-                                       : MessageBox.Show(T(args.Text, args.AllowHtmlText || args.AllowHtmlTextEx == DefaultBoolean.True), args.Caption ?? "", buttons);
+            var r = args.Owner != null ? MessageBox.Show(args.Owner, T(args.Text, args.AllowHtmlText == DefaultBoolean.True), args.Caption ?? "", buttons)
+                                       : MessageBox.Show(T(args.Text, args.AllowHtmlText == DefaultBoolean.True), args.Caption ?? "", buttons);
             args.RaiseClosed(r);
             return r;
         }
@@ -418,6 +419,7 @@ namespace DevExpress.XtraEditors
         public BaseEdit Editor { get; set; }
         public DialogResult[] DefaultButtonIndexShim { get; set; }
         public int DefaultButtonIndex { get; set; }
+        public UserLookAndFeel LookAndFeel { get; set; }
         public event EventHandler<XtraMessageShowingArgs> Showing;
     }
 

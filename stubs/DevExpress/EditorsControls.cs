@@ -53,6 +53,8 @@ namespace DevExpress.XtraEditors.Controls
             Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions.Location = imageLocation; ImageOptions.Image = image;
             TakeRest(rest);
         }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, Utils.ImageLocation imageLocation, Image image, params object[] rest)
+            : this(kind, caption, width, enabled, visible, isLeft, (ImageLocation)(int)imageLocation, image, rest) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, params object[] rest)
             : this(kind, caption)
         {
@@ -90,6 +92,8 @@ namespace DevExpress.XtraEditors.Controls
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public EditorButtonCollection Collection { get; internal set; }
+        public event EventHandler Click;
+        internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         public int Index => Collection?.IndexOf(this) ?? -1;
         internal string DisplayCaption()
         {
@@ -350,11 +354,15 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageSlider : PictureBox
     {
+        public new BorderStyles BorderStyle { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DefaultBoolean ScrollButtonVisibility { get; set; }
+        public void SetCurrentImageIndex(int index) { if (index >= 0 && index < Images.Count) { CurrentImageIndex = index; Image = Images[index]; } }
         public List<Image> Images { get; } = new List<Image>();
         public int CurrentImageIndex { get; set; }
         public bool AllowLooping { get; set; }
         public bool AnimationTime { get; set; }
-        public bool LayoutMode { get; set; }
+        public Utils.Drawing.ImageLayoutMode LayoutMode { get; set; }
         public bool SlideNext() { if (Images.Count == 0) return false; CurrentImageIndex = (CurrentImageIndex + 1) % Images.Count; Image = Images[CurrentImageIndex]; return true; }
         public bool SlidePrev() { if (Images.Count == 0) return false; CurrentImageIndex = (CurrentImageIndex - 1 + Images.Count) % Images.Count; Image = Images[CurrentImageIndex]; return true; }
         public void BeginInit() { }
@@ -428,6 +436,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void SetIconPadding(Control control, int padding) => provider.SetIconPadding(control, padding);
         public Control[] GetControlsWithError() => errors.Where(e => !string.IsNullOrEmpty(e.Value.Item1)).Select(e => e.Key).ToArray();
         public Control[] GetControlsWithError(ErrorType type) => errors.Where(e => !string.IsNullOrEmpty(e.Value.Item1) && e.Value.Item2 == type).Select(e => e.Key).ToArray();
+        public static Image GetErrorIconInternal(ErrorType type) => type == ErrorType.None ? null : (type == ErrorType.Information ? SystemIcons.Information : type == ErrorType.Warning ? SystemIcons.Warning : SystemIcons.Error).ToBitmap();
         public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, ""); errors.Clear(); ErrorsChanged?.Invoke(this, EventArgs.Empty); }
         public void UpdateBinding() => provider.UpdateBinding();
         public void RefreshControls() { }

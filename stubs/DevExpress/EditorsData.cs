@@ -16,9 +16,15 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public class BaseControl : Control
+    public class BaseControl : Control, Utils.Controls.IXtraResizableControl
     {
         public BaseControl() { }
+        public bool ShowToolTips { get; set; } = true;
+        public event EventHandler Changed;
+        public virtual bool IsCaptionVisible => false;
+        public virtual Size MinSize => MinimumSize;
+        public virtual Size MaxSize => MaximumSize;
+        protected void RaiseSizeableChanged() => Changed?.Invoke(this, EventArgs.Empty);
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
@@ -341,6 +347,7 @@ namespace DevExpress.XtraEditors
         {
             if (button == null) return;
             var e = new ButtonPressedEventArgs(button);
+            button.RaiseClick(this);
             Properties.RaiseButtonPressed(this, e);
             OnButtonPressed(button);
             Properties.RaiseButtonClick(this, e);
@@ -383,6 +390,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A button editor with a drop-down; ShowPopup/ClosePopup raise the popup events.</summary>
     public class PopupBaseEdit : ButtonEdit
     {
+        public event CancelEventHandler BeforePopup { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
         private bool popupOpen;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)PropertiesCore;
@@ -401,7 +409,7 @@ namespace DevExpress.XtraEditors
         }
         public virtual void ShowPopup()
         {
-            if (Properties.ReadOnly && !Properties.AllowDropDownWhenReadOnly) return;
+            if (Properties.ReadOnly && Properties.AllowDropDownWhenReadOnly != DefaultBoolean.True) return;
             var e = new CancelEventArgs();
             Properties.RaiseQueryPopUp(this, e);
             if (e.Cancel) return;
@@ -468,7 +476,7 @@ namespace DevExpress.XtraEditors
             {
                 var style = Properties.TextEditStyle == TextEditStyles.Standard && AllowTyping ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
                 if (Combo.DropDownStyle != style) Combo.DropDownStyle = style;
-                Combo.Enabled = Enabled && !(Properties.ReadOnly && !Properties.AllowDropDownWhenReadOnly);
+                Combo.Enabled = Enabled && !(Properties.ReadOnly && Properties.AllowDropDownWhenReadOnly != DefaultBoolean.True);
                 Combo.MaxDropDownItems = Math.Max(1, DropDownRows);
                 FillItems();
             }
@@ -657,6 +665,7 @@ namespace DevExpress.XtraEditors
     public class CheckedComboBoxEdit : PopupBaseEdit
     {
         public CheckedComboBoxEdit() { }
+        public event ListBoxDrawItemEventHandler DrawListBoxItem;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)PropertiesCore;
         protected override void OnPropertiesChanged()
@@ -745,11 +754,14 @@ namespace DevExpress.XtraEditors
 
     public class PopupContainerControl : Panel
     {
+        public PopupContainerProperties PopupContainerProperties { get; } = new PopupContainerProperties();
         public PopupContainerEdit OwnerEdit { get; internal set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle { get; set; }
     }
+
+    public class PopupContainerProperties { public bool ShowPopupCloseButton { get; set; } public bool PopupSizeable { get; set; } = true; public bool CloseOnOuterMouseClick { get; set; } = true; public bool ShowSizeGrip { get; set; } }
 
     /// <summary>A date editor (DateTimePicker); EditValue is a DateTime or null.</summary>
     public class DateEdit : PopupBaseEdit
@@ -767,6 +779,7 @@ namespace DevExpress.XtraEditors
             return p;
         }
         private TimeSpan TimePart(DateTimePicker p) => p.Format == DateTimePickerFormat.Custom && (p.CustomFormat ?? "").Contains("H") ? p.Value.TimeOfDay : TimeSpan.Zero;
+        public event Calendar.CustomDrawDayNumberCellEventHandler DrawItem;
         public event EventHandler DateTimeChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         public DateTime DateTime
@@ -781,7 +794,7 @@ namespace DevExpress.XtraEditors
             {
                 object v = value;
                 if (v is string s) v = DateTime.TryParse(s, out var d) ? (object)d : null;
-                if (v is DateTime dt && (dt == DateTime.MinValue || dt == Properties.NullDate && Properties.NullDate != default(DateTime))) v = null;
+                if (v is DateTime dt && (dt == DateTime.MinValue || Properties.NullDate is DateTime nd && dt == nd && nd != default(DateTime))) v = null;
                 base.EditValue = v;
             }
         }
@@ -828,22 +841,14 @@ namespace DevExpress.XtraEditors
         public event EventHandler ButtonClickShim;
     }
 
-    /// <summary>A numeric editor (NumericUpDown); EditValue and Value are decimals.</summary>
-    public class SpinEdit : BaseEdit
+    /// <summary>A numeric editor: a text box with up/down buttons (and arrow keys, mouse wheel); EditValue and Value are decimals.</summary>
+    public class SpinEdit : ButtonEdit
     {
+        public SpinEdit() { if (MaskBox != null) MaskBox.TextAlign = HorizontalAlignment.Right; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)PropertiesCore;
-        private NumericUpDown Spinner => InnerControl as NumericUpDown;
-        protected override Control CreateInnerControl()
-        {
-            var n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
-            n.ValueChanged += (s, e) => { if (!Syncing) InnerValueChanged(n.Value); };
-            n.TextChanged += (s, e) => { if (!Syncing && decimal.TryParse(n.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out var d)) InnerValueChanged(d); };
-            return n;
-        }
         public event EventHandler ValueChanged;
         public event SpinEventHandler Spin { add => Properties.Spin += value; remove => Properties.Spin -= value; }
-        public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
         public decimal Value
         {
             get => EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture);
@@ -855,50 +860,72 @@ namespace DevExpress.XtraEditors
             set
             {
                 object v = value;
-                if (v != null && !(v is decimal))
-                {
-                    try { v = Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { v = null; }
-                }
+                if (v is string str) v = decimal.TryParse(str, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)d : null;
+                else if (v != null && !(v is decimal)) { try { v = Convert.ToDecimal(v, CultureInfo.CurrentCulture); } catch (Exception) { v = null; } }
+                if (v is decimal dv) v = Clamp(dv);
                 base.EditValue = v;
             }
         }
-        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void UpdateInnerFromValue()
+        private decimal Clamp(decimal d)
         {
-            var n = Spinner;
-            if (n == null) return;
-            if (EditValue == null) { n.Text = ""; return; }
-            var d = Value;
-            if (d < n.Minimum) d = n.Minimum;
-            if (d > n.Maximum) d = n.Maximum;
-            n.Value = d;
+            var p = Properties;
+            if (p.MinValue != 0 || p.MaxValue != 0) { if (d < p.MinValue) d = p.MinValue; if (p.MaxValue > p.MinValue && d > p.MaxValue) d = p.MaxValue; }
+            if (!p.IsFloatValue) d = decimal.Truncate(d);
+            return d;
         }
+        protected override object ConvertText(string text)
+        {
+            if (string.IsNullOrWhiteSpace(text)) return ParseValue(null);
+            var t = text.Replace(" ", "").Replace("\u00a0", "").Replace('.', CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]);
+            return ParseValue(decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)d : EditValue);
+        }
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         protected override void OnPropertiesChanged()
         {
-            var n = Spinner;
-            if (n != null)
+            var p = Properties;
+            if (!p.Buttons.Cast<EditorButton>().Any(b => b.Kind == ButtonPredefines.SpinUp))
             {
-                var p = Properties;
-                if (p.MinValue != 0 || p.MaxValue != 0) { n.Minimum = p.MinValue; n.Maximum = Math.Max(p.MinValue, p.MaxValue); }
-                n.Increment = p.Increment;
-                n.ReadOnly = p.ReadOnly;
-                n.DecimalPlaces = p.IsFloatValue ? DecimalsFromMask(p.Mask.EditMask, p.DisplayFormat.FormatString) : 0;
-                n.ThousandsSeparator = (p.Mask.EditMask ?? "").StartsWith("n", StringComparison.OrdinalIgnoreCase);
-                n.TextAlign = HorizontalAlignment.Right;
+                p.Buttons.Add(new EditorButton(ButtonPredefines.SpinDown) { Caption = "▾", Width = 16 });
+                p.Buttons.Add(new EditorButton(ButtonPredefines.SpinUp) { Caption = "▴", Width = 16 });
             }
             base.OnPropertiesChanged();
         }
-        private static int DecimalsFromMask(string mask, string format)
+        protected override void OnButtonPressed(EditorButton button)
         {
-            foreach (var m in new[] { mask, format })
+            if (button.Kind == ButtonPredefines.SpinUp) DoSpin(true);
+            else if (button.Kind == ButtonPredefines.SpinDown) DoSpin(false);
+        }
+        /// <summary>Steps the value by Increment (Spin handlers may take the step over).</summary>
+        public void DoSpin(bool up)
+        {
+            if (Properties.ReadOnly) return;
+            var e = new SpinEventArgs(up);
+            Properties.RaiseSpin(this, e);
+            if (e.Handled) return;
+            Value = Value + (up ? Properties.Increment : -Properties.Increment);
+        }
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) { DoSpin(e.KeyCode == Keys.Up); e.Handled = true; return; }
+            base.OnKeyDown(e);
+        }
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            if (Properties.AllowMouseWheel && ContainsFocus) DoSpin(e.Delta > 0);
+        }
+        public override string GetDisplayText()
+        {
+            if (EditValue is decimal d)
             {
-                if (string.IsNullOrEmpty(m)) continue;
-                var s = m.Trim('{', '}').Replace("0:", "");
-                if (s.Length >= 1 && "nNfFcC".IndexOf(s[0]) >= 0) return s.Length > 1 && int.TryParse(s.Substring(1), out var k) ? k : 2;
-                var dot = s.IndexOf('.');
-                if (dot >= 0) return s.Length - dot - 1;
+                var p = Properties;
+                var fmt = !string.IsNullOrEmpty(p.DisplayFormat.FormatString) ? p.DisplayFormat.FormatString : (p.Mask.MaskType == Mask.MaskType.Numeric && !string.IsNullOrEmpty(p.Mask.EditMask) ? p.Mask.EditMask : null);
+                string text;
+                try { text = fmt == null ? d.ToString(CultureInfo.CurrentCulture) : (fmt.Contains("{") ? string.Format(fmt, d) : d.ToString(fmt, CultureInfo.CurrentCulture)); }
+                catch (FormatException) { text = d.ToString(CultureInfo.CurrentCulture); }
+                return p.HasCustomDisplayText ? p.GetDisplayText(d) : text;
             }
-            return 2;
+            return base.GetDisplayText();
         }
     }
 
@@ -955,6 +982,7 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
         }
         public override Size CalcBestSize() => Box == null ? Size : new Size(TextRenderer.MeasureText(Properties.Caption ?? "", Font).Width + 24, Height);
+        public int CalcMinHeight() => Math.Max(19, Font.Height + 4);
     }
 
     public class ToggleSwitch : CheckEdit
@@ -1004,6 +1032,7 @@ namespace DevExpress.XtraEditors
         private ProgressBar Bar => InnerControl as ProgressBar;
         protected override Control CreateInnerControl() => new ProgressBar();
         public int Position { get => EditValue == null ? 0 : Convert.ToInt32(EditValue); set => EditValue = value; }
+        public bool ShowProgressInTaskBar { get; set; }
         public void PerformStep() => Position = Math.Min(Properties.Maximum, Position + Properties.Step);
         public void Increment(int value) => Position = Math.Min(Properties.Maximum, Position + value);
         public event EventHandler PositionChanged { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }
@@ -1089,6 +1118,7 @@ namespace DevExpress.XtraEditors
         public string GetItemText(int index) => index >= 0 && index < itemsShown.Count ? itemsShown[index].ToString() : "";
         public void CheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, false); }
+        public int ItemCount => itemsShown.Count;
         public IEnumerable<object> CheckedValues => itemsShown.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value);
     }
     public class ItemCheckEventArgsShim : EventArgs { }

@@ -33,8 +33,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoHeight { get; set; } = true;
         public bool UseReadOnlyAppearance { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;
-        public bool AllowHtmlDraw { get; set; }
-        public DefaultBoolean AllowHtmlDrawEx { get; set; }
+        public DefaultBoolean AllowHtmlDraw { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public object Tag { get; set; }
         public ExportMode ExportMode { get; set; }
@@ -104,6 +103,8 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>Makes a standalone editor of this kind (used by grid in-place editing).</summary>
         public virtual BaseEdit CreateEditor() => new TextEdit();
+        public virtual Drawing.BaseEditPainter CreatePainter() => new Drawing.BaseEditPainter();
+        public virtual ViewInfo.BaseEditViewInfo CreateViewInfo() => new ViewInfo.BaseEditViewInfo(this);
         public virtual void Assign(RepositoryItem item)
         {
             if (item == null) return;
@@ -147,8 +148,7 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get; set; }
         public char PasswordChar { get; set; }
         public bool UseSystemPasswordChar { get; set; }
-        public bool AllowNullInput { get => allowNullInput != DefaultBoolean.False; set => allowNullInput = value ? DefaultBoolean.True : DefaultBoolean.False; }
-        private DefaultBoolean allowNullInput = DefaultBoolean.Default;
+        public DefaultBoolean AllowNullInput { get; set; }
         public string NullValuePrompt { get; set; }
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool ShowNullValuePromptWhenFocused { get; set; }
@@ -156,7 +156,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool HideSelection { get; set; } = true;
         public HorzAlignment TextAlignment { get; set; }
         public bool AutoComplete { get; set; }
-        public bool ShowToolTipForTrimmedText { get; set; }
+        public DefaultBoolean ShowToolTipForTrimmedText { get; set; }
         public override BaseEdit CreateEditor() => new TextEdit();
         public override void Assign(RepositoryItem item)
         {
@@ -178,7 +178,7 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
         public BorderStyles ButtonsBorderStyle { get; set; }
-        public ButtonsStyle ButtonsStyle { get; set; }
+        public BorderStyles ButtonsStyle { get; set; }
         public int ActionButtonIndex { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
@@ -203,7 +203,7 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
         public ShowDropDown ShowDropDown { get; set; }
-        public bool AllowDropDownWhenReadOnly { get; set; }
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public bool ImmediatePopup { get; set; }
         public PopupWidthMode PopupWidthMode { get; set; }
         public event EventHandler Popup;
@@ -232,6 +232,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool HotTrackItems { get; set; } = true;
         public HighlightStyle HighlightedItemStyle { get; set; }
         public event ListBoxDrawItemEventHandler DrawItem;
+        public event EventHandler<CustomItemDisplayTextEventArgsShim> CustomItemDisplayText;
         public event ChangingEventHandler SelectedValueChanging;
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
@@ -271,6 +272,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowMultiSelect { get; set; }
         public bool ShowButtons { get; set; } = true;
         public bool ShowAllItemVisible { get; set; }
+        public event ListBoxDrawItemEventHandler DrawItem;
         public bool IncrementalSearch { get; set; }
         public int DropDownRows { get; set; } = 7;
         public object DataSource { get; set; }
@@ -291,7 +293,7 @@ namespace DevExpress.XtraEditors.Repository
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
         public string KeyMember { get; set; }
         public int PopupWidth { get; set; }
-        public bool AcceptEditorTextAsNewValue { get; set; }
+        public DefaultBoolean AcceptEditorTextAsNewValue { get; set; }
         public bool ProcessNewValue { get; set; }
         public BestFitMode BestFitMode { get; set; }
         public int DropDownRows { get; set; } = 7;
@@ -398,9 +400,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
+        public object NullDate { get; set; }
         public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean CalendarDateEditing { get; set; }
+        public bool CalendarDateEditing { get; set; } = true;
         public DateEditCalendarViewType CalendarView { get; set; }
         public DefaultBoolean VistaDisplayMode { get; set; }
         public VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
@@ -408,8 +410,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; } = true;
         public bool ShowWeekNumbers { get; set; }
-        public bool ShowYearNavigationButtons { get; set; }
-        public DefaultBoolean HighlightHolidays { get; set; }
+        public DefaultBoolean ShowYearNavigationButtons { get; set; }
+        public bool HighlightHolidays { get; set; }
         public CalendarSelectionMode SelectionMode { get; set; }
         public DateEditCalendarViewType MinCalendarView { get; set; }
         public CalendarInactiveDaysVisibility InactiveDaysVisibility { get; set; }
@@ -460,20 +462,32 @@ namespace DevExpress.XtraEditors.Repository
         public Image ImageUnchecked { get => PictureUnchecked; set => PictureUnchecked = value; }
         public DefaultBoolean AllowFocusedOnly { get; set; }
         public CheckBoxOptions CheckBoxOptions { get; } = new CheckBoxOptions();
+        public CheckEditImageOptions ImageOptions { get; } = new CheckEditImageOptions();
+        public event QueryCheckStateByValueEventHandler QueryCheckStateByValue;
+        public event QueryValueByCheckStateEventHandler QueryValueByCheckState;
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         public event ChangingEventHandler QueryCheckStateByValueShim;
         internal void RaiseCheckedChanged(object s) { CheckedChanged?.Invoke(s, EventArgs.Empty); CheckStateChanged?.Invoke(s, EventArgs.Empty); }
         public CheckState GetStateByValue(object v)
         {
+            if (QueryCheckStateByValue != null) { var q = new QueryCheckStateByValueEventArgs(v); QueryCheckStateByValue(OwnerEdit ?? (object)this, q); if (q.Handled) return q.CheckState; }
             if (Equals(v, ValueChecked) || (v is bool b && b && ValueChecked is bool)) return CheckState.Checked;
             if (v == null || v == DBNull.Value || Equals(v, ValueGrayed)) return AllowGrayed || NullStyle == NullStyles.Inactive ? (v == null && !AllowGrayed ? CheckState.Unchecked : CheckState.Indeterminate) : CheckState.Unchecked;
             return CheckState.Unchecked;
         }
-        public object GetValueByState(CheckState s) => s == CheckState.Checked ? ValueChecked : s == CheckState.Unchecked ? ValueUnchecked : ValueGrayed;
+        public object GetValueByState(CheckState s) => QueryValueByCheckState != null ? QueryValue(s) : s == CheckState.Checked ? ValueChecked : s == CheckState.Unchecked ? ValueUnchecked : ValueGrayed;
+        private object QueryValue(CheckState s) { var q = new QueryValueByCheckStateEventArgs(s); QueryValueByCheckState(OwnerEdit ?? (object)this, q); return q.Handled ? q.Value : (s == CheckState.Checked ? ValueChecked : s == CheckState.Unchecked ? ValueUnchecked : ValueGrayed); }
         public override string GetDisplayText(FormatInfo format, object editValue) => RaiseCustomDisplayText(editValue, GetStateByValue(editValue) == CheckState.Checked ? "Checked" : "Unchecked");
         public override BaseEdit CreateEditor() => new CheckEdit();
+        public override Drawing.BaseEditPainter CreatePainter() => new Drawing.CheckEditPainter();
+        public override ViewInfo.BaseEditViewInfo CreateViewInfo() => new ViewInfo.CheckEditViewInfo(this);
     }
+    public class CheckEditImageOptions { public Image ImageChecked { get; set; } public Image ImageUnchecked { get; set; } public Image ImageGrayed { get; set; } public object SvgImageChecked { get; set; } public object SvgImageUnchecked { get; set; } public Size SvgImageSize { get; set; } }
+    public class QueryCheckStateByValueEventArgs : EventArgs { public QueryCheckStateByValueEventArgs(object value) { Value = value; } public object Value { get; } public CheckState CheckState { get; set; } public bool Handled { get; set; } }
+    public delegate void QueryCheckStateByValueEventHandler(object sender, QueryCheckStateByValueEventArgs e);
+    public class QueryValueByCheckStateEventArgs : EventArgs { public QueryValueByCheckStateEventArgs(CheckState state) { CheckState = state; } public CheckState CheckState { get; } public object Value { get; set; } public bool Handled { get; set; } }
+    public delegate void QueryValueByCheckStateEventHandler(object sender, QueryValueByCheckStateEventArgs e);
     public class CheckBoxOptions { public CheckStyles Style { get; set; } public Color SvgColorChecked { get; set; } public Color SvgColorUnchecked { get; set; } }
 
     public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit { public string OnText { get; set; } public string OffText { get; set; } public bool ShowText { get; set; } }
@@ -567,7 +581,9 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemRichTextEdit : RepositoryItem
     {
         public XtraRichEdit.DocumentFormat DocumentFormat { get; set; }
-        public bool OptionsBehaviorShim { get; set; }
+        public bool ShowCaretInReadOnly { get; set; }
+        public RichEditScrollOptionsShim OptionsVerticalScrollbar { get; } = new RichEditScrollOptionsShim();
+        public RichEditScrollOptionsShim OptionsHorizontalScrollbar { get; } = new RichEditScrollOptionsShim();
         public int MaxHeight { get; set; }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
@@ -578,9 +594,11 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => new RichTextEdit();
     }
 
+    public class RichEditScrollOptionsShim { public XtraRichEdit.RichEditScrollbarVisibility Visibility { get; set; } }
     public class RepositoryItemHypertextLabel : RepositoryItem
     {
-        public bool AllowHtmlDrawShim { get; set; }
+        public bool SingleClick { get; set; }
+        public event HyperlinkClickEventHandler OpenHyperlink;
         public override string GetDisplayText(FormatInfo format, object editValue) => RaiseCustomDisplayText(editValue, DxHtml.Strip(Convert.ToString(editValue)));
         public event HyperlinkClickEventHandler HyperlinkClick;
         internal void RaiseHyperlinkClick(object s, HyperlinkClickEventArgs e) => HyperlinkClick?.Invoke(s, e);

@@ -351,7 +351,8 @@ namespace DevExpress.XtraGrid.Columns
         public object Tag { get; set; }
         public Image Image { get; set; }
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
-        public HorzAlignment ImageAlignment { get; set; }
+        public StringAlignment ImageAlignment { get; set; }
+        public int ImageIndex { get; set; } = -1;
         public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
         public GridColumnSummaryItem SummaryItem => Summary.Count > 0 ? Summary[0] : (GridColumnSummaryItem)Summary[Summary.Add(new GridColumnSummaryItem(SummaryItemType.None))];
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
@@ -363,6 +364,10 @@ namespace DevExpress.XtraGrid.Columns
         public string HeaderText => GetCaption();
         public bool IsFirstSortColumn => sortOrder != ColumnSortOrder.None;
         public void BestFit() => ViewCore?.BestFitColumn(this);
+        public void Group() { GroupIndex = 0; }
+        public void UnGroup() { GroupIndex = -1; }
+        public void ShowFormatRulesManager() { }
+        public Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
         public void ClearFilter() { FilterInfo = new ColumnFilterInfo(); }
         public bool CanShowEditor => OptionsColumn.AllowEdit && !OptionsColumn.ReadOnly;
         internal void Changed() => ViewCore?.ColumnsChanged();
@@ -377,6 +382,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         private readonly ColumnView view;
         public GridColumnCollection(ColumnView view) { this.view = view; }
+        public ColumnView View => view;
         public GridColumn this[int i] => (GridColumn)List[i];
         public GridColumn this[string fieldName] => ColumnByFieldName(fieldName) ?? ColumnByName(fieldName);
         public GridColumn ColumnByFieldName(string fieldName) { foreach (GridColumn c in List) if (c.FieldName == fieldName) return c; return null; }

@@ -65,6 +65,7 @@ namespace DevExpress.XtraGrid
         public GridSummaryItem() { }
         public GridSummaryItem(Data.SummaryItemType type, string fieldName, string displayFormat) { SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat; }
         public GridSummaryItem(Data.SummaryItemType type, string fieldName, string displayFormat, object tag) : this(type, fieldName, displayFormat) { Tag = tag; }
+        public void SetSummary(Data.SummaryItemType type, string displayFormat) { SummaryType = type; DisplayFormat = displayFormat; }
         public Data.SummaryItemType SummaryType { get; set; } = Data.SummaryItemType.None;
         public string FieldName { get; set; } = "";
         public string DisplayFormat { get; set; } = "";
@@ -92,6 +93,7 @@ namespace DevExpress.XtraGrid
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(Data.SummaryItemType type, string fieldName, Columns.GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
         public Columns.GridColumn ShowInGroupColumnFooter { get; set; }
+        public IFormatProvider Format { get; set; }
     }
     public class GridSummaryItemCollection : CollectionBase, IEnumerable<GridSummaryItem>
     {
@@ -252,8 +254,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
-        public bool ColumnHeaderAutoHeight { get; set; }
-        public DefaultBoolean ColumnHeaderAutoHeightEx { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public DefaultBoolean ShowHorizontalLines { get; set; }
@@ -300,9 +301,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
-        public bool ShowCheckBoxSelectorChangesSelectionNavigation { get; set; }
-        public bool ShowCheckBoxSelectorInColumnHeader { get => showInHeader != DefaultBoolean.False; set => showInHeader = value ? DefaultBoolean.True : DefaultBoolean.False; }
-        private DefaultBoolean showInHeader;
+        public DefaultBoolean ShowCheckBoxSelectorChangesSelectionNavigation { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public bool UseIndicatorForSelection { get; set; } = true;
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
@@ -313,14 +313,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ReadOnly { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowAddRows { get => allowAdd != DefaultBoolean.False && allowAdd != DefaultBoolean.Default; set => allowAdd = value ? DefaultBoolean.True : DefaultBoolean.False; }
-        private DefaultBoolean allowAdd;
-        public bool AllowDeleteRows { get; set; }
-        public bool AllowFixedGroups { get; set; }
-        public bool AlignGroupSummaryInGroupRow { get; set; }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
+        public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
         public bool AllowIncrementalSearch { get; set; }
         public bool AllowPartialGroups { get; set; }
-        public bool AllowPixelScrolling { get; set; }
+        public DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool AutoUpdateTotalSummary { get; set; } = true;
         public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
@@ -418,7 +417,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
         public bool AllowFilter { get; set; } = true;
         public Base.ColumnFilterPopupMode ColumnFilterPopupMode { get; set; }
-        public DefaultBoolean UseNewCustomFilterDialog { get; set; }
+        public bool UseNewCustomFilterDialog { get; set; }
         public DefaultBoolean ShowCustomFunctions { get; set; }
         public int FilterEditorView { get; set; }
     }

@@ -39,6 +39,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterText { get => findText; set { findText = value ?? ""; RefreshData(); } }
         private string findText = "";
         public bool IsFindPanelVisible { get; private set; }
+        public bool FindPanelVisible { get => IsFindPanelVisible; set => IsFindPanelVisible = value; }
         public void ShowFindPanel() { IsFindPanelVisible = true; }
         public void HideFindPanel() { IsFindPanelVisible = false; FindFilterText = ""; }
         public void ApplyFindFilter(string text) => FindFilterText = text;
@@ -68,7 +69,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event SelectionChangedEventHandler SelectionChanged;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
-        public event BaseContainerValidateEditorEventHandlerShim ValidatingEditor;
+        public event XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event InvalidValueExceptionEventHandler InvalidValueException;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
@@ -466,6 +467,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void ExportToXlsx(string path) => GridExport.Export(this, path, true);
         public override void ExportToXls(string path) => GridExport.Export(this, path, false);
         public override void ExportToCsv(string path) => GridExport.ExportCsv(this, path);
+        public void ExportToText(string path) => GridExport.ExportCsv(this, path);
+        public void ExportToRtf(string path) => GridExport.ExportCsv(this, path);
         public object ExportSettingsShim => null;
         internal IEnumerable<int> ShownHandles => Enumerable.Range(0, Rows.Count);
 
@@ -588,7 +591,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
     public class InvalidValueExceptionEventArgs : ExceptionEventArgs { public InvalidValueExceptionEventArgs(string text, object value) : base(text, null) { Value = value; } public object Value { get; } }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
-    public delegate void BaseContainerValidateEditorEventHandlerShim(object sender, XtraEditors.Controls.BaseContainerValidateEditorEventArgs e);
     public class CustomRowCellEditEventArgs : EventArgs { public CustomRowCellEditEventArgs(int h, GridColumn c, RepositoryItem item) { RowHandle = h; Column = c; RepositoryItem = item; } public int RowHandle { get; } public GridColumn Column { get; } public RepositoryItem RepositoryItem { get; set; } }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public class ColumnEventArgs : EventArgs { public ColumnEventArgs(GridColumn c) { Column = c; } public GridColumn Column { get; } }
@@ -615,7 +617,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
     public class CellToolTipInfo { public CellToolTipInfo(int rowHandle, GridColumn column, object obj) { RowHandle = rowHandle; Column = column; Object = obj; } public int RowHandle { get; } public GridColumn Column { get; } public object Object { get; } }
-    public class GridToolTipInfo { }
     public class BaseViewPainter { public BaseViewPainter(BaseView view) { View = view; } public BaseView View { get; } }
 }
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo

@@ -73,6 +73,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ScrollVisibility VertScrollVisibility { get; set; }
         public string GroupFormat { get; set; }
         public string NewItemRowText { get; set; }
+        public string GroupPanelText { get; set; }
+        public string FilterPanelText => ActiveFilterString ?? "";
+        public GridColumn AutoFillColumn { get; set; }
+        public void ShowLoadingPanel() { if (dgv != null) dgv.Cursor = Cursors.WaitCursor; }
+        public void HideLoadingPanel() { if (dgv != null) dgv.Cursor = Cursors.Default; }
+        public event FilterPopupExcelEventHandler ShowFilterPopupExcel;
         public string ChildGridLevelName { get; set; }
         public string PaintStyleName { get; set; }
         public bool ScrollStyle { get; set; }
@@ -122,7 +128,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler ShowCustomizationForm;
         public event EventHandler HideCustomizationForm;
         public event EventHandler ColumnFilterChangedShim;
-        public event Views.Base.BaseContainerValidateEditorEventHandlerShim ValidatingEditorShim;
         public event CalcPreviewTextEventHandler CalcPreviewText;
         public event GridMenuItemClickEventHandler GridMenuItemClick;
         public event EventHandler BeforeLeaveRow;
@@ -185,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 dgv.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 dgv.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
                 dgv.DefaultCellStyle.WrapMode = OptionsView.RowAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
-                dgv.ColumnHeadersDefaultCellStyle.WrapMode = OptionsView.ColumnHeaderAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
+                dgv.ColumnHeadersDefaultCellStyle.WrapMode = OptionsView.ColumnHeaderAutoHeight == DefaultBoolean.True ? DataGridViewTriState.True : DataGridViewTriState.False;
                 dgv.CellBorderStyle = OptionsView.ShowVerticalLines == DefaultBoolean.False ? (OptionsView.ShowHorizontalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.None : DataGridViewCellBorderStyle.SingleHorizontal) : (OptionsView.ShowHorizontalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.Single);
                 dgv.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
                 dgv.AllowUserToResizeColumns = OptionsCustomization.AllowColumnResizing;
@@ -373,7 +378,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c == null || e.RowIndex < 0) return;
             var col = dgv.Columns[e.ColumnIndex];
             if (col is DataGridViewButtonColumn && c.ColumnEdit is RepositoryItemButtonEdit be && be.Buttons.Count > 0)
-                be.RaiseButtonClick(CellEditor(be), new ButtonPressedEventArgs(be.Buttons[0]));
+{ be.Buttons[0].RaiseClick(CellEditor(be)); be.RaiseButtonClick(CellEditor(be), new ButtonPressedEventArgs(be.Buttons[0])); }
             else if (col is DataGridViewLinkColumn && c.ColumnEdit is RepositoryItemHyperLinkEdit he)
             {
                 var editor = CellEditor(he);
@@ -633,6 +638,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetCursor(Cursor c) { if (dgv != null) dgv.Cursor = c; }
     }
 
+    public class GridToolTipInfo { public GridToolTipInfo(BaseView view, CellToolTipInfo info) { View = view; Object = info; } public BaseView View { get; } public object Object { get; } }
     public enum GridState { Normal, Editing, Sizing, ColumnDragging, Selection }
     public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, GridFocused = 8, Dirty = 16, Hot = 32, FocusedAndGridFocused = 9 }
     public class GridCell { public GridCell(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; } public int RowHandle { get; } public GridColumn Column { get; } }
@@ -743,6 +749,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void FilterPopupListBoxEventHandler(object sender, FilterPopupListBoxEventArgs e);
     public class RowAllowEventArgs : RowEventArgs { public RowAllowEventArgs(int h, bool allow) : base(h) { Allow = allow; } public bool Allow { get; set; } }
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
+    public class FilterPopupExcelEventArgs : EventArgs { public GridColumn Column { get; set; } public Utils.Filtering.Internal.CustomUIFilterType DefaultFilterType { get; set; } public bool ShowCustomFilters { get; set; } = true; public bool ShowFiltersTab { get; set; } = true; public bool IsRadioMode { get; set; } }
+    public delegate void FilterPopupExcelEventHandler(object sender, FilterPopupExcelEventArgs e);
     public class CalcPreviewTextEventArgs : EventArgs { public int RowHandle { get; set; } public string PreviewText { get; set; } }
     public delegate void CalcPreviewTextEventHandler(object sender, CalcPreviewTextEventArgs e);
 

@@ -119,7 +119,11 @@ namespace DevExpress.XtraLayout
         public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
         public OptionsToolTip OptionsToolTip { get; } = new OptionsToolTip();
         public OptionsPrintItem OptionsPrint { get; } = new OptionsPrintItem();
-        public LayoutVisibility Visibility { get => visibility; set { visibility = value; Dirty(); } }
+        public LayoutVisibility Visibility { get => visibility; set { var was = IsHidden; visibility = value; Dirty(); if (was != IsHidden) (IsHidden ? Hidden : Shown)?.Invoke(this, EventArgs.Empty); } }
+        public event EventHandler Shown;
+        public event EventHandler Hidden;
+        public bool Enabled { get => enabled; set { enabled = value; if (this is LayoutControlItem li && li.Control != null) li.Control.Enabled = value; if (this is LayoutGroup g) foreach (var d in g.Descendants().OfType<LayoutControlItem>()) if (d.Control != null) d.Control.Enabled = value; } }
+        private bool enabled = true;
         public bool IsHidden => visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization;
         public bool Visible => !IsHidden && (ParentGroup == null || (ParentGroup.Visible && ParentGroup.ChildVisible(this)));
         public LayoutGroup Parent { get => ParentGroup; set => ParentGroup = value; }
@@ -147,6 +151,7 @@ namespace DevExpress.XtraLayout
         private Control control;
         public LayoutControlItem() { }
         public LayoutControlItem(LayoutControl layoutControl, Control control) { Owner = layoutControl; Control = control; }
+        public LayoutControlItem(LayoutControlGroup parent) { parent?.Items.Add(this); }
         public Control Control { get => control; set { control = value; Dirty(); } }
         public ContentAlignment ControlAlignment { get; set; }
         public bool TrimClientAreaToControl { get; set; } = true;
@@ -157,10 +162,11 @@ namespace DevExpress.XtraLayout
         internal Label CaptionLabel;
         internal bool? LastHidden;
     }
-    public class EmptySpaceItem : BaseLayoutItem { public EmptySpaceItem() { TextVisible = false; } public EmptySpaceItem(LayoutControlGroup parent) : this() { } }
-    public class SimpleSeparator : BaseLayoutItem { public SimpleSeparator() { TextVisible = false; } }
-    public class SimpleLabelItem : BaseLayoutItem { internal Label CaptionLabel; }
-    public class SplitterItem : BaseLayoutItem { public SplitterItemResizeMode ResizeMode { get; set; } public bool IsCollapsible { get; set; } public bool IsVertical { get; set; } public bool ShowSplitGlyph { get; set; } public event EventHandler PositionChanged; }
+
+    public class EmptySpaceItem : LayoutControlItem { public EmptySpaceItem() { TextVisible = false; } public EmptySpaceItem(LayoutControlGroup parent) : this() { } }
+    public class SimpleSeparator : LayoutControlItem { public SimpleSeparator() { TextVisible = false; } }
+    public class SimpleLabelItem : LayoutControlItem { }
+    public class SplitterItem : LayoutControlItem { public SplitterItemResizeMode ResizeMode { get; set; } public bool IsCollapsible { get; set; } public bool IsVertical { get; set; } public bool ShowSplitGlyph { get; set; } public event EventHandler PositionChanged; }
 
     public class LayoutGroup : BaseLayoutItem
     {
@@ -168,7 +174,7 @@ namespace DevExpress.XtraLayout
         public LayoutGroup() { Items = new GroupItems(this); Padding = new Utils.Padding(9); }
         public BaseItemCollection Items { get; }
         public bool GroupBordersVisible { get; set; } = true;
-        public bool EnableIndentsWithoutBorders { get; set; } = true;
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool ExpandButtonVisible { get; set; }
         public bool ExpandOnDoubleClick { get; set; }
         public bool Expanded { get => expanded; set { if (expanded == value) return; expanded = value; Dirty(); Owner?.RaiseGroupExpandChanged(this); } }
@@ -178,6 +184,10 @@ namespace DevExpress.XtraLayout
         public LayoutMode LayoutMode { get; set; }
         public DefaultBoolean HeaderButtonsLocationShim { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+        public GroupCaptionImageOptionsShim CaptionImageOptions { get; } = new GroupCaptionImageOptionsShim();
+        public LayoutGroupCustomizationOptions OptionsCustomization { get; } = new LayoutGroupCustomizationOptions();
+        public AppearanceTabPageShim AppearanceTabPage { get; } = new AppearanceTabPageShim();
+        public LayoutGroupViewInfoShim ViewInfo => new LayoutGroupViewInfoShim(Owner?.GroupCaptionRect(this) ?? Rectangle.Empty);
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public TextAlignModeGroup TextAlignModeGroup { get; set; }
@@ -203,7 +213,7 @@ namespace DevExpress.XtraLayout
             foreach (BaseLayoutItem i in Items)
             {
                 yield return i;
-                if (i is LayoutGroup g) foreach (var d in g.Descendants()) yield return d;
+                if (i is LayoutGroup g && !(i is TabbedGroup)) foreach (var d in g.Descendants()) yield return d;
                 if (i is TabbedGroup t) foreach (LayoutGroup p in t.TabPages) { yield return p; foreach (var d in p.Descendants()) yield return d; }
             }
         }
@@ -216,13 +226,17 @@ namespace DevExpress.XtraLayout
             protected override void OnRemoveComplete(int index, object value) { owner.Dirty(); }
         }
     }
+    public class GroupCaptionImageOptionsShim { public Image Image { get; set; } public Locations Location { get; set; } public int ImageIndex { get; set; } = -1; }
+    public class LayoutGroupCustomizationOptions { public ItemDragDropMode AllowDrag { get; set; } public ItemDragDropMode AllowDrop { get; set; } public DefaultBoolean AllowHideShim { get; set; } }
+    public class LayoutGroupViewInfoShim { public LayoutGroupViewInfoShim(Rectangle caption) { BorderInfo = new BorderInfoShim { CaptionBounds = caption }; } public BorderInfoShim BorderInfo { get; } }
+    public class BorderInfoShim { public Rectangle CaptionBounds { get; set; } }
     public class LayoutControlGroup : LayoutGroup
     {
         public LayoutControlGroup() { }
         public LayoutControlGroup(LayoutControl owner) { Owner = owner; }
     }
 
-    public class TabbedGroup : BaseLayoutItem
+    public class TabbedGroup : LayoutGroup
     {
         private LayoutGroup selected;
         public TabbedGroup() { TabPages = new TabPageCollection(this); }
@@ -240,12 +254,11 @@ namespace DevExpress.XtraLayout
             }
         }
         public int SelectedTabPageIndex { get => SelectedTabPage == null ? -1 : TabPages.IndexOf(SelectedTabPage); set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value]; } }
-        public AppearanceTabPageShim AppearanceTabPage { get; } = new AppearanceTabPageShim();
-        public bool MultiLine { get; set; }
-        public bool ShowTabHeader { get; set; } = true;
+        public DefaultBoolean MultiLine { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
         public XtraTab.TabHeaderLocation HeaderLocation { get; set; }
         public XtraTab.TabOrientation HeaderOrientation { get; set; }
-        public bool HeaderAutoFill { get; set; }
+        public DefaultBoolean HeaderAutoFill { get; set; }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;
         public LayoutControlGroup AddTabPage() { var g = new LayoutControlGroup(); TabPages.Add(g); return g; }
@@ -296,7 +309,7 @@ namespace DevExpress.XtraLayout
     public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
 
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } public bool ShowLayoutTreeView { get; set; } = true; public bool ShowPropertyGrid { get; set; } public bool EnableUndoManager { get; set; } = true; public bool ShowLoadButton { get; set; } = true; public bool ShowSaveButton { get; set; } = true; public bool AllowHandleDeleteKey { get; set; } }
-    public class LayoutControlOptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; public bool DrawItemBorders { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } = true; public bool ShareLookAndFeelWithChildren { get; set; } = true; public Color ItemBorderColor { get; set; } public bool UseParentAutoScaleFactor { get; set; } public bool AutoSizeInLayoutControl { get; set; } public DefaultBoolean AllowItemSkinning { get; set; } public bool HighlightFocusedItem { get; set; } public ControlDefaultMaxSizeCalcModeShim ControlDefaultMaxSizeCalcMode { get; set; } public bool EnableIndentsInGroupsWithoutBorders { get; set; } public bool DrawAdornerLayer { get; set; } public bool AllowHotTrack { get; set; } }
+    public class LayoutControlOptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; public bool DrawItemBorders { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } = true; public bool ShareLookAndFeelWithChildren { get; set; } = true; public Color ItemBorderColor { get; set; } public bool UseParentAutoScaleFactor { get; set; } public bool AutoSizeInLayoutControl { get; set; } public DefaultBoolean AllowItemSkinning { get; set; } public bool HighlightFocusedItem { get; set; } public ControlMaxSizeCalcMode ControlDefaultMaxSizeCalcMode { get; set; } public bool EnableIndentsInGroupsWithoutBorders { get; set; } public bool DrawAdornerLayer { get; set; } public bool AllowHotTrack { get; set; } }
     public enum ControlDefaultMaxSizeCalcModeShim { Default, UseControlMaximumSize, UseControlMaximumSizeIfNotZero, CombineControlMaximumSizeAndIXtraResizableMaxSize }
     public class LayoutControlOptionsFocus { public bool AllowFocusReadonlyEditors { get; set; } = true; public bool AllowFocusGroups { get; set; } = true; public bool AllowFocusTabbedGroups { get; set; } = true; public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusControlOnLabelClick { get; set; } public bool MoveFocusRightToLeft { get; set; } public bool MoveFocusDirection { get; set; } public bool ActivateSelectedControlOnGotFocus { get; set; } = true; }
     public class LayoutControlOptionsCustomization { public bool AllowDrag { get; set; } = true; public bool AllowDrop { get; set; } = true; public bool ShowPropertyGridShim { get; set; } }
@@ -531,10 +544,17 @@ namespace DevExpress.XtraLayout
             var r = ItemRect(tabbed);
             var sx = designSize.Width > 0 && ClientSize.Width > designSize.Width ? (double)ClientSize.Width / designSize.Width : 1.0;
             h.Bounds = new Rectangle((int)(r.X * sx), r.Y, Math.Max(10, (int)(r.Width * sx)), Math.Max(24, r.Height));
-            h.Visible = tabbed.Visible;
+            h.Visible = tabbed.Visible && tabbed.ShowTabHeader != DefaultBoolean.False;
             h.SendToBack();
         }
 
+        internal Rectangle GroupCaptionRect(LayoutGroup g)
+        {
+            var rects = g.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.Parent == this).Select(i => i.Control.Bounds).ToList();
+            if (rects.Count == 0) return new Rectangle(0, 0, 0, 20);
+            var u = rects.Aggregate(Rectangle.Union);
+            return new Rectangle(u.Left - 6, u.Top - 22, u.Width + 12, 20);
+        }
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -560,13 +580,15 @@ namespace DevExpress.XtraLayout
 
 namespace DevExpress.XtraLayout.Converter
 {
-    public class LayoutConverter
+    using System.ComponentModel;
+    public class LayoutConverter : Component
     {
         public LayoutConverter(LayoutControl layout) { Layout = layout; }
+        public LayoutConverter(IContainer container) { container?.Add(this); }
         public LayoutControl Layout { get; }
         public void ConvertToLayout(Control container) { }
         public void ConvertToLayout(Control container, bool flag) { }
-        public static LayoutConverter Default => new LayoutConverter(null);
+        public static LayoutConverter Default => new LayoutConverter((LayoutControl)null);
     }
 }
 namespace DevExpress.XtraLayout.ViewInfo { public static class DxNamespacePlaceholder { } }

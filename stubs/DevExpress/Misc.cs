@@ -214,6 +214,10 @@ namespace DevExpress.XtraWaitForm
         public int LineAnimationElementType { get; set; }
         public bool AutoHeight { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
+        public int BarAnimationElementThickness { get; set; }
+        public System.Drawing.ContentAlignment ContentAlignment { get; set; }
+        public int BarAnimationElementLength { get; set; }
+        public Color BarAnimationElementColorShim { get; set; }
     }
 }
 
@@ -254,6 +258,8 @@ namespace DevExpress.XtraEditors.ViewInfo
         public bool ShowErrorIcon { get; set; }
         public string ErrorIconText { get; set; }
         public ErrorTypeShim ErrorType { get; set; }
+        public bool FillBackground { get; set; } = true;
+        public Image ErrorIcon { get; set; }
     }
     public enum ErrorTypeShim { None }
     public class CheckEditViewInfo : BaseEditViewInfo
@@ -283,7 +289,9 @@ namespace DevExpress.XtraEditors.Calendar
         public bool Today { get; set; }
         public bool Handled { get; set; }
         public bool Disabled { get; set; }
-        public ViewType View { get; set; }
+        public Repository.DateEditCalendarViewType View { get; set; }
+        public bool Highlighted { get; set; }
+        public Rectangle ContentBounds { get; set; }
         public bool IsPressed { get; set; }
         public object ViewInfo { get; set; }
     }
@@ -333,10 +341,22 @@ namespace DevExpress.XtraScheduler
         public event EventHandler EditDateModified;
         public event EventHandler DateTimeChanged;
         public DatesCollection Selection { get; } = new DatesCollection();
+        public CalendarAppearanceShim CalendarAppearance { get; } = new CalendarAppearanceShim();
+        public XtraEditors.Repository.RepositoryItemTimeEdit CalendarTimeProperties { get; } = new XtraEditors.Repository.RepositoryItemTimeEdit();
+        public event EventHandler EditValueChanged;
+        public XtraEditors.Controls.CalendarInactiveDaysVisibility InactiveDaysVisibility { get; set; }
+        public XtraEditors.Repository.CalendarSelectionMode SelectionMode { get; set; }
+        public bool ShowMonthNavigationButtons2 { get; set; }
+        public DefaultBoolean ShowMonthNavigationButtons { get; set; }
+        public DefaultBoolean ShowYearNavigationButtons { get; set; }
+        public bool ShowTodayButton { get; set; }
+        public XtraEditors.IStyleController StyleController { get; set; }
+        protected override void OnDateChanged(DateRangeEventArgs e) { base.OnDateChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         public void BeginInit() { }
         public void EndInit() { }
     }
     public class DatesCollection : List<DateTime> { }
+    public class CalendarAppearanceShim { public AppearanceObject DayCell { get; } = new AppearanceObject(); public AppearanceObject DayCellSelected { get; } = new AppearanceObject(); public AppearanceObject DayCellSpecial { get; } = new AppearanceObject(); public AppearanceObject DayCellHoliday { get; } = new AppearanceObject(); public AppearanceObject Header { get; } = new AppearanceObject(); public AppearanceObject WeekDay { get; } = new AppearanceObject(); public AppearanceObject WeekNumber { get; } = new AppearanceObject(); public AppearanceObject DayCellToday { get; } = new AppearanceObject(); public AppearanceObject DayCellInactive { get; } = new AppearanceObject(); public AppearanceObject DayCellHighlighted { get; } = new AppearanceObject(); public AppearanceObject CalendarHeader { get; } = new AppearanceObject(); }
 }
 namespace DevExpress.XtraScheduler.Drawing.Themes { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.XtraScheduler.Storage { public static class DxNamespacePlaceholder { } }
@@ -346,8 +366,9 @@ namespace DevExpress.XtraPrinting
 {
     public enum HtmlExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
     public enum TextExportMode { Value, Text }
+    public enum HtmlTableLayoutShim { Default, SingleTable, MultiTable }
     public class ExportOptionsBase { public TextExportMode TextExportMode { get; set; } }
-    public class HtmlExportOptions : ExportOptionsBase { public HtmlExportMode ExportMode { get; set; } public string CharacterSet { get; set; } public bool EmbedImagesInHTML { get; set; } public string Title { get; set; } public bool RemoveSecondarySymbols { get; set; } }
+    public class HtmlExportOptions : ExportOptionsBase { public bool TableLayout { get; set; } public HtmlExportMode ExportMode { get; set; } public string CharacterSet { get; set; } public bool EmbedImagesInHTML { get; set; } public string Title { get; set; } public bool RemoveSecondarySymbols { get; set; } }
     public class PdfExportOptions : ExportOptionsBase { public bool ConvertImagesToJpeg { get; set; } public int ImageQuality { get; set; } }
     public class XlsExportOptions : ExportOptionsBase { public bool ShowGridLines { get; set; } public string SheetName { get; set; } public bool ExportHyperlinks { get; set; } public Export.ExportType ExportType { get; set; } }
     public class XlsxExportOptions : XlsExportOptions { public XlsxExportOptions() { } public XlsxExportOptions(TextExportMode mode) { TextExportMode = mode; } }

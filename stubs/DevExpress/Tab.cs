@@ -84,7 +84,7 @@ namespace DevExpress.XtraTab
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
         public TabButtons HeaderButtons { get; set; }
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public new DefaultBoolean Multiline { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
+        public DefaultBoolean MultiLine { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
         public object Images { get; set; }
         public Utils.Drawing.ImageLayoutMode PageImagePositionShim { get; set; }
         public TabPageImagePosition PageImagePosition { get; set; }

@@ -34,6 +34,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowFilterPanelMode { get; set; }
         public bool ShowSummaryFooter { get; set; }
         public bool ShowPreview { get; set; }
+        public bool ShowIndentAsRowStyle { get; set; }
         public bool ShowFocusedFrame { get; set; } = true;
         public bool ShowBandsMode { get; set; }
         public bool AutoWidth { get; set; } = true;
@@ -53,7 +54,7 @@ namespace DevExpress.XtraTreeList
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowPixelScrolling { get; set; }
+        public DefaultBoolean AllowPixelScrolling { get; set; }
         public bool AllowExpandOnDblClick { get; set; } = true;
         public bool PopulateServiceColumns { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
@@ -80,7 +81,7 @@ namespace DevExpress.XtraTreeList
     }
     public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } public TreeListMultiSelectMode MultiSelectMode { get; set; } public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } public bool SelectNodesOnRightClick { get; set; } }
     public class TreeListOptionsFind { public bool AllowFindPanel { get; set; } public bool AlwaysVisible { get; set; } public bool ShowCloseButton { get; set; } = true; public bool ShowClearButton { get; set; } = true; public bool ShowFindButton { get; set; } = true; public FindMode FindMode { get; set; } public int FindDelay { get; set; } public string FindNullPrompt { get; set; } public string FindFilterColumns { get; set; } = "*"; public bool HighlightFindResults { get; set; } = true; public bool ClearFindOnClose { get; set; } = true; public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
-    public class TreeListOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public FilterMode FilterMode { get; set; } public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool ShowAllValuesInFilterPopup { get; set; } public bool AllowFilterIncrementalSearch { get; set; } }
+    public class TreeListOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public FilterMode FilterMode { get; set; } public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool ShowAllValuesInFilterPopup { get; set; } public DefaultBoolean AllowAutoFilterConditionChange { get; set; } public bool ShowAllValuesShim { get; set; } public bool AllowFilterIncrementalSearch { get; set; } }
     public enum FilterMode { Default, Standard, Smart, Extended, ParentBranch, EntireBranch, Matches }
     public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
     public class TreeListOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowBandMoving { get; set; } = true; public bool AllowBandResizing { get; set; } = true; }
@@ -125,7 +126,7 @@ namespace DevExpress.XtraTreeList
 
         public TreeListNodes Nodes { get; }
         public TreeListColumnCollection Columns { get; }
-        public TreeListBandCollection Bands { get; } = new TreeListBandCollection();
+        public Columns.TreeListBandCollection Bands { get; } = new Columns.TreeListBandCollection();
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
@@ -412,7 +413,7 @@ namespace DevExpress.XtraTreeList
         public bool InColumn => HitInfoType == HitInfoType.Column;
         public bool InColumnPanel => HitInfoType == HitInfoType.Column || HitInfoType == HitInfoType.ColumnPanel;
         public Rectangle Bounds { get; set; }
-        public TreeListBand Band { get; set; }
+        public Columns.TreeListBand Band { get; set; }
     }
     public class TreeListCellToolTipInfo { public TreeListCellToolTipInfo(TreeListNode node, TreeListColumn column, object obj) { Node = node; Column = column; Object = obj; } public TreeListNode Node { get; } public TreeListColumn Column { get; } public object Object { get; } }
 
@@ -509,6 +510,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public void SetValue(string fieldName, object value) { var c = TreeList?.Columns[fieldName]; if (c != null) SetValue(c, value); else { ListHelper.SetMemberValue(DataRow, fieldName, value); TreeList?.NodeChanged(this); } }
         public void SetValue(int columnIndex, object value) { if (TreeList != null && columnIndex >= 0 && columnIndex < TreeList.Columns.Count) SetValue(TreeList.Columns[columnIndex], value); }
         public IEnumerable<TreeListNode> Descendants() { if (nodes == null) yield break; foreach (TreeListNode n in nodes) { yield return n; foreach (var d in n.Descendants()) yield return d; } }
+        public void Expand() => Expanded = true;
+        public void Collapse() => Expanded = false;
         public void ExpandAll() { expanded = true; foreach (var d in Descendants()) d.ExpandedCore = true; TreeList?.Render(); }
         public void CollapseAll() { expanded = false; foreach (var d in Descendants()) d.ExpandedCore = false; TreeList?.Render(); }
         public TreeListNode NextNode => Index >= 0 && (ParentNode?.Nodes ?? TreeList.Nodes).Count > Index + 1 ? (ParentNode?.Nodes ?? TreeList.Nodes)[Index + 1] : null;
@@ -585,7 +588,8 @@ namespace DevExpress.XtraTreeList.Columns
         public string GetCaption() => string.IsNullOrEmpty(caption) ? fieldName : caption;
         public void BestFit() { }
         public Type ColumnType => typeof(object);
-        public Columns.TreeListBandShim ParentBandShim { get; set; }
+        public TreeListBand ParentBand { get; set; }
+        public int RowIndex { get; set; }
     }
     public class TreeListBandShim { }
     public class TreeListColumnCollection : CollectionBase, IEnumerable<TreeListColumn>
@@ -621,15 +625,10 @@ namespace DevExpress.XtraTreeList.Columns
     }
     public class TreeListBandCollection : List<TreeListBand> { public void AddRange(TreeListBand[] b) => base.AddRange(b); public TreeListBand Add() { var b = new TreeListBand(); Add(b); return b; } }
 }
-namespace DevExpress.XtraTreeList
-{
-    public class TreeListBand : Columns.TreeListBand { }
-    public class TreeListBandCollection : Columns.TreeListBandCollection { }
-}
 
 namespace DevExpress.XtraTreeList.Menu
 {
-    public class TreeListMenu : Utils.Menu.DXPopupMenu { public TreeListMenu(TreeList tree) { TreeList = tree; } public TreeList TreeList { get; } }
+    public class TreeListMenu : Utils.Menu.DXPopupMenu { public TreeListMenu(TreeList tree) { TreeList = tree; } public TreeList TreeList { get; } public void Show(System.Drawing.Point p) { if (TreeList != null) ShowPopup(TreeList, p); } }
 }
 namespace DevExpress.XtraTreeList.ViewInfo
 {

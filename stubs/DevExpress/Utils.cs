@@ -19,15 +19,15 @@ namespace DevExpress.Utils
     public enum Locations { Default, Top, Bottom, Left, Right }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
-    public enum ToolTipStyle { Default, WindowsXP, Windows7 }
+    public enum ToolTipStyle { Default, WindowsXP, Windows7, Office2007 }
     public enum ToolTipLocation { Default, BottomLeft, BottomRight, BottomCenter, TopLeft, TopRight, TopCenter, LeftTop, LeftBottom, LeftCenter, RightTop, RightBottom, RightCenter, Fixed }
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public enum BeakPanelBeakLocation { Default, Left, Top, Right, Bottom }
-    public enum CheckBoxVisibility { Default, Never, Always }
+    public enum CheckBoxVisibility { Default, Never, Always, BeforeText, AfterText }
     public enum GroupElementLocation { Default, BeforeText, AfterText }
-    public enum ImageLocation { Default, Left, Top, Right, Bottom }
+    public enum ImageLocation { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Left, Top, Right, Bottom }
 
     public class TextOptions
     {
@@ -55,6 +55,7 @@ namespace DevExpress.Utils
         public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
+        public bool UseImageAlign { get; set; }
         public bool HighPriority { get; set; }
         public void Reset() { UseFont = UseForeColor = UseBackColor = UseBorderColor = UseTextOptions = UseImage = false; }
     }
@@ -79,6 +80,7 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
+        public System.Drawing.ContentAlignment ImageAlign { get; set; }
         public string Name { get; set; }
         public bool IsFontSet => font != null;
         public void Assign(AppearanceObject source)
@@ -187,8 +189,7 @@ namespace DevExpress.Utils
     {
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextEx { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
         public ToolTipIconType Icon { get; set; }
         public DefaultBoolean AllowHtmlString { get; set; }
@@ -211,8 +212,7 @@ namespace DevExpress.Utils
     public class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextEx { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
         public int FixedTooltipWidth { get; set; }
         public bool IsEmpty => Items.Count == 0;
@@ -238,7 +238,7 @@ namespace DevExpress.Utils
         public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
         public ToolTipItem Contents { get; } = new ToolTipItem();
         public ToolTipTitleItem Footer { get; } = new ToolTipTitleItem();
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool ShowFooterSeparator { get; set; }
     }
 
@@ -257,8 +257,7 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public Point ToolTipPosition { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextEx { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool HideHintOnMouseMove { get; set; }
         public bool ToolTipImage { get; set; }
         public int Interval { get; set; }
@@ -273,8 +272,7 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public ToolTipIconType IconType { get; set; }
-        public bool AllowHtmlText { get; set; }
-        public DefaultBoolean AllowHtmlTextEx { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool Rounded { get; set; }
         public Control SelectedControl { get; set; }
         public object SelectedObject { get; set; }
@@ -330,7 +328,7 @@ namespace DevExpress.Utils
         public ToolTipStyle ToolTipStyle { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
-        public bool AllowHtmlText { get; set; }
+        public DefaultBoolean AllowHtmlText { get; set; }
         public bool AutoPopDelaySet { get; set; }
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
@@ -340,6 +338,8 @@ namespace DevExpress.Utils
         public bool Active { get => tip.Active; set => tip.Active = value; }
         public bool UseWindowsXPTheme { get; set; }
         public int IconSize { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public object ImageList { get; set; }
         public ToolTipIconType IconType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
@@ -401,6 +401,7 @@ namespace DevExpress.Utils
         public void AddImage(Image image, string name) => Images.Add(image, name);
         public void BeginInit() { }
         public void EndInit() { }
+        public void InsertGalleryImage(string name, string path, Image image, int index) { Images.Insert(Math.Max(0, Math.Min(index, Images.Count)), image, name); }
         public static Image GetImageListImage(object images, int index)
         {
             if (images is ImageCollection c && index >= 0 && index < c.Images.Count) return c.Images[index];
@@ -417,6 +418,7 @@ namespace DevExpress.Utils
         public Image this[string key] { get { var i = keys.IndexOf(key); return i < 0 ? null : images[i]; } }
         public int Add(Image image) => Add(image, "");
         public int Add(Image image, string key) { images.Add(image); keys.Add(key); return images.Count - 1; }
+        public void Insert(int index, Image image, string key) { images.Insert(index, image); keys.Insert(index, key); }
         public void SetKeyName(int index, string key) { if (index >= 0 && index < keys.Count) keys[index] = key; }
         public void AddRange(Image[] list) { foreach (var i in list) Add(i); }
         public void Clear() { images.Clear(); keys.Clear(); }
@@ -435,6 +437,7 @@ namespace DevExpress.Utils
         public string Link { get; set; }
         public string Text { get; set; }
         public MouseEventArgs MouseArgs { get; set; }
+        public bool Handled { get; set; }
     }
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
@@ -470,6 +473,9 @@ namespace DevExpress.Utils
         public bool HideBeakForm() => HidePopup();
         public bool HideBeakForm(bool immediate) => HidePopup();
         public bool IsPopupOpen => Visible;
+        public event EventHandler Shown;
+        public event EventHandler Hidden;
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); (Visible ? Shown : Hidden)?.Invoke(this, EventArgs.Empty); }
     }
     public class FlyoutPanelOptions { public PopupToolWindowAnchor AnchorType { get; set; } public bool CloseOnOuterClick { get; set; } public Point Location { get; set; } public PopupToolWindowAnimation AnimationType { get; set; } public int HorzIndent { get; set; } public int VertIndent { get; set; } }
     public class FlyoutPanelOptionsBeakPanel { public BeakPanelBeakLocation BeakLocation { get; set; } public bool CloseOnOuterClick { get; set; } public Color BackColor { get; set; } public Color BorderColor { get; set; } public AnimationType AnimationType { get; set; } }
@@ -522,6 +528,7 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(DevExpress.Utils.Drawing.GraphicsInfoArgs e) { Graphics = e.Graphics; }
         public Graphics Graphics { get; set; }
         public Brush GetSolidBrush(Color c) => new SolidBrush(c);
+        public Brush GetGradientBrush(Rectangle r, Color c1, Color c2, System.Drawing.Drawing2D.LinearGradientMode mode) => r.Width > 0 && r.Height > 0 ? (Brush)new System.Drawing.Drawing2D.LinearGradientBrush(r, c1, c2, mode) : new SolidBrush(c1);
         public Pen GetPen(Color c) => new Pen(c);
         public Pen GetPen(Color c, int width) => new Pen(c, width);
         public Font GetFont(Font f, FontStyle s) => new Font(f, s);
@@ -557,6 +564,11 @@ namespace DevExpress.Utils.Drawing
 
     public class HeaderObjectInfoArgs : StyleObjectInfoArgs
     {
+        public HeaderObjectInfoArgs() { }
+        public HeaderObjectInfoArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance) { Cache = cache; Bounds = bounds; Appearance = appearance; }
+        public bool IsRowIndicator { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public bool IsTopMostShim { get; set; }
         public string Caption { get; set; }
         public Rectangle CaptionRect { get; set; }
         public HeaderPositionKind HeaderPosition { get; set; }
@@ -647,6 +659,8 @@ namespace DevExpress.Utils.Menu
         public bool Contains(DXMenuItem item) => List.Contains(item);
         public int IndexOf(DXMenuItem item) => List.IndexOf(item);
         public void AddRange(IEnumerable<DXMenuItem> items) { foreach (var i in items) List.Add(i); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
         IEnumerator<DXMenuItem> IEnumerable<DXMenuItem>.GetEnumerator() { foreach (DXMenuItem i in List) yield return i; }
         public new IEnumerator<DXMenuItem> GetEnumerator() { foreach (DXMenuItem x in InnerList) yield return x; }
     }
@@ -665,7 +679,7 @@ namespace DevExpress.Utils.Menu
 }
 
 namespace DevExpress.Utils.Animation { public class PushTransition { public object Parameters { get; set; } } public class Transition { public Control Control { get; set; } public object TransitionType { get; set; } } }
-namespace DevExpress.Utils.Filtering.Internal { public enum CustomUIFilterType { Equals, DoesNotEqual, BeginsWith, EndsWith, Contains, DoesNotContain, Between, Greater, Less, IsBlank, IsNotBlank, Custom } }
+namespace DevExpress.Utils.Filtering.Internal { public enum CustomUIFilterType { List, Equals, DoesNotEqual, BeginsWith, EndsWith, Contains, DoesNotContain, Between, Greater, Less, IsBlank, IsNotBlank, Custom } }
 namespace DevExpress.Utils.Design { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Utils.Extensions { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Utils.Localization { public static class DxNamespacePlaceholder { } }
