@@ -502,6 +502,7 @@ namespace DevExpress.XtraBars
         public virtual BarDockStyle DockStyle2 => Dock == DockStyle.Top ? BarDockStyle.Top : Dock == DockStyle.Bottom ? BarDockStyle.Bottom : Dock == DockStyle.Left ? BarDockStyle.Left : Dock == DockStyle.Right ? BarDockStyle.Right : BarDockStyle.None;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         internal virtual BarDockStyle Edge => DockStyle2;
+        protected override void OnCreateControl() { base.OnCreateControl(); if (Controls.Count == 0) Manager?.Rebuild(); }
         internal void Rebuild(IEnumerable<Bar> bars)
         {
             SuspendLayout();

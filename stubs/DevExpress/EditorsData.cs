@@ -361,15 +361,22 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton b in Properties.Buttons)
             {
                 if (!b.Visible || IsOwnButton(b)) continue;
-                var btn = new Button { Text = b.DisplayCaption(), Image = b.ImageOptions.Image, Enabled = b.Enabled && Enabled, Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : 20, TabStop = false, FlatStyle = FlatStyle.Flat, Tag = b };
-                btn.FlatAppearance.BorderSize = 0;
-                if (!string.IsNullOrEmpty(b.ToolTip)) ToolTipController.DefaultController.SetToolTip(btn, b.ToolTip);
-                var captured = b;
-                btn.Click += (s, e) => { if (!Properties.ReadOnly || captured.Kind != ButtonPredefines.Delete) PerformClick(captured); };
-                buttonPanel.Controls.Add(btn);
-                width += btn.Width;
+                foreach (var c in CreateButtonControls(b))
+                {
+                    c.Enabled = c.Enabled && Enabled;
+                    buttonPanel.Controls.Add(c);
+                    width += c.Width;
+                }
             }
             buttonPanel.Width = width;
+        }
+        /// <summary>The controls shown for one editor button.</summary>
+        protected virtual IEnumerable<Control> CreateButtonControls(EditorButton b)
+        {
+            var btn = new EditorGlyphButton(b.Kind) { Text = b.ImageOptions.Image != null ? "" : b.Caption ?? "", Image = b.ImageOptions.Image, Enabled = b.Enabled, Dock = DockStyle.Right, Width = b.Width > 0 ? b.Width : (string.IsNullOrEmpty(b.Caption) || b.ImageOptions.Image != null ? 20 : TextRenderer.MeasureText(b.Caption, Font).Width + 8), Tag = b };
+            if (!string.IsNullOrEmpty(b.ToolTip)) ToolTipController.DefaultController.SetToolTip(btn, b.ToolTip);
+            btn.Click += (s, e) => { if (!Properties.ReadOnly || b.Kind != ButtonPredefines.Delete) PerformClick(b); };
+            yield return btn;
         }
         protected override void OnPropertiesChanged()
         {
@@ -384,6 +391,48 @@ namespace DevExpress.XtraEditors
             if (e.Handled) return;
             foreach (EditorButton b in Properties.Buttons)
                 if (b.Shortcut.IsExist && b.Shortcut.Key == e.KeyData) { PerformClick(b); e.Handled = true; return; }
+        }
+    }
+
+    /// <summary>A flat editor button that draws its kind's glyph (arrow, dots, cross...) itself.</summary>
+    internal class EditorGlyphButton : Button
+    {
+        private readonly ButtonPredefines kind;
+        public EditorGlyphButton(ButtonPredefines kind) { this.kind = kind; TabStop = false; FlatStyle = FlatStyle.Flat; FlatAppearance.BorderSize = 0; }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image != null || !string.IsNullOrEmpty(Text)) return;
+            var g = e.Graphics; var c = new Point(Width / 2, Height / 2);
+            using (var b = new SolidBrush(Enabled ? SystemColors.ControlText : SystemColors.GrayText))
+            using (var p = new Pen(b, 2))
+            {
+                switch (kind)
+                {
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: case ButtonPredefines.SpinDown:
+                        g.FillPolygon(b, new[] { new Point(c.X - 4, c.Y - 2), new Point(c.X + 4, c.Y - 2), new Point(c.X, c.Y + 3) }); break;
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp:
+                        g.FillPolygon(b, new[] { new Point(c.X - 4, c.Y + 2), new Point(c.X + 4, c.Y + 2), new Point(c.X, c.Y - 3) }); break;
+                    case ButtonPredefines.Left: case ButtonPredefines.SpinLeft:
+                        g.FillPolygon(b, new[] { new Point(c.X + 2, c.Y - 4), new Point(c.X + 2, c.Y + 4), new Point(c.X - 3, c.Y) }); break;
+                    case ButtonPredefines.Right: case ButtonPredefines.SpinRight:
+                        g.FillPolygon(b, new[] { new Point(c.X - 2, c.Y - 4), new Point(c.X - 2, c.Y + 4), new Point(c.X + 3, c.Y) }); break;
+                    case ButtonPredefines.Delete: case ButtonPredefines.Close: case ButtonPredefines.Clear:
+                        g.DrawLine(p, c.X - 3, c.Y - 3, c.X + 3, c.Y + 3); g.DrawLine(p, c.X + 3, c.Y - 3, c.X - 3, c.Y + 3); break;
+                    case ButtonPredefines.Plus:
+                        g.DrawLine(p, c.X - 4, c.Y, c.X + 4, c.Y); g.DrawLine(p, c.X, c.Y - 4, c.X, c.Y + 4); break;
+                    case ButtonPredefines.Minus:
+                        g.DrawLine(p, c.X - 4, c.Y, c.X + 4, c.Y); break;
+                    case ButtonPredefines.Redo: case ButtonPredefines.Undo:
+                        g.DrawArc(p, c.X - 4, c.Y - 4, 8, 8, 45, 270); break;
+                    case ButtonPredefines.Search:
+                        g.DrawEllipse(p, c.X - 4, c.Y - 4, 6, 6); g.DrawLine(p, c.X + 1, c.Y + 1, c.X + 4, c.Y + 4); break;
+                    case ButtonPredefines.OK:
+                        g.DrawLines(p, new[] { new Point(c.X - 4, c.Y), new Point(c.X - 1, c.Y + 3), new Point(c.X + 4, c.Y - 3) }); break;
+                    default:
+                        for (int i = -1; i <= 1; i++) g.FillRectangle(b, c.X + i * 4 - 1, c.Y + 2, 2, 2); break;
+                }
+            }
         }
     }
 
@@ -880,15 +929,16 @@ namespace DevExpress.XtraEditors
             return ParseValue(decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)d : EditValue);
         }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
-        protected override void OnPropertiesChanged()
+        /// <summary>The Combo button of a spin editor is its up/down pair.</summary>
+        protected override IEnumerable<Control> CreateButtonControls(EditorButton b)
         {
-            var p = Properties;
-            if (!p.Buttons.Cast<EditorButton>().Any(b => b.Kind == ButtonPredefines.SpinUp))
-            {
-                p.Buttons.Add(new EditorButton(ButtonPredefines.SpinDown) { Caption = "▾", Width = 16 });
-                p.Buttons.Add(new EditorButton(ButtonPredefines.SpinUp) { Caption = "▴", Width = 16 });
-            }
-            base.OnPropertiesChanged();
+            if (b.Kind != ButtonPredefines.Combo) { foreach (var c in base.CreateButtonControls(b)) yield return c; yield break; }
+            var up = new EditorGlyphButton(ButtonPredefines.SpinUp) { Dock = DockStyle.Right, Width = 16 };
+            var down = new EditorGlyphButton(ButtonPredefines.SpinDown) { Dock = DockStyle.Right, Width = 16 };
+            up.Click += (s, e) => DoSpin(true);
+            down.Click += (s, e) => DoSpin(false);
+            yield return down;
+            yield return up;
         }
         protected override void OnButtonPressed(EditorButton button)
         {

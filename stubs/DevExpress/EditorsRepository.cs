@@ -168,10 +168,17 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private TextEditStyles textEditStyle;
+        private EditorButton defaultButton;
         public RepositoryItemButtonEdit()
         {
+            if (CreateDefaultButton) Buttons.Add(defaultButton = new EditorButton(DefaultButtonKind));
             Buttons.CollectionChanged += (s, e) => OnPropertiesChanged();
-            if (CreateDefaultButton) Buttons.Add(new EditorButton(DefaultButtonKind));
+        }
+        /// <summary>Designer code lists every button itself: the default one goes when it starts.</summary>
+        public override void BeginInit()
+        {
+            base.BeginInit();
+            if (Buttons.Count == 1 && Buttons[0] == defaultButton) Buttons.Clear();
         }
         protected virtual bool CreateDefaultButton => true;
         protected virtual ButtonPredefines DefaultButtonKind => ButtonPredefines.Ellipsis;
@@ -505,7 +512,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
-        protected override bool CreateDefaultButton => false;
+        protected override ButtonPredefines DefaultButtonKind => ButtonPredefines.Combo;
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;

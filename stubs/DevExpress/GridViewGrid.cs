@@ -29,6 +29,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataGridView dgv;
         private bool muted;
         private int focusedRowHandle = GridControl.InvalidRowHandle;
+        private int focusedSourceIndex = -1;
         private GridColumn focusedColumn;
         private readonly HashSet<int> detachedSelection = new HashSet<int>();
         private readonly Dictionary<GridColumn, List<KeyValuePair<string, object>>> comboMaps = new Dictionary<GridColumn, List<KeyValuePair<string, object>>>();
@@ -256,6 +257,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void SyncRowCount(int focusedSourceIndex)
         {
+            this.focusedSourceIndex = focusedSourceIndex;
             var prev = focusedRowHandle;
             var newHandle = RowCount == 0 ? GridControl.InvalidRowHandle : (focusedSourceIndex >= 0 && Rows.Contains(focusedSourceIndex) ? Rows.IndexOf(focusedSourceIndex) : (OptionsNavigation.AutoFocusNewRow || prev < 0 ? 0 : Math.Min(prev, RowCount - 1)));
             if (dgv != null)
@@ -279,7 +281,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             else { detachedSelection.Clear(); if (newHandle >= 0) detachedSelection.Add(newHandle); }
             focusedRowHandle = newHandle;
-            if (prev != newHandle || (newHandle >= 0)) RaiseFocusedRowChanged(prev, newHandle);
+            var newSource = GetDataSourceRowIndex(newHandle);
+            if (prev != newHandle || newSource != focusedSourceIndex) RaiseFocusedRowChanged(prev, newHandle);
         }
         private int FirstVisibleDgvColumn() { for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Visible) return i; return 0; }
         private int IndexOfDgvColumn(GridColumn c) { if (dgv == null) return -1; for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Tag == c) return i; return -1; }
