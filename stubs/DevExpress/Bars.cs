@@ -609,7 +609,7 @@ namespace DevExpress.XtraBars
         public object SelectionInfo => null;
     }
 
-    public class BarAndDockingController : Component
+    public class BarAndDockingController : Component, ISupportInitialize
     {
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer c) { c?.Add(this); }
@@ -627,7 +627,7 @@ namespace DevExpress.XtraBars
     public class DockingControllerProperties { public bool ShowAutoHideButton { get; set; } = true; public bool ShowCloseButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public DefaultBoolean ShowCaptionImage { get; set; } }
 
     /// <summary>Base of popup menus: builds a ContextMenuStrip from its links when shown.</summary>
-    public class PopupMenuBase : Component
+    public class PopupMenuBase : Component, ISupportInitialize
     {
         public PopupMenuBase() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public PopupMenuBase(IContainer c) : this() { c?.Add(this); }
@@ -666,6 +666,8 @@ namespace DevExpress.XtraBars
         public void ShowPopup(BarManager manager, Point screenPoint) { if (manager != null) Manager = manager; ShowPopup(screenPoint); }
         public void ShowPopup(Point p, object link) => ShowPopup(p);
         public void HidePopup() { menu?.Close(); }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
     public class MenuAppearance { public AppearanceObject Menu { get; } = new AppearanceObject(); public AppearanceObject MenuCaption { get; } = new AppearanceObject(); public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject(); public AppearanceObject AppearanceMenu { get; } = new AppearanceObject(); }
     public class PopupMenu : PopupMenuBase

@@ -172,7 +172,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    public class BackstageViewControl : Control { public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object SelectedTab { get; set; } public int SelectedTabIndex { get; set; } public object OwnerControl { get; set; } public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { } }
+    public class BackstageViewControl : Control, ISupportInitialize { public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object SelectedTab { get; set; } public int SelectedTabIndex { get; set; } public object OwnerControl { get; set; } public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { } }
     public class BackstageViewItemBase : Component { public string Caption { get; set; } public string Name { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public Image Glyph { get; set; } public object Tag { get; set; } public BackstageViewItemImageOptions ImageOptions { get; } = new BackstageViewItemImageOptions(); }
     public class BackstageViewItemImageOptions { public Image Image { get; set; } public Image ItemNormal { get; set; } }
     public class BackstageViewTabItem : BackstageViewItemBase { public BackstageViewClientControl ContentControl { get; set; } public bool Selected { get; set; } public event EventHandler SelectedChanged; }
@@ -653,7 +653,7 @@ namespace DevExpress.XtraNavBar
     public class OptionsNavPane { public int ExpandedWidth { get; set; } public bool ShowOverflowPanel { get; set; } public bool ShowExpandButton { get; set; } public bool ShowSplitter { get; set; } public NavPaneState NavPaneState { get; set; } public int CollapsedWidth { get; set; } }
     public enum NavPaneState { Expanded, Collapsed }
     /// <summary>Groups stacked vertically: a header button per group, its container below when expanded.</summary>
-    public class NavBarControl : Panel
+    public class NavBarControl : Panel, ISupportInitialize
     {
         public NavBarControl() { Groups = new NavBarGroupCollection(this); AutoScroll = true; }
         public NavBarGroupCollection Groups { get; }
@@ -917,19 +917,21 @@ namespace DevExpress.XtraCharts
     public class ChartTitleCollection : List<ChartTitle> { public void AddRange(ChartTitle[] t) => base.AddRange(t); }
     public class SeriesPoint { public SeriesPoint() { } public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; } public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument); } public string Argument { get; set; } public double[] Values { get; set; } public Color Color { get; set; } public object Tag { get; set; } }
     public class SeriesPointCollection : List<SeriesPoint> { public void AddRange(SeriesPoint[] p) => base.AddRange(p); public void BeginUpdate() { } public void EndUpdate() { } }
-    public class SeriesLabelBase { public string TextPattern { get; set; } public Font Font { get; set; } public Color BackColor { get; set; } public Color TextColor { get; set; } public bool Antialiasing { get; set; } public BorderShim Border { get; } = new BorderShim(); public FillStyleShim FillStyle { get; } = new FillStyleShim(); public DefaultBoolean ResolveOverlappingMode { get; set; } public int LineLength { get; set; } public bool LineVisible { get; set; } public DefaultBoolean LineVisibility { get; set; } }
+    public class SeriesLabelBase : ISupportInitialize { public void BeginInit() { } public void EndInit() { } public string TextPattern { get; set; } public Font Font { get; set; } public Color BackColor { get; set; } public Color TextColor { get; set; } public bool Antialiasing { get; set; } public BorderShim Border { get; } = new BorderShim(); public FillStyleShim FillStyle { get; } = new FillStyleShim(); public DefaultBoolean ResolveOverlappingMode { get; set; } public int LineLength { get; set; } public bool LineVisible { get; set; } public DefaultBoolean LineVisibility { get; set; } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { public BarSeriesLabelPosition Position { get; set; } }
     public class PointSeriesLabel : SeriesLabelBase { public int Angle { get; set; } public StringAlignment TextAlignment { get; set; } }
     public class DoughnutSeriesLabel : SeriesLabelBase { public object Position { get; set; } }
     public class PieSeriesLabel : SeriesLabelBase { }
-    public class SeriesViewBase { public void Assign(SeriesViewBase other) { if (other != null) { Color = other.Color; ColorEach = other.ColorEach; } } public Color Color { get; set; } public FillStyleShim FillStyle { get; } = new FillStyleShim(); public BorderShim Border { get; } = new BorderShim(); public bool ColorEach { get; set; } }
+    public class SeriesViewBase : ISupportInitialize { public void BeginInit() { } public void EndInit() { } public void Assign(SeriesViewBase other) { if (other != null) { Color = other.Color; ColorEach = other.ColorEach; } } public Color Color { get; set; } public FillStyleShim FillStyle { get; } = new FillStyleShim(); public BorderShim Border { get; } = new BorderShim(); public bool ColorEach { get; set; } }
     public class SideBySideBarSeriesView : SeriesViewBase { public double BarWidth { get; set; } }
     public class LineSeriesView : SeriesViewBase { public LineStyleShim LineStyle { get; } = new LineStyleShim(); public DefaultBoolean MarkerVisibility { get; set; } }
     public class LineStyleShim { public DashStyle DashStyle { get; set; } public int Thickness { get; set; } }
     public class DoughnutSeriesView : SeriesViewBase { public bool RuntimeExploding { get; set; } public int HoleRadiusPercent { get; set; } public PieSweepDirection SweepDirection { get; set; } public ChartTitleCollection Titles { get; } = new ChartTitleCollection(); }
     public class PieSeriesView : DoughnutSeriesView { }
-    public class Series
+    public class Series : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Series() { }
         public Series(string name, ViewType viewType) { Name = name; }
         public string Name { get; set; }
@@ -959,7 +961,7 @@ namespace DevExpress.XtraCharts
     public class AxisLabel { public int Angle { get; set; } public string TextPattern { get; set; } public Font Font { get; set; } public bool Staggered { get; set; } public DefaultBoolean Visible { get; set; } }
     public class AxisX : AxisBase { }
     public class AxisY : AxisBase { }
-    public class Diagram { }
+    public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class XYDiagram : Diagram { public AxisX AxisX { get; } = new AxisX(); public AxisY AxisY { get; } = new AxisY(); public bool Rotated { get; set; } public bool EnableAxisXScrolling { get; set; } public bool EnableAxisXZooming { get; set; } public bool EnableAxisYScrolling { get; set; } public bool EnableAxisYZooming { get; set; } }
     public class SimpleDiagram : Diagram { public bool EqualPieSize { get; set; } = true; public int Dimension { get; set; } public object LayoutDirection { get; set; } }
     public class Legend { public bool Visible { get; set; } = true; public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } public LegendAlignmentVertical AlignmentVertical { get; set; } public LegendDirection Direction { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } public BorderShim Border { get; } = new BorderShim(); public int MaxHorizontalPercentage { get; set; } public Color BackColor { get; set; } public DefaultBoolean MarkerVisible { get; set; } public bool EquallySpacedItems { get; set; } = true; }

@@ -700,8 +700,16 @@ namespace DevExpress.XtraEditors
         protected override void OnComboSelected(int index)
         {
             if (index < 0 || index >= ordered.Count) return;
-            InnerValueChanged(Properties.GetValueOfRow(ordered[index]));
+            var row = ordered[index];
+            var tl = Properties.TreeList;
+            var node = tl.AllNodes().FirstOrDefault(n => ReferenceEquals(tl.GetDataRecordByNode(n), row));
+            if (node != null) tl.FocusedNode = node;
+            var q = new CancelEventArgs();
+            Properties.RaiseQueryCloseUp(this, q);
+            if (q.Cancel) { UpdateInnerFromValueSafe(); return; }
+            InnerValueChanged(Properties.GetValueOfRow(row));
         }
+        private void UpdateInnerFromValueSafe() { if (IsHandleCreated) BeginInvoke((Action)RefreshEditValue); else RefreshEditValue(); }
         protected override void UpdateInnerFromValue()
         {
             int idx = -1;

@@ -394,7 +394,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase
     {
         private XtraTreeList.TreeList treeList;
-        public XtraTreeList.TreeList TreeList { get => treeList ?? (treeList = new XtraTreeList.TreeList()); set => treeList = value; }
+        public XtraTreeList.TreeList TreeList { get { if (treeList == null) TreeList = new XtraTreeList.TreeList(); return treeList; } set { if (treeList != null) treeList.DataSourceChanged -= OnTreeDataSourceChanged; treeList = value; if (treeList != null) treeList.DataSourceChanged += OnTreeDataSourceChanged; OnPropertiesChanged(); } }
+        private void OnTreeDataSourceChanged(object sender, EventArgs e) => OnPropertiesChanged();
         public PopupFilterMode PopupFilterMode { get; set; }
         public bool AutoExpandAllNodes { get; set; }
         public bool TextEditStyleAllowFilter { get; set; }

@@ -254,6 +254,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         protected override void OnRowsRebuilt(int focusedSourceIndex) => SyncRowCount(focusedSourceIndex);
+        protected override void OnDataSourceChanged() { if (dgv != null && !IsLoading) { if (Columns.Count == 0 && AutoPopulate) PopulateColumns(); RebuildColumns(); } base.OnDataSourceChanged(); }
+        protected override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
 
         private void SyncRowCount(int focusedSourceIndex)
         {

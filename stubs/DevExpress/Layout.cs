@@ -78,7 +78,7 @@ namespace DevExpress.XtraLayout
     public class OptionsPrintItem { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public AppearanceObject AppearanceItem { get; } = new AppearanceObject(); public bool AllowPrint { get; set; } = true; }
     public class OptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }
 
-    public abstract class BaseLayoutItem : Component
+    public abstract class BaseLayoutItem : Component, ISupportInitialize
     {
         private LayoutVisibility visibility;
         private string text = "";

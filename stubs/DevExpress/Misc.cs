@@ -328,7 +328,7 @@ namespace DevExpress.Images
 
 namespace DevExpress.XtraScheduler
 {
-    public class DateNavigator : MonthCalendar
+    public class DateNavigator : MonthCalendar, ISupportInitialize
     {
         public object SchedulerControl { get; set; }
         public DateTime DateTime { get => SelectionStart; set => SetDate(value); }

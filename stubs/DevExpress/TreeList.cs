@@ -161,7 +161,7 @@ namespace DevExpress.XtraTreeList
         public bool IsLookUpMode { get; set; }
         public string KeyFieldName { get => keyFieldName; set { keyFieldName = value; Reload(); } }
         public string ParentFieldName { get => parentFieldName; set { parentFieldName = value; Reload(); } }
-        public object DataSource { get => dataSource; set { dataSource = value; Reload(); } }
+        public object DataSource { get => dataSource; set { dataSource = value; Reload(); DataSourceChanged?.Invoke(this, EventArgs.Empty); } }
         public int AllNodesCount => AllNodes().Count();
         public TreeListColumn FocusedColumn { get; set; }
         public TreeListNode Selection0 => focusedNode;
