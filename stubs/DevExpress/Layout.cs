@@ -192,8 +192,7 @@ namespace DevExpress.XtraLayout
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public TextAlignModeGroup TextAlignModeGroup { get; set; }
         public Locations CaptionImageLocation { get; set; }
-        public ItemDragDropMode DefaultLayoutType { get; set; }
-        public LayoutType DefaultLayoutTypeShim { get; set; }
+        public LayoutType DefaultLayoutType { get; set; }
         public XtraEditors.ButtonPanel.BaseButtonCollection CustomHeaderButtons { get; } = new XtraEditors.ButtonPanel.BaseButtonCollection();
         internal virtual bool ChildVisible(BaseLayoutItem child) => Expanded;
         public override LayoutControl Owner { get => base.Owner ?? ParentGroup?.Owner; set => base.Owner = value; }
