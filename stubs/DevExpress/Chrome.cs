@@ -407,7 +407,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
         {
             var child = manager?.MdiParent?.ActiveMdiChild;
             if (child == null) return;
-            var doc = documents.FirstOrDefault(d => d.Control == child) ?? AddDocumentCore(child, child.Text, child.Name);
+            var doc = documents.FirstOrDefault(d => d.Control == child);
+            if (doc == null) { doc = AddDocumentCore(child, child.Text, child.Name); if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized; }
             SetActive(doc);
         }
         private BaseDocument AddDocumentCore(Control control, string caption, string name)
