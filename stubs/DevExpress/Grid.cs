@@ -140,14 +140,15 @@ namespace DevExpress.XtraGrid
             ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             DoubleBuffered = true;
         }
-        protected override void OnKeyDown(KeyEventArgs e) { owner.RaiseKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
-        protected override void OnKeyUp(KeyEventArgs e) { owner.RaiseKeyUp(e); if (!e.Handled) base.OnKeyUp(e); }
-        protected override void OnKeyPress(KeyPressEventArgs e) { owner.RaiseKeyPress(e); if (!e.Handled) base.OnKeyPress(e); }
-        protected override void OnMouseDown(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); owner.RaiseMouseDown(dx); if (!dx.Handled) base.OnMouseDown(e); }
-        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); owner.RaiseMouseUp(DXMouseEventArgs.GetMouseArgs(e)); }
-        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); owner.RaiseMouseMove(e); }
-        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); owner.RaiseDoubleClick(e); }
-        protected override void OnClick(EventArgs e) { base.OnClick(e); owner.RaiseClick(e); }
+        private ColumnView View => owner.MainView as ColumnView;
+        protected override void OnKeyDown(KeyEventArgs e) { View?.DoKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
+        protected override void OnKeyUp(KeyEventArgs e) { View?.DoKeyUp(e); if (!e.Handled) owner.RaiseKeyUp(e); if (!e.Handled) base.OnKeyUp(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { View?.DoKeyPress(e); if (!e.Handled) owner.RaiseKeyPress(e); if (!e.Handled) base.OnKeyPress(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); View?.DoMouseDown(dx); if (!dx.Handled) owner.RaiseMouseDown(dx); if (!dx.Handled) base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); var dx = DXMouseEventArgs.GetMouseArgs(e); View?.DoMouseUp(dx); owner.RaiseMouseUp(dx); }
+        protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); View?.DoMouseMove(e); owner.RaiseMouseMove(e); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); var dx = DXMouseEventArgs.GetMouseArgs(this, e); View?.DoDoubleClick(dx); owner.RaiseDoubleClick(dx); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); var dx = DXMouseEventArgs.GetMouseArgs(this, e); View?.DoClick(dx); owner.RaiseClick(dx); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
     }
 }

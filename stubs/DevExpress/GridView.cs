@@ -106,6 +106,14 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler BeforeLoadLayout;
         public event EventHandler AfterLoadLayout;
 
+        internal void DoKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void DoKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        internal void DoKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        internal void DoMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        internal void DoMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
+        internal void DoMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
+        internal void DoClick(EventArgs e) => Click?.Invoke(this, e);
+        internal void DoDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
         protected void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
         protected void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
         protected void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);

@@ -168,16 +168,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty); else LeftCoordChanged?.Invoke(this, EventArgs.Empty); };
             dgv.GotFocus += (s, e) => RaiseGotFocus();
             GridHooks.Register(dgv, this);
+            dgv.HandleCreated += (s, e) => { if (rebuildPending) { rebuildPending = false; RebuildColumns(); } };
             RebuildColumns();
             RefreshData();
         }
 
-        internal override void ColumnsChanged() { if (!muted && !Updating && !IsLoading) RebuildColumns(); }
+        private bool rebuildPending;
+        /// <summary>Column changes are gathered and applied once (after the current message, or when the grid gets its handle).</summary>
+        internal override void ColumnsChanged()
+        {
+            if (muted || Updating || IsLoading || dgv == null || rebuildPending) return;
+            rebuildPending = true;
+            if (dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => { rebuildPending = false; RebuildColumns(); }));
+        }
 
         /// <summary>Makes the DataGridView's columns from the visible GridColumns.</summary>
         internal override void RebuildColumns()
         {
             if (dgv == null || muted) return;
+            rebuildPending = false;
             muted = true;
             try
             {
@@ -452,6 +461,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (muted) return;
             var cell = dgv.CurrentCell;
+            if (cell == null) return; // the grid clears its current cell while it rebinds; the focus stays
             var newRow = cell == null ? GridControl.InvalidRowHandle : cell.RowIndex;
             var newCol = cell == null ? null : ColumnOf(cell.ColumnIndex);
             if (newRow != focusedRowHandle) { var prev = focusedRowHandle; focusedRowHandle = newRow; RaiseFocusedRowChanged(prev, newRow); }
