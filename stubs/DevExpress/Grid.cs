@@ -29,11 +29,20 @@ namespace DevExpress.XtraGrid
         private object dataSource;
         private BaseView mainView;
         internal readonly DataGridView Grid;
+        internal readonly Panel FindPanel = new Panel { Dock = DockStyle.Top, Height = 28, Visible = false };
+        internal readonly TextBox FindBox = new TextBox { Location = new Point(4, 4), Width = 300 };
+        internal readonly Panel Footer = new Panel { Dock = DockStyle.Bottom, Height = 22, Visible = false, BorderStyle = BorderStyle.FixedSingle };
 
         public GridControl()
         {
             Grid = new GridDataGridView(this) { Dock = DockStyle.Fill };
+            FindPanel.Controls.Add(FindBox);
             Controls.Add(Grid);
+            Controls.Add(FindPanel);
+            Controls.Add(Footer);
+            FindBox.TextChanged += (s, e) => { if (mainView is ColumnView cv) cv.FindFilterText = FindBox.Text; };
+            Grid.ColumnWidthChanged += (s, e) => (mainView as GridView)?.UpdateFooter();
+            Grid.Scroll += (s, e) => (mainView as GridView)?.UpdateFooter();
             ViewCollection = new ViewCollection(this);
             var infos = new InfoCollection();
             RegisterAvailableViewsCore(infos);

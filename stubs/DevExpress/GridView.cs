@@ -39,9 +39,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterText { get => findText; set { findText = value ?? ""; RefreshData(); } }
         private string findText = "";
         public bool IsFindPanelVisible { get; private set; }
-        public bool FindPanelVisible { get => IsFindPanelVisible; set => IsFindPanelVisible = value; }
-        public void ShowFindPanel() { IsFindPanelVisible = true; }
-        public void HideFindPanel() { IsFindPanelVisible = false; FindFilterText = ""; }
+        public bool FindPanelVisible { get => IsFindPanelVisible; set { if (value) ShowFindPanel(); else HideFindPanel(); } }
+        public void ShowFindPanel() { IsFindPanelVisible = true; (this as Grid.GridView)?.UpdateFindPanel(); }
+        public void HideFindPanel() { IsFindPanelVisible = false; FindFilterText = ""; (this as Grid.GridView)?.UpdateFindPanel(); }
         public void ApplyFindFilter(string text) => FindFilterText = text;
         public void ClearFindFilter() => FindFilterText = "";
         public void ClearColumnsFilter() { foreach (GridColumn c in Columns) c.ClearFilter(); ActiveFilterString = ""; RefreshData(); }

@@ -77,6 +77,33 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string GroupPanelText { get; set; }
         public string FilterPanelText => ActiveFilterString ?? "";
         public GridColumn AutoFillColumn { get; set; }
+        /// <summary>Shows the column summaries (Summary of each visible column) in a strip under the rows.</summary>
+        internal void UpdateFooter()
+        {
+            var footer = GridControl?.Footer;
+            if (footer == null || dgv == null) return;
+            footer.Visible = OptionsView.ShowFooter;
+            if (!footer.Visible) return;
+            footer.SuspendLayout();
+            foreach (Control c in footer.Controls.Cast<Control>().ToList()) { footer.Controls.Remove(c); c.Dispose(); }
+            foreach (DataGridViewColumn col in dgv.Columns)
+            {
+                if (!(col.Tag is GridColumn gc) || !col.Visible) continue;
+                var texts = gc.Summary.Cast<GridColumnSummaryItem>().Where(s => s.SummaryType != SummaryItemType.None).Select(s => { s.SummaryValue = CalcSummary(s, gc); return s.GetDisplayText(s.SummaryValue); }).ToList();
+                if (texts.Count == 0) continue;
+                var r = dgv.GetColumnDisplayRectangle(col.Index, false);
+                if (r.Width <= 0) continue;
+                footer.Controls.Add(new Label { Text = string.Join(" ", texts), Location = new Point(r.X, 2), Size = new Size(r.Width, 16), AutoEllipsis = true, TextAlign = System.Drawing.ContentAlignment.MiddleRight });
+            }
+            footer.ResumeLayout();
+        }
+        internal void UpdateFindPanel()
+        {
+            var p = GridControl?.FindPanel;
+            if (p == null) return;
+            p.Visible = IsFindPanelVisible || OptionsFind.AlwaysVisible;
+            if (GridControl.FindBox.Text != FindFilterText) GridControl.FindBox.Text = FindFilterText;
+        }
         public void ShowLoadingPanel() { if (dgv != null) dgv.Cursor = Cursors.WaitCursor; }
         public void HideLoadingPanel() { if (dgv != null) dgv.Cursor = Cursors.Default; }
         public event FilterPopupExcelEventHandler ShowFilterPopupExcel;
@@ -262,7 +289,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return null;
         }
 
-        protected override void OnRowsRebuilt(int focusedSourceIndex) => SyncRowCount(focusedSourceIndex);
+        protected override void OnRowsRebuilt(int focusedSourceIndex) { SyncRowCount(focusedSourceIndex); UpdateFooter(); UpdateFindPanel(); }
         protected override void OnDataSourceChanged() { if (dgv != null && !IsLoading) { if (Columns.Count == 0 && AutoPopulate) PopulateColumns(); RebuildColumns(); } base.OnDataSourceChanged(); }
         protected override bool AutoPopulate => OptionsBehavior.AutoPopulateColumns;
 

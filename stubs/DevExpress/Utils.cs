@@ -170,6 +170,7 @@ namespace DevExpress.Utils
             {
                 try { return FormatString.Contains("{") ? string.Format(FormatString, val) : f.ToString(FormatString, null); } catch (FormatException) { }
             }
+            if (val is DateTime d && string.IsNullOrEmpty(FormatString)) return d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : d.ToString("g");
             return Convert.ToString(val);
         }
     }
