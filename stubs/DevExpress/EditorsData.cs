@@ -89,6 +89,16 @@ namespace DevExpress.XtraEditors
             c.PreviewKeyDown += (s, e) => OnPreviewKeyDown(e);
         }
 
+        /// <summary>In-place editors of a grid share the column's repository item (its settings and handlers).</summary>
+        internal void UseRepositoryItem(RepositoryItem item)
+        {
+            if (item == null || item == properties || !properties.GetType().IsInstanceOfType(item)) return;
+            properties = item;
+            item.OwnerEdit = this;
+            item.PropertiesChanged += (s, e) => { if (properties == item) OnPropertiesChanged(); };
+            OnPropertiesChanged();
+        }
+
         [Browsable(false)]
         public RepositoryItem Properties => properties;
         internal RepositoryItem PropertiesCore => properties;

@@ -184,13 +184,25 @@ namespace DevExpress.XtraGrid.Views.Grid
             dgv.SelectionChanged += OnDgvSelectionChanged;
             dgv.ColumnHeaderMouseClick += OnHeaderClick;
             dgv.CellBeginEdit += OnCellBeginEdit;
-            dgv.CellEndEdit += (s, e) => RaiseHiddenEditor();
-            dgv.EditingControlShowing += (s, e) => RaiseShownEditor();
+            dgv.CellEndEdit += (s, e) => { activeEditor = null; RaiseHiddenEditor(); };
+            dgv.EditingControlShowing += (s, e) =>
+            {
+                var ed = activeEditor;
+                if (ed == null || e.Control == null) return;
+                e.Control.TextChanged -= OnEditingTextChanged;
+                e.Control.TextChanged += OnEditingTextChanged;
+            };
             dgv.CellContentClick += OnCellContentClick;
             dgv.CellMouseClick += OnCellMouseClick;
             dgv.RowValidating += OnRowValidating;
             dgv.CellValidating += OnCellValidating;
-            dgv.CurrentCellDirtyStateChanged += (s, e) => { if (dgv.CurrentCell is DataGridViewCheckBoxCell && dgv.IsCurrentCellDirty) dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            dgv.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (!(dgv.CurrentCell is DataGridViewCheckBoxCell) || !dgv.IsCurrentCellDirty) return;
+                dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                var c = ColumnOf(dgv.CurrentCell.ColumnIndex);
+                if (activeEditor != null && c != null) activeEditor.EditValue = GetRowCellValue(dgv.CurrentCell.RowIndex, c);
+            };
             dgv.ColumnWidthChanged += (s, e) => { if (!muted && e.Column.Tag is GridColumn c) { muted = true; try { c.Width = e.Column.Width; } finally { muted = false; } } };
             dgv.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) TopRowChanged?.Invoke(this, EventArgs.Empty); else LeftCoordChanged?.Invoke(this, EventArgs.Empty); };
             dgv.GotFocus += (s, e) => RaiseGotFocus();
@@ -410,7 +422,26 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var c = ColumnOf(e.ColumnIndex);
             var edit = c == null ? null : RaiseCustomRowCellEdit(e.RowIndex, c, c.ColumnEdit);
-            if (!RaiseShowingEditor() || (edit != null && edit.ReadOnly)) e.Cancel = true;
+            if (!RaiseShowingEditor() || (edit != null && edit.ReadOnly)) { e.Cancel = true; return; }
+            PrepareActiveEditor(e.RowIndex, c, edit);
+            RaiseShownEditor();
+        }
+        private BaseEdit activeEditor;
+        /// <summary>The in-place editor object of the cell being edited: the column's editor kind sharing its repository item, holding the cell value.</summary>
+        private void PrepareActiveEditor(int rowHandle, GridColumn c, RepositoryItem edit)
+        {
+            if (c == null) { activeEditor = null; return; }
+            var item = edit ?? c.RealColumnEdit;
+            var ed = CellEditor(item);
+            ed.UseRepositoryItem(item);
+            ed.EditValue = GetRowCellValue(rowHandle, c);
+            ed.IsModified = false;
+            activeEditor = ed;
+        }
+        private void OnEditingTextChanged(object sender, EventArgs e)
+        {
+            if (activeEditor == null || !(sender is Control ctl)) return;
+            if (activeEditor is TextEdit && !(activeEditor is ComboHostEdit)) activeEditor.EditValue = ctl.Text;
         }
 
         private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -590,11 +621,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void FocusInvalidRow() => FocusedRowHandle = GridControl.InvalidRowHandle;
 
         // ---------- editing ----------
-        public override BaseEdit ActiveEditor => null;
+        public override BaseEdit ActiveEditor => activeEditor;
         public override bool PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) return dgv.EndEdit(); return true; }
-        public override void CloseEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); }
-        public override void ShowEditor() { if (dgv != null && dgv.CurrentCell != null) dgv.BeginEdit(true); }
-        public override void HideEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.CancelEdit(); }
+        public override void CloseEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); activeEditor = null; }
+        public override void ShowEditor()
+        {
+            if (dgv == null || dgv.CurrentCell == null) return;
+            if (!dgv.BeginEdit(true) && activeEditor == null)
+            {
+                var c = ColumnOf(dgv.CurrentCell.ColumnIndex);
+                if (c != null) PrepareActiveEditor(dgv.CurrentCell.RowIndex, c, RaiseCustomRowCellEdit(dgv.CurrentCell.RowIndex, c, c.ColumnEdit));
+            }
+        }
+        public override void HideEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.CancelEdit(); activeEditor = null; }
         public void ShowEditorByKey(KeyEventArgs e) => ShowEditor();
         public void ShowEditorByMouse() => ShowEditor();
         public override bool UpdateCurrentRow() { CloseEditor(); return true; }
