@@ -127,7 +127,8 @@ namespace DevExpress.XtraLayout
         public bool IsHidden => visibility == LayoutVisibility.Never || visibility == LayoutVisibility.OnlyInCustomization;
         public bool Visible => !IsHidden && (ParentGroup == null || (ParentGroup.Visible && ParentGroup.ChildVisible(this)));
         public LayoutGroup Parent { get => ParentGroup; set => ParentGroup = value; }
-        public virtual LayoutControl Owner { get; set; }
+        private LayoutControl owner;
+        public virtual LayoutControl Owner { get => owner ?? ParentGroup?.Owner; set => owner = value; }
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
         public void BeginUpdate() { }
@@ -195,7 +196,6 @@ namespace DevExpress.XtraLayout
         public LayoutType DefaultLayoutType { get; set; }
         public XtraEditors.ButtonPanel.BaseButtonCollection CustomHeaderButtons { get; } = new XtraEditors.ButtonPanel.BaseButtonCollection();
         internal virtual bool ChildVisible(BaseLayoutItem child) => Expanded;
-        public override LayoutControl Owner { get => base.Owner ?? ParentGroup?.Owner; set => base.Owner = value; }
         public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
         public LayoutControlItem AddItem(string text) { var i = new LayoutControlItem { Text = text }; Items.Add(i); return i; }
         public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; }
@@ -263,7 +263,6 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup AddTabPage() { var g = new LayoutControlGroup(); TabPages.Add(g); return g; }
         public LayoutControlGroup AddTabPage(string text) { var g = new LayoutControlGroup { Text = text }; TabPages.Add(g); return g; }
         public LayoutGroup InsertTabPage(int index, LayoutGroup page) { TabPages.Insert(index, page); return page; }
-        public override LayoutControl Owner { get => base.Owner ?? ParentGroup?.Owner; set => base.Owner = value; }
         internal TabControl HeaderControl;
         public class TabPageCollection : CollectionBase, IEnumerable<LayoutGroup>
         {
@@ -408,9 +407,16 @@ namespace DevExpress.XtraLayout
                     if (!designRects.ContainsKey(item.Control)) designRects[item.Control] = ComputeRect(item);
                 var W = ClientSize.Width; var H = ClientSize.Height;
                 double sx = designSize.Width > 0 && W > designSize.Width && !AutoScroll ? (double)W / designSize.Width : 1.0;
-                var stretch = items.Where(i => designRects[i.Control].Height > 60 && !IsSingleLine(i.Control)).Select(i => designRects[i.Control]).ToList();
-                int extraY = designSize.Height > 0 && H > designSize.Height ? H - designSize.Height : 0;
-                Func<int, int> mapY = y => y + (extraY == 0 ? 0 : (int)(extraY * StretchBelow(stretch, y)));
+                // Rows held only by hidden items close up, as the layout does when items are hidden.
+                var shown = items.Where(i => i.Visible).Select(i => Band(i)).ToList();
+                var gaps = Merge(items.Where(i => !i.Visible && !UnderTabPage(i)).Select(i => Band(i))
+                    .SelectMany(h => Subtract(h, shown))).ToList();
+                Func<int, int> collapse = y => y - gaps.Sum(g => Math.Max(0, Math.Min(y, g.Item2) - g.Item1));
+                var stretch = items.Where(i => i.Visible && designRects[i.Control].Height > 60 && !IsSingleLine(i.Control))
+                    .Select(i => { var r = designRects[i.Control]; var t = collapse(r.Top); return new Rectangle(r.X, t, r.Width, Math.Max(0, collapse(r.Bottom) - t)); }).ToList();
+                int designH = collapse(designSize.Height);
+                int extraY = designSize.Height > 0 && H > designH ? H - designH : 0;
+                Func<int, int> mapY = y0 => { var y = collapse(y0); return y + (extraY == 0 ? 0 : (int)(extraY * StretchBelow(stretch, y))); };
                 foreach (var item in items)
                 {
                     var c = item.Control;
@@ -433,6 +439,31 @@ namespace DevExpress.XtraLayout
                 LayoutUpdate?.Invoke(this, EventArgs.Empty);
             }
             finally { ResumeLayout(false); arranging = false; Invalidate(); }
+        }
+        /// <summary>The vertical band an item takes: its control with its caption.</summary>
+        private Tuple<int, int> Band(LayoutControlItem i)
+        {
+            var r = designRects[i.Control];
+            int top = r.Top - (i.TextVisible && i.TextLocation == Locations.Top && !string.IsNullOrEmpty(i.Text) ? (i.TextSize.Height > 0 ? i.TextSize.Height : Font.Height) + i.TextToControlDistance : 0);
+            return Tuple.Create(top - i.Padding.Top, r.Bottom + i.Padding.Bottom);
+        }
+        private static bool UnderTabPage(BaseLayoutItem i) { for (var p = i.ParentGroup; p != null; p = p.ParentGroup) if (p is TabbedGroup.TabPageParent) return true; return false; }
+        private static IEnumerable<Tuple<int, int>> Subtract(Tuple<int, int> band, List<Tuple<int, int>> others)
+        {
+            var parts = new List<Tuple<int, int>> { band };
+            foreach (var o in others)
+                parts = parts.SelectMany(p => o.Item2 <= p.Item1 || o.Item1 >= p.Item2 ? new[] { p } : new[] { Tuple.Create(p.Item1, Math.Max(p.Item1, o.Item1)), Tuple.Create(Math.Min(p.Item2, o.Item2), p.Item2) }).Where(p => p.Item2 > p.Item1).ToList();
+            return parts;
+        }
+        private static IEnumerable<Tuple<int, int>> Merge(IEnumerable<Tuple<int, int>> bands)
+        {
+            Tuple<int, int> cur = null;
+            foreach (var b in bands.OrderBy(x => x.Item1))
+            {
+                if (cur != null && b.Item1 <= cur.Item2) cur = Tuple.Create(cur.Item1, Math.Max(cur.Item2, b.Item2));
+                else { if (cur != null) yield return cur; cur = b; }
+            }
+            if (cur != null) yield return cur;
         }
         private static bool IsSingleLine(Control c) => (c is BaseEdit && !(c is MemoEdit) && !(c is XtraEditors.PictureEdit)) || c is Button || c is CheckBox || (c is Label && c.Height < 40);
         private static double StretchBelow(List<Rectangle> stretch, int y)
