@@ -421,7 +421,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- updates ----
         public override void BeginUpdate() => updateLevel++;
-        public override void EndUpdate() { if (updateLevel > 0) updateLevel--; if (updateLevel == 0) { RebuildColumns(); RefreshData(); } }
+        public override void EndUpdate() { if (updateLevel > 0) updateLevel--; if (updateLevel == 0) { RebuildColumnsIfChanged(); RefreshData(); } }
+        internal virtual void RebuildColumnsIfChanged() => RebuildColumns();
         public override void BeginDataUpdate() => BeginUpdate();
         public override void EndDataUpdate() => EndUpdate();
         public void BeginSort() => updateLevel++;

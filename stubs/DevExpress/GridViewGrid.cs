@@ -212,11 +212,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             RefreshData();
         }
 
-        private bool rebuildPending;
+        private bool rebuildPending, columnsDirty;
+        internal override void RebuildColumnsIfChanged() { if (columnsDirty || rebuildPending) RebuildColumns(); }
         /// <summary>Column changes are gathered and applied once (after the current message, or when the grid gets its handle).</summary>
         internal override void ColumnsChanged()
         {
-            if (muted || Updating || IsLoading || dgv == null || rebuildPending) return;
+            if (Updating || IsLoading) { columnsDirty = true; return; }
+            if (muted || dgv == null || rebuildPending) return;
             rebuildPending = true;
             if (dgv.IsHandleCreated) dgv.BeginInvoke((Action)(() => { rebuildPending = false; RebuildColumns(); }));
         }
@@ -226,6 +228,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (dgv == null || muted) return;
             rebuildPending = false;
+            columnsDirty = false;
             muted = true;
             try
             {
