@@ -94,6 +94,7 @@ namespace DevExpress.XtraEditors
         {
             if (item == null || item == properties || !properties.GetType().IsInstanceOfType(item)) return;
             properties = item;
+            item.EnsureLoaded();
             item.OwnerEdit = this;
             item.PropertiesChanged += (s, e) => { if (properties == item) OnPropertiesChanged(); };
             OnPropertiesChanged();
@@ -225,6 +226,7 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            properties.EnsureLoaded();
             OnPropertiesChanged();
             if (inner != null)
             {

@@ -117,8 +117,11 @@ namespace DevExpress.XtraEditors.Repository
             KeyDown += item.KeyDown; KeyPress += item.KeyPress;
         }
         public virtual RepositoryItem Clone() { var r = (RepositoryItem)Activator.CreateInstance(GetType()); r.Assign(this); return r; }
+        private bool loaded;
         public virtual void BeginInit() { IsLoading = true; }
-        public virtual void EndInit() { IsLoading = false; OnPropertiesChanged(); OnLoaded(); }
+        public virtual void EndInit() { IsLoading = false; OnPropertiesChanged(); EnsureLoaded(); }
+        /// <summary>Runs OnLoaded once, when the item is first put to use outside designer initialisation.</summary>
+        internal void EnsureLoaded() { if (loaded || IsLoading) return; loaded = true; OnLoaded(); }
         protected virtual void OnLoaded() { }
         public void BeginUpdate() { }
         public void EndUpdate() { OnPropertiesChanged(); }
@@ -131,7 +134,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItem this[int i] => (RepositoryItem)List[i];
         public RepositoryItem this[string name] { get { foreach (RepositoryItem r in List) if (r.Name == name) return r; return null; } }
-        public int Add(RepositoryItem item) => List.Contains(item) ? List.IndexOf(item) : List.Add(item);
+        public int Add(RepositoryItem item) { item.EnsureLoaded(); return List.Contains(item) ? List.IndexOf(item) : List.Add(item); }
         public RepositoryItem Add(string editorName) { var t = typeof(RepositoryItem).Assembly.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName); var r = t == null ? new RepositoryItemTextEdit() : (RepositoryItem)Activator.CreateInstance(t); Add(r); return r; }
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
         public void Remove(RepositoryItem item) => List.Remove(item);

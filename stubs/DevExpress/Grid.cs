@@ -338,7 +338,7 @@ namespace DevExpress.XtraGrid.Columns
         public int MaxWidth { get; set; }
         public int AbsoluteIndex => ViewCore?.Columns.IndexOf(this) ?? -1;
         public int ColumnHandle => AbsoluteIndex;
-        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
+        public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; value?.EnsureLoaded(); Changed(); } }
         public RepositoryItem RealColumnEdit => columnEdit ?? DefaultEdit();
         private RepositoryItem defaultEdit;
         private RepositoryItem DefaultEdit() => defaultEdit ?? (defaultEdit = ColumnType == typeof(bool) || ColumnType == typeof(bool?) ? (RepositoryItem)new RepositoryItemCheckEdit() : new RepositoryItemTextEdit());
