@@ -106,15 +106,16 @@ namespace DevExpress.XtraGrid.Views.Layout
     public enum FieldTextAlignMode { AlignInGroups, AlignGlobal, CustomSize, AutoSize }
     public enum LayoutCardArrangeRule { ShowWholeCards, AllowPartialCards }
     public enum LayoutViewMode { SingleRecord, Row, Column, MultiRow, MultiColumn, Carousel }
-    public class LayoutView : ColumnView
+    /// <summary>Card view stand-in: shows its rows as a table like a grid view.</summary>
+    public class LayoutView : GridView
     {
         public LayoutView() { }
-        public LayoutView(GridControl grid) { GridControl = grid; }
+        public LayoutView(GridControl grid) : base(grid) { }
         public LayoutViewCard TemplateCard { get; set; }
-        public LayoutViewOptionsView OptionsView { get; } = new LayoutViewOptionsView();
-        public LayoutViewOptionsBehavior OptionsBehavior { get; } = new LayoutViewOptionsBehavior();
+        public new LayoutViewOptionsView OptionsView { get; } = new LayoutViewOptionsView();
+        public new LayoutViewOptionsBehavior OptionsBehavior { get; } = new LayoutViewOptionsBehavior();
         public LayoutViewOptionsItemText OptionsItemText { get; } = new LayoutViewOptionsItemText();
-        public LayoutViewOptionsCustomization OptionsCustomization { get; } = new LayoutViewOptionsCustomization();
+        public new LayoutViewOptionsCustomization OptionsCustomization { get; } = new LayoutViewOptionsCustomization();
         public XtraLayout.LayoutControlGroup HiddenItems { get; } = new XtraLayout.LayoutControlGroup();
         public Size CardMinSize { get; set; }
         public string CardCaptionFormat { get; set; }
