@@ -194,6 +194,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             dgv.CellContentClick += OnCellContentClick;
             dgv.CellMouseClick += OnCellMouseClick;
+            dgv.CellPainting += OnCellPainting;
             dgv.RowValidating += OnRowValidating;
             dgv.CellValidating += OnCellValidating;
             dgv.CurrentCellDirtyStateChanged += (s, e) =>
@@ -469,9 +470,64 @@ namespace DevExpress.XtraGrid.Views.Grid
             return ed;
         }
 
+        /// <summary>Buttons of a button editor column (other than the combo arrow), drawn at the cell's right.</summary>
+        private static List<EditorButton> CellButtons(GridColumn c)
+        {
+            if (!(c?.ColumnEdit is RepositoryItemButtonEdit be) || be.TextEditStyle == TextEditStyles.HideTextEditor || be is RepositoryItemSpinEdit) return null;
+            var list = be.Buttons.Cast<EditorButton>().Where(b => b.Visible && b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.DropDown).ToList();
+            return list.Count == 0 ? null : list;
+        }
+        private static IEnumerable<KeyValuePair<EditorButton, Rectangle>> ButtonRects(Rectangle cell, List<EditorButton> buttons)
+        {
+            int x = cell.Right - 1;
+            for (int i = buttons.Count - 1; i >= 0; i--)
+            {
+                var w = buttons[i].Width > 0 ? buttons[i].Width : 18;
+                x -= w;
+                yield return new KeyValuePair<EditorButton, Rectangle>(buttons[i], new Rectangle(x, cell.Top + 1, w, cell.Height - 3));
+            }
+        }
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            var buttons = CellButtons(ColumnOf(e.ColumnIndex));
+            if (buttons == null) return;
+            e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+            foreach (var kv in ButtonRects(e.CellBounds, buttons))
+            {
+                ControlPaint.DrawButton(e.Graphics, kv.Value, ButtonState.Flat);
+                if (kv.Key.ImageOptions.Image != null) e.Graphics.DrawImage(kv.Key.ImageOptions.Image, new Rectangle(kv.Value.X + Math.Max(0, (kv.Value.Width - 16) / 2), kv.Value.Y + Math.Max(0, (kv.Value.Height - 16) / 2), Math.Min(16, kv.Value.Width), Math.Min(16, kv.Value.Height)));
+                else TextRenderer.DrawText(e.Graphics, string.IsNullOrEmpty(kv.Key.Caption) ? (kv.Key.Kind == ButtonPredefines.Delete ? "x" : "...") : kv.Key.Caption, dgv.Font, kv.Value, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            }
+            e.Handled = true;
+        }
+        /// <summary>A click on a drawn cell button raises the editor's button events (sender: the in-place editor).</summary>
+        private bool ClickCellButton(DataGridViewCellMouseEventArgs e)
+        {
+            var c = ColumnOf(e.ColumnIndex);
+            var buttons = CellButtons(c);
+            if (buttons == null) return false;
+            var cell = dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            var p = new Point(cell.X + e.X, cell.Y + e.Y);
+            foreach (var kv in ButtonRects(cell, buttons))
+            {
+                if (!kv.Value.Contains(p) || !kv.Key.Enabled) continue;
+                var be = (RepositoryItemButtonEdit)c.ColumnEdit;
+                PrepareActiveEditor(e.RowIndex, c, be);
+                var editor = activeEditor;
+                kv.Key.RaiseClick(editor);
+                be.RaiseButtonPressed(editor, new ButtonPressedEventArgs(kv.Key));
+                be.RaiseButtonClick(editor, new ButtonPressedEventArgs(kv.Key));
+                if (editor != null && c != null && !ListHelper.ValuesEqual(editor.EditValue, GetRowCellValue(e.RowIndex, c))) SetRowCellValue(e.RowIndex, c, editor.EditValue);
+                activeEditor = null;
+                return true;
+            }
+            return false;
+        }
         private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
+            if (e.Button == MouseButtons.Left && ClickCellButton(e)) return;
             var hit = CalcHitInfo(dgv.PointToClient(Control.MousePosition));
             var c = ColumnOf(e.ColumnIndex);
             RowCellClick?.Invoke(this, new RowCellClickEventArgs(new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta), e.RowIndex, c));
