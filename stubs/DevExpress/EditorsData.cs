@@ -223,6 +223,9 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); properties.RaiseMouseUp(this, e); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); if (inner != null) inner.Enabled = Enabled; }
         protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (inner != null) inner.Font = Font; }
+        /// <summary>An editor's own colours are its appearance colours (they reach the hosted control).</summary>
+        public override Color BackColor { get => base.BackColor; set { base.BackColor = value; if (properties != null) properties.Appearance.BackColor = value; } }
+        public override Color ForeColor { get => base.ForeColor; set { base.ForeColor = value; if (properties != null) properties.Appearance.ForeColor = value; } }
         protected override void OnCreateControl()
         {
             base.OnCreateControl();

@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Repository
         internal event EventHandler PropertiesChanged;
         protected internal void OnPropertiesChanged() => PropertiesChanged?.Invoke(this, EventArgs.Empty);
 
-        public RepositoryItem() { }
+        public RepositoryItem() { Appearance.Changed += (s, e) => OnPropertiesChanged(); }
         public string Name { get; set; }
         public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", "");
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }

@@ -137,8 +137,9 @@ namespace DevExpress.Utils
         {
             if (c == null) return;
             if (font != null) c.Font = font;
-            if (!foreColor.IsEmpty) c.ForeColor = foreColor;
-            if (!backColor.IsEmpty && backColor != Color.Transparent) c.BackColor = backColor;
+            bool input = c is TextBoxBase || c is ComboBox || c is ListControl || c is UpDownBase;
+            if (!foreColor.IsEmpty) c.ForeColor = foreColor; else if (input) c.ResetForeColor();
+            if (!backColor.IsEmpty && backColor != Color.Transparent) c.BackColor = backColor; else if (input) c.ResetBackColor();
         }
     }
 
