@@ -298,7 +298,18 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         private object dataSource; private string displayMember = "", valueMember = "";
-        public object DataSource { get => dataSource; set { dataSource = value; OnPropertiesChanged(); } }
+        public object DataSource
+        {
+            get => dataSource;
+            set
+            {
+                if (ListHelper.GetList(dataSource) is IBindingList old) old.ListChanged -= OnSourceListChanged;
+                dataSource = value;
+                if (ListHelper.GetList(dataSource) is IBindingList now) now.ListChanged += OnSourceListChanged;
+                OnPropertiesChanged();
+            }
+        }
+        private void OnSourceListChanged(object sender, ListChangedEventArgs e) { if (e.ListChangedType != ListChangedType.ItemChanged) OnPropertiesChanged(); }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnPropertiesChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnPropertiesChanged(); } }
         public string KeyMember { get; set; }
