@@ -225,7 +225,6 @@ namespace DevExpress.XtraBars
         public StringAlignment TextAlignment { get; set; }
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
-        public bool AllowHtmlTextShim { get; set; }
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             var v = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel();
@@ -233,7 +232,7 @@ namespace DevExpress.XtraBars
             return v;
         }
     }
-    public class BarHeaderItem : BarStaticItem { public int MultiColumnShim { get; set; } }
+    public class BarHeaderItem : BarStaticItem { }
     public class BarLargeButtonItem : BarButtonItem { }
 
     public class BarLinkContainerItem : BarItem
@@ -424,7 +423,6 @@ namespace DevExpress.XtraBars
         public bool MultiLine { get; set; }
         public bool RotateWhenVertical { get; set; } = true;
         public bool Hidden { get; set; }
-        public bool AutoPopupModeShim { get; set; }
         public int MinHeight { get; set; }
     }
 
@@ -710,7 +708,6 @@ namespace DevExpress.XtraBars
     }
     public class PopupControl : Component { public PopupControl() { } public PopupControl(IContainer c) { c?.Add(this); } }
 
-    public class BarLocalizerShim { }
 }
 
 namespace DevExpress.XtraBars.Localization

@@ -18,7 +18,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
     public enum RibbonItemsVerticalAlignment { Center, Top }
-    public enum RibbonPageGroupShowCaptionButtonShim { }
     public enum DrawGroupsBorderModeShim { Default }
 
     public class RibbonPageGroup : Component
@@ -160,7 +159,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class GalleryItem { public GalleryItem() { } public GalleryItem(Image image, string caption, string description) { Image = image; Caption = caption; Description = description; } public Image Image { get; set; } public string Caption { get; set; } public string Description { get; set; } public object Tag { get; set; } public bool Checked { get; set; } public string Hint { get; set; } public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions(); public event EventHandler<Gallery.GalleryItemClickEventArgs> ItemClick; }
     public class GalleryItemImageOptions { public Image Image { get; set; } }
     public class GalleryItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); }
-    public class GalleryItemClickEventArgsShim : EventArgs { public GalleryItem Item { get; set; } }
     public class GalleryItemCollection : List<GalleryItem> { public void AddRange(GalleryItem[] i) => base.AddRange(i); }
     public class GalleryItemGroup { public string Caption { get; set; } public GalleryItemCollection Items { get; } = new GalleryItemCollection(); public bool Visible { get; set; } = true; }
     public class GalleryItemGroupCollection : List<GalleryItemGroup> { public void AddRange(GalleryItemGroup[] g) => base.AddRange(g); }
@@ -209,7 +207,7 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
     public enum DockVisibility { Visible, Hidden, AutoHide }
-    public class DockPanelOptions { public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public bool AllowFloating { get; set; } = true; public bool AllowDockTop { get; set; } = true; public bool AllowDockLeft { get; set; } = true; public bool AllowDockRight { get; set; } = true; public bool AllowDockBottom { get; set; } = true; public bool AllowDockFill { get; set; } = true; public bool AllowDockAsTabbedDocument { get; set; } public bool FloatOnDblClick { get; set; } = true; public bool ResizeDirectionShim { get; set; } }
+    public class DockPanelOptions { public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public bool AllowFloating { get; set; } = true; public bool AllowDockTop { get; set; } = true; public bool AllowDockLeft { get; set; } = true; public bool AllowDockRight { get; set; } = true; public bool AllowDockBottom { get; set; } = true; public bool AllowDockFill { get; set; } = true; public bool AllowDockAsTabbedDocument { get; set; } public bool FloatOnDblClick { get; set; } = true; }
     public class DxImageUri { public string Uri { get; set; } public bool HasImage => !string.IsNullOrEmpty(Uri); }
     public class CustomHeaderButtonImageOptions { public DxImageUri ImageUri { get; } = new DxImageUri(); public Image Image { get; set; } public Image SvgImage { get; set; } public Size SvgImageSize { get; set; } }
     public class CustomHeaderButton : Docking2010.IButton
@@ -251,7 +249,6 @@ namespace DevExpress.XtraBars.Docking
         public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value != DockVisibility.Hidden; VisibilityChanged?.Invoke(this, EventArgs.Empty); } }
         public CustomHeaderButtonCollection CustomHeaderButtons { get; } = new CustomHeaderButtonCollection();
         public object TabsPosition { get; set; }
-        public bool TabbedShim { get; set; }
         public string Hint { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event EventHandler VisibilityChanged;
@@ -276,7 +273,6 @@ namespace DevExpress.XtraBars.Docking
         public string[] TopZIndexControls { get; set; }
         public BarAndDockingController Controller { get; set; }
         public object MenuManager { get; set; }
-        public DockingStyle DockingOptionsShim { get; set; }
         public DockManagerOptions DockingOptions { get; } = new DockManagerOptions();
         public DockPanel ActivePanel { get; set; }
         public event EventHandler ClosingPanel;
@@ -535,7 +531,6 @@ namespace DevExpress.XtraBars.Alerter
     public enum AlertButtonStyle { Button, CheckButton }
     public class AlertButtonCollection : List<AlertButton> { public void AddRange(AlertButton[] b) => base.AddRange(b); }
     public class AlertFormEventArgs : EventArgs { public AlertFormEventArgs(Form form) { AlertForm = form; } public Form AlertForm { get; } public Point Location { get => AlertForm.Location; set => AlertForm.Location = value; } }
-    public class AlertFormLocationEventArgsShim : EventArgs { }
     public delegate void AlertFormEventHandler(object sender, AlertFormEventArgs e);
     public class AlertButtonClickEventArgs : EventArgs { public AlertButtonClickEventArgs(AlertButton button, AlertInfo info, Form form) { Button = button; Info = info; AlertForm = form; } public AlertButton Button { get; } public AlertInfo Info { get; } public Form AlertForm { get; } public string ButtonName => Button?.Name; }
     public delegate void AlertButtonClickEventHandler(object sender, AlertButtonClickEventArgs e);
@@ -758,7 +753,6 @@ namespace DevExpress.XtraNavBar.ViewInfo
 namespace DevExpress.XtraWizard
 {
     public enum WizardStyle { Wizard97, WizardAero }
-    public enum WizardButtonShim { }
     public class BaseWizardPage : Panel
     {
         public string Text2 { get; set; }
@@ -945,7 +939,6 @@ namespace DevExpress.XtraCharts
         public ScaleType ValueScaleType { get; set; }
         public object DataSource { get; set; }
         public string ArgumentDataMember { get; set; }
-        public string[] ValueDataMembersShim { get; set; }
         public ValueDataMemberCollectionShim ValueDataMembers { get; } = new ValueDataMemberCollectionShim();
         public string LegendText { get; set; }
         public string LegendTextPattern { get; set; }
@@ -1026,7 +1019,7 @@ namespace DevExpress.XtraRichEdit
         public object Fields { get; } = new object();
     }
     public class VerticalScrollbarOptionsShim { public RichEditScrollbarVisibility Visibility { get; set; } }
-    public class BehaviorOptionsShim { public RichEditBaseValueSource FontSource { get; set; } public RichEditBaseValueSource ForeColorSource { get; set; } public bool ShowPopupMenu { get; set; } public object ShowPopupMenuShim { get; set; } public DefaultBoolean Drag { get; set; } public DefaultBoolean Drop { get; set; } public DefaultBoolean Printing { get; set; } public DefaultBoolean Zooming { get; set; } }
+    public class BehaviorOptionsShim { public RichEditBaseValueSource FontSource { get; set; } public RichEditBaseValueSource ForeColorSource { get; set; } public bool ShowPopupMenu { get; set; } public DefaultBoolean Drag { get; set; } public DefaultBoolean Drop { get; set; } public DefaultBoolean Printing { get; set; } public DefaultBoolean Zooming { get; set; } }
     public class HyperlinksOptionsShim { public Keys ModifierKeys { get; set; } public bool ShowToolTip { get; set; } }
     public class RichEditViews { public SimpleViewShim SimpleView { get; } = new SimpleViewShim(); public SimpleViewShim DraftView { get; } = new SimpleViewShim(); }
     public class SimpleViewShim { public System.Windows.Forms.Padding Padding { get; set; } public bool AllowDisplayLineNumbers { get; set; } public Color BackColor { get; set; } }
@@ -1037,7 +1030,6 @@ namespace DevExpress.XtraRichEdit
         public RichEditControl() { document = new API.Native.Document(this); base.BorderStyle = System.Windows.Forms.BorderStyle.None; LinkClicked += (s, e) => HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Hyperlink = new API.Native.Hyperlink { NavigateUri = e.LinkText } }); }
         public API.Native.Document Document => document;
         public RichEditViewType ActiveViewType { get; set; }
-        public RichEditBaseValueSource ActiveViewShim { get; set; }
         public RichEditControlOptions Options { get; } = new RichEditControlOptions();
         public RichEditViews Views { get; } = new RichEditViews();
         public XtraEditors.Controls.BorderStyles BorderStyle2 { get; set; }

@@ -197,7 +197,6 @@ namespace DevExpress.XtraEditors
         public ImageLocation ImageLocation { get => imageOptions.Location; set => imageOptions.Location = value; }
         public new int ImageIndex { get; set; } = -1;
         public object ImageList2 { get; set; }
-        public bool PaintStyleShim { get; set; }
         public Size CalcBestSize()
         {
             var s = TextRenderer.MeasureText(Text ?? "", Font);
@@ -417,7 +416,6 @@ namespace DevExpress.XtraEditors
         public string Caption { get; set; }
         public object DefaultResponse { get; set; }
         public BaseEdit Editor { get; set; }
-        public DialogResult[] DefaultButtonIndexShim { get; set; }
         public int DefaultButtonIndex { get; set; }
         public UserLookAndFeel LookAndFeel { get; set; }
         public event EventHandler<XtraMessageShowingArgs> Showing;

@@ -910,7 +910,6 @@ namespace DevExpress.XtraEditors
         }
         public DateTime Time { get => EditValue is DateTime d ? d : DateTime.MinValue; set => EditValue = value; }
         protected override void UpdateInnerFromValue() { if (Picker != null && EditValue is DateTime d && d >= DateTimePicker.MinimumDateTime) Picker.Value = d; }
-        public event EventHandler ButtonClickShim;
     }
 
     /// <summary>A numeric editor: a text box with up/down buttons (and arrow keys, mouse wheel); EditValue and Value are decimals.</summary>
@@ -1169,9 +1168,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public IStyleController StyleController { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public bool HighlightedItemStyleShim { get; set; }
         public event ItemCheckEventHandler ItemChecking;
-        public new event EventHandler<ItemCheckEventArgsShim> ItemCheckShim;
         private void Refill()
         {
             itemsShown.Clear();
@@ -1194,7 +1191,6 @@ namespace DevExpress.XtraEditors
         public int ItemCount => itemsShown.Count;
         public IEnumerable<object> CheckedValues => itemsShown.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value);
     }
-    public class ItemCheckEventArgsShim : EventArgs { }
 
     public class ListBoxControl : ListBox
     {

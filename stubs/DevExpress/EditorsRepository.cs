@@ -489,7 +489,6 @@ namespace DevExpress.XtraEditors.Repository
         public event QueryValueByCheckStateEventHandler QueryValueByCheckState;
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
-        public event ChangingEventHandler QueryCheckStateByValueShim;
         internal void RaiseCheckedChanged(object s) { CheckedChanged?.Invoke(s, EventArgs.Empty); CheckStateChanged?.Invoke(s, EventArgs.Empty); }
         public CheckState GetStateByValue(object v)
         {
@@ -532,7 +531,6 @@ namespace DevExpress.XtraEditors.Repository
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
         public bool IsFloatValue { get; set; } = true;
-        public bool AllowNullInputShim { get; set; }
         public event SpinEventHandler Spin;
         internal void RaiseSpin(object s, SpinEventArgs e) => Spin?.Invoke(s, e);
         public override BaseEdit CreateEditor() => new SpinEdit();
@@ -592,7 +590,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupCloseButtonShim { get; set; }
         public event QueryResultValueEventHandler QueryResultValue;
         public event QueryDisplayTextEventHandler QueryDisplayText;
         internal void RaiseQueryResultValue(object s, QueryResultValueEventArgs e) => QueryResultValue?.Invoke(s, e);
@@ -630,7 +627,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
         public RepositoryItemFontEdit() { foreach (var f in FontFamily.Families) Items.Add(f.Name); }
-        public bool ShowOnlyRegularStyleShim { get; set; }
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase { }

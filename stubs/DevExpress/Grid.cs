@@ -223,7 +223,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToXml(string path, OptionsLayoutBaseShim options) { }
         public void RestoreLayoutFromXml(string path, OptionsLayoutBaseShim options) { }
         public void Assign(BaseView v, bool copyEvents) { }
-        public BaseViewInfoShim ViewInfoShim => null;
         public string GetDetailRelationName() => null;
         public virtual void ShowPrintPreview() { }
         public virtual void Print() { }
@@ -240,7 +239,6 @@ namespace DevExpress.XtraGrid.Views.Base
         protected void RaiseGotFocus() => GotFocus?.Invoke(this, EventArgs.Empty);
     }
     public class OptionsLayoutBaseShim { }
-    public class BaseViewInfoShim { }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -281,7 +279,6 @@ namespace DevExpress.XtraGrid.Columns
         public Views.Base.ColumnFilterPopupMode FilterPopupMode { get; set; }
         public bool ShowEmptyDateFilter { get; set; }
         public bool ShowBlanksFilterItems { get; set; }
-        public DefaultBoolean ShowBlanksFilterItemsShim { get; set; }
     }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith }
 

@@ -45,7 +45,6 @@ namespace DevExpress.Data
     public delegate void CustomSummaryEventHandler(object sender, CustomSummaryEventArgs e);
 
     public class SubstituteFilterEventArgs : EventArgs { public object Filter { get; set; } }
-    public class UnboundColumnDataShim { }
 }
 namespace DevExpress.Data.Browsing { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Data.Filtering
@@ -194,7 +193,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public enum ScrollVisibility { Never, Always, Auto }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     public enum ColumnFilterPopupMode { Default, Classic, Excel }
-    public enum EditorShowModeShim { Default }
 
     public class ViewAppearances
     {
@@ -269,7 +267,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowChildrenInGroupPanel { get; set; }
         public bool ShowViewCaption { get; set; }
         public bool ShowIndentAsRowStyle { get; set; }
-        public bool ShowButtonModeShim { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool AllowCellMerge { get; set; }
@@ -290,8 +287,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool UseParentAutoScaleFactor { get; set; }
         public DefaultBoolean WaitAnimationOptions { get; set; }
         public bool ShowErrorPanel { get; set; }
-        public DefaultBoolean ShowEmptyPriorityShim { get; set; }
-        public bool ShowFooterShim { get; set; }
     }
     public class GridOptionsSelection
     {
@@ -409,7 +404,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool AllowAutoFilter { get; set; }
         public bool AllowAutoFilterConditionChange { get; set; }
-        public DefaultBoolean AllowColumnMRUFilterListShim { get; set; }
         public bool AllowColumnMRUFilterList { get; set; } = true;
         public bool AllowFilterEditor { get; set; } = true;
         public bool AllowFilterIncrementalSearch { get; set; } = true;

@@ -77,7 +77,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler ColumnFilterChanged;
         public event EventHandler StartSorting;
         public event EventHandler EndSorting;
-        public event EventHandler DataSourceChangedShim;
         public event EventHandler RowCountChanged;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
@@ -95,14 +94,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler MouseLeave;
         public event EventHandler Click;
         public event EventHandler DoubleClick;
-        public event EventHandler GotFocusShim;
         public event ColumnEventHandler ColumnChanged;
         public event ColumnEventHandler ColumnPositionChanged;
         public event ColumnEventHandler ColumnWidthChanged;
         public event ColumnEventHandler ColumnUnboundExpressionChanged;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
         public event EventHandler CustomSummaryExists;
-        public event DevExpress.Export.CustomizeCellEventHandler CustomizeCellShim;
         public event EventHandler BeforeLoadLayout;
         public event EventHandler AfterLoadLayout;
 
@@ -442,14 +439,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool HasColumnErrors => false;
         public void ClearColumnErrors() { }
         public virtual BaseEdit ActiveEditor => null;
-        public string EditingValueShim => null;
         public object EditingValue { get => editingValue; set => editingValue = value; }
         private object editingValue;
         public bool EditingValueModified => false;
         public void ShowFilterEditor(GridColumn c) { }
         public void ShowCustomization() { }
         public void HideCustomization() { }
-        public bool IsFilterRowShim => false;
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         public void ExpandGroupRow(int h) { }
@@ -478,7 +473,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void ExportToCsv(string path) => GridExport.ExportCsv(this, path);
         public void ExportToText(string path) => GridExport.ExportCsv(this, path);
         public void ExportToRtf(string path) => GridExport.ExportCsv(this, path);
-        public object ExportSettingsShim => null;
         internal IEnumerable<int> ShownHandles => Enumerable.Range(0, Rows.Count);
 
         // ---- summaries ----
@@ -594,7 +588,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
     public class ValidateRowEventArgs : RowObjectEventArgs { public ValidateRowEventArgs(int h, object row) : base(h, row) { } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
-    public enum ExceptionModeShim { }
     public class ExceptionEventArgs : EventArgs { public ExceptionEventArgs(string text, Exception ex) { ErrorText = text; Exception = ex; } public string ErrorText { get; set; } public Exception Exception { get; } public XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; } public string WindowCaption { get; set; } }
     public class InvalidRowExceptionEventArgs : ExceptionEventArgs { public InvalidRowExceptionEventArgs(string text, int h, object row) : base(text, null) { RowHandle = h; Row = row; } public int RowHandle { get; } public object Row { get; } }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);

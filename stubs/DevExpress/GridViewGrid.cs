@@ -57,7 +57,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsImageLoad OptionsImageLoad { get; } = new GridOptionsImageLoad();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public GridGroupSummaryItemCollection GroupSummarySortInfo { get; } = new GridGroupSummaryItemCollection();
-        public Utils.Drawing.ImageLayoutMode ImageLayoutShim { get; set; }
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
         public int IndicatorWidth { get; set; } = -1;
@@ -155,7 +154,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler LeftCoordChanged;
         public event EventHandler ShowCustomizationForm;
         public event EventHandler HideCustomizationForm;
-        public event EventHandler ColumnFilterChangedShim;
         public event CalcPreviewTextEventHandler CalcPreviewText;
         public event GridMenuItemClickEventHandler GridMenuItemClick;
         public event EventHandler BeforeLeaveRow;
@@ -756,7 +754,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void ExpandMasterRow(int rowHandle, int relationIndex) { }
         public void CollapseMasterRow(int rowHandle) { }
         public void CollapseAllDetails() { }
-        public void ExpandAllMasterRowsShim() { }
         public int GetRelationIndex(int rowHandle, string relationName) => -1;
         public bool IsMasterRowEmpty(int rowHandle) => true;
         public void ShowFilterPopup(GridColumn column) { }
@@ -771,10 +768,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void UpdateTotalSummary() { foreach (GridColumn c in Columns) foreach (GridColumnSummaryItem s in c.Summary) s.SummaryValue = CalcSummary(s, c); }
         public void UpdateGroupSummary() { }
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
-        public void ShowCustomizationShim() { }
         public void SynchronizeVisual(BaseView v) { }
         public void SynchronizeData(BaseView v) { }
-        public void SortInfoShim() { }
         public void SetCursor(Cursor c) { if (dgv != null) dgv.Cursor = c; }
     }
 
@@ -905,7 +900,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, Column, ColumnEdge, ColumnFilterButton, ColumnPanel, RowCell, RowIndicator, RowEdge, Row, RowPreview, GroupPanel, GroupPanelColumn, EmptyRow, Footer, RowFooter, RowDetail, RowDetailIndicator, RowGroupButton, RowGroupCheckSelector, VScrollBar, HScrollBar, FilterPanel, FixedLeftDiv, FixedRightDiv, MasterTabPageHeader, CustomizationForm, ColumnButton, CellButton, RowIndicatorEdge, EditFormShim, ViewCaption }
+    public enum GridHitTest { None, Column, ColumnEdge, ColumnFilterButton, ColumnPanel, RowCell, RowIndicator, RowEdge, Row, RowPreview, GroupPanel, GroupPanelColumn, EmptyRow, Footer, RowFooter, RowDetail, RowDetailIndicator, RowGroupButton, RowGroupCheckSelector, VScrollBar, HScrollBar, FilterPanel, FixedLeftDiv, FixedRightDiv, MasterTabPageHeader, CustomizationForm, ColumnButton, CellButton, RowIndicatorEdge, ViewCaption }
 
     public class GridHitInfo
     {
@@ -926,7 +921,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InFilterPanel => HitTest == GridHitTest.FilterPanel;
         public bool InGroupColumn => false;
         public bool IsValid => HitTest != GridHitTest.None;
-        public bool InRowIndicatorShim => HitTest == GridHitTest.RowIndicator;
     }
 
     public class GridRowInfo { public int RowHandle { get; set; } public Rectangle Bounds { get; set; } public Rectangle DataBounds { get; set; } public Rectangle TotalBounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public int VisibleIndex { get; set; } }
@@ -978,11 +972,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridCellInfo GetGridCellInfo(GridHitInfo hi) => new GridCellInfo { RowHandle = hi.RowHandle, Column = hi.Column };
         public int CalcColumnBestWidth(GridColumn c) => c.Width;
         public virtual void CalcViewInfo() { }
-        public Rectangle ClientBoundsShim => ClientBounds;
         public GridHitInfo CalcHitInfo(Point p) => View.CalcHitInfo(p);
-        public AppearanceObject PaintAppearanceShim { get; } = new AppearanceObject();
         public GridViewInfoAppearances PaintAppearance { get; } = new GridViewInfoAppearances();
-        public bool IsReadyShim => true;
     }
     public class GridViewInfoAppearances : Base.ViewAppearances { }
 }
@@ -1003,7 +994,6 @@ namespace DevExpress.XtraGrid.Views.Grid.Drawing
         protected virtual void DrawRows(GridViewDrawArgs e) { }
         protected virtual void DrawRow(GridViewDrawArgs e, ViewInfo.GridRowInfo ri) { }
         public virtual void Draw(GridViewDrawArgs e) { DrawRows(e); }
-        public Utils.Drawing.ObjectPainter ElementsPainterShim => null;
     }
 }
 namespace DevExpress.XtraGrid.Views.Grid.DrawStyle { public static class DxNamespacePlaceholder { } }
@@ -1030,7 +1020,6 @@ namespace DevExpress.XtraGrid.Drawing
         public GridColumnInfoArgs(GridColumn column) { Column = column; }
         public GridColumn Column { get; set; }
         public GridColumnInfoType Type { get; set; }
-        public bool HtmlTextShim { get; set; }
     }
     public enum GridColumnInfoType { Column, Indicator, EmptyColumn, BehindColumn }
 }

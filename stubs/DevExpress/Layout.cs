@@ -65,7 +65,6 @@ namespace DevExpress.XtraLayout
     public enum ControlMaxSizeCalcMode { Default, UseControlMaximumSize, UseControlMaximumSizeIfNotZero, CombineControlMaximumSizeAndIXtraResizableMaxSize }
     public enum ItemDragDropMode { Default, Allow, Disable }
     public enum SplitterItemResizeMode { Default, OnlyAdjacentControls, AllSiblings }
-    public enum TextLocationShim { }
     public enum SizeMode { Absolute, Percent, AutoSize }
 
     public class OptionsTableLayoutItem { public int RowIndex { get; set; } public int ColumnIndex { get; set; } public int RowSpan { get; set; } = 1; public int ColumnSpan { get; set; } = 1; }
@@ -144,7 +143,7 @@ namespace DevExpress.XtraLayout
         public override string ToString() => Name;
     }
     public enum InsertType { Left, Right, Top, Bottom }
-    public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public ImageAlignToText ImageToTextDistanceShim { get; set; } }
+    public class ItemImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; }
 
     /// <summary>Places a control with its caption.</summary>
     public class LayoutControlItem : BaseLayoutItem
@@ -158,7 +157,6 @@ namespace DevExpress.XtraLayout
         public bool TrimClientAreaToControl { get; set; } = true;
         public bool FillControlToClientArea { get; set; } = true;
         public ControlMaxSizeCalcMode ControlMaxSizeCalcMode { get; set; }
-        public int ContentVisibleShim { get; set; }
         public bool ContentVisible { get; set; } = true;
         internal Label CaptionLabel;
         internal bool? LastHidden;
@@ -183,7 +181,6 @@ namespace DevExpress.XtraLayout
         public bool AllowCustomizeChildren { get; set; } = true;
         public bool AllowBorderColorBlending { get; set; }
         public LayoutMode LayoutMode { get; set; }
-        public DefaultBoolean HeaderButtonsLocationShim { get; set; }
         public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public GroupCaptionImageOptionsShim CaptionImageOptions { get; } = new GroupCaptionImageOptionsShim();
         public LayoutGroupCustomizationOptions OptionsCustomization { get; } = new LayoutGroupCustomizationOptions();
@@ -226,7 +223,7 @@ namespace DevExpress.XtraLayout
         }
     }
     public class GroupCaptionImageOptionsShim { public Image Image { get; set; } public Locations Location { get; set; } public int ImageIndex { get; set; } = -1; }
-    public class LayoutGroupCustomizationOptions { public ItemDragDropMode AllowDrag { get; set; } public ItemDragDropMode AllowDrop { get; set; } public DefaultBoolean AllowHideShim { get; set; } }
+    public class LayoutGroupCustomizationOptions { public ItemDragDropMode AllowDrag { get; set; } public ItemDragDropMode AllowDrop { get; set; } }
     public class LayoutGroupViewInfoShim { public LayoutGroupViewInfoShim(Rectangle caption) { BorderInfo = new BorderInfoShim { CaptionBounds = caption }; } public BorderInfoShim BorderInfo { get; } }
     public class BorderInfoShim { public Rectangle CaptionBounds { get; set; } }
     public class LayoutControlGroup : LayoutGroup
@@ -308,9 +305,8 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm { public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; } public bool ShowLayoutTreeView { get; set; } = true; public bool ShowPropertyGrid { get; set; } public bool EnableUndoManager { get; set; } = true; public bool ShowLoadButton { get; set; } = true; public bool ShowSaveButton { get; set; } = true; public bool AllowHandleDeleteKey { get; set; } }
     public class LayoutControlOptionsView { public bool UseDefaultDragAndDropRendering { get; set; } = true; public bool DrawItemBorders { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } = true; public bool ShareLookAndFeelWithChildren { get; set; } = true; public Color ItemBorderColor { get; set; } public bool UseParentAutoScaleFactor { get; set; } public bool AutoSizeInLayoutControl { get; set; } public DefaultBoolean AllowItemSkinning { get; set; } public bool HighlightFocusedItem { get; set; } public ControlMaxSizeCalcMode ControlDefaultMaxSizeCalcMode { get; set; } public bool EnableIndentsInGroupsWithoutBorders { get; set; } public bool DrawAdornerLayer { get; set; } public bool AllowHotTrack { get; set; } }
-    public enum ControlDefaultMaxSizeCalcModeShim { Default, UseControlMaximumSize, UseControlMaximumSizeIfNotZero, CombineControlMaximumSizeAndIXtraResizableMaxSize }
     public class LayoutControlOptionsFocus { public bool AllowFocusReadonlyEditors { get; set; } = true; public bool AllowFocusGroups { get; set; } = true; public bool AllowFocusTabbedGroups { get; set; } = true; public bool EnableAutoTabOrder { get; set; } = true; public bool AllowFocusControlOnLabelClick { get; set; } public bool MoveFocusRightToLeft { get; set; } public bool MoveFocusDirection { get; set; } public bool ActivateSelectedControlOnGotFocus { get; set; } = true; }
-    public class LayoutControlOptionsCustomization { public bool AllowDrag { get; set; } = true; public bool AllowDrop { get; set; } = true; public bool ShowPropertyGridShim { get; set; } }
+    public class LayoutControlOptionsCustomization { public bool AllowDrag { get; set; } = true; public bool AllowDrop { get; set; } = true; }
     public class LayoutControlOptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }
     public class LayoutControlOptionsPrint { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public AppearanceObject AppearanceGroupCaption { get; } = new AppearanceObject(); }
 
@@ -373,7 +369,6 @@ namespace DevExpress.XtraLayout
         public void RestoreLayoutFromStream(System.IO.Stream s) { }
         public void SaveLayoutToRegistry(string path) { }
         public void RestoreLayoutFromRegistry(string path) { }
-        public void FocusHelperShim() { }
 
         internal void RequestArrange()
         {

@@ -217,7 +217,6 @@ namespace DevExpress.XtraWaitForm
         public int BarAnimationElementThickness { get; set; }
         public System.Drawing.ContentAlignment ContentAlignment { get; set; }
         public int BarAnimationElementLength { get; set; }
-        public Color BarAnimationElementColorShim { get; set; }
     }
 }
 
@@ -272,7 +271,6 @@ namespace DevExpress.XtraEditors.ViewInfo
 }
 namespace DevExpress.XtraEditors.Repository
 {
-    public static class RepositoryItemPaintingExtensionsShim { }
 }
 namespace DevExpress.XtraEditors.Calendar
 {
@@ -336,7 +334,6 @@ namespace DevExpress.XtraScheduler
         public bool ShowWeekNumbers2 { get; set; }
         public Utils.DefaultBoolean HighlightHolidays { get; set; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
-        public DayOfWeek FirstDayOfWeekShim { get; set; }
         public event XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler CustomDrawDayNumberCell;
         public event EventHandler EditDateModified;
         public event EventHandler DateTimeChanged;
@@ -366,7 +363,6 @@ namespace DevExpress.XtraPrinting
 {
     public enum HtmlExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
     public enum TextExportMode { Value, Text }
-    public enum HtmlTableLayoutShim { Default, SingleTable, MultiTable }
     public class ExportOptionsBase { public TextExportMode TextExportMode { get; set; } }
     public class HtmlExportOptions : ExportOptionsBase { public bool TableLayout { get; set; } public HtmlExportMode ExportMode { get; set; } public string CharacterSet { get; set; } public bool EmbedImagesInHTML { get; set; } public string Title { get; set; } public bool RemoveSecondarySymbols { get; set; } }
     public class PdfExportOptions : ExportOptionsBase { public bool ConvertImagesToJpeg { get; set; } public int ImageQuality { get; set; } }
@@ -389,7 +385,6 @@ namespace DevExpress.XtraPrinting
         public Utils.DefaultBoolean ApplyFormattingToEntireColumn { get; set; }
         public Utils.DefaultBoolean AllowConditionalFormatting { get; set; }
         public Utils.DefaultBoolean AllowHyperLinks { get; set; }
-        public Utils.DefaultBoolean ExportHyperlinksShim { get; set; }
         public Utils.DefaultBoolean AllowBandHeaderCellMerge { get; set; }
         public Utils.DefaultBoolean SuppressEmptyStrings { get; set; }
         public bool ShowPageTitle { get; set; }

@@ -86,11 +86,9 @@ namespace DevExpress.XtraTab
         public TabButtonShowMode HeaderButtonsShowMode { get; set; }
         public DefaultBoolean MultiLine { get => base.Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => base.Multiline = value == DefaultBoolean.True; }
         public object Images { get; set; }
-        public Utils.Drawing.ImageLayoutMode PageImagePositionShim { get; set; }
         public TabPageImagePosition PageImagePosition { get; set; }
         public new BorderStyles BorderStyle { get; set; }
         public BorderStyles BorderStylePage { get; set; }
-        public XtraEditors.Controls.BorderStyles BorderStyleShim { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public object CustomHeaderButtons { get; } = new XtraEditors.ButtonPanel.BaseButtonCollection();
         public bool AllowDrag { get; set; }

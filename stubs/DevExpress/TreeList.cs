@@ -43,11 +43,8 @@ namespace DevExpress.XtraTreeList
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public TreeLineStyle TreeLineStyle { get; set; }
         public bool ShowTreeLines { get; set; } = true;
-        public DefaultBoolean ShowTreeLinesShim { get; set; }
         public bool CheckBoxStyle { get; set; }
         public bool ShowHierarchyIndentationLines { get; set; }
-        public DefaultBoolean ShowHierarchyIndentationLinesShim { get; set; }
-        public bool AnimationTypeShim { get; set; }
         public bool ShowColumnHeaders => ShowColumns;
     }
     public class TreeListOptionsBehavior
@@ -81,7 +78,7 @@ namespace DevExpress.XtraTreeList
     }
     public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } public TreeListMultiSelectMode MultiSelectMode { get; set; } public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } public bool SelectNodesOnRightClick { get; set; } }
     public class TreeListOptionsFind { public bool AllowFindPanel { get; set; } public bool AlwaysVisible { get; set; } public bool ShowCloseButton { get; set; } = true; public bool ShowClearButton { get; set; } = true; public bool ShowFindButton { get; set; } = true; public FindMode FindMode { get; set; } public int FindDelay { get; set; } public string FindNullPrompt { get; set; } public string FindFilterColumns { get; set; } = "*"; public bool HighlightFindResults { get; set; } = true; public bool ClearFindOnClose { get; set; } = true; public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
-    public class TreeListOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public FilterMode FilterMode { get; set; } public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool ShowAllValuesInFilterPopup { get; set; } public DefaultBoolean AllowAutoFilterConditionChange { get; set; } public bool ShowAllValuesShim { get; set; } public bool AllowFilterIncrementalSearch { get; set; } }
+    public class TreeListOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public FilterMode FilterMode { get; set; } public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool ShowAllValuesInFilterPopup { get; set; } public DefaultBoolean AllowAutoFilterConditionChange { get; set; } public bool AllowFilterIncrementalSearch { get; set; } }
     public enum FilterMode { Default, Standard, Smart, Extended, ParentBranch, EntireBranch, Matches }
     public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; }
     public class TreeListOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowBandMoving { get; set; } = true; public bool AllowBandResizing { get; set; } = true; }
@@ -363,12 +360,10 @@ namespace DevExpress.XtraTreeList
         public void ClearFindFilter() { }
         public void ClearColumnsFilter() { }
         public void ClearSorting() { }
-        public void ExpandAllShim() { }
         public void ExportToXlsx(string path) { }
         public void ExportToXls(string path) { }
         public void ShowPrintPreview() { }
         public void Print() { }
-        public object GetNodeValueShim => null;
         public TreeListHitInfo CalcHitInfo(Point p)
         {
             var hi = new TreeListHitInfo();
@@ -518,7 +513,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode PrevNode => Index > 0 ? (ParentNode?.Nodes ?? TreeList.Nodes)[Index - 1] : null;
         public TreeListNode FirstNode => HasChildren ? nodes[0] : null;
         public TreeListNode LastNode => HasChildren ? nodes[nodes.Count - 1] : null;
-        public bool IsExpandedShim => expanded;
     }
 
     public class TreeListNodes : IEnumerable<TreeListNode>, IEnumerable
@@ -541,7 +535,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public void Clear() { list.Clear(); }
         public int IndexOf(TreeListNode n) => list.IndexOf(n);
         public bool Contains(TreeListNode n) => list.Contains(n);
-        public TreeListNode FirstOrDefaultShim => list.FirstOrDefault();
         public IEnumerator<TreeListNode> GetEnumerator() => list.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -591,7 +584,6 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListBand ParentBand { get; set; }
         public int RowIndex { get; set; }
     }
-    public class TreeListBandShim { }
     public class TreeListColumnCollection : CollectionBase, IEnumerable<TreeListColumn>
     {
         private readonly TreeList tree;

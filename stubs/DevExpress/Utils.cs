@@ -570,7 +570,6 @@ namespace DevExpress.Utils.Drawing
         public HeaderObjectInfoArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance) { Cache = cache; Bounds = bounds; Appearance = appearance; }
         public bool IsRowIndicator { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public bool IsTopMostShim { get; set; }
         public string Caption { get; set; }
         public Rectangle CaptionRect { get; set; }
         public HeaderPositionKind HeaderPosition { get; set; }
