@@ -8,6 +8,8 @@ namespace Mirivex.Excel
     public class ОтчетСЛистамиДляКопирования : IОбычныйОтчет
     {
         public string OutputFileNameWithoutExtension { get; set; }
+        public bool CopyTemplateSheets { get; set; }
+        public string SugestedFileName => OutputFileNameWithoutExtension;
 
         IEnumerable<IЛистОбычногоОтчета> IОбычныйОтчет.Sheets
         {

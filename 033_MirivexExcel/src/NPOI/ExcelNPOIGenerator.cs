@@ -1,7 +1,6 @@
 using System.IO;
 using System.Threading;
 using System.Linq;
-using Mirivex.Domain.Отчеты.Excel.NPOIReports;
 using Mirivex.Clr;
 using Mirivex.Excel.Domain.Common;
 using Mirivex.Excel.NPOI.OutputFileNameGenerators;

@@ -51,6 +51,7 @@ namespace Mirivex.Excel
 		List<MergedCell> MergedCells { get; }
 		string Name { get; }
 		int TrimTopRowsIgnore { get; }
+		bool TrimEmptyColumns { get; }
 		bool KeepFirstServiceColumn { get; set; }
 		string TemplateSheetName { get; set; }
 		int ServiceColumnIndex { get; set; }

@@ -6,6 +6,7 @@ namespace Mirivex.Excel
     {
         public IReportDataSource Global { get; set; }
         public int TrimTopRowsIgnore { get; set; } = 1;
+        public bool TrimEmptyColumns { get; set; }
         public List<СтрокаОбычногоОтчета> Lines { get; set; }
         public List<int> ColumnsToRemove { get; set; }
         public Dictionary<int, List<AdditionalColumnОтчета>> ColumnsToInsert { get; set; }

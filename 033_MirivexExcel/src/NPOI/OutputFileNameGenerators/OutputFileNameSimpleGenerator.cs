@@ -11,5 +11,7 @@ namespace Mirivex.Excel.NPOI.OutputFileNameGenerators
 			// reports folder.
 			return DirectoryAndFileUtilities.GetTemporaryFile(Path.GetFileNameWithoutExtension(templateFilePath), defaultExtension, DirectoryAndFileUtilities.ReportsPath);
 		}
+
+		public bool CanChangeFileName => true;
 	}
 }

@@ -145,7 +145,7 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
                 style.Indention = (short)отступ;
             }
 
-            if (типСтроки == ТипСтрокиУпрощенногоОтчета.Заголовок || типСтроки == ТипСтрокиУпрощенногоОтчета.ОбщийИтог)
+            if (типСтроки == ТипСтрокиУпрощенногоОтчета.Группа || типСтроки == ТипСтрокиУпрощенногоОтчета.Итоги)
             {
                 // Each bold style gets its own font object. This happens only once per cache key,
                 // so fonts do not grow with the number of rows.
@@ -159,13 +159,13 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
             style.BorderRight = global::NPOI.SS.UserModel.BorderStyle.Thin;
             style.BorderTop = global::NPOI.SS.UserModel.BorderStyle.Thin;
 
-            if (format == ТипСтолбцаУпрощенногоОтчета.Дата)
+            if (format == ТипСтолбцаУпрощенногоОтчета.ShortDate)
                 style.DataFormat = _dateFormatIndex;
         }
 
         private void FillНеПервыйСтолбецStyle(ICellStyle style, ТипСтрокиУпрощенногоОтчета типСтроки, ТипСтолбцаУпрощенногоОтчета? format)
         {
-            if (типСтроки == ТипСтрокиУпрощенногоОтчета.Заголовок || типСтроки == ТипСтрокиУпрощенногоОтчета.ОбщийИтог)
+            if (типСтроки == ТипСтрокиУпрощенногоОтчета.Группа || типСтроки == ТипСтрокиУпрощенногоОтчета.Итоги)
             {
                 var font = _workbook.CreateFont();
                 font.IsBold = true;
@@ -178,7 +178,7 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
             style.BorderTop = global::NPOI.SS.UserModel.BorderStyle.Thin;
 
 
-            if (format == ТипСтолбцаУпрощенногоОтчета.Дата)
+            if (format == ТипСтолбцаУпрощенногоОтчета.ShortDate)
                 style.DataFormat = _dateFormatIndex;
         }
 
@@ -210,7 +210,7 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
             // Empty or untyped values create no cell at all. Because of this, such cells also get
             // no border.
             TokenParsedType type = TokenParser.GetTokenType(val);
-            if (type == TokenParsedType.Пусто || type == TokenParsedType.None)
+            if (type == TokenParsedType.Blank || type == TokenParsedType.NoTokens)
                 return;
 
             var cell = row.CreateCell(columnIndex);
@@ -222,21 +222,15 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
         {
             switch (typ)
             {
-                case TokenParsedType.Дробь:
+                case TokenParsedType.Numeric:
                     cell.SetCellValue(Convert.ToDouble(o));
                     break;
 
-                case TokenParsedType.Строка:
+                case TokenParsedType.String:
                     cell.SetCellValue(Convert.ToString(o));
                     break;
 
-                // Values of type Число are stored as text, not numbers, so the spreadsheet keeps
-                // them as strings.
-                case TokenParsedType.Число:
-                    cell.SetCellValue(Convert.ToString(o));
-                    break;
-
-                case TokenParsedType.Дата:
+                case TokenParsedType.DateTime:
                     cell.SetCellValue(Convert.ToDateTime(o));
                     // Only a cell whose style carries a date format passes this check. That means
                     // a Дата value must sit in a column the heading marks as Дата, otherwise
@@ -245,12 +239,12 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
                         throw new InvalidOperationException("Format cell as date first");
                     break;
 
-                case TokenParsedType.Логическое:
+                case TokenParsedType.Boolean:
                     cell.SetCellValue(Convert.ToBoolean(o));
                     break;
 
-                case TokenParsedType.None:
-                case TokenParsedType.Пусто:
+                case TokenParsedType.NoTokens:
+                case TokenParsedType.Blank:
                     cell.SetBlank();
                     break;
             }
