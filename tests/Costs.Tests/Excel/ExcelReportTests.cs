@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using CSharpJExcel.Jxl;
+using Mirivex.Clr;
+using Mirivex.Excel;
+using Mirivex.Excel.Domain.Common;
+using Mirivex.Excel.Domain.SimpleGenerator;
+using Mirivex.Excel.NPOI;
+using Mirivex.Excel.NPOI.SimpleReportNpoi;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.XSSF.UserModel;
+using Xunit;
+
+namespace Costs.Tests.Excel
+{
+    public class ExcelReportTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "excel-tests-" + Guid.NewGuid().ToString("N"));
+
+        public ExcelReportTests() => Directory.CreateDirectory(_dir);
+
+        public void Dispose() => Directory.Delete(_dir, true);
+
+        private class RecordingUi : IReportCreatorUi
+        {
+            public readonly List<string> Failures = new List<string>();
+            public void ReportFailure(string message) => Failures.Add(message);
+            public string AskDifferentLocation(string defaultPath, string message) => null;
+            public void ShowGenerationWarnings(string msg) { }
+        }
+
+        /// <summary>
+        /// A template of the plainest form: column A is the service column naming the line templates,
+        /// a global tag above and a mixed-text global tag below the table.
+        /// </summary>
+        private string WriteTemplate()
+        {
+            var path = Path.Combine(_dir, "template.xlsx");
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("Шаблон");
+            var header = sheet.CreateRow(0);
+            header.CreateCell(1).SetCellValue("{Заголовок}");
+            var line = sheet.CreateRow(1);
+            line.CreateCell(0).SetCellValue("Позиция");
+            line.CreateCell(1).SetCellValue("{Наименование}");
+            line.CreateCell(2).SetCellValue("{Сумма}");
+            var total = sheet.CreateRow(2);
+            total.CreateCell(1).SetCellValue("Итого: {Итого} руб.");
+            using (var file = File.Create(path)) book.Write(file);
+            return path;
+        }
+
+        [Fact]
+        public void TemplateReport_FillsLinesAndGlobalsAndDropsServiceColumn()
+        {
+            var отчет = new ОбычныйОтчет();
+            var лист = new ЛистОбычногоОтчета
+            {
+                Name = "Отчет",
+                Global = new ReflectionReportDataSource(new { Заголовок = "Закупки 2025", Итого = 350 })
+            };
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Бумага", Сумма = 100.5 }), "Позиция");
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Картридж", Сумма = 249.5 }), "позиция");
+            отчет.Sheets.Add(лист);
+            var output = Path.Combine(_dir, "out.xlsx");
+            var ui = new RecordingUi();
+
+            new ExcelNPOIGeneratorService(new DummyLogger(), ui).Run(WriteTemplate(), отчет, output, false);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var sheet = new XSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal("Отчет", sheet.SheetName);
+                Assert.Equal("Закупки 2025", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("Бумага", sheet.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal(100.5, sheet.GetRow(1).GetCell(1).NumericCellValue);
+                Assert.Equal("Картридж", sheet.GetRow(2).GetCell(0).StringCellValue);
+                Assert.Equal(249.5, sheet.GetRow(2).GetCell(1).NumericCellValue);
+                Assert.Equal("Итого: 350 руб.", sheet.GetRow(3).GetCell(0).StringCellValue);
+            }
+        }
+
+        [Fact]
+        public void TemplateReport_UnknownLineTag_IsReportedAndNoFileWritten()
+        {
+            var отчет = new ОбычныйОтчет();
+            var лист = new ЛистОбычногоОтчета { Global = new ReflectionReportDataSource(new { Заголовок = "x", Итого = 0 }) };
+            лист.AddLine(new ReflectionReportDataSource(new { Наименовние = "опечатка", Сумма = 1 }), "Позиция");
+            отчет.Sheets.Add(лист);
+            var output = Path.Combine(_dir, "bad.xlsx");
+            var ui = new RecordingUi();
+
+            new ExcelNPOIGeneratorService(new DummyLogger(), ui).Run(WriteTemplate(), отчет, output, false);
+
+            var failure = Assert.Single(ui.Failures);
+            Assert.Contains("метки Наименование: {Наименовние}", failure);
+            Assert.False(File.Exists(output));
+        }
+
+        private static УпрощенныйОтчет MakeSimpleReport()
+        {
+            var отчет = new УпрощенныйОтчет("Поставщики");
+            var лист = отчет.ДобавитьЛист("Поставщики", 3);
+            var header = лист.ДобавитьЗаголовок();
+            header[0] = "Поставщик";
+            header[1] = "Контрактов";
+            header[2] = "Дата";
+            header.SetFormat(1, ТипСтолбцаУпрощенногоОтчета.Integer);
+            header.SetFormat(2, ТипСтолбцаУпрощенногоОтчета.ShortDate);
+            var строка = лист.ДобавитьСтроку();
+            строка[0] = "ООО Ромашка";
+            строка[1] = 12;
+            строка[2] = new DateTime(2025, 3, 14);
+            var итог = лист.ДобавитьСтроку();
+            итог.ТипСтроки = ТипСтрокиУпрощенногоОтчета.Итоги;
+            итог[0] = "Итого";
+            итог[1] = 12;
+            return отчет;
+        }
+
+        [Fact]
+        public void SimpleReport_NpoiGeneratorWritesHeaderAndLines()
+        {
+            var output = Path.Combine(_dir, "simple.xlsx");
+
+            new УпрощенныйОтчетNpoiGenerator().Generate(output, MakeSimpleReport());
+
+            using (var file = File.OpenRead(output))
+            {
+                var sheet = WorkbookFactory.Create(file).GetSheet("Поставщики");
+                Assert.Equal("Поставщик", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("ООО Ромашка", sheet.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal(12, sheet.GetRow(1).GetCell(1).NumericCellValue);
+                Assert.Equal(new DateTime(2025, 3, 14), sheet.GetRow(1).GetCell(2).DateCellValue);
+                Assert.Equal("Итого", sheet.GetRow(2).GetCell(0).StringCellValue);
+                Assert.True(sheet.GetRow(2).GetCell(0).CellStyle.GetFont(sheet.Workbook).IsBold);
+            }
+        }
+
+        [Fact]
+        public void SimpleReport_XlsThroughJExcelSurface_ReadsBack()
+        {
+            var output = Path.Combine(_dir, "simple.xls");
+
+            new УпрощенныйОтчетGenerator().Generate(output, MakeSimpleReport());
+
+            using (var file = File.OpenRead(output))
+            {
+                var sheet = new HSSFWorkbook(file).GetSheet("Поставщики");
+                Assert.Equal("Контрактов", sheet.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("ООО Ромашка", sheet.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal(12, sheet.GetRow(1).GetCell(1).NumericCellValue);
+                Assert.Equal(new DateTime(2025, 3, 14), sheet.GetRow(1).GetCell(2).DateCellValue);
+            }
+            using (var file = File.OpenRead(output))
+            {
+                var read = Workbook.getWorkbook(file).getSheet(0);
+                Assert.Equal("Итого", read.getCell(0, 2).getContents());
+            }
+        }
+    }
+}
