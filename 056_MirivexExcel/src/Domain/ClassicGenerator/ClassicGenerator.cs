@@ -54,7 +54,7 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
                 {
                     ReportWarnings();
                     generator.Generate(outputFilePath);
-                    ExportReportRunner.RunWithExcel(outputFilePath);
+                    ExportReportRunner.RunWithExcel(outputFilePath, _log);
                 }
             }
             catch (FileNotFoundException fileNotFound)
@@ -93,7 +93,7 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
                 {
                     ReportWarnings();
                     generator.Generate(outputFilePath);
-                    ExportReportRunner.RunWithExcel(outputFilePath);
+                    ExportReportRunner.RunWithExcel(outputFilePath, _log);
                 }
             }
             catch (Exception e)
@@ -145,7 +145,7 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
                 {
                     ReportWarnings();
                     generator.Generate(outputFilePath);
-                    ExportReportRunner.RunWithExcel(outputFilePath);
+                    ExportReportRunner.RunWithExcel(outputFilePath, _log);
                 }
             }
             catch (Exception e)

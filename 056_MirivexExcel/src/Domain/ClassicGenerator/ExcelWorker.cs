@@ -298,7 +298,7 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
 			while (deleted);
 		}
 
-		public void InsertColumns(Dictionary<int, List<WritableCellWrapper>> columnsToInsert)
+		public void InsertColumns(Dictionary<int, List<AdditionalColumnОтчета>> columnsToInsert)
 		{
 			if (columnsToInsert == null)
 			{
@@ -313,10 +313,10 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
 
 				_sheet.insertColumn(columnNumber);
 				// нужно перед добавлением ячеек установить минимальную ширину столбца, так как сама вставка столбца не задает этот параметр
-				_sheet.setColumnView(columnNumber, elementWithKey.Value.Max(x=>x.Width));
-				foreach (var writableCell in elementWithKey.Value)
+				_sheet.setColumnView(columnNumber, 8);
+				foreach (var column in elementWithKey.Value)
 				{
-					_sheet.addCell(writableCell.Cell);
+					_sheet.addCell(new Label(columnNumber, column.RowIndex, column.Contents));
 				}
 			}
 		}
