@@ -121,12 +121,16 @@ namespace Costs.Tests.Excel
             return отчет;
         }
 
+        /// <summary>
+        /// The server's path: the report arrives as the serializer's JSON and is written with NPOI.
+        /// </summary>
         [Fact]
-        public void SimpleReport_NpoiGeneratorWritesHeaderAndLines()
+        public void SimpleReport_FromJson_NpoiGeneratorWritesHeaderAndLines()
         {
             var output = Path.Combine(_dir, "simple.xlsx");
+            var serializer = new УпрощенныйОтчетSerializer();
 
-            new УпрощенныйОтчетNpoiGenerator().Generate(output, MakeSimpleReport());
+            new УпрощенныйОтчетNpoiGenerator().Generate(output, serializer.Deserialize(serializer.Serialize(MakeSimpleReport())));
 
             using (var file = File.OpenRead(output))
             {
