@@ -13,16 +13,13 @@ namespace Costs.ПостановленияValidators.Standard
         {
             switch (закон)
             {
-                case Закон.ПланГрафик44ФЗ:
+                case Закон.ФЗ_44:
                     return ЗаконEnum.ФЗ_44;
 
-                case Закон.ПланПоПП615:
-                    return ЗаконEnum.НеУказан;
-
-                case Закон.ПланГрафик223ФЗ:
+                case Закон.ФЗ_223:
                     return ЗаконEnum.ФЗ_223;
 
-                case Закон.None:
+                case Закон.НеУказан:
                     return ЗаконEnum.НеУказан;
 
                 // Any kind not listed, including values added later, throws rather than mapping to

@@ -20,8 +20,8 @@ namespace Costs.Domain
         {
             switch (закон)
             {
-                case Закон.ФЗ223: return Credentials223Fz;
-                case Закон.ФЗ44 : return Credentials44Fz;
+                case Закон.ФЗ_223: return Credentials223Fz;
+                case Закон.ФЗ_44 : return Credentials44Fz;
                 default: return null;
             }
         }

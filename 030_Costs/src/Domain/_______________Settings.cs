@@ -30,9 +30,9 @@ namespace Costs.Domain
 		{
 			switch (закон)
 			{
-				case Закон.Федеральный223:
+				case Закон.ФЗ_223:
 					return new ЗагрузкаЗакупокПоОдномуЗаконуSettings { Create = Create223, PartsToOverwrite = PartsToOverwrite223, Sids = Sids223 };
-				case Закон.Федеральный44:
+				case Закон.ФЗ_44:
 					return new ЗагрузкаЗакупокПоОдномуЗаконуSettings { Create = Create44, PartsToOverwrite = PartsToOverwrite44, Sids = Sids44 };
 			}
 			return default(ЗагрузкаЗакупокПоОдномуЗаконуSettings);

@@ -47,7 +47,7 @@ namespace Costs.Domain
             if (окпд.IsNullOrEmpty())
             {
                 // Under 223-FZ an empty code is allowed without warning.
-                if (закон != Закон.Закон223ФЗ)
+                if (закон != Закон.ФЗ_223)
                     result.AddWarning("Укажите ОКПД2 или КТРУ");
             }
             else
@@ -59,7 +59,7 @@ namespace Costs.Domain
                 {
                     // The code must be at category level or deeper, except under 223-FZ.
                     if (!Окпд2илиКтруFormat.РавенИлиВключает(ОКПДLevel.Категория, level.Value)
-                        && закон != Закон.Закон223ФЗ)
+                        && закон != Закон.ФЗ_223)
                         result.AddWarning("Ожидается детализация ОКПД до категории или подкатегории");
 
                     if (!Окпд2илиКтруFormat.ОкпдЕстьВСправочнике(окпд))
@@ -75,7 +75,7 @@ namespace Costs.Domain
             var result = new ValidationResult();
             if (окпд.IsNullOrEmpty())
             {
-                if (закон != Закон.Закон223ФЗ)
+                if (закон != Закон.ФЗ_223)
                     result.AddWarning("Укажите ОКПД2 или КТРУ");
             }
             else
@@ -88,7 +88,7 @@ namespace Costs.Domain
                     // Medicine codes are also exempt from the depth requirement.
                     if (!Окпд2илиКтруFormat.РавенИлиВключает(ОКПДLevel.Категория, level.Value)
                         && !IsЛекарство(окпд)
-                        && закон != Закон.Закон223ФЗ)
+                        && закон != Закон.ФЗ_223)
                         result.AddWarning("Ожидается детализация ОКПД2 (" + окпд + ") до категории или подкатегории");
 
                     if (!Окпд2илиКтруFormat.Окпд2ЕстьВСправочнике(окпд))
@@ -104,7 +104,7 @@ namespace Costs.Domain
             var result = new ValidationResult();
             if (ктру.IsNullOrEmpty())
             {
-                if (закон != Закон.Закон223ФЗ)
+                if (закон != Закон.ФЗ_223)
                     result.AddWarning("Укажите ОКПД2 или КТРУ");
             }
             else if (!Окпд2илиКтруFormat.IsValidКТРУ(ктру))

@@ -36,7 +36,7 @@ namespace Costs.Domain
                 case ФильтрПроисхождения.БелорусскиеТовары:
                     return ПроисхождениеТРУ.Белоруссия == происхождениеТоваровУслуг.GetValueOrDefault();
                 case ФильтрПроисхождения.ИностранныеТовары:
-                    return ПроисхождениеТРУ.ИностранныеТовары == происхождениеТоваровУслуг.GetValueOrDefault();
+                    return ПроисхождениеТРУ.ИностранногоПроисхождения == происхождениеТоваровУслуг.GetValueOrDefault();
                 default:
                     // An unlisted filter value throws instead of returning false.
                     throw new ArgumentException("Не предусмотренный фильтр происхождения");

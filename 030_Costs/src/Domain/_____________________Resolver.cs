@@ -56,7 +56,7 @@ namespace Costs.Domain
         {
             // Only electronic auctions, electronic quotation requests and electronic open tenders
             // depend on the publication date; all others use the base rule.
-            if (способЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЭлектронныйАукцион
+            if (способЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион
                 && способЗакупки.ВЭлектроннойФорме)
             {
                 return GetКодВЕисДляЭА(способЗакупки);
@@ -66,7 +66,7 @@ namespace Costs.Domain
             {
                 return GetКодВЕисДляЗК(способЗакупки);
             }
-            if (способЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.КонкурсОткрытый
+            if (способЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Конкурс
                 && способЗакупки.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.Открытый
                 && способЗакупки.ВЭлектроннойФорме)
             {

@@ -23,8 +23,8 @@ namespace Costs.Domain
 
             // Each group is recomputed from the whole list, so a source falls into exactly one
             // group by its budget type.
-            AddTreeNode(res, ПоТипуСредств(источникиФинансирования, ТипСредствБюджета.Бюджетные)); 
-            AddTreeNode(res, ПоТипуСредств(источникиФинансирования, ТипСредствБюджета.Внебюджетные));
+            AddTreeNode(res, ПоТипуСредств(источникиФинансирования, ТипСредствБюджета.БюджетныеСредства)); 
+            AddTreeNode(res, ПоТипуСредств(источникиФинансирования, ТипСредствБюджета.ВнебюджетныеСредства));
             AddTreeNode(res, БезТипаСредств(источникиФинансирования,источникФинансированияExtra));
 
             return res;

@@ -83,7 +83,7 @@ namespace Costs.CompatibilityOkpd2.Algorythms
             // up to 2 × 2 × 2 = 8 groups, each keeping exactly one code of every pair.
             nationalDecreeCheckResultsGroups = РазделитьСписокКодов(nationalDecreeCheckResultsGroups, КодПостановления.Постановление1013, КодПостановления.Постановление1378);
             nationalDecreeCheckResultsGroups = РазделитьСписокКодов(nationalDecreeCheckResultsGroups, КодПостановления.Постановление614, КодПостановления.Постановление980);
-            nationalDecreeCheckResultsGroups = РазделитьСписокКодов(nationalDecreeCheckResultsGroups, КодПостановления.Постановление878, КодПостановления.Постановление468);
+            nationalDecreeCheckResultsGroups = РазделитьСписокКодов(nationalDecreeCheckResultsGroups, КодПостановления._878, КодПостановления.Постановление468);
             return new SpecWithCheckResultGroups<TOriginalSpec>
             {
                 Spec = spec,

@@ -165,7 +165,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             проверкаСпецификацийНаПостановления = new ПроверкаСпецификацийНаПостановления(постановление, ктруLookupService);
             // Only Include comments from the latest edition are kept. They are read once per
             // validator instance, not on each Validate call.
-            _комментарииПоследнейРедакцииПостановления = постановление.GetDecreeInfo().КомментарииПоследнейРедакцииПостановления.Where(c => c.Type == Costs.Decree.Models.DecreeCodeCommentType.Include).ToList();
+            _комментарииПоследнейРедакцииПостановления = постановление.GetDecreeInfo().КомментарииПоследнейРедакцииПостановления.Where(c => c.Type == Costs.Decree.Models.DecreeCodeCommentType.Included).ToList();
             _numberFromTextExtractor.AddMultiplier("тыс", 1000);
             _numberFromTextExtractor.AddMultiplier("млн", 1000000);
         }
@@ -175,7 +175,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             var result = new Mirivex.Clr.Standard.ValidationResult();
 
             // Applies only to 223-ФЗ purchases that are not placed as services.
-            if (проверяемая.СпособЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.НаОказаниеУслуг || ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != Decree.Models.ЗаконEnum.ФЗ223)
+            if (проверяемая.СпособЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.НаОказаниеУслуг || ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != Decree.Models.ЗаконEnum.ФЗ_223)
             {
                 return result;
             }
@@ -237,7 +237,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         {
             var result = new Mirivex.Clr.Standard.ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != Decree.Models.ЗаконEnum.ФЗ223)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != Decree.Models.ЗаконEnum.ФЗ_223)
             {
                 return result;
             }
@@ -319,7 +319,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         {
             var result = new Mirivex.Clr.Standard.ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != Decree.Models.ЗаконEnum.ФЗ223)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != Decree.Models.ЗаконEnum.ФЗ_223)
             {
                 return result;
             }
@@ -366,7 +366,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         {
             // An item matched by name is shown by the decree's name for it rather than by the
             // purchase's code.
-            var кодыИНаименования = checkResult.MatchedSpecifications.Select(x=>x.MatchedCode.Code.MatchedBy == DecreeCodeAdditionalType.Name ? x.MatchedCode.Code.Name : x.Specification.GetОкпд2OrКтру());
+            var кодыИНаименования = checkResult.MatchedSpecifications.Select(x=>x.MatchedCode.Code.MatchedBy == DecreeCodeAdditionalType.MatchedByName ? x.MatchedCode.Code.Name : x.Specification.GetОкпд2OrКтру());
             var кодИНаименованияСписок = String.Join(", ", кодыИНаименования);
             return кодИНаименованияСписок;
         }

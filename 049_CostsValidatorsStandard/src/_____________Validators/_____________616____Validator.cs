@@ -41,7 +41,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             var validationResult = new ValidationResult();
 
             // Leaves the result empty for any other law and for publication from 2025 on.
-            if (проверяемая.СпособЗакупки.Закон != Mirivex.Domain.Standard_1_2.Закон.Закон44 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
+            if (проверяемая.СпособЗакупки.Закон != Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
                 return validationResult;
 
             var спецификации = проверяемая.GetСпецификации();

@@ -217,7 +217,7 @@ namespace Costs.Domain.Закупки
                 return Наименование;
             }
 
-            if (Закон == Mirivex.Domain.Standard_1_2.Закон.Неизвестно)
+            if (Закон == Mirivex.Domain.Standard_1_2.Закон.НеУказан)
             {
                 return "Не указано";
             }
@@ -229,12 +229,12 @@ namespace Costs.Domain.Закупки
 
             // The subtype and case are added only when known, so no "unknown" text ends up in the
             // description.
-            if (ПодтипРазмещения != Mirivex.Domain.Standard_1_2.ПодтипРазмещения.Неизвестно)
+            if (ПодтипРазмещения != Mirivex.Domain.Standard_1_2.ПодтипРазмещения.НеУказан)
             {
                 sb.Append(" ");
                 sb.Append(ПодтипРазмещения.GetDescription());
             }
-            if (СлучайРазмещения != Mirivex.Domain.Standard_1_2.СлучайРазмещения.Неизвестно)
+            if (СлучайРазмещения != Mirivex.Domain.Standard_1_2.СлучайРазмещения.НеУказан)
             {
                 sb.Append(". ");
                 sb.Append(СлучайРазмещения.GetDescription());

@@ -198,7 +198,7 @@ namespace Costs.Domain.Caculators
 		{
 			// For these placement types, a sole-supplier basis under 41-FZ or 44-FZ means only the
 			// contract conclusion date counts. A missing contract gives false.
-			if (x.СпособЗакупки?.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ВнутреннееСобытие || x.СпособЗакупки?.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Прочее)
+			if (x.СпособЗакупки?.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ВнутреннееСобытие || x.СпособЗакупки?.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Другой)
 			{
 				if (x.ОснованиеЗаключенияКонтрактаЕП == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.НаОсновании41ФЗ || x.ОснованиеЗаключенияКонтрактаЕП == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.НаОсновании44ФЗ)
 				{

@@ -237,7 +237,7 @@ namespace Costs.Domain.Caculators
         {
             return (закупки ?? Enumerable.Empty<Закупка>())
                 .Where(x => x.Заказчик == заказчик)
-                .Where(x => x.СпособЗакупки.Закон == Закон.ФЗ44)
+                .Where(x => x.СпособЗакупки.Закон == Закон.ФЗ_44)
                 .Where(x => !x.ЗакупкаОтменена)
                 .ToList();
         }
@@ -255,7 +255,7 @@ namespace Costs.Domain.Caculators
                     0,
                     закупки,
                     видРасходаService)
-                .Filter(x => x.СпособЗакупки.Закон == Закон.ФЗ44)
+                .Filter(x => x.СпособЗакупки.Закон == Закон.ФЗ_44)
                 .Filter(x => !x.ЗакупкаОтменена)
                 .Not
                 .КонтрактНеБудетЗаключен;

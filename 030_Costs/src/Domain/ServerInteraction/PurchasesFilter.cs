@@ -163,7 +163,7 @@ namespace Costs.Domain.ServerInteraction
                 // The only preset that uses выбранныйГод. It is assigned even when null, which
                 // then clears any publication year already set on the filter.
                 case PredefinedЗакупкаDtoFilterType.ПланированиеПо223:
-                    закупкаGetAllFilter.Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ223;
+                    закупкаGetAllFilter.Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_223;
                     закупкаGetAllFilter.ЕстьИзвещение = true;
                     закупкаGetAllFilter.ПубликацияВГоду = выбранныйГод;
                     break;

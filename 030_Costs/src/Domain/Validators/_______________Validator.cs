@@ -32,7 +32,7 @@ namespace Costs.Domain.Validators
                 {
                     // Procurements under 94-FZ and those that already name a model contract number
                     // are not warned.
-                    if (закупка.СпособЗакупки?.Закон != Закон.Закон_94_ФЗ && string.IsNullOrEmpty(закупка.НомерТиповогоКонтракта))
+                    if (закупка.СпособЗакупки?.Закон != Закон.ФЗ_94 && string.IsNullOrEmpty(закупка.НомерТиповогоКонтракта))
                     {
                         List<Спецификация> спецификации = закупка.ExplicitSpecifiedПланированиеЗакупки.GetСпецификации();
                         if (спецификации != null)

@@ -271,7 +271,7 @@ namespace Costs.Domain.Закупки
             }
 
             // Under 94-ФЗ only the checks above apply, because bids are not evaluated there.
-            if (способЗакупки?.Закон == Закон.ФЗ94 /* 94-ФЗ не работает по заявкам */)
+            if (способЗакупки?.Закон == Закон.ФЗ_94 /* 94-ФЗ не работает по заявкам */)
                 return;
 
             // A winner with no other admitted bids (and, for auctions, no no-shows) means the
@@ -284,7 +284,7 @@ namespace Costs.Domain.Закупки
                 result.AddWarning("Единственная допущенная заявка не считается победившей");
             }
 
-            if (способЗакупки?.Закон == Закон.ФЗ223 /* 223-ФЗ работает по-другому */)
+            if (способЗакупки?.Закон == Закон.ФЗ_223 /* 223-ФЗ работает по-другому */)
             {
                 // The else-if chain reports at most one warning for this outcome, the first
                 // condition that matches.

@@ -191,7 +191,7 @@ namespace Costs.Domain.Закупки
         {
             if (ExplicitSpecifiedПланыОплаты == null || !ExplicitSpecifiedПланыОплаты.Any())
             {
-                return ВидБюджета.НеУказано;
+                return ВидБюджета.НеУказан;
             }
 
             var name = ExplicitSpecifiedПланыОплаты
@@ -201,7 +201,7 @@ namespace Costs.Domain.Закупки
                 .Select(x => x)
                 .FirstOrDefault();
 
-            return name ?? ВидБюджета.НеУказано;
+            return name ?? ВидБюджета.НеУказан;
         }
 
         /// <summary>
@@ -594,7 +594,7 @@ namespace Costs.Domain.Закупки
                                     ? Mirivex.Clr.Standard.ValidationResult.ErrorType.Warning
                                     : Mirivex.Clr.Standard.ValidationResult.ErrorType.Error;
 
-            if (способЗакупки == null || способЗакупки.Закон != Закон.ФЗ223)
+            if (способЗакупки == null || способЗакупки.Закон != Закон.ФЗ_223)
             {
                 if (Спецификации.Count == 0)
                     result.AddWarning("Не указано ни одной спецификации");

@@ -119,7 +119,7 @@ namespace Costs.Domain.Контракты
 
         /// <summary>
         /// A plan keeps its own part of the year only inside its budget year. A plan for year Y+1
-        /// under budget Y lands in (Y, ЧастьГода.Год).
+        /// under budget Y lands in (Y, ЧастьГода.ВесьГод).
         /// </summary>
         private static ФинансовыйПериод ФинансовыйПериодПоИспользуемомуБюджету(int год, ЧастьГода частьГода, int годБюджета)
         {
@@ -127,7 +127,7 @@ namespace Costs.Domain.Контракты
             {
                 return new ФинансовыйПериод(год, частьГода);
             }
-            return new ФинансовыйПериод(годБюджета, ЧастьГода.Год);
+            return new ФинансовыйПериод(годБюджета, ЧастьГода.ВесьГод);
         }
 
         private ФинансовыйПоказатель CreateФинансовыйПоказатель(ДокументОбОплате оплата, ЭлементЛимита элементЛимита)

@@ -139,7 +139,7 @@ namespace Costs.Domain.ПланыОплат {
         public virtual decimal? CalcНДСВРублях() {
             // Both methods take the same call through НДС.ЗначениеНДСВРублях with 2 decimals. Any
             // other method of calculation gives null.
-            if( НДС.СпособРасчетаНДС == СпособРасчетаНДС.СуммойВРублях ) {
+            if( НДС.СпособРасчетаНДС == СпособРасчетаНДС.Рубли ) {
                 return ЗначениеНДСВРублях;
             }
             if( НДС.СпособРасчетаНДС == СпособРасчетаНДС.Проценты ) {

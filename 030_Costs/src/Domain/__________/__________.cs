@@ -173,7 +173,7 @@ namespace Costs.Domain.ПланыОплат {
         {
             // Puts the whole amount into a single Year element and discards any earlier monthly
             // split.
-            monthlyAmount.InitByЭлементЛимитаCollection( new List<ЭлементЛимита>() { new ЭлементЛимита( v, ЧастьГода.Year ) } );
+            monthlyAmount.InitByЭлементЛимитаCollection( new List<ЭлементЛимита>() { new ЭлементЛимита( v, ЧастьГода.ВесьГод ) } );
         }
     
         public override ValidationResult Validate()

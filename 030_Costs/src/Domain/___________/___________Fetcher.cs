@@ -20,7 +20,7 @@ namespace Costs.Domain.Уведомления
 
         private IEnumerable<Уведомление> GetЕжемесячныйОтчетПо223(Закупка закупка)
         {
-            Func<Закупка, bool> condition = (з) => з.СпособЗакупки?.Закон == Закон.фз223;
+            Func<Закупка, bool> condition = (з) => з.СпособЗакупки?.Закон == Закон.ФЗ_223;
             // Checks exactly two months, the previous one and the current one. With today on 15
             // March, February and March are checked.
             for (var month = DateTime.Today.AddMonths(-1); month <= DateTime.Today; month = month.AddMonths(1))
@@ -45,7 +45,7 @@ namespace Costs.Domain.Уведомления
             int maxSumСМП = 100 * 1000;  // наверное, не стоит делать таких колдунов как системные настройки
             // Applies only to 44-FZ contracts with a sum of at most 100 000. A null method or a
             // null contract makes the lifted comparison false, so no reminder is produced.
-            Func<Закупка, bool> condition = (з) => з.СпособЗакупки?.Закон == Закон.фз44 && з.Контракт?.СуммаКонтракта <= maxSumСМП;
+            Func<Закупка, bool> condition = (з) => з.СпособЗакупки?.Закон == Закон.ФЗ_44 && з.Контракт?.СуммаКонтракта <= maxSumСМП;
             // Checks last year and this year. The deadline is 1 April of the following year, so a
             // 2023 contract gives 1 April 2024.
             for (int year = DateTime.Today.Year - 1; year <= DateTime.Today.Year; year++)

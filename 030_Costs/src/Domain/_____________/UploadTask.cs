@@ -72,7 +72,7 @@ namespace Costs.Domain.ИнтеграцияООС {
             return new ValidationResult()
                 .AssertError(() => RequestDocumentId.IsNullOrEmpty(), "Не задан номер документа.")
                 .AssertError(() => RequestDocumentInfo.With(x => x.Hash).IsNullOrEmpty(), "Не задан документ")
-                .AssertError(() => Закон != Закон.Закон_223_ФЗ && Закон != Закон.Закон_44_ФЗ, "Закон о закупках не задан или не поддерживается")
+                .AssertError(() => Закон != Закон.ФЗ_223 && Закон != Закон.ФЗ_44, "Закон о закупках не задан или не поддерживается")
                 .AssertWarning(() => Created == DateTime.MinValue, "Некорректная дата создания запроса.")
                 .AssertWarning(() => Modified == DateTime.MinValue, "Некорректная дата изменения запроса.");
         }

@@ -11,7 +11,7 @@ namespace Costs.Domain.ЛекарственныеПрепараты {
         /// classifier other than OKPD2, and a null code.
         /// </summary>
         public static bool? ЭтоКодЛекарства(string okpd2, КлассификаторКода классификаторКода, Закон? закон) {
-            if (закон != Закон.Закон_223_ФЗ || классификаторКода != КлассификаторКода.Окпд2 || okpd2 == null) {
+            if (закон != Закон.ФЗ_223 || классификаторКода != КлассификаторКода.ОКПД2 || okpd2 == null) {
                 return false;
             }
 

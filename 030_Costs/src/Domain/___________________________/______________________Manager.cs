@@ -28,7 +28,7 @@ namespace Costs.Domain.ТипыПрикрепленныхДокументов
             }
 
             // 223-FZ methods put no further limit on file types.
-            if (способЗакупки.Закон == Закон.фз223)
+            if (способЗакупки.Закон == Закон.ФЗ_223)
             {
                 return true;
             }
@@ -164,9 +164,9 @@ namespace Costs.Domain.ТипыПрикрепленныхДокументов
             // allow everything.
             switch (способЗакупки.ТипРазмещения)
             {
-                case ТипРазмещения.ЭА: return _типыДляЭА.Contains(тип);
-                case ТипРазмещения.ЭЗК: return _типыДляЭЗК.Contains(тип);
-                case ТипРазмещения.ОК:
+                case ТипРазмещения.Аукцион: return _типыДляЭА.Contains(тип);
+                case ТипРазмещения.ЗапросКотировок: return _типыДляЭЗК.Contains(тип);
+                case ТипРазмещения.Конкурс:
                     {
                         switch (способЗакупки.ПодтипРазмещения)
                         {

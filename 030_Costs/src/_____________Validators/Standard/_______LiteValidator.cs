@@ -108,7 +108,7 @@ namespace Costs.ПостановленияValidators.Standard
             var validationResult = new ValidationResult();
 
             // A null procurement method also fails this test and returns an empty result.
-            if (проверяемая.СпособЗакупки?.Закон != Закон.Закон44)
+            if (проверяемая.СпособЗакупки?.Закон != Закон.ФЗ_44)
             {
                 return validationResult;
             }

@@ -148,13 +148,13 @@ namespace Costs.ПостановленияValidators.Standard
             СообщенияВалидацииRoot.Results.Add(new CostsValidationResult(ValidateПовторноеРазмещениеЗаказа(закупка, uow),
                 entityValidationSubjectType: EntityValidationSubjectType.Извещение));
 
-            if (закупка.СпособЗакупки?.Закон == Закон.Закон_44_ФЗ)
+            if (закупка.СпособЗакупки?.Закон == Закон.ФЗ_44)
             {
                 СообщенияВалидацииRoot.Results.AddRange(
                     _законValidator_44ФЗ.Validate(закупка, uow).Results);
             }
 
-            if (закупка.СпособЗакупки?.Закон == Закон.Закон_223_ФЗ)
+            if (закупка.СпособЗакупки?.Закон == Закон.ФЗ_223)
             {
                 ValidationResult СообщенияВалидации = new ValidationResult();
                 _постановленияValidator223Service.Validate(закупка, СообщенияВалидации);

@@ -1,4 +1,4 @@
-using Costs.Models.Deps.Interfaces.DecreeValidation;
+using Costs.Domain.Interfaces;
 using Mirivex.Clr.Standard;
 using System;
 

@@ -13,7 +13,6 @@ using Costs.Domain.Interfaces;
 using Costs.Domain.Контракты;
 using Costs.Domain.Справочники;
 using Costs.Domain.Уведомления;
-using Costs.Models.Deps.Interfaces.DecreeValidation;
 using Mirivex.Domain.Standard_1_2;
 using Costs.VersionInfo;
 

@@ -4,7 +4,7 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПГ;
-using Costs.Models.Deps.Interfaces.DecreeValidation;
+using Costs.Domain.Interfaces;
 using Mirivex.Clr;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.НпаПоСтатье14;
@@ -46,7 +46,7 @@ namespace Costs.Domain.Закупки
         public bool Нацпроект => закупка.ExplicitSpecifiedПланированиеЗакупки?.ВНацПроект ?? false;
         public IОбеспечениеЗакупкиДляПостановлений ОбеспечениеЗаявок => закупка.ExplicitSpecifiedПланированиеЗакупки?.ОбеспечениеЗаявок;
         public IОбеспечениеЗакупкиДляПостановлений ОбеспечениеИсполнения => закупка.ExplicitSpecifiedПланированиеЗакупки?.ОбеспечениеИсполненияКонтракта;
-        public bool IsАукцион => закупка.СпособЗакупки != null && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЭлектронныйАукцион;
+        public bool IsАукцион => закупка.СпособЗакупки != null && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.Аукцион;
         public bool IsКонкурс => закупка.СпособЗакупки != null && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.Конкурс;
         /// <summary>
         /// With explicit planning the price is calculated from planning; otherwise the contract

@@ -6,7 +6,7 @@ namespace Costs.Domain.Закупки
 
     using Costs.Domain.ЛекарственныеПрепараты;
     using Costs.Domain.Характеристики;
-    using Costs.Models.Deps.Interfaces.DecreeValidation;
+    using Costs.Domain.Interfaces;
 
     using JetBrains.Annotations;
 
@@ -238,7 +238,7 @@ namespace Costs.Domain.Закупки
 
             // Direct contracts with a single supplier are exempt from the quantity warning. When
             // there is no parent purchase, this evaluates to false.
-            var isЕП = this.parentЗакупка?.СпособЗакупки?.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕП
+            var isЕП = this.parentЗакупка?.СпособЗакупки?.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик
                    && ЕдинственныйПоставщикHelper.IsПрямойДоговор(parentЗакупка.ОснованиеЗаключенияКонтрактаЕП);
             if (!this.НевозможноОпределитьКоличество)
             {

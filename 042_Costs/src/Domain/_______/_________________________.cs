@@ -128,7 +128,7 @@ namespace Costs.Domain.Закупки
         {
             // Uses ==, so the result depends on how СпособЗакупки defines equality. It is true
             // only for the combination built here.
-            return способЗакупки == new СпособЗакупки(Закон._44, ТипРазмещения._20, СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям, false, true);
+            return способЗакупки == new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения._20, СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям, false, true);
         }
 
         public static int? GuessГодПланаГрафика(string реестровыйНомерПозицииПГ)
@@ -271,7 +271,7 @@ namespace Costs.Domain.Закупки
     /// </summary>
     [Description("Информация о заявках")]
     public class ИнформацияОЗаявках : VersionedEntityImpl, IValidable, ICopyFactory<ИнформацияОЗаявках>,
-        Costs.Models.Deps.Interfaces.DecreeValidation.IЗаявкаДляПостановлений
+        Costs.Domain.Interfaces.IЗаявкаДляПостановлений
     {
         /// <summary>
         /// Holds a single bid or a group of bids. Validate reports an error when both are set.
@@ -330,7 +330,7 @@ namespace Costs.Domain.Закупки
         /// <summary>
         /// Из иностранных государств
         /// </summary>
-        public virtual bool ИзИностранныхГосударств => ПроисхождениеТоваровУслуг == ПроисхождениеТРУ.ИностранноеГосударство;
+        public virtual bool ИзИностранныхГосударств => ПроисхождениеТоваровУслуг == ПроисхождениеТРУ.ИностранногоПроисхождения;
 
         /// <summary>
         /// Недопущена

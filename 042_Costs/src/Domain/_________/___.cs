@@ -40,7 +40,7 @@ namespace Costs.Domain.Контракты {
 			}
 			// A rouble value is returned as entered and ignores the sum; any other method yields
 			// null.
-			if(СпособРасчетаНДС == СпособРасчетаНДС.СуммойВРублях) {
+			if(СпособРасчетаНДС == СпособРасчетаНДС.Рубли) {
 				return ЗначениеНДС;
 			} else if(СпособРасчетаНДС == СпособРасчетаНДС.Проценты) {
 				return РасчетНДСHelper.ИзПроцентовВРубли(отСуммы, ЗначениеНДС, decimals);
@@ -56,7 +56,7 @@ namespace Costs.Domain.Контракты {
 		public virtual decimal? ЗначениеНДСВПроцентах(decimal? отСуммы) {
 			// Unlike the rouble method, a null value is not caught here; the helper returns null
 			// for it.
-			if(СпособРасчетаНДС == СпособРасчетаНДС.СуммойВРублях) {
+			if(СпособРасчетаНДС == СпособРасчетаНДС.Рубли) {
 				return РасчетНДСHelper.ИзРублейВПроценты(отСуммы, ЗначениеНДС);
 			} else if(СпособРасчетаНДС == СпособРасчетаНДС.Проценты) {
 				return ЗначениеНДС;

@@ -8,7 +8,7 @@ using Mirivex.Clr.Standard;
 using Mirivex.Clr;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.СправочникиНСИ;
-using Costs.Models.Deps.Interfaces.DecreeValidation;
+using Costs.Domain.Interfaces;
 using Costs.Decree.Dictionary;
 using Costs.Domain.Закупки;
 using Newtonsoft.Json;

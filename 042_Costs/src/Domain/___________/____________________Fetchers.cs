@@ -59,7 +59,7 @@ namespace Costs.Domain.Уведомления
 		{
 			// The publish reminder applies only to 44-ФЗ purchases; a purchase with no method gets
 			// none.
-			if (закупка.СпособЗакупки?.Закон != Закон.Закон44ФЗ)
+			if (закупка.СпособЗакупки?.Закон != Закон.ФЗ_44)
 			{
 				return new List<Уведомление>();
 			}

@@ -20,7 +20,7 @@ namespace Costs.Domain.Уведомления
 
         private IEnumerable<Контракты.Уведомление> GetЕжемесячныйОтчетПо223(Закупка закупка)
         {
-            Func<Закупка, bool> condition = z => z.СпособЗакупки?.Закон == Закон.ФЗ223;
+            Func<Закупка, bool> condition = z => z.СпособЗакупки?.Закон == Закон.ФЗ_223;
 
             // Scans last month and this month; a contract signed in either gives a reminder due on
             // the 10th of the following month, e.g. signed in March gives 10 April.
@@ -40,7 +40,7 @@ namespace Costs.Domain.Уведомления
             // matches.
             const int КонстантаДо1Млн44закон = 100000;
 
-            Func<Закупка, bool> condition = z => z.СпособЗакупки?.Закон == Закон.ФЗ44 && z.Контракт?.СуммаКонтракта <= КонстантаДо1Млн44закон;
+            Func<Закупка, bool> condition = z => z.СпособЗакупки?.Закон == Закон.ФЗ_44 && z.Контракт?.СуммаКонтракта <= КонстантаДо1Млн44закон;
 
             // Scans last year and this year; a matching contract signed in a year gives a reminder
             // due on 1 April of the next year.

@@ -26,7 +26,7 @@ namespace Costs.Domain.Уведомления
                 yield break;
 
             var способЗакупки = закупка.СпособЗакупки;
-            if (способЗакупки == null || способЗакупки.Закон != Mirivex.Domain.Standard_1_2.Закон.ФЗ44)
+            if (способЗакупки == null || способЗакупки.Закон != Mirivex.Domain.Standard_1_2.Закон.ФЗ_44)
                 yield break;
 
 

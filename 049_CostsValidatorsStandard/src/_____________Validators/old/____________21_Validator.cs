@@ -29,7 +29,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         {
             var validationResult = new ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ВторойПостФФЗ94)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_94)
             {
                 return validationResult;
             }

@@ -48,7 +48,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             // Uses the purchase's own law mapped to the enum; the law argument is not read.
             var law = ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон);
 
-            if (law != ЗаконEnum.Закон44 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
+            if (law != ЗаконEnum.ФЗ_44 || проверяемая.ДатаПубликацииПослеПервогоЯнваря2025Года())
                 return validationResult;
 
             // Check purchase for perechen1 decree

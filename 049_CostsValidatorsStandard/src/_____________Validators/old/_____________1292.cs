@@ -36,8 +36,8 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
 
             // Only 44-FZ single-supplier purchases are checked; any other law or placement type
             // yields an empty result.
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44
-                || проверяемая.СпособЗакупки.ТипРазмещения != ТипРазмещения.ЕдПоставщик
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44
+                || проверяемая.СпособЗакупки.ТипРазмещения != ТипРазмещения.ЕдинственныйПоставщик
             )
                 return result;
 

@@ -32,7 +32,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         {
             var result = new ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44)
                 return result;
 
             // The ban only applies when an advance is stated, either in the purchase or in the

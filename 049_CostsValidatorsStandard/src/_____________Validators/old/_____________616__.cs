@@ -31,7 +31,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             var result = new ValidationResult();
 
             // Only 223-FZ purchases are checked here, unlike the 44-FZ validators.
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный223)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_223)
                 return result;
 
             // Single-supplier purchases, certificate-based services and cancelled purchases are

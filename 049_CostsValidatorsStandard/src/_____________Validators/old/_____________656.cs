@@ -33,7 +33,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         {
             var result = new ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44)
                 return result;
 
             // For a purchase, the check runs only if some bid comes from a foreign state. With no

@@ -34,7 +34,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             var result = new ValidationResult();
 
             // Unlike 455-r, this check runs whether or not an advance is stated.
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44)
                 return result;
 
             var checkResult = проверкаСпецификацийНаПостановления.CheckPurchase(проверяемая);

@@ -47,7 +47,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
                 return validationResult;
             }
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ВторойПостФФЗ94)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_94)
             {
                 return validationResult;
             }

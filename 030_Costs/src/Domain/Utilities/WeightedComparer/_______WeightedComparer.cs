@@ -24,8 +24,8 @@ namespace Costs.Domain.Utilities.WeightedComparer
             var isLeftEssential =
                 left.СпособЗакупки != null &&
                     right.СпособЗакупки != null &&
-                    left.СпособЗакупки.Закон != Закон.None &&
-                    right.СпособЗакупки.Закон != Закон.None;
+                    left.СпособЗакупки.Закон != Закон.НеУказан &&
+                    right.СпособЗакупки.Закон != Закон.НеУказан;
             if (isLeftEssential && left.СпособЗакупки.Закон != right.СпособЗакупки.Закон)
             {
                 return 0;

@@ -211,7 +211,7 @@ namespace Costs.Domain.РасчетНМЦК.МедИзделия
 
             // When no source is given, it is inferred: with no registry number the price is
             // treated as entered manually, otherwise it came from the registry number.
-            if (result.Источник == ИсточникЦены.Unknown)
+            if (result.Источник == ИсточникЦены.Неизвестно)
                 result.Источник = string.IsNullOrEmpty(result.РеестровыйНомер)
                     ? ИсточникЦены.вручную
                     : ИсточникЦены.РеестровыйНомер;

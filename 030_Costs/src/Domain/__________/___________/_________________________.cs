@@ -67,7 +67,7 @@ namespace Costs.Domain.РасчетНМЦК.АнализРынка
             // but a registry number is present. This covers entries stored before the source field
             // was filled.
             return Источник == ИсточникЦены.ИзЕИС
-                   || Источник == ИсточникЦены.Unknown && !string.IsNullOrEmpty( РеестровыйНомер );
+                   || Источник == ИсточникЦены.Неизвестно && !string.IsNullOrEmpty( РеестровыйНомер );
         }
 
         public virtual ValidationResult Validate()

@@ -38,7 +38,7 @@ namespace Costs.DecreeValidation.ПостановлениеValidators
             ValidationResult validationResult = new ValidationResult();
             // Only 44-FZ schedule records are checked. A null record or null method yields an
             // empty result rather than an exception.
-            if (информацияОзакупке?.СпособЗакупки?.Закон != Mirivex.Domain.Standard_1_2.Закон.ПланГрафик44ФЗ)
+            if (информацияОзакупке?.СпособЗакупки?.Закон != Mirivex.Domain.Standard_1_2.Закон.ФЗ_44)
                 return validationResult;
             if (информацияОзакупке.Закупка.ПланированиеЗакупки == null)
                 return validationResult;
