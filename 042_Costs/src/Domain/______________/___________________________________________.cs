@@ -1,9 +1,7 @@
 using System;
-using System.ComponentModel;
 
 namespace Costs.Domain.Характеристики
 {
-	using Classifiers;
 	using Mirivex.Clr;
 	using Mirivex.Clr.Standard;
 	using Mirivex.Domain;
