@@ -64,7 +64,7 @@ namespace Costs.Tools.Core
             }
         }
 
-        public static TReturnType ParseParallelArrayClass<TReturnType, TEnumType>(object[] items, TEnumType[] itemsElementName, TEnumType enumeration)
+        public static TReturnType ParseParallelArrayClass<TReturnType, TEnumType>(this object[] items, TEnumType[] itemsElementName, TEnumType enumeration)
             where TReturnType : class
         {
             if (items == null || itemsElementName == null)

@@ -1,0 +1,23 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1", IncludeInSchema=false)]
+    public enum ItemChoiceType11 {
+        /// <remarks/>
+        contractExecution223Ensure,
+        /// <remarks/>
+        contractExecutionEnsure,
+        /// <remarks/>
+        guaranteeEnsure,
+        /// <remarks/>
+        majorRepairEnsure,
+        /// <remarks/>
+        purchaseRequest223Ensure,
+        /// <remarks/>
+        purchaseRequestEnsure,
+    }
+}

@@ -1,0 +1,23 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/CPtypes/1", IncludeInSchema=false)]
+    public enum ItemsChoiceType32 {
+        /// <remarks/>
+        KBK,
+        /// <remarks/>
+        KOKS,
+        /// <remarks/>
+        KVR,
+        /// <remarks/>
+        notSpecified,
+        /// <remarks/>
+        receiptCode,
+        /// <remarks/>
+        targetArticle,
+    }
+}

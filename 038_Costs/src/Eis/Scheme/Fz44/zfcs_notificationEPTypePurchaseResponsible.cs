@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_notificationEPTypePurchaseResponsible {
+        private zfcs_responsibleRoleType responsibleRoleField;
+
+        private zfcs_notificationEPTypePurchaseResponsibleResponsibleOrg responsibleOrgField;
+
+        /// <remarks/>
+        public zfcs_responsibleRoleType responsibleRole {
+            get {
+                return this.responsibleRoleField;
+            }
+            set {
+                this.responsibleRoleField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_notificationEPTypePurchaseResponsibleResponsibleOrg responsibleOrg {
+            get {
+                return this.responsibleOrgField;
+            }
+            set {
+                this.responsibleOrgField = value;
+            }
+        }
+
+    }
+}

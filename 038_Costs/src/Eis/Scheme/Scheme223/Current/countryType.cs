@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Scheme223.Current {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
+    public partial class countryType : Costs.Eis.Scheme.SchemeInterfaces223.IcountryType {
+        private string digitalCodeField;
+
+        private string nameField;
+
+        /// <remarks/>
+        public string digitalCode {
+            get {
+                return this.digitalCodeField;
+            }
+            set {
+                this.digitalCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+namespace Costs.Eis.Scheme.Scheme223.Current {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
+    public partial class purchaseNoticeEPDataType : Costs.Eis.Scheme.Scheme223.Current.purchaseNoticeDataBaseType {
+        private lotType[] lotsField;
+
+        /// <remarks/>
+        public lotType[] lots {
+            get {
+                return this.lotsField;
+            }
+            set {
+                this.lotsField = value;
+            }
+        }
+
+    }
+}

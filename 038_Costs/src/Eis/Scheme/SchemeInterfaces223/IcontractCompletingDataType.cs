@@ -1,0 +1,12 @@
+namespace Costs.Eis.Scheme.SchemeInterfaces223 {
+
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>Members the readers share between the scheme classes that implement it.</summary>
+    public interface IcontractCompletingDataType {
+        IcontractCompletingDataTypeContractInfo contractInfo { get; }
+
+        IcustomerInfoType customer { get; }
+    }
+}

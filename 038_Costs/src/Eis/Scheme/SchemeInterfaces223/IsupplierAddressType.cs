@@ -1,0 +1,14 @@
+namespace Costs.Eis.Scheme.SchemeInterfaces223 {
+
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>Members the readers share between the scheme classes that implement it.</summary>
+    public interface IsupplierAddressType {
+        SchemeInterfaces223.IcountryType country { get; }
+
+        string regionCode { get; }
+
+        string regionName { get; }
+    }
+}

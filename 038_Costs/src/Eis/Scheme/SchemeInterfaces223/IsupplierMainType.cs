@@ -1,0 +1,14 @@
+namespace Costs.Eis.Scheme.SchemeInterfaces223 {
+
+    using System;
+    using System.Collections.Generic;
+
+    /// <summary>Members the readers share between the scheme classes that implement it.</summary>
+    public interface IsupplierMainType {
+        SchemeInterfaces223.IsupplierAddressType address { get; }
+
+        SchemeInterfaces223.IsupplierAddressType addressRf { get; }
+
+        SchemeInterfaces223.supplierTypeEnum type { get; }
+    }
+}
