@@ -5,7 +5,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1", IncludeInSchema=false)]
     public enum Item1ChoiceType6 {
         /// <remarks/>
         certificateNumber,

@@ -7,5 +7,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1", IncludeInSchema=false)]
     public enum ItemChoiceType78 {
+        /// <remarks/>
+        href,
+        /// <remarks/>
+        number,
+        /// <remarks/>
+        organizationCh5St15,
+        /// <remarks/>
+        publicDiscussion2017,
     }
 }

@@ -7,5 +7,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public enum ktruCharacteristicTypeType {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
+        /// <remarks/>
+        ByReferenceBook,
+        /// <remarks/>
+        качественная,
     }
 }

@@ -7,5 +7,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public enum productTypeEnumType {
+        /// <remarks/>
+        Tovar,
+        /// <remarks/>
+        Uslug,
+        /// <remarks/>
+        Work,
+        /// <remarks/>
+        Поставкатоваров,
+        /// <remarks/>
+        Выполнениеработ,
+        /// <remarks/>
+        Оказаниеуслуг,
     }
 }

@@ -7,5 +7,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public enum volumeSpecifyingMethodEnum {
+        /// <remarks/>
+        Value,
     }
 }

@@ -7,5 +7,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public enum zfcs_contractcontractStageType {
+        /// <remarks/>
+        IsExecuted,
+        /// <remarks/>
+        Cancelled,
     }
 }

@@ -5,7 +5,7 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(IncludeInSchema=false)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/purchase/1", IncludeInSchema=false)]
     public enum ItemsChoiceType8 {
         /// <remarks/>
         commodityPrice,

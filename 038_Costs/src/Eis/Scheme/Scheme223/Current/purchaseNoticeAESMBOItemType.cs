@@ -8,7 +8,7 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
-    public partial class purchaseNoticeAESMBOItemType {
+    public partial class purchaseNoticeAESMBOItemType : itemType {
 
     }
 }

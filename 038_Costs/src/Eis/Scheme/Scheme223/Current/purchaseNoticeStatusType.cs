@@ -7,5 +7,13 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/purchase/1")]
     public enum purchaseNoticeStatusType {
+        /// <remarks/>
+        F,
+        /// <remarks/>
+        I,
+        /// <remarks/>
+        M,
+        /// <remarks/>
+        P,
     }
 }
