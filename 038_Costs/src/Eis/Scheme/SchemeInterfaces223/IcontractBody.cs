@@ -1,0 +1,6 @@
+namespace Costs.Eis.Scheme.SchemeInterfaces223 {
+
+    /// <summary>Members the readers share between the scheme classes that implement it.</summary>
+    public interface IcontractBody {
+    }
+}
