@@ -45,7 +45,7 @@ namespace Costs.Eis.Scheme.Fz44 {
             set { Item = value; }
         }
 
-        public Costs.Domain.Закупки.ТипПланаГрафика ТипПГ { get { return Costs.Domain.Закупки.ТипПланаГрафика.ГПОЗ; } }
+        public Costs.Domain.Закупки.ТипПланаГрафика ТипПГ { get { return Costs.Domain.Закупки.ТипПланаГрафика.С2020года; } }
 
         #endregion
 

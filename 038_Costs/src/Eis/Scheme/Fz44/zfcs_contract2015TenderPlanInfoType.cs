@@ -44,7 +44,7 @@ namespace Costs.Eis.Scheme.Fz44 {
             set { Item = value; }
         }
 
-        public Costs.Domain.Закупки.ТипПланаГрафика ТипПГ { get { return Costs.Domain.Закупки.ТипПланаГрафика.ОДЗ; } }
+        public Costs.Domain.Закупки.ТипПланаГрафика ТипПГ { get { return Costs.Domain.Закупки.ТипПланаГрафика.С2017года; } }
 
         #endregion
 

@@ -62,7 +62,7 @@ namespace Costs.Eis.Scheme.Fz44 {
                         x == ItemsChoiceType8.plan2017Number 
                         || x == ItemsChoiceType8.position2017Number 
                         || x == ItemsChoiceType8.position2017ExtNumber);
-                return index.HasValue ? Costs.Domain.Закупки.ТипПланаГрафика.ОДЗ : Costs.Domain.Закупки.ТипПланаГрафика.ФЗ94;
+                return index.HasValue ? Costs.Domain.Закупки.ТипПланаГрафика.С2017года : Costs.Domain.Закупки.ТипПланаГрафика.До2017года;
             }
         }
 

@@ -5,10 +5,15 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
-    public partial class contractCompletingStatusType {
-
+    public enum contractCompletingStatusType {
+        /// <remarks/>
+        Изменение,
+        /// <remarks/>
+        Недействительно,
+        /// <remarks/>
+        Размещено,
+        /// <remarks/>
+        Редактирование,
     }
 }
