@@ -33,7 +33,8 @@ namespace ExternalServices
         public static ExternalServicesHost Start(int port, string dataDir = null, string storageDir = null)
         {
             var baseUrl = $"http://127.0.0.1:{port}";
-            var exeDir = Path.GetDirectoryName(typeof(ExternalServicesHost).Assembly.Location);
+            // CodeBase, not Location: test runners run a shadow copy without the Data folder beside it.
+            var exeDir = Path.GetDirectoryName(new Uri(typeof(ExternalServicesHost).Assembly.CodeBase).LocalPath);
             dataDir = string.IsNullOrEmpty(dataDir) ? Path.Combine(exeDir, "Data") : dataDir;
             storageDir = string.IsNullOrEmpty(storageDir)
                 ? Path.Combine(Path.GetTempPath(), "ExternalServices-" + port)

@@ -151,8 +151,7 @@ for i in range(24):
     o = orgs223[i % len(orgs223)]["Заказчик"]
     subj, okpd, price = SUBJECTS[(i + 3) % len(SUBJECTS)]
     pub = d(2026, 1, 20) + datetime.timedelta(days=11 * i)
-    pn = "326" + o["ИНН"][:6] + str(1000000000 + i)[-10:]
-    pn = pn[:11]
+    pn = "326%s%05d" % (o["ИНН"][2:5], 10000 + i)
     guid = "6f1c%04x-0d2a-4c7e-9a1b-%012x" % (i, 0xA1000 + i)
     kind = ["purchaseNoticeAE", "purchaseNoticeZK", "purchaseNoticeOK"][i % 3]
     ndoc = {kind: {"@xmlns": P223, "@xmlns:ns2": T223,
