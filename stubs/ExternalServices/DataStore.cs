@@ -33,7 +33,17 @@ namespace ExternalServices
         /// <summary>A JSON data file (read once), e.g. "ktru.json".</summary>
         public JToken File(string name)
         {
-            return _files.GetOrAdd(name, n => JToken.Parse(System.IO.File.ReadAllText(Path.Combine(DataDir, n), Encoding.UTF8)));
+            return _files.GetOrAdd(name, n => Parse(System.IO.File.ReadAllText(Path.Combine(DataDir, n), Encoding.UTF8)));
+        }
+
+        /// <summary>
+        /// Parses JSON keeping date texts as written (the EIS documents carry their own time
+        /// offsets) and numbers with decimals as decimal.
+        /// </summary>
+        public static JToken Parse(string json)
+        {
+            using (var reader = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None, FloatParseHandling = FloatParseHandling.Decimal })
+                return JToken.ReadFrom(reader);
         }
 
         public IEnumerable<JObject> Records(string name, string property = null)

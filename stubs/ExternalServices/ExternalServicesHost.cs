@@ -4,6 +4,7 @@
 // configs, update info, paper-documents generator, scan recognition, EIS upload, web tools).
 // This file starts the self-hosted Web API 2 on a localhost address and wires the data store in.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Http.Formatting;
 using System.Web.Http;
@@ -14,20 +15,20 @@ namespace ExternalServices
 {
     public sealed class ExternalServicesHost : IDisposable
     {
-        private readonly HttpSelfHostServer _server;
+        private readonly List<HttpSelfHostServer> _servers;
 
         public string BaseUrl { get; }
         public DataStore Store { get; }
 
-        private ExternalServicesHost(HttpSelfHostServer server, string baseUrl, DataStore store)
+        private ExternalServicesHost(List<HttpSelfHostServer> servers, string baseUrl, DataStore store)
         {
-            _server = server;
+            _servers = servers;
             BaseUrl = baseUrl;
             Store = store;
         }
 
         /// <summary>
-        /// Starts listening on http://127.0.0.1:port/ (this machine only). dataDir holds the data
+        /// Starts listening on http://127.0.0.1:port/ and http://localhost:port/ (this machine only). dataDir holds the data
         /// files (default: Data beside the program); storageDir keeps what the services receive.
         /// </summary>
         public static ExternalServicesHost Start(int port, string dataDir = null, string storageDir = null)
@@ -41,11 +42,33 @@ namespace ExternalServices
                 : storageDir;
             var store = new DataStore(dataDir, storageDir, baseUrl);
 
+            // One server per host name, both on the loopback address only: exact host matching
+            // keeps the listener off other addresses, and a second server answers "localhost".
+            var servers = new List<HttpSelfHostServer>();
+            foreach (var host in new[] { "127.0.0.1", "localhost" })
+            {
+                var server = new HttpSelfHostServer(Configure($"http://{host}:{port}", store));
+                try
+                {
+                    server.OpenAsync().Wait();
+                    servers.Add(server);
+                }
+                catch (Exception) when (servers.Count > 0)
+                {
+                    server.Dispose();   // "localhost" is a convenience; 127.0.0.1 is enough
+                }
+            }
+            return new ExternalServicesHost(servers, baseUrl, store);
+        }
+
+        private static HttpSelfHostConfiguration Configure(string baseUrl, DataStore store)
+        {
             var config = new HttpSelfHostConfiguration(baseUrl)
             {
                 MaxReceivedMessageSize = 256L * 1024 * 1024,
                 MaxBufferSize = int.MaxValue,
                 TransferMode = System.ServiceModel.TransferMode.Streamed,
+                HostNameComparisonMode = System.ServiceModel.HostNameComparisonMode.Exact,
                 IncludeErrorDetailPolicy = IncludeErrorDetailPolicy.Always,
             };
             config.MapHttpAttributeRoutes();
@@ -60,21 +83,21 @@ namespace ExternalServices
             });
             config.Properties[typeof(DataStore)] = store;
             config.EnsureInitialized();
-
-            var server = new HttpSelfHostServer(config);
-            server.OpenAsync().Wait();
-            return new ExternalServicesHost(server, baseUrl, store);
+            return config;
         }
 
         public void Dispose()
         {
-            try
+            foreach (var server in _servers)
             {
-                _server.CloseAsync().Wait();
-            }
-            finally
-            {
-                _server.Dispose();
+                try
+                {
+                    server.CloseAsync().Wait();
+                }
+                finally
+                {
+                    server.Dispose();
+                }
             }
         }
     }

@@ -55,12 +55,18 @@ namespace ExternalServices.Controllers
             return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out d) ? d : (DateTime?)null;
         }
 
-        protected static DateTime? Date(JToken record, string property) => ParseDate((string)record[property]);
+        protected static DateTime? Date(JToken record, string property)
+        {
+            var value = record?[property];
+            if (value == null || value.Type == JTokenType.Null)
+                return null;
+            return value.Type == JTokenType.Date ? (DateTime)value : ParseDate((string)value);
+        }
 
         protected async Task<JToken> Body()
         {
             var text = await Request.Content.ReadAsStringAsync();
-            return string.IsNullOrWhiteSpace(text) ? JValue.CreateNull() : JToken.Parse(text);
+            return string.IsNullOrWhiteSpace(text) ? JValue.CreateNull() : DataStore.Parse(text);
         }
 
         /// <summary>A JSON list of strings from the body (also a single string).</summary>
