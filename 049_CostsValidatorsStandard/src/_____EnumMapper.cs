@@ -13,17 +13,14 @@ namespace Costs.ПостановленияValidators.Standard
         {
             switch (закон)
             {
-                case Закон.ПланГрафик44ФЗ:
-                    return ЗаконEnum.Fz44;
+                case Закон.ФЗ_44:
+                    return ЗаконEnum.ФЗ_44;
 
-                case Закон.ПланПоПП615:
-                    return ЗаконEnum.PlanPP_615;
+                case Закон.ФЗ_223:
+                    return ЗаконEnum.ФЗ_223;
 
-                case Закон.ПланГрафик223ФЗ:
-                    return ЗаконEnum.Fz223;
-
-                case Закон.None:
-                    return ЗаконEnum.None;
+                case Закон.НеУказан:
+                    return ЗаконEnum.НеУказан;
 
                 // Any kind not listed, including values added later, throws rather than mapping to
                 // None silently.

@@ -5,11 +5,8 @@ using JetBrains.Annotations;
 using Newtonsoft.Json;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
-using Costs.Domain.Бюджетирование;
-using Costs.Domain.Интерфейсы;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПГ;
-using Costs.Domain.Поставщики;
 using Costs.Domain.Справочники;
 using Mirivex.Clr.Standard;
 
@@ -404,7 +401,7 @@ namespace Costs.Domain.Закупки
 				// Only 44-FZ procurements are judged. This never returns false, only true or null.
 				// A null end date, or Today left at DateTime.MinValue, makes the comparison false
 				// and so gives null.
-				if (Закон != Закон.Закон44ФЗ)
+				if (Закон != Закон.ФЗ_44)
 					return null;
 				if (Окончание_действия_контракта < Today && СтатусИсполнения == Закупки.СтатусИсполнения.ЗаключенКонтракт)
 					return true;
@@ -491,7 +488,7 @@ namespace Costs.Domain.Закупки
 					return Извещение_НевозможноОпределитьКоличество.Value;
 				if (!Заключен_контракт)
 					return false;
-				if (!Способ_закупки.ЕдинственныйПоставщик() && Способ_закупки_Закон != Закон.Закон223ФЗ)
+				if (!Способ_закупки.ЕдинственныйПоставщик() && Способ_закупки_Закон != Закон.ФЗ_223)
 					return false;
 				return Контракт_НевозможноОпределитьКоличество.GetValueOrDefault();
 			}
@@ -753,7 +750,7 @@ namespace Costs.Domain.Закупки
 				// null.
 				if (СпособОбеспеченияИсполненияКонтрактаВКонтракте == null)
 					return null;
-				if (СпособОбеспеченияИсполненияКонтрактаВКонтракте == ВидОбеспеченияКонтракта.ВнесениеДенежныхСредств)
+				if (СпособОбеспеченияИсполненияКонтрактаВКонтракте == ВидОбеспеченияКонтракта.ВнесениеСредств)
 					return СуммаОбеспеченияИсполненияКонтрактаВКонтрактеВнесениемСредств;
 				if (СпособОбеспеченияИсполненияКонтрактаВКонтракте == ВидОбеспеченияКонтракта.БанковскаяГарантия)
 					return СуммаОбеспеченияИсполненияКонтрактаВКонтрактеБанковскойГарантией;

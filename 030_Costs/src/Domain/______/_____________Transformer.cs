@@ -9,11 +9,6 @@ using Mirivex.Domain.Standard.Периоды;
 
 namespace Costs.Domain.Лимиты
 {
-	public interface IЭлементЛимитаTransformer
-	{
-		IEnumerable<ЭлементЛимита> Aggregate(IEnumerable<ЭлементЛимита> элементыЛимита);
-	}
-
 	public class ЭлементЛимитаTransformer : IЭлементЛимитаTransformer
 	{
 		private Func<IEnumerable<ЭлементЛимита>, IEnumerable<ЭлементЛимита>> FromTransformer;
@@ -48,7 +43,7 @@ namespace Costs.Domain.Лимиты
 			if (распределениеЛимитов == СпособРаспределенияЛимитов.Поквартально)
 				return ЭлементЛимитаAggregator.ПоКварталам;
 
-			if (распределениеЛимитов == СпособРаспределенияЛимитов.ПоМесяцам)
+			if (распределениеЛимитов == СпособРаспределенияЛимитов.Помесячно)
 				return ЭлементЛимитаAggregator.ПоМесяцам;
 
 			if (распределениеЛимитов == СпособРаспределенияЛимитов.НаГод)
@@ -79,20 +74,20 @@ namespace Costs.Domain.Лимиты
 			var элементыЛимита = лимиты as List<ЭлементЛимита> ?? лимиты.ToList();
 			var newList = new List<ЭлементЛимита>();
 
-			var new1Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода._1Квартал)).Sum(x => x.Сумма);
-			var new2Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода._2Квартал)).Sum(x => x.Сумма);
-			var new3Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода._3Квартал)).Sum(x => x.Сумма);
-			var new4Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода._4Квартал)).Sum(x => x.Сумма);
+			var new1Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_1)).Sum(x => x.Сумма);
+			var new2Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_2)).Sum(x => x.Сумма);
+			var new3Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_3)).Sum(x => x.Сумма);
+			var new4Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_4)).Sum(x => x.Сумма);
 			// Amounts with no part of the year set are added to the first quarter; for example 100
 			// undefined plus 50 in Q1 gives Q1 = 150.
 			var new5Квартал = элементыЛимита.Where(x => x.ЧастьГода == ЧастьГода.НеДефинировано).Sum(x => x.Сумма);
 
 			// The result always has exactly four quarters, zero-filled where empty; month elements
 			// are not counted in any quarter.
-			newList.Add(new ЭлементЛимита(new1Квартал + new5Квартал, ЧастьГода._1Квартал));
-			newList.Add(new ЭлементЛимита(new2Квартал, ЧастьГода._2Квартал));
-			newList.Add(new ЭлементЛимита(new3Квартал, ЧастьГода._3Квартал));
-			newList.Add(new ЭлементЛимита(new4Квартал, ЧастьГода._4Квартал));
+			newList.Add(new ЭлементЛимита(new1Квартал + new5Квартал, ЧастьГода.Квартал_1));
+			newList.Add(new ЭлементЛимита(new2Квартал, ЧастьГода.Квартал_2));
+			newList.Add(new ЭлементЛимита(new3Квартал, ЧастьГода.Квартал_3));
+			newList.Add(new ЭлементЛимита(new4Квартал, ЧастьГода.Квартал_4));
 
 			return newList;
 		}
@@ -106,11 +101,11 @@ namespace Costs.Domain.Лимиты
 			// Q3 amount of 300 goes entirely to July.
 			var частьГодаМесяцMap = new Dictionary<ЧастьГода, ЧастьГода>()
 			{
-				{ЧастьГода._1Квартал, ЧастьГода.Январь},
+				{ЧастьГода.Квартал_1, ЧастьГода.Январь},
 				{ЧастьГода.НеДефинировано, ЧастьГода.Январь},
-				{ЧастьГода._2Квартал, ЧастьГода.Апрель},
-				{ЧастьГода._3Квартал, ЧастьГода.Июль},
-				{ЧастьГода._4Квартал, ЧастьГода.Октябрь}
+				{ЧастьГода.Квартал_2, ЧастьГода.Апрель},
+				{ЧастьГода.Квартал_3, ЧастьГода.Июль},
+				{ЧастьГода.Квартал_4, ЧастьГода.Октябрь}
 			};
 
 			// Months map to themselves; any other ЧастьГода value would throw KeyNotFoundException

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Domain.Versions;
 using Costs.Domain.Справочники;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
@@ -9,10 +8,9 @@ using Mirivex.Clr.Standard;
 using Mirivex.Clr;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.СправочникиНСИ;
-using Costs.Models.Deps.Interfaces.DecreeValidation;
+using Costs.Domain.Interfaces;
 using Costs.Decree.Dictionary;
 using Costs.Domain.Закупки;
-using Costs.Helpers;
 using Newtonsoft.Json;
 // ReSharper disable InconsistentNaming
 

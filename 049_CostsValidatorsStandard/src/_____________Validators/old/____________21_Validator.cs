@@ -25,11 +25,11 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             this.ктруLookupService = ктруLookupService;
         }
 
-        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.Все)
+        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var validationResult = new ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ВторойПостФФЗ94)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_94)
             {
                 return validationResult;
             }

@@ -25,7 +25,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             this.ктруLookupService = ктруLookupService;
         }
 
-        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, Decree.Models.ЗаконEnum закон = Decree.Models.ЗаконEnum.empty)
+        public ValidationResult Validate(IИнформацияОЗакупке проверяемая, Decree.Models.ЗаконEnum закон = Decree.Models.ЗаконEnum.НеУказан)
         {
             var validationResult = new ValidationResult();
             PurchaseCheckResult результат = проверкаСпецификацийНаПостановления.CheckPurchase(проверяемая);
@@ -47,7 +47,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
                     var происхождение = проверяемая.Закупка.Контракт.GetПроисхождениеПоСпецификациям();
                     // The replacement ban is reported only when the contract's aggregated origin
                     // is Russian. Any other origin yields no warning.
-                    if (происхождение == ПроисхождениеТРУ.Российское)
+                    if (происхождение == ПроисхождениеТРУ.Российские)
                     {
                         validationResult.AddWarning($"Согласно ПП РФ N1119, п.3, при исполнении контракта, заключенного с учетом условий данного постановления, замена товаров с кодами {string.Join(", ", codeList)} на отдельные виды спортивного оружия, патронов, не производимые на территории ЕАЭС и замена страны-производителя не допускаются.");
                     }

@@ -30,14 +30,14 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         ///     Проверка по 1292 Постановлению для ФЗ-44
         /// </summary>
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 
             // Only 44-FZ single-supplier purchases are checked; any other law or placement type
             // yields an empty result.
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44
-                || проверяемая.СпособЗакупки.ТипРазмещения != ТипРазмещения.ЕдПоставщик
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44
+                || проверяемая.СпособЗакупки.ТипРазмещения != ТипРазмещения.ЕдинственныйПоставщик
             )
                 return result;
 

@@ -28,11 +28,11 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         ///     Проверка по 455Р Распоряжению для ФЗ-44
         /// </summary>
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44)
                 return result;
 
             // The ban only applies when an advance is stated, either in the purchase or in the

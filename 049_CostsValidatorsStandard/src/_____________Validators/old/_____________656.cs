@@ -29,11 +29,11 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         ///     Проверка по 656 Постановлению для ФЗ-44
         /// </summary>
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44)
                 return result;
 
             // For a purchase, the check runs only if some bid comes from a foreign state. With no

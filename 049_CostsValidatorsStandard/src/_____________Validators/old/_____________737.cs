@@ -29,12 +29,12 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
         ///     Проверка по 737Р Постановлению
         /// </summary>
         public ValidationResult Validate(IИнформацияОЗакупке проверяемая,
-            ЗаконEnum закон = ЗаконEnum.Неопределен)
+            ЗаконEnum закон = ЗаконEnum.НеУказан)
         {
             var result = new ValidationResult();
 
             // Unlike 455-r, this check runs whether or not an advance is stated.
-            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.Федеральный44)
+            if (ЗаконEnumMapper.Map(проверяемая.СпособЗакупки.Закон) != ЗаконEnum.ФЗ_44)
                 return result;
 
             var checkResult = проверкаСпецификацийНаПостановления.CheckPurchase(проверяемая);
