@@ -1,16 +1,13 @@
 using System.Linq.Expressions;
-using Costs.Domain.Documents;
 using Costs.Domain.Контракты;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.Закупки.КритерииОценки;
 using Costs.Domain.Закупки;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Справочники;
-using Costs.Domain.ИсточникиФинансирования;
 using FluentNHibernate.Mapping;
 using NHibernate.Mapping;
 using NHibernate.Type;
-using Costs.Helper;
 using Mirivex.NHibernate;
 using Costs.Domain;
 

@@ -4,11 +4,9 @@ using Costs.Domain;
 using Costs.Domain.Справочники;
 using Costs.Domain.Контракты;
 using Costs.Domain.Закупки;
-using Costs.Models.Реестры;
 using FluentNHibernate.Mapping;
 using NHibernate.UserTypes;
 using Mirivex.NHibernate;
-using Costs.NH.Infrastructure;
 
 namespace Costs.NH.Mappings
 {

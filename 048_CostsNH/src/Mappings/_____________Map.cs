@@ -2,11 +2,9 @@ using System.Linq;
 using System.Linq.Expressions;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Models.Реестры;
 using FluentNHibernate.Mapping;
 using NHibernate.UserTypes;
 using Mirivex.NHibernate;
-using Costs.NH.Infrastructure;
 
 namespace Costs.NH.Mappings
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using MoreLinq;
 using Mirivex.Domain;
 
 namespace Costs.NH.Models

@@ -1,5 +1,4 @@
 using Costs.Domain.ПГ;
-using Costs.NH.Mappings.Справочники;
 using FluentNHibernate.Mapping;
 using Mirivex.NHibernate;
 using System;
