@@ -36,7 +36,7 @@ namespace Costs.GlobalValuesProviders {
                 // Before Init this gives an empty string, not null.
                 return string.Empty;
             }
-            var userId = keyValueStorage.LoadStrValue("UserId");
+            var userId = keyValueStorage.LoadStrValue("UserId", null);
             if (userId.IsNullOrEmpty()) {
                 // With yields empty or null when the licence or its ИНН is missing, which moves on
                 // to the installer value.
@@ -46,7 +46,7 @@ namespace Costs.GlobalValuesProviders {
                     // The found value is saved so later calls skip the licence request.
                     keyValueStorage.SaveKeyValue("UserId", userId);
                 } else {
-                    userId = keyValueStorage.LoadStrValue("InstallerUserId");
+                    userId = keyValueStorage.LoadStrValue("InstallerUserId", null);
                     if (userId.IsNotEmpty()) {
                         keyValueStorage.SaveKeyValue("UserId", userId);
                     }
