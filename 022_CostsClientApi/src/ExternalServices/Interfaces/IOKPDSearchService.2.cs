@@ -11,6 +11,6 @@ namespace Costs.ClientApi.ExternalServices.Interfaces
         /// <param name="pattern">Строка поиска</param>
         /// <param name="matchPhrase">Искать точную ФРАЗУ</param>
         /// <returns>Результат поиска</returns>
-        IndexSearchResult SearchOkpd2(string pattern, bool matchPhrase);
+        OkpdSearchResponse SearchOkpd2(string pattern, bool matchPhrase);
     }
 }

@@ -9,7 +9,7 @@ namespace Costs.ClientApi.ExternalServices.Interfaces
         /// <summary>
         /// Only Окпд2 is searched. Окпд1 and any other version throw NotImplementedException.
         /// </summary>
-        public static IndexSearchResult SearchOkpd(this IOKPDSearchService self, string pattern, bool matchPhrase, OkpdVersion okpdVer)
+        public static OkpdSearchResponse SearchOkpd(this IOKPDSearchService self, string pattern, bool matchPhrase, OkpdVersion okpdVer)
         {
             try
             {

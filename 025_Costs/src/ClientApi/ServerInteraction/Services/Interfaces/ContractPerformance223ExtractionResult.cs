@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Costs.ClientApi.Interfaces.ИмпортЗакупокИзЕис;
-using Costs.Domain.ИнтеграцияСЕис;
 
 #endregion
 
