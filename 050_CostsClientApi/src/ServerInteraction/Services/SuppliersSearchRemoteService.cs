@@ -1,6 +1,7 @@
 using System;
 using System.Net.Http;
 using Costs.ClientApi.Interfaces;
+using ПоставщикDto = Costs.ClientApi.Interfaces.ПоставщикDto;
 using Costs.Domain;
 using Costs.Domain.Справочники;
 using Costs.NetUtils;
