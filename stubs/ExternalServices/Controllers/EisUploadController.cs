@@ -2,9 +2,13 @@
 // (<eis>/eis-integration/services/upload and uploadResult for 44-FZ,
 // <eis>/223/integration/integration/upload for 223-FZ): the multipart form (login, password,
 // clientType, document or refId) is checked, the document is stored and answered with its id;
-// the result request answers from what was stored; 223 answers with a confirmation.
+// the result request answers from what was stored; 223 answers with a confirmation. Also the
+// published-contract lookup by guid (<eis>/223/integration/rest/1.3/publishedInfo/contract/guid):
+// the 223 contracts of Data/eis223.json with the asked guids, zipped and base64-encoded.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -12,6 +16,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Web.Http;
 using System.Xml.Linq;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace ExternalServices.Controllers
@@ -106,6 +111,31 @@ namespace ExternalServices.Controllers
                             new XElement(Ns223 + "refguid", id),
                             new XElement(Ns223 + "entityGuid", entityGuid),
                             new XElement(Ns223 + "result", ok ? "ЗагрузкаДанныхОбеспечена" : "ОшибкаОбработки"))))));
+        }
+
+        [HttpPost, Route("223/integration/rest/1.3/publishedInfo/contract/guid")]
+        public async Task<HttpResponseMessage> PublishedContractByGuid()
+        {
+            var (values, _) = await Form();
+            values.TryGetValue("login", out var login);
+            if (string.IsNullOrEmpty(login))
+                return Xml(Request, new XElement("publishedInfoResponse", new XElement("errorMessage", "Не указан логин")), HttpStatusCode.Forbidden);
+            var guids = new HashSet<string>((values.TryGetValue("guidList", out var list) ? list : "")
+                .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()), StringComparer.OrdinalIgnoreCase);
+            var items = new List<XElement>();
+            foreach (var contract in Store.Records("eis223.json", "Contracts").Where(c => guids.Contains((string)c["Guid"])))
+            {
+                var xml = JsonConvert.DeserializeXNode(contract["Docs"].Last().ToString(Formatting.None));
+                using (var ms = new MemoryStream())
+                {
+                    using (var zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+                    using (var entry = zip.CreateEntry("contract_" + (string)contract["RegNum"] + ".xml").Open())
+                        xml.Save(entry);
+                    items.Add(new XElement("item", new XElement("guid", (string)contract["Guid"]),
+                        new XElement("zipEncodedData", Convert.ToBase64String(ms.ToArray()))));
+                }
+            }
+            return Xml(Request, new XElement("publishedInfoResponse", items));
         }
     }
 }
