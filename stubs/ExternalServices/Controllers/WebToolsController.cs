@@ -19,8 +19,9 @@ namespace ExternalServices.Controllers
         [HttpGet, Route("eeo/{*path}")]
         public HttpResponseMessage Page(string path = "")
         {
+            path = (path ?? "").TrimStart('/');   // a base address ending in "/" gives "eeo//app/..."
             var query = Request.GetQueryNameValuePairs().ToList();
-            if ((path ?? "").StartsWith("app/signin"))
+            if (path.StartsWith("app/signin"))
                 Store.Save("web-signins", new JObject { ["path"] = path });
             var items = string.Concat(query.Select(q => $"<li>{WebUtility.HtmlEncode(q.Key)} = {WebUtility.HtmlEncode(q.Value)}</li>"));
             var title = string.IsNullOrEmpty(path) ? "Веб-инструменты" : WebUtility.HtmlEncode(path);
