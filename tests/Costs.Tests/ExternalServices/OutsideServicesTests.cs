@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Costs.Licensing.Net;
+using Costs.Statistic.Статистика;
 using Costs.UpdateUtilititiesLib;
 using Mirivex.Clr;
 using Xunit;
@@ -73,6 +74,26 @@ namespace Costs.Tests.OutsideServices
 
             var error = Assert.Throws<UpdateUtilitiesException>(() => service.GetUpdateItems(null));
             Assert.Equal(UpdateUtilitiesExceptionReason.НеУдалосьСвязатьсяССерверомОбновления, error.Reason);
+        }
+
+        [Fact]
+        public void Statistics_event_reaches_the_statistics_service_with_its_category_and_action()
+        {
+            using (var collector = new MirivexStatisticCollector(_fixture.Host.BaseUrl, "Costs", "client", "s1", new RecordingLog()))
+                collector.Event("Info", "ReportOpened", "Smp44");
+
+            var deadline = DateTime.Now.AddSeconds(10);
+            global::ExternalServices.Received sent = null;
+            while (sent == null && DateTime.Now < deadline)
+            {
+                sent = _fixture.Host.Store.Received("statistics").FirstOrDefault(x => (string)x.Meta["action"] == "ReportOpened");
+                if (sent == null)
+                    System.Threading.Thread.Sleep(100);
+            }
+            Assert.NotNull(sent);
+            Assert.Equal("Info", (string)sent.Meta["category"]);
+            Assert.Equal("Costs", (string)sent.Meta["application"]);
+            Assert.Contains("Smp44", (string)sent.Meta["Label"]);
         }
     }
 }
