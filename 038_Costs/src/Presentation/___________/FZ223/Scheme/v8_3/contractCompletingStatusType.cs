@@ -5,9 +5,15 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute()]
-    public partial class contractCompletingStatusType {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
+    public enum contractCompletingStatusType {
+        /// <remarks/>
+        F,
+        /// <remarks/>
+        P,
+        /// <remarks/>
+        I,
+        /// <remarks/>
+        M,
     }
 }
