@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class BOBudgetFinancingsType {
+        private BOBudgetFinancingsTypeBudgetFinancing[] budgetFinancingField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("budgetFinancing")]
+        public BOBudgetFinancingsTypeBudgetFinancing[] budgetFinancing {
+            get {
+                return this.budgetFinancingField;
+            }
+            set {
+                this.budgetFinancingField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class ETPRef {
+        private ETPRefCode codeField;
+
+        private ETPRefName nameField;
+
+        private ETPRefUrl urlField;
+
+        /// <remarks/>
+        public ETPRefCode code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public ETPRefName name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public ETPRefUrl url {
+            get {
+                return this.urlField;
+            }
+            set {
+                this.urlField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class GALLAVOType {
+        private string GALLAVOGuidField;
+
+        private string GALLAVOAddressField;
+
+        /// <remarks/>
+        public string GALLAVOGuid {
+            get {
+                return this.GALLAVOGuidField;
+            }
+            set {
+                this.GALLAVOGuidField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string GALLAVOAddress {
+            get {
+                return this.GALLAVOAddressField;
+            }
+            set {
+                this.GALLAVOAddressField = value;
+            }
+        }
 
     }
 }

@@ -1,5 +1,4 @@
 namespace Costs.Eis.Scheme.Fz44 {
-
     using System.Xml.Serialization;
 
     /// <remarks/>
@@ -11,5 +10,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         position2020ExtNumber,
         /// <remarks/>
         position2020Number,
+        /// <remarks/>
+        Plan2020Position,
     }
 }

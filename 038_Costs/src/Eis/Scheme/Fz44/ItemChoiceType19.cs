@@ -1,5 +1,4 @@
 namespace Costs.Eis.Scheme.Fz44 {
-
     using System.Xml.Serialization;
 
     /// <remarks/>
@@ -16,5 +15,11 @@ namespace Costs.Eis.Scheme.Fz44 {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/oos/types/1:OKPD2")]
         OKPD2,
+        /// <remarks/>
+        KOSGUCode,
+        /// <remarks/>
+        KVRCode,
+        /// <remarks/>
+        KESRCode,
     }
 }

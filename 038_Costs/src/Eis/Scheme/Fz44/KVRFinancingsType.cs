@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class KVRFinancingsType {
+        private KVRFinancingsTypeKVRInfo[] KVRInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("KVRInfo")]
+        public KVRFinancingsTypeKVRInfo[] KVRInfo {
+            get {
+                return this.KVRInfoField;
+            }
+            set {
+                this.KVRInfoField = value;
+            }
+        }
 
     }
 }

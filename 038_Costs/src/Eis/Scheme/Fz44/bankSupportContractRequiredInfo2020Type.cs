@@ -9,6 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class bankSupportContractRequiredInfo2020Type {
+        private bool bankSupportContractRequiredSpecifiedField;
+
+        private string bankSupportContractRequiredField;
+
+        private string treasurySupportContractInfoField;
+
+        /// <remarks/>
+        public bool bankSupportContractRequiredSpecified {
+            get {
+                return this.bankSupportContractRequiredSpecifiedField;
+            }
+            set {
+                this.bankSupportContractRequiredSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string bankSupportContractRequired {
+            get {
+                return this.bankSupportContractRequiredField;
+            }
+            set {
+                this.bankSupportContractRequiredField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string treasurySupportContractInfo {
+            get {
+                return this.treasurySupportContractInfoField;
+            }
+            set {
+                this.treasurySupportContractInfoField = value;
+            }
+        }
 
     }
 }

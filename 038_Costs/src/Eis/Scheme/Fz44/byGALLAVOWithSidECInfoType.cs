@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class byGALLAVOWithSidECInfoType {
+        private string deliveryPlaceField;
+
+        private byGALLAVOWithSidECInfoTypeGALLAVOInfo GALLAVOInfoField;
+
+        private byGALLAVOWithSidECInfoTypeCountryInfo countryInfoField;
+
+        /// <remarks/>
+        public string deliveryPlace {
+            get {
+                return this.deliveryPlaceField;
+            }
+            set {
+                this.deliveryPlaceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public byGALLAVOWithSidECInfoTypeGALLAVOInfo GALLAVOInfo {
+            get {
+                return this.GALLAVOInfoField;
+            }
+            set {
+                this.GALLAVOInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public byGALLAVOWithSidECInfoTypeCountryInfo countryInfo {
+            get {
+                return this.countryInfoField;
+            }
+            set {
+                this.countryInfoField = value;
+            }
+        }
+
     }
 }

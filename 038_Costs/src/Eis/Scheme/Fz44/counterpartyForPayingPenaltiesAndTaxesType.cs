@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class counterpartyForPayingPenaltiesAndTaxesType {
+        private string counterpartyAccountsDetailsField;
+
+        private string ItemField;
+
+        /// <remarks/>
+        public string counterpartyAccountsDetails {
+            get {
+                return this.counterpartyAccountsDetailsField;
+            }
+            set {
+                this.counterpartyAccountsDetailsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
 
     }
 }

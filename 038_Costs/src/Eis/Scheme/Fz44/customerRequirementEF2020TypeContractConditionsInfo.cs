@@ -9,6 +9,149 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class customerRequirementEF2020TypeContractConditionsInfo {
+        private customerRequirementEF2020TypeContractConditionsInfoMaxPriceInfo maxPriceInfoField;
+
+        private string mustPublicDiscussionField;
+
+        private customerRequirementEF2020TypeContractConditionsInfoAdvancePaymentSum advancePaymentSumField;
+
+        private string IKZInfoField;
+
+        private string tenderPlan2020InfoField;
+
+        private customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlan contractExecutionPaymentPlanField;
+
+        private string BOInfoField;
+
+        private string deliveryPlacesInfoField;
+
+        private string deliveryTermField;
+
+        private customerRequirementEF2020TypeContractConditionsInfoOneSideRejectionSt95 oneSideRejectionSt95Field;
+
+        private bool isOneSideRejectionSt95SpecifiedField;
+
+        private string isOneSideRejectionSt95Field;
+
+        /// <remarks/>
+        public customerRequirementEF2020TypeContractConditionsInfoMaxPriceInfo maxPriceInfo {
+            get {
+                return this.maxPriceInfoField;
+            }
+            set {
+                this.maxPriceInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string mustPublicDiscussion {
+            get {
+                return this.mustPublicDiscussionField;
+            }
+            set {
+                this.mustPublicDiscussionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public customerRequirementEF2020TypeContractConditionsInfoAdvancePaymentSum advancePaymentSum {
+            get {
+                return this.advancePaymentSumField;
+            }
+            set {
+                this.advancePaymentSumField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string IKZInfo {
+            get {
+                return this.IKZInfoField;
+            }
+            set {
+                this.IKZInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string tenderPlan2020Info {
+            get {
+                return this.tenderPlan2020InfoField;
+            }
+            set {
+                this.tenderPlan2020InfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlan contractExecutionPaymentPlan {
+            get {
+                return this.contractExecutionPaymentPlanField;
+            }
+            set {
+                this.contractExecutionPaymentPlanField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string BOInfo {
+            get {
+                return this.BOInfoField;
+            }
+            set {
+                this.BOInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string deliveryPlacesInfo {
+            get {
+                return this.deliveryPlacesInfoField;
+            }
+            set {
+                this.deliveryPlacesInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string deliveryTerm {
+            get {
+                return this.deliveryTermField;
+            }
+            set {
+                this.deliveryTermField = value;
+            }
+        }
+
+        /// <remarks/>
+        public customerRequirementEF2020TypeContractConditionsInfoOneSideRejectionSt95 oneSideRejectionSt95 {
+            get {
+                return this.oneSideRejectionSt95Field;
+            }
+            set {
+                this.oneSideRejectionSt95Field = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool isOneSideRejectionSt95Specified {
+            get {
+                return this.isOneSideRejectionSt95SpecifiedField;
+            }
+            set {
+                this.isOneSideRejectionSt95SpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isOneSideRejectionSt95 {
+            get {
+                return this.isOneSideRejectionSt95Field;
+            }
+            set {
+                this.isOneSideRejectionSt95Field = value;
+            }
+        }
 
     }
 }

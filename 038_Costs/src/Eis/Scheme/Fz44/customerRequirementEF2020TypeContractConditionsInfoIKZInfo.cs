@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class customerRequirementEF2020TypeContractConditionsInfoIKZInfo {
+        private string purchaseCodeField;
+
+        /// <remarks/>
+        public string purchaseCode {
+            get {
+                return this.purchaseCodeField;
+            }
+            set {
+                this.purchaseCodeField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class deliveryPlaceInfoType {
+        private deliveryPlaceInfoTypeItem[] ItemsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Item", IsNullable=false)]
+        public deliveryPlaceInfoTypeItem[] Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class deliveryPlaceInfoTypeByKLADRInfo {
+        private string deliveryPlaceField;
+
+        private string ItemField;
+
+        /// <remarks/>
+        public string deliveryPlace {
+            get {
+                return this.deliveryPlaceField;
+            }
+            set {
+                this.deliveryPlaceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
     }
 }

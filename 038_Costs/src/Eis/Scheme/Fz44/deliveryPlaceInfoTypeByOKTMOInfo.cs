@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class deliveryPlaceInfoTypeByOKTMOInfo {
+        private string deliveryPlaceField;
+
+        private deliveryPlaceInfoTypeByOKTMOInfoOKTMOInfo OKTMOInfoField;
+
+        private deliveryPlaceInfoTypeByOKTMOInfoGALLAVOInfo GALLAVOInfoField;
+
+        /// <remarks/>
+        public string deliveryPlace {
+            get {
+                return this.deliveryPlaceField;
+            }
+            set {
+                this.deliveryPlaceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public deliveryPlaceInfoTypeByOKTMOInfoOKTMOInfo OKTMOInfo {
+            get {
+                return this.OKTMOInfoField;
+            }
+            set {
+                this.OKTMOInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public deliveryPlaceInfoTypeByOKTMOInfoGALLAVOInfo GALLAVOInfo {
+            get {
+                return this.GALLAVOInfoField;
+            }
+            set {
+                this.GALLAVOInfoField = value;
+            }
+        }
+
     }
 }

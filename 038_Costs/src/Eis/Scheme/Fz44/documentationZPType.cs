@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class documentationZPType {
+        private string attachmentsInfoField;
+
+        /// <remarks/>
+        public string attachmentsInfo {
+            get {
+                return this.attachmentsInfoField;
+            }
+            set {
+                this.attachmentsInfoField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeManualInfoType {
+        private drugInterchangeManualInfoTypeDrugInfo drugInfoField;
+
+        private string isInterchangeField;
+
+        /// <remarks/>
+        public drugInterchangeManualInfoTypeDrugInfo drugInfo {
+            get {
+                return this.drugInfoField;
+            }
+            set {
+                this.drugInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isInterchange {
+            get {
+                return this.isInterchangeField;
+            }
+            set {
+                this.isInterchangeField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeReferenceInfoType {
+        private drugInterchangeReferenceInfoTypeDrugInfo drugInfoField;
+
+        private drugInterchangeReferenceInfoTypeInterchangeGroupInfo interchangeGroupInfoField;
+
+        /// <remarks/>
+        public drugInterchangeReferenceInfoTypeDrugInfo drugInfo {
+            get {
+                return this.drugInfoField;
+            }
+            set {
+                this.drugInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public drugInterchangeReferenceInfoTypeInterchangeGroupInfo interchangeGroupInfo {
+            get {
+                return this.interchangeGroupInfoField;
+            }
+            set {
+                this.interchangeGroupInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,77 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeReferenceInfoTypeDrugInfo {
+        private string ItemField;
+
+        private bool drugQuantitySpecifiedField;
+
+        private string drugQuantityField;
+
+        private bool quantityMultiplierSpecifiedField;
+
+        private string quantityMultiplierField;
+
+        private string LengthField;
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool drugQuantitySpecified {
+            get {
+                return this.drugQuantitySpecifiedField;
+            }
+            set {
+                this.drugQuantitySpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string drugQuantity {
+            get {
+                return this.drugQuantityField;
+            }
+            set {
+                this.drugQuantityField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool quantityMultiplierSpecified {
+            get {
+                return this.quantityMultiplierSpecifiedField;
+            }
+            set {
+                this.quantityMultiplierSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string quantityMultiplier {
+            get {
+                return this.quantityMultiplierField;
+            }
+            set {
+                this.quantityMultiplierField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Length {
+            get {
+                return this.LengthField;
+            }
+            set {
+                this.LengthField = value;
+            }
+        }
+
     }
 }

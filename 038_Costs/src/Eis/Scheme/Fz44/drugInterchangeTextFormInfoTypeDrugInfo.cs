@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeTextFormInfoTypeDrugInfo {
+        private string drugQuantityField;
+
+        /// <remarks/>
+        public string drugQuantity {
+            get {
+                return this.drugQuantityField;
+            }
+            set {
+                this.drugQuantityField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,65 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class financingSourcesInfoType {
+        private string financingSourceField;
+
+        private string currentYearField;
+
+        private financingSourcesInfoTypeBudgetFinancingsInfo budgetFinancingsInfoField;
+
+        private string nonbudgetFinancingsInfoField;
+
+        private string financeInfoField;
+
+        /// <remarks/>
+        public string financingSource {
+            get {
+                return this.financingSourceField;
+            }
+            set {
+                this.financingSourceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string currentYear {
+            get {
+                return this.currentYearField;
+            }
+            set {
+                this.currentYearField = value;
+            }
+        }
+
+        /// <remarks/>
+        public financingSourcesInfoTypeBudgetFinancingsInfo budgetFinancingsInfo {
+            get {
+                return this.budgetFinancingsInfoField;
+            }
+            set {
+                this.budgetFinancingsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string nonbudgetFinancingsInfo {
+            get {
+                return this.nonbudgetFinancingsInfoField;
+            }
+            set {
+                this.nonbudgetFinancingsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string financeInfo {
+            get {
+                return this.financeInfoField;
+            }
+            set {
+                this.financeInfoField = value;
+            }
+        }
 
     }
 }

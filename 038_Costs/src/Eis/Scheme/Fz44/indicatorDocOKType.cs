@@ -9,5 +9,89 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class indicatorDocOKType {
+        private string addInfoField;
+
+        private string detailIndicatorsInfoField;
+
+        private indicatorDocOKTypePurchaseObjectCharsInfo purchaseObjectCharsInfoField;
+
+        private indicatorDocOKTypeQualPurchaseParticipantsInfo qualPurchaseParticipantsInfoField;
+
+        private bool sIdSpecifiedField;
+
+        private string sIdField;
+
+        private string valueField;
+
+        /// <remarks/>
+        public string addInfo {
+            get {
+                return this.addInfoField;
+            }
+            set {
+                this.addInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string detailIndicatorsInfo {
+            get {
+                return this.detailIndicatorsInfoField;
+            }
+            set {
+                this.detailIndicatorsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public indicatorDocOKTypePurchaseObjectCharsInfo purchaseObjectCharsInfo {
+            get {
+                return this.purchaseObjectCharsInfoField;
+            }
+            set {
+                this.purchaseObjectCharsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public indicatorDocOKTypeQualPurchaseParticipantsInfo qualPurchaseParticipantsInfo {
+            get {
+                return this.qualPurchaseParticipantsInfoField;
+            }
+            set {
+                this.qualPurchaseParticipantsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool sIdSpecified {
+            get {
+                return this.sIdSpecifiedField;
+            }
+            set {
+                this.sIdSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string sId {
+            get {
+                return this.sIdField;
+            }
+            set {
+                this.sIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,65 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class indicatorInfoType {
+        private bool sIdSpecifiedField;
+
+        private string sIdField;
+
+        private string addInfoField;
+
+        private indicatorInfoTypeName nameField;
+
+        private string valueField;
+
+        /// <remarks/>
+        public bool sIdSpecified {
+            get {
+                return this.sIdSpecifiedField;
+            }
+            set {
+                this.sIdSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string sId {
+            get {
+                return this.sIdField;
+            }
+            set {
+                this.sIdField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string addInfo {
+            get {
+                return this.addInfoField;
+            }
+            set {
+                this.addInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public indicatorInfoTypeName name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string value {
+            get {
+                return this.valueField;
+            }
+            set {
+                this.valueField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class manualCharacteristicValueWithSidsType {
+        private manualCharacteristicValueWithSidsTypeItem[] ItemsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("Item", IsNullable=false)]
+        public manualCharacteristicValueWithSidsTypeItem[] Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
+
     }
 }

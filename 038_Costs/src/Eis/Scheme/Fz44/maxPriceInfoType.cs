@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class maxPriceInfoType {
+        private string maxPriceField;
+
+        /// <remarks/>
+        public string maxPrice {
+            get {
+                return this.maxPriceField;
+            }
+            set {
+                this.maxPriceField = value;
+            }
+        }
 
     }
 }

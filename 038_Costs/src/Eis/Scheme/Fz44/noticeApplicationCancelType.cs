@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class noticeApplicationCancelType {
+        private noticeApplicationCancelTypeApplicationInfo applicationInfoField;
+
+        /// <remarks/>
+        public noticeApplicationCancelTypeApplicationInfo applicationInfo {
+            get {
+                return this.applicationInfoField;
+            }
+            set {
+                this.applicationInfoField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class notificationEF2020Type {
+        private string notificationInfoField;
+
+        /// <remarks/>
+        public string notificationInfo {
+            get {
+                return this.notificationInfoField;
+            }
+            set {
+                this.notificationInfoField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEF2020TypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo {
+        private string drugPurchaseObjectInfoField;
+
+        private bool quantityUndefinedSpecifiedField;
+
+        private string quantityUndefinedField;
+
+        /// <remarks/>
+        public string drugPurchaseObjectInfo {
+            get {
+                return this.drugPurchaseObjectInfoField;
+            }
+            set {
+                this.drugPurchaseObjectInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool quantityUndefinedSpecified {
+            get {
+                return this.quantityUndefinedSpecifiedField;
+            }
+            set {
+                this.quantityUndefinedSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string quantityUndefined {
+            get {
+                return this.quantityUndefinedField;
+            }
+            set {
+                this.quantityUndefinedField = value;
+            }
+        }
+
     }
 }

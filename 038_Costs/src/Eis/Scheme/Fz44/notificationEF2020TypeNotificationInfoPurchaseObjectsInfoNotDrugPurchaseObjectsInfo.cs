@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEF2020TypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo {
+        private string quantityUndefinedField;
+
+        private string totalSumField;
+
+        /// <remarks/>
+        public string quantityUndefined {
+            get {
+                return this.quantityUndefinedField;
+            }
+            set {
+                this.quantityUndefinedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string totalSum {
+            get {
+                return this.totalSumField;
+            }
+            set {
+                this.totalSumField = value;
+            }
+        }
+
     }
 }

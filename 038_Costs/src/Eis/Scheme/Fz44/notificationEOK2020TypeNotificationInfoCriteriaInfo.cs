@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOK2020TypeNotificationInfoCriteriaInfo {
+        private bool isCertainWorksSpecifiedField;
+
+        private string isCertainWorksField;
+
+        private string criterionInfoField;
+
+        /// <remarks/>
+        public bool isCertainWorksSpecified {
+            get {
+                return this.isCertainWorksSpecifiedField;
+            }
+            set {
+                this.isCertainWorksSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isCertainWorks {
+            get {
+                return this.isCertainWorksField;
+            }
+            set {
+                this.isCertainWorksField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string criterionInfo {
+            get {
+                return this.criterionInfoField;
+            }
+            set {
+                this.criterionInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOKOUPFTypeNotificationInfo {
+        private notificationEOKOUPFTypeNotificationInfoContractConditionsInfo contractConditionsInfoField;
+
+        private string customerRequirementsInfoField;
+
+        /// <remarks/>
+        public notificationEOKOUPFTypeNotificationInfoContractConditionsInfo contractConditionsInfo {
+            get {
+                return this.contractConditionsInfoField;
+            }
+            set {
+                this.contractConditionsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string customerRequirementsInfo {
+            get {
+                return this.customerRequirementsInfoField;
+            }
+            set {
+                this.customerRequirementsInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOKOUPFTypeNotificationInfoPurchaseObjectsInfo {
+        private string ItemField;
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOKOUPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo {
+        private string quantityUndefinedField;
+
+        private string totalSumField;
+
+        private string purchaseObjectField;
+
+        /// <remarks/>
+        public string quantityUndefined {
+            get {
+                return this.quantityUndefinedField;
+            }
+            set {
+                this.quantityUndefinedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string totalSum {
+            get {
+                return this.totalSumField;
+            }
+            set {
+                this.totalSumField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string purchaseObject {
+            get {
+                return this.purchaseObjectField;
+            }
+            set {
+                this.purchaseObjectField = value;
+            }
+        }
+
     }
 }

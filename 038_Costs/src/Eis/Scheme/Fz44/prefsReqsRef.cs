@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class prefsReqsRef {
+        private prefsReqsRefShortName shortNameField;
+
+        /// <remarks/>
+        public prefsReqsRefShortName shortName {
+            get {
+                return this.shortNameField;
+            }
+            set {
+                this.shortNameField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,65 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class procedureEF2020Type {
+        private string collectingInfoField;
+
+        private bool biddingDateSpecifiedField;
+
+        private procedureEF2020TypeBiddingDate biddingDateField;
+
+        private procedureEF2020TypeSummarizingDate summarizingDateField;
+
+        private string additionalInfoField;
+
+        /// <remarks/>
+        public string collectingInfo {
+            get {
+                return this.collectingInfoField;
+            }
+            set {
+                this.collectingInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool biddingDateSpecified {
+            get {
+                return this.biddingDateSpecifiedField;
+            }
+            set {
+                this.biddingDateSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public procedureEF2020TypeBiddingDate biddingDate {
+            get {
+                return this.biddingDateField;
+            }
+            set {
+                this.biddingDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public procedureEF2020TypeSummarizingDate summarizingDate {
+            get {
+                return this.summarizingDateField;
+            }
+            set {
+                this.summarizingDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string additionalInfo {
+            get {
+                return this.additionalInfoField;
+            }
+            set {
+                this.additionalInfoField = value;
+            }
+        }
+
     }
 }

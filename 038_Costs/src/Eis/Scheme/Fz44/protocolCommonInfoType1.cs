@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolCommonInfoType1 {
+        private string docNumberField;
+
+        private System.DateTime signDTField;
+
+        /// <remarks/>
+        public string docNumber {
+            get {
+                return this.docNumberField;
+            }
+            set {
+                this.docNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime signDT {
+            get {
+                return this.signDTField;
+            }
+            set {
+                this.signDTField = value;
+            }
+        }
+
     }
 }

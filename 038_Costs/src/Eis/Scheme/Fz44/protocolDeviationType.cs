@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class protocolDeviationType {
+        private protocolDeviationTypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolDeviationTypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
 
     }
 }

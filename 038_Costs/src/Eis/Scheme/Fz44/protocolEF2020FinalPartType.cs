@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class protocolEF2020FinalPartType {
+        private string appParticipantsInfoField;
+
+        /// <remarks/>
+        public string appParticipantsInfo {
+            get {
+                return this.appParticipantsInfoField;
+            }
+            set {
+                this.appParticipantsInfoField = value;
+            }
+        }
 
     }
 }

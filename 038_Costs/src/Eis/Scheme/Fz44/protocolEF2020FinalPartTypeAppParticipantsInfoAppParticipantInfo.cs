@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEF2020FinalPartTypeAppParticipantsInfoAppParticipantInfo {
+        private string participantInfoField;
+
+        /// <remarks/>
+        public string participantInfo {
+            get {
+                return this.participantInfoField;
+            }
+            set {
+                this.participantInfoField = value;
+            }
+        }
+
     }
 }

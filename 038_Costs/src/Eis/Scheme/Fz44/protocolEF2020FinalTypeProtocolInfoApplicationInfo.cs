@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEF2020FinalTypeProtocolInfoApplicationInfo {
+        private protocolEF2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo admittedInfoField;
+
+        private string finalPriceField;
+
+        private protocolEF2020FinalTypeProtocolInfoApplicationInfoCommonInfo commonInfoField;
+
+        /// <remarks/>
+        public protocolEF2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string finalPrice {
+            get {
+                return this.finalPriceField;
+            }
+            set {
+                this.finalPriceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public protocolEF2020FinalTypeProtocolInfoApplicationInfoCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEOK2020FinalTypeProtocolInfoApplicationInfo {
+        private protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo admittedInfoField;
+
+        private protocolEOK2020FinalTypeProtocolInfoApplicationInfoCommonInfo commonInfoField;
+
+        /// <remarks/>
+        public protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public protocolEOK2020FinalTypeProtocolInfoApplicationInfoCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
+
     }
 }

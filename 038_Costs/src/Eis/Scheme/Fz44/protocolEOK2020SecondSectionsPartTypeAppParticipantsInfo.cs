@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEOK2020SecondSectionsPartTypeAppParticipantsInfo {
+        private string appParticipantInfoField;
+
+        /// <remarks/>
+        public string appParticipantInfo {
+            get {
+                return this.appParticipantInfoField;
+            }
+            set {
+                this.appParticipantInfoField = value;
+            }
+        }
 
     }
 }

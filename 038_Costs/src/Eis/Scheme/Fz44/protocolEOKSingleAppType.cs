@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEOKSingleAppType {
+        private protocolEOKSingleAppTypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolEOKSingleAppTypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
+
     }
 }

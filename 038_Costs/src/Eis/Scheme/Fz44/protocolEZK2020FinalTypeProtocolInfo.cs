@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEZK2020FinalTypeProtocolInfo {
+        private string applicationsInfoField;
+
+        private string abandonedReasonField;
+
+        /// <remarks/>
+        public string applicationsInfo {
+            get {
+                return this.applicationsInfoField;
+            }
+            set {
+                this.applicationsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
 
     }
 }

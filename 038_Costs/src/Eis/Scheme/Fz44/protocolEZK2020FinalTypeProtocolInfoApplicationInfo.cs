@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEZK2020FinalTypeProtocolInfoApplicationInfo {
+        private string finalPriceField;
+
+        private protocolEZK2020FinalTypeProtocolInfoApplicationInfoCommonInfo commonInfoField;
+
+        private protocolEZK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo admittedInfoField;
+
+        /// <remarks/>
+        public string finalPrice {
+            get {
+                return this.finalPriceField;
+            }
+            set {
+                this.finalPriceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public protocolEZK2020FinalTypeProtocolInfoApplicationInfoCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public protocolEZK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+
     }
 }

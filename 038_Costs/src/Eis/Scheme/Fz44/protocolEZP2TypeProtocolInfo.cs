@@ -9,6 +9,30 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEZP2TypeProtocolInfo {
+        private protocolEZP2TypeProtocolInfoApplicationsInfo[] applicationsInfoField;
+
+        private string abandonedReasonField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("applicationsInfo")]
+        public protocolEZP2TypeProtocolInfoApplicationsInfo[] applicationsInfo {
+            get {
+                return this.applicationsInfoField;
+            }
+            set {
+                this.applicationsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo {
+        private bool drugQuantitySpecifiedField;
+
+        private string drugQuantityField;
+
+        /// <remarks/>
+        public bool drugQuantitySpecified {
+            get {
+                return this.drugQuantitySpecifiedField;
+            }
+            set {
+                this.drugQuantitySpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string drugQuantity {
+            get {
+                return this.drugQuantityField;
+            }
+            set {
+                this.drugQuantityField = value;
+            }
+        }
+
     }
 }

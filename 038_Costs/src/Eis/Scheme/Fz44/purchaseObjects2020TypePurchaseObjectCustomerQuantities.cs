@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class purchaseObjects2020TypePurchaseObjectCustomerQuantities {
+        private purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantity[] customerQuantityField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("customerQuantity")]
+        public purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantity[] customerQuantity {
+            get {
+                return this.customerQuantityField;
+            }
+            set {
+                this.customerQuantityField = value;
+            }
+        }
 
     }
 }

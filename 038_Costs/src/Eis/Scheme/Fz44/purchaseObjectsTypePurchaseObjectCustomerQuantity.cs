@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseObjectsTypePurchaseObjectCustomerQuantity {
+        private purchaseObjectsTypePurchaseObjectCustomerQuantityCustomer customerField;
+
+        private string ItemField;
+
+        /// <remarks/>
+        public purchaseObjectsTypePurchaseObjectCustomerQuantityCustomer customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseObjectsTypePurchaseObjectOKPD2 {
+        private string addCharacteristicsField;
+
+        /// <remarks/>
+        public string addCharacteristics {
+            get {
+                return this.addCharacteristicsField;
+            }
+            set {
+                this.addCharacteristicsField = value;
+            }
+        }
 
     }
 }

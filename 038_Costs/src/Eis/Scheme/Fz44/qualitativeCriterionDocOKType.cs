@@ -9,6 +9,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class qualitativeCriterionDocOKType {
+        private string addInfoField;
+
+        private qualitativeCriterionDocOKTypeCode codeField;
+
+        private string valueInfoField;
+
+        private string ItemField;
+
+        /// <remarks/>
+        public string addInfo {
+            get {
+                return this.addInfoField;
+            }
+            set {
+                this.addInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public qualitativeCriterionDocOKTypeCode code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string valueInfo {
+            get {
+                return this.valueInfoField;
+            }
+            set {
+                this.valueInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
 
     }
 }

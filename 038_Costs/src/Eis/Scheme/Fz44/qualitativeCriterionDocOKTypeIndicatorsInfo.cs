@@ -9,5 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class qualitativeCriterionDocOKTypeIndicatorsInfo {
+        private qualitativeCriterionDocOKTypeIndicatorsInfoIndicatorInfo[] indicatorInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("indicatorInfo")]
+        public qualitativeCriterionDocOKTypeIndicatorsInfoIndicatorInfo[] indicatorInfo {
+            get {
+                return this.indicatorInfoField;
+            }
+            set {
+                this.indicatorInfoField = value;
+            }
+        }
+
     }
 }

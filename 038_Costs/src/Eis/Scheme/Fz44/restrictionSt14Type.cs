@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class restrictionSt14Type {
+        private string restrictionSt14Field;
+
+        /// <remarks/>
+        public string restrictionSt14 {
+            get {
+                return this.restrictionSt14Field;
+            }
+            set {
+                this.restrictionSt14Field = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class singleAppType {
+        private singleAppTypeCommonInfo commonInfoField;
+
+        private singleAppTypeOfferPrice offerPriceField;
+
+        private singleAppTypeAdmittedInfo admittedInfoField;
+
+        /// <remarks/>
+        public singleAppTypeCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public singleAppTypeOfferPrice offerPrice {
+            get {
+                return this.offerPriceField;
+            }
+            set {
+                this.offerPriceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public singleAppTypeAdmittedInfo admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+
     }
 }

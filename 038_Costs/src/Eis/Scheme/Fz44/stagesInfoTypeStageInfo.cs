@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class stagesInfoTypeStageInfo {
+        private stagesInfoTypeStageInfoNonbudgetFinancingInfo nonbudgetFinancingInfoField;
+
+        /// <remarks/>
+        public stagesInfoTypeStageInfoNonbudgetFinancingInfo nonbudgetFinancingInfo {
+            get {
+                return this.nonbudgetFinancingInfoField;
+            }
+            set {
+                this.nonbudgetFinancingInfoField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class targetArticleFinancingsType {
+        private string targetArticleInfoField;
+
+        /// <remarks/>
+        public string targetArticleInfo {
+            get {
+                return this.targetArticleInfoField;
+            }
+            set {
+                this.targetArticleInfoField = value;
+            }
+        }
 
     }
 }

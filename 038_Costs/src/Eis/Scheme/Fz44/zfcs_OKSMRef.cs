@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_OKSMRef {
+        private string countryCodeField;
+
+        private string countryFullNameField;
+
+        /// <remarks/>
+        public string countryCode {
+            get {
+                return this.countryCodeField;
+            }
+            set {
+                this.countryCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string countryFullName {
+            get {
+                return this.countryFullNameField;
+            }
+            set {
+                this.countryFullNameField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_admissionResultsAdmissionResult {
+        private string admittedField;
+
+        /// <remarks/>
+        public string admitted {
+            get {
+                return this.admittedField;
+            }
+            set {
+                this.admittedField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_applicationAdmittedInfoType {
+        private string ItemsField;
+
+        /// <remarks/>
+        public string Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
+
     }
 }

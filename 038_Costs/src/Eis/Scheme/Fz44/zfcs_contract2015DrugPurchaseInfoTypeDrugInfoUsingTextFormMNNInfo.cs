@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfo {
+        private string MNNNameField;
+
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfoPositionsTradeName positionsTradeNameField;
+
+        /// <remarks/>
+        public string MNNName {
+            get {
+                return this.MNNNameField;
+            }
+            set {
+                this.MNNNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfoPositionsTradeName positionsTradeName {
+            get {
+                return this.positionsTradeNameField;
+            }
+            set {
+                this.positionsTradeNameField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015EnforcementTypeBankGuarantee {
+        private string ItemField;
+
+        private string guaranteeAmountField;
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string guaranteeAmount {
+            get {
+                return this.guaranteeAmountField;
+            }
+            set {
+                this.guaranteeAmountField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015EnforcementTypeCashAccount {
+        private zfcs_contract2015EnforcementTypeCashAccountCurrency currencyField;
+
+        private string amountField;
+
+        /// <remarks/>
+        public zfcs_contract2015EnforcementTypeCashAccountCurrency currency {
+            get {
+                return this.currencyField;
+            }
+            set {
+                this.currencyField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoType {
+        private zfcs_contract2015SupplierInfoTypeItems ItemsField;
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeItems Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
 
     }
 }

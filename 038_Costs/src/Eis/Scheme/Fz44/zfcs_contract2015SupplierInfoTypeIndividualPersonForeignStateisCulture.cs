@@ -9,5 +9,137 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulture {
+        private string statusInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCultureRegisterInRFTaxBodies registerInRFTaxBodiesField;
+
+        private string firstNameField;
+
+        private string middleNameField;
+
+        private string lastNameField;
+
+        private string firstNameLatField;
+
+        private string middleNameLatField;
+
+        private string lastNameLatField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCultureTaxPayerCode taxPayerCodeField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountry placeOfStayInRegCountryField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRF placeOfStayInRFField;
+
+        /// <remarks/>
+        public string statusInfo {
+            get {
+                return this.statusInfoField;
+            }
+            set {
+                this.statusInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCultureRegisterInRFTaxBodies registerInRFTaxBodies {
+            get {
+                return this.registerInRFTaxBodiesField;
+            }
+            set {
+                this.registerInRFTaxBodiesField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string firstName {
+            get {
+                return this.firstNameField;
+            }
+            set {
+                this.firstNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string middleName {
+            get {
+                return this.middleNameField;
+            }
+            set {
+                this.middleNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string lastName {
+            get {
+                return this.lastNameField;
+            }
+            set {
+                this.lastNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string firstNameLat {
+            get {
+                return this.firstNameLatField;
+            }
+            set {
+                this.firstNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string middleNameLat {
+            get {
+                return this.middleNameLatField;
+            }
+            set {
+                this.middleNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string lastNameLat {
+            get {
+                return this.lastNameLatField;
+            }
+            set {
+                this.lastNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCultureTaxPayerCode taxPayerCode {
+            get {
+                return this.taxPayerCodeField;
+            }
+            set {
+                this.taxPayerCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountry placeOfStayInRegCountry {
+            get {
+                return this.placeOfStayInRegCountryField;
+            }
+            set {
+                this.placeOfStayInRegCountryField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRF placeOfStayInRF {
+            get {
+                return this.placeOfStayInRFField;
+            }
+            set {
+                this.placeOfStayInRFField = value;
+            }
+        }
+
     }
 }

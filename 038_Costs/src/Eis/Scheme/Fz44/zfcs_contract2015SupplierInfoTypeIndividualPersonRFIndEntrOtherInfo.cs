@@ -13,6 +13,18 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_participantStatusContract2015Type statusField;
 
+        private string statusInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoPostAddressInfo postAddressInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoOKTMO OKTMOField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoContactPhone contactPhoneField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoContactEMail contactEMailField;
+
+        private string isIPField;
+
         /// <remarks/>
         public bool statusSpecified {
             get {
@@ -30,6 +42,66 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.statusField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string statusInfo {
+            get {
+                return this.statusInfoField;
+            }
+            set {
+                this.statusInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoPostAddressInfo postAddressInfo {
+            get {
+                return this.postAddressInfoField;
+            }
+            set {
+                this.postAddressInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoOKTMO OKTMO {
+            get {
+                return this.OKTMOField;
+            }
+            set {
+                this.OKTMOField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoContactPhone contactPhone {
+            get {
+                return this.contactPhoneField;
+            }
+            set {
+                this.contactPhoneField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrOtherInfoContactEMail contactEMail {
+            get {
+                return this.contactEMailField;
+            }
+            set {
+                this.contactEMailField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isIP {
+            get {
+                return this.isIPField;
+            }
+            set {
+                this.isIPField = value;
             }
         }
 

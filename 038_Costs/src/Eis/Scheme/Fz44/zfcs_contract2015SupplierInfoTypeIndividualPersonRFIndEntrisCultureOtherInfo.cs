@@ -13,6 +13,18 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_participantStatusContract2015Type statusField;
 
+        private string statusInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoPostAddressInfo postAddressInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoOKTMO OKTMOField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactPhone contactPhoneField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactEMail contactEMailField;
+
+        private string isIPField;
+
         /// <remarks/>
         public bool statusSpecified {
             get {
@@ -30,6 +42,66 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.statusField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string statusInfo {
+            get {
+                return this.statusInfoField;
+            }
+            set {
+                this.statusInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoPostAddressInfo postAddressInfo {
+            get {
+                return this.postAddressInfoField;
+            }
+            set {
+                this.postAddressInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoOKTMO OKTMO {
+            get {
+                return this.OKTMOField;
+            }
+            set {
+                this.OKTMOField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactPhone contactPhone {
+            get {
+                return this.contactPhoneField;
+            }
+            set {
+                this.contactPhoneField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactEMail contactEMail {
+            get {
+                return this.contactEMailField;
+            }
+            set {
+                this.contactEMailField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isIP {
+            get {
+                return this.isIPField;
+            }
+            set {
+                this.isIPField = value;
             }
         }
 

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoTypeIndividualPersonRFPostAddressInfo {
+        private string mailingAdressField;
+
+        /// <remarks/>
+        public string mailingAdress {
+            get {
+                return this.mailingAdressField;
+            }
+            set {
+                this.mailingAdressField = value;
+            }
+        }
 
     }
 }

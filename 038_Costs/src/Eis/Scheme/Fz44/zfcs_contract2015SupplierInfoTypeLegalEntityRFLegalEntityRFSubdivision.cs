@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoTypeLegalEntityRFLegalEntityRFSubdivision {
+        private zfcs_contract2015SupplierInfoTypeLegalEntityRFLegalEntityRFSubdivisionEGRULInfo EGRULInfoField;
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeLegalEntityRFLegalEntityRFSubdivisionEGRULInfo EGRULInfo {
+            get {
+                return this.EGRULInfoField;
+            }
+            set {
+                this.EGRULInfoField = value;
+            }
+        }
 
     }
 }

@@ -13,6 +13,22 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_participantStatusContract2015Type statusField;
 
+        private string statusInfoField;
+
+        private string largestTaxpayerKPPField;
+
+        private string OKPOField;
+
+        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoPostAdressInfo postAdressInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoOKTMO OKTMOField;
+
+        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactPhone contactPhoneField;
+
+        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactEMail contactEMailField;
+
+        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactInfo contactInfoField;
+
         /// <remarks/>
         public bool statusSpecified {
             get {
@@ -30,6 +46,86 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.statusField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string statusInfo {
+            get {
+                return this.statusInfoField;
+            }
+            set {
+                this.statusInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string largestTaxpayerKPP {
+            get {
+                return this.largestTaxpayerKPPField;
+            }
+            set {
+                this.largestTaxpayerKPPField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string OKPO {
+            get {
+                return this.OKPOField;
+            }
+            set {
+                this.OKPOField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoPostAdressInfo postAdressInfo {
+            get {
+                return this.postAdressInfoField;
+            }
+            set {
+                this.postAdressInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoOKTMO OKTMO {
+            get {
+                return this.OKTMOField;
+            }
+            set {
+                this.OKTMOField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactPhone contactPhone {
+            get {
+                return this.contactPhoneField;
+            }
+            set {
+                this.contactPhoneField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactEMail contactEMail {
+            get {
+                return this.contactEMailField;
+            }
+            set {
+                this.contactEMailField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactInfo contactInfo {
+            get {
+                return this.contactInfoField;
+            }
+            set {
+                this.contactInfoField = value;
             }
         }
 

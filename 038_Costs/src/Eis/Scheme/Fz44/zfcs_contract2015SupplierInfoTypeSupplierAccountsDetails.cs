@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoTypeSupplierAccountsDetails {
+        private string supplierAccountDetailsField;
+
+        /// <remarks/>
+        public string supplierAccountDetails {
+            get {
+                return this.supplierAccountDetailsField;
+            }
+            set {
+                this.supplierAccountDetailsField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,125 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeIndividualPersonForeignState {
+        private zfcs_contract2015SupplierTypeIndividualPersonForeignStateRegisterInRFTaxBodies registerInRFTaxBodiesField;
+
+        private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRF placeOfStayInRFField;
+
+        private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountry placeOfStayInRegCountryField;
+
+        private string taxPayerCodeField;
+
+        private string firstNameLatField;
+
+        private string middleNameLatField;
+
+        private string lastNameLatField;
+
+        private string firstNameField;
+
+        private string middleNameField;
+
+        private string lastNameField;
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonForeignStateRegisterInRFTaxBodies registerInRFTaxBodies {
+            get {
+                return this.registerInRFTaxBodiesField;
+            }
+            set {
+                this.registerInRFTaxBodiesField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRF placeOfStayInRF {
+            get {
+                return this.placeOfStayInRFField;
+            }
+            set {
+                this.placeOfStayInRFField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountry placeOfStayInRegCountry {
+            get {
+                return this.placeOfStayInRegCountryField;
+            }
+            set {
+                this.placeOfStayInRegCountryField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string taxPayerCode {
+            get {
+                return this.taxPayerCodeField;
+            }
+            set {
+                this.taxPayerCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string firstNameLat {
+            get {
+                return this.firstNameLatField;
+            }
+            set {
+                this.firstNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string middleNameLat {
+            get {
+                return this.middleNameLatField;
+            }
+            set {
+                this.middleNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string lastNameLat {
+            get {
+                return this.lastNameLatField;
+            }
+            set {
+                this.lastNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string firstName {
+            get {
+                return this.firstNameField;
+            }
+            set {
+                this.firstNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string middleName {
+            get {
+                return this.middleNameField;
+            }
+            set {
+                this.middleNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string lastName {
+            get {
+                return this.lastNameField;
+            }
+            set {
+                this.lastNameField = value;
+            }
+        }
+
     }
 }

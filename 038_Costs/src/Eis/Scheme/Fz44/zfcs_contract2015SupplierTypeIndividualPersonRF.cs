@@ -9,5 +9,161 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeIndividualPersonRF {
+        private string lastNameField;
+
+        private string firstNameField;
+
+        private string middleNameField;
+
+        private string INNField;
+
+        private string addressField;
+
+        private string postAddressField;
+
+        private zfcs_contract2015SupplierTypeIndividualPersonRFPostAddressInfo postAddressInfoField;
+
+        private zfcs_contract2015SupplierTypeIndividualPersonRFContactPhone contactPhoneField;
+
+        private zfcs_contract2015SupplierTypeIndividualPersonRFContactEMail contactEMailField;
+
+        private zfcs_contract2015SupplierTypeIndividualPersonRFOKTMO OKTMOField;
+
+        private System.DateTime registrationDateField;
+
+        private bool isIPSpecifiedField;
+
+        private string isIPField;
+
+        /// <remarks/>
+        public string lastName {
+            get {
+                return this.lastNameField;
+            }
+            set {
+                this.lastNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string firstName {
+            get {
+                return this.firstNameField;
+            }
+            set {
+                this.firstNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string middleName {
+            get {
+                return this.middleNameField;
+            }
+            set {
+                this.middleNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string INN {
+            get {
+                return this.INNField;
+            }
+            set {
+                this.INNField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string address {
+            get {
+                return this.addressField;
+            }
+            set {
+                this.addressField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string postAddress {
+            get {
+                return this.postAddressField;
+            }
+            set {
+                this.postAddressField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonRFPostAddressInfo postAddressInfo {
+            get {
+                return this.postAddressInfoField;
+            }
+            set {
+                this.postAddressInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonRFContactPhone contactPhone {
+            get {
+                return this.contactPhoneField;
+            }
+            set {
+                this.contactPhoneField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonRFContactEMail contactEMail {
+            get {
+                return this.contactEMailField;
+            }
+            set {
+                this.contactEMailField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeIndividualPersonRFOKTMO OKTMO {
+            get {
+                return this.OKTMOField;
+            }
+            set {
+                this.OKTMOField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime registrationDate {
+            get {
+                return this.registrationDateField;
+            }
+            set {
+                this.registrationDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool isIPSpecified {
+            get {
+                return this.isIPSpecifiedField;
+            }
+            set {
+                this.isIPSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isIP {
+            get {
+                return this.isIPField;
+            }
+            set {
+                this.isIPField = value;
+            }
+        }
+
     }
 }

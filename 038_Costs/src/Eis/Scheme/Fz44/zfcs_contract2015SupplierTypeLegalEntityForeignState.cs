@@ -9,5 +9,101 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeLegalEntityForeignState {
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName shortNameField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmNameField;
+
+        private string fullNameLatField;
+
+        private string fullNameField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStateRegisterInRFTaxBodies registerInRFTaxBodiesField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRegCountry placeOfStayInRegCountryField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRF placeOfStayInRFField;
+
+        private string taxPayerCodeField;
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName shortName {
+            get {
+                return this.shortNameField;
+            }
+            set {
+                this.shortNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmName {
+            get {
+                return this.firmNameField;
+            }
+            set {
+                this.firmNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string fullNameLat {
+            get {
+                return this.fullNameLatField;
+            }
+            set {
+                this.fullNameLatField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string fullName {
+            get {
+                return this.fullNameField;
+            }
+            set {
+                this.fullNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStateRegisterInRFTaxBodies registerInRFTaxBodies {
+            get {
+                return this.registerInRFTaxBodiesField;
+            }
+            set {
+                this.registerInRFTaxBodiesField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRegCountry placeOfStayInRegCountry {
+            get {
+                return this.placeOfStayInRegCountryField;
+            }
+            set {
+                this.placeOfStayInRegCountryField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRF placeOfStayInRF {
+            get {
+                return this.placeOfStayInRFField;
+            }
+            set {
+                this.placeOfStayInRFField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string taxPayerCode {
+            get {
+                return this.taxPayerCodeField;
+            }
+            set {
+                this.taxPayerCodeField = value;
+            }
+        }
+
     }
 }

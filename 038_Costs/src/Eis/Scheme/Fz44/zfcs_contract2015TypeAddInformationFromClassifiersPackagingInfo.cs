@@ -9,5 +9,101 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeAddInformationFromClassifiersPackagingInfo {
+        private string positionTradeNameExternalCodeField;
+
+        private zfcs_contract2015TypeAddInformationFromClassifiersPackagingInfoPrimaryPackagingInfo primaryPackagingInfoField;
+
+        private bool packaging1QuantitySpecifiedField;
+
+        private int packaging1QuantityField;
+
+        private bool packaging2QuantitySpecifiedField;
+
+        private int packaging2QuantityField;
+
+        private bool sumaryPackagingQuantitySpecifiedField;
+
+        private string sumaryPackagingQuantityField;
+
+        /// <remarks/>
+        public string positionTradeNameExternalCode {
+            get {
+                return this.positionTradeNameExternalCodeField;
+            }
+            set {
+                this.positionTradeNameExternalCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015TypeAddInformationFromClassifiersPackagingInfoPrimaryPackagingInfo primaryPackagingInfo {
+            get {
+                return this.primaryPackagingInfoField;
+            }
+            set {
+                this.primaryPackagingInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool packaging1QuantitySpecified {
+            get {
+                return this.packaging1QuantitySpecifiedField;
+            }
+            set {
+                this.packaging1QuantitySpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public int packaging1Quantity {
+            get {
+                return this.packaging1QuantityField;
+            }
+            set {
+                this.packaging1QuantityField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool packaging2QuantitySpecified {
+            get {
+                return this.packaging2QuantitySpecifiedField;
+            }
+            set {
+                this.packaging2QuantitySpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public int packaging2Quantity {
+            get {
+                return this.packaging2QuantityField;
+            }
+            set {
+                this.packaging2QuantityField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool sumaryPackagingQuantitySpecified {
+            get {
+                return this.sumaryPackagingQuantitySpecifiedField;
+            }
+            set {
+                this.sumaryPackagingQuantitySpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string sumaryPackagingQuantity {
+            get {
+                return this.sumaryPackagingQuantityField;
+            }
+            set {
+                this.sumaryPackagingQuantityField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeAdvancePaymentSum {
+        private bool sumInPercentsSpecifiedField;
+
+        private string sumInPercentsField;
+
+        private string priceValueField;
+
+        /// <remarks/>
+        public bool sumInPercentsSpecified {
+            get {
+                return this.sumInPercentsSpecifiedField;
+            }
+            set {
+                this.sumInPercentsSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string sumInPercents {
+            get {
+                return this.sumInPercentsField;
+            }
+            set {
+                this.sumInPercentsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string priceValue {
+            get {
+                return this.priceValueField;
+            }
+            set {
+                this.priceValueField = value;
+            }
+        }
 
     }
 }

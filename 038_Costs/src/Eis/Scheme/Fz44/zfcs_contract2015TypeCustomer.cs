@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeCustomer {
+        private string ItemField;
+
+        private string regNumField;
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string regNum {
+            get {
+                return this.regNumField;
+            }
+            set {
+                this.regNumField = value;
+            }
+        }
 
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesExtrabudgetFunds {
+        private string stagesField;
+
+        private zfcs_contract2015TypeFinancesExtrabudgetFundsExtrabudget extrabudgetField;
+
+        /// <remarks/>
+        public string stages {
+            get {
+                return this.stagesField;
+            }
+            set {
+                this.stagesField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015TypeFinancesExtrabudgetFundsExtrabudget extrabudget {
+            get {
+                return this.extrabudgetField;
+            }
+            set {
+                this.extrabudgetField = value;
+            }
+        }
+
     }
 }

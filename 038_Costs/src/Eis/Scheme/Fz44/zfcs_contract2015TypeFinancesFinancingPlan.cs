@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesFinancingPlan {
+        private zfcs_contract2015TypeFinancesFinancingPlanFinanceSource financeSourceField;
+
+        private string stagesField;
+
+        /// <remarks/>
+        public zfcs_contract2015TypeFinancesFinancingPlanFinanceSource financeSource {
+            get {
+                return this.financeSourceField;
+            }
+            set {
+                this.financeSourceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string stages {
+            get {
+                return this.stagesField;
+            }
+            set {
+                this.stagesField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFunds {
+        private zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudget budgetField;
+
+        private bool budgetLevelSpecifiedField;
+
+        private zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudgetLevel budgetLevelField;
+
+        /// <remarks/>
+        public zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudget budget {
+            get {
+                return this.budgetField;
+            }
+            set {
+                this.budgetField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool budgetLevelSpecified {
+            get {
+                return this.budgetLevelSpecifiedField;
+            }
+            set {
+                this.budgetLevelSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudgetLevel budgetLevel {
+            get {
+                return this.budgetLevelField;
+            }
+            set {
+                this.budgetLevelField = value;
+            }
+        }
+
     }
 }

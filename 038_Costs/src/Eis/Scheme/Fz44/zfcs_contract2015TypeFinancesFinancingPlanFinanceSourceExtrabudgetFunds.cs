@@ -9,5 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceExtrabudgetFunds {
+        private zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceExtrabudgetFundsExtrabudget extrabudgetField;
+
+        /// <remarks/>
+        public zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceExtrabudgetFundsExtrabudget extrabudget {
+            get {
+                return this.extrabudgetField;
+            }
+            set {
+                this.extrabudgetField = value;
+            }
+        }
+
     }
 }

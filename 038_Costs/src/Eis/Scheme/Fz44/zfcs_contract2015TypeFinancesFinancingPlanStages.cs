@@ -9,5 +9,54 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesFinancingPlanStages {
+        private System.DateTime endDateField;
+
+        private bool startDateSpecifiedField;
+
+        private System.DateTime startDateField;
+
+        private zfcs_contract2015TypeFinancesFinancingPlanStagesPayment[] paymentsField;
+
+        /// <remarks/>
+        public System.DateTime endDate {
+            get {
+                return this.endDateField;
+            }
+            set {
+                this.endDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool startDateSpecified {
+            get {
+                return this.startDateSpecifiedField;
+            }
+            set {
+                this.startDateSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime startDate {
+            get {
+                return this.startDateField;
+            }
+            set {
+                this.startDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("payment", IsNullable=false)]
+        public zfcs_contract2015TypeFinancesFinancingPlanStagesPayment[] payments {
+            get {
+                return this.paymentsField;
+            }
+            set {
+                this.paymentsField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesFinancingPlanStagesPayments {
+        private string ItemsElementNameField;
+
+        private zfcs_contract2015TypeFinancesFinancingPlanStagesPaymentsItems ItemsField;
+
+        /// <remarks/>
+        public string ItemsElementName {
+            get {
+                return this.ItemsElementNameField;
+            }
+            set {
+                this.ItemsElementNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015TypeFinancesFinancingPlanStagesPaymentsItems Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
+
     }
 }

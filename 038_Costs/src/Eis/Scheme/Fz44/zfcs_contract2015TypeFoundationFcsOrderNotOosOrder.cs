@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFoundationFcsOrderNotOosOrder {
+        private string purchaseCodeField;
+
+        private string ItemField;
+
+        private string placingField;
+
+        /// <remarks/>
+        public string purchaseCode {
+            get {
+                return this.purchaseCodeField;
+            }
+            set {
+                this.purchaseCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string placing {
+            get {
+                return this.placingField;
+            }
+            set {
+                this.placingField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeProducts {
+        private string productsChangeField;
+
+        private bool quantityUndefinedSpecifiedField;
+
+        private string quantityUndefinedField;
+
+        private string productField;
+
+        /// <remarks/>
+        public string productsChange {
+            get {
+                return this.productsChangeField;
+            }
+            set {
+                this.productsChangeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool quantityUndefinedSpecified {
+            get {
+                return this.quantityUndefinedSpecifiedField;
+            }
+            set {
+                this.quantityUndefinedSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string quantityUndefined {
+            get {
+                return this.quantityUndefinedField;
+            }
+            set {
+                this.quantityUndefinedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string product {
+            get {
+                return this.productField;
+            }
+            set {
+                this.productField = value;
+            }
+        }
 
     }
 }

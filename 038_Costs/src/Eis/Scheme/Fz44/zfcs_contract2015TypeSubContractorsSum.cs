@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeSubContractorsSum {
+        private string sumInPercentsField;
+
+        /// <remarks/>
+        public string sumInPercents {
+            get {
+                return this.sumInPercentsField;
+            }
+            set {
+                this.sumInPercentsField = value;
+            }
+        }
 
     }
 }

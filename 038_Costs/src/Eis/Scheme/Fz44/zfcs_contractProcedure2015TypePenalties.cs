@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypePenalties {
+        private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrual penaltyAccrualField;
+
+        private string penaltyReturnField;
+
+        /// <remarks/>
+        public zfcs_contractProcedure2015TypePenaltiesPenaltyAccrual penaltyAccrual {
+            get {
+                return this.penaltyAccrualField;
+            }
+            set {
+                this.penaltyAccrualField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string penaltyReturn {
+            get {
+                return this.penaltyReturnField;
+            }
+            set {
+                this.penaltyReturnField = value;
+            }
+        }
 
     }
 }

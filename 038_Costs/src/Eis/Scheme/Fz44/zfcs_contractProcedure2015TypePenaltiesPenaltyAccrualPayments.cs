@@ -9,5 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPayments {
+        private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPaymentsPayment[] paymentField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("payment")]
+        public zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPaymentsPayment[] payment {
+            get {
+                return this.paymentField;
+            }
+            set {
+                this.paymentField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_extraBudgetFundsContract2015 {
+        private zfcs_extraBudgetFundsContract2015Code codeField;
+
+        private zfcs_extraBudgetFundsContract2015Name nameField;
+
+        /// <remarks/>
+        public zfcs_extraBudgetFundsContract2015Code code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_extraBudgetFundsContract2015Name name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
     }
 }

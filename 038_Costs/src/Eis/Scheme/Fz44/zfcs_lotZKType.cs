@@ -13,6 +13,8 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_lotZKTypeCustomerRequirement[] customerRequirementsField;
 
+        private bool quantityUndefinedField;
+
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectsInfo", typeof(zfcs_purchaseDrugPurchaseObjectsInfoType))]
         [System.Xml.Serialization.XmlElementAttribute("purchaseObjects", typeof(zfcs_lotZKTypePurchaseObjects))]
@@ -33,6 +35,16 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.customerRequirementsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool quantityUndefined {
+            get {
+                return this.quantityUndefinedField;
+            }
+            set {
+                this.quantityUndefinedField = value;
             }
         }
 

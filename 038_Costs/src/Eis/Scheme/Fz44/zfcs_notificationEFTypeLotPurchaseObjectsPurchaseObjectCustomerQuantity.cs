@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationEFTypeLotPurchaseObjectsPurchaseObjectCustomerQuantity {
+        private zfcs_notificationEFTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customerField;
+
+        private string quantityField;
+
+        /// <remarks/>
+        public zfcs_notificationEFTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string quantity {
+            get {
+                return this.quantityField;
+            }
+            set {
+                this.quantityField = value;
+            }
+        }
+
     }
 }

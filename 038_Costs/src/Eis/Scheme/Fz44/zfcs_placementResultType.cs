@@ -9,6 +9,54 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_placementResultType {
+        private zfcs_placementResultTypeApplication[] applicationsField;
+
+        private string purchaseNumberField;
+
+        private zfcs_placementResultTypeCreateDate createDateField;
+
+        private string resultField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
+        public zfcs_placementResultTypeApplication[] applications {
+            get {
+                return this.applicationsField;
+            }
+            set {
+                this.applicationsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string purchaseNumber {
+            get {
+                return this.purchaseNumberField;
+            }
+            set {
+                this.purchaseNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_placementResultTypeCreateDate createDate {
+            get {
+                return this.createDateField;
+            }
+            set {
+                this.createDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string result {
+            get {
+                return this.resultField;
+            }
+            set {
+                this.resultField = value;
+            }
+        }
 
     }
 }

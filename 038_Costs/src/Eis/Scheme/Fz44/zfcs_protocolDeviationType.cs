@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolDeviationType {
+        private zfcs_protocolDeviationTypeProtocolLot protocolLotField;
+
+        /// <remarks/>
+        public zfcs_protocolDeviationTypeProtocolLot protocolLot {
+            get {
+                return this.protocolLotField;
+            }
+            set {
+                this.protocolLotField = value;
+            }
+        }
 
     }
 }

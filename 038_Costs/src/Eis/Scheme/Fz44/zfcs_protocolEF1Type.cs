@@ -9,6 +9,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEF1Type {
+        private zfcs_protocolEF1TypeProtocolLot protocolLotField;
+
+        private string protocolNumberField;
+
+        private System.DateTime signDateField;
+
+        private System.DateTime publishDateField;
+
+        /// <remarks/>
+        public zfcs_protocolEF1TypeProtocolLot protocolLot {
+            get {
+                return this.protocolLotField;
+            }
+            set {
+                this.protocolLotField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime signDate {
+            get {
+                return this.signDateField;
+            }
+            set {
+                this.signDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
+            }
+        }
 
     }
 }

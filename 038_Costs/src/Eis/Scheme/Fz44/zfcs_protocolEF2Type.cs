@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEF2Type {
+        private zfcs_protocolEF2TypeProtocolLot protocolLotField;
+
+        private System.DateTime publishDateField;
+
+        /// <remarks/>
+        public zfcs_protocolEF2TypeProtocolLot protocolLot {
+            get {
+                return this.protocolLotField;
+            }
+            set {
+                this.protocolLotField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
+            }
+        }
 
     }
 }

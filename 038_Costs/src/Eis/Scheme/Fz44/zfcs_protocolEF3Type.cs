@@ -9,6 +9,54 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEF3Type {
+        private string protocolNumberField;
+
+        private System.DateTime signDateField;
+
+        private zfcs_protocolEF3TypeProtocolLot[] protocolLotField;
+
+        private System.DateTime publishDateField;
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime signDate {
+            get {
+                return this.signDateField;
+            }
+            set {
+                this.signDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("protocolLot")]
+        public zfcs_protocolEF3TypeProtocolLot[] protocolLot {
+            get {
+                return this.protocolLotField;
+            }
+            set {
+                this.protocolLotField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEFInvalidationType {
+        private string protocolNumberField;
+
+        private System.DateTime signDateField;
+
+        private zfcs_protocolEFInvalidationTypeProtocolLot protocolLotField;
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime signDate {
+            get {
+                return this.signDateField;
+            }
+            set {
+                this.signDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_protocolEFInvalidationTypeProtocolLot protocolLot {
+            get {
+                return this.protocolLotField;
+            }
+            set {
+                this.protocolLotField = value;
+            }
+        }
 
     }
 }

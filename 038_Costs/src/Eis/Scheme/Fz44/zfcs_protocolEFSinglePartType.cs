@@ -9,6 +9,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEFSinglePartType {
+        private zfcs_protocolEFSinglePartTypeProtocolLot protocolLotField;
+
+        private string protocolNumberField;
+
+        private System.DateTime protocolDateField;
+
+        private System.DateTime publishDateField;
+
+        /// <remarks/>
+        public zfcs_protocolEFSinglePartTypeProtocolLot protocolLot {
+            get {
+                return this.protocolLotField;
+            }
+            set {
+                this.protocolLotField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime protocolDate {
+            get {
+                return this.protocolDateField;
+            }
+            set {
+                this.protocolDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
+            }
+        }
 
     }
 }

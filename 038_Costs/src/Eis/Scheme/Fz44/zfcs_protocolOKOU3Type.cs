@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolOKOU3Type {
+        private System.DateTime publishDateField;
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
+            }
+        }
 
     }
 }

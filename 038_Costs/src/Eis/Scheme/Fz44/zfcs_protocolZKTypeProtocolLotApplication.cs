@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolZKTypeProtocolLotApplication {
+        private string appParticipantField;
+
+        private string priceField;
+
+        private zfcs_protocolZKTypeProtocolLotApplicationAdmittedInfo admittedInfoField;
+
+        /// <remarks/>
+        public string appParticipant {
+            get {
+                return this.appParticipantField;
+            }
+            set {
+                this.appParticipantField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string price {
+            get {
+                return this.priceField;
+            }
+            set {
+                this.priceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_protocolZKTypeProtocolLotApplicationAdmittedInfo admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,77 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolZPFinalTypeProtocolLotApplication {
+        private string appParticipantField;
+
+        private string priceField;
+
+        private string bestOfferField;
+
+        private bool bestOfferSpecifiedField;
+
+        private string appRatingField;
+
+        private bool appRatingSpecifiedField;
+
+        /// <remarks/>
+        public string appParticipant {
+            get {
+                return this.appParticipantField;
+            }
+            set {
+                this.appParticipantField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string price {
+            get {
+                return this.priceField;
+            }
+            set {
+                this.priceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string bestOffer {
+            get {
+                return this.bestOfferField;
+            }
+            set {
+                this.bestOfferField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool bestOfferSpecified {
+            get {
+                return this.bestOfferSpecifiedField;
+            }
+            set {
+                this.bestOfferSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string appRating {
+            get {
+                return this.appRatingField;
+            }
+            set {
+                this.appRatingField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool appRatingSpecified {
+            get {
+                return this.appRatingSpecifiedField;
+            }
+            set {
+                this.appRatingSpecifiedField = value;
+            }
+        }
+
     }
 }

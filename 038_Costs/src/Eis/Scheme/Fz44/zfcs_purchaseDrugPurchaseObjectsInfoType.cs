@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoType {
+        private string drugPurchaseObjectInfoField;
+
+        /// <remarks/>
+        public string drugPurchaseObjectInfo {
+            get {
+                return this.drugPurchaseObjectInfoField;
+            }
+            set {
+                this.drugPurchaseObjectInfoField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfo {
+        private string drugQuantityCustomerInfoField;
+
+        /// <remarks/>
+        public string drugQuantityCustomerInfo {
+            get {
+                return this.drugQuantityCustomerInfoField;
+            }
+            set {
+                this.drugQuantityCustomerInfoField = value;
+            }
+        }
 
     }
 }

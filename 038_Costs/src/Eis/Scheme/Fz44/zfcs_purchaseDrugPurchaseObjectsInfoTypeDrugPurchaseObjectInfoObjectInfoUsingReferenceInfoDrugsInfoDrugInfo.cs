@@ -9,5 +9,113 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo {
+        private string drugQuantityField;
+
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoManualUserOKEI manualUserOKEIField;
+
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoDosageInfo dosageInfoField;
+
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMNNInfo MNNInfoField;
+
+        private bool basicUnitSpecifiedField;
+
+        private string basicUnitField;
+
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMedicamentalFormInfo medicamentalFormInfoField;
+
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoPackagingInfo packagingInfoField;
+
+        private string tradeInfoField;
+
+        /// <remarks/>
+        public string drugQuantity {
+            get {
+                return this.drugQuantityField;
+            }
+            set {
+                this.drugQuantityField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoManualUserOKEI manualUserOKEI {
+            get {
+                return this.manualUserOKEIField;
+            }
+            set {
+                this.manualUserOKEIField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoDosageInfo dosageInfo {
+            get {
+                return this.dosageInfoField;
+            }
+            set {
+                this.dosageInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMNNInfo MNNInfo {
+            get {
+                return this.MNNInfoField;
+            }
+            set {
+                this.MNNInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool basicUnitSpecified {
+            get {
+                return this.basicUnitSpecifiedField;
+            }
+            set {
+                this.basicUnitSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string basicUnit {
+            get {
+                return this.basicUnitField;
+            }
+            set {
+                this.basicUnitField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMedicamentalFormInfo medicamentalFormInfo {
+            get {
+                return this.medicamentalFormInfoField;
+            }
+            set {
+                this.medicamentalFormInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoPackagingInfo packagingInfo {
+            get {
+                return this.packagingInfoField;
+            }
+            set {
+                this.packagingInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string tradeInfo {
+            get {
+                return this.tradeInfoField;
+            }
+            set {
+                this.tradeInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingTextForm {
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingTextFormDrugsInfo drugsInfoField;
+
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingTextFormMustSpecifyDrugPackage mustSpecifyDrugPackageField;
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingTextFormDrugsInfo drugsInfo {
+            get {
+                return this.drugsInfoField;
+            }
+            set {
+                this.drugsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingTextFormMustSpecifyDrugPackage mustSpecifyDrugPackage {
+            get {
+                return this.mustSpecifyDrugPackageField;
+            }
+            set {
+                this.mustSpecifyDrugPackageField = value;
+            }
+        }
 
     }
 }

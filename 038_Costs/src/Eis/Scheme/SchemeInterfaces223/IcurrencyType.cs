@@ -2,5 +2,11 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface IcurrencyType {
+        string name { get; }
+
+        string digitalCode { get; }
+
+        string code { get; }
+
     }
 }

@@ -5,6 +5,24 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface IpositionType {
+        bool producerCountry { get; }
+
+        bool producerCountrySpecified { get; }
+
+        bool impossibleToDetermineAttr { get; }
+
+        bool impossibleToDetermineAttrSpecified { get; }
+
+        decimal? UnitPrice { get; }
+
+        string guid { get; }
+
+        string name { get; }
+
+        decimal qty { get; }
+
+        int ordinalNumber { get; }
+
         IEnumerable<Scheme.SchemeInterfaces223.IcountryType> countriesOfOrigin { get; }
 
         Scheme.SchemeInterfaces223.IcountryType country { get; }

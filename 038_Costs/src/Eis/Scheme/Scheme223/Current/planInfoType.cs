@@ -9,6 +9,53 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
     public partial class planInfoType : Costs.Eis.Scheme.SchemeInterfaces223.IplanInfoType {
+        private string planRegistrationNumberField;
+
+        private string planGuidField;
+
+        private string positionNumberField;
+
+        private string positionGuidField;
+
+        /// <remarks/>
+        public string planRegistrationNumber {
+            get {
+                return this.planRegistrationNumberField;
+            }
+            set {
+                this.planRegistrationNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string planGuid {
+            get {
+                return this.planGuidField;
+            }
+            set {
+                this.planGuidField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string positionNumber {
+            get {
+                return this.positionNumberField;
+            }
+            set {
+                this.positionNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string positionGuid {
+            get {
+                return this.positionGuidField;
+            }
+            set {
+                this.positionGuidField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
     public partial class purchaseNoticeInfoType : Costs.Eis.Scheme.SchemeInterfaces223.IcontractDataTypePurchaseNoticeInfo {
+        private string purchaseNoticeNumberField;
+
+        /// <remarks/>
+        public string purchaseNoticeNumber {
+            get {
+                return this.purchaseNoticeNumberField;
+            }
+            set {
+                this.purchaseNoticeNumberField = value;
+            }
+        }
 
     }
 }

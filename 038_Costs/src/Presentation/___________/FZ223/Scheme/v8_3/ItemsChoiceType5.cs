@@ -1,5 +1,4 @@
 namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
-
     using System.Xml.Serialization;
 
     /// <remarks/>
@@ -17,5 +16,11 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
         protocolRZ1RegistryNumber,
         /// <remarks/>
         protocolRZRegistryNumber,
+        /// <remarks/>
+        Start,
+        /// <remarks/>
+        End,
+        /// <remarks/>
+        PeriodText,
     }
 }

@@ -9,6 +9,29 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
     public partial class countryType : Costs.Eis.Scheme.SchemeInterfaces223.IcountryType {
+        private string digitalCodeField;
+
+        private string nameField;
+
+        /// <remarks/>
+        public string digitalCode {
+            get {
+                return this.digitalCodeField;
+            }
+            set {
+                this.digitalCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
 
     }
 }

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class drugInfoTypeDosageInfo {
+        private string dosageGRLSValueField;
+
+        private drugInfoTypeDosageInfoDosageUserOKEI dosageUserOKEIField;
+
+        /// <remarks/>
+        public string dosageGRLSValue {
+            get {
+                return this.dosageGRLSValueField;
+            }
+            set {
+                this.dosageGRLSValueField = value;
+            }
+        }
+
+        /// <remarks/>
+        public drugInfoTypeDosageInfoDosageUserOKEI dosageUserOKEI {
+            get {
+                return this.dosageUserOKEIField;
+            }
+            set {
+                this.dosageUserOKEIField = value;
+            }
+        }
+
+    }
+}

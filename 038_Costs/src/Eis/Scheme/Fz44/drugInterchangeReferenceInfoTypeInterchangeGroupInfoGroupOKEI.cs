@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEI {
+        private drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIName nameField;
+
+        private drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIOKEI OKEIField;
+
+        /// <remarks/>
+        public drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIName name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
+        /// <remarks/>
+        public drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIOKEI OKEI {
+            get {
+                return this.OKEIField;
+            }
+            set {
+                this.OKEIField = value;
+            }
+        }
+
+    }
+}

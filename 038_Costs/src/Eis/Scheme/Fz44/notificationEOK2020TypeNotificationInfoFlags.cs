@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class notificationEOK2020TypeNotificationInfoFlags {
+        private bool purchaseObjectsCh9St37Field;
+
+        private string competitionCh19St48Field;
+
+        /// <remarks/>
+        public bool purchaseObjectsCh9St37 {
+            get {
+                return this.purchaseObjectsCh9St37Field;
+            }
+            set {
+                this.purchaseObjectsCh9St37Field = value;
+            }
+        }
+
+        /// <remarks/>
+        public string competitionCh19St48 {
+            get {
+                return this.competitionCh19St48Field;
+            }
+            set {
+                this.competitionCh19St48Field = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class notificationEZKTypeNotificationInfoContractConditionsInfo {
+        private string maxPriceJustificationField;
+
+        private notificationEZKTypeNotificationInfoContractConditionsInfoMaxPriceInfo maxPriceInfoField;
+
+        /// <remarks/>
+        public string maxPriceJustification {
+            get {
+                return this.maxPriceJustificationField;
+            }
+            set {
+                this.maxPriceJustificationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public notificationEZKTypeNotificationInfoContractConditionsInfoMaxPriceInfo maxPriceInfo {
+            get {
+                return this.maxPriceInfoField;
+            }
+            set {
+                this.maxPriceInfoField = value;
+            }
+        }
+
+    }
+}

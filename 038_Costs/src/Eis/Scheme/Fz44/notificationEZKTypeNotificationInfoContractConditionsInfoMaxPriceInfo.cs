@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class notificationEZKTypeNotificationInfoContractConditionsInfoMaxPriceInfo {
+        private bool isContractPriceFormulaSpecifiedField;
+
+        private string isContractPriceFormulaField;
+
+        /// <remarks/>
+        public bool isContractPriceFormulaSpecified {
+            get {
+                return this.isContractPriceFormulaSpecifiedField;
+            }
+            set {
+                this.isContractPriceFormulaSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string isContractPriceFormula {
+            get {
+                return this.isContractPriceFormulaField;
+            }
+            set {
+                this.isContractPriceFormulaField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class notificationEZKTypeNotificationInfoProcedureInfo {
+        private string collectingInfoField;
+
+        /// <remarks/>
+        public string collectingInfo {
+            get {
+                return this.collectingInfoField;
+            }
+            set {
+                this.collectingInfoField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/export/1")]
+    public partial class protocolEOK2TypeProtocolInfo {
+        private string abandonedReasonField;
+
+        private protocolEOK2TypeProtocolInfoApplicationsInfo applicationsInfoField;
+
+        /// <remarks/>
+        public string abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+
+        /// <remarks/>
+        public protocolEOK2TypeProtocolInfoApplicationsInfo applicationsInfo {
+            get {
+                return this.applicationsInfoField;
+            }
+            set {
+                this.applicationsInfoField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class protocolEOKSingleAppTypeProtocolInfo {
+        private string applicationInfoField;
+
+        private string abandonedReasonField;
+
+        /// <remarks/>
+        public string applicationInfo {
+            get {
+                return this.applicationInfoField;
+            }
+            set {
+                this.applicationInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMNNInfo {
+        private string MNNExternalCodeField;
+
+        private string MNNNameField;
+
+        /// <remarks/>
+        public string MNNExternalCode {
+            get {
+                return this.MNNExternalCodeField;
+            }
+            set {
+                this.MNNExternalCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string MNNName {
+            get {
+                return this.MNNNameField;
+            }
+            set {
+                this.MNNNameField = value;
+            }
+        }
+
+    }
+}

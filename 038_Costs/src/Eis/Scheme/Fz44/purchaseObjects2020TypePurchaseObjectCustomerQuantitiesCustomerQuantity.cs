@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    public partial class purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantity {
+        private purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantityCustomer customerField;
+
+        private string ItemField;
+
+        /// <remarks/>
+        public purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantityCustomer customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+    }
+}

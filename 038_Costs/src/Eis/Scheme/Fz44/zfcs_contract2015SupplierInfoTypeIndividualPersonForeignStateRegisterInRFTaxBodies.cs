@@ -1,0 +1,61 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateRegisterInRFTaxBodies {
+        private zfcs_participantStatusContract2015Type statusField;
+
+        private bool statusSpecifiedField;
+
+        private string INNField;
+
+        private System.DateTime registrationDateField;
+
+        /// <remarks/>
+        public zfcs_participantStatusContract2015Type status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool statusSpecified {
+            get {
+                return this.statusSpecifiedField;
+            }
+            set {
+                this.statusSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string INN {
+            get {
+                return this.INNField;
+            }
+            set {
+                this.INNField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime registrationDate {
+            get {
+                return this.registrationDateField;
+            }
+            set {
+                this.registrationDateField = value;
+            }
+        }
+
+    }
+}

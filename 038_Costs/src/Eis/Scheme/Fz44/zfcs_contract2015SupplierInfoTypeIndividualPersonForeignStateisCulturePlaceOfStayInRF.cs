@@ -1,0 +1,73 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRF {
+        private string addressField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFPostAddressInfo postAddressInfoField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactPhone contactPhoneField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactEMail contactEMailField;
+
+        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFOKTMO OKTMOField;
+
+        /// <remarks/>
+        public string address {
+            get {
+                return this.addressField;
+            }
+            set {
+                this.addressField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFPostAddressInfo postAddressInfo {
+            get {
+                return this.postAddressInfoField;
+            }
+            set {
+                this.postAddressInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactPhone contactPhone {
+            get {
+                return this.contactPhoneField;
+            }
+            set {
+                this.contactPhoneField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactEMail contactEMail {
+            get {
+                return this.contactEMailField;
+            }
+            set {
+                this.contactEMailField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFOKTMO OKTMO {
+            get {
+                return this.OKTMOField;
+            }
+            set {
+                this.OKTMOField = value;
+            }
+        }
+
+    }
+}

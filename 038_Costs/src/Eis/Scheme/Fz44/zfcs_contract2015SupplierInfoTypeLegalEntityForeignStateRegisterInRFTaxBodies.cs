@@ -1,0 +1,49 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contract2015SupplierInfoTypeLegalEntityForeignStateRegisterInRFTaxBodies {
+        private string INNField;
+
+        private string KPPField;
+
+        private System.DateTime registrationDateField;
+
+        /// <remarks/>
+        public string INN {
+            get {
+                return this.INNField;
+            }
+            set {
+                this.INNField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string KPP {
+            get {
+                return this.KPPField;
+            }
+            set {
+                this.KPPField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime registrationDate {
+            get {
+                return this.registrationDateField;
+            }
+            set {
+                this.registrationDateField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,85 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRF {
+        private string addressField;
+
+        private string postAddressField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFPostAdressInfo postAdressInfoField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactPhone contactPhoneField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactEMail contactEMailField;
+
+        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFOKTMO OKTMOField;
+
+        /// <remarks/>
+        public string address {
+            get {
+                return this.addressField;
+            }
+            set {
+                this.addressField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string postAddress {
+            get {
+                return this.postAddressField;
+            }
+            set {
+                this.postAddressField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFPostAdressInfo postAdressInfo {
+            get {
+                return this.postAdressInfoField;
+            }
+            set {
+                this.postAdressInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactPhone contactPhone {
+            get {
+                return this.contactPhoneField;
+            }
+            set {
+                this.contactPhoneField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactEMail contactEMail {
+            get {
+                return this.contactEMailField;
+            }
+            set {
+                this.contactEMailField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFOKTMO OKTMO {
+            get {
+                return this.OKTMOField;
+            }
+            set {
+                this.OKTMOField = value;
+            }
+        }
+
+    }
+}

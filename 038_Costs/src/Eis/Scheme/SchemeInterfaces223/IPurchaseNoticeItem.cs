@@ -1,6 +1,0 @@
-namespace Costs.Eis.Scheme.SchemeInterfaces223 {
-
-    /// <summary>Members the readers share between the scheme classes that implement it.</summary>
-    public interface IPurchaseNoticeItem {
-    }
-}
