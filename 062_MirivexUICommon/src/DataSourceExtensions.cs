@@ -2,7 +2,7 @@ using System;
 
 namespace Mirivex.UICommon
 {
-  public static class DataSourceExtensions
+  public static partial class DataSourceExtensions
   {
     /// <summary>
     /// Runs the same action for both a change and a set, so one assignment may trigger it twice.

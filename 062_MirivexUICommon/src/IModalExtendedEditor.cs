@@ -1,4 +1,3 @@
-using Mirivex.Данные;
 
 namespace Mirivex.UICommon
 {

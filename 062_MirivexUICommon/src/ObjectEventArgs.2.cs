@@ -2,6 +2,7 @@ using System;
 
 namespace Mirivex.UICommon
 {
+#if REPEAT // fuller copies: ObjectEventArgs.cs, ValueEventArgs.cs
     public class ObjectEventArgs<T> : EventArgs
     {
         public T Object { get; set; }
@@ -17,6 +18,7 @@ namespace Mirivex.UICommon
         public T OldValue { get; set; }
     }
 
+#endif
     public delegate void ObjectHandler<T>(object sender, ObjectEventArgs<T> e);
     public delegate void ValueActionHandler<T>(object sender, ValueEventArgs<T> e);
 }

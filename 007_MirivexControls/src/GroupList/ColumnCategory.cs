@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Mirivex.Domain.TaskDefinition;
 
 namespace Mirivex.Controls.GroupList
 {

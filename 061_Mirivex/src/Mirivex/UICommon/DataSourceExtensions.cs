@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 namespace Mirivex.UICommon {
-	public static class DataSourceExtensions {
+	public static partial class DataSourceExtensions {
 		public static IDataSource<ISet<T>> ToSetDataSource<T>(this IDataSource<ICollection<T>> dataSource) {
 			// Reading copies into a new set, dropping duplicates; writing passes the set on as the
 			// collection itself.

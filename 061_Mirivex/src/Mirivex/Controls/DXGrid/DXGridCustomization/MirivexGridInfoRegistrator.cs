@@ -8,6 +8,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace Mirivex.Controls.DXGrid.DXGridCustomization
 {
+  using BaseView = DevExpress.XtraGrid.Views.Base.BaseView;
   /// <summary>
   /// Supplies the custom view info, painter and handler for each grid view. All three factories
   /// expect a GridView.

@@ -1,0 +1,13 @@
+namespace Mirivex.UICommon
+{
+  public partial class HidableDataSource<T>
+  {
+    /// <summary>
+    /// Сброс к умолчанию передаётся внутреннему источнику.
+    /// </summary>
+    public void ResetToDefault()
+    {
+      innerDataSource.ResetToDefault();
+    }
+  }
+}
