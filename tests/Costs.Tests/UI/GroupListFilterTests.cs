@@ -1,0 +1,72 @@
+using System;
+using System.Drawing;
+using Mirivex.Controls.GroupList;
+using Mirivex.Controls.GroupList.Filters;
+using Mirivex.UICommon;
+using Xunit;
+
+namespace Costs.Tests.UI
+{
+    public class GroupListFilterTests
+    {
+        private sealed class Row
+        {
+            public object Сумма { get; set; }
+        }
+
+        private sealed class FormValue : IFormFilter<decimal>
+        {
+            private decimal? value;
+            public bool IsValueChosen => value.HasValue;
+            public void DropValue() => value = null;
+            public decimal Value { get => value ?? 0; set => this.value = value; }
+            public event ValueActionHandler<decimal> ValueChanged;
+        }
+
+        private sealed class IntervalForm : IIntervalColumnFilterForm<decimal>
+        {
+            public IFormFilter<decimal> From { get; } = new FormValue();
+            public IFormFilter<decimal> To { get; } = new FormValue();
+            public IFormFilter<decimal> Value { get; } = new FormValue();
+            public bool IntervalChoosed { get; set; }
+            public event Action OnApplyPressed;
+            public void Show(Point near, int columnWidth) { }
+            public void PressApply() => OnApplyPressed?.Invoke();
+        }
+
+        // the grid's decimal interval filter over the form a user fills in
+        private sealed class DecimalIntervalFilter : IntervalColumnFilter<decimal>
+        {
+            public DecimalIntervalFilter(IntervalForm form) : base(form) { }
+            protected override decimal? ParseItem(string item) => decimal.TryParse(item, out var d) ? d : (decimal?)null;
+            protected override string FilterName => "DecimalFilterState";
+            public override IColumnFilter CreateEmptyCopy() => new DecimalIntervalFilter(new IntervalForm());
+        }
+
+        [Fact]
+        public void IntervalFilter_AppliedFromForm_KeepsRowsInsideBoundsAndDropsOthers()
+        {
+            var form = new IntervalForm();
+            var filter = new DecimalIntervalFilter(form);
+            var column = new Column("Сумма", "Сумма", 120, x => (IComparable)((Row)x).Сумма, typeof(Row)) { ColumnFilter = filter };
+            var changes = 0;
+            filter.FilterChanged += () => changes++;
+
+            filter.Show(Point.Empty, 100);
+            form.From.Value = 10m;
+            form.To.Value = 20m;
+            form.IntervalChoosed = true;
+            form.PressApply();
+
+            Assert.True(filter.Enabled);
+            Assert.Equal(1, changes);
+            Assert.True(column.ColumnFilter.Check(new Row { Сумма = 10m }));
+            Assert.True(column.ColumnFilter.Check(new Row { Сумма = 15.5m }));
+            Assert.False(column.ColumnFilter.Check(new Row { Сумма = 20.01m }));
+            Assert.False(column.ColumnFilter.Check(new Row { Сумма = null }));
+
+            filter.Clear();
+            Assert.True(column.ColumnFilter.Check(new Row { Сумма = 99m }));
+        }
+    }
+}
