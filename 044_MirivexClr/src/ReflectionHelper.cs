@@ -30,7 +30,7 @@ namespace Mirivex.Clr
             return false;
         }
 
-        public static void SetPropertyOrFieldValue(object obj, string propertyOrFieldName, object value)
+        public static void SetPropertyOrFieldValue(this object obj, string propertyOrFieldName, object value)
         {
             FieldInfo fieldinfo = obj.GetType().GetField(propertyOrFieldName, AnyInInstance);
             if (fieldinfo != null)
@@ -48,7 +48,7 @@ namespace Mirivex.Clr
         }
 
 
-        public static object GetPropertyOrFieldValue(object obj, string propertyOrFieldName)
+        public static object GetPropertyOrFieldValue(this object obj, string propertyOrFieldName)
         {
             if (obj == null) throw new ArgumentNullException("obj");
 
@@ -101,7 +101,7 @@ namespace Mirivex.Clr
         }
 
 
-        public static object GetPropertyOrFieldValue(object entity, IEnumerable<MemberInfo> path)
+        public static object GetPropertyOrFieldValue(this object entity, IEnumerable<MemberInfo> path)
         {
             object currEntity = entity;
 
@@ -195,7 +195,7 @@ namespace Mirivex.Clr
         }
 
 //Возвращает MemberInfo для выраения вида {entity=>entity.Name}
-        public static MemberInfo GetMemberInfo(LambdaExpression expression)
+        public static MemberInfo GetMemberInfo(this LambdaExpression expression)
         {
             // A Convert node appears when a value-type member is boxed to object, e.g. x => x.Id
             // in an Expression<Func<T, object>>.
@@ -215,7 +215,7 @@ namespace Mirivex.Clr
         private static readonly Dictionary<LambdaExpression, List<MemberInfo>> calculatedMemberInfoes =
             new Dictionary<LambdaExpression, List<MemberInfo>>();
 
-        public static List<MemberInfo> GetMemberInfoPath(LambdaExpression entityProperty)
+        public static List<MemberInfo> GetMemberInfoPath(this LambdaExpression entityProperty)
         {
             // Cache keyed by expression reference identity, so two lambdas written identically are
             // stored separately; the dictionary is not locked for concurrent callers.
@@ -359,7 +359,7 @@ namespace Mirivex.Clr
 
 // subscribes methods and events
 
-        public static void SubscribeEvent(object target, string anevent, Delegate func)
+        public static void SubscribeEvent(this object target, string anevent, Delegate func)
         {
             // Only public events are found, unlike the member helpers above.
             var ei = target.GetType().GetEvent(anevent);
