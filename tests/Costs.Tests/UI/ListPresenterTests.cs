@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Mirivex.Domain;
+using Mirivex.Domain.Standard_1_2;
+using Mirivex.Presentation.ListPresenters;
+using Mirivex.UICommon;
+using Xunit;
+
+namespace Costs.Tests.UI
+{
+    public class ListPresenterTests
+    {
+        private sealed class Позиция : IEntity, ICopyFactory<Позиция>
+        {
+            public int Id { get; set; }
+            public string Наименование { get; set; }
+            public Позиция CreateCopy() => new Позиция { Наименование = Наименование };
+        }
+
+        private sealed class ListView : IValueObjectListView<Позиция>
+        {
+            public readonly List<(int index, Позиция item)> Shown = new List<(int, Позиция)>();
+            public int? Selected;
+            public bool ConfirmDelete = true;
+            public int Fills;
+
+            public void ClearList() => Shown.Clear();
+            public void BeforeFill() => Fills++;
+            public void AfterFill() { }
+            public void AddValueObject(int index, Позиция valueObject) => Shown.Add((index, valueObject));
+            public int? GetSelectedSourceIndex() => Selected;
+            public List<int> GetCheckedItemsSourceIndexes() => new List<int>();
+            public void SetContextButtonsAccessability(bool accessability) { }
+            public bool RequestDelete() => ConfirmDelete;
+            public bool RequestDeleteSeveral() => ConfirmDelete;
+            public void SetSelectedSourceIndex(int? index) => Selected = index;
+            public void SetAllowAddOrRemoveObjects(bool value) { }
+            public IList<Позиция> RequestDeleteSeveral(IEnumerable<Позиция> items) => items.ToList();
+            public IList<Позиция> GetSelection() => Selected.HasValue ? new List<Позиция> { Shown[Selected.Value].item } : new List<Позиция>();
+            public (Позиция value, bool focused) GetFocusedItem() => (null, false);
+            public void SetFocusedItem(Позиция item) { }
+            public event EntityIntIdActionHandler ObjectChoosed;
+            public event EventHandler AddClicked;
+            public event EventHandler AddOnBaseClicked;
+            public event EventHandler EditClicked;
+            public event EventHandler DeleteClicked;
+            public event EventHandler DeleteSeveralClicked;
+            public event EventHandler RowsOrderChanged;
+            public void ClickDelete() => DeleteClicked?.Invoke(this, EventArgs.Empty);
+        }
+
+        [Fact]
+        public void DataSourceValue_FillsViewInEntityOrder_DeleteConfirmedRemovesRow()
+        {
+            var view = new ListView();
+            var presenter = new SimpleFillValueObjectListPresenter<Позиция>(view);
+            var changes = 0;
+            presenter.DataSource.ValueChanged += (s, e) => changes++;
+            var бумага = new Позиция { Id = 3, Наименование = "Бумага" };
+            var ручки = new Позиция { Id = 1, Наименование = "Ручки" };
+            var папки = new Позиция { Id = 2, Наименование = "Папки" };
+
+            presenter.DataSource.Value = new List<Позиция> { бумага, ручки, папки };
+
+            // the view lists the rows by entity order with their source index; the value keeps the caller's order
+            Assert.Equal(new[] { "Ручки", "Папки", "Бумага" }, view.Shown.Select(x => x.item.Наименование));
+            Assert.Equal(new[] { 0, 1, 2 }, view.Shown.Select(x => x.index));
+            Assert.Equal(new[] { бумага, ручки, папки }, presenter.DataSource.Value);
+
+            // a declined confirmation keeps the row
+            view.Selected = 1;
+            view.ConfirmDelete = false;
+            view.ClickDelete();
+            Assert.Equal(3, presenter.DataSource.Value.Count);
+            Assert.Equal(0, changes);
+
+            view.ConfirmDelete = true;
+            view.ClickDelete();
+            Assert.Equal(new[] { бумага, ручки }, presenter.DataSource.Value);
+            Assert.Equal(new[] { "Ручки", "Бумага" }, view.Shown.Select(x => x.item.Наименование));
+            Assert.Equal(1, changes);
+        }
+    }
+}
