@@ -317,7 +317,7 @@ namespace Mirivex.Controls.GroupList
 		/// Перегруженный вариант, использующий IHierarchyItem
 		/// </summary>
 		public ColumnBuilder<T> Hierarchical(string caption, Func<T, IHierarchyItem> valueAccessor) {
-			AddColumn(caption, Alignment.Left, valueAccessor, value => value?.ToString(), GridColumnFormat.Custom);
+			AddColumn(caption, Alignment.Left, x => (IComparable)valueAccessor(x), value => value?.ToString(), GridColumnFormat.Custom);
 			// The path is this item together with all of its parents, as built by HierarchyHelper.
 			return HierarhicalItemAccessor(item => HierarchyHelper.GetAllParentAndThisItem(valueAccessor((T)item))
 				.ConvertAll(x => (IComparable)x)).Filter(new HierarchicalColumnFilter());
