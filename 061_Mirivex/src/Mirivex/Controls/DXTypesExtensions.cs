@@ -40,11 +40,11 @@ namespace Mirivex.Controls
         {
             switch (alignment)
             {
-                case GroupList.Alignment.Near:
+                case GroupList.Alignment.Left:
                     return HorzAlignment.Near;
                 case GroupList.Alignment.Center:
                     return HorzAlignment.Center;
-                case GroupList.Alignment.Far:
+                case GroupList.Alignment.Right:
                     return HorzAlignment.Far;
                 default:
                     // A GroupList.Alignment value without a case here throws, so a new member
@@ -59,7 +59,7 @@ namespace Mirivex.Controls
             {
                 case GroupList.ColumnPlacement.Left:
                     return FixedStyle.Left;
-                case GroupList.ColumnPlacement.None:
+                case GroupList.ColumnPlacement.Underfined:
                     return FixedStyle.None;
                 case GroupList.ColumnPlacement.Right:
                     return FixedStyle.Right;
