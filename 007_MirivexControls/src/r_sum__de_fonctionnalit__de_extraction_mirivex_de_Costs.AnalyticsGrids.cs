@@ -195,8 +195,11 @@ namespace Mirivex.Controls
 
                             // определим где стоит курсор
                             POINT ptPoint;
+                            if (Environment.OSVersion.Platform != PlatformID.Win32NT) _bufferIndex = SelectionStart; // no user32 off Windows: the caret index itself
+                            else {
                             GetCaretPos(out ptPoint);
                             _bufferIndex = (int)SendMessage(Handle, EM_CHARFROMPOS, IntPtr.Zero, MakeLParam(ptPoint.x, ptPoint.y));
+                            }
                         }
                         else
                         {

@@ -136,6 +136,7 @@ namespace Mirivex.Controls.Utility
         /// </summary>
         public static void SuspendDrawing(this Control target)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) // user32 only on Windows; elsewhere painting is not held back
             SendMessage(target.Handle, ControlHelper.WM_SETREDRAW, 0, 0);
         }
 
@@ -150,6 +151,7 @@ namespace Mirivex.Controls.Utility
         /// </summary>
         public static void ResumeDrawing(this Control target, bool redraw)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             SendMessage(target.Handle, ControlHelper.WM_SETREDRAW, 1, 0);
 
             if (redraw)
