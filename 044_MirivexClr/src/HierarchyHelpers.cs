@@ -80,7 +80,7 @@ namespace Mirivex.Clr
             };
         }
 
-        public static List<string> GetFullPath(IHierarchyItem item)
+        public static List<string> GetFullPath(this IHierarchyItem item)
         {
             if (item == null)
             {
@@ -135,7 +135,7 @@ namespace Mirivex.Clr
             return list;
         }
 
-        public static bool HasLoop(IHierarchyItem item)
+        public static bool HasLoop(this IHierarchyItem item)
         {
             var candidate = item;
             while (true)

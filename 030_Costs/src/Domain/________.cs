@@ -133,7 +133,7 @@ namespace Costs.Domain
                 if (ОбъемыЗакупокНаГод != null && ОбъемыЗакупокНаГод.Any()) return false;
                 // The constructor sets the role to Заказчик, so a freshly constructed customer is
                 // not empty by this check.
-                if (УполномоченныйОрган != null && УполномоченныйОрган.Роль != РольОрганизации.Неизвестно) return false;
+                if (УполномоченныйОрган != null && УполномоченныйОрган.Роль != РольОрганизации.Заказчик) return false;
                 if (УровеньОрганизации != null) return false;
                 if (ЧасоваяЗонаMsk != null) return false;
                 // Контакты is built from Адрес and contact data, so it is non-empty whenever any
@@ -452,7 +452,7 @@ namespace Costs.Domain
         public virtual УполномоченныйОрганFinalInfo ResolveУполномоченныйОрган()
         {
             // Falls back to the customer acting for itself when no valid authorised body is set.
-            if (УполномоченныйОрган == null || УполномоченныйОрган.Роль == РольОрганизации.Неизвестно || УполномоченныйОрган.Validate().HasErrors())
+            if (УполномоченныйОрган == null || УполномоченныйОрган.Роль == РольОрганизации.Заказчик || УполномоченныйОрган.Validate().HasErrors())
             {
                 return new УполномоченныйОрганFinalInfo(this, РольОрганизации.Заказчик);
             }

@@ -153,7 +153,7 @@ namespace Costs.Domain.Закупки
         /// </summary>
         public virtual bool МалыйОбъемПо223ФЗ =>
             СпособЗакупки?.Закон == Закон.ФЗ_223 &&
-            СпособЗакупки.ТипРазмещения == ТипРазмещения.Простая;
+            СпособЗакупки.ТипРазмещения == ТипРазмещения.МалыйОбъем;
 
         /// <summary>
         /// Информация о неограниченном/ограниченном круге участников для 223-ФЗ.
@@ -582,7 +582,7 @@ namespace Costs.Domain.Закупки
 
         private void UpdateVersion()
         {
-            CacheAlgorithmVersion = VersionInfo.VersionInfo.ЗакупкаCacheAlgorithmVersions.CurrentVersion;
+            CacheAlgorithmVersion = VersionInfo.VersionInfo.ЗакупкаCacheAlgorithmVersion;
         }
 
         /// <summary>
@@ -987,7 +987,7 @@ namespace Costs.Domain.Закупки
                 if (purchasePart.ВыбраноИзвещение() && ExplicitSpecifiedПланированиеЗакупки != default)
                 {//в 9 вкладке
                     if (способРазме == ТипРазмещения.ЕдинственныйПоставщик ||
-                        способРазме == ТипРазмещения.Простая)
+                        способРазме == ТипРазмещения.МалыйОбъем)
                     {
                         // For single-supplier and simple purchases, the notice NMCK must equal the
                         // contract's initial amount exactly. Any difference raises the warning.
@@ -1126,7 +1126,7 @@ namespace Costs.Domain.Закупки
             // procedure whose result leads to a contract. Single-supplier and simple placements
             // are excluded.
             if (purchasePart.ВыбранКонтракт() && ExplicitSpecifiedПланированиеЗакупки != default && Контракт != default
-                && способРазме != ТипРазмещения.ЕдинственныйПоставщик && способРазме != ТипРазмещения.Простая && this.ПроведениеЗакупки.Проведена)
+                && способРазме != ТипРазмещения.ЕдинственныйПоставщик && способРазме != ТипРазмещения.МалыйОбъем && this.ПроведениеЗакупки.Проведена)
             {
                 if (this.ПроведениеЗакупки.РезультатПроведения == РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком ||
                     this.ПроведениеЗакупки.РезультатПроведения == РезультатПроведения.КонтрактБудетЗаключенСПобедителем ||
@@ -1857,15 +1857,15 @@ namespace Costs.Domain.Закупки
             // existing one. Only a new one is added to the contract, together with the penalty.
             var основнаяИИ = ИнформацияОбИсполненииCreator.GetИИForNewDocument(Контракт, out bool дляВновьСозданнойОснovнойИИ);
 
-            var результатонеустойки = new Контракты.Неустойка()
+            var результатонеустойки = new Контракты.Исполнение.Неустойка()
             {
-                Начисление = new Контракты.НачислениеНеустойки()
+                Начисление = new Контракты.Исполнение.НачислениеНеустойки()
                 {
                     Amount = суммаПеней,
                     СторонаКонтракта = Контракты.СторонаКонтракта.S,
                     ТипНеустойки = ReadonlyСправочники.ТипНеустойки.I,
                     PenaltyReasonCode = ReadonlyСправочники.КодПоказателяНеустойки.Ro4,
-                    ДокументОНеустойке = new Контракты.ДокументОНеустойке()
+                    ДокументОНеустойке = new Контракты.Исполнение.ДокументОНеустойке()
                     {
                         DocumentDate = documentDate.Date
                     }

@@ -750,7 +750,7 @@ namespace Costs.Domain.Закупки
                 // The criteria validator writes into the same result, using the same error level
                 // as the specification checks.
                 var criteriaValiator = new КритерииValidator(this, result, specsErrLevel,
-                    способЗакупки.ПодтипРазмещения == ПодтипРазмещения.ЭОКПВН,
+                    способЗакупки.ПодтипРазмещения == ПодтипРазмещения.ПоКапитальномуРемонту,
                     this.ИнформацияОПроцедуреЗакупки?.КонкурсЧ19Ст48 == true
                 );
                 criteriaValiator.Validate();

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain.Закупки;
 using Costs.Domain.ReadonlyСправочники;
+using Costs.Domain.Справочники;
 using Mirivex.Domain;
 
 namespace Costs.Domain.Контракты

@@ -100,6 +100,16 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// The same stage: by SID when both have one, else by equal start and end dates.
+		/// </summary>
+		public static bool IsSameЭтап((long? SID, DateTime? EndDate, DateTime? StartDate) этап1, (long? SID, DateTime? EndDate, DateTime? StartDate) этап2)
+		{
+			if (этап1.SID.HasValue && этап2.SID.HasValue)
+				return этап1.SID == этап2.SID;
+			return этап1.StartDate == этап2.StartDate && этап1.EndDate == этап2.EndDate;
+		}
+
+		/// <summary>
 		/// Equality compares only the start and end dates, not the identity or the name. Two nulls
 		/// are equal, and null equals a stage with both dates empty.
 		/// </summary>

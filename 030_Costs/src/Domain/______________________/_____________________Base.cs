@@ -32,6 +32,7 @@ namespace Costs.Domain.ЛекарственныеПрепараты
 		public virtual string ТорговоеНаименование { get; set; }
 
 		public virtual bool ЯвляетсяЖНВЛП { get; set; }
+		public virtual bool ЯвляетсяНаркотическим { get; set; }
 		
 		public virtual string ЛекарственнаяФорма { get; set; }
 		

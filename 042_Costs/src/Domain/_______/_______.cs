@@ -152,7 +152,7 @@ namespace Costs.Domain.Закупки
         /// list. Without a method it is always false.
         /// </summary>
         public virtual bool ПрямойДоговор => способЗакупки != null
-                                             && способЗакупки.Закон == Закон.Federal44
+                                             && способЗакупки.Закон == Закон.ФЗ_44
                                              && способЗакупки.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик
                                              && ЕдинственныйПоставщикHelper.ОснованияПрямыеДоговоры().Contains(ОснованиеЗаключенияКонтрактаЕП);
         
@@ -169,7 +169,7 @@ namespace Costs.Domain.Закупки
         }
 
         public virtual bool МалыйОбъемПо223ФЗ => способЗакупки != null
-                                                 && способЗакупки.Закон == Закон.Federal223
+                                                 && способЗакупки.Закон == Закон.ФЗ_223
                                                  && способЗакупки.ТипРазмещения == ТипРазмещения.КМалыйОбъем221ФЗ;
 
         public virtual УчастникиЗакупкиВСоответствииСч16с4Для223ФЗ? УчастникиЗакупкиВСоответствииСч16с4Для223ФЗ => ExplicitSpecifiedПланированиеЗакупки?.УчастникиЗакупкиВСоответствииСч16с4Для223ФЗ ?? Контракт?.УчастникиЗакупкиВСоответствииСч16с4Для223ФЗ;
@@ -945,7 +945,7 @@ namespace Costs.Domain.Закупки
 
             // The rules in this block apply to every law except 223-FZ. Purchases under 223-FZ
             // skip straight to the planning, specification and contract checks below.
-            if (способЗакупки?.Закон != Закон.Federal223)
+            if (способЗакупки?.Закон != Закон.ФЗ_223)
             {
                 // A price request that is not empty counts as a third valid starting stage, next
                 // to planning and contract.
@@ -1022,7 +1022,7 @@ namespace Costs.Domain.Закупки
                     // here.
                     var length = 19;
 
-                    if (this.способЗакупки?.Закон == Закон.Federal223)
+                    if (this.способЗакупки?.Закон == Закон.ФЗ_223)
                     {
                         length = 11;
                     }
@@ -1133,7 +1133,7 @@ namespace Costs.Domain.Закупки
 
                     // The country of origin is required only for goods, only outside 223-FZ, and
                     // only when planning bans foreign goods.
-                    if (this.СпособЗакупки?.Закон != Закон.Federal223 && запретИностранныхТоваров && спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар)
+                    if (this.СпособЗакупки?.Закон != Закон.ФЗ_223 && запретИностранныхТоваров && спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар)
                     {
                         if (спецификация.СтраныПроизводителяТовара == null || спецификация.СтраныПроизводителяТовара.Count == 0)
                         {
@@ -1214,7 +1214,7 @@ namespace Costs.Domain.Закупки
                 {
                     Контракт.НевозможноОпределитьКоличество = false;
                 }
-                else if (this.СпособЗакупки?.Закон != Закон.Federal223 && this.СпособЗакупки?.ТипРазмещения != ТипРазмещения.ЕдинственныйПоставщик)
+                else if (this.СпособЗакупки?.Закон != Закон.ФЗ_223 && this.СпособЗакупки?.ТипРазмещения != ТипРазмещения.ЕдинственныйПоставщик)
                 {
                     Контракт.НевозможноОпределитьКоличество = false;
                 }
@@ -1271,7 +1271,7 @@ namespace Costs.Domain.Закупки
         {
             var result = Контракт.Validate(validationPurpose, способЗакупки);
 
-            if (способЗакупки == null || способЗакупки.Закон != Закон.Federal44)
+            if (способЗакупки == null || способЗакупки.Закон != Закон.ФЗ_44)
             {
                 return result;
             }
@@ -1305,7 +1305,7 @@ namespace Costs.Domain.Закупки
 
         private bool CheckОбеспечение(Закупка проверяемаяЗакупка)
         {
-            var закупкаOnValidation = проверяемаяЗакупка.СпособЗакупки?.Закон == Закон.Federal44;
+            var закупкаOnValidation = проверяемаяЗакупка.СпособЗакупки?.Закон == Закон.ФЗ_44;
             // The guarantee checks apply only to 44-FZ purchases placed through the state system
             // type or ЭД_223 that are not a filled-in price request.
             var закупкаByTupeOfPlacementEiС = (проверяемаяЗакупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЕдиныйИнформационнойСистемы || проверяемаяЗакупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЭД_223);
@@ -1905,7 +1905,7 @@ namespace Costs.Domain.Закупки
 
         public static bool IsКодПоступленияAllowed(bool естьСчета80и90, СпособЗакупки способЗакупки, string типОрганизации)
         {
-            bool result = естьСчета80и90 && способЗакупки?.Закон == Закон.Federal44;
+            bool result = естьСчета80и90 && способЗакупки?.Закон == Закон.ФЗ_44;
             if (result)
             {
                 // Both helpers require accounts 80 and 90, law 44-FZ, and an organisation type
@@ -1919,7 +1919,7 @@ namespace Costs.Domain.Закупки
 
         public static bool IsКодПоступленияПланОплатыКонтрактаAllowed(Заказчик заказчик, СпособЗакупки способЗакупки, ОснованиеЗаключенияКонтрактаЕП основаниеЗаключенияКонтрактаЕП)
         {
-            bool IsBaseCondition = заказчик != null && заказчик.ЕстьСчета80и90 && способЗакупки != null && способЗакупки.Закон == Закон.Federal44
+            bool IsBaseCondition = заказчик != null && заказчик.ЕстьСчета80и90 && способЗакупки != null && способЗакупки.Закон == Закон.ФЗ_44
                                    && способЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик;
             if (IsBaseCondition)
             {

@@ -70,6 +70,8 @@ namespace Costs.Domain.Закупки
         /// </summary>
         public virtual string ExternalSid { get; set; }
 
+        public virtual int Order { get; set; }
+
         /// <summary>
         /// Уточнённый ОКПД2 для КТРУ
         /// </summary>

@@ -128,7 +128,7 @@ namespace Costs.Domain.Закупки
         {
             // Uses ==, so the result depends on how СпособЗакупки defines equality. It is true
             // only for the combination built here.
-            return способЗакупки == new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения._20, СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям, false, true);
+            return способЗакупки == new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.ЗапросПредложений, СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям, false, true);
         }
 
         public static int? GuessГодПланаГрафика(string реестровыйНомерПозицииПГ)

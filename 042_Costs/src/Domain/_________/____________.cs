@@ -7,7 +7,6 @@ using Mirivex.Domain.Standard;
 using Mirivex.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
-using Mirivex.Domain.Расширения;
 
 namespace Costs.Domain.Контракты {
 	[Description("Спецификация")]

@@ -308,7 +308,7 @@ namespace Costs.Domain.Контракты
             // A direct contract is a single-supplier purchase without notice whose single-supplier
             // basis is recognised as direct. For such a contract a missing quantity raises no
             // warning.
-            var прямойДоговор = parentЗакупка?.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЗакупкаУЕдинственногоПоставщикаБезИзвещения &&
+            var прямойДоговор = parentЗакупка?.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
                                 ЕдинственныйПоставщикHelper.IsПрямойДоговор(parentЗакупка.ОснованиеЗаключенияКонтрактаЕП);
 
             if (!НевозможноОпределитьКоличество)

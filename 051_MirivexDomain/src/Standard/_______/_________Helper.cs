@@ -114,7 +114,7 @@ namespace Mirivex.Domain.Standard.Периоды {
 		/// Only single-month entries have FromMonth equal to ToMonth, so this finds the month
 		/// value; a month outside 1..12 throws InvalidOperationException.
 		/// </summary>
-		public static ЧастьГода GetЧастьГодаМесяц(int month) {
+		public static ЧастьГода GetЧастьГодаМесяц(this int month) {
 			return infos.First(x => x.FromMonth == month && x.ToMonth == month).ЧастьГода;
 		}
 
@@ -122,7 +122,7 @@ namespace Mirivex.Domain.Standard.Периоды {
 		/// A value that is not in the list throws InvalidOperationException instead of returning
 		/// null.
 		/// </summary>
-		public static ЧастьГодаInfo GetЧастьГодаInfo(ЧастьГода частьГода) {
+		public static ЧастьГодаInfo GetЧастьГодаInfo(this ЧастьГода частьГода) {
 			return infos.First(x => x.ЧастьГода == частьГода);
 		}
 
