@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using Costs.CompatibilityOkpd2.Extensions;
+using Costs.Decree.Models;
+using Costs.Domain.Validators;
+using Costs.ПостановленияValidators.Standard;
+using Mirivex.Domain.Standard_1_2;
+using Xunit;
+
+namespace Costs.Tests.Domain
+{
+    public class DomainRulesTests
+    {
+        // Calculator (030 Domain): small-volume purchases against the 10 % / 50 mln limits.
+        [Fact]
+        public void SmallVolumeAnalysis_PlanOverTenPercent_IsAViolation()
+        {
+            var показатели = new Показатели44ФЗ
+            {
+                Год = 2025,
+                СовокупныйГодовойОбъём = 100_000_000m,
+                МалыйОбъёмДо300 = new ПланФакт { План = 12_000_000m, Факт = 4_000_000m },
+            };
+
+            var анализ = new Анализатор44ФЗ(показатели, true).GetАнализПоМаломуЗакупу();
+
+            Assert.Equal(10m, анализ.МаксимумВПроцентах);
+            Assert.Equal(12m, анализ.План.СуммаВПроцентах);
+            Assert.True(анализ.План.ЕстьНарушение);
+            Assert.Contains("10%", анализ.План.ТекстНарушения);
+            Assert.False(анализ.Факт.ЕстьНарушение);
+            Assert.True(анализ.ЕстьНарушения);
+        }
+
+        // National regime (article 14 acts): the ban of decree 616 is set only by its act code.
+        [Fact]
+        public void Article14Analysis_BanOf616_AllowsWithoutItsCode_RefusesWithIt()
+        {
+            Assert.False(ЗапретПо14СтНпаAnalysis.УстановленЗапрет616(new List<string> { "18", "10" }));
+            Assert.True(ЗапретПо14СтНпаAnalysis.УстановленЗапрет616(new List<string> { "18", "19" }));
+        }
+
+        // Decree validators map the law of the procurement method; a law they do not know is refused.
+        [Fact]
+        public void LawMapping_For44_And_UnknownLawThrows()
+        {
+            Assert.Equal(ЗаконEnum.ФЗ_44, ЗаконEnumMapper.Map(Закон.ФЗ_44));
+            Assert.Throws<ArgumentOutOfRangeException>(() => ЗаконEnumMapper.Map(Закон.ФЗ_94));
+        }
+
+        // OKPD2 compatibility comments: a check result with neither part is an error.
+        [Fact]
+        public void CompatibilityComments_EmptyCheckResult_Throws()
+        {
+            var results = new List<CompoundDecreeCheckResult> { new CompoundDecreeCheckResult() };
+
+            Assert.Throws<NullReferenceException>(() => results.GetComments());
+        }
+    }
+}
