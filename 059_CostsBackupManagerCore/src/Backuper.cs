@@ -1,6 +1,6 @@
 using Costs.DbConnectivity;
 using Costs.Infrastructure;
-using MoreLinq;
+using static MoreLinq.Extensions.DistinctByExtension;
 using NLog;
 using Mirivex.Clr;
 using System;
@@ -19,7 +19,7 @@ namespace Costs.BackupManager.Core
     {
         public enum Mode
         {
-            Manual, Daily, Auto, Cloud
+            Manual, Daily, Auto, Cloud, AppMenual, HabitsAndServiceLogs, NoInternal
         }
 
         private readonly Func<Config> configProvider;
@@ -201,6 +201,7 @@ namespace Costs.BackupManager.Core
             switch (mode)
             {
                 case Mode.Manual:
+                case Mode.AppMenual:
                     return config.backupFolder;
                 case Mode.Daily:
                 case Mode.Auto:

@@ -43,6 +43,12 @@ namespace Costs.DbConnectivity
 			process.StartInfo.CreateNoWindow = true;
 		}
 
+		public MysqlCmdProcessWrapper(string exePath, string arguments, Mirivex.Clr.ILog log)
+			: this(exePath, arguments)
+		{
+			log?.Debug("Утилита: {0}", exePath);
+		}
+
 		public MysqlCmdProcessWrapper Wait()
 		{
 			process.WaitForExit();
