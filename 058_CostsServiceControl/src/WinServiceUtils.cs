@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.ServiceProcess;
+using ServiceController = ServiceManager.ServiceController;
 using JetBrains.Annotations;
 using Mirivex.Clr;
 
