@@ -6,7 +6,7 @@ using Mirivex.Clr;
 using Costs.DbConnectivity;
 using Costs.Infrastructure;
 using CommandLine;
-using Costs.Updates;
+using Updates;
 
 namespace Costs.DbUpdater
 {
@@ -38,6 +38,8 @@ namespace Costs.DbUpdater
 
         private static void HideConsoleWindow()
         {
+            // no Windows console to hide where kernel32/user32 are absent (Mono off Windows)
+            if (Environment.OSVersion.Platform == PlatformID.Unix) return;
             var handle = GetConsoleWindow();
             ShowWindow(handle, SW_HIDE);
         }
@@ -113,7 +115,7 @@ namespace Costs.DbUpdater
                 HideConsoleWindow();
             }
 
-            Log.Info("Smart update started. Version {0}. Target DB version:{1}", "26.3.2+6bbbd4", 771);
+            Log.Info("Smart update started. Version {0}. Target DB version:{1}", "26.3.2+6bbbd4", 779);
             // Nothing catches exceptions here, so a failed update ends the process before the
             // connection string is logged.
             UpdateTools.UpdateDatabase(Log);
