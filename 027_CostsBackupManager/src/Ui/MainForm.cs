@@ -106,7 +106,7 @@ namespace Costs.BackupManager.Ui
 			// The first item is true only when neither the database step nor the document step
 			// threw, so a document exception also shows the failure message. The second item
 			// counts document files that were not restored.
-			var (dbRestored, restoredDocs) = ((bool, long))e.Result;
+			var (dbRestored, restoredDocs) = e.Error != null ? (false, 0L) : ((bool, long))e.Result;
 
 			if (dbRestored)
 			{
