@@ -66,9 +66,9 @@ namespace Updates
 
                 var updater = new CostsSmartUpdater(log);
 
-                // 771 is the version the server expects; the run fails unless the database ends
+                // 779 is the version the server expects; the run fails unless the database ends
                 // exactly there.
-                updater.RunSmartUpdate(sessionFactory, scripts, 771);
+                updater.RunSmartUpdate(sessionFactory, scripts, 779);
             }
             catch (Exception e)
             {

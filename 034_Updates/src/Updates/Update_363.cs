@@ -78,7 +78,7 @@ namespace Updates
         /// <summary>
         /// Every statement gets a 600-second timeout because these run over whole tables.
         /// </summary>
-        private static ISQLQuery CreateQuery(ISession session, string sql) => session.CreateSQLQuery(sql).SetTimeout(600);
+        private static ISQLQuery CreateQuery(ISession session, string sql) => (ISQLQuery)session.CreateSQLQuery(sql).SetTimeout(600);
 
         private const string SelectПозицииПГ = 
             " SELECT Id, ReestroviyNomerPozicii FROM poziciyaplangrafika"; 

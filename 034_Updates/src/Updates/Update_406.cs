@@ -30,7 +30,7 @@ namespace Updates
             query.ExecuteUpdate();
         }
 
-        private static ISQLQuery CreateQuery(ISession session, string sql) => session.CreateSQLQuery(sql).SetTimeout(600);
+        private static ISQLQuery CreateQuery(ISession session, string sql) => (ISQLQuery)session.CreateSQLQuery(sql).SetTimeout(600);
 
         /// <summary>
         /// Пара is not referenced in this class.

@@ -130,6 +130,6 @@ namespace Updates
         /// <summary>
         /// 600-second timeout per statement.
         /// </summary>
-        private static ISQLQuery CreateQuery(ISession session, string sql) => session.CreateSQLQuery(sql).SetTimeout(600);
+        private static ISQLQuery CreateQuery(ISession session, string sql) => (ISQLQuery)session.CreateSQLQuery(sql).SetTimeout(600);
     }
 }
