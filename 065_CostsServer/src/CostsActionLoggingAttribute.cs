@@ -6,7 +6,6 @@ using System.Web.Http.Controllers;
 using System.Web.Http.Dependencies;
 using System.Web.Http.Filters;
 using Costs.ClientApi.Kontur;
-using Mirivex.v0;
 
 namespace Costs.Server
 {

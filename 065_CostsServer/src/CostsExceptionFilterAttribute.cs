@@ -8,11 +8,9 @@ using System.Web.Http.Controllers;
 using System.Web.Http.Dependencies;
 using System.Web.Http.Filters;
 using Costs.ClientApi.Kontur;
-using Costs.Infrastructure.Imports.Ekf.DataTransferObjects;
 using Costs.Server.Core.BackendServices;
 using Costs.Server.Services;
 using Costs.Statistic;
-using Mirivex.v0;
 
 namespace Costs.Server
 {

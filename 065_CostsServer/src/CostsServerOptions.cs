@@ -1,4 +1,3 @@
-using Costs.NetUtils.InterServerReferences.CostsServer;
 using System;
 
 namespace Costs.Server;

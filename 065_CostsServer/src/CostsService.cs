@@ -1,43 +1,17 @@
 using System;
 using System.Threading.Tasks;
 using Costs.ClientApi.Core;
-using Costs.Domain.Common;
-using Costs.Domain.Common.Helpers;
-using Costs.Domain.Trade.EisIntegration.EisDataExchange;
-using Costs.DrugListsRepositoryPackage;
-using Costs.DrugListsRepositoryPackage.EisIntegration.DrugListConverters;
-using Costs.GoodsList.EisIntegration.EisDataExchange;
-using Costs.HealthCalculators;
 using Costs.Infrastructure;
-using Costs.Infrastructure.ContractUpdaters;
-using Costs.Infrastructure.Configuration;
-using Costs.Infrastructure.EFarma;
-using Costs.Infrastructure.EisIntegration.EisDataExchange;
-using Costs.Infrastructure.Exports;
-using Costs.Infrastructure.Exports.Ekf;
-using Costs.Infrastructure.Imports.Ekf.DataTransferObjects;
-using Costs.Infrastructure.Lease.CloudManager;
-using Costs.Infrastructure.Network.Kremlin;
-using Costs.Infrastructure.Network.Zakupki;
-using Costs.Infrastructure.Reports;
-using Costs.Infrastructure.ServerUpdate;
 using Costs.KeyValueLib;
 using Costs.Models;
-using Costs.Repositories.EisIntegration.EisDataExchange;
-using Costs.Repositories.Interfaces;
 using Costs.Server.Core;
 using Costs.Server.Core.BackendServices;
 using Costs.Server.Services;
-using Costs.Service.Trade;
 using static Costs.ServiceControl.WinServiceUtils;
-using Costs.SmpCalculators;
-using Costs.WindowsRegistry.ProductName;
 using NHibernate.Proxy;
 using Mirivex.Clr;
 using Mirivex.Domain;
-using Mirivex.v0;
 using System.Net.Http.Formatting;
-using Costs.Infrastructure.Library;
 using System.Net.Http;
 using System.ServiceModel;
 using System.Web.Http;
@@ -46,11 +20,7 @@ using System.Web.Http.ExceptionHandling;
 using System.Web.Http.Routing;
 using System.Web.Http.SelfHost;
 using Costs.Domain.Exceptions;
-using Costs.Domain.Ktru;
-using Costs.Infrastructure.Disposal;
-using Costs.Infrastructure.Exports.PurchasePlans;
 using Costs.NetUtils;
-using Costs.ProgramDataMgr;
 using Costs.UpdateUtilititiesLib;
 using Newtonsoft.Json;
 using Unity;
@@ -69,7 +39,7 @@ namespace Costs.Server
 		public CostsService(int port, IUnitOfWorkFactory uowFactory, ILog logger, UnityContainer unityContainer, UnityCostsDiContainer costsDiContainer,
 							ServiceStarterParameters winServiceStarterParameters = null,
 							CostsServiceResolver costsServiceResolver = null, bool dontRunBackgroundTasks = false)
-			:base (port, logger, uowFactory, costsDiContainer, costsServiceResolver: costsServiceResolver, dontRunBackgroundTasks: dontRunBackgroundTasks)
+			:base (port, logger, uowFactory, costsDiContainer, Environment.OSVersion.Platform == PlatformID.Unix, costsServiceResolver: costsServiceResolver, dontRunBackgroundTasks: dontRunBackgroundTasks)
 		{
 			costsDiContainer.RegisterInstance<ILog>(log);
 			containerForSelfHost = unityContainer ?? throw new ArgumentNullException("unityContainer");

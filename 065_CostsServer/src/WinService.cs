@@ -6,9 +6,8 @@ using System.ServiceProcess;
 using System.Threading.Tasks;
 using Costs.Infrastructure;
 using Costs.Server.Core;
-using Costs.ServiceControl.WinServiceUtils;
+using static Costs.ServiceControl.WinServiceUtils;
 using Mirivex.Clr;
-using Server.Core.Extensions;
 using Unity;
 
 namespace Costs.Server

@@ -17,6 +17,9 @@ namespace Costs.ClientApi.Core
         [Description("Подключение к базе данных")]
         WaitingForDb,
         [Description("Неверная версия базы данных")]
-        WrongDbVersion
+        WrongDbVersion,
+        // names the server code sets for the same states
+        NotInitialized = Starting, Initialization = Starting, WaitingForDbReady = WaitingForDb,
+        NeedUpgradeDB = WrongDbVersion, Working = Ready
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using Costs.ClientApi.ExternalServices.Services;
 using Costs.ClientApi.ServerInteraction.Services;
-using Costs.ServerData.Settings;
 using Mirivex.Clr;
 
 namespace Costs.Server

@@ -1,7 +1,6 @@
 using System.Net.Http;
 using System.Web.Http;
 using Costs.ClientApi.Interfaces;
-using Costs.Repositories.Interfaces;
 using Costs.Server.Core;
 using Costs.Server.Core.BackendServices.Statistics;
 using Costs.Server.Security;

@@ -1,6 +1,5 @@
 using Costs.KeyValueLib;
 using Costs.Настройки;
-using Costs.Server.ExternalServices.PriceAlgorithm;
 using Mirivex.Domain;
 using System.Web.Http;
 

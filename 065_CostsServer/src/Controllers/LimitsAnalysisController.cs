@@ -7,8 +7,6 @@ using Costs.Server.Core;
 using Costs.Domain;
 using Costs.Domain.Caculators.Аналитика.АналитикаПоЛимитам;
 using Costs.Domain.Interfaces;
-using Costs.Server.Conventions;
-using Costs.Domain.Tools;
 using Costs.ClientApi.Interfaces.АналитикаЭкономия;
 
 namespace Costs.Server.Controllers

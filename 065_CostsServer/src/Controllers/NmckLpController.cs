@@ -3,8 +3,6 @@ using Mirivex.Clr;
 using Mirivex.Domain;
 using System.Web.Http;
 using Costs.Server.Core;
-using Costs.Server.Conventions;
-using Costs.Server.Helpers;
 
 
 namespace Costs.Server.Controllers

@@ -7,8 +7,6 @@ using Costs.Server.Core;
 using Costs.Domain;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
-using Costs.Server.Conventions;
-using Costs.Domain.Tools;
 using Costs.Domain.РасчетНМЦК;
 using Costs.ClientApi.Interfaces.РасчетНмцкЛп;
 using Mirivex.Clr;

@@ -19,7 +19,6 @@ using Costs.Server.Уведомления;
 using Mirivex.Clr.Standard;
 using Costs.Domain.СообщенияВалидации;
 using Costs.Domain.ЛекарственныеПрепараты;
-using Costs.Domain.Контракты.Ext;
 using Mirivex.Clr;
 
 namespace Costs.Server.Controllers

@@ -3,7 +3,6 @@ namespace Costs.Server.Controllers
     using System.Threading.Tasks;
     using System.Web.Http;
     using Costs.ClientApi.Interfaces;
-    using Server.SidFix;
 
     /// <summary>
     /// Контроллер фиксация сидов.

@@ -8,7 +8,6 @@ using Costs.Domain;
 using Costs.Domain.Interfaces;
 using Costs.Domain.Закупки;
 using Costs.NetUtils;
-using Costs.Server.Entities;
 using Costs.Server.Controllers.Wrappers;
 using Costs.Server.ОтчетыСмп;
 using Costs.Server.Security;

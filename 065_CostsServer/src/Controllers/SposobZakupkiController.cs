@@ -1,7 +1,5 @@
 using System.Web.Http;
 using Costs.Domain;
-using Costs.Domain.Assemblers;
-using Costs.Domain.DictionaryAssemblers;
 using Costs.Server.Repositories;
 using Mirivex.Clr;
 using Mirivex.Domain;

@@ -4,7 +4,6 @@ using Costs.ClientApi.Interfaces;
 using Costs.Domain;
 using Costs.Domain.Справочники;
 using Costs.NetUtils;
-using Costs.Osuns;
 using Costs.Server;
 using Costs.Server.Controllers.Wrappers;
 using Costs.UpdateUtilititiesLib;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
-using Costs.ClientApi.ExternalServices.ServiceProxies;
 using Costs.ClientApi.ExternalServices.Services;
 using Costs.ClientApi.Interfaces;
-using Costs.WindowsRegistry;
 using Mirivex.Domain;
 
 

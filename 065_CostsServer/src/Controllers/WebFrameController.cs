@@ -3,9 +3,6 @@ using System.Web.Http;
 using Costs.ClientApi.Interfaces.WebViews;
 using Costs.Domain.Exceptions;
 using Costs.Server.Core.BackendServices.WebFrames;
-using Costs.Server.CrossEntities;
-using Costs.Server.FederalSpending;
-using Costs.Server.SqlServices;
 using Mirivex.Clr;
 
 namespace Costs.Server.Controllers

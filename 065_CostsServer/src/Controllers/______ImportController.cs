@@ -3,7 +3,6 @@ using System.Web.Http;
 using System.Collections.Generic;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Domain.КБК.Import;
 using Costs.NetUtils;
 using Costs.Server.Controllers.Adapters;
 using Costs.Server.Security;

@@ -2,10 +2,8 @@ using System.Net.Http;
 using System.Web.Http;
 using Costs.Domain;
 using Mirivex.Domain;
-using Costs.DataAccess;
 using Mirivex;
 using Costs.Server;
-using Costs.NH.Linq;
 using Costs.Server.Security;
 using NHibernate.Linq;
 

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Costs.ClientApi.ExternalServices;
 using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.ClientApi.Interfaces;
-using Costs.ClientApi.KtruArgs;
 using Costs.Domain;
 using Costs.Domain.ReadonlyСправочники;
 using Mirivex.Clr;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Http;
 using Costs.Domain;
-using Costs.Domain.Assemblers;
-using Costs.Domain.Lazy;
 using Costs.Domain.Лимиты;
 using Costs.Server.Controllers.Wrappers;
 using Costs.Server.Security;

@@ -8,18 +8,13 @@ using Costs.ClientApi;
 using Costs.ClientApi.Interfaces;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Domain.Contragent;
-using Costs.Domain.Contragent.MatchValidators;
-using Costs.Domain.Contragent.Matchers;
 using Costs.Domain.Справочники;
-using Costs.Domain.КБК.Import;
 using Costs.Server.Controllers.Adapters;
 using Costs.Server.BackendServices;
 using Costs.Server.Security;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Costs.NetUtils;
-using Costs.Server.Import;
 
 namespace Costs.Server.Controllers
 {

@@ -4,8 +4,6 @@ using Costs.ClientApi.ExternalServices.Interfaces;
 using System.Web.Http;
 using Costs.ClientApi.ExternalServices.Services;
 using Costs.Domain;
-using Costs.ClientApi.Xml;
-using Costs.Domain.Эпр;
 
 namespace Costs.Server.Controllers
 {

@@ -1,6 +1,5 @@
 using System.Web.Http;
 using Costs.Domain;
-using Costs.Domain.Reports;
 using Costs.Domain.Validators;
 using Costs.Server.Controllers;
 using Mirivex.Clr;

@@ -3,7 +3,6 @@ using System.Web.Http;
 using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.ClientApi.ExternalServices.Services;
 using Costs.Domain;
-using Costs.Domain.Эпр;
 
 namespace Costs.Server.Controllers
 {

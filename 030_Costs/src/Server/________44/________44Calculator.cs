@@ -1,8 +1,4 @@
 using Costs.ClientApi.Контроль44;
-using Costs.Domain.IntegrityValidators;
-using Costs.Domain.Properties;
-using Costs.Server.Helpers;
-using Costs.Server.Reports;
 using MoreLinq;
 using Mirivex.Clr.Standard;
 using System;

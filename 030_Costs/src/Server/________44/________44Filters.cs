@@ -5,7 +5,6 @@ using Costs.Domain;
 using Costs.Domain.ПГ20;
 using Costs.Domain.Закупки;
 using Costs.Domain.Extensions;
-using Costs.Server.ClientApi.Контроль44;
 using Mirivex.Helpers;
 
 namespace Costs.Server.Контроль44

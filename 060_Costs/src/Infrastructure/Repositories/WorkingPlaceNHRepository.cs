@@ -4,7 +4,6 @@ using Mirivex.NHibernate;
 
 using Mirivex.Domain;
 using Costs.Domain;
-using Costs.Repositories.Interfaces;
 
 namespace Costs.Infrastructure.Repositories
 {

@@ -5,14 +5,12 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
 using Costs.Models;
-using Costs.Models.КапитальныеВложения;
 using NHibernate.Linq;
 using NHibernate.Transform;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.Excel;
 using Mirivex.NHibernate;
-using Mirivex.NHibernate.Mapping;
 
 namespace Costs.Infrastructure.Repositories
 {

@@ -7,26 +7,10 @@ using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
 using Costs.Domain.Лимиты;
-using Costs.Domain.Организации;
-using Costs.Domain.Отчеты;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
-using Costs.Domain.ПДн;
 using Costs.Domain.ПланыОплат;
-using Costs.Domain.Планы;
-using Costs.Domain.Попечения;
 using Costs.Domain.Справочники;
-using Costs.Domain.Справочники.ГрафикПп;
-using Costs.Domain.Справочники.ДипИмущество;
-using Costs.Domain.Справочники.ДипИмущество.ДопИнфОлдж;
-using Costs.Domain.Справочники.Евзд;
-using Costs.Domain.Справочники.НСИ;
-using Costs.Domain.БДК;
-using Costs.Domain.Дела;
-using Costs.Domain.Планы.ЭтапыПланов;
-using Costs.Domain.Попечения.Справки;
-using Costs.Domain.Справочники.Контракты;
-using Costs.Domain.Справочники.Натура;
 using Mirivex.NHibernate;
 
 namespace Costs.Infrastructure.Repositories

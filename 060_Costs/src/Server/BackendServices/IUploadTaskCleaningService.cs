@@ -1,8 +1,5 @@
-using Costs.Domain.ИнформацияОбИмпорте;
-using Costs.Internal.Environment;
 using Costs.Infrastructure.Repositories;
 using Costs.Server.BackendServices.ПГ;
-using Costs.ServerData.Settings;
 using Mirivex;
 
 namespace Costs.Server.BackendServices

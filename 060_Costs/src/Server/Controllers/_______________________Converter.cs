@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Контракты;
-using Costs.Domain.КонтрольИзменений.Core.Рефакторинг;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.РасчетНМЦК;
 using Costs.Domain.ReadonlyСправочники;

@@ -63,7 +63,7 @@ using Costs.Statistic;
 using Costs.Statistic.Статистика;
 using Costs.Tools.Core;
 using Costs.UpdateUtilititiesLib;
-using Costs.Updates;
+using Updates;
 using Costs.ПостановленияValidators.Standard;
 using Costs.Настройки;
 using Microsoft.Extensions.Configuration;

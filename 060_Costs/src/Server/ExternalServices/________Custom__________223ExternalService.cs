@@ -1,4 +1,3 @@
-using Costs.ClientApi.Interfaces.UpdateService.ContractNotice;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Eis.ContractsAndNotifications;
 using Mirivex.Clr;

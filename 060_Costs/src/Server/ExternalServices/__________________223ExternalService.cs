@@ -1,4 +1,3 @@
-using Costs.ClientApi.Interfaces.UpdateService.ContractNotice;
 using Costs.Eis.ContractsAndNotifications;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice;
 using Costs.NetUtils;

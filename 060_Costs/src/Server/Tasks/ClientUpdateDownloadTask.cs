@@ -3,7 +3,6 @@ using System.Linq;
 using Costs.BackupManager.Core;
 using Costs.Domain;
 using Costs.NetUtils;
-using Costs.ProgramDataMgr;
 using Costs.Server.BackendServices;
 using Costs.Server.Core.BackendServices;
 using Costs.Server.ExceptionUtilities;

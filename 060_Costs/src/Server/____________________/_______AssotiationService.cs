@@ -3,7 +3,6 @@ using Costs.Domain.Закупки;
 using Costs.Domain.Закупки.СопоставлениеЗакупок;
 using Costs.Domain.Utilities.WeightedComparer;
 using Costs.Models;
-using Costs.Statistic.PeriodWatcher;
 using MoreLinq;
 using NLog;
 using Mirivex.Clr;

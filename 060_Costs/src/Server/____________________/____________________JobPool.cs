@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using Costs.BackupManager.Core.IoHelpers;
 using Costs.ClientApi.Interfaces.ИмпортЗакупокИзЕис;
 using Costs.Server.Controllers.Adapters;
 using Mirivex.Clr;

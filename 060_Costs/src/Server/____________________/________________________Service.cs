@@ -8,7 +8,6 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Eis.ContractsAndNotifications;
 using Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИзXml;
-using Costs.NetUtils.Synchronization;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 using Costs.Server.ExternalServices;
 using Costs.Server.ЗагрузкаЗакупокИзЕис.Digests;

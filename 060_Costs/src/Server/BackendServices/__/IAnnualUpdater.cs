@@ -1,6 +1,5 @@
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Infrastructure.Repositories;
-using Costs.Infrastructure.Repositories.Dapper;
 
  namespace Costs.Server.BackendServices.ПГ
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using Costs.ClientApi.Interfaces;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
-using Costs.Domain.ПЗ;
 using Costs.Domain.ПЗ223;
 using Costs.Domain.ПГ20;
 using Mirivex.Clr.Standard;

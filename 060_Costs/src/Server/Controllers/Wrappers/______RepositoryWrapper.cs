@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Costs.Domain;
-using Costs.Domain.Contexts;
-using Costs.Domain.Lib;
 using Costs.Domain.Контракты;
 using Costs.Domain.Лимиты;
 using Costs.Server.Controllers.Wrappers;

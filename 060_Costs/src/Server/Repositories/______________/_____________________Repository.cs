@@ -1,7 +1,5 @@
 using Costs.Domain;
-using Costs.Domain.Contracts.Закупки;
 using Costs.Domain.Контракты;
-using Costs.Server.Data;
 using Costs.ServerData;
 using NHibernate;
 using NHibernate.Criterion;

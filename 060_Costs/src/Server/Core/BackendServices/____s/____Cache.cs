@@ -5,7 +5,6 @@ using System.Runtime.Caching;
 using System.Threading;
 using System.Threading.Tasks;
 using Costs.NetUtils;
-using Costs.NetUtils.Utils;
 using Costs.Server.BackendServices;
 using Newtonsoft.Json;
 using Mirivex.Clr;

@@ -7,11 +7,7 @@ using Costs.Domain.Справочники;
 using System.Linq;
 using Mirivex.Domain;
 using Costs.Domain.ПГ;
-using Costs.Domain.Закупки.КатегорияРасходов;
 using Costs.Domain.Caculators.Аналитика.АналитикаПоОплатам;
-using Costs.Domain.Закупки.ИнтеграцияСЕИС.Контракты;
-using Costs.Domain.Закупки.ИнтеграцияСЕИС.ОбщиеТипы;
-using Costs.Domain.Закупки.ИнтеграцияСЕИС.Закупки;
 
 namespace Costs.Server.Core.BackendServices.Аналитики.Оплаты
 {

@@ -7,7 +7,6 @@ using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.Закупки;
 using Costs.Domain.ЛекарственныеПрепараты;
-using Costs.Repositories.Интерфейсы;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
