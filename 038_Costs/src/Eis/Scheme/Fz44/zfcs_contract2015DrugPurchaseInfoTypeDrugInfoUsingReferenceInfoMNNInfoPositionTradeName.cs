@@ -1,4 +1,4 @@
-namespace Costs.Eis.Scheme.Scheme223.Current {
+namespace Costs.Eis.Scheme.Fz44 {
 
     using System.Xml.Serialization;
 
@@ -7,8 +7,7 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
-    public partial class contractCompletingStatusType {
-
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeName {
     }
 }
