@@ -1,11 +1,12 @@
 using System;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 
 namespace Mirivex.Domain
 {
     /// <summary>
-    /// Kinds of signed settings the server downloads from the configs service and hands to clients.
+    /// Вид внешнего конфигурационного файла, обновляемого независимо от программы.
     /// </summary>
     public enum ExternalConfigType
     {
@@ -14,28 +15,29 @@ namespace Mirivex.Domain
     }
 
     /// <summary>
-    /// Identity of one external config: its kind, its version (a.b.c) and the lowest program
-    /// version that may take it.
+    /// Описание внешнего конфига: вид и версия вида "1.2.3".
     /// </summary>
     public class ExternalConfigMetaInfo
     {
+        [JsonConverter(typeof(StringEnumConverter))]
         public ExternalConfigType Type { get; set; }
 
         public string Version { get; set; }
 
-        public string MinTargetVersion { get; set; }
-
         /// <summary>
-        /// The version as one comparable number: a.b.c gives a*1000000 + b*1000 + c; a missing or
-        /// unreadable version is 0.
+        /// Версия числом для сравнения: до трёх частей по три разряда ("1.2.3" - 1002003).
+        /// Нечисловые или отсутствующие части считаются нулями.
         /// </summary>
         public int VersionToInt()
         {
-            if (!System.Version.TryParse(Version ?? string.Empty, out var v))
+            var parts = (Version ?? string.Empty).Split('.');
+            var result = 0;
+            for (var i = 0; i < 3; i++)
             {
-                return 0;
+                var part = i < parts.Length && int.TryParse(parts[i], out var n) ? Math.Max(0, Math.Min(n, 999)) : 0;
+                result = result * 1000 + part;
             }
-            return v.Major * 1000000 + v.Minor * 1000 + Math.Max(v.Build, 0);
+            return result;
         }
 
         public bool IsLowerVersionThan(ExternalConfigMetaInfo other)
@@ -43,14 +45,11 @@ namespace Mirivex.Domain
             return other != null && VersionToInt() < other.VersionToInt();
         }
 
-        public override string ToString()
-        {
-            return $"{Type}_{Version}";
-        }
+        public override string ToString() => $"{Type}_{Version}";
     }
 
     /// <summary>
-    /// One external config: its meta info and the settings themselves as JSON (Config).
+    /// Внешний конфиг: описание и содержимое (произвольный json, разбираемый потребителем).
     /// </summary>
     public class ExternalConfig
     {
@@ -64,10 +63,12 @@ namespace Mirivex.Domain
         }
 
         /// <summary>
-        /// Text that is not a config gives null.
+        /// Null для пустого или нечитаемого текста.
         /// </summary>
         public static ExternalConfig FromJson(string json)
         {
+            if (string.IsNullOrWhiteSpace(json))
+                return null;
             try
             {
                 return JsonConvert.DeserializeObject<ExternalConfig>(json);
@@ -78,9 +79,6 @@ namespace Mirivex.Domain
             }
         }
 
-        public override string ToString()
-        {
-            return MetaInfo?.ToString() ?? "ExternalConfig";
-        }
+        public override string ToString() => MetaInfo?.ToString() ?? "ExternalConfig";
     }
 }
