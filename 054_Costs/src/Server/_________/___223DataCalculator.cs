@@ -44,7 +44,7 @@ namespace Costs.Server.ОтчетыСмп
             return FilterЗакупки(показательОтчетаСМП).Select(x => x.Id).ToList();
         }
 
-        public IList<CustomОтчетСМП223ЗакупкаDto> GetAllDtos(Закон? закон = Закон.ФЗ223)
+        public IList<CustomОтчетСМП223ЗакупкаDto> GetAllDtos(Закон? закон = Закон.ФЗ_223)
         {
             // With no law given, every purchase in the list is returned, whatever its buyer or
             // law. With a law, purchases without a procurement method are dropped.
@@ -195,7 +195,7 @@ namespace Costs.Server.ОтчетыСмп
             // Only purchases of the calculator's own buyer under 223-FZ are kept. Purchases with
             // no procurement method are dropped.
             return закупкиДляАнализа.Where(x => x.Заказчик == Заказчик)
-                .Where(x => x.СпособЗакупки?.Закон == Закон.ФЗ223);
+                .Where(x => x.СпособЗакупки?.Закон == Закон.ФЗ_223);
         }
 
         private bool СтатусПоставщикаВКонтрактеСМП(Закупка закупка)

@@ -56,7 +56,7 @@ namespace Costs.Server.ОтчетыСмп
 		/// every purchase in the list. Neither case filters by customer, unlike the indicator
 		/// selections.
 		/// </summary>
-		public IList<CustomОтчетСМПЗакупкаDto> GetAllDtos(Закон? закон = Закон.Он44ФЗ)
+		public IList<CustomОтчетСМПЗакупкаDto> GetAllDtos(Закон? закон = Закон.ФЗ_44)
 		{
 			IEnumerable<Закупка> закупки;
 			if (закон != null)
@@ -583,7 +583,7 @@ namespace Costs.Server.ОтчетыСмп
 		protected IEnumerable<Закупка> ЗакупкиЗаказчикаПо44ФЗ()
 		{
 			return
-				закупкиДляАнализа.Where(x => x.Заказчик == this.Заказчик && x.СпособЗакупки?.Закон == Закон.Он44ФЗ);
+				закупкиДляАнализа.Where(x => x.Заказчик == this.Заказчик && x.СпособЗакупки?.Закон == Закон.ФЗ_44);
 		}
 
 		/// <summary>
