@@ -166,7 +166,7 @@ namespace Costs.BackupManager.Core
                 docsIncluded = docsIncluded,
                 comment = comment,
                 actualDBVersion = dbVersion,
-                productExpectedDBVersion = 772,
+                productExpectedDBVersion = 779,
                 programVersion = "26.4.2",
                 mysqlConfiguredVersion = mysqlConfiguredVersion,
                 commit = "32152f",
