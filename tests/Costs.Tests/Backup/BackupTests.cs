@@ -45,7 +45,8 @@ namespace Costs.Tests.Backup
                 MysqldumpExePath = "/usr/bin/mysqldump",
                 MysqlVersion = "10.11"
             });
-            CostsDbConnectivityConfiguration.Init(ConnectionString("src"), log);
+            // (a missing dbconnection.cfg is written from this default: the local server's database, not the test's)
+            CostsDbConnectivityConfiguration.Init("Database=costs; Data Source=127.0.0.1; Port=3306", log);
         }
 
         public string Db(string name) => $"costs_bk_{suffix}_{name}";
