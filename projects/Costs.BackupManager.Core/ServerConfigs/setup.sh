@@ -1,14 +1,18 @@
 #!/bin/sh
-# Points the settings the programs read from ServerConfigs (%ProgramData% under Mono: /usr/share) at this machine:
-# the MariaDB client tools in /usr/bin and a password account on the local MariaDB (the tools pass --port, which
-# makes the MariaDB client use TCP, where root's socket login does not apply).
+# Points the settings the programs read from ServerConfigs (%ProgramData% is /usr/share under Mono) at this machine:
+# installs the server's samples (projects/Costs.Server/ServerConfigs: MariaDB clients in /usr/bin, 127.0.0.1:3306,
+# account costs) and makes that password account on the local MariaDB. The backup and restore run the MariaDB
+# clients with --port, which makes them use TCP, where root's socket login does not apply.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
+samples="$here/../../Costs.Server/ServerConfigs"
 SC="/usr/share/Solteno/Эконом Эксперт. Договоры/ServerConfigs"
 mysql -e "CREATE USER IF NOT EXISTS 'costs'@'localhost' IDENTIFIED BY 'costs';
           CREATE USER IF NOT EXISTS 'costs'@'127.0.0.1' IDENTIFIED BY 'costs';
           GRANT ALL PRIVILEGES ON *.* TO 'costs'@'localhost';
           GRANT ALL PRIVILEGES ON *.* TO 'costs'@'127.0.0.1';"
-install -D -m644 "$here/mysql-tools.cfg" "$SC/mysql-tools.cfg"
-install -D -m644 "$here/dbconnection.cfg" "$SC/dbconnection.cfg"
+mkdir -p "$SC"
+for f in "$samples"/*.cfg; do
+  install -m644 "$f" "$SC/$(basename "$f")"
+done
 echo "ServerConfigs written to $SC"
