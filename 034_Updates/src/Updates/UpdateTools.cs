@@ -28,7 +28,7 @@ namespace Updates
             // Mapping-based schema diff; it is printed only, never written to the database.
             var su = new SchemaUpdate(UnitOfWorkFactoryBuilder.BuildNHConfiguration(log));
 
-            su.Execute(printToConsole: true, exportToDatabase: false);
+            su.Execute(useStdOut: true, doUpdate: false);
 
             for (var i = 0; i < su.Exceptions.Count; i++)
             {
