@@ -1,0 +1,490 @@
+-- Initial schema of the costs database, produced from the NHibernate mappings (Costs.NH) with
+-- NHibernate's schema export (MySQL dialect of Mirivex.NHibernate), at the database version the
+-- server checks (779). The DB updater's createdb writes it with the database name in place of
+-- the placeholder; updatedb then runs the update steps above that version (none yet).
+
+CREATE DATABASE IF NOT EXISTS `$DBNAMEPLACEHOLDER$` DEFAULT CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+
+USE `$DBNAMEPLACEHOLDER$`;
+
+create table UploadTask (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       UserId VARCHAR(255),
+       RequestDocumentId VARCHAR(255) not null,
+       RequestDocumentName VARCHAR(255) not null,
+       request_Name VARCHAR(255),
+       request_Hash VARCHAR(255) not null,
+       request_Size BIGINT not null,
+       TypeUploadObj INTEGER not null,
+       EntityId INTEGER,
+       zakon INTEGER not null,
+       customer INTEGER not null,
+       SendingStatus INTEGER not null,
+       LastError INTEGER default 0  not null,
+       CancelledByUser TINYINT(1) default False  not null,
+       SendingException VARCHAR(255),
+       Created DATETIME not null,
+       Modified DATETIME not null,
+       UploadResult INTEGER not null,
+       RefId VARCHAR(255),
+       LoadId VARCHAR(255),
+       CorrectedId INTEGER,
+       CorrectionKind TINYINT UNSIGNED,
+       response_Name VARCHAR(255),
+       response_Hash VARCHAR(255),
+       response_Size BIGINT,
+       ZakupkaId INTEGER,
+       primary key (Id)
+    );
+
+create table dbversion (
+        Version INTEGER,
+       primary key (Version)
+    );
+
+create table KeyValue (
+        `Key` VARCHAR(255) not null,
+       `Value` text,
+       primary key (`Key`)
+    );
+
+create table WorkingPlace (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       WorkingPlaceGUID BINARY(16) not null,
+       LastConnectionDateTime DATETIME not null,
+       primary key (Id)
+    );
+
+create table ByudgetZakazchika (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Kod VARCHAR(255) not null,
+       Nazvanie VARCHAR(255) not null,
+       primary key (Id)
+    );
+
+create table VozvratIzlishneUplachennoyNeustoyki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Amount DECIMAL(19,5) not null,
+       DocumentDate DATETIME not null,
+       DocumentName VARCHAR(255) not null,
+       DocumentNum VARCHAR(255) not null,
+       primary key (Id)
+    );
+
+create table VozvratPereplati (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Data DATETIME not null,
+       Summa DECIMAL(19,5) not null,
+       primary key (Id)
+    );
+
+create table GodAktivnostiZakupki (
+        Id BIGINT NOT NULL AUTO_INCREMENT,
+       ActivityYear SMALLINT not null,
+       primary key (Id)
+    );
+
+create table GruppaVzaimozamenyaemosti (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       GroupName VARCHAR(255),
+       GroupCode VARCHAR(255),
+       MeasurementsUnit VARCHAR(255),
+       EdinicaIzmereniyaDozirovkiKodOKEI VARCHAR(255),
+       primary key (Id)
+    );
+
+create table DopSoglashenie (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       DataZaklyucheniya DATETIME not null,
+       Nomer VARCHAR(255),
+       Opisanie VARCHAR(255),
+       Summa DECIMAL(19,5) not null,
+       PrichinaIzmeneniyaKontrakta INTEGER,
+       primary key (Id)
+    );
+
+create table InformaciyaObIspolneniiEis (
+        InformaciyaObIspolneniiId INTEGER not null,
+       LoadId BIGINT not null,
+       ZakupkaId INTEGER not null,
+       primary key (InformaciyaObIspolneniiId)
+    );
+
+create table ZnachenieKachestvennoyHarakteristikiZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       QualityDescription VARCHAR(255),
+       primary key (Id)
+    );
+
+create table KontraktCache (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       StatusIspolneniya INTEGER,
+       EkonomiyaPriRastorgenii DECIMAL(23, 2),
+       PlanOplatiSumma DECIMAL(19,5),
+       PlanOplatiSummaNacProekt DECIMAL(19,5),
+       PlanOplatiCelevayaStatyaNacProektCsv TEXT,
+       KonecPervogoEtapaIspolneniya DATETIME,
+       SpecifikaciiSumma DECIMAL(23, 2),
+       PostavlenoNaSummu DECIMAL(23, 2),
+       PeriodIspolneniyaNachaloDeystviya DATETIME,
+       PeriodIspolneniyaOkonchanieDeystviya DATETIME,
+       DataRastorgeniya DATETIME,
+       DataPolnoyOplati DATETIME,
+       DataPosledneyPostavki DATETIME,
+       DataPosledneyOplati DATETIME,
+       DataPoslednegoDopSoglasheniya DATETIME,
+       ZnachenieNDSVRublyah DECIMAL(23, 2),
+       SummaPoItoguRastorgeniya DECIMAL(23, 2),
+       OplachennayaSumma DECIMAL(23, 2),
+       SummaVozvratov DECIMAL(23, 2),
+       OkpdKtruCsv VARCHAR(255),
+       PrichinaRastorgeniyaKontraktaCode VARCHAR(4),
+       PrichinaRastorgeniyaKontraktaDop TEXT,
+       SummiNachislennoyNeustoykiPoGodamJson VARCHAR(200),
+       PostavlenoNaSummuVvibrannomGoduJson VARCHAR(200),
+       OplachennnayaNeustoykaPoDateJson VARCHAR(200),
+       SpisannayaNeustoykaPoDateJson VARCHAR(200),
+       EtapiKontrakta VARCHAR(255),
+       SodergitMedIzdelie TINYINT(1),
+       SodergitLP TINYINT(1),
+       NomerLicevogoSchetaZakazchika VARCHAR(30),
+       Postavschiki_TipPostavschika VARCHAR(100),
+       Postavschiki_Rukovoditel VARCHAR(255),
+       Postavschiki_Yur_adres VARCHAR(255),
+       Postavschiki_Fakt_adres VARCHAR(255),
+       Postavschiki_OrgPravovayaFormaKod VARCHAR(11),
+       Postavschiki_Title VARCHAR(255),
+       Postavschiki_KratkoeNaimenovanie VARCHAR(255),
+       Postavschiki_KPP VARCHAR(31),
+       Postavschiki_INN VARCHAR(31),
+       Postavschiki_StatusnieSvoystva VARCHAR(99),
+       Postavschiki_Email VARCHAR(255),
+       Postavschiki_Telefon VARCHAR(255),
+       primary key (Id)
+    );
+
+create table cached_notification (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       key_date DATETIME not null,
+       notification_type INTEGER not null,
+       user__message VARCHAR(255),
+       ZakupkaId INTEGER,
+       related_entity__name VARCHAR(255),
+       related_entity__class_name VARCHAR(255),
+       related_entity__is_aggregate_root TINYINT(1) not null,
+       etap_provedeniya__etap VARCHAR(255),
+       etap_provedeniya__mesto VARCHAR(255),
+       etap_provedeniya__info VARCHAR(255),
+       srok_otchetnosti__message VARCHAR(255),
+       srok_otchetnosti__tip_otcheta INTEGER,
+       primary key (Id)
+    );
+
+create table RaschetNmck (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Nazvanie VARCHAR(255) not null,
+       SposobRaschetaCeni INTEGER default 0 ,
+       HarakteristikiObjektovZakupki VARCHAR(255),
+       DataRascheta DATETIME,
+       primary key (Id)
+    );
+
+create table StrokaRaschetaNmck (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       PoryadkoviyNomer INTEGER,
+       NaimenovanieTRU VARCHAR(255),
+       OKPD2 VARCHAR(255),
+       KTRU VARCHAR(255),
+       KlassifikatorKoda INTEGER default 0  not null,
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       Kolichestvo DECIMAL(19,5),
+       ReestrovieCeniJson VARCHAR(255) not null,
+       RaschetNmckId INTEGER,
+       primary key (Id)
+    );
+
+create table RaschetNMCKPvh (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Nazvanie VARCHAR(255) not null,
+       DataRascheta DATETIME,
+       primary key (Id)
+    );
+
+create table StrokaRaschetaNmckPvh (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       PoryadkoviyNomer INTEGER,
+       Nazvanie VARCHAR(255),
+       SrednevzveshennayaCena DECIMAL(19,5),
+       KoefficientLokalizacii DECIMAL(19,5),
+       KoefficientInflyacii DECIMAL(19,5),
+       Kolichestvo DECIMAL(19,5),
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       medizdNaimenovanie VARCHAR(255),
+       medizdGruppa VARCHAR(255),
+       medizdKodVidaMedIzdeliya VARCHAR(255),
+       medizdNaimenovanieVidaMedIzdeliya VARCHAR(255),
+       medizdSrednevzveshennayaCena DECIMAL(19,5),
+       medizdKoefficientLokalizacii DECIMAL(19,5),
+       RaschetNMCKPvhId INTEGER,
+       primary key (Id)
+    );
+
+create table ObjemZakupokNaGod (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       God INTEGER not null,
+       Objem DECIMAL(19,5) not null,
+       primary key (Id)
+    );
+
+create table OplataNeustoykiVozvrat (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Amount DECIMAL(19,5) not null,
+       DocumentDate DATETIME,
+       DocumentName VARCHAR(255),
+       DocumentNum VARCHAR(255),
+       VozvratIzlishneUplachennoyNeustoykiId INTEGER,
+       primary key (Id)
+    );
+
+create table OplataNeustoykiNachislenie (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Amount DECIMAL(19,5) not null,
+       DocumentDate DATETIME,
+       DocumentName VARCHAR(255),
+       DocumentNum VARCHAR(255),
+       primary key (Id)
+    );
+
+create table OrganizatorTorgov (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Naimenovanie VARCHAR(255),
+       INN VARCHAR(255),
+       KPP VARCHAR(255),
+       ReestroviyNomerVSPZ VARCHAR(255),
+       primary key (Id)
+    );
+
+create table OtvetstvennoeLico (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Familiya VARCHAR(255),
+       Imya VARCHAR(255),
+       Otchestvo VARCHAR(255),
+       Dolgnost VARCHAR(255),
+       Kommentariy VARCHAR(255),
+       Telefon VARCHAR(255),
+       Faks VARCHAR(255),
+       ElektronnayaPochta VARCHAR(255),
+       primary key (Id)
+    );
+
+create table Pereplata (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Data DATETIME not null,
+       Summa DECIMAL(19,5) not null,
+       primary key (Id)
+    );
+
+create table PlanZakupokEISData (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Content VARCHAR(255) not null,
+       Versiya INTEGER not null,
+       God INTEGER not null,
+       ReestroviyNomerZakazchika VARCHAR(255) not null,
+       ReestroviyNomerPZ VARCHAR(255) not null unique,
+       DataZagruzki DATETIME not null,
+       primary key (Id)
+    );
+
+create table PolzovatelskoeUvedomlenie (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Data DATETIME not null,
+       Tekst VARCHAR(255),
+       primary key (Id)
+    );
+
+create table PrekraschenieObyazatelstv (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       PrichinaPrekrascheniyaObyazatelstv INTEGER not null,
+       DataPrekrascheniya DATETIME not null,
+       Primechanie TEXT,
+       primary key (Id)
+    );
+
+create table PrikreplenniyFayl (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Description VARCHAR(255),
+       Name VARCHAR(255) not null,
+       Hash VARCHAR(255) not null,
+       Size BIGINT default 0  not null,
+       Tip INTEGER not null,
+       primary key (Id)
+    );
+
+create table PrikreplenniyFaylVNeustoyke (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Description VARCHAR(255),
+       Name VARCHAR(255) not null,
+       Hash VARCHAR(255) not null,
+       Size BIGINT default 0  not null,
+       primary key (Id)
+    );
+
+create table PrikreplenniyFaylVOplate (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Description VARCHAR(255),
+       Name VARCHAR(255) not null,
+       Hash VARCHAR(255) not null,
+       Size BIGINT default 0  not null,
+       primary key (Id)
+    );
+
+create table PrikreplenniyFaylVPostavke (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Description VARCHAR(255),
+       Name VARCHAR(255) not null,
+       Hash VARCHAR(255) not null,
+       Size BIGINT default 0  not null,
+       TipPrikreplennogoDokumentaObIspolnenii INTEGER not null,
+       primary key (Id)
+    );
+
+create table PrikreplenniyFaylVPrekrascheniiObyazatelstv (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Description VARCHAR(255),
+       Name VARCHAR(255) not null,
+       Hash VARCHAR(255) not null,
+       Size BIGINT default 0  not null,
+       PrekraschenieObyazatelstvId INTEGER,
+       primary key (Id)
+    );
+
+create table PrikreplenniyFaylVRastorgenii (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Description VARCHAR(255),
+       Name VARCHAR(255) not null,
+       Hash VARCHAR(255) not null,
+       Size BIGINT default 0  not null,
+       RastorgenieId INTEGER,
+       primary key (Id)
+    );
+
+create table Rastorgenie (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       FakticheskiOplachenoZakazchikom DECIMAL(19,5),
+       DataRastorgeniyaKontrakta DATETIME not null,
+       PrichinaRastorgeniyaKontraktaDopTekst VARCHAR(255),
+       PrichinaRastorgeniyaKontraktaCode VARCHAR(255) not null,
+       PrichinaRastorgeniyaKontraktaDokumentCode VARCHAR(255) not null,
+       DataDokumenta DATETIME not null,
+       NomerDokumenta VARCHAR(255),
+       DataResheniya DATETIME,
+       primary key (Id)
+    );
+
+create table RaschetNMCKdto (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Nazvanie VARCHAR(255) not null,
+       HarakteristikiObjektovZakupki VARCHAR(255),
+       DlyaLekarstva TINYINT(1) default 0  not null,
+       DataRascheta DATETIME,
+       VidRascheta INTEGER not null,
+       PoryadokPovtornogoRascheta INTEGER not null,
+       ZnakovPosleZapyatoy INTEGER not null,
+       SerializedNMCKrows longtext CHARACTER SET utf8mb4,
+       SerializedLekarstvo VARCHAR(255),
+       primary key (Id)
+    );
+
+create table SpisanieNeustoyki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       DataDokumenta DATETIME,
+       DataSpisaniya DATETIME,
+       NomerDokumenta VARCHAR(100),
+       OsnovanieSpisaniya INTEGER,
+       Summa DECIMAL(19, 2) default 0  not null,
+       primary key (Id)
+    );
+
+create table AmountsReducedByTax (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Nalog TINYINT UNSIGNED not null,
+       OtherNalog text character set 'utf8mb4',
+       Summa DECIMAL(22, 2) not null,
+       primary key (Id)
+    );
+
+create table AmountsReducedByPenalty (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       DocNum varchar(100) character set 'utf8mb4',
+       DocDate Date not null,
+       DocName text character set 'utf8mb4',
+       Summa DECIMAL(22, 2) not null,
+       TipVziskaniya TINYINT UNSIGNED not null,
+       primary key (Id)
+    );
+
+create index index_requestDocumentId on UploadTask (RequestDocumentId);
+
+create index index_sendingstatus on UploadTask (SendingStatus);
+
+create index IXYear on GodAktivnostiZakupki (ActivityYear);
+
+create index DopSoglashenie_DataZaklyucheniya on DopSoglashenie (DataZaklyucheniya);
+
+alter table StrokaRaschetaNmck
+        add index (RaschetNmckId),
+        add constraint FK_StrokaRaschetaNmck_RaschetNmck
+        foreign key (RaschetNmckId)
+        references RaschetNmck (Id);
+
+alter table StrokaRaschetaNmckPvh
+        add index (RaschetNMCKPvhId),
+        add constraint FK_StrokaRaschetaNmckPvh_RaschetNMCKPvh
+        foreign key (RaschetNMCKPvhId)
+        references RaschetNMCKPvh (Id);
+
+alter table OplataNeustoykiVozvrat
+        add index (VozvratIzlishneUplachennoyNeustoykiId),
+        add constraint FK_OplataNeustoykiVozvrat_VozvratIzlishneUplachennoyNeustoyki
+        foreign key (VozvratIzlishneUplachennoyNeustoykiId)
+        references VozvratIzlishneUplachennoyNeustoyki (Id);
+
+alter table PrikreplenniyFaylVPrekrascheniiObyazatelstv
+        add index (PrekraschenieObyazatelstvId),
+        add constraint FK_PrikreplenniyFayl_PrekraschenieObyazatelstv
+        foreign key (PrekraschenieObyazatelstvId)
+        references PrekraschenieObyazatelstv (Id);
+
+alter table PrikreplenniyFaylVRastorgenii
+        add index (RastorgenieId),
+        add constraint FK_PrikreplenniyFaylVRastorgenii_Rastorgenie
+        foreign key (RastorgenieId)
+        references Rastorgenie (Id);
+
+INSERT INTO dbversion (Version) VALUES (779);
