@@ -50,7 +50,7 @@ namespace Costs.BackupManager.Ui
 
 			toolStripStatusLabelProgramVersion.Text = string.Format("Версия программы: {0}", "26.4.2");
 
-			toolStripStatusLabelRequiredDb.Text = string.Format("Требуемая версия базы: {0}", 772);
+			toolStripStatusLabelRequiredDb.Text = string.Format("Требуемая версия базы: {0}", 779);
 
 			askDelegate = AskContinueWithoutServiceStop;
 
@@ -854,7 +854,7 @@ namespace Costs.BackupManager.Ui
 
 			// A backup with a newer database version than the required one shown in the status bar
 			// is refused. Only the list path checks this; restore from a file does not.
-			if(vm.dbversion > 772)
+			if(vm.dbversion > 779)
 			{
 				MessageBox.Show("Версия базы в выбранном бэкапе выше требуемой версии. Обновите программу или выберите другой бэкап", "Версия базы в выбранном бэкапе выше требуемой версии");
 				return;

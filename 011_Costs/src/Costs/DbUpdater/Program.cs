@@ -113,7 +113,7 @@ namespace Costs.DbUpdater
                 HideConsoleWindow();
             }
 
-            Log.Info("Smart update started. Version {0}. Target DB version:{1}", "26.3.2+6bbbd4", 771);
+            Log.Info("Smart update started. Version {0}. Target DB version:{1}", "26.3.2+6bbbd4", 779);
             // Nothing catches exceptions here, so a failed update ends the process before the
             // connection string is logged.
             UpdateTools.UpdateDatabase(Log);
