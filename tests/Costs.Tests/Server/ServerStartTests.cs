@@ -1,0 +1,140 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Costs.ClientApi.Core;
+using Costs.Server;
+using Costs.Tools.Core;
+using MySqlConnector;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Unity;
+using Xunit;
+using static Costs.ServiceControl.WinServiceUtils;
+
+namespace Costs.Tests.Server
+{
+    /// <summary>
+    /// Starts the API server in-process on a free port over a fresh test database, prepared from the
+    /// updater's init script (Updates.Resources.costs.sql) the way the DB updater's createdb does;
+    /// the server's own NH configuration is pointed at that database.
+    /// </summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        public const string Socket = "Server=/run/mysqld/mysqld.sock;Protocol=Unix;User Id=root;";
+        public readonly string DbName = "costs_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        public readonly string BaseUrl;
+        public readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromMinutes(2) };
+        private readonly CostsService service;
+
+        public ServerFixture()
+        {
+            using (var conn = new MySqlConnection(Socket))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = DBUpdater.CostsScriptReader.GetInitScript(DbName);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            BaseUrl = $"http://localhost:{port}/";
+
+            var log = new Costs.Infrastructure.NLogLogger("server-tests");
+            // the server's own NH configuration, pointed at the test database
+            var builder = UnitOfWorkFactoryBuilder.CreateConfigurationBuilder(log);
+            builder.ConnectionString = Socket + "Database=" + DbName;
+            var uowFactory = new Costs.NH.NHUnitOfWorkFactory(builder.Build(), log);
+
+            var container = new UnityContainer();
+            service = new CostsService(port, uowFactory, log, container, new UnityCostsDiContainer(container),
+                new ServiceStarterParameters(5, 60, 10, 60) { NotStart = true }, null, dontRunBackgroundTasks: true);
+            service.Start();
+        }
+
+        public JToken Get(string path)
+        {
+            var response = Http.GetAsync(BaseUrl + path).Result;
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return JToken.Parse(response.Content.ReadAsStringAsync().Result);
+        }
+
+        public HttpResponseMessage Send(HttpMethod method, string path, object body, string token = null)
+        {
+            var request = new HttpRequestMessage(method, BaseUrl + path)
+            {
+                Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json")
+            };
+            if (token != null)
+                request.Headers.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
+            return Http.SendAsync(request).Result;
+        }
+
+        public void Dispose()
+        {
+            service.Dispose();
+            using (var conn = new MySqlConnection(Socket))
+            {
+                conn.Open();
+                using (var cmd = conn.CreateCommand())
+                {
+                    cmd.CommandText = $"DROP DATABASE IF EXISTS `{DbName}`";
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+    }
+
+    public class ServerStartTests : IClassFixture<ServerFixture>
+    {
+        private readonly ServerFixture server;
+
+        public ServerStartTests(ServerFixture server) => this.server = server;
+
+        [Fact]
+        public void Server_reaches_working_state_at_the_database_version_it_checks()
+        {
+            var state = server.Get("api/ServerState/StateInfo");
+            Assert.Equal((int)ServiceState.Working, (int)state["ServiceState"]);
+            Assert.Equal(779, (int)state["DBVersion"]);
+        }
+
+        [Fact]
+        public void Key_value_written_through_the_api_reads_back()
+        {
+            var put = server.Send(HttpMethod.Put, "api/KeyValues/update?key=ServerTestKey", "значение 1");
+            Assert.True(put.IsSuccessStatusCode, put.ToString());
+            Assert.Equal("значение 1", (string)server.Get("api/KeyValues/get?key=ServerTestKey"));
+        }
+
+        [Fact]
+        public void Licence_endpoint_reports_no_licence_on_a_fresh_install()
+        {
+            var info = server.Get("api/utility/License");
+            Assert.False((bool)info["AllowRun"]);
+        }
+
+        [Fact]
+        public void Token_for_a_registered_user_opens_the_api_and_a_wrong_password_gets_none()
+        {
+            var add = server.Send(HttpMethod.Post, "api/SecurityUser/add?ignoreWarnings=true",
+                new { Login = "tester", Password = "секрет", IsAdministrator = true });
+            Assert.True(add.IsSuccessStatusCode, add.Content.ReadAsStringAsync().Result);
+
+            var crypto = new AESCryptoServiceProvider();
+            var token = JToken.Parse(server.Send(HttpMethod.Post, "api/token/token", crypto.Encrypt("tester;секрет"))
+                .Content.ReadAsStringAsync().Result);
+            Assert.Equal(JTokenType.String, token.Type);
+            var wrong = JToken.Parse(server.Send(HttpMethod.Post, "api/token/token", crypto.Encrypt("tester;другой"))
+                .Content.ReadAsStringAsync().Result);
+            Assert.Equal(JTokenType.Null, wrong.Type);
+        }
+    }
+}
