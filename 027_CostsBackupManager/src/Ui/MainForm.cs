@@ -50,7 +50,7 @@ namespace Costs.BackupManager.Ui
 
 			toolStripStatusLabelProgramVersion.Text = string.Format("Версия программы: {0}", "26.4.2");
 
-			toolStripStatusLabelRequiredDb.Text = string.Format("Требуемая версия базы: {0}", 772);
+			toolStripStatusLabelRequiredDb.Text = string.Format("Требуемая версия базы: {0}", 779);
 
 			askDelegate = AskContinueWithoutServiceStop;
 
@@ -106,7 +106,7 @@ namespace Costs.BackupManager.Ui
 			// The first item is true only when neither the database step nor the document step
 			// threw, so a document exception also shows the failure message. The second item
 			// counts document files that were not restored.
-			var (dbRestored, restoredDocs) = ((bool, long))e.Result;
+			var (dbRestored, restoredDocs) = e.Error != null ? (false, 0L) : ((bool, long))e.Result;
 
 			if (dbRestored)
 			{
@@ -854,7 +854,7 @@ namespace Costs.BackupManager.Ui
 
 			// A backup with a newer database version than the required one shown in the status bar
 			// is refused. Only the list path checks this; restore from a file does not.
-			if(vm.dbversion > 772)
+			if(vm.dbversion > 779)
 			{
 				MessageBox.Show("Версия базы в выбранном бэкапе выше требуемой версии. Обновите программу или выберите другой бэкап", "Версия базы в выбранном бэкапе выше требуемой версии");
 				return;

@@ -28,7 +28,7 @@ namespace Updates
             // Mapping-based schema diff; it is printed only, never written to the database.
             var su = new SchemaUpdate(UnitOfWorkFactoryBuilder.BuildNHConfiguration(log));
 
-            su.Execute(printToConsole: true, exportToDatabase: false);
+            su.Execute(useStdOut: true, doUpdate: false);
 
             for (var i = 0; i < su.Exceptions.Count; i++)
             {
@@ -66,9 +66,9 @@ namespace Updates
 
                 var updater = new CostsSmartUpdater(log);
 
-                // 771 is the version the server expects; the run fails unless the database ends
+                // 779 is the version the server expects; the run fails unless the database ends
                 // exactly there.
-                updater.RunSmartUpdate(sessionFactory, scripts, 771);
+                updater.RunSmartUpdate(sessionFactory, scripts, 779);
             }
             catch (Exception e)
             {
