@@ -74,14 +74,6 @@ create table VozvratIzlishneUplachennoyNeustoyki (
        primary key (Id)
     );
 
-create table VozvratPereplati (
-        Id INTEGER NOT NULL AUTO_INCREMENT,
-       Version INTEGER not null,
-       Data DATETIME not null,
-       Summa DECIMAL(19,5) not null,
-       primary key (Id)
-    );
-
 create table GodAktivnostiZakupki (
         Id BIGINT NOT NULL AUTO_INCREMENT,
        ActivityYear SMALLINT not null,
@@ -120,6 +112,25 @@ create table ZnachenieKachestvennoyHarakteristikiZakupki (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
        QualityDescription VARCHAR(255),
+       primary key (Id)
+    );
+
+create table KategoriyaRashodov (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Naimenovanie VARCHAR(255) not null,
+       KategoriyaRashodovId INTEGER,
+       OKPD2 VARCHAR(255),
+       primary key (Id),
+      unique (Naimenovanie, KategoriyaRashodovId)
+    );
+
+create table KBK (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Kod VARCHAR(255) not null,
+       TipKBK INTEGER not null,
+       Nazvanie VARCHAR(255),
        primary key (Id)
     );
 
@@ -296,14 +307,6 @@ create table OtvetstvennoeLico (
        primary key (Id)
     );
 
-create table Pereplata (
-        Id INTEGER NOT NULL AUTO_INCREMENT,
-       Version INTEGER not null,
-       Data DATETIME not null,
-       Summa DECIMAL(19,5) not null,
-       primary key (Id)
-    );
-
 create table PlanZakupokEISData (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
@@ -313,6 +316,14 @@ create table PlanZakupokEISData (
        ReestroviyNomerZakazchika VARCHAR(255) not null,
        ReestroviyNomerPZ VARCHAR(255) not null unique,
        DataZagruzki DATETIME not null,
+       primary key (Id)
+    );
+
+create table Podrazdelenie (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Nazvanie VARCHAR(255) not null unique,
+       PodrazdelenieId INTEGER,
        primary key (Id)
     );
 
@@ -431,6 +442,15 @@ create table SpisanieNeustoyki (
        primary key (Id)
     );
 
+create table Statya (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Kod VARCHAR(255) not null unique,
+       StatyaId INTEGER,
+       Opisanie VARCHAR(255),
+       primary key (Id)
+    );
+
 create table AmountsReducedByTax (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Nalog TINYINT UNSIGNED not null,
@@ -457,34 +477,52 @@ create index IXYear on GodAktivnostiZakupki (ActivityYear);
 
 create index DopSoglashenie_DataZaklyucheniya on DopSoglashenie (DataZaklyucheniya);
 
-alter table StrokaRaschetaNmck
-        add index (RaschetNmckId),
-        add constraint FK_StrokaRaschetaNmck_RaschetNmck
-        foreign key (RaschetNmckId)
+alter table KategoriyaRashodov 
+        add index (KategoriyaRashodovId), 
+        add constraint FK_KategoriyaRashodov_KategoriyaRashodov 
+        foreign key (KategoriyaRashodovId) 
+        references KategoriyaRashodov (Id);
+
+alter table StrokaRaschetaNmck 
+        add index (RaschetNmckId), 
+        add constraint FK_StrokaRaschetaNmck_RaschetNmck 
+        foreign key (RaschetNmckId) 
         references RaschetNmck (Id);
 
-alter table StrokaRaschetaNmckPvh
-        add index (RaschetNMCKPvhId),
-        add constraint FK_StrokaRaschetaNmckPvh_RaschetNMCKPvh
-        foreign key (RaschetNMCKPvhId)
+alter table StrokaRaschetaNmckPvh 
+        add index (RaschetNMCKPvhId), 
+        add constraint FK_StrokaRaschetaNmckPvh_RaschetNMCKPvh 
+        foreign key (RaschetNMCKPvhId) 
         references RaschetNMCKPvh (Id);
 
-alter table OplataNeustoykiVozvrat
-        add index (VozvratIzlishneUplachennoyNeustoykiId),
-        add constraint FK_OplataNeustoykiVozvrat_VozvratIzlishneUplachennoyNeustoyki
-        foreign key (VozvratIzlishneUplachennoyNeustoykiId)
+alter table OplataNeustoykiVozvrat 
+        add index (VozvratIzlishneUplachennoyNeustoykiId), 
+        add constraint FK_OplataNeustoykiVozvrat_VozvratIzlishneUplachennoyNeustoyki 
+        foreign key (VozvratIzlishneUplachennoyNeustoykiId) 
         references VozvratIzlishneUplachennoyNeustoyki (Id);
 
-alter table PrikreplenniyFaylVPrekrascheniiObyazatelstv
-        add index (PrekraschenieObyazatelstvId),
-        add constraint FK_PrikreplenniyFayl_PrekraschenieObyazatelstv
-        foreign key (PrekraschenieObyazatelstvId)
+alter table Podrazdelenie 
+        add index (PodrazdelenieId), 
+        add constraint FK_Podrazdelenie_Podrazdelenie 
+        foreign key (PodrazdelenieId) 
+        references Podrazdelenie (Id);
+
+alter table PrikreplenniyFaylVPrekrascheniiObyazatelstv 
+        add index (PrekraschenieObyazatelstvId), 
+        add constraint FK_PrikreplenniyFayl_PrekraschenieObyazatelstv 
+        foreign key (PrekraschenieObyazatelstvId) 
         references PrekraschenieObyazatelstv (Id);
 
-alter table PrikreplenniyFaylVRastorgenii
-        add index (RastorgenieId),
-        add constraint FK_PrikreplenniyFaylVRastorgenii_Rastorgenie
-        foreign key (RastorgenieId)
+alter table PrikreplenniyFaylVRastorgenii 
+        add index (RastorgenieId), 
+        add constraint FK_PrikreplenniyFaylVRastorgenii_Rastorgenie 
+        foreign key (RastorgenieId) 
         references Rastorgenie (Id);
+
+alter table Statya 
+        add index (StatyaId), 
+        add constraint FK_Statya_Statya 
+        foreign key (StatyaId) 
+        references Statya (Id);
 
 INSERT INTO dbversion (Version) VALUES (779);
