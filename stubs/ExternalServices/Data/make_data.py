@@ -377,10 +377,10 @@ dump("standardcontracts.json", [
 # ---------------------------------------------------------------- external configs (signed settings the server caches)
 dump("externalconfigs.json", [
     {"MetaInfo": {"Type": "FZ44Links", "Version": "1.0.3", "MinTargetVersion": "26.0.0"},
-     "Content": {"Links": [{"Title": "Единая информационная система", "Url": "http://127.0.0.1:33190/eeo/links/eis"},
+     "Config": {"Links": [{"Title": "Единая информационная система", "Url": "http://127.0.0.1:33190/eeo/links/eis"},
                            {"Title": "Закон 44-ФЗ (текст)", "Url": "http://127.0.0.1:33190/eeo/links/44fz"}]}},
     {"MetaInfo": {"Type": "FZ44Links", "Version": "1.0.2", "MinTargetVersion": "25.0.0"},
-     "Content": {"Links": [{"Title": "Единая информационная система", "Url": "http://127.0.0.1:33190/eeo/links/eis"}]}},
+     "Config": {"Links": [{"Title": "Единая информационная система", "Url": "http://127.0.0.1:33190/eeo/links/eis"}]}},
     {"MetaInfo": {"Type": "PenaltiesCalculation", "Version": "2.1.0", "MinTargetVersion": "26.0.0"},
-     "Content": {"KeyRates": [{"From": "2025-10-27", "Rate": 16.5}, {"From": "2025-12-22", "Rate": 16.0}, {"From": "2026-02-16", "Rate": 15.5}]}}])
+     "Config": {"KeyRates": [{"From": "2025-10-27", "Rate": 16.5}, {"From": "2025-12-22", "Rate": 16.0}, {"From": "2026-02-16", "Rate": 15.5}]}}])
 print("data written to", HERE)
