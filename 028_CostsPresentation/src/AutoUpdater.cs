@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
-using Costs.ApplicationsConstants;
 using Costs.ClientApi.ServerInteraction.Services;
 using Mirivex.Clr;
 using Mirivex.Helpers;

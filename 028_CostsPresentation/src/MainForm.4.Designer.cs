@@ -2,8 +2,6 @@
 
 namespace Costs.Presentation
 {
-    using Mirivex.Presentation.Helpers;
-    using Mirivex.Presentation.Padutils;
     using System;
     using System.Windows.Forms;
     using DevExpress.XtraTreeList;
@@ -16,18 +14,13 @@ namespace Costs.Presentation
     using DevExpress.XtraTreeList.ScrollHelpers;
     using DevExpress.XtraTreeList.ViewInfo;
     using DevExpress.XtraTreeList.Data;
-    using Mirivex.Presentation.Behaviors;
     using Mirivex.Presentation;
     using DevExpress.Utils;
     using Costs.Presentation.Presenters;
-    using Costs.Presentation.Services;
-    using Costs.Domain.Container;
     using Costs.Domain.Services.Interfaces;
     using Costs.NetUtils;
     using Costs.ClientApi.Interfaces;
     using Mirivex.Excel.NPOI;
-    using Costs.Presentation.Dialogs;
-    using Costs.NetUtils.Web.Masks;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraSpreadsheet.Model;
     using Mirivex.Helpers;
@@ -37,47 +30,29 @@ namespace Costs.Presentation
     using System.Linq.Expressions;
     using DevExpress.XtraSpreadsheet.Commands;
     using DevExpress.Spreadsheet;
-    using Mirivex.Controls.Models;
     using Domain = Mirivex.Domain;
     using System.Security.Cryptography;
-    using Costs.Models.Validation;
-    using Costs.Domain.Entities;
-    using Costs.Domain.Compound;
-    using Costs.Presentation.Plugins;
-    using Mirivex.Presentation.Helpers.BindingMetadata;
     using Costs.Presentation.Properties;
     using Region = System.Drawing.Region;
     using System.Windows.Forms.DataVisualization.Charting;
     using Point = System.Drawing.Point;
-    using Costs.Eis.Report;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraEditors.Repository;
-    using Costs.Presentation.DataModels;
     using DevExpress.XtraBars.Ribbon;
     using Costs.Decree.Dictionary;
     using TimedMessageBox;
     using Costs.Decree;
     using LicenceProtection;
-    using Costs.Presentation.SignalRWrapper;
     using TabbedDocuments;
     using Costs.Statistic;
-    using Costs.Presentation.Services.Interfaces;
-    using Costs.NetUtils.Helpers;
-    using Costs.WindowsRegistry;
-    using Costs.NaStroyke.Interfaces.Models;
     using System.Net.Http;
     using Costs.Eis.Upload;
-    using Costs.NaStroyke.Interfaces;
     using UpdateUtilitiesLib;
-    using Costs.Domain.Services.Models;
     using DevExpress.XtraScheduler;
     using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraBars.Docking;
-    using Costs.Statistic.UI;
     using Costs.LuceneSearch;
     using DevExpress.XtraScheduler.UI;
-    using Costs.Updater;
-    using Mirivex.Presentation.ToDoUtils;
     using Mirivex.UICommon;
     using SimpleBrowser;
 

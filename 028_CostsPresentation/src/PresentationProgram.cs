@@ -47,7 +47,6 @@ using Newtonsoft.Json.Linq;
 using NLog;
 using NLog.Targets;
 using Mirivex.Clr;
-using Mirivex.Clr.Exceptions;
 using Mirivex.Controls;
 using Mirivex.Helpers;
 using Unity;

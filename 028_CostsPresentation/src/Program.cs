@@ -45,7 +45,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NLog;
 using Mirivex.Clr;
-using Mirivex.Clr.Exceptions;
 using Mirivex.Controls;
 using Mirivex.Helpers;
 using Mirivex.WindowsNative;

@@ -30,7 +30,6 @@ using Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИзН�
 using Costs.Presentation.Forms.НМЦК.МедИзделия.ЗакупкаИзНМЦКМед;
 using Costs.Presentation.Forms.РасчетПеней;
 using Costs.Presentation.Forms.Справочники.ПлатежныеРеквизитыЗаказчиков;
-using Costs.Presentation.Forms.АктивныеСоединения;
 using Costs.Presentation.Forms.Аналитики.АналитикаЭкономия;
 using Costs.Presentation.Presenters.DataSources;
 using Costs.Presentation.Presenters.Editors;

@@ -1,5 +1,4 @@
 using System.Drawing;
-using Costs.AnalyticsGrids;
 using DevExpress.Utils.Drawing;
 
 namespace Costs.Presentation.CustomizableTableImportFromDocument

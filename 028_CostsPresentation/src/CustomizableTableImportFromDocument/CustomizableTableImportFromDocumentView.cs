@@ -1,4 +1,3 @@
-using Costs.AnalyticsGrids;
 using Costs.Controls;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
@@ -17,7 +16,6 @@ using Mirivex.Clr;
 using Mirivex.Controls;
 using Mirivex.Controls.Config;
 using Mirivex.Domain;
-using Mirivex.Models;
 using Mirivex.Presentation;
 using System;
 using System.Collections.Generic;

@@ -16,8 +16,6 @@ using Mirivex.Clr.Standard;
 using ТипОбъектаЗакупкиDescription = Costs.Presentation.Описание.Контракты.ТипОбъектаЗакупкиDescription;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList;
-using Costs.Presentation.Контракты;
-using Costs.Presentation.Controls.Справочники;
 using StringExtension = Costs.Decree.StringExtension;
 using System.Text.RegularExpressions;
 using Unity;

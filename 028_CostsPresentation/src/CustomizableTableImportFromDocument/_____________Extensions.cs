@@ -10,9 +10,6 @@ using Costs.Domain.Характеристики;
 using Costs.Domain.Характеристики.КоличественныеЗначенияParser;
 using Costs.Domain.Закупки;
 using Costs.Infrastructure.Tools;
-using Costs.Presentation.CustomizableTableImportFromDocument.ReadContent.Models;
-using Costs.Presentation.ДВИО.Decorations.Справочники.ЕдиницыИзмерения;
-using Costs.Presentation.Decorations.SpecificationРастяжки;
 using Costs.Presentation.Forms.Закупки.Извещения.СпецификацияЗакупки.Характеристики.Ручные;
 using MoreLinq;
 

@@ -3,7 +3,6 @@ using Mirivex.Clr;
 using Costs.Domain.Закупки;
 using Costs.Presentation.Controls.Models;
 using Costs.Presentation.Forms.ЗакупкаList.ВыборППГдляСозданияЗакупки;
-using Costs.Cryptography;
 using Costs.Decree;
 using Costs.Domain;
 

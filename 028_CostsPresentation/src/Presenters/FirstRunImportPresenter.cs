@@ -11,7 +11,6 @@ using Costs.Domain;
 using Costs.Domain.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
-using Costs.Infrastructure.Exceptions;
 using Costs.Infrastructure.Настройки;
 using Costs.KeyValueLib;
 using Mirivex.Clr;

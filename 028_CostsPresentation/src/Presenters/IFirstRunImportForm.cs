@@ -3,8 +3,6 @@ using Costs.Domain;
 using Costs.Infrastructure;
 using Mirivex.UICommon;
 using System.Windows.Forms;
-using Costs.TraceLogLibrary;
-using Costs.Domain.BaseRepositories;
 
 namespace Costs.Presentation.Presenters
 {

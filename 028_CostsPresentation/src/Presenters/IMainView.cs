@@ -6,13 +6,10 @@ using Mirivex.UICommon;
 using System;
 using System.Windows.Forms;
 using Costs.Controls;
-using Mirivex.Domain.ServerInteraction.Queries;
 using Costs.Domain;
 using Mirivex.Domain;
-using Mirivex.Domain.Services;
 using Costs.Domain.ServerInteraction;
 using System.Drawing;
-using Costs.Меню.Costs;
 using Costs.Infrastructure.Настройки;
 
 namespace Costs.Presentation.Presenters

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Costs.Domain;
-using Costs.Domain.Periods;
-using Mirivex.Domain.Периоды;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Presenters

@@ -1,6 +1,5 @@
 using System;
 using System.Security.Cryptography.X509Certificates;
-using Costs.Cryptography;
 using Costs.Infrastructure.ИнтеграцияООС.Upload;
 using Mirivex.UICommon;
 // ReSharper disable LocalizableElement

@@ -5,7 +5,6 @@ using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
-using Costs.Presentation.UIColumns;
 
 namespace Costs.Presentation.UIMappings
 {

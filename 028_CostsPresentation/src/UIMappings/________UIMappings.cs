@@ -5,17 +5,12 @@ using Costs.Domain;
 using Costs.Domain.Контракты;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
-using Mirivex.Controls.Binder.Extensions;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
 using Mirivex.Controls;
-using Mirivex.Controls.Binder;
-using Mirivex.Controls.Binder.Validation;
-using Mirivex.Controls.Helpers;
 using Costs.Decree;
 using Costs.Domain.ПГ;
-using Mirivex.Controls.CustomConventions;
 
 namespace Costs.Presentation.UIMappings
 {

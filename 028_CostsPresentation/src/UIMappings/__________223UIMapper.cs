@@ -1,5 +1,4 @@
 using Costs.Domain.Закупки;
-using Costs.Presentation.Views.ПланированиеЗакупок;
 using Mirivex.Presentation.Mapping;
 
 namespace Costs.Presentation.UIMappings

@@ -1,4 +1,3 @@
-using Costs.Presentation.UIColumns;
 using Mirivex.Presentation.Mapping;
 using Costs.Domain.Контракты;
 

@@ -1,7 +1,6 @@
 using Mirivex.Presentation.Mapping;
 
 using Costs.Domain.Контракты;
-using Costs.Presentation.UIColumns;
 
 namespace Costs.Presentation.UIMappings
 {

@@ -1,7 +1,5 @@
 using System;
 using Costs.Domain.Контракты;
-using Costs.Domain.Классификаторы;
-using Costs.Presentation.UIColumns;
 using Mirivex.Presentation.Mapping;
 using Costs.Domain.Контракты.Исполнение;
 

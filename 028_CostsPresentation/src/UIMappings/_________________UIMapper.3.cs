@@ -1,7 +1,5 @@
 using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
-using Costs.Domain.Классификаторы;
-using Costs.Presentation.UIColumns;
 using Mirivex.Presentation.Mapping;
 
 namespace Costs.Presentation.UIMappings

@@ -1,27 +1,13 @@
 using System.Windows.Forms;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Domain.Позиции;
 using Costs.Domain.Справочники;
 using Costs.Domain.Характеристики;
-using Costs.Presentation.Views.Закупки;
-using Costs.Presentation.Views.ФорматФормыФормирования;
 using Mirivex.Domain;
-using Mirivex.Domain.Persistence.Querying.Clausing;
 using Mirivex.Presentation.Mapping;
-using Mirivex.Presentation.Mapping.UIStates;
-using Mirivex.Presentation.Services;
-using Mirivex.Helpers.DynamicQueries;
 using Costs.Domain.Контракты;
-using Costs.Domain.НастройкаПринятиеПравилОпределенияНачальнойЦены;
-using Costs.Domain.ЭТП;
 using DevExpress.XtraEditors;
-using Mirivex.Presentation.Localization;
-using Costs.Domain.Закупки.ПлП2020;
-using Costs.Domain.Закупки.КБК;
-using Mirivex.Presentation.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using Costs.Domain.Справочники.ПовышающиеКоэффициентыКБК;
 
 namespace Costs.Presentation.UIMappings
 {

@@ -1,6 +1,5 @@
 using Costs.Domain;
 using Costs.Domain.Контракты;
-using Costs.Presentation.Forms.Закупки.Контракты.Составление;
 using Costs.Presentation.Presenters;
 using Mirivex.Presentation;
 using Mirivex.Presentation.Mapping;

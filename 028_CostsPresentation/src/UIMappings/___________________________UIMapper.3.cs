@@ -1,5 +1,4 @@
 using Costs.Controls;
-using Costs.ControlsMapping;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Mirivex.Presentation.Mapping;

@@ -1,37 +1,17 @@
 namespace Costs.Presentation.UIMappings
 {
     using System;
-    using Costs.AnalyticsGrids;
-    using Costs.Classes.Закупки;
-    using Costs.Classes.Отчеты;
     using Costs.Controls;
-    using Costs.Decree.Domain;
     using Costs.Domain;
-    using Costs.Domain.Journal;
-    using Costs.UI.Controls.Journal;
-    using Costs.UI.Models;
-    using Costs.UI.Modules.Каталог;
     using Mirivex.Controls;
-    using Mirivex.ExcelRequests;
-    using Mirivex.ExcelRequests.NPOI;
     using Mirivex.Helpers;
     using Mirivex.Presentation;
-    using Mirivex.Presentation.ModelView.Xpo;
     using Mirivex.Presentation.Mapping;
-    using Mirivex.Store;
-    using Mirivex.UI.Navigation;
     using Mirivex.UICommon;
     using Costs.Domain.Закупки.КритерииОценки;
-    using Mirivex.Presentation.ModelView;
     using Costs.Domain.Закупки;
     using Costs.Domain.ПланыОплат;
-    using Costs.NaStroyke.Interfaces;
     using Costs.KeyValueLib;
-    using Costs.Domain.Закупки.Модели;
-    using Costs.Domain.КанцелярскиеТовары;
-    using Costs.Services;
-    using Costs.NaStroyke.Data;
-    using Costs.SmpCalculators;
 
     /// <summary>
     /// Adapts the procedure view's local deadline dates into nullable data sources, so that every

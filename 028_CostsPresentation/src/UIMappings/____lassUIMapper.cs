@@ -1,5 +1,4 @@
 using Mirivex.Presentation.Mapping;
-using Mirivex.Presentation.ComponentModel;
 using Costs.Domain.Контракты;
 
 namespace Costs.Presentation.UIMappings

@@ -1,4 +1,3 @@
-using Costs.NetUtils.Dates;
 using Costs.Presentation.View.Controls;
 using Costs.Tools.Core;
 
@@ -9,7 +8,6 @@ namespace Costs.Presentation.View
 	using System.Drawing;
 	using System.Linq;
 	using System.Windows.Forms;
-	using Costs.NetUtils.Collections;
 	using Costs.Presentation.Forms.Отчеты.СМП223;
 	using Costs.Presentation.Presenters;
     using Costs.Presentation.Presenters.Editors;

@@ -1,6 +1,5 @@
 using Mirivex.Controls;
 using Costs.Presentation.Controls;
-using Mirivex.Domain.Extentions;
 
 namespace Costs.Presentation.View
 {

@@ -8,8 +8,6 @@ using Mirivex.Controls;
 using Mirivex.Controls.Config;
 using Mirivex.Clr;
 using Mirivex.Controls.Perspectives;
-using Costs.Compatibility;
-using Mirivex.Domain.Extentions;
 using CSharpJExcel.Jxl.Write;
 using Costs.Presentation.Presenters.Аналитика;
 using Costs.Infrastructure.Настройки;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using Mirivex.Clr;
 using Mirivex.Controls;
-using Mirivex.Controls.ComboBoxWrappers;
 using Mirivex.Controls.Config;
 using Mirivex.Controls.ControlWrappers;
 using Mirivex.Controls.DXLookupControls;
@@ -9,7 +8,6 @@ using Mirivex.Controls.FormFilters;
 using Mirivex.Domain;
 using Mirivex.Presentation;
 using Costs.Presentation.Presenters;
-using Costs.Presentation.Views;
 using Mirivex.UICommon;
 using System;
 using System.Collections.Generic;

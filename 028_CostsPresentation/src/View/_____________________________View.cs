@@ -4,7 +4,6 @@ using Costs.Domain.Лимиты;
 using Mirivex.Clr;
 using Mirivex.Controls;
 using Costs.Presentation.Presenters;
-using Costs.Presentation.Views;
 
 namespace Costs.Presentation.View
 {

@@ -6,14 +6,8 @@ using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Excel;
 
-using Costs.Domain.Тендера;
-using Costs.Domain.Участники;
 using Costs.Domain.Закупки;
-using Costs.Domain.Plans.Планы;
-using Costs.Domain.Kontragents;
-using Costs.Domain.Participants;
 
-using Costs.NetUtils.Extensions;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 
 namespace Costs.Presentation.Отчеты

@@ -7,8 +7,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Mirivex.Controls;
 using Mirivex.Controls.Utility;
-using Mirivex.Controls.Validation;
-using Mirivex.Controls.XtraProject;
 using Mirivex.UICommon;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraLayout;

@@ -1,5 +1,4 @@
 using System;
-using Costs.Decree.Services;
 using Costs.Domain.ПГ20;
 using Costs.Presentation.ПланГрафикЗакупокExport.Views;
 using Mirivex.Controls.EditableDxGrid;

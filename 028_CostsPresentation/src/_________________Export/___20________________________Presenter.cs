@@ -2,13 +2,9 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Costs.Domain.ПГ20;
-using Costs.Models.ПГЗ;
 using JetBrains.Annotations;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Eis.FZ44.Export.XmlGenerators.ПГ20;
-using Costs.Presentation.ПланГрафикЗакупокForms;
-using Costs.Presentation.ПланГрафикЗакупок.Export.ЛокальныеСпискиПозиций;
-using Costs.Presentation.ПланГрафикЗакупок.Export.ПодготовкаКВыгрузке;
 using Mirivex.Clr;
 using Mirivex.Controls;
 

@@ -1,16 +1,10 @@
 using Costs.Decree;
 using Costs.Decree.Models;
-using Costs.Decree.Распоряжения.Распоряжение471;
-using Costs.Decree.Распоряжения.Распоряжение21;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.NetUtils;
 using Mirivex.Controls;
-using Mirivex.Controls.Extensions;
 using System;
 using System.Windows.Forms;
-using Costs.Decree.Постановления._2014;
-using Costs.Decree.Postanovleniya;
-using Costs.Decree.Основание;
 
 namespace Costs.Tools
 {

@@ -8,22 +8,13 @@ using Costs.Decree.Постановления;
 using Costs.Decree.Постановления.Постановление656;
 using Costs.Decree.Постановления.Постановления3500;
 using Costs.Decree.Постановления.Постановление1221;
-using Costs.Decree.Постановления.Постановление616;
-using Costs.Decree.Распоряжения.Распоряжение471;
-using Costs.Decree.Постановления.Постановление2563;
 using Costs.Decree.Постановления.Постановление102;
-using Costs.Decree.Постановления.Постановление791;
-using Costs.Decree.Постановления.Постановление1875;
-using Costs.Decree.Постановления.Постановление1292;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.NetUtils;
 using Costs.Tools.Core.ReadonlyСправочники;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls;
-using Mirivex.Controls.Extensions;
 using Costs.Decree;
-using Costs.Decree.Распоряжения.Распоряжение21;
-using Costs.Decree.Postanovleniya;
 
 namespace Costs.Tools
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Costs.Decree.Dictionary;
-using Costs.Decree.Dictionary.Выборки;
 using Costs.Decree.Dictionary.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.ClientApi.ExternalServices.Interfaces;

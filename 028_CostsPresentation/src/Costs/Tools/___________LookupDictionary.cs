@@ -1,6 +1,4 @@
 using Costs.Decree.Dictionary.Interfaces;
-using Costs.Domain.MdmAbstraction;
-using Costs.Presentation.CostsEx;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 using System;

@@ -1,5 +1,4 @@
 using System;
-using Costs.Decree.Dictionary.ОптовыеНадбавки;
 using Costs.Domain;
 using Costs.Domain.ReadonlyСправочники;
 

@@ -7,7 +7,6 @@ using Costs.Decree.Dictionary.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Tools.Core.ReadonlyСправочники;
 using DevExpress.Utils;
-using Costs.AnalyticsGrids.Helpers;
 
 namespace Costs.Tools
 {

@@ -1,7 +1,6 @@
 using Avira.FileDownloader;
 using Costs.ClientApi.Core.ServerInteraction.Interfaces;
 using Costs.ClientApi.ServerInteraction.Services;
-using Costs.Presentation.Forms.Л_С;
 using Costs.Presentation.Forms.НМЦК.ЗакупкаИзНМЦКВеба;
 
 namespace Costs.Presentation.Forms.WebView

@@ -1,4 +1,3 @@
-using Costs.Presentation.Search;
 using Mirivex.UICommon;
 using Costs.Statistic;
 

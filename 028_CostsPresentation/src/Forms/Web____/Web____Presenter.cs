@@ -10,7 +10,6 @@ using System;
 using Newtonsoft.Json.Linq;
 using Costs.Presentation.Forms.НМЦК.Лекарства;
 using Mirivex.UICommon;
-using Costs.Domain.Dictionaries;
 
 namespace Costs.Presentation.Forms.WebОкпд
 {

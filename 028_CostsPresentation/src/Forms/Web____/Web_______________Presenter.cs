@@ -4,7 +4,6 @@ using Costs.Domain;
 using Costs.Domain.Interfaces;
 using Costs.Domain.РасчетНМЦК.АнализРынка;
 using Costs.Presentation.Controls.Models;
-using Costs.Presentation.Forms.INMCK;
 using Costs.Presentation.Forms.WebView;
 using Mirivex.Clr;
 using Mirivex.UICommon;

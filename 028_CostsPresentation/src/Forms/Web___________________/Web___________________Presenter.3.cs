@@ -2,7 +2,6 @@ using System;
 using Costs.Presentation.Forms.WebView;
 using Mirivex.Clr;
 using Mirivex.UICommon;
-using Costs.Presentation.Settings;
 using Costs.Statistic;
 
 namespace Costs.Presentation.Forms.WebПланированиеЗакупок

@@ -4,13 +4,11 @@ using System.Windows.Forms;
 using Costs.Presentation.Controls;
 using CefSharp;
 using Mirivex.Clr;
-using Mirivex.UICommon.Extensions;
 using DevExpress.XtraBars;
 using Mirivex.Controls;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 using Costs.Presentation.Forms.НМЦК.Лекарства;
-using Costs.Presentation.Settings;
 using CefSharp.WinForms;
 
 namespace Costs.Presentation.Forms.WebПланированиеЗакупок

@@ -5,9 +5,7 @@ using Costs.Presentation.Controls;
 using CefSharp.WinForms;
 using CefSharp.WinForms.Internals;
 using Mirivex.Clr;
-using Mirivex.Clr.Text;
 using Mirivex.Presentation;
-using Mirivex.UICommon.Interceptors;
 using Costs.Presentation.Forms.НМЦК.Лекарства;
 
 namespace Costs.Presentation.Forms.WebПланированиеЗакупок

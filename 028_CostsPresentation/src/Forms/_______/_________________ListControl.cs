@@ -9,11 +9,9 @@ using Costs.Domain.Лимиты;
 using Costs.Domain.ПланыОплат;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Clr;
-using Mirivex.Common;
 using Mirivex.Controls;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Domain;
-using Mirivex.DXGridUtils.Grid;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;
 

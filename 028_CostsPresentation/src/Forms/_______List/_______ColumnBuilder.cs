@@ -1,12 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 using Costs.Infrastructure.Tools;
 using Costs.Domain.Закупки;
-using Costs.Domain.Миниконтракты;
 using Costs.Infrastructure.Настройки;
-using Costs.Presentation.Forms.Controls;
-using Costs.Presentation.Forms.КонтрактList;
-using Costs.Presentation.Forms.ПоставщикList;
-using Mirivex.Controls.CommonControls;
 using Mirivex.Controls.GroupList;
 using Mirivex.Controls.GroupList.Filters;
 

@@ -1,10 +1,6 @@
 using Mirivex.Controls.GroupList;
 using Costs.Domain.Закупки;
-using Costs.Domain.Contracts.Поставщик;
 using Costs.Infrastructure.Настройки;
-using Costs.Infrastructure.Коллекции;
-using Costs.Domain.Contracts.Годовой_план;
-using Costs.Presentation.ЗакупкаПериодическаяPrivate;
 using System;
 
 namespace Costs.Presentation.Forms.ЗакупкаList

@@ -2,8 +2,6 @@ using Costs.Domain.Закупки;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Controls.GroupList;
 using Mirivex.Controls.GroupList.Filters;
-using Mirivex.Controls.GroupList.Grouping;
-using Mirivex.UICommon.Search;
 using System;
 
 namespace Costs.Presentation.Forms.ЗакупкаList

@@ -1,14 +1,11 @@
 using System;
-using Costs.AnalyticsGrids;
 using Costs.Domain.Закупки;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Infrastructure.Tools;
 using Costs.Models.Закупки;
 using Mirivex.Clr.Standard;
-using Mirivex.Controls.GroupList.Columns;
 using Mirivex.Presentation;
 using Mirivex.Controls.GroupList;
-using Mirivex.Controls.GroupList.DevExpressModule;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Domain.Standard_1_2;
 

@@ -1,18 +1,11 @@
 using System;
-using Costs.AnalyticsGrids;
-using Costs.Business.Files.Export;
 using Costs.Domain.Закупки;
-using Costs.Domain.Организации;
 using Costs.Domain.ReadonlyСправочники;
-using Costs.Domain.Служебное;
-using Costs.Domain.Сертификаты;
 using Costs.Infrastructure.Tools;
 using Costs.Models.Закупки;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls.GroupList;
-using Mirivex.Controls.GroupList.Columns;
 using Mirivex.Controls.GroupList.Filters;
-using Mirivex.Controls.GroupList.Gen;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 

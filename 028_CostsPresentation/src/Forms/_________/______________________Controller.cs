@@ -1,5 +1,4 @@
 using System;
-using Costs.AnalyticsGrids;
 using Costs.Controls;
 using Costs.Domain;
 using Costs.Domain.Закупки;

@@ -7,9 +7,6 @@ using Mirivex.Controls.Utility;
 using Mirivex.Presentation.DataSources;
 using Mirivex.UICommon;
 using Mirivex.Controls.Config;
-using Costs.Presentation.Controls.Plan.PositionAllocatingSection;
-using Mirivex.Clr.Patterns;
-using Costs.Models.PositionAllocating;
 using Costs.Presentation.Properties;
 using Costs.Presentation.View.ListControls;
 using Costs.Presentation.Presenters.DataSources;
@@ -22,9 +19,7 @@ using Costs.Domain.Services;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Clr;
 using Mirivex.Controls;
-using Costs.Presentation.View.Controls.FinParts.Integration;
 using Costs.Presentation.Forms.ПланГрафик20;
-using Costs.Presentation.Presenters.Supporting;
 using Costs.Presentation.View.Editors;
 
 namespace Costs.Presentation.Forms.ПланГрафик {

@@ -15,7 +15,6 @@ using Costs.Domain.ПГ20;
 using Costs.Presentation.Exceptions;
 using Costs.Presentation.Forms.ПланГрафик20;
 using Costs.Presentation.FormsCommonControls.ОшибкиИПредупреждения;
-using Costs.Presentation.ModelProxies;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Presentation.View.Editors;
 

@@ -5,7 +5,6 @@ using Costs.Controls;
 using Costs.NetUtils;
 using Costs.Presentation.Forms.РасчетПеней.Calculator;
 using Costs.Statistic;
-using Costs.Statistic.StatisticEvents.RaschetPeney;
 using Costs.Presentation.Forms.РасчетПеней.Reporting;
 using Costs.Presentation.FormsCommonControls.ReportsUi;
 using Costs.Presentation.Presenters.Editors;

@@ -3,16 +3,9 @@ using Costs.Domain.ReadonlyСправочники;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Costs.Domain.RepositoriesServer;
-using Costs.TraceAndLogHelpers;
-using Costs.PrintReportBaseLibrary;
 using Costs.Domain.Services.Interfaces;
-using Mirivex.Domain.Validators;
 using Mirivex.Domain;
 using Decree.DataContracts;
-using Costs.Info.Server;
-using Costs.Info.Global;
-using Costs.TraceLogLibrary;
 
 namespace Costs.Presentation.Forms.СправочникКТРУ
 {

@@ -2,7 +2,6 @@ using Costs.ClientApi.Interfaces;
 using Costs.Decree.Dictionary.Interfaces;
 using Costs.Domain.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
-using Costs.Presentation.Forms.Предупреждения;
 using Costs.Presentation.Forms.WebInstruments.WebОкпд;
 using Costs.Statistic;
 using Costs.Tools;

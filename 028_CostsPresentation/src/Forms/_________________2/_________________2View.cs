@@ -1,5 +1,4 @@
 using Costs.ClientApi.Interfaces;
-using Costs.Controls.Utilites;
 using Costs.Controls;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain;
@@ -16,10 +15,8 @@ using Costs.Tools.CustomizableImportFromExcel;
 using Costs.Decree.Dictionary;
 using DevExpress.Xpo;
 using Costs.Decree;
-using Costs.Presentation.Forms.ИзменитьСпецификацию;
 using System.Linq.Expressions;
 using System.Diagnostics.Eventing.Reader;
-using Costs.Presentation.DevexpressAdditionals;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 

@@ -15,9 +15,7 @@ using DevExpress.XtraEditors.Controls;
 using Mirivex.Clr;
 using Mirivex.Controls.EditableDxGrid;
 using Mirivex.Controls.EditableDxGrid.ColumnDataAdapters;
-using Mirivex.Presentation.CellРедакторы.AutoCompleteTextBox;
 using Mirivex.Presentation.ItemsOrganizers;
-using Mirivex.Presentation.LookupService;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.СовместимостьОКПД2

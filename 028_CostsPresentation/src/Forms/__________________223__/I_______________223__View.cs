@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ;
 using Costs.Presentation.Forms.Отчеты.ЕжемесячныйОтчет223ФЗ;
-using Costs.Presentation.ViewModels.Отчеты.ЕжемесячныйОтчет223ФЗ;
 using JetBrains.Annotations;
 using Mirivex.UICommon;
 

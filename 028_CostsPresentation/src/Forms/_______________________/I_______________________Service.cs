@@ -1,12 +1,8 @@
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Domain.Справочники.ДекретныйКод;
-using Costs.NetUtils.Common;
 using Mirivex.Domain.Standard_1_2;
  using System.Collections.Generic;
- using Costs.Decree.Сведения;
  using Mirivex.Domain;
- using Mirivex.Domain.Protocols;
 
 namespace Costs.Presentation.Forms.ЗагрузкаПрямыхДоговоров
 {

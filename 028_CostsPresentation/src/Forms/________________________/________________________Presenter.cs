@@ -12,7 +12,6 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
     using Costs.Infrastructure.Настройки;
     using Costs.Licensing;
     using Costs.NetUtils;
-    using Costs.Presentation.Enums;
     using Costs.Statistic;
     using Costs.Настройки;
     using global::Costs.ClientApi.Core.ServerInteraction.Interfaces;

@@ -3,7 +3,6 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
     using Costs.Domain;
     using Costs.Domain.Лимиты;
     using Costs.Infrastructure.Настройки;
-    using Costs.Presentation.Enums;
     using Mirivex.Domain.Standard_1_2;
     using Mirivex.Presentation.Mapping;
 

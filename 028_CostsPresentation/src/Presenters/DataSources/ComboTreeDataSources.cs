@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using Costs.Domain;
-using Costs.Domain.Справочники.ГКУ.Отделы;
-using Costs.Domain.Справочники.ГКУ.СотрудникиОтделов;
-using Costs.Domain.Справочники.ЛесничестваИУчастковыеЛесничества;
-using Costs.Domain.Справочники.Территории;
 using Mirivex.Clr;
 using Mirivex.Controls.TreeComboLookupControls;
 using Mirivex.UICommon;

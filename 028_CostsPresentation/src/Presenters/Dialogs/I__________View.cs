@@ -1,5 +1,4 @@
 using System;
-using Costs.Domain.ServerInteraction.Queries;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Presenters.Dialogs

@@ -2,7 +2,6 @@ using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
-using Costs.Infrastructure.Exceptions;
 using Costs.Licensing;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Tools;

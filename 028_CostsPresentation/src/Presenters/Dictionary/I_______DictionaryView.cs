@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Costs.AnalyticsGrids.EntryPoints;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.ServerInteraction;
-using Costs.Infrastructure.UserSettings;
-using Costs.Presentation.FormsCommonControls.Filters;
 using Costs.Presentation.FormsCommonControls.ReportsUi;
 using Mirivex.Clr;
 using Mirivex.Controls;

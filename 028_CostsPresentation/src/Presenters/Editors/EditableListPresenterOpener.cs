@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Costs.Presentation.Presenters.Abstractions;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Presentation.ListPresenters;
 

@@ -8,7 +8,6 @@ namespace Costs.Presentation.Presenters.Editors
 {
     using Mirivex.Presentation;
     using Mirivex.Presentation.Mapping;
-    using Costs.Presentation.FormsCommonControls.Сообщения;
     using Costs.Controls;
 
     /// <summary>

@@ -26,8 +26,6 @@ using Costs.Domain.Services.Interfaces.ИнтеграцияСЕис;
 using Costs.Eis.FZ44.Export;
 using Costs.Eis.FZ44.Export.XmlGenerators.Контракты;
 using Costs.Eis.FZ44.Export.Validators;
-using Costs.Eis.Scheme.Scheme44;
-using Costs.Infrastructure.Exceptions;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

@@ -1,7 +1,6 @@
 using Mirivex.UICommon;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Presentation.Presenters.Abstractions;
 using Costs.Domain.Контракты;
 
 namespace Costs.Presentation.Presenters.Editors

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Costs.ClientApi;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Controls;
-using Costs.Controls.UIMappings;
 using Costs.Decree;
 using Costs.Domain;
 using Costs.Domain.Interfaces;

@@ -9,15 +9,12 @@ using Costs.Presentation.Exceptions;
 using Costs.Presentation.НсиServices;
 using Costs.Presentation.UIMappings;
 using Costs.Presentation.View.Dialogs;
-using Costs.Presentation.View.Компоненты;
-using Costs.Presentation.View.Разделы;
 using Costs.ClientApi.ServerInteraction.Services;
 using Mirivex.Clr;
 using Mirivex.Controls;
 using Mirivex.Controls.GroupList;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
-using Costs.Presentation.Helpers;
 
 namespace Costs.Presentation.Presenters.Editors
 {

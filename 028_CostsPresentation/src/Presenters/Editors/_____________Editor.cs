@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Costs.Controls;
-using Costs.Controls.UIMappings;
 using Costs.Domain;
 using Costs.Domain.Лимиты;
 using Mirivex.Presentation.Mapping;

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Mirivex.ArgumentsCheck;
 using Costs.ClientApi;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Controls;
-using Costs.Controls.UIMappings;
 using Costs.Domain;
 using Costs.Infrastructure;
-using Costs.Infrastructure.Lucene;
 using Costs.Presentation.Presenters.Dialogs;
 using Costs.Tools;
 using Mirivex.Controls;

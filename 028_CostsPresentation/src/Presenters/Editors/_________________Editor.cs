@@ -9,7 +9,6 @@ using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
 using Costs.Domain;
 using Costs.Domain.ПланыОплат;
-using Costs.Presentation.Common.Forms;
 using Costs.Presentation.Forms.Закупки.Извещения;
 using Costs.Presentation.UIMappings;
 using Utils;

@@ -4,10 +4,8 @@ using NLog;
 using Mirivex.Presentation;
 using Mirivex.Presentation.DataSources;
 using Mirivex.Presentation.Mapping;
-using Mirivex.Presentation.ObservableValues;
 using Mirivex.UICommon;
 using Costs.Presentation.Properties;
-using Costs.Framework;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
@@ -16,9 +14,7 @@ using Mirivex.Helpers;
 using Costs.Forms.Закупки;
 using Mirivex.Clr.Standard;
 using Mirivex.Presentation.ListPresenters;
-using Mirivex.Presentation.Providers.List;
 using System.Windows.Forms;
-using Mirivex.Controls.Menu;
 
 namespace Costs.Presentation.Presenters.Editors
 {

@@ -11,7 +11,6 @@ using Mirivex.Presentation.DataSources;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
 using Mirivex.Domain.Standard_1_2;
-using Costs.Framework;
 using Costs.Domain.Security;
 using Costs.Presentation.Presenters.Presenters;
 using Costs.Domain.Закупки;

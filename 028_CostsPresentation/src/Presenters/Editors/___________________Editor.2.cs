@@ -13,8 +13,6 @@ using Mirivex.Presentation.Mapping;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 using Costs.Forms.Закупки;
-using Costs.Presentation.Presenters.Editors.Валюты;
-using Mirivex.UserPreferences;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Clr.Standard;
 using Mirivex.Presentation.ListPresenters;

@@ -6,7 +6,6 @@ using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Validators;
-using Costs.Eis.Scheme.Scheme44;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.UIMappings;
 using Mirivex.Clr;

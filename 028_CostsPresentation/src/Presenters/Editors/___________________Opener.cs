@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Presentation.Presenters.Abstractions;
 using Costs.Domain.Контракты;
 
 namespace Costs.Presentation.Presenters.Editors

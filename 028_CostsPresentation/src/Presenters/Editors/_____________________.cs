@@ -1,8 +1,5 @@
 using System;
-using Costs.Presentation.Forms.Базовые;
-using Costs.Domain.Заказчики;
 using Costs.Domain;
-using Costs.Domain.CoreDomain;
 using Mirivex.Clr;
 
 namespace Costs.Presentation.Presenters.Editors

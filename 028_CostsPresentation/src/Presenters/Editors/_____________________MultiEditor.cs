@@ -1,6 +1,5 @@
 using Costs.Domain;
 using Costs.Domain.Контракты;
-using Costs.Presentation.Forms.Editors.Контракты;
 using Mirivex.Presentation;
 using Mirivex.Presentation.Mapping;
 using System;

@@ -1,5 +1,4 @@
 using Costs.Domain.Контракты;
-using Costs.Presentation.Forms.Editors.Контракты;
 using Mirivex.Presentation;
 using Mirivex.Presentation.Mapping;
 

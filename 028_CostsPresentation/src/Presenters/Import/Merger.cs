@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Mirivex.Clr;
 using Costs.Domain;
-using Costs.Domain.Новый.Справочники;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
 using Costs.Presentation.UIMappings;

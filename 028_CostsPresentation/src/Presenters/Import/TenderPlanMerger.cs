@@ -3,7 +3,6 @@ using System.Linq;
 using Mirivex.Clr;
 using Costs.Domain;
 using Costs.Domain.ПГ;
-using Costs.Presentation.Presenters.Tenders.TabContent;
 
 namespace Costs.Presentation.Presenters.Import
 {

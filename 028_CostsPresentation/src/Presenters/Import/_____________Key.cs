@@ -1,5 +1,4 @@
 using Costs.Domain.ПГ20;
-using Costs.Utility;
 
 namespace Costs.Presentation.Presenters.Import
 {

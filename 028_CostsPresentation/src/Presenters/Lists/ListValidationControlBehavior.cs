@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Domain;
-using Mirivex.Presentation.Actions;
 using Mirivex.UICommon;
 using DevExpress.XtraGrid;
 using Costs.Presentation.FormsCommonControls.ОшибкиИПредупреждения;

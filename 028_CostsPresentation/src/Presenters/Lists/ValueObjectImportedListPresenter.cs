@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Costs.Core.Presentation.Views.Interfaces.Common.ValueObjectLists;
 using Mirivex.Clr;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;

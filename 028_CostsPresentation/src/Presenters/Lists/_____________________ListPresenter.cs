@@ -11,8 +11,6 @@ using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;
-using Costs.Presentation.Presenters.Mappers;
-using Costs.Presentation.Views.Import.CustomizableImportFromExcel;
 using Costs.Tools.CustomizableImportFromExcel;
 using Costs.Domain;
 using Costs.Domain.Контракты;

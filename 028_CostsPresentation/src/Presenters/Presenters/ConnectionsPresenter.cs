@@ -2,7 +2,6 @@ using Costs.ClientApi.Core.ServerInteraction.Interfaces;
 using Costs.ClientApi.Core.ServerInteraction.Services;
 using Costs.NetUtils;
 using Costs.Presentation.Extensions;
-using Mirivex.Extensions;
 using Mirivex.Presentation;
 
 namespace Costs.Presentation.Presenters.Presenters

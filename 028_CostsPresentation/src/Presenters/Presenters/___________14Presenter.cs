@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Costs.Domain;
 using Costs.Domain.НпаПоСтатье14;
 using Mirivex.Controls.EditableDxGrid;
-using Mirivex.Extensions;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Presenters.Presenters

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Costs.Domain.ПГ20;
-using Mirivex.Extensions;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;
-using Mirivex.UICommon.Interfaces;
 
 namespace Costs.Presentation.Presenters.Presenters
 {

@@ -1,6 +1,5 @@
 using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.ServerInteraction.Services;
-using Costs.Domain.Closeables;
 using Costs.Domain.Контракты;
 using Costs.Domain.Закупки;
 using Costs.Presentation.Filters;

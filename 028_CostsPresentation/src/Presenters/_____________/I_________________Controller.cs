@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
-using Costs.Domain.РеквизитыДляПоставщика;
 using Mirivex.Domain;
 
 namespace Costs.Presentation.Presenters.ОтправкаНаООС

@@ -8,7 +8,6 @@ using Costs.Domain.ИнтеграцияООС;
 using Costs.Domain.Interfaces;
 using Costs.Eis.FZ44.Export;
 using Costs.Eis.FZ44.Export.Validators;
-using Costs.Eis.FZ44.Export.Validators.ВыгрузкаИнформацииОбЭтапахИсполненияКонтракта;
 using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.ServerInteraction.Services;

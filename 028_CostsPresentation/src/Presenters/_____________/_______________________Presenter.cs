@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Costs.Presentation.AnalyticsUI.Reports.Filters.Formula;
 using Costs.Presentation.Forms.ИсторияВыгрузокВЕис;
 
 namespace Costs.Presentation.Presenters.ОтправкаНаООС {

@@ -1,4 +1,3 @@
-using Costs.Common.Constants;
 
 namespace Costs.Presentation.Rebranding.SplashScreen
 {

@@ -17,7 +17,6 @@ using Mirivex.Controls.Utility;
 using Mirivex.UICommon;
 using DevExpress.Spreadsheet;
 using Costs.Presentation.Presenters;
-using Mirivex.UICommon.WinForms;
 
 namespace Costs.Presentation.View.Controls {
     /// <summary>

@@ -7,7 +7,6 @@ using Costs.Controls;
 using Costs.Decree.Dictionary;
 using Costs.Decree.Dictionary.Interfaces;
 using Costs.Domain;
-using Costs.Presentation.Presenters.Dictionaries;
 using Costs.Presentation.Presenters.DataSources;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -6,17 +6,13 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Costs.Decree;
 using Costs.Decree.Dictionary;
-using Costs.Domain.IntraToken;
 using Costs.Domain.ПГ20;
 using Costs.Licensing;
-using Costs.Presentation.UIMappings.УСлужебныеКлассы;
 using Costs.Domain;
 using Costs.Domain.ПГ;
 using Mirivex.UICommon;
 using Costs.Presentation.UIMappings;
-using Costs.Presentation.Dictionary.Справочники.Организации;
 using Class = Costs.Decree.Dictionary.Class;
-using Costs.Presentation.ViewPresenterPairs.ПланГрафикЗакупок;
 
 namespace Costs.Presentation.View.Controls
 {

@@ -18,7 +18,6 @@ using DevExpress.XtraLayout;
 using Mirivex.Clr;
 using Mirivex.Controls;
 using Mirivex.Controls.Config;
-using Mirivex.UiCommon;
 
 namespace Costs.Presentation.View.Dialogs
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Costs.Domain.ClassifiersServices;
 using JetBrains.Annotations;
 using Mirivex.Controls;
 using Mirivex.Controls.GroupList;

@@ -12,7 +12,6 @@ using Costs.Presentation.Presenters;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Presentation.UIMappings;
 using Mirivex.Controls;
-using Mirivex.Domain.SDP;
 
 namespace Costs.Presentation.View.Editors
 {

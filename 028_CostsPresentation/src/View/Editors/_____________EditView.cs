@@ -7,7 +7,6 @@ using Costs.Domain.Лимиты;
 using Costs.Domain.Справочники;
 using Costs.Presentation.Forms.ЛимитыРасходов;
 using Costs.Presentation.View.Controls;
-using Costs.Presentation.View.Controls.AbstractControls;
 using Mirivex.Controls;
 using Mirivex.Controls.ControlWrappers;
 using Mirivex.Controls.Utility;

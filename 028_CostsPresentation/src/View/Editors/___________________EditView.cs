@@ -8,7 +8,6 @@ using Costs.Domain;
 using Costs.Domain.Interfaces;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПланыОплат;
-using Costs.Domain.ПланыОплат.ПланОплатыКонтракта;
 using Costs.Domain.Справочники;
 using Costs.Forms.Закупки;
 using Costs.Presentation.Presenters.DataSources;

@@ -8,7 +8,6 @@ using Costs.Presentation.Forms.Закупки;
 using Mirivex.Controls.DXGrid;
 using System.Linq.Expressions;
 using Mirivex.UICommon;
-using Costs.Domain.ППГ;
 using DevExpress.Utils.Extensions;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Controls.GroupList;

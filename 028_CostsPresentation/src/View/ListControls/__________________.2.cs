@@ -5,7 +5,6 @@ using Costs.Domain;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
 using Costs.Domain.Справочники;
-using Costs.Infrastructure.Настройки.КонтрольПоказателяЗакупок;
 using Costs.Presentation.Forms.ПланГрафик20;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

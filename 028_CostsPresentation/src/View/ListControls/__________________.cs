@@ -6,7 +6,6 @@ using JetBrains.Annotations;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls.Config;
 using Mirivex.Controls.GroupList;
-using Mirivex.Controls.GroupList.Columns;
 using Mirivex.Domain;
 using Mirivex.UICommon;
 

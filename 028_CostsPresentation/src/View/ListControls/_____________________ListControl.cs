@@ -8,13 +8,10 @@ using Costs.Domain.ReadonlyСправочники;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.Forms.Справочники;
 using Costs.Presentation.Presenters.Editors;
-using Costs.Presentation.Presenters.ListPresenters;
-using Costs.Properties.Localization;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls.GroupList;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Presentation;
-using Mirivex.Presentation.ImportFromExcel;
 using Mirivex.UICommon;
 using Mirivex.Clr.Standard_1_2;
 using Costs.Domain;
@@ -27,11 +24,6 @@ using Mirivex.Domain;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Enumerable = System.Linq.Enumerable;
 using Costs.Presentation.ColumnBuilders;
-using Costs.Presentation.Helpers;
-using Costs.Presentation.FilterExpressions;
-using Costs.Presentation.UIUtils;
-using Costs.Presentation.View.ListControls.Specification;
-using Costs.Domain.Контракты.Ане;
 
 namespace Costs.Presentation.View.ListControls
 {

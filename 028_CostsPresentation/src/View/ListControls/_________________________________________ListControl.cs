@@ -6,7 +6,6 @@ using Costs.Presentation.Presenters.Editors;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
-using Mirivex.UICommon.Standard;
 
 namespace Costs.Presentation.View.ListControls
 {

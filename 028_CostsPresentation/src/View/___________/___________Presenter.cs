@@ -10,7 +10,6 @@ using Mirivex.Controls;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 using Costs.Statistic;
-using Costs.Statistic.StatisticEvents.CalendarNotifications;
 using Mirivex.Clr.Collections;
 
 namespace Costs.Presentation.View.Уведомления

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Costs.Presentation.Presenters;
-using Mirivex.Controls.Filters;
 using Costs.Presentation.Filters;
 using Mirivex.Controls.GenericListView;
 using Mirivex.Controls.GroupList;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
-using Costs.Presentation.Presenters.ВводИсполнения;
-using Costs.Presentation.View.ПоставкаТовара;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.UICommon;

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
 using Costs.Controls;
-using Costs.Controls.Validators;
 using Costs.Domain;
 using Costs.Models;
 using Costs.Presentation.Forms.Закупки.Извещения;
-using Costs.Presentation.NaStroyke;
-using Costs.Presentation.NaStroyke.Интеграция;
-using Costs.Presentation.NaStroyke.Интеграция.Обработка;
 using Costs.Presentation.Presenters;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Presentation.UIMappings;
@@ -19,28 +15,15 @@ using Mirivex.Presentation.DataSources;
 using Mirivex.UICommon;
 using Mirivex.Helpers;
 using Costs.Domain.Закупки;
-using Costs.Domain.Заявки;
 using Costs.Domain.Контракты;
 using Costs.Domain.Справочники;
 using DevExpress.XtraBars;
-using Costs.Presentation.Forms.Договора;
-using Costs.Presentation.Helpers;
-using Costs.Domain.ЗапросыЦен;
-using Costs.Presentation.Helpers.Calculators;
-using Costs.Domain.Сертификаты;
 using Costs.Domain.Справочники.ПлатежныеРеквизиты;
-using Costs.Presentation.Forms.RuleRelated.Справочники;
 using Mirivex.Clr;
-using Costs.Domain.Заказчики;
-using Costs.Presentation.Presenters.Download;
-using Mirivex.UICommon.SimpleTable;
 using DevExpress.Utils;
 using Costs.Presentation.Forms.Справочники;
-using Costs.Presentation.NaStroyke.Извещения;
-using Costs.Presentation.NaStroyke.ПоискИОбработкаЗакупокИзЕИС.ПоискПлановЗакупок;
 using DevExpress.XtraTab;
 using static Costs.Presentation.NaStroyke.ПоискИКонтроль44ФЗ.mvpПоиск44ФЗ;
-using Costs.Domain.Часто;
 
 namespace Costs.Forms.Закупки
 {

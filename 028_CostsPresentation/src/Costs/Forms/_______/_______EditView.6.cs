@@ -7,54 +7,24 @@ using Costs.Presentation;
 using Costs.Presentation.Forms.Закупки;
 using System.Drawing;
 using System.Windows.Forms;
-using Costs.Models.CommonModels;
 using Mirivex.UICommon;
 using Control = System.Windows.Forms.Control;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Mirivex.Domain;
 using Mirivex.Presentation;
-using Mirivex.Presentation.Validation;
-using Costs.Domain.Models;
 using Costs.Models;
-using Mirivex.Presentation.Collections;
-using Costs.Controls.EditSimpleList;
-using Costs.Controls.EditSimpleList.Support;
-using Costs.Presentation.Презентация.Models;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraLayout;
-using Costs.Domain.Enums;
-using Mirivex.Domain.UI;
 
-using Costs.Presentation.Presenters.ViewServices;
-using Costs.Presentation.Метаописания.Формы;
 
-using Costs.Imports.ExcelImport;
 using DevExpress.XtraEditors.Controls;
 
-using Costs.Presentation.Forms._Controls;
 
-using Costs.Domain.Services.Common;
 using DevExpress.Spreadsheet;
-using Costs.Models.Inputs;
-using Costs.Domain.Models.Результаты;
 
-using Costs.РаботаВнутриМорд.ОтправкаНаСервер;
-using Costs.РаботаВнутриМорд;
-using Costs.Presentation.Services.EventBusEvents;
-using Mirivex.Domain.Collections;
-using Costs.Domain.Models.Контроли;
-using Costs.Models.Filters;
-using Costs.Domain.Services.Common.Parsing;
-using Costs.Domain.Models.QueryEntities;
-using Costs.Presentation.Столбики;
-using Costs.Presentation.Презентация.Models._UIModels;
-using Costs.Presentation.Forms.Реквизиты.СпискиПлатежныхРеквизитов;
 using Costs.Domain.Interfaces;
-using Costs.Presentation.Файлы;
 using Costs.Presentation.UIMappings;
-using Costs.Presentation.ПланированиеЗакупки.ВыгрузкаНаОсновнойСайтEISPMainInfo;
-using Costs.Presentation.ПланированиеЗакупки.ВыгрузкаНаОсновнойСайтEISPGeneral;
 
 
 namespace Costs.Forms.Закупки

@@ -5,16 +5,10 @@ using System.Windows.Forms;
 using Costs.Decree.Dictionary;
 using Costs.Domain;
 using Costs.Domain.Services.Interfaces;
-using Costs.Domain.Services.Interfaces.Data;
 using Costs.Models;
 using Costs.Presentation.Forms.Закупки;
-using Costs.Presentation.Forms.ПодбиратьОрганизациюСтрока;
-using Costs.Presentation.Forms.Поставщик;
 using Costs.Presentation.Presenters.Editors;
-using Costs.Presentation.Presenters.Editors.Закупка;
-using Costs.Presentation.Presenters.Helpers;
 using Costs.Presentation.UIMappings;
-using Costs.Presentation.UIMappings.Поставщик;
 using Costs.ClientApi.Core;
 using Costs.ClientApi.Interfaces;
 using Mirivex.Controls;
@@ -22,7 +16,6 @@ using Mirivex.Domain;
 using Mirivex.Presentation;
 using Mirivex.Presentation.DataSources;
 using Mirivex.UICommon;
-using Mirivex.UICommon.DxReports;
 using DevExpress.XtraEditors.Controls;
 
 #endregion

@@ -20,24 +20,15 @@ using Mirivex.Controls.ControlWrappers.DateTimeWrappers;
 using Mirivex.Controls.Utility;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.Закупки;
-using Costs.Presentation.DataSources;
 using Costs.Presentation.UIMappings;
-using Costs.Presentation.Утилиты;
 using Mirivex.Presentation;
 using Mirivex.Presentation.DataSources;
 using Mirivex.UICommon;
 using DevExpress.XtraWizard;
 using Costs.Controls;
 using Costs.Controls.ControlWrappers;
-using Costs.Controls.GridControls.Service;
-using Costs.Domain.Ведение;
-using Costs.Domain.НСИ;
 using Costs.Domain.Services.Interfaces;
-using Costs.Models.Contracts;
-using Costs.Models.IntegratedAssistant.USpd;
-using Costs.Presentation.Controls.GridControls.НСИ;
 using Costs.Presentation.Forms.Закупки.Контракты;
-using Costs.Presentation.Forms.НСИ;
 
 namespace Costs.Forms.Закупки
 {

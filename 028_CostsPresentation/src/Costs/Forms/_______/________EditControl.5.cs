@@ -1,48 +1,25 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Costs.Controls.Pcg;
 using Costs.Decree.Dictionary;
 using Costs.Presentation.UIMappings;
-using Mirivex.Presentation.Interfaces;
-using Mirivex.Presentation.MappingEventArgs;
-using Mirivex.Exceptions;
 using Costs.Decree;
 using Mirivex.UICommon;
-using Mirivex.UICommon.Dialogs;
-using Mirivex.UICommon.Utils;
 using Costs.ClientApi.Interfaces;
-using Costs.DataAccess.Helpers;
 using Costs.Decree.Dictionary.Interfaces;
-using Costs.Decree.DocReport;
 using Costs.Domain;
 using Costs.Domain.Services.Interfaces;
-using Costs.Domain.Субподряды;
 using Costs.LuceneSearch;
-using Costs.Reporting;
 using Costs.Statistic;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Mirivex.Controls;
 using Mirivex.Controls.DXGrid;
-using Mirivex.Exceptions.Exceptions;
-using Mirivex.Presentation.Forms.InvokeForms;
-using Mirivex.ValueObjects;
 using Constants = Costs.Statistic.Constants;
 using DevExpress.XtraGrid.Columns;
-using Costs.LuceneSearch.Enums;
-using Costs.Controls.Pcg.Actions;
 using Costs.Domain.Контракты;
-using Costs.Controls.Publics;
-using Costs.NetUtils.LibreOffice;
-using Costs.Controls.HelperControls;
 using Costs.Forms.Закупки;
 using Costs.KeyValueLib;
-using Costs.Domain.Библиотека;
-using Costs.Forms.Компоненты;
-using Costs.Forms.Документы;
-using Costs.Domain.КатегорииБюджетногоДокумента;
 using DevExpress.Xpo;
-using Costs.Reporting.Derivatives;
 
 using UPR = Costs.Decree.Dictionary.UnifiedPaymentReason;
 using GTS = Costs.Decree.Dictionary.GuaranteeTermsSetting;
@@ -50,7 +27,6 @@ using static Costs.Controls.Plans.Pcg.SubSchemeActionMenuControl;
 using Avira.FileDownloader;
 using Avira.Excel.NPOI.FormattedValue.XSSFCellFormatter;
 using Microsoft.Practices.Unity;
-using Costs.Forms.Закупки.СопоставлениеСтруктур;
 
 namespace Costs.Forms.Закупки
 {

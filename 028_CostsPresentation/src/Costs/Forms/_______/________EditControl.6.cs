@@ -6,29 +6,16 @@ using Mirivex.Domain.Standard_1_2;
 using Mirivex.Controls;
 using Mirivex.Controls.Utility;
 using Mirivex.Controls.ControlWrappers.DateTimeWrappers;
-using Mirivex.Controls.ControlWrappers.StringWrappers;
-using Mirivex.Controls.ControlWrappers.BooleanValue.Unified;
-using Mirivex.Controls.ControlWrappers.DecimalValue;
 
 using Costs.Domain.Справочники;
 using Costs.Domain;
-using Costs.Domain.Нацпроекты;
-using Costs.Domain.Справочники.Валюта;
 using Costs.Presentation;
 using Costs.Presentation.UIMappings;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
-using Costs.WinComponents.Controls.ControlWrappers.SpecialDataSourceWrappers.EntityType;
-using Costs.WinComponents.Controls.ControlWrappers.SpecialDataSourceWrappers.EntityMulti;
-using Mirivex.Controls.ControlWrappers.BooleanValue;
-using Costs.Forms.UISettingsForms;
-using Costs.Controls.ControlWrappers.SpecialDataSourceWrappers.СуммыКазначейскогоСопровождения;
 using DevExpress.XtraTreeList;
-using Costs.Controls.ControlWrappers.SpecialDataSourceWrappers.УчастникиЗакупки;
 using Costs.ClientApi;
 using Costs.Domain.Services;
-using Costs.Domain.ИдентификацияПоставщиков;
-using Costs.DecreeInterfaces;
 using Costs.Domain.Services.Interfaces;
 
 namespace Costs.Forms.Закупки

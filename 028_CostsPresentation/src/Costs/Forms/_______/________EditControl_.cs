@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Costs.Models;
-using Costs.Models.Frontend.Common;
-using Costs.Models.Visitors;
 using DevExpress.Data;
 using DevExpress.Images;
 
@@ -16,20 +14,12 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using Mirivex.Controls;
-using Mirivex.Controls.DateEditors;
-using Mirivex.Controls.DXEditors;
-using Mirivex.Controls.ZEditors;
 using Mirivex.Domain;
 using Mirivex.Helpers;
 using Mirivex.UICommon;
-using Mirivex.UICommon.Списки.Search;
-using Costs.Models.SubordinatedModels.Здравоохранение;
 using NGenericDao;
-using Mirivex.Decree;
-using Costs.Models.BaseTypes.Лицензия;
 using Customers = Costs.LuceneSearch.Customers;
 using Costs.ClientApi;
-using Costs.ClientApi.Proxies;
 using NLog;
 
 namespace Costs.Forms.Закупки

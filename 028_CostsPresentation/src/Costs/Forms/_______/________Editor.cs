@@ -4,10 +4,8 @@ using Mirivex.UICommon;
 using Mirivex.Presentation.DataSources;
 using Costs.Domain.Справочники;
 using Costs.Domain.Закупки;
-using Costs.Forms.СПП;
 using Costs.Domain.Контракты;
 using Costs.Infrastructure.Tools;
-using Costs.Infrastructure.DataAccess;
 using Costs.Domain;
 using Mirivex.Domain.Standard_1_2;
 

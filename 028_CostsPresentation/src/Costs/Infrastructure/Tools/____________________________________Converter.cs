@@ -1,6 +1,5 @@
 using System.Linq;
 using Mirivex.Clr;
-using Mirivex.Clr.EnumSupport;
 using Mirivex.Domain;
 using Costs.Domain;
 using Costs.Domain.Характеристики;

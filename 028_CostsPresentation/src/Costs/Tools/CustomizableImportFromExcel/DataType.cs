@@ -1,5 +1,4 @@
 using JetBrains.Annotations;
-using Mirivex.Utils;
 using System;
 using System.Windows.Forms;
 

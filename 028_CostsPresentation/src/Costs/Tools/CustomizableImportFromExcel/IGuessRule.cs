@@ -1,5 +1,4 @@
 using System.Text.RegularExpressions;
-using Mirivex.Utils;
 
 namespace Costs.Tools.CustomizableImportFromExcel
 {

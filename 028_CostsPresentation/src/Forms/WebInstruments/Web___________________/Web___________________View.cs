@@ -1,8 +1,6 @@
 using System;
 using Costs.Presentation.Forms.НМЦК.Лекарства;
 using Costs.Presentation.Forms.WebInstruments.WebView;
-using Costs.Presentation.ViewModels.Common;
-using Costs.Presentation.ViewModels.WebInstruments.WebView;
 using Mirivex.Clr;
 using Mirivex.Presentation;
 

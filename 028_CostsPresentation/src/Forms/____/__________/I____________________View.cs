@@ -1,5 +1,4 @@
 using System;
-using Costs.Domain.Закупки.Документы;
 using Costs.Domain.РасчетНМЦК.МедИзделия;
 using DevExpress.XtraGrid.Views.Base;
 using Mirivex.Controls.EditableDxGrid;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Linq;
-using Mirivex.Presentation.DxGrid.DataSources;
 using Mirivex.Controls.EditableDxGrid;
 using Mirivex.Presentation.ItemsOrganizers;
 using System.Linq.Expressions;

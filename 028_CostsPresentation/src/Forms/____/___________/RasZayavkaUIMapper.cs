@@ -1,16 +1,7 @@
 using System.Linq.Expressions;
-using Costs.Controls.ExpressionInfo;
-using Costs.Domain.Decrees;
-using Costs.Domain.Закупки.ПОЗ717;
 using Costs.Domain.РасчетНМЦК.АнализРынка;
-using Costs.Presentation.Controls.Documents;
-using Costs.Presentation.Controls.NmckLink;
-using Costs.Presentation.Controls.СвязанныеРесурсы;
-using Costs.Presentation.Controls.СвязанныеРесурсы.Presenters;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
-using Mirivex.UICommon.Bindings;
-using Mirivex.UICommon.UInformation;
 
 namespace Costs.Presentation.Forms.НМЦК.АнализРынка
 {

@@ -26,7 +26,6 @@ using Mirivex.Controls.GenericListView;
 using Mirivex.Presentation;
 using Mirivex.Excel;
 using Mirivex.UICommon;
-using Mirivex.UICommon.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

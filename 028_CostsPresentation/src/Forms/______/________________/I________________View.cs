@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Costs.Domain;
-using Mirivex.Domain.Периоды;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.Отчеты.КвартальныйОтчет

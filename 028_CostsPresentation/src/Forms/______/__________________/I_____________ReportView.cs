@@ -1,5 +1,4 @@
 using Mirivex.Clr;
-using Mirivex.Domain.Периоды;
 using Mirivex.UICommon;
 using System;
 using System.Collections.Generic;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
-using Costs.FormsCommon.Contracts;
-using Costs.NaStroyke.Interfaces;
 using Costs.Presentation.FormsCommonControls.ReportsUi;
 using Costs.Statistic;
 using Costs.Domain.Закупки;

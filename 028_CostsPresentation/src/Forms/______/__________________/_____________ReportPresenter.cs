@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain.Interfaces;
-using Costs.FormsCommon.Contracts;
-using Costs.NaStroyke.Interfaces;
 using Costs.Presentation.FormsCommonControls.ReportsUi;
 using Costs.Statistic;
 using Mirivex.Clr.Standard;

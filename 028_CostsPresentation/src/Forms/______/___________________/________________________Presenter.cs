@@ -1,24 +1,16 @@
-using Costs.CommonControls;
 using Costs.Domain.Interfaces;
 using Costs.Domain.Закупки;
 using Costs.Domain.ServerInteraction;
 using Costs.Presentation.Filters;
 using Costs.Presentation.Forms.ЗакупкаList;
-using Costs.Presentation.Forms.ЗакупкаViews;
-using Costs.Presentation.Forms.ЗакупкиДляКонтрактов;
-using Costs.Presentation.Forms.Контракт;
-using Costs.Presentation.Forms.ФактСтраховка;
 using Mirivex.Controls;
 using Mirivex.Presentation;
-using Mirivex.Presentation.Presenters;
 using Mirivex.UICommon;
 using System;
 using System.Linq;
 using Mirivex.Controls.Utility;
 using Costs.Domain;
-using Costs.Presentation.Forms.ИмпортAnalytics;
 using Costs.Statistic;
-using Costs.Presentation.Wrappers;
 using Costs.Presentation.Отчеты.АктСверкиИсполнений;
 
 namespace Costs.Presentation.Forms.Отчеты.АктСверкиИсполнений

@@ -1,7 +1,6 @@
 namespace Costs.Presentation.Forms.Закупки.Лп
 {
     using Costs.Domain.ЛекарственныеПрепараты;
-    using Costs.Domain.Закупки.Контракты;
 
     using Mirivex.Presentation.Mapping;
     using Mirivex.UICommon;

@@ -6,7 +6,6 @@ using Mirivex.Controls.DXGrid;
 using Mirivex.Controls.GroupList;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
-using Mirivex.Presentation.Editors;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.Закупки.Лп

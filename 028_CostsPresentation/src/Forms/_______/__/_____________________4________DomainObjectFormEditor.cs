@@ -5,7 +5,6 @@ using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Presentation.UIMappings;
 using Costs.Statistic;
-using Costs.Statistic.StatisticEvents.UIUsage;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.Presentation;

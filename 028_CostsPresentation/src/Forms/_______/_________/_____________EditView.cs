@@ -6,7 +6,6 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Mirivex.Controls;
 using Mirivex.Controls.ControlWrappers;
-using Mirivex.Controls.Helpers;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 

@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Mirivex.Clr;
 using Mirivex.Controls.EditableDxGrid;
-using Mirivex.Domain.Validations;
 using Mirivex.UICommon;
 using Costs.Domain.Закупки;
 using Costs.Domain.ПланыОплат;
-using Costs.NetUtils.Uuid;
 using Costs.Presentation.Forms.Закупки.Контракты;
 
 namespace Costs.Presentation.Forms.Закупки.Извещения

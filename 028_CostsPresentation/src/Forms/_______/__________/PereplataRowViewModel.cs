@@ -1,11 +1,9 @@
 using System;
 using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
-using Costs.Domain.KeyValue;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common;
 using Mirivex.Domain;
-using Mirivex.Presentation.Validations;
 
 namespace Costs.Presentation.Forms.Закупки.Исполнение
 {

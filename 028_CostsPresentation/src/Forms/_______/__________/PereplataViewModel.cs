@@ -2,15 +2,12 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Costs.Domain;
 using Costs.Domain.Контракты;
-using Costs.Domain.Контракты.Критерии;
 using Costs.Domain.Контракты.Исполнение;
-using Costs.Domain.KeyValue;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common;
 using Costs.Presentation.UIMappings;
 using Mirivex.Clr.Standard;
 using Mirivex.Presentation.DataSources;
-using Mirivex.Presentation.Validations;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.Закупки.Исполнение

@@ -1,7 +1,4 @@
-using Costs.Domain.Contracts.Prediction;
-using Costs.Domain.KeyValue;
 using Costs.Domain.Контракты;
-using Costs.Domain.Контракты.Критерии;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common;
 using Costs.Presentation.UIMappings;

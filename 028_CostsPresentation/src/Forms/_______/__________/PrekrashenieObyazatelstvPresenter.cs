@@ -1,9 +1,7 @@
 using System;
-using Costs.Domain.KeyValue;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common;
 using Costs.Presentation.UIMappings;
-using Mirivex.Presentation.Validations;
 using Mirivex.Domain;
 using Costs.Domain.Контракты;
 using Costs.Presentation.Forms.Контракты;

@@ -5,7 +5,6 @@ using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
 using Mirivex.Clr;
-using Mirivex.Domain.Utils;
 using Mirivex.Excel;
 using Costs.Domain;
 

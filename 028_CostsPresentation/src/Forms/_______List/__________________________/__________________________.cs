@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain.Закупки;
-using Costs.Domain.Заказчики.Logic;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 using SelectTenderPGForm = Costs.Domain.Forms.Закупки.TenderPlan20.SelectTenderPGForm;

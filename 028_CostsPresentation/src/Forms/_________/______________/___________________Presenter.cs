@@ -1,12 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using Costs.Domain.Закупки.Edit;
-using Costs.Domain.Клиенты;
 using Costs.Presentation.Forms.Аналитики.Common;
-using Costs.Presentation.Presenters.Common;
-using Mirivex.Domain.Notification;
-using Mirivex.Presentation.AggregateRootEditors;
-using Mirivex.Presentation.Exporters;
 using Mirivex.UICommon;
 using Costs.Statistic;
 

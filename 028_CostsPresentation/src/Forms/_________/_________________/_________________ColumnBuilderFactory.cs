@@ -1,6 +1,5 @@
 using System;
 using Costs.ClientApi.Interfaces.АналитикаЭкономия;
-using Costs.Domain.Helpers;
 using Costs.Presentation.Forms.Аналитики.Common;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

@@ -1,16 +1,10 @@
 using System;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain;
-using Costs.Domain.Аналитики.АналитикаПоОплатам.Export;
-using Costs.Domain.Аналитики.Оплаты;
-using Costs.Domain.Caculators.Report;
-using Costs.Domain.Repositories.Readers;
 using Costs.Domain.Services;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.Forms.Аналитики.Common;
 using Costs.Presentation.UIFactory;
-using Mirivex.Presentation.Reports;
-using Mirivex.Presentation.Exporters;
 using Mirivex.UICommon;
 using Costs.Statistic;
 

@@ -6,13 +6,11 @@ using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls;
 using Mirivex.Controls.Config;
-using Mirivex.Controls.Inputs;
 using Mirivex.Controls.Perspectives;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
 using Costs.Domain;
 using Costs.Presentation.Presenters;
-using Costs.Domain.Clr;
 using Costs.Domain.Caculators.Аналитика.АналитикаПоОплатам;
 using Costs.Domain.Закупки;
 

@@ -5,11 +5,8 @@ using Costs.Domain;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
 using Costs.Domain.Справочники;
-using Costs.Presentation.Helpers;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
-using Mirivex.UICommon.GridControlHelpers;
-using Mirivex.UICommon.GridControlHelpers.ColumnBuilders;
 
 namespace Costs.Presentation.Forms.ПланГрафик20.Позиция
 {

@@ -1,5 +1,4 @@
 using Costs.Domain.Закупки;
-using Costs.TraceAndLogHelpers;
 using System;
 namespace Costs.Presentation.Forms.РасчетПеней.Calculator
 {

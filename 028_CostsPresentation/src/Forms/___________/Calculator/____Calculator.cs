@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using NLog;
 using Mirivex.Domain;
-using Mirivex.Universal.Logging;
 
 namespace Costs.Presentation.Forms.РасчетПеней.Calculator
 {

@@ -4,7 +4,6 @@ using Costs.Presentation.FormsCommonControls.ReportsUi;
 using Costs.Presentation.Forms.РасчетПеней.Calculator;
 using NLog;
 using Mirivex.Excel;
-using Mirivex.Universal.Logging;
 
 namespace Costs.Presentation.Forms.РасчетПеней.Reporting
 {

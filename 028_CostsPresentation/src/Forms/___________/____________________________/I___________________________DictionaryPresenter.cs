@@ -1,6 +1,5 @@
 using Mirivex.UICommon;
 using Mirivex.Presentation;
-using Costs.Domain.Contracts.Queries;
 using Costs.Domain.Справочники;
 
 namespace Costs.Presentation.Forms.Справочники.ПлатежныеРеквизитыЗаказчиков

@@ -4,13 +4,9 @@ using Mirivex.Presentation.ListPresenters;
 using Costs.Domain.ПЗ223;
 using Mirivex.UICommon;
 using System.Data.SqlClient;
-using Costs.Domain.NamedParametrize;
 using Mirivex.Clr.Collections;
-using Costs.Domain.ПЗ223.Repositories;
 using Costs.Domain.ServerInteraction;
-using Costs.Globasu;
 using Mirivex.Domain;
-using Mirivex.Presentation.Helpers;
 using Costs.Domain.Services.Interfaces;
 using Mirivex.Presentation;
 

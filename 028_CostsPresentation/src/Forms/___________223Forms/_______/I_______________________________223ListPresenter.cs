@@ -4,11 +4,8 @@ using Mirivex.Presentation.ListPresenters;
 using Costs.Domain.ПЗ223;
 using Mirivex.UICommon;
 using System.Data.SqlClient;
-using Costs.Domain.NamedParametrize;
 using Mirivex.Clr.Collections;
-using Costs.Domain.ПЗ223.Repositories;
 using Costs.Domain.ServerInteraction;
-using Mirivex.Presentation.Helpers;
 
 namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
 {

@@ -1,8 +1,6 @@
 using Costs.Domain.Закупки;
 using Costs.Domain.ПЗ223;
-using Costs.Domain.Common;
 using Mirivex.Domain;
-using Mirivex.Domain.Contracts;
 using Mirivex.UICommon;
 using System;
 

@@ -8,7 +8,6 @@ using Costs.Presentation.Presenters.Editors;
 using Mirivex.Presentation;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
-using Costs.Presentation.Models;
 using Costs.Domain;
 
 namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции

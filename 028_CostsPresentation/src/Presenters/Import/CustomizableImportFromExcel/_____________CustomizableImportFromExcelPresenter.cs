@@ -10,7 +10,6 @@ using Costs.Decree.Dictionary;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
 using Costs.Domain.Справочники;
-using Costs.NaStroyke.Interfaces;
 using Costs.Presentation.ИмпортОплат;
 using Costs.Tools;
 using Costs.Tools.CustomizableImportFromExcel;

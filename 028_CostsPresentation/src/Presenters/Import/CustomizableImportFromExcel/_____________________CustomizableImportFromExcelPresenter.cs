@@ -1,9 +1,6 @@
 using Costs.Controls;
-using Costs.Controls.Controls;
 using Costs.Domain;
 using Costs.Domain.Справочники;
-using Costs.Domain.Страны;
-using Costs.Models.Models.СпецификацияКонтракта;
 using Costs.Tools.CustomizableImportFromExcel;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

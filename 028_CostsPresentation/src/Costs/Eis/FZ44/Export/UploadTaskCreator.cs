@@ -2,7 +2,6 @@ using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.Domain;
 using Costs.Domain.ИнтеграцияООС;
 using Costs.Eis.FZ44.Export.XmlGenerators;
-using Costs.Infrastructure.ИнтеграцияООС.FZ44.Crutches;
 using Mirivex.Clr;
 using System;
 using System.IO;

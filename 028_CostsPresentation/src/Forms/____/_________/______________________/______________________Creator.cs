@@ -6,7 +6,6 @@ using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Controls;
 using Costs.Decree.Extensions;
 using Costs.Domain;
-using Costs.Domain.DtoConversion;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.Контракты;
 using Costs.Domain.Закупки;

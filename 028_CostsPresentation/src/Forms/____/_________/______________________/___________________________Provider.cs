@@ -1,5 +1,4 @@
 using Costs.ClientApi.Interfaces.WebViews.NmckDrugs;
-using Costs.Decree.Model.Dicts;
 using Costs.Domain;
 using Costs.Domain.Extensions;
 using Costs.Domain.РасчетНМЦК;

@@ -3,7 +3,6 @@ using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.РасчетНМЦК;
 using Costs.Domain.РасчетНМЦК.МедИзделия;
-using Costs.NetUtils.Extensions;
 using Costs.Presentation.Controls.Models;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Linq;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.РасчетНМЦК;
 using Costs.Domain.РасчетНМЦК.АнализРынка;
-using Costs.Infrastructure.Extensions;
 using Costs.Presentation.Controls.Models;
 
 namespace Costs.Presentation.Forms.НМЦК.АнализРынка.ЗакупкаИзНМЦК {

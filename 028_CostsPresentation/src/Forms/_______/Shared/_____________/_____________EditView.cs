@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Mirivex.Controls;
 using Mirivex.Presentation;
-using Mirivex.Presentation.Editors;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.Закупки.Shared.МестоПоставки

@@ -4,7 +4,6 @@ using Costs.Domain.Закупки;
 using Costs.Domain.ReadonlyСправочники;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Controls.GroupList;
-using Mirivex.Presentation.Editors;
 using Mirivex.UICommon;
 using System;
 using System.Collections;

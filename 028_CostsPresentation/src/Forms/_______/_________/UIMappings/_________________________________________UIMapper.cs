@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
 using Costs.Domain.Контракты;
-using Costs.Presentation.Forms.Закупки.Контракты.UIMappings.MappingData;
-using Costs.Presentation.Forms.Закупки.Контракты.UIMappings.MappingValueSources;
 using Costs.Presentation.View.Editors;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;

@@ -10,7 +10,6 @@ using Costs.Controls;
 using Costs.Presentation.Forms.Закупки.Shared.МестоПоставки;
 using Costs.Domain;
 using Costs.Domain.Закупки;
-using Costs.Presentation.Presenters.Common.ListControls;
 using Costs.Presentation.View.Controls;
 
 namespace Costs.Presentation.Forms.Закупки.Извещения.Описание

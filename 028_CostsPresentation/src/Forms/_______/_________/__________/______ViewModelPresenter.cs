@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.ClientApi.Interfaces;
 using Costs.Controls;
-using Costs.Domain.Closable;
-using Costs.Domain.Интерфейсы;
 using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Infrastructure.Настройки;
@@ -12,7 +10,6 @@ using Costs.Presentation.Forms.Закупки.Контракты.Исполне�
 using Costs.Presentation.View;
 using Costs.Presentation.View.ВводИсполненияLight;
 using Mirivex.Clr;
-using Mirivex.Presentation.ReadOnly;
 using Mirivex.UICommon;
 using Costs.Presentation.UIMappings;
 

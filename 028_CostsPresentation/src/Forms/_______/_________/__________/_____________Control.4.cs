@@ -10,7 +10,6 @@ using Mirivex.UICommon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Extensions;
 using Costs.Presentation.Forms.Закупки.Исполнение.ДокументыEditors.Поставка.VmEditors.Editors.Объемы.ОбъемПоставки;
-using Costs.Domain.Helpers;
 using Costs.Domain.Контракты;
 using Costs.Domain.ЛекарственныеПрепараты;
 

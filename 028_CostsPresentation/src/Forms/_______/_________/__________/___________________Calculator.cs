@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain.Контракты;
-using Costs.Domain.Контракты.СпецификацииС44;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение;
 using Mirivex.Clr;
 using Mirivex.Domain;

@@ -1,6 +1,3 @@
-using Costs.Domain.Классификаторы.Услуги;
-using Costs.Domain.ФРМО;
-using Costs.Domain.ReadonlyЗакупки;
 using Costs.Domain.ReadonlyСправочники;
 using Mirivex.Controls.TreeComboLookupControls;
 

@@ -5,7 +5,6 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.ПГ;
 using Costs.Domain.Контракты;
-using Costs.Presentation.UICommonImpl;
 using Mirivex.Controls;
 using Mirivex.Controls.ControlWrappers;
 using Mirivex.Controls.ControlWrappers.DateTimeWrappers;

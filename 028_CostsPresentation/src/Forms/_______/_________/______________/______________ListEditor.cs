@@ -1,7 +1,6 @@
 using System;
 using Costs.Domain.Закупки.КритерииОценки;
 using Costs.Presentation.Forms.Закупки.Извещения.КритерииОценки.Нестоимостной;
-using Costs.Presentation.Forms.Закупки.Извещения.КритерииОценки.НестоимостнойForm;
 using Costs.Presentation.Forms.Закупки.Извещения.КритерииОценки.Стоимостной;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Presentation.ListPresenters;

@@ -1,4 +1,3 @@
-using Costs.Models.Forms;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 using Mirivex.Controls.ControlWrappers;

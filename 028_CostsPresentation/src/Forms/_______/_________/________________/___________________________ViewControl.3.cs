@@ -1,6 +1,5 @@
 using System;
 using Mirivex.UICommon;
-using Costs.Models.Constants;
 
 namespace Costs.Presentation.Forms.Закупки.Извещения.ПроцедураЗакупки
 {

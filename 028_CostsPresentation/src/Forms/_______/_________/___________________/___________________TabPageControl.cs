@@ -10,7 +10,6 @@ using Mirivex.UICommon;
 using Mirivex.Controls.Utility;
 using System.Collections.Generic;
 using Costs.Presentation.Presenters.Utilities;
-using Costs.Presentation.Helpers.ValidationRules;
 using Mirivex.Controls.Config;
 using Costs.Presentation.View.ListControls;
 

@@ -3,16 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Controls;
 using Costs.Domain;
-using Costs.Domain.KeyValue;
 using Costs.Domain.Изменения;
 using Costs.Presentation.UIMappings;
 using Costs.Presentation.View;
-using Mirivex.Presentation.Infrastructures;
-using Mirivex.Presentation.Infrastructures.NewStandart;
-using Mirivex.Presentation.Infrastructures.NewStandart.Обработчики;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
-using Mirivex.UICommon.NewStandart;
 
 namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Извещение
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Decree.Dictionary.CodificatorOkpd;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
-using Costs.Domain.Nsi.KontraktNsi;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Validators;
 using JetBrains.Annotations;
@@ -12,7 +10,6 @@ using Mirivex.Clr.Standard;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.Контракты.Исполнение;
-using Costs.Decree.Nsi.Fz44.Export;
 using Mirivex.Clr;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;

@@ -12,7 +12,6 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
     using DevExpress.XtraGrid.Views.Grid.DrawStyle;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using Costs.Controls.GridViewUtils;
     internal class GridController
     {
         private readonly DevExpress.XtraGrid.Views.Grid.GridView grid;

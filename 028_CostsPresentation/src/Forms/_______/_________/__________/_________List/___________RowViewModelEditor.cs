@@ -1,5 +1,4 @@
 using Costs.Domain.Контракты;
-using Costs.Domain.Организации;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common;
 using Mirivex.Presentation;
 using Mirivex.UICommon;

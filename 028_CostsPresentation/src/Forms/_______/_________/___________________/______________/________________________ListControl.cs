@@ -1,6 +1,5 @@
 using Costs.Domain.Характеристики;
 using Costs.Presentation.Controls;
-using Costs.Presentation.Forms.Закупки.Извещения.СпецификацияЗакупки.Base;
 using Costs.Presentation.Properties;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;

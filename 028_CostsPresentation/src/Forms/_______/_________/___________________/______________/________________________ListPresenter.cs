@@ -1,10 +1,8 @@
 using Costs.ClientApi.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Infrastructure.Tools;
-using Costs.Presentation.Base;
 using Costs.Presentation.Controls;
 using Costs.Presentation.View.Editors;
-using Costs.Presentation.Forms.Закупки.Извещения.СпецификацияЗакупки.Base;
 using Mirivex.Clr;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;
