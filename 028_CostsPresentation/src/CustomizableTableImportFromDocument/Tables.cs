@@ -43,17 +43,6 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
     }
 
     /// <summary>
-    /// Ячейка таблицы
-    /// </summary>
-    public interface ITableCell
-    {
-        /// <summary>
-        /// Значение ячейки
-        /// </summary>
-        IReadOnlyList<string> Values { get; }
-    }
-
-    /// <summary>
     /// Locates a cell either by zero-based column index or by reference. Only one of the two is set
     /// per instance.
     /// </summary>
