@@ -35,7 +35,7 @@ namespace Costs.Presentation.НсиServices
       public override void ConfigureQuery(LuceneStorage<ЕдиницаИзмеренияTreeElementBase>.Query q, string queryText)
       {
         this.AddКодИОписание(q, queryText);
-        q.Add(queryText, 1, new[] { "Сокращение" });
+        q.Add(queryText, LuceneStorage<ЕдиницаИзмеренияTreeElementBase>.QueryType.Term, new[] { "Сокращение" });
       }
 
       public override void ConfigureStorage(LuceneStorage<ЕдиницаИзмеренияTreeElementBase> luceneStorage)

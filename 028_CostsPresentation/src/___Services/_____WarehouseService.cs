@@ -33,7 +33,7 @@ namespace Costs.Presentation.НсиServices
         this.AddКодИОписание(q, queryText);
         // The ОКТМО query relies on the ОКТМО field that ConfigureStorage adds; both lines have to
         // change together.
-        q.Add(queryText, 1, x => x.ОКТМО);
+        q.Add(queryText, LuceneStorage<ОкатоЕИС>.QueryType.Term, x => x.ОКТМО);
       }
 
       public override void ConfigureStorage(LuceneStorage<ОкатоЕИС> luceneStorage)

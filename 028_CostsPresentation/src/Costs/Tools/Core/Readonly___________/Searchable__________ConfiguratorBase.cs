@@ -25,7 +25,7 @@ namespace Costs.Tools.Core.ReadonlyСправочники
   protected void AddКодИОписание(LuceneStorage<T>.Query q, string queryText)
   {
    // The description gets weight 0 and the code gets weight 1 in the query.
-   q.Add(queryText, 0, x => x.Описание).Add(queryText, 1, x => x.Код);
+   q.Add(queryText, 0, x => x.Описание).Add(queryText, LuceneStorage<T>.QueryType.Term, x => x.Код);
   }
  }
 }
