@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
+using ApplicationsConstants;
 using Costs.ClientApi.ServerInteraction.Services;
 using Mirivex.Clr;
 using Mirivex.Helpers;

@@ -167,7 +167,7 @@ namespace Costs.Presentation.Update
                 var tmpExeFileDirecotryPath = CostsPaths.TmpExeDir(Application.ProductName);
 
                 var tmpDir = Directory.CreateDirectory(tmpExeFileDirecotryPath);
-                tmpDir.ClearDirectory();
+                FileSystemUtils.ClearDirectory(tmpDir);
 
                 var tmpExeFilePath = Path.Combine(tmpExeFileDirecotryPath, Path.ChangeExtension(Path.GetRandomFileName(), ".exe"));
                 File.WriteAllText(tmpExeFilePath, String.Empty);
