@@ -4,6 +4,7 @@ using System.IO;
 using CSharpJExcel.Jxl;
 using Mirivex.Clr;
 using Mirivex.Excel;
+using Mirivex.Excel.Domain.ClassicGenerator;
 using Mirivex.Excel.Domain.Common;
 using Mirivex.Excel.Domain.SimpleGenerator;
 using Mirivex.Excel.NPOI;
@@ -163,6 +164,41 @@ namespace Costs.Tests.Excel
             {
                 var read = Workbook.getWorkbook(file).getSheet(0);
                 Assert.Equal("Итого", read.getCell(0, 2).getContents());
+            }
+        }
+
+        /// <summary>
+        /// The client's report path (ReportsUi xls service): the classic generator fills an .xls template through the
+        /// CSharpJExcel surface.
+        /// </summary>
+        [Fact]
+        public void ClassicReport_FillsXlsTemplateLines()
+        {
+            var template = Path.Combine(_dir, "template.xls");
+            var book = new HSSFWorkbook();
+            var sheet = book.CreateSheet("Шаблон");
+            sheet.CreateRow(0).CreateCell(1).SetCellValue("{Заголовок}");
+            var line = sheet.CreateRow(1);
+            line.CreateCell(0).SetCellValue("Позиция");
+            line.CreateCell(1).SetCellValue("{Наименование}");
+            using (var file = File.Create(template)) book.Write(file);
+            var отчет = new ОбычныйОтчет();
+            var лист = new ЛистОбычногоОтчета { Name = "Отчет", Global = new ReflectionReportDataSource(new { Заголовок = "Закупки" }) };
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Бумага" }), "Позиция");
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Картридж" }), "Позиция");
+            отчет.Sheets.Add(лист);
+            var output = Path.Combine(_dir, "classic.xls");
+            var ui = new RecordingUi();
+
+            new ОбычныйОтчетHandler(new DummyLogger(), ui).Run(template, отчет, output);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var read = new HSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal("Закупки", read.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("Бумага", read.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal("Картридж", read.GetRow(2).GetCell(0).StringCellValue);
             }
         }
     }
