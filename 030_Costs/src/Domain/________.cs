@@ -12,7 +12,6 @@ using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 
 using Costs.Domain.Interfaces;
-using Costs.Models.Deps.Interfaces.DecreeValidation;
 
 namespace Costs.Domain
 {
