@@ -271,7 +271,59 @@ namespace Costs.Decree
         /// <summary>
         /// New codes go after this one so that existing values stay the same.
         /// </summary>
-        _1875Преимущества
+        _1875Преимущества,
+        /// <summary>
+        /// ПВХ
+        /// </summary>
+        ПВХ,
+        /// <summary>
+        /// ПО
+        /// </summary>
+        ПО,
+        /// <summary>
+        /// Мед. изделия
+        /// </summary>
+        МедИзделия,
+        /// <summary>
+        /// Застёжки и шприцы плюс приборные
+        /// </summary>
+        Застёжки_И_ШприцыПлюсПриборные,
+        /// <summary>
+        /// ПП №616
+        /// </summary>
+        ПП_616,
+        /// <summary>
+        /// ПП №617 (П1)
+        /// </summary>
+        ПП_617_П1,
+        /// <summary>
+        /// ПП №617 (П2)
+        /// </summary>
+        ПП_617_П2,
+        /// <summary>
+        /// ПП №1289
+        /// </summary>
+        ПП_1289,
+        /// <summary>
+        /// Постановление №1013
+        /// </summary>
+        Постановление1013,
+        /// <summary>
+        /// Постановление №1378
+        /// </summary>
+        Постановление1378,
+        /// <summary>
+        /// Постановление №614
+        /// </summary>
+        Постановление614,
+        /// <summary>
+        /// Постановление №980
+        /// </summary>
+        Постановление980,
+        /// <summary>
+        /// Постановление №468
+        /// </summary>
+        Постановление468
 #pragma warning restore 1591
     }
 

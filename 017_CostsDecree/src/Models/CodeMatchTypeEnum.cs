@@ -7,5 +7,6 @@ namespace Costs.Decree.Models
     {
         Included = 1,
         Excluded = 2,
+        Direct = 3,
     }
 }

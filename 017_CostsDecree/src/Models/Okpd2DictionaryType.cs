@@ -8,5 +8,6 @@ namespace Costs.Decree.Models
         ОКПД = 0,
         ОКПД2_КПЕС2008 = 1,
         ОКПД2_КПЕС2008_WithRetired = 2,
+        KtruOkpd2 = 3,
     }
 }

@@ -286,6 +286,7 @@ namespace Costs.Domain.Caculators
         Извещение = 1,
         Контракт = 2,
         Оплата = 3,
+        Иное = 4,
     }
     /// <summary>
     /// МалыйОбъемДо600ЕП and МалыйОбъемДо600 share the 600 limit but cite different clauses (п.4

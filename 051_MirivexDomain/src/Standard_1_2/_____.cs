@@ -14,6 +14,8 @@ namespace Mirivex.Domain.Standard_1_2
         [Description("223-ФЗ")]
         ФЗ_223 = 2,
         [Description("44-ФЗ")]
-        ФЗ_44 = 3
+        ФЗ_44 = 3,
+        [Description("Коммерческая закупка")]
+        КоммерческаяЗакупка = 4
     }
 }

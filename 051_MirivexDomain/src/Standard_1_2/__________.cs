@@ -4,7 +4,8 @@ namespace Mirivex.Domain.Standard_1_2
 {
     /// <summary>
     /// Parent links each budget kind to its ТипСредствБюджета group. The numbers are not continuous
-    /// (3 and 7 are missing), so existing values must keep their numbers.
+    /// (3 and 7 are missing), so existing values must keep their numbers. Kinds without a Parent
+    /// (14, 15) count as ТипСредствБюджета.Прочие.
     /// </summary>
     public enum ВидБюджета
     {
@@ -34,6 +35,10 @@ namespace Mirivex.Domain.Standard_1_2
         [Description("Средства государственных унитарных предприятий"), Parent(ТипСредствБюджета.ВнебюджетныеСредства)]
         СредстваУнитарныхПредприятий = 12,
         [Description("Средства юридических лиц"), Parent(ТипСредствБюджета.ВнебюджетныеСредства)]
-        СредстваЮридическихЛиц = 13
+        СредстваЮридическихЛиц = 13,
+        [Description("Программа по сотрудничеству с отечественными")]
+        ПрограммаПсработничествуСОтечественными = 14,
+        [Description("Прочее")]
+        Прочее = 15
     }
 }

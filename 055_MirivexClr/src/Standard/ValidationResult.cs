@@ -40,7 +40,10 @@ namespace Mirivex.Clr.Standard
             Error,
 
             [System.ComponentModel.Description("Warning")]
-            Warning
+            Warning,
+
+            [System.ComponentModel.Description("Critical")]
+            Critical
         }
 
         public class ValidationResultItem : IEquatable<ValidationResultItem>

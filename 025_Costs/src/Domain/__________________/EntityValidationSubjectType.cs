@@ -12,5 +12,9 @@ public enum EntityValidationSubjectType
 
     Контракт,
 
-    Извещение
+    Извещение,
+
+    Закупка,
+
+    ПланированиеЗакупки
 }

@@ -27,6 +27,7 @@ namespace Costs.Domain.ПГ
         Неприменимо = 0,
         ВНовойПозиции = 1,
         ВТекущейПозиции = 2,
+        Нет = 3,
     }
 
     /// <summary>
@@ -40,6 +41,8 @@ namespace Costs.Domain.ПГ
         Рубли = 1,
         [Description("%")]
         Проценты = 2,
+        [Description("Неанализируемый")]
+        Неанализируемый = 3,
     }
 
     /// <summary>

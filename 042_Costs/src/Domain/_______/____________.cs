@@ -109,7 +109,10 @@ namespace Costs.Domain.Закупки
         Завершено = 1,
 
         [System.ComponentModel.Description("Исполнение прекращено")]
-        Прекращено = 2
+        Прекращено = 2,
+
+        [System.ComponentModel.Description("Заключен контракт")]
+        ЗаключенКонтракт = 3
     }
 
     /// <summary>

@@ -72,6 +72,8 @@ namespace Mirivex.Domain.Standard.Периоды {
 		Полугодие_1 = 17,
 		[Clr.Standard.Description("2 полугодие"), Clr.Standard.Parent(ВесьГод)]
 		Полугодие_2 = 18,
+		[Clr.Standard.Description("не дефинировано")]
+		НеДефинировано = 19,
 	}
 
 	/// <summary>
