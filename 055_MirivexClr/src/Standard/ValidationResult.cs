@@ -22,7 +22,7 @@ namespace Mirivex.Clr.Standard
         {
             get
             {
-                return this.Items.Where(x => x.ErrorType == ErrorType.Error);
+                return this.Items.Where(x => x.ErrorType == ErrorType.Error || x.ErrorType == ErrorType.Critical);
             }
         }
 
@@ -42,6 +42,9 @@ namespace Mirivex.Clr.Standard
             [System.ComponentModel.Description("Warning")]
             Warning,
 
+            /// <summary>
+            /// Counted as an error by Errors, HasErrors and ErrorsToString.
+            /// </summary>
             [System.ComponentModel.Description("Critical")]
             Critical
         }
@@ -278,7 +281,7 @@ namespace Mirivex.Clr.Standard
 
         public bool HasErrors()
         {
-            return Items.Any(x => x.ErrorType == ErrorType.Error);
+            return Items.Any(x => x.ErrorType == ErrorType.Error || x.ErrorType == ErrorType.Critical);
         }
 
         public bool HasWarnings()
@@ -352,9 +355,9 @@ namespace Mirivex.Clr.Standard
             var i = 1;
             var message = string.Empty;
 
-            foreach (var item in Items.Where(x => x.ErrorType == errorType))
+            foreach (var item in Items.Where(x => x.ErrorType == errorType || (errorType == ErrorType.Error && x.ErrorType == ErrorType.Critical)))
             {
-                // Numbering counts only items of the requested type, starting at 1; a null Message
+                // Numbering counts only items of the requested type (Critical with Error), starting at 1; a null Message
                 // throws on Trim.
                 message = this.AddLine(message, i + ". " + item.Message.Trim());
                 i++;
