@@ -25,5 +25,7 @@ namespace Costs.Decree
         /// </summary>
         public static bool УстановленЗапрет656(string input) => regex_656.Value.IsMatch(input ?? "");
         public static bool УстановленЗапрет791(string input) => regex_791.Value.IsMatch(input ?? "");
+        static Lazy<Regex> regex_878 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("878")));
+        public static bool УстановленЗапрет878(string input) => regex_878.Value.IsMatch(input ?? "");
     }
 }

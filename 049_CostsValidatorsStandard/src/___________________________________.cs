@@ -59,7 +59,7 @@ namespace Costs.ПостановленияValidators.Standard
                 // KTRU positions are mapped together with the KTRU-to-OKPD2 dictionary, so the
                 // checker can also match a KTRU code through its OKPD2 codes.
                 var справочницКтруОкпд2 = ПостановлениеCheckerCommonLogic.GetСправочник(Okpd2DictionaryType.KtruOkpd2);
-                var ктру = ктруLookupService.LookupКтруByCode(спецификация.КТРУ);
+                var ктру = ктруLookupService.LookupКтруWoChars(спецификация.КТРУ);
                 if (ктру == null)
                 {
                     return null;
@@ -105,7 +105,7 @@ namespace Costs.ПостановленияValidators.Standard
         {
             if (спецификация.ИспользуетсяКТРУ)
             {
-                return ктруLookupService.LookupКтруByCode(спецификация.КТРУ)?.КодОКПД;
+                return ктруLookupService.LookupКтруWoChars(спецификация.КТРУ)?.КодОКПД;
             }
             else if (спецификация.ИспользуетсяОКПД2)
             {

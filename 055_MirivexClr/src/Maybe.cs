@@ -268,6 +268,16 @@ namespace Mirivex.Clr
         }
 
         /// <summary>
+        /// Applies func to a present value; an absent one stays absent.
+        /// </summary>
+        public static TResult? Map<TInput, TResult>(this TInput? input, Func<TInput, TResult> func)
+            where TInput : struct
+            where TResult : struct
+        {
+            return input.HasValue ? func(input.Value) : (TResult?)null;
+        }
+
+        /// <summary>
         /// Runs action only for a non-null input and returns that input, so calls can be chained. A
         /// null input returns null and action is skipped.
         /// </summary>

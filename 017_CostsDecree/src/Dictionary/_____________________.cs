@@ -33,6 +33,23 @@ namespace Costs.Decree.Dictionary
     /// </summary>
     public class ОКПД : ЭлементКлассификатора
     {
+        /// <summary>
+        /// The group part (XX.XX) of a code: its first five characters, or the whole code when shorter.
+        /// </summary>
+        public static string GetГруппа(string код)
+        {
+            var trimmed = код?.Trim() ?? string.Empty;
+            return trimmed.Length > 5 ? trimmed.Substring(0, 5) : trimmed;
+        }
+
+        /// <summary>
+        /// True for a code of group level (XX.XX) or a more detailed one.
+        /// </summary>
+        public static bool IsValidПодгруппаОКПД(string код)
+        {
+            var level = Окпд2илиКтруFormat.GetОкпдLevel(код);
+            return level.HasValue && level.Value >= ОКПДLevel.Группа;
+        }
     }
 
     /// <summary>

@@ -317,12 +317,12 @@ namespace Costs.Domain.Caculators.КонкурентныеПроцедуры
         /// The method takes the initial maximum price along with the procurement method, so whether
         /// a calculator applies can depend on the amount as well as the method.
         /// </summary>
-        bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк);
+        bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк, Mirivex.Clr.Standard.ValidationResult validationResult);
         string Название { get; }
     }
     public interface IКонкурентныеПроцедурыStage
     {
-        bool Visible { get; set; }
+        bool Visible { get; }
         bool IsBold { get; set; }
         bool IsUsedNewAlgorithm { get; }
         bool ResetStagesToDefaultDuringCalculation { get; }
@@ -338,9 +338,6 @@ namespace Costs.Domain.Caculators.КонкурентныеПроцедуры
         System.Nullable<System.DateTime> ДатаС { get; }
         System.Nullable<System.DateTime> ДатаПо { get; }
         Mirivex.Clr.Standard.ValidationResult ValidationResult { get; }
-        void Calculate(IКонкурентныеПроцедурыStage excludedFromcalculationStage);
-        void Validate();
-        void ResetToDefault();
     }
 }
 namespace Costs.Domain.Interfaces

@@ -27,7 +27,7 @@ namespace Costs.Domain
         /// <summary>
         /// "признак того, что КБК содержит только КВР или КОСГУ (формат 17 + 3 нуля)"
         /// </summary>
-        public static bool ТолькоКОСГУИлиКВР(КБК кбк)
+        public static bool ТолькоКОСГУИлиКВР(this КБК кбк)
         {
             // Throws on a null Код or one shorter than 17 characters.
             return кбк.Код.Substring(0,17) == new string('0', 17);

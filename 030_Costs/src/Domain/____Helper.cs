@@ -23,7 +23,7 @@ namespace Costs.Domain
             // null.
             if (спецификация.ИспользуетсяКТРУ)
             {
-                return _ктруLookupService.LookupКтруByCode(спецификация.КТРУ)?.КодОКПД;
+                return _ктруLookupService.LookupКтруWoChars(спецификация.КТРУ)?.КодОКПД;
             }
 
             if (спецификация.ИспользуетсяОКПД2)

@@ -263,6 +263,33 @@ namespace Costs.Domain
         }
 
         /// <summary>
+        ///     все закрытые процедуры (закрытые, закрытые с ограниченным участием и закрытые двухэтапные), of any type
+        /// </summary>
+        public static IItemFilter<Закупка> ВсеЗакрытые
+        {
+            get
+            {
+                return new ЗакупкаFilter().ПодтипРазмещения(ПодтипРазмещения.Закрытый,
+                                                           ПодтипРазмещения.ЗакрытыйСОграниченнымУчастием,
+                                                           ПодтипРазмещения.ЗакрытыйДвухэтапный);
+            }
+        }
+
+        /// <summary>
+        ///     конкурентные процедуры: конкурсы, аукционы, запросы котировок и запросы предложений
+        /// </summary>
+        public static IItemFilter<Закупка> КонкурентныеПроцедуры
+        {
+            get
+            {
+                return new ЗакупкаFilter().ТипРазмещения(Mirivex.Domain.Standard_1_2.ТипРазмещения.Конкурс,
+                                                        Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион,
+                                                        Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗапросКотировок,
+                                                        Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗапросПредложений);
+            }
+        }
+
+        /// <summary>
         /// Matches either single-supplier outcome, with or without agreement.
         /// </summary>
         public static IItemFilter<Закупка> ЗаключенКонтрактПоНесостоявшейсяПроцедуре

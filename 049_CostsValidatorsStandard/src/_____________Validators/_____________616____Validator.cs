@@ -31,7 +31,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
             Data = EmbeddedDataReaderПостановления.ReadПостановление616ПромEmbedded();
             // Throws at construction if the embedded data has no Note comment with this custom
             // type, so a data file without the mask list breaks the whole validator.
-            Маски = Data.Comments.First(x => x.Type == DecreeCommentTypeEnum.Note && x.CustomType == MasksCustomType).Codes;
+            Маски = Data.Comments.First(x => x.Type == DecreeCodeCommentType.Custom && x.CustomType == MasksCustomType).Codes;
 
             this.ктруLookupService = ктруLookupService;
         }

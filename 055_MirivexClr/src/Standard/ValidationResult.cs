@@ -175,6 +175,14 @@ namespace Mirivex.Clr.Standard
             this.AddItem(0, message, type);
         }
 
+        /// <summary>
+        /// A coded message with no type given is a warning (the decree checks report their advice so).
+        /// </summary>
+        public void AddItem(int errorCode, string message)
+        {
+            this.AddItem(errorCode, message, ErrorType.Warning);
+        }
+
         public void AddItem(int errorCode, string message, ErrorType type, string propertyName = null)
         {
             var item = new ValidationResultItem(errorCode, message, type);

@@ -841,13 +841,13 @@ namespace Costs.Domain.Закупки
 		{
 			// With no basis set or a Неанализируемое one, the basis is derived from the purchase
 			// method and result. It stays null if that still yields Неанализируемое.
-			if (основание == ОснованиеЗаключенияКонтрактаЕП.Неанализируемое || основание == null)
+			if (основание == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.НеОснованиеДляВыгрузки || основание == null)
 			{
 				var e = ЕдинственныйПоставщикHelper.ОснованиеЗаключенияЕПДляКонтракта(
 					способЗакупки,
-					ОснованиеЗаключенияКонтрактаЕП.Неанализируемое,
+					Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.НеОснованиеДляВыгрузки,
 					результатПроведения);
-				return e != ОснованиеЗаключенияКонтрактаЕП.Неанализируемое ? e.GetDescription() : null;
+				return e != Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.НеОснованиеДляВыгрузки ? e.GetDescription() : null;
 			}
 
 			return основание.GetDescription();

@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using System.Xml.XPath;
 using Costs.CompatibilityOkpd2;
 using Costs.Decree.Dictionary;
+using Costs.Decree.Dictionary.ОКВЭДpackage;
 using Mirivex.Clr;
 
 namespace Costs.Domain.ReadonlyСправочники

@@ -1,4 +1,3 @@
-using KeyValueDictionary.Interface;
 using Mirivex.Clr.Standard;
 
 namespace Costs.Domain.ReadonlyСправочники

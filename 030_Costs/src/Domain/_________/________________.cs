@@ -108,6 +108,18 @@ namespace Costs.Domain.Контракты {
         /// </summary>
         public virtual Справочники.Подразделение Подразделение { get; set; }
 
+        /// <summary>
+        /// The payment's КБК, article, division and funding source as lists (one entry at most here),
+        /// for the callers that read them as a payment breakdown.
+        /// </summary>
+        public virtual string[] GetКБКs() => КБК?.Код == null ? new string[0] : new[] { КБК.Код };
+
+        public virtual string[] GetСтатьяs() => Статья?.Код == null ? new string[0] : new[] { Статья.Код };
+
+        public virtual Справочники.Подразделение[] GetПодразделениеs() => Подразделение == null ? new Справочники.Подразделение[0] : new[] { Подразделение };
+
+        public virtual ИсточникФинансирования[] GetИсточникФинансированияs() => ИсточникФинансирования == null ? new ИсточникФинансирования[0] : new[] { ИсточникФинансирования };
+
         
         /// <summary>
         /// признак того, что пользователь выбрал одну из оплат в поставке, при сохранении документа создается запись и проставляется флаг

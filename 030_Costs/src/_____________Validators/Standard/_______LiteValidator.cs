@@ -64,7 +64,7 @@ namespace Costs.ПостановленияValidators.Standard
 
             // The past-date warning applies only to a purchase not yet stored that has planning
             // set explicitly.
-            if (EntityExtension.IsTransient(закупка) && закупка.ExplicitSpecifiedПланированиеЗакупки != null)
+            if (EntityExtensions.IsTransient(закупка) && закупка.ExplicitSpecifiedПланированиеЗакупки != null)
             { 
                 var факт = закупка.ExplicitSpecifiedПланированиеЗакупки.ДатаПубликации?.Date;
                 var карточкаЗакВпередиТекущейДаты = _dateTimeSource.GetDateTime().Date; 

@@ -27,6 +27,11 @@ namespace Costs.Domain.Закупки
         public virtual string РеестровыйНомер { get; set; }
 
         /// <summary>
+        /// Реестровый номер закупки (the name the mapping and the EIS readers use for РеестровыйНомер)
+        /// </summary>
+        public virtual string РеестровыйНомерЗакупки { get => РеестровыйНомер; set => РеестровыйНомер = value; }
+
+        /// <summary>
         /// Флаг отправки внешнего номера позиции. По умолчанию true.
         /// </summary>
         public virtual bool ОтправлятьВнешнийНомерПозиции { get; set; }
@@ -53,6 +58,11 @@ namespace Costs.Domain.Закупки
         /// </summary>
         [CanBeNull]
         public virtual string НомерПозицииВПланГрафике { get; set; }
+
+        /// <summary>
+        /// Реестровый номер позиции плана-графика (the name the mapping and the EIS readers use for НомерПозицииВПланГрафике)
+        /// </summary>
+        public virtual string РеестровыйНомерППГ { get => НомерПозицииВПланГрафике; set => НомерПозицииВПланГрафике = value; }
 
         /// <summary>
         /// Номер закупки в плане-графике

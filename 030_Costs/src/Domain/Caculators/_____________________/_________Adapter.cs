@@ -14,7 +14,9 @@ namespace Costs.Domain.Caculators.КонкурентныеПроцедуры
 
         public string Название => расчетСкп.Название;
 
-        public abstract bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк);
+        public virtual bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк) => false;
+
+        public virtual bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк, Mirivex.Clr.Standard.ValidationResult validationResult) => CanApplyForСпособЗакупки(способЗакупки, нмцк);
 
         protected abstract IРасчетСкп СоздатьРасчет();
 

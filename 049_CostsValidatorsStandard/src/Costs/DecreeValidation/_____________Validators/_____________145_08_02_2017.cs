@@ -60,7 +60,7 @@ namespace Costs.DecreeValidation.ПостановлениеValidators
                 !КТРУ.IsValidКтру(спец.КТРУ))
                 return;
 
-            var окпдДляСпецификации = ктруLookupService.LookupКтруByCode(спец.КТРУ)?.КодОКПД;
+            var окпдДляСпецификации = ктруLookupService.LookupКтруWoChars(спец.КТРУ)?.КодОКПД;
             // A code that is unknown to the catalogue or missing from the OKPD2 directory is
             // skipped silently. GetИерархия below is reached only for known codes.
             if (string.IsNullOrEmpty(окпдДляСпецификации) || !окпд2Service.All.Contains(окпдДляСпецификации)) 

@@ -28,11 +28,11 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 
         public decimal ФактическиОплачено => Fact == Fact.ФактическиОплачено ? Value : 0.0M;
 
-        public decimal ПланОплатыВсехИзвещений => Fact == Fact.ПлановаяСуммаПланОплатыВсехИзвещений ? Value : 0.0M;
+        public decimal ПланОплатыВсехИзвещений => Fact == Fact.ПланОплатыВсехИзвещений ? Value : 0.0M;
 
-        public decimal ПланОплатыВПГ => Fact == Fact.ПлановаяСуммаПланОплатыВПГ ? Value : 0.0M;
+        public decimal ПланОплатыВПГ => Fact == Fact.ПланОплатыВПГ ? Value : 0.0M;
 
-        public decimal ПланОплатыПоКонтрактам => Fact == Fact.ПлановаяСуммаПланОплатыПоКонтрактам ? Value : 0.0M;
+        public decimal ПланОплатыПоКонтрактам => Fact == Fact.ПланОплатыПоКонтрактам ? Value : 0.0M;
 
         public decimal ЭкономияПоОтмененнымПозициямПГ => Fact == Fact.ЭкономияПоОтмененнымПозициямПГ ? Value : 0.0M;
 
