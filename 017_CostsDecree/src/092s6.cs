@@ -23,9 +23,17 @@ namespace Costs.Decree
         /// <summary>
         /// A null input is treated as empty text and never matches.
         /// </summary>
-        public static bool УстановленЗапрет656(string input) => regex_656.Value.IsMatch(input ?? "");
+        public static bool УстановленЗапрет656(this string input) => regex_656.Value.IsMatch(input ?? "");
         public static bool УстановленЗапрет791(string input) => regex_791.Value.IsMatch(input ?? "");
         static Lazy<Regex> regex_878 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("878")));
         public static bool УстановленЗапрет878(string input) => regex_878.Value.IsMatch(input ?? "");
+        static Lazy<Regex> regex_1236 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("1236")));
+        public static bool УстановленЗапрет1236(this string input) => regex_1236.Value.IsMatch(input ?? "");
+        static Lazy<Regex> regex_1289 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("1289")));
+        public static bool УстановленЗапрет1289(this string input) => regex_1289.Value.IsMatch(input ?? "");
+        static Lazy<Regex> regex_832 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("832")));
+        public static bool УстановленЗапрет832(this string input) => regex_832.Value.IsMatch(input ?? "");
+        static Lazy<Regex> regex_102 = new Lazy<Regex>(() => new Regex(CreatePatternByНомерПостановления("102")));
+        public static bool УстановленЗапрет102(this string input) => regex_102.Value.IsMatch(input ?? "");
     }
 }

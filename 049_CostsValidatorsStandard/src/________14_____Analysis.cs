@@ -38,7 +38,7 @@ namespace Costs.ПостановленияValidators.Standard
             return кодыНПА.Contains(кодПостановления617);
         }
 
-        public static bool УстановленЗапрет102(List<string> кодыНПА)
+        public static bool УстановленЗапрет102(this List<string> кодыНПА)
         {
             return кодыНПА.Contains(кодПостановления102);
         }
@@ -48,12 +48,12 @@ namespace Costs.ПостановленияValidators.Standard
             return кодыНПА.Contains(кодПостановления126);
         }
 
-        public static bool УстановленЗапрет1236(List<string> кодыНПА)
+        public static bool УстановленЗапрет1236(this List<string> кодыНПА)
         {
             return кодыНПА.Contains(кодПостановления1236);
         }
 
-        public static bool УстановленЗапрет1289(List<string> кодыНПА)
+        public static bool УстановленЗапрет1289(this List<string> кодыНПА)
         {
             return кодыНПА.Contains(кодПостановления1289);
         }
@@ -68,12 +68,12 @@ namespace Costs.ПостановленияValidators.Standard
             return кодыНПА.Contains(кодПостановления878);
         }
 
-        public static bool УстановленЗапрет832(List<string> кодыНПА)
+        public static bool УстановленЗапрет832(this List<string> кодыНПА)
         {
             return кодыНПА.Contains(кодПостановления832);
         }
 
-        public static bool УстановленЗапрет656(List<string> кодыНПА)
+        public static bool УстановленЗапрет656(this List<string> кодыНПА)
         {
             return кодыНПА.Contains(кодПостановления656);
         }

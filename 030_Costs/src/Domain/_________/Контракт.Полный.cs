@@ -31,6 +31,17 @@ namespace Costs.Domain.Контракты
 			GUID = GenerateNewGUID();
 		}
 
+		/// <summary>
+		/// A contract concluded on the given date with the given supplier (none when null); a
+		/// directory supplier is copied into a contract supplier.
+		/// </summary>
+		public Контракт(ПоставщикBase поставщик, DateTime датаЗаключения) : this()
+		{
+			ДатаЗаключения = датаЗаключения;
+			if (поставщик != null)
+				Поставщики.Add(поставщик as ПоставщикВКонтракте ?? new ПоставщикВКонтракте(поставщик));
+		}
+
 		#region Stored fields
 
 		public virtual ТипКазначейскогоСопровождения? ТипКазначейскогоСопровождения { get; set; }

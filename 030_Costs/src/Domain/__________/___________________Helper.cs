@@ -4,8 +4,6 @@ namespace Costs.Domain.ПланыОплат
 
     using Mirivex.Domain.Standard_1_2;
 
-    using Справочники = Mirivex.Domain.Standard.Справочники;
-
     /// <summary>
     /// Old-style contract payment plan, with amounts held per period rather than as separate
     /// per-month payments.

@@ -182,7 +182,7 @@ namespace Costs.Domain.ЛекарственныеПрепараты
 			if (!кодОКЕИ.HasValue) return string.Empty;
 			// The code is passed through ЕдиницаИзмерения before lookup, so the stored form of the
 			// code is what is searched.
-			var код = new ЕдиницаИзмерения(кодОКЕИ).КодОКЕИ;
+			var код = new ЕдиницаИзмерения(кодОКЕИ, null).КодОКЕИ;
 			return _okeiService.GetЭлемент(код) is ЕдиницаИзмеренияTreeElement element ? element.Наименование : string.Empty;
 		}
 

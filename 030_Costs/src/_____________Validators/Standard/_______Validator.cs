@@ -87,7 +87,7 @@ namespace Costs.ПостановленияValidators.Standard
                         // Если код ОКПД2 устарел
                         if (!_окпд2Service.Actual.Contains(okpd))
                         {
-                            var item = поискКТРУService.LookupКтруByCode(спецификацияЗакупки.КТРУ);
+                            var item = поискКТРУService.LookupКтруWoChars(спецификацияЗакупки.КТРУ);
 
                             // проверяем, может быть у КТРУ есть другие дополнительные коды ОКПД2
                             // потому что КТРУ ведь тоже обновляются и код ОКПД2 в нем может уже быть другим
@@ -139,14 +139,14 @@ namespace Costs.ПостановленияValidators.Standard
             if (закупка.Контракт != null)
             {
                 СообщенияВалидацииRoot.Results.Add(new CostsValidationResult(GetWarningПоВнутреннемуНомеруКонтракта(закупка, uow),
-                    entityValidationSubjectType: EntityValidationSubjectType.Контракт));
+                    subjectType: EntityValidationSubjectType.Контракт));
 
                 СообщенияВалидацииRoot.Results.Add(new CostsValidationResult(GetWarningПовторяющаясяИнформацияОбИсполнении(закупка)));
             }
 
             // This check runs with or without a contract.
             СообщенияВалидацииRoot.Results.Add(new CostsValidationResult(ValidateПовторноеРазмещениеЗаказа(закупка, uow),
-                entityValidationSubjectType: EntityValidationSubjectType.Извещение));
+                subjectType: EntityValidationSubjectType.Извещение));
 
             if (закупка.СпособЗакупки?.Закон == Закон.ФЗ_44)
             {

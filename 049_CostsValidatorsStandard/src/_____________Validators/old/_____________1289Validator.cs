@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Decree.Models;
-using Costs.Decree.Постановления.Постановление1289;
 using Costs.DecreeValidation;
 using Costs.Domain.Interfaces;
 using Costs.ПостановленияValidators.Standard.Interfaces;

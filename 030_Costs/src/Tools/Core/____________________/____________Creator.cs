@@ -27,7 +27,7 @@ namespace Costs.Tools.Core.СозданиеЗакупокИзППГ
         /// </summary>
         public static Закупка СоздатьИзвещение(
             ПозицияПланаГрафикаЗакупок ппг, Заказчик заказчик, int год, IDateTimeSource dateTimeSource = null, 
-            string реестровыйНомерПланаГрафика = null, int номерЗакупкиВРамкахПпг = 0, СпособЗакупки способЗакупки = СпособЗакупки.Касса)
+            string реестровыйНомерПланаГрафика = null, int номерЗакупкиВРамкахПпг = 0, СпособЗакупки способЗакупки = null)
         {
             // When no source is given, the planning date is today's date from the system clock.
             // Pass a source to fix the date.
@@ -61,7 +61,7 @@ namespace Costs.Tools.Core.СозданиеЗакупокИзППГ
         public static Закупка СоздатьКонтракт(
             ПозицияПланаГрафикаЗакупок ппг, Заказчик заказчик, IDateTimeSource dateTimeSource = null, 
             string реестровыйНомерПланаГрафика = null, int номерЗакупкиВРамкахПпг = 0, 
-            СпособЗакупки способЗакупки = СпособЗакупки.Касса)
+            СпособЗакупки способЗакупки = null)
         {
             dateTimeSource ??= new DateTimeNowSource();
 
@@ -189,7 +189,7 @@ namespace Costs.Tools.Core.СозданиеЗакупокИзППГ
         /// </summary>
         public static Закупка СоздатьЗакупкуПоОзпг(ОсобаяЗакупкаПланаГрафикаЗакупок озпг, bool извещение, Заказчик заказчик, int год, IDateTimeSource dateTimeSource = null, 
             string реестровыйНомерПланаГрафика = null, int последнийНомерЗакупкиВРамкахПпг = 0, 
-            СпособЗакупки способЗакупки = СпособЗакупки.Касса)
+            СпособЗакупки способЗакупки = null)
         {
             // Assigns dateTimeSource itself, so a defaulted source stays in the captured variable
             // for the rest of the call.
