@@ -3,7 +3,6 @@ using System.Linq;
 using Costs.Domain.Характеристики;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators;
 using Costs.Eis.FZ44.Export.XmlGenerators;
-using Costs.Eis.Scheme.CodesMapping;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators
 {

@@ -1,9 +1,7 @@
 using Costs.Domain.Контракты;
 using Costs.Domain;
-using Costs.Domain.Инфракоманда;
 using Costs.Domain.Закупки;
 using JetBrains.Annotations;
-using Mirivex.Extensions;
 
 namespace Costs.Eis.FZ44.Export
 {

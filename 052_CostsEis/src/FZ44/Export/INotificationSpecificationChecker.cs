@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Costs.Domain.Контракты;
-using Costs.Domain.Обоснования;
 
 namespace Costs.Eis.FZ44.Export
 {

@@ -7,7 +7,6 @@ using Costs.Domain.Extensions;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice;
-using Costs.Eis.Entities;
 using Newtonsoft.Json.Linq;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain.Standard.Периоды;

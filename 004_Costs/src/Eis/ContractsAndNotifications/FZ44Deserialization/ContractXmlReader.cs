@@ -16,7 +16,6 @@ using Costs.Domain.Interfaces;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Eis.ContractsAndNotifications.Допсоглашения;
 using Costs.Eis.Scheme;
-using Costs.Eis.Scheme.CodesMapping;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.XMLImport;

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.NodeExtractor;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.XmlReaderHelper;
 using Costs.Eis.Scheme.Fz44;
-using Costs.Eis.Transformation.DataObjects;
-using Costs.Helpers;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 using Mirivex.Clr;
 

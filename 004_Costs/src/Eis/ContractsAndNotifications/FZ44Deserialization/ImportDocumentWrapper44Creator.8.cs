@@ -1,4 +1,3 @@
-using Costs.Eis.Interfaces;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 

@@ -2,13 +2,10 @@
 
 using System.Collections.Generic;
 using System.Linq;
-using Costs.DataContext;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
-using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты.Контракт;
-using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты.Соисполнители;
 using Mirivex.Clr;
-using Mirivex.Clr.Maybe;
+using static Mirivex.Clr.Maybe;
 
 #endregion
 

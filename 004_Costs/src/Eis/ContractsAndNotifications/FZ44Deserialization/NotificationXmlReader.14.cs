@@ -1,11 +1,7 @@
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.DocumentWrappers;
 using Costs.Eis.Scheme;
 using Costs.Eis.Scheme.Fz44;
-using Costs.Domain.Договоры;
-using Costs.Domain.ЗаявкаНаЭтапИнтеграции;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
-using Costs.Infrastructure.Exceptions;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 using Mirivex.Clr;
 using System.Linq;

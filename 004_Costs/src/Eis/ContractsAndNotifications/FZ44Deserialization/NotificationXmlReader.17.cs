@@ -1,13 +1,10 @@
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.ПГ;
-using Costs.Domain.Финансы;
-using Costs.Domain.ТаблицаСоответствия;
 using Costs.Domain.Utilities;
 using Costs.Eis.Scheme.Fz44;
 using JetBrains.Annotations;
 using Mirivex.Clr;
-using Mirivex.Clr.Linq;
 using Costs.Eis.Scheme;
 using Mirivex.Helpers;
 using Costs.Presentation.ИмпортИзЕис.FZ44;
@@ -20,7 +17,6 @@ using System.Security.Cryptography;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 {
-    using Serialization;
 
     /// <summary>
     /// Описывает процесс десериализации xml-файла с извещением и формированием на его основе объекта типа <see cref="Закупка"/>.

@@ -2,10 +2,6 @@ using System;
 using System.Linq;
 
 using Costs.Domain.Закупки;
-using Costs.Domain.Спецификации;
-using Costs.Domain.ФкПлан.Адреса;
-using Costs.Domain.Payments;
-using Costs.Domain.Финансирование;
 using Costs.Domain.Utilities;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;

@@ -7,7 +7,6 @@ using Costs.Domain.Закупки;
 using Costs.Domain.Utilities;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.XMLImport;
-using Costs.Infrastructure.Exceptions;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 using Mirivex.Clr;
 using Mirivex.Domain.Standard.Периоды;

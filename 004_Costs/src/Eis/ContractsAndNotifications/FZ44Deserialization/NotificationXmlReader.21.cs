@@ -3,38 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.ЛекарственныеПрепараты;
-using Costs.Domain.ЛекарственныеПрепараты.Guid;
-using Costs.Domain.Участники;
-using Costs.Domain.Участники.Mirivex;
-using Costs.Domain.Участники.ЗаказчикиВФедеральныхОрганах;
-using Costs.Domain.Участники.ЗаказчикиВФедеральныхОрганах.Mirivex;
-using Costs.Domain.Участники.ЗаказчикиВФедеральныхОрганах.Guid;
-using Costs.Domain.Участники.Mirivex.Guid;
-using Costs.Eis.ContractsAndNotifications.ДекодерОтветовЭфо.Persistence;
-using Costs.Domain.ИНК;
-using Costs.Domain.ЛекарственныеПрепараты.Guid;
-using Costs.Eis.ContractsAndNotifications.NotificationStageMapping;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.FilesToDomain;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.Load;
-using Costs.Domain.Контракты.Mirivex;
 using Mirivex.Helpers;
 using Mirivex.Domain;
-using Mirivex.Domain.Mirivex;
 using static Mirivex.Clr.Maybe;
 using Guid = System.Guid;
-using IProtocol = Costs.Domain.Закупки.IProtocol;
-using Costs.Eis.ContractsAndNotifications.NotificationStageMapping;
-using Costs.Domain.Mirivex;
 using Costs.Eis.Scheme.Fz44;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.FilesToDomain;
 using Costs.Domain.Закупки;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.Load;
-using Mirivex.Extension;
-using Protocol = Costs.Eis.Scheme.Fz44.Protocol;
-using NotificationStageType = Costs.Eis.Scheme.Fz44.NotificationStageType;
 
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization

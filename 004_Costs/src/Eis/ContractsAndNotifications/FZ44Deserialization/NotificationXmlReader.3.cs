@@ -3,21 +3,17 @@ using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Extensions;
 using Costs.Domain.Interfaces;
-using Costs.Domain.Преференция;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Domain.Закупки;
-using Costs.Domain.Извещения;
 using Costs.Domain.Контракты;
-using Costs.Infrastructure.СОЦПриоритет.IO.ИзвещенияИКонтракты;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Extensions;
+using static Mirivex.Clr.Standard.Extensions;
 using Mirivex.Domain;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 using Costs.Domain.НпаПоСтатье14;
 using System.Collections.Generic;
-using Costs.Infrastructure.Exceptions;
 using Mirivex.Helpers;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization

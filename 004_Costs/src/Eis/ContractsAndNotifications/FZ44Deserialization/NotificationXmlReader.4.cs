@@ -7,11 +7,8 @@ using Costs.Domain.Extensions;
 using Costs.Domain.Закупки;
 using Costs.Domain.ИКЗInfo;
 using Costs.Domain.Utilities;
-using Costs.Domain.Утилитные;
 using Costs.Domain.ПГ;
 using Costs.Domain.Характеристики;
-using Costs.Domain.Contracts;
-using Costs.Domain.Процедуры;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 using Mirivex.Clr;
 using Mirivex.Domain;
@@ -19,13 +16,7 @@ using Mirivex.Domain.Standard;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.ПланыОплат;
 using Costs.Eis.Scheme;
-using Costs.Eis.Scheme.CodesMapping;
 using Costs.Eis.Scheme.Fz44;
-using ИКЗInfo.OutDated;
-using Костыли;
-using Mirivex.Clr.Diagnostics.Maybe;
-using File = Costs.Eis.Scheme.Fz44.File;
-using Костыли.Repositories;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 {

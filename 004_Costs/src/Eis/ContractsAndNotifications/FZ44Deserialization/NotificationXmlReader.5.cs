@@ -16,7 +16,6 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 {
     public partial class NotificationXmlReader : Fz44XmlReader
     {
-        private readonly ЕдиницаИзмеренияЛекарстваHelper _единицаИзмеренияЛекарстваHelper;
 
         /// <summary>
         /// Builds characteristics in source order, numbering them from 1 so Order mirrors the

@@ -1,8 +1,5 @@
 using System.Linq;
 using Costs.Domain;
-using Costs.Domain.Banks;
-using Costs.Domain.Kladr;
-using Costs.Domain.OrganizationsInplanNamespace;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.Закупки;
@@ -10,8 +7,6 @@ using Costs.Domain.Контракты;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Clr;
 using Mirivex.Domain;
-using SlugsCache = Costs.Eis.OrganizationsList.SlugsCache;
-using OrganizationRequisite = Costs.Domain.OrganizationsInplanNamespace.OrganizationRequisite;
 
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
-using Costs.Domain.AdditionalParameters;
 using Costs.Domain.Закупки;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Eis.Scheme.Fz44;

@@ -3,26 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Eis.Scheme;
 using Costs.Domain;
-using Costs.Domain.БазовыеСправочники;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Mirivex;
 using Mirivex.Clr;
 using Mirivex.Domain.Standard.Периоды;
-using Mirivex.Domain.Standard.Финансирование;
 using Mirivex.Domain.Standard_1_2;
 using Mirivex.Helpers;
-using ФинансовыйГод = Mirivex.Domain.Standard_1_2.ФинансовыйГод;
-using LibСтатусЗакупки_44 = Costs.Domain.LibСтатусЗакупки44;
-using СпособыОпределенияПоставщика44 = Costs.Domain.Закупки.СпособыОпределенияПоставщика44;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.ЛекарственныеПрепараты;
-using Costs.Domain.ЗдравоохранительныеУчреждения;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
-using ПланыЗакупок = Costs.Data.ЗапросыНаБазу.ПланыЗакупок;
-using Costs.Domain.ВнутренниеСправочники;
-using ПравилоПроведенияЗакупки = Costs.Domain.Закупки.ПравилоПроведенияЗакупки;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 	public partial class NotificationXmlReader : Fz44XmlReader {

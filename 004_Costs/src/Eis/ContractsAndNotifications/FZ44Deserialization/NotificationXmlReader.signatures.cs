@@ -1,4 +1,3 @@
-using Costs.Domain.ЗакупВнеПлана;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПланыОплат;

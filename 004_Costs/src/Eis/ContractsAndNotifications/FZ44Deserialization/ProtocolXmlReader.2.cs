@@ -1,16 +1,10 @@
 using Costs.Domain.Закупки;
 using Costs.Eis.Scheme.Fz44;
-using Costs.Eis.Scheme.Fz44.Извещения;
-using Costs.Eis.Scheme.Fz44.Контракты;
-using Costs.Eis.Scheme.Fz44.Протоколы;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
-using Costs.Providers.Имена;
-using Costs.Старый_но_нужный.Расширения;
 using JetBrains.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Fz44.Imports.Helpers;
 using MoreLinq;
 using Newtonsoft.Json;
 using Mirivex.Clr;

@@ -7,7 +7,6 @@ using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКон�
 using MoreLinq;
 using Mirivex.Clr;
 using Mirivex.Domain;
-using СостояниеЗаявки = Costs.Eis.Scheme.Fz44.СостояниеЗаявки;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 {

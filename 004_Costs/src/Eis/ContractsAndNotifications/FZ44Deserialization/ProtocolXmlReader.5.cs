@@ -15,9 +15,6 @@ using Costs.Domain.Utilities;
 using ТипРазмещения = Mirivex.Domain.Standard_1_2.ТипРазмещения;
 using ПодтипРазмещения = Mirivex.Domain.Standard_1_2.ПодтипРазмещения;
 using Mirivex.Domain;
-using Costs.Domain.Справочники.АдресныеОбъекты;
-using Costs.Domain.Enums;
-using Костыли;
 using Поставщик = Costs.Domain.Справочники.Поставщик;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization

@@ -4,7 +4,6 @@ using System.Linq;
 using Costs.Domain;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Справочники;
-using Costs.Eis.Scheme.CodesMapping;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Clr;
 using Mirivex.Clr.Collections;

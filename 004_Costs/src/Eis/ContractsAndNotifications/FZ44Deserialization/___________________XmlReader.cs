@@ -6,7 +6,6 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
     using Costs.Domain.ReadonlyСправочники;
     using Costs.Domain.Контракты;
-    using Costs.Eis.Scheme.CodesMapping;
     using Costs.Eis.Scheme.Fz44;
 
     using JetBrains.Annotations;

@@ -9,11 +9,8 @@ using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.ContractCancellat
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice;
 using Costs.Eis.ContractsAndNotifications.FZ223Merge;
 using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.ContractProcedureImport;
 using Costs.Eis.Scheme.Fz44;
-using Costs.Infrastructure.Exceptions;
 using Costs.Infrastructure.Настройки;
-using Costs.Presentation.Debug;
 using Costs.Presentation.ИмпортИзЕис.FZ223;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using Costs.Domain.Base;
 using Costs.Domain.Закупки;
 using Costs.Domain.Закупки.КритерииОценки;
-using Mirivex.Domain.Reflections;
 using Mirivex.Helpers;
 
 namespace Costs.Eis.ContractsAndNotifications.СлияниеСЗакупкамиВБазе

@@ -1,6 +1,5 @@
 using Costs.Domain.Закупки;
 using Costs.Eis.FZ44.Export.XmlGenerators;
-using Costs.Eis.Scheme.CodesMapping;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 {

@@ -1,7 +1,6 @@
 using Costs.Domain;
 using Costs.Domain.Характеристики;
 using Costs.Eis.FZ44.Export.XmlGenerators;
-using Costs.Eis.FZ44.Export.XmlGenerators.XmlGenerators;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 {

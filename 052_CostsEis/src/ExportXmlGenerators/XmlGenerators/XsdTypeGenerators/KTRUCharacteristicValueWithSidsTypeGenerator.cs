@@ -1,8 +1,6 @@
 using Mirivex.Clr;
 using Costs.Domain.Характеристики;
 using Costs.Eis.FZ44.Export.XmlGenerators;
-using Mirivex.Measures;
-using Enumerable = MoreLinq.Enumerable;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 {

@@ -1,7 +1,6 @@
 using Costs.Domain.Закупки;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 using Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers;
-using Costs.Eis.Scheme.CodesMapping;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 {

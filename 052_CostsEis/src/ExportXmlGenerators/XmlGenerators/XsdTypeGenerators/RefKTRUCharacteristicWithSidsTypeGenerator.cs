@@ -1,7 +1,6 @@
 using Mirivex.Clr;
 using Costs.Domain.Характеристики;
 using Costs.Eis.FZ44.Export.XmlGenerators;
-using Costs.Eis.Scheme.CodesMapping;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 {

@@ -1,7 +1,5 @@
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
-using Costs.Domain.Узлы.Заявки;
-using Costs.Domain.УчётныеЗаписи;
 using Mirivex.Clr;
 using Mirivex.Domain.Standard_1_2;
 using System.Collections.Generic;

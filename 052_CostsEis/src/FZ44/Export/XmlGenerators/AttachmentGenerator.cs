@@ -2,7 +2,6 @@ using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПГ20;
-using Costs.Infrastructure.Files;
 using Mirivex.Domain;
 using System;
 using System.Collections.Generic;

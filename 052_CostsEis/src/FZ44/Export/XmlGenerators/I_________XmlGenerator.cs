@@ -1,5 +1,4 @@
 using System.Xml;
-using Costs.Domain.Запросы;
 using Costs.Domain.Закупки;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators

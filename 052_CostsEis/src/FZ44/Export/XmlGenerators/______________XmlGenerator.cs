@@ -9,7 +9,6 @@ using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Services;
-using Costs.Eis.Scheme.CodesMapping;
 using Costs.Eis.FZ44.Export.XmlGenerators.Generic;
 using JetBrains.Annotations;
 using Mirivex.Clr;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Services;
-using Costs.Eis.Scheme.CodesMapping;
 using JetBrains.Annotations;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Costs.Eis.Scheme.ComplexTypes;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Presentation.ИмпортИзЕис.FZ223.Common;
 

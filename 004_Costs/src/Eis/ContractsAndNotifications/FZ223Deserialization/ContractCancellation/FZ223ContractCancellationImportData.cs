@@ -6,7 +6,6 @@ using Formatting = Newtonsoft.Json.Formatting;
 using Newtonsoft.Json;
 using Costs.Models;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
-using Costs.Presentation.ViewModels;
 using Costs.Presentation.ИмпортИзЕис.FZ223.Common;
 
 namespace Costs.Eis.ContractsAndNotifications.FZ223Deserialization.ContractCancellation

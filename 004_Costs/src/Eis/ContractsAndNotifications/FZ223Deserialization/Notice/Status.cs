@@ -1,7 +1,4 @@
-using Costs.Eis.ContractsAndNotifications.RawResults;
 using Costs.Eis.Scheme.Scheme223.Current;
-using Costs.Models.Models.MCore.v0.Entities;
-using Costs.Presentation.ViewModels;
 using Mirivex.Clr.Standard;
 using System;
 using System.Collections.Generic;

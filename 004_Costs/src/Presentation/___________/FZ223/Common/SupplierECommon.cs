@@ -1,5 +1,3 @@
-using Costs.Eis.Scheme.ComplexTypes;
-using Costs.Eis.Scheme.Fz223;
 using Costs.Eis.Scheme.SchemeInterfaces223;
 
 namespace Costs.Presentation.ИмпортИзЕис.FZ223.Common 

@@ -1,4 +1,3 @@
-using Costs.Eis.Scheme.Fz223;
 using Costs.Eis.Scheme.SchemeInterfaces223;
 using Costs.Presentation.ИмпортИзЕис.FZ223.Common;
 

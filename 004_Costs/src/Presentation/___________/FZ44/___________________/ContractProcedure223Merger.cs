@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain.Контракты;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.ContractCancellation;
-using Costs.Infrastructure.Exceptions;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
 using JetBrains.Annotations;
 using Mirivex.Clr;

@@ -2,7 +2,6 @@ using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
 using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
-using Costs.Eis.Scheme.CodesMapping;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Helpers;
 using MoreLinq;

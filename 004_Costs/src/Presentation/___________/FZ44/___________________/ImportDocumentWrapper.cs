@@ -7,7 +7,7 @@ using Costs.Domain.Закупки;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Contract;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.ContractCancellation;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice;
-using Costs.Eis.ContractsAndNotifications.FZ44Deserialization.SupportedXmlTypes;
+using static Costs.Eis.ContractsAndNotifications.FZ44Deserialization.SupportedXmlTypes;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
 using Mirivex.Domain.Standard_1_2;

@@ -1,4 +1,3 @@
-using Costs.Domain.Entities;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators.UniversalGens;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 

@@ -1,19 +1,14 @@
 #nullable enable
 using Costs.Decree;
-using Costs.Decree.Theme223;
-using Costs.Domain.Entities;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПланыОплат;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.GeneratorHelpers;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 using Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers;
-using Costs.Model.Helpers;
-using Costs.Эис.Контракты.Generator;
 using MoreLinq;
 using Mirivex.Domain;
 using System;
 using System.Linq;
-using Дата = Mirivex.Clr.Дата;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators.UniversalGens {
     /// <summary>

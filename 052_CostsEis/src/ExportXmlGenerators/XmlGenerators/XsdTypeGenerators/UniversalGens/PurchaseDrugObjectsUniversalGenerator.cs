@@ -8,7 +8,6 @@ using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.GeneratorHelpers;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 using Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers;
-using Costs.Эис.Контракты.Generator;
 
 /// <summary>
 /// Writes one drugPurchaseObjectInfo element per specification that has a main drug. The ezt mode

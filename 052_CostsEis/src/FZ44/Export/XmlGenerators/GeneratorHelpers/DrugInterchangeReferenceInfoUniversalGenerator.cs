@@ -1,9 +1,7 @@
 using System;
-using Costs.Decree.Dictionary.АнализаторКартинок;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.Закупки;
-using Mirivex.Errors;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers
 {

@@ -1,7 +1,6 @@
 using Costs.Domain;
 using Costs.Domain.ПланыОплат;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators;
-using Costs.SmpCalculators.Infrastructure;
 using Mirivex.Clr;
 using Mirivex.Helpers;
 using System;
@@ -11,7 +10,6 @@ using System.Linq;
 using Изменения = Costs.Domain.Изменения;
 using Закупки = Costs.Domain.Закупки;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators;
-using Costs.Eis.Scheme.FZ44.Export;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers
 {

@@ -1,6 +1,5 @@
 using Costs.Domain.Закупки;
 using Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers;
-using Mirivex.Helpers.StringHelpers;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators.Generic {
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Costs.Decree.Dictionary.Impl;
 using Costs.Domain.Закупки;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.Контракты;
@@ -10,7 +9,6 @@ using JetBrains.Annotations;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
-using Costs.Decree.Dictionary.Classifiers;
 using MoreLinq;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators.Generic

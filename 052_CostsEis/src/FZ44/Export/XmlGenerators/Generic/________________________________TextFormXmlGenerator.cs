@@ -1,5 +1,4 @@
 using System;
-using Costs.Decree.Dictionary.Impl;
 using Costs.Domain.Закупки;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.Контракты;
@@ -8,7 +7,6 @@ using JetBrains.Annotations;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
-using Costs.Decree.Dictionary.Classifiers;
 using Costs.Decree.Dictionary;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain;

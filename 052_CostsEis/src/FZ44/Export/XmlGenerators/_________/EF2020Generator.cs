@@ -11,7 +11,6 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
     using Costs.Eis.FZ44.Export.XmlGenerators.Helpers;
     using Costs.Domain.Interfaces;
     using Costs.Domain.ReadonlyСправочники;
-    using Costs.Domain.MethodsExtensions;
     using Costs.Domain.Изменения;
     using ОкпдInfo = Costs.Eis.FZ44.Export.XmlGenerators.Helpers.ОкпдInfo;
     using СпецификацияЗакупки = Costs.Domain.Закупки.СпецификацияЗакупки;

@@ -6,19 +6,15 @@ using Costs.Domain.Изменения;
 using Costs.Domain.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.ЛекарственныеПрепараты;
-using Costs.Decree.Dictionary.Reestr;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.GeneratorHelpers;
 using Costs.Eis.FZ44.Export.XmlGenerators.Generic;
 using Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers;
 using Costs.Eis.FZ44.Export.XmlGenerators.Helpers;
 using Costs.Eis.FZ44.Export.XmlGenerators.Контракты;
-using Costs.Eis.Scheme.CodesMapping;
-using Costs.SmpCalculators.Interfaces;
 using System;
 using System.Linq;
 using System.Xml;
-using Mirivex.Clr.Helpers;
 using Mirivex.Helpers;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения

@@ -14,7 +14,6 @@ using Costs.Domain.Справочники;
 using Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators.EZT2020Types;
 using Costs.Eis.FZ44.Export.XmlGenerators.Helpers;
 using MoreLinq;
-using Mirivex.Helpers.StringHelpers;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 
 namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения {

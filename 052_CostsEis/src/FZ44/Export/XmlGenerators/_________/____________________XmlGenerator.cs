@@ -14,11 +14,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 	using Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators;
 	using Eis.ExportXmlGenerators.XmlGenerators.GeneratorHelpers;
 	using Export;
-	using Export.Generic.Generators;
 
 	using JetBrains.Annotations;
 
-	using NsiGenerators;
 
 	using Mirivex.Clr.Collections;
 	using Mirivex.Domain.Standard_1_2;

@@ -1,6 +1,5 @@
 using System;
 using Costs.Domain;
-using Costs.Domain.Arguments;
 using Costs.Domain.Контракты;
 using Costs.Domain.ПланыОплат;
 using JetBrains.Annotations;

@@ -9,7 +9,7 @@ using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.ValidationResult;
+using static Mirivex.Clr.Standard.ValidationResult;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
 using JetBrains.Annotations;
