@@ -2,5 +2,8 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface IContractChangeDoc {
+        string additionalInfo { get; }
+        System.DateTime docDate { get; }
+        string docNum { get; }
     }
 }

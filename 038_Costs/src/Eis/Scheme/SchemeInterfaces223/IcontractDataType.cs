@@ -74,5 +74,6 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
         bool ЕстьСубподрядчикиСМСП { get; }
 
         string СуммаДоговоровССубподрядчикамиСМСП { get; }
+        System.Collections.Generic.IEnumerable<SchemeInterfaces223.IContractChangeDoc> contractChangeDocList { get; }
     }
 }

@@ -2,5 +2,7 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface IcustomerMainInfoType {
+        string inn { get; }
+        string kpp { get; }
     }
 }

@@ -4,5 +4,6 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
     public interface IokeiProductType {
         string code { get; }
 
+        string name { get; }
     }
 }

@@ -2,7 +2,7 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface IplanInfoType {
-        string positionNumber { get; }
+        long positionNumber { get; }
 
     }
 }

@@ -30,5 +30,6 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
         Scheme.SchemeInterfaces223.IokeiProductType okei { get; }
 
         string typeObjectPurchaseCode { get; }
+        Scheme.SchemeInterfaces223.Iokpd2ProductType Okpd2 { get; }
     }
 }

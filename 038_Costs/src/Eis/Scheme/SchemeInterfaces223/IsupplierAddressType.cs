@@ -10,5 +10,15 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
         string regionCode { get; }
 
         string regionName { get; }
+        string building { get; }
+        string city { get; }
+        string house { get; }
+        string office { get; }
+        string settlement { get; }
+        string street { get; }
+        string oktmo { get; }
+        string postCode { get; }
+        string phone { get; }
+        string email { get; }
     }
 }

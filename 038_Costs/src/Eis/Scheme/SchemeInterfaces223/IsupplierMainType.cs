@@ -10,5 +10,18 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
         SchemeInterfaces223.IsupplierAddressType addressRf { get; }
 
         SchemeInterfaces223.supplierTypeEnum type { get; }
+        string inn { get; }
+        string kpp { get; }
+        string name { get; }
+        string shortName { get; }
+        string okopf { get; }
+        string okopfName { get; }
+        string okpo { get; }
+        bool provider { get; }
+        bool nonResident { get; }
+        bool individual { get; }
+        bool individualSpecified { get; }
+        System.DateTime registrationDate { get; }
+        bool registrationDateSpecified { get; }
     }
 }

@@ -28,7 +28,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice
 						ДатаПубликации = intermediateDoc.PublicationDateTime ?? DateTime.MinValue,
 						Source = intermediateDoc,
 						PacketId = null,
-						Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ223,
+						Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_223,
 						ЧислоЛотов = intermediateDoc.Lots.Count()
 					}
 				};

@@ -82,9 +82,9 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Common
             d.СМП = si.provider;
             // Any type other than Item1, including an unset one, maps to the individual
             // entrepreneur or person kind.
-            d.Тип = si.type == supplierTypeEnum.Item1 // В каталоге лица {"1", "Юридическое лицо"}, {"2", "Индивидуальный предприниматель"}
-                        ? ТипОрганизации.ЮрЛица
-                        : ТипОрганизации.ИПФизЛица;
+            d.Тип = si.type == supplierTypeEnum.L // В каталоге лица {"1", "Юридическое лицо"}, {"2", "Индивидуальный предприниматель"}
+                        ? ТипОрганизации.ЮридическоеЛицо
+                        : ТипОрганизации.ФизическоеЛицо;
 
             d.НеРезидентРф = si.nonResident;
             if ( si.individualSpecified )

@@ -28,7 +28,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Contract
                 РеестровыйНомерКонтракта = importData.РеестровыйНомерДоговора,
                 Source = importData,
                 PacketId = null,
-                Закон = Закон.ФЗ223
+                Закон = Закон.ФЗ_223
             });
             return wrappers;
         }

@@ -67,7 +67,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract
                 РеестровыйНомерКонтракта = d.contractRegNumber,
                 Source = d,
                 PacketId = null,
-                Закон = Mirivex.Domain.Standard_1_2.Закон.FZ223
+                Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_223
             });
 
             return retval;
@@ -87,7 +87,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract
                 РеестровыйНомерКонтракта = d.contractRegNumber,
                 Source = d,
                 PacketId = null,
-                Закон = Mirivex.Domain.Standard_1_2.Закон.FZ223
+                Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_223
             });
             
             return retval;

@@ -7,7 +7,7 @@ using Costs.Domain.Закупки;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Contract;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.ContractCancellation;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice;
-using static Costs.Eis.ContractsAndNotifications.FZ44Deserialization.SupportedXmlTypes;
+using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
 using Mirivex.Domain.Standard_1_2;
@@ -70,11 +70,11 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
         {
             switch (PurchasePart)
             {
-                case PurchasePart.Notice:
-                case PurchasePart.Protocol:
+                case PurchasePart.Извещение:
+                case PurchasePart.Проведение:
                     return РеестровыйНомерИзвещения;
-                case PurchasePart.Contract:
-                case PurchasePart.ContractProcedure:
+                case PurchasePart.Контракт:
+                case PurchasePart.Исполнение:
                     return РеестровыйНомерКонтракта;
                 default:
                     return "";
@@ -181,27 +181,27 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                 switch (PurchaseDataType)
                 {
                     case ImportDocumentKind.НеЗадан:
-                        return PurchasePart.None;
+                        return PurchasePart.Ничего;
                     case ImportDocumentKind.Извещение:
-                        return PurchasePart.Notice;
+                        return PurchasePart.Извещение;
                     case ImportDocumentKind.Протокол:
-                        return PurchasePart.Protocol;
+                        return PurchasePart.Проведение;
                     // Other notice documents and contract-side kinds collapse into the same part
                     // as their main document.
                     case ImportDocumentKind.ИзвещениеПрочее:
-                        return PurchasePart.Notice;
+                        return PurchasePart.Извещение;
                     case ImportDocumentKind.Контракт:
-                        return PurchasePart.Contract;
+                        return PurchasePart.Контракт;
                     case ImportDocumentKind.ИсполнениеКонтракта:
-                        return PurchasePart.ContractProcedure;
+                        return PurchasePart.Исполнение;
                     case ImportDocumentKind.КонтрактПрочее:
-                        return PurchasePart.Contract;
+                        return PurchasePart.Контракт;
                     case ImportDocumentKind.ПодписаниеКонтракта:
-                        return PurchasePart.Contract;
+                        return PurchasePart.Контракт;
                     case ImportDocumentKind.НеИспользуется:
-                        return PurchasePart.None;
+                        return PurchasePart.Ничего;
                     default:
-                        return PurchasePart.None;
+                        return PurchasePart.Ничего;
                 }
             }
         }
@@ -284,7 +284,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
         /// </summary>
         public ImportDocumentWrapper()
         {
-            Закон = Mirivex.Domain.Standard_1_2.Закон.Фз44;
+            Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_44;
         }
 
         public ImportDocumentWrapper Clone() => (ImportDocumentWrapper)((ICloneable)this).Clone();

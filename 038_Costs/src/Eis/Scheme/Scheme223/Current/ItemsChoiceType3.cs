@@ -37,5 +37,28 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:startingContractPriceRub")]
         startingContractPriceRub,
+    
+        // Named by the 223 notice reader; the lot data choice holds no elements of these names,
+        // so a document never yields them.
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:nmckSpecified")]
+        nmckSpecified,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:customerRequirementsSpecified")]
+        customerRequirementsSpecified,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:smallBusinessSubbjectSpecified")]
+        smallBusinessSubbjectSpecified,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:maxPriceSpecified")]
+        maxPriceSpecified,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:ndaSingleSupplierSpecified")]
+        ndaSingleSupplierSpecified,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:nmckTextInformationSpecified")]
+        nmckTextInformationSpecified,
+
+        [System.Xml.Serialization.XmlEnumAttribute("http://zakupki.gov.ru/223fz/types/1:commodityPriceSpecified")]
+        commodityPriceSpecified,
     }
 }

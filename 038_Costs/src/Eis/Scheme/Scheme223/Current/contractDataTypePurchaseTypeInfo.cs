@@ -10,5 +10,8 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/contract/1")]
     public partial class contractDataTypePurchaseTypeInfo : Costs.Eis.Scheme.SchemeInterfaces223.IcontractDataTypePurchaseTypeInfo {
 
+        public string code { get; set; }
+        
+        public string name { get; set; }
     }
 }

@@ -10,5 +10,11 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/contract/1")]
     public partial class contractDocType : Costs.Eis.Scheme.SchemeInterfaces223.IContractChangeDoc {
 
+        public string docNum { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime docDate { get; set; }
+        
+        public string additionalInfo { get; set; }
     }
 }

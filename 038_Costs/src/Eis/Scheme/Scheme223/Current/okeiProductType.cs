@@ -21,5 +21,6 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
             }
         }
 
+        public string name { get; set; }
     }
 }

@@ -10,5 +10,8 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/types/1")]
     public partial class okved2ProductType {
 
+        public string code { get; set; }
+        
+        public string name { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
 
         private string planGuidField;
 
-        private string positionNumberField;
+        private long positionNumberField;
 
         private string positionGuidField;
 
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
         }
 
         /// <remarks/>
-        public string positionNumber {
+        public long positionNumber {
             get {
                 return this.positionNumberField;
             }

@@ -21,5 +21,6 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v7_5 {
             }
         }
 
+        public string name { get; set; }
     }
 }

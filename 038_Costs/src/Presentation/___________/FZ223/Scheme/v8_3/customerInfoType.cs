@@ -10,5 +10,8 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/purchase/1")]
     public partial class customerInfoType : Costs.Eis.Scheme.SchemeInterfaces223.IcustomerInfoType {
 
+        public customerMainInfoType mainInfo { get; set; }
+        
+        Costs.Eis.Scheme.SchemeInterfaces223.IcustomerMainInfoType Costs.Eis.Scheme.SchemeInterfaces223.IcustomerInfoType.mainInfo => this.mainInfo;
     }
 }

@@ -21,5 +21,6 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
             }
         }
 
+        public string name { get; set; }
     }
 }
