@@ -286,6 +286,7 @@ namespace Costs.Domain.Caculators
         Извещение = 1,
         Контракт = 2,
         Оплата = 3,
+        Иное = 4,
     }
     /// <summary>
     /// МалыйОбъемДо600ЕП and МалыйОбъемДо600 share the 600 limit but cite different clauses (п.4
@@ -316,12 +317,12 @@ namespace Costs.Domain.Caculators.КонкурентныеПроцедуры
         /// The method takes the initial maximum price along with the procurement method, so whether
         /// a calculator applies can depend on the amount as well as the method.
         /// </summary>
-        bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк);
+        bool CanApplyForСпособЗакупки(СпособЗакупки способЗакупки, decimal нмцк, Mirivex.Clr.Standard.ValidationResult validationResult);
         string Название { get; }
     }
     public interface IКонкурентныеПроцедурыStage
     {
-        bool Visible { get; set; }
+        bool Visible { get; }
         bool IsBold { get; set; }
         bool IsUsedNewAlgorithm { get; }
         bool ResetStagesToDefaultDuringCalculation { get; }
@@ -337,9 +338,6 @@ namespace Costs.Domain.Caculators.КонкурентныеПроцедуры
         System.Nullable<System.DateTime> ДатаС { get; }
         System.Nullable<System.DateTime> ДатаПо { get; }
         Mirivex.Clr.Standard.ValidationResult ValidationResult { get; }
-        void Calculate(IКонкурентныеПроцедурыStage excludedFromcalculationStage);
-        void Validate();
-        void ResetToDefault();
     }
 }
 namespace Costs.Domain.Interfaces
