@@ -102,6 +102,7 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemDoubleClick;
         public event HyperlinkClickEventHandler HyperlinkClick;
         public void PerformClick() => OnClick(null);
+        public void PerformClick(BarItemLink link) => OnClick(link);
         internal virtual void OnClick(BarItemLink link)
         {
             var e = new ItemClickEventArgs(this, link);
@@ -202,6 +203,7 @@ namespace DevExpress.XtraBars
         private bool isChecked;
         public BarCheckItem() { }
         public BarCheckItem(BarManager manager, bool check) { Manager = manager; isChecked = check; }
+        public BarCheckItem(BarManager manager) : this(manager, false) { }
         public bool Checked { get => isChecked; set { if (isChecked == value) return; isChecked = value; Changed(); CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
         public bool BindableChecked { get => Checked; set => Checked = value; }
         public CheckBoxVisibility CheckBoxVisibility { get; set; }
@@ -454,6 +456,14 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
+        private readonly List<BarItemLink> mergedLinks = new List<BarItemLink>();
+        /// <summary>Shows the other bar's items at the end of this bar (until UnMerge).</summary>
+        public void Merge(Bar bar)
+        {
+            if (bar == null || bar == this) return;
+            foreach (var l in bar.ItemLinks.ToList()) mergedLinks.Add(ItemLinks.Add(l.Item, l.BeginGroup));
+        }
+        public void UnMerge() { foreach (var l in mergedLinks) ItemLinks.Remove(l); mergedLinks.Clear(); }
         public void ApplyDockRowCol() { }
         public void Offset(int x) { }
         internal ToolStrip Strip;

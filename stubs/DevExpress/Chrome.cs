@@ -658,7 +658,7 @@ namespace DevExpress.XtraNavBar
         public NavBarAppearances Appearance { get; } = new NavBarAppearances();
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel(null);
-        public object View { get; set; }
+        public ViewInfo.BaseViewInfoRegistrator View { get; set; } = new ViewInfo.BaseViewInfoRegistrator();
         public object PaintStyleKind { get; set; }
         public string PaintStyleName { get; set; }
         public bool ExplorerBarShowGroupButtons { get; set; } = true;
@@ -748,6 +748,8 @@ namespace DevExpress.XtraNavBar.ViewInfo
     public class NavBarHitInfo { public NavBarGroup Group { get; set; } public bool InGroupCaption { get; set; } public bool InGroup => Group != null; public NavBarItemLink Link { get; set; } public bool InLink => Link != null; public Point HitPoint { get; set; } }
     public class NavGroupInfoArgs : Utils.Drawing.ObjectInfoArgs { public NavGroupInfoArgs() { } public NavGroupInfoArgs(NavBarGroup group, Rectangle bounds) { Group = group; Bounds = bounds; } public NavBarGroup Group { get; set; } public Rectangle CaptionBounds { get; set; } public Rectangle CaptionClientBounds { get; set; } public Rectangle ButtonBounds { get; set; } public Rectangle ImageBounds { get; set; } public Rectangle ClientInfoBounds { get; set; } }
     public class BaseNavGroupPainter : Utils.Drawing.ObjectPainter { public BaseNavGroupPainter() { } public BaseNavGroupPainter(object navBar) { } public virtual void DrawCaption(Utils.Drawing.ObjectInfoArgs e) { } }
+    /// <summary>The nav bar's paint style: makes its painters.</summary>
+    public class BaseViewInfoRegistrator { public virtual BaseNavGroupPainter CreateGroupPainter(NavBarControl navBar) => new BaseNavGroupPainter(navBar); }
 }
 
 namespace DevExpress.XtraWizard

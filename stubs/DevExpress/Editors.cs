@@ -466,8 +466,10 @@ namespace DevExpress.XtraEditors
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
     // ---------- grid conditional formatting (read by the grid's format rules) ----------
-    public abstract class FormatRuleBase { public AppearanceObject Appearance { get; } = new AppearanceObject(); public virtual bool AllowAnimation { get; set; } }
-    public class FormatConditionRuleAppearanceBase : FormatRuleBase { public string PredefinedName { get; set; } }
+    public abstract class FormatConditionRuleBase { public AppearanceObject Appearance { get; } = new AppearanceObject(); public virtual bool AllowAnimation { get; set; } }
+    /// <summary>A format rule: its condition (Rule) and where it applies.</summary>
+    public abstract class FormatRuleBase { public string Name { get; set; } public FormatConditionRuleBase Rule { get; set; } public bool Enabled { get; set; } = true; public bool StopIfTrue { get; set; } }
+    public class FormatConditionRuleAppearanceBase : FormatConditionRuleBase { public string PredefinedName { get; set; } }
     public class FormatConditionRuleExpression : FormatConditionRuleAppearanceBase { public string Expression { get; set; } }
     public class FormatConditionRuleValue : FormatConditionRuleAppearanceBase { public FormatCondition Condition { get; set; } public object Value1 { get; set; } public object Value2 { get; set; } }
     public enum FormatCondition { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }

@@ -47,6 +47,7 @@ namespace DevExpress.XtraEditors
     /// <summary>An editor: holds EditValue, shows it in a hosted WinForms control, raises EditValueChanging/Changed.</summary>
     public class BaseEdit : BaseControl, ISupportInitialize
     {
+        public bool IsDesignMode => DesignMode;
         private RepositoryItem properties;
         private object editValue;
         private bool syncing;
@@ -246,6 +247,9 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A text box editor; EditValue is the typed text (or the value ParseEditValue makes of it).</summary>
+    /// <summary>The text box inside a TextEdit, knowing the edit that owns it.</summary>
+    public class TextBoxMaskBox : TextBox { public TextEdit OwnerEdit { get; internal set; } }
+
     public class TextEdit : BaseEdit
     {
         public TextEdit() { }
@@ -253,13 +257,14 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var tb = CreateTextBox();
+            if (tb is TextBoxMaskBox mb) mb.OwnerEdit = this;
             tb.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             tb.TextChanged += (s, e) => { if (!Syncing) InnerValueChanged(ConvertText(tb.Text)); };
             return tb;
         }
-        protected virtual TextBox CreateTextBox() => new TextBox();
+        protected virtual TextBox CreateTextBox() => new TextBoxMaskBox();
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)PropertiesCore;
-        public TextBox MaskBox => InnerControl as TextBox;
+        public TextBoxMaskBox MaskBox => InnerControl as TextBoxMaskBox;
         protected override Size DefaultSize => new Size(100, 20);
 
         /// <summary>What the typed text becomes: numbers for numeric masks, otherwise the text; then ParseEditValue.</summary>
@@ -329,7 +334,7 @@ namespace DevExpress.XtraEditors
     public class MemoEdit : TextEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
-        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
+        protected override TextBox CreateTextBox() => new TextBoxMaskBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)PropertiesCore;
         protected override Size DefaultSize => new Size(100, 96);
         public string[] Lines { get => MaskBox.Lines; set => MaskBox.Lines = value; }

@@ -550,11 +550,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool SingleClick { get; set; }
         public Color LinkColor { get; set; }
         public string StartKey { get; set; }
-        public string StartLinkOnClickingEmptySpace { get; set; }
+        public bool StartLinkOnClickingEmptySpace { get; set; } = true;
         public Image Image { get; set; }
         public HorzAlignment ImageAlignment { get; set; }
         public event OpenLinkEventHandler OpenLink;
         internal void RaiseOpenLink(object s, OpenLinkEventArgs e) => OpenLink?.Invoke(s, e);
+        protected internal void RaiseOpenLink(OpenLinkEventArgs e) => OpenLink?.Invoke(this, e);
         public override string GetDisplayText(FormatInfo format, object editValue) => !string.IsNullOrEmpty(Caption) ? RaiseCustomDisplayText(editValue, Caption) : base.GetDisplayText(format, editValue);
         public override BaseEdit CreateEditor() => new HyperLinkEdit();
     }

@@ -115,6 +115,9 @@ namespace DevExpress.XtraGrid
         public BaseView GetViewAt(Point p) => mainView;
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); PaintEx?.Invoke(this, new PaintExEventArgs(new Utils.Drawing.GraphicsCache(e.Graphics), e.ClipRectangle)); }
         internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
+        /// <summary>Every key pressed in the grid, before the view handles it.</summary>
+        public event KeyEventHandler ProcessGridKey;
+        internal void RaiseProcessGridKey(KeyEventArgs e) => ProcessGridKey?.Invoke(this, e);
         internal void RaiseKeyUp(KeyEventArgs e) => OnKeyUp(e);
         internal void RaiseKeyPress(KeyPressEventArgs e) => OnKeyPress(e);
         internal void RaiseMouseDown(MouseEventArgs e) => OnMouseDown(e);
@@ -150,7 +153,7 @@ namespace DevExpress.XtraGrid
             DoubleBuffered = true;
         }
         private ColumnView View => owner.MainView as ColumnView;
-        protected override void OnKeyDown(KeyEventArgs e) { View?.DoKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { owner.RaiseProcessGridKey(e); if (e.Handled) return; View?.DoKeyDown(e); if (!e.Handled) owner.RaiseKeyDown(e); if (!e.Handled) base.OnKeyDown(e); }
         protected override void OnKeyUp(KeyEventArgs e) { View?.DoKeyUp(e); if (!e.Handled) owner.RaiseKeyUp(e); if (!e.Handled) base.OnKeyUp(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { View?.DoKeyPress(e); if (!e.Handled) owner.RaiseKeyPress(e); if (!e.Handled) base.OnKeyPress(e); }
         protected override void OnMouseDown(MouseEventArgs e) { var dx = DXMouseEventArgs.GetMouseArgs(e); View?.DoMouseDown(dx); if (!dx.Handled) owner.RaiseMouseDown(dx); if (!dx.Handled) base.OnMouseDown(e); }

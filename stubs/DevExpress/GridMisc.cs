@@ -170,6 +170,23 @@ namespace DevExpress.XtraGrid
             using (var fs = new FileStream(path, FileMode.Create, FileAccess.Write)) wb.Write(fs);
         }
 
+        public static void ExportHtml(ColumnView view, string path)
+        {
+            var cols = view.VisibleColumns.ToList();
+            var enc = new Func<string, string>(System.Net.WebUtility.HtmlEncode);
+            var sb = new System.Text.StringBuilder("<html><head><meta charset=\"utf-8\"></head><body><table border=\"1\">\n<tr>");
+            foreach (var c in cols) sb.Append("<th>").Append(enc(c.GetCaption())).Append("</th>");
+            sb.Append("</tr>\n");
+            foreach (var h in view.ShownHandles)
+            {
+                sb.Append("<tr>");
+                foreach (var c in cols) sb.Append("<td>").Append(enc(view.GetRowCellDisplayText(h, c) ?? "")).Append("</td>");
+                sb.Append("</tr>\n");
+            }
+            sb.Append("</table></body></html>");
+            File.WriteAllText(path, sb.ToString(), System.Text.Encoding.UTF8);
+        }
+
         public static void ExportCsv(ColumnView view, string path)
         {
             var cols = view.VisibleColumns.ToList();

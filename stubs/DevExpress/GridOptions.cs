@@ -118,9 +118,10 @@ namespace DevExpress.XtraGrid
         public new IEnumerator<GridColumnSummaryItem> GetEnumerator() { foreach (GridColumnSummaryItem x in InnerList) yield return x; }
     }
 
-    public class GridFormatRule { public string Name { get; set; } public Columns.GridColumn Column { get; set; } public Columns.GridColumn ColumnApplyTo { get; set; } public bool ApplyToRow { get; set; } public XtraEditors.FormatRuleBase Rule { get; set; } public bool Enabled { get; set; } = true; public bool StopIfTrue { get; set; } }
-    public class GridFormatRuleCollection : CollectionBase
+    public class GridFormatRule : XtraEditors.FormatRuleBase { public Columns.GridColumn Column { get; set; } public Columns.GridColumn ColumnApplyTo { get; set; } public bool ApplyToRow { get; set; } }
+    public class GridFormatRuleCollection : CollectionBase, IEnumerable<GridFormatRule>
     {
+        public new IEnumerator<GridFormatRule> GetEnumerator() { foreach (GridFormatRule x in InnerList) yield return x; }
         public GridFormatRule this[int i] => (GridFormatRule)List[i];
         public int Add(GridFormatRule r) => List.Add(r);
         public void AddRange(GridFormatRule[] r) { foreach (var x in r) List.Add(x); }
@@ -436,9 +437,12 @@ namespace DevExpress.Export
         public int RowHandle { get; set; }
         public SheetAreaType AreaType { get; set; }
         public bool Handled { get; set; }
-        public object Formatting { get; set; }
+        public XlFormattingObject Formatting { get; set; } = new XlFormattingObject();
         public object DataSourceRowIndex { get; set; }
     }
     public delegate void CustomizeCellEventHandler(CustomizeCellEventArgs e);
+    /// <summary>Formatting of one exported cell.</summary>
+    public class XlFormattingObject { public DevExpress.Utils.FormatType FormatType { get; set; } public string FormatString { get; set; } public XlCellFont Font { get; set; } = new XlCellFont(); }
+    public class XlCellFont { public bool Bold { get; set; } public bool Italic { get; set; } public string Name { get; set; } }
     public static class ExportSettings { public static ExportType DefaultExportType { get; set; } }
 }

@@ -20,6 +20,15 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>Rows and columns over a data source; handle n is the n-th shown row.</summary>
+    /// <summary>The view's data side as the callers reach it: the selected rows.</summary>
+    public class ColumnViewDataController
+    {
+        private readonly ColumnView view;
+        public ColumnViewDataController(ColumnView view) { this.view = view; }
+        public SelectionController Selection => new SelectionController(view);
+        public class SelectionController { private readonly ColumnView view; public SelectionController(ColumnView view) { this.view = view; } public int Count => view.SelectedRowsCount; }
+    }
+
     public class ColumnView : BaseView
     {
         protected IList Source = new object[0];
@@ -36,7 +45,22 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ActiveFilterEnabled { get; set; } = true;
         public ViewFilterShim ActiveFilter { get; } = new ViewFilterShim();
         public Data.Filtering.CriteriaOperator ActiveFilterCriteria { get; set; }
-        public string FindFilterText { get => findText; set { findText = value ?? ""; RefreshData(); } }
+        public string FindFilterText { get => findText; set { findText = value ?? ""; RefreshData(); SubstituteFilter?.Invoke(this, new SubstituteFilterEventArgs { Filter = findText.Length == 0 ? null : findText }); } }
+        /// <summary>Raised when the find panel's filter changes; Filter is null when it is cleared.</summary>
+        public event EventHandler<SubstituteFilterEventArgs> SubstituteFilter;
+        /// <summary>Expression editor for an unbound column: asks for the expression in a plain input box.</summary>
+        public void ShowUnboundExpressionEditor(GridColumn column)
+        {
+            if (column == null) return;
+            using (var f = new Form { Text = column.Caption, Width = 500, Height = 120, StartPosition = FormStartPosition.CenterParent })
+            {
+                var box = new TextBox { Dock = DockStyle.Top, Text = column.UnboundExpression };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
+                f.Controls.Add(box); f.Controls.Add(ok); f.AcceptButton = ok;
+                if (f.ShowDialog() == DialogResult.OK) { column.UnboundExpression = box.Text; RefreshData(); }
+            }
+        }
+        public void RefreshEditor(bool updateEditorValue) { if (updateEditorValue) RefreshData(); }
         private string findText = "";
         public bool IsFindPanelVisible { get; private set; }
         public bool FindPanelVisible { get => IsFindPanelVisible; set { if (value) ShowFindPanel(); else HideFindPanel(); } }
@@ -55,7 +79,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public int SelectedRowsCount => GetSelectedRows().Length;
         public bool IsInitialized => true;
         public override object DataSource => DataSourceCore;
-        public object DataController => this;
+        public ColumnViewDataController DataController => dataController ?? (dataController = new ColumnViewDataController(this));
+        private ColumnViewDataController dataController;
 
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
@@ -473,6 +498,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void ExportToCsv(string path) => GridExport.ExportCsv(this, path);
         public void ExportToText(string path) => GridExport.ExportCsv(this, path);
         public void ExportToRtf(string path) => GridExport.ExportCsv(this, path);
+        public void ExportToHtml(string path) => GridExport.ExportHtml(this, path);
+        public void ExportToHtml(string path, DevExpress.XtraPrinting.HtmlExportOptions options) => GridExport.ExportHtml(this, path);
+        /// <summary>No PDF writer stands behind this replacement: PDF export reports that it is not available.</summary>
+        public void ExportToPdf(string path, DevExpress.XtraPrinting.PdfExportOptions options) => throw new NotSupportedException("Экспорт в PDF недоступен");
         internal IEnumerable<int> ShownHandles => Enumerable.Range(0, Rows.Count);
 
         // ---- summaries ----

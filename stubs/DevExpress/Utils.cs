@@ -108,6 +108,7 @@ namespace DevExpress.Utils
         public SizeF CalcTextSize(GraphicsCache cache, string s, int width) => cache.Graphics.MeasureString(s ?? "", Font, width);
         public void DrawString(GraphicsCache cache, string s, Rectangle bounds) { using (var b = new SolidBrush(GetForeColor())) cache.Graphics.DrawString(s, Font, b, bounds, GetStringFormat()); }
         public void DrawString(GraphicsCache cache, string s, Rectangle bounds, StringFormat f) { using (var b = new SolidBrush(GetForeColor())) cache.Graphics.DrawString(s, Font, b, bounds, f); }
+        public void DrawString(GraphicsCache cache, string s, Rectangle bounds, Font font, StringFormat f) { using (var b = new SolidBrush(GetForeColor())) cache.Graphics.DrawString(s, font ?? Font, b, bounds, f); }
         public void DrawString(GraphicsCache cache, string s, Rectangle bounds, Brush brush) => cache.Graphics.DrawString(s, Font, brush, bounds, GetStringFormat());
         public void DrawBackground(GraphicsCache cache, Rectangle bounds) { using (var b = new SolidBrush(GetBackColor())) cache.Graphics.FillRectangle(b, bounds); }
         public void FillRectangle(GraphicsCache cache, Rectangle bounds) => DrawBackground(cache, bounds);
@@ -575,8 +576,20 @@ namespace DevExpress.Utils.Drawing
         public Rectangle CaptionRect { get; set; }
         public HeaderPositionKind HeaderPosition { get; set; }
         public bool IsTopMost { get; set; }
-        public System.Collections.ArrayList InnerElements { get; } = new System.Collections.ArrayList();
+        public DrawElementInfoCollection InnerElements { get; } = new DrawElementInfoCollection();
     }
+    /// <summary>A part drawn inside a header (filter button, sort glyph): its painter and its own info.</summary>
+    public class DrawElementInfo
+    {
+        public DrawElementInfo() { }
+        public DrawElementInfo(ObjectPainter painter, ObjectInfoArgs info) { ElementPainter = painter; ElementInfo = info; }
+        public bool Visible { get; set; } = true;
+        public ObjectPainter ElementPainter { get; set; }
+        public ObjectInfoArgs ElementInfo { get; set; }
+    }
+    public class DrawElementInfoCollection : System.Collections.ObjectModel.Collection<DrawElementInfo> { }
+    /// <summary>The filter button drawn in a column header.</summary>
+    public class GridFilterButtonInfoArgs : ObjectInfoArgs { }
     public enum HeaderPositionKind { Left, Center, Right, Special }
 
     public class ObjectPainter

@@ -224,7 +224,7 @@ namespace Costs.Controls
 			string title;
 			// Insert mode ignores the description, because a new entity has none yet. Example
 			// title: "(добавление) Entity".
-			if (openedEntityDescription != null && editorMode != EditorMode.ModeInsert)
+			if (openedEntityDescription != null && editorMode != EditorMode.Add)
 			{
 				var shortDescription = ShortNameForTitle(openedEntityDescription);
 				title = shortDescription + " (" + entityName + ")";
@@ -234,7 +234,7 @@ namespace Costs.Controls
 				title = ShortNameForTitle(entityName) ?? "";
 			}
 
-			if (editorMode == EditorMode.ModeInsert)
+			if (editorMode == EditorMode.Add)
 			{
 				title = "(добавление) " + title;
 			}

@@ -139,7 +139,7 @@ namespace Costs.Controls
 			// instead.
 			if (!DirectoryAndFileUtilities.OpenFileViaAssociatedApp(path))
 			{
-				WindowsShellUtils.OpenContainingDirectory(path);
+				DirectoryAndFileUtilities.OpenContainingDirectory(path);
 			}
 		}
 

@@ -36,14 +36,14 @@ namespace Costs.Controls {
 
 		public T StartAdd()
 		{
-			AddMode = EditorAddMode.Adding;
+			AddMode = EditorAddMode.Add;
 			var newDomObject = new T();
 			return GetEditor().Edit(newDomObject, EditorMode.Add);
 		}
 
 		public T StartAddOnBase(T entity)
 		{
-			AddMode = EditorAddMode.Copying;
+			AddMode = EditorAddMode.Copy;
 			// The copy is edited, so the source entity is never changed.
 			var ent = entity.CreateCopy();
 			return GetEditor().Edit(ent, EditorMode.Add);

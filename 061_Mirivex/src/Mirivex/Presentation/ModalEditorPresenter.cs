@@ -83,7 +83,7 @@ namespace Mirivex.Presentation
         {
             var entity = entityCopy;
             SetEditorMode(EditorMode.Add);
-            SetEditorAddType(EditorAddMode.CopyAdd);
+            SetEditorAddType(EditorAddMode.Copy);
             // A false from BeforeFillView cancels before the title is set or the editor opens, and
             // the method returns null.
             if (!BeforeFillView(entity))
@@ -98,7 +98,7 @@ namespace Mirivex.Presentation
         {
             var entity = CreateEntityOnAddNew();
             SetEditorMode(EditorMode.Add);
-            SetEditorAddType(EditorAddMode.BlankAdd);
+            SetEditorAddType(EditorAddMode.Add);
             if (!BeforeFillView(entity))
             {
                 return null;

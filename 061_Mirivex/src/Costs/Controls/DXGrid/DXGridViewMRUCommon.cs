@@ -6,7 +6,7 @@ namespace Costs.Controls.DXGrid {
 	using System.Windows.Forms;
 	using DevExpress.XtraBars;
 	using Costs.Statistic;
-	using Costs.Statistic.StatisticEvents.UIUsage;
+	using static Costs.Statistic.StatisticEvents.UIUsage;
 	using Mirivex.Clr;
 	using Mirivex.Clr.Collections;
 	using Mirivex.Controls.DXGrid;

@@ -141,7 +141,7 @@ namespace Mirivex.Controls.ControlWrappers
       public LongDataSourceText(MirivexTextBox textBox, bool onlyPositive = false, IValueProvider<long?> defaultValueProvider = null)
         : this((Control)textBox, defaultValueProvider)
       {
-        textBox.TextBoxType = onlyPositive ? MirivexTextBox.MirivexTextBoxType.PositiveLong : MirivexTextBox.MirivexTextBoxType.Long;
+        textBox.TextBoxType = onlyPositive ? MirivexTextBox.MirivexTextBoxType.UnsignedInt : MirivexTextBox.MirivexTextBoxType.Int;
       }
 
       public LongDataSourceText(Control textBox, long? defaultValue = null)

@@ -567,7 +567,7 @@ namespace Mirivex.Controls.ControlWrappers
             get => _textBox.TextBoxType == MirivexTextBox.MirivexTextBoxType.Decimal;
             // Reads true when the type is Decimal and writes Decimal when the value is true. The
             // set and get mirror each other, so a round trip returns the same value.
-            set => _textBox.TextBoxType = value ? MirivexTextBox.MirivexTextBoxType.Decimal : MirivexTextBox.MirivexTextBoxType.DecimalPositive;
+            set => _textBox.TextBoxType = value ? MirivexTextBox.MirivexTextBoxType.Decimal : MirivexTextBox.MirivexTextBoxType.UnsignedDecimal;
         }
 
         public event EventHandler TextChanged;

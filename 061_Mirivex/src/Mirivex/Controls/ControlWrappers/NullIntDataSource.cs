@@ -41,7 +41,7 @@ namespace Mirivex.Controls.ControlWrappers
     {
       _textBox = textBox;
       textBox.TextChanged += OnValueChanged;
-      textBox.TextBoxType = onlyPositive ? MirivexTextBox.MirivexTextBoxType.PositiveInteger : MirivexTextBox.MirivexTextBoxType.Integer;
+      textBox.TextBoxType = onlyPositive ? MirivexTextBox.MirivexTextBoxType.UnsignedInt : MirivexTextBox.MirivexTextBoxType.Int;
     }
 
     public NullIntegerDataSourceBase(SpinEdit spinEdit) : base(spinEdit)
@@ -101,7 +101,7 @@ namespace Mirivex.Controls.ControlWrappers
             return ValueState<T?>.Valid(null);
 
           if (!TryParse(_textBox.Text, out T valueToSet))
-            return ValueState<T?>.NotValid("Поле должно содержать целое число");
+            return ValueState<T?>.NotValid("Поле должно содержать целое число", null);
 
           return ValueState<T?>.Valid(valueToSet);
         }

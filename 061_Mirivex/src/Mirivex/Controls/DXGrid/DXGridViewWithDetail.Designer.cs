@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace Mirivex.Controls.DXGrid
 {
+    using BaseView = DevExpress.XtraGrid.Views.Base.BaseView;
     public class DXGridViewWithDetail : DXGridView
     {
         private IContainer components;

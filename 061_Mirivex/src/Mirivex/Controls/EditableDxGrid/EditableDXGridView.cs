@@ -27,7 +27,7 @@ using Mirivex.Clr.Collections;
 using Mirivex.UICommon;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Controls.DXGrid.DXGridCustomization;
-using Mirivex.Controls.Utilities;
+using Mirivex.Controls.Utility;
 using Mirivex.Controls.Config;
 using Mirivex.Controls.EditableDxGrid.ColumnDataAdapters;
 using Mirivex.Controls.EditableDxGrid.RepositoryItems;
@@ -1153,7 +1153,7 @@ namespace Mirivex.Controls.EditableDxGrid
 
             // If no application is associated with the file type, its folder is opened instead.
             if (!DirectoryAndFileUtilities.OpenFileViaAssociatedApp(fileName))
-                WindowsShellUtils.OpenContainingDirectory(fileName);
+                DirectoryAndFileUtilities.OpenContainingDirectory(fileName);
         }
 
         protected DialogResult MessageBox(string message, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)

@@ -15,9 +15,7 @@ using Mirivex.Controls.EditableDxGrid.RepositoryItems;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq.Expressions;
-using Cost.Common.Grid;
 using System.Data;
-using Mirivex.UICommon.BrowserImage;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
@@ -692,7 +690,7 @@ namespace Mirivex.Controls.EditableDxGrid
             foreach (var item in toSkip) rows.RemoveAt(item.Index);
 
             grid.RefreshEditor();
-            OnObjectsRemoved((IList<T>)toSkip.Select(x => x.Element).ToList());
+            OnObjectsRemoved(new ObjectEventArgs<IList<T>>(toSkip.Select(x => x.Element).ToList()));
 
             InvokeValueChangeEvent();
         }
