@@ -149,7 +149,7 @@ namespace Mirivex.Presentation.ListPresenters
 
         public T RunChoose(T defaultChosenEntity = null)
         {
-            SetDictionaryMode(DictionaryMode.Choose);
+            SetDictionaryMode(DictionaryMode.Lookup);
             SetMultiselect(false);
             if (!OnOpening())
             {
@@ -368,7 +368,7 @@ namespace Mirivex.Presentation.ListPresenters
         {
             view.SetModifyButtonVisibility(AllowEdit);
             view.SetDeleteSeveralButtonVisibility(AllowEdit);
-            view.SetChooseButtonVisibility(dictionaryMode == DictionaryMode.Choose);
+            view.SetChooseButtonVisibility(dictionaryMode == DictionaryMode.Lookup);
             view.SetAddButtonsEnabling(AllowEdit);
         }
 
@@ -613,7 +613,7 @@ namespace Mirivex.Presentation.ListPresenters
 
         private void SetDictionaryMode(DictionaryMode mode)
         {
-            view.SetLookupMode(mode == DictionaryMode.Choose);
+            view.SetLookupMode(mode == DictionaryMode.Lookup);
             dictionaryMode = mode;
         }
 
