@@ -16,6 +16,7 @@ using System.Net.Http.Formatting;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Http;
+using System.Web.Http.Dispatcher;
 using Newtonsoft.Json;
 
 namespace ExternalServices
@@ -77,8 +78,16 @@ namespace ExternalServices
                 }
             });
             config.Properties[typeof(DataStore)] = store;
+            // Controllers are looked for in this assembly only: scanning every assembly of a host process (a test run)
+            // overflowed Mono's stack on ZstdSharp's types.
+            config.Services.Replace(typeof(IAssembliesResolver), new OwnAssemblyResolver());
             config.EnsureInitialized();
             return config;
+        }
+
+        private sealed class OwnAssemblyResolver : IAssembliesResolver
+        {
+            public ICollection<System.Reflection.Assembly> GetAssemblies() => new[] { typeof(ExternalServicesHost).Assembly };
         }
 
         private async Task AcceptLoop()
