@@ -12,6 +12,14 @@ namespace Mirivex.Clr
         #region Public Methods
 
 		/// <summary>
+		///   Значение равно одному из перечисленных (by Equals).
+		/// </summary>
+		public static bool Is<T>(this T value, params T[] values)
+		{
+			return values != null && Array.IndexOf(values, value) >= 0;
+		}
+
+		/// <summary>
 		///   Выбросить исключение, если значение null.
 		/// </summary>
 		/// <param name="value">Значение.</param>

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Mirivex.Clr.Standard;
@@ -7,8 +6,8 @@ using Mirivex.Clr.Standard;
 namespace Mirivex.Domain
 {
     /// <summary>
-    /// Walks the hierarchy that enum members declare with [Parent(...)]: a month's parent is its
-    /// quarter, a quarter's its half-year, a budget kind's its type of funds.
+    /// Reads the hierarchy that enum members declare with [Parent(...)]: a month's parent is its
+    /// quarter, a budget kind's its type of funds.
     /// </summary>
     public static class EnumHierarchyHelper
     {
@@ -27,22 +26,6 @@ namespace Mirivex.Domain
 
             var field = value.GetType().GetField(name, BindingFlags.Public | BindingFlags.Static);
             return field?.GetCustomAttributes(typeof(ParentAttribute), false).Cast<ParentAttribute>().FirstOrDefault()?.Value;
-        }
-
-        /// <summary>
-        /// True when the value is the given member or lies under it (Январь is Квартал_1, Полугодие_1 and ВесьГод).
-        /// </summary>
-        public static bool Is<T>(this T value, T ancestor) where T : struct, Enum
-        {
-            var visited = new HashSet<object>();
-            object current = value;
-            while (current != null && visited.Add(current))
-            {
-                if (current is T typed && EqualityComparer<T>.Default.Equals(typed, ancestor))
-                    return true;
-                current = GetParent(current);
-            }
-            return false;
         }
     }
 }

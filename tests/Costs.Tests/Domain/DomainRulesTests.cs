@@ -56,5 +56,14 @@ namespace Costs.Tests.Domain
 
             Assert.Throws<NullReferenceException>(() => results.GetComments());
         }
+
+        // Classifier code (030 Domain): an export needs ОКПД2 down to the category; a group-level code is an error.
+        [Fact]
+        public void Okpd2ForExport_GroupLevelCode_IsAnError()
+        {
+            Assert.Contains(Costs.Domain.КлассификаторКодаValidationHelper.ValidateОКПД2ForExport("26.20").Errors,
+                x => x.Message.Contains("Ожидается детализация"));
+            Assert.Empty(Costs.Domain.КлассификаторКодаValidationHelper.ValidateОКПД2ForExport("26.20.11.110").Errors);
+        }
     }
 }
