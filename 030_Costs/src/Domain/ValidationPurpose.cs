@@ -17,6 +17,8 @@ namespace Costs.Domain
 		/// <summary>
 		/// Проверяется форма, не требуем логическую целостность
 		/// </summary>
-		FormValidation
+		FormValidation,
+
+		Ауп2007
 	}
 }

@@ -56,6 +56,14 @@ namespace Mirivex.Domain.Standard_1_2
 		одностадийный = 24,
 		[Clr.Standard.Description("с предварительным рассмотрением заявок")]
 		сПредварительнымРассмотрениемЗаявок = 25,
+		[Clr.Standard.Description("нет")]
+		Нет = 26,
+		[Clr.Standard.Description("конкурс")]
+		Конкурс = 27,
+		[Clr.Standard.Description("аукцион")]
+		Аукцион = 28,
+		[Clr.Standard.Description("строительство")]
+		Строительство = 29,
 	}
 
 	/// <summary>
@@ -76,6 +84,8 @@ namespace Mirivex.Domain.Standard_1_2
 		работаУслугаПоКомпенсирующемуОбучению = 15,
 		[Clr.Standard.Description("Размещение не менее 80 отвращ. россиян, курс из перечня 17")]
 		РазмещениеНеменее80ОтвращРоссиян_КурсИзПеречня17 = 16,
+		[Clr.Standard.Description("Нет")]
+		Нет = 17,
 	}
 
 	/// <summary>
@@ -575,6 +585,12 @@ namespace Mirivex.Domain.Standard_1_2
 		ПередачаЕдинственномуПоставщику = 38,
 		[Clr.Standard.Description("Скрытый аукцион")]
 		СкрытыйАукцион = 39,
+		[Clr.Standard.Description("Закрытый способ")]
+		ЗакрытыйСпособ = 40,
+		[Clr.Standard.Description("Лекарственные средства")]
+		ЛекарственныеСредства = 41,
+		[Clr.Standard.Description("Конкурс с ограниченным участием")]
+		Конкурс_С_Ограниченным_Участием = 42,
 	}
 
 	/// <summary>

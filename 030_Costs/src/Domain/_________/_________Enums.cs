@@ -124,6 +124,9 @@ namespace Costs.Domain.Контракты
         [Description("18%")]
         [EisCode("R18")]
         _18 = 6,
+        [Description("22%")]
+        [EisCode("R22")]
+        _22 = 7,
     }
 
     public enum СторонаКонтракта
