@@ -14,5 +14,21 @@ namespace Costs.Eis.Scheme.SchemeInterfaces223 {
         IcustomerInfoType customer { get; }
 
         IcustomerInfoType placer { get; }
+        string guid { get; }
+        string registrationNumber { get; }
+        System.DateTime createDateTime { get; }
+        System.DateTime publicationDate { get; }
+        bool publicationDateSpecified { get; }
+        long version { get; }
+        bool versionSpecified { get; }
+        bool completed { get; }
+        bool completedSpecified { get; }
+        string contractRegNumber { get; }
+        System.DateTime completionDate { get; }
+        bool termination { get; }
+        string baseContractCancellationName { get; }
+        string baseRejectionDocName { get; }
+        System.DateTime baseRejectionDocDate { get; }
+        string baseRejectionDocNum { get; }
     }
 }

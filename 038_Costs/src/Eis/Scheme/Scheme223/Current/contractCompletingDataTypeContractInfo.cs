@@ -10,5 +10,17 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/contract/1")]
     public partial class contractCompletingDataTypeContractInfo : Costs.Eis.Scheme.SchemeInterfaces223.IcontractCompletingDataTypeContractInfo {
 
+        public string guid { get; set; }
+        
+        public string name { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime contractDate { get; set; }
+        
+        public string agencyName { get; set; }
+        
+        public string supplierName { get; set; }
+        
+        public string lotInfo { get; set; }
     }
 }

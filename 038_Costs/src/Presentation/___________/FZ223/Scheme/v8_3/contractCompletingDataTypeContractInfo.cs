@@ -10,5 +10,17 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Scheme.v8_3 {
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class contractCompletingDataTypeContractInfo : Costs.Eis.Scheme.SchemeInterfaces223.IcontractCompletingDataTypeContractInfo {
 
+        public string guid { get; set; }
+        
+        public string name { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime contractDate { get; set; }
+        
+        public string agencyName { get; set; }
+        
+        public string supplierName { get; set; }
+        
+        public string lotInfo { get; set; }
     }
 }
