@@ -7,8 +7,20 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/contract/1")]
     public partial class contractAcceptanceDocType {
 
+        public string guidCompletingInfo { get; set; }
+        
+        public long positionOrdinal { get; set; }
+        
+        public long docOrdinal { get; set; }
+        
+        public string name { get; set; }
+        
+        public string number { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime date { get; set; }
     }
 }
