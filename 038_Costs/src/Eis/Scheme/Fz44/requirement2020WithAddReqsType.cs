@@ -10,5 +10,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class requirement2020WithAddReqsType {
 
+        [System.Xml.Serialization.XmlArrayItemAttribute("addRequirement", IsNullable=false)]
+        public requirement2020WithAddReqsTypeAddRequirement[] addRequirements { get; set; }
     }
 }
