@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Costs.Domain;
-using Costs.Domain.Интеграция;
 using Mirivex.Clr;
 using Mirivex.Domain;
 
