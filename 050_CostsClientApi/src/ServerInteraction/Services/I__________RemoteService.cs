@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Costs.Domain;
 using Costs.ClientApi.Interfaces;
-using Costs.Domain.Dto;
 using Costs.Domain.РасчетНМЦК;
-using Costs.Models.JWS;
 
 namespace Costs.ClientApi.ServerInteraction.Services
 {

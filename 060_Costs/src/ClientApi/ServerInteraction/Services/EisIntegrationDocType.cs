@@ -1,9 +1,6 @@
-using Costs.BackupManager.Core.Interface;
 using Costs.ClientApi.Exceptions;
 using Costs.ClientApi.ExternalServices.Services;
 using Costs.Domain;
-using Costs.Domain.Обоснование;
-using Costs.Domain.Договор;
 using Costs.Domain.РасчетНМЦК;
 using Mirivex.Domain;
 

@@ -1,4 +1,3 @@
-using Costs.Eis.Models;
 using Mirivex.Helpers;
 using System.Xml.Linq;
 

@@ -6,7 +6,6 @@ using System;
 using System.Linq;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using Costs.Domain.IO.Deserializing.Notification;
 using Mirivex.Clr.Standard;
 using System.Collections.Immutable;
 

@@ -1,0 +1,65 @@
+using System;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Security;
+using System.Text;
+using System.Threading.Tasks;
+using Costs.ClientApi.ServerInteraction.Services;
+using Costs.Domain;
+using Xunit;
+
+namespace Costs.Tests.Infrastructure
+{
+    /// <summary>Client API remote services against a local listener that answers as the server's controller routes do.</summary>
+    public class RemoteServiceRouteTests
+    {
+        // serves exactly one request: records its method and path with query, answers with the given status and JSON body
+        private static (HttpClient client, Task<string> request) OneShotServer(int status, string json)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            listener.Start();
+            var request = Task.Run(async () =>
+            {
+                try
+                {
+                    var ctx = await listener.GetContextAsync();
+                    var seen = ctx.Request.HttpMethod + " " + ctx.Request.Url.PathAndQuery;
+                    var bytes = Encoding.UTF8.GetBytes(json);
+                    ctx.Response.StatusCode = status;
+                    ctx.Response.ContentType = "application/json; charset=utf-8";
+                    ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    ctx.Response.Close();
+                    return seen;
+                }
+                finally { listener.Close(); }
+            });
+            return (new HttpClient { BaseAddress = new Uri($"http://127.0.0.1:{port}") }, request);
+        }
+
+        [Fact]
+        public void Control44_asks_the_data_route_with_the_controllers_parameter_names()
+        {
+            var (client, request) = OneShotServer(200, "{\"БезКбк\":true,\"Год\":2024,\"СуммаЗакупокСУчётомЭкономии\":1500.5}");
+            var result = new Контроль44RemoteService(client).Get(new Заказчик { Id = 7 }, 2024, true);
+
+            // Kontrol44Controller: [Route("data")] Get(int zakazchikId, int year, bool offKbk)
+            Assert.Equal("GET /api/kontrol44/data/?zakazchikId=7&year=2024&offKbk=True", request.Result);
+            Assert.True(result.БезКбк);
+            Assert.Equal(1500.5m, result.СуммаЗакупокСУчётомЭкономии);
+        }
+
+        [Fact]
+        public void Control44_turns_an_unauthorized_answer_into_a_security_error()
+        {
+            var (client, request) = OneShotServer(401, "\"token expired\"");
+            Assert.Throws<SecurityException>(() => new Контроль44RemoteService(client).Get(new Заказчик { Id = 7 }, 2024, false));
+            request.Wait();
+        }
+    }
+}
