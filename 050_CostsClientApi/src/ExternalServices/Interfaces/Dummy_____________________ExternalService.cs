@@ -23,5 +23,9 @@ namespace Costs.ClientApi.ExternalServices.Interfaces
         {
             return new List<ЛекарственныйПрепаратDto>();
         }
+
+        public List<ЛекарственныйПрепаратDto> SearchAggregated(ЛекарственныеПрепаратыArgs args) => new List<ЛекарственныйПрепаратDto>();
+
+        public List<ЛекарственныйПрепаратDto> GetDrugsWithoutTnByCode(GetDrugsWithoutTnByCodeArgs args) => new List<ЛекарственныйПрепаратDto>();
     }
 }

@@ -31,6 +31,9 @@ namespace Costs.ClientApi.ServerInteraction.Services
 			return response.GetContent<РезультатПроверкиСидовСпецификаций>();
 		}
 
+		// api/sidfixer has no executions check (the controller holds that service but serves no action for it)
+		public РезультатПроверкиСидовИсполнений ПроверитьСидыИсполнений(ПроверкаАктуальностиСидовИсполненийКонтрактаArgs args) => throw new System.NotSupportedException("api/sidfixer: no executions check");
+
 		public РезультатПроверкиСидовЭтаповИсполнения ПроверитьСидыЭтаповИсполнения(ПроверкаАктуальностиСидовЭтаповИсполненияArgs args)
 		{
 			var url = $"{baseUrl}/checkExecutionStages";
