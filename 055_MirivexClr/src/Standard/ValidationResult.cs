@@ -22,7 +22,7 @@ namespace Mirivex.Clr.Standard
         {
             get
             {
-                return this.Items.Where(x => x.ErrorType == ErrorType.Error);
+                return this.Items.Where(x => x.ErrorType == ErrorType.Error || x.ErrorType == ErrorType.Critical);
             }
         }
 
@@ -40,7 +40,13 @@ namespace Mirivex.Clr.Standard
             Error,
 
             [System.ComponentModel.Description("Warning")]
-            Warning
+            Warning,
+
+            /// <summary>
+            /// Counted as an error by Errors, HasErrors and ErrorsToString.
+            /// </summary>
+            [System.ComponentModel.Description("Critical")]
+            Critical
         }
 
         public class ValidationResultItem : IEquatable<ValidationResultItem>
@@ -169,6 +175,14 @@ namespace Mirivex.Clr.Standard
             this.AddItem(0, message, type);
         }
 
+        /// <summary>
+        /// A coded message with no type given is a warning (the decree checks report their advice so).
+        /// </summary>
+        public void AddItem(int errorCode, string message)
+        {
+            this.AddItem(errorCode, message, ErrorType.Warning);
+        }
+
         public void AddItem(int errorCode, string message, ErrorType type, string propertyName = null)
         {
             var item = new ValidationResultItem(errorCode, message, type);
@@ -275,7 +289,7 @@ namespace Mirivex.Clr.Standard
 
         public bool HasErrors()
         {
-            return Items.Any(x => x.ErrorType == ErrorType.Error);
+            return Items.Any(x => x.ErrorType == ErrorType.Error || x.ErrorType == ErrorType.Critical);
         }
 
         public bool HasWarnings()
@@ -349,9 +363,9 @@ namespace Mirivex.Clr.Standard
             var i = 1;
             var message = string.Empty;
 
-            foreach (var item in Items.Where(x => x.ErrorType == errorType))
+            foreach (var item in Items.Where(x => x.ErrorType == errorType || (errorType == ErrorType.Error && x.ErrorType == ErrorType.Critical)))
             {
-                // Numbering counts only items of the requested type, starting at 1; a null Message
+                // Numbering counts only items of the requested type (Critical with Error), starting at 1; a null Message
                 // throws on Trim.
                 message = this.AddLine(message, i + ". " + item.Message.Trim());
                 i++;
