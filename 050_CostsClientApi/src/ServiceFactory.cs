@@ -1,3 +1,4 @@
+using Costs.Domain.Security;
 using System;
 using System.Collections.Generic;
 using Costs.ClientApi.ExternalServices.Interfaces;

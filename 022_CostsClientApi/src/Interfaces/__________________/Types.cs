@@ -1,3 +1,4 @@
+using Закупки = Costs.Domain.Закупки;
 using System.Collections.Generic;
 using System.Linq;
 using Mirivex.Clr;

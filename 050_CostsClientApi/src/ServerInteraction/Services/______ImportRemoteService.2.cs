@@ -1,3 +1,4 @@
+using Costs.Domain.Services.Interfaces.ИмпортОплат;
 using System.Collections.Generic;
 using Costs.Tools.Core.ИмпортОплат;
 

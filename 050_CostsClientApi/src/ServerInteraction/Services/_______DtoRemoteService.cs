@@ -1,3 +1,4 @@
+using Закупки = Costs.Domain.Закупки;
 using System.Collections.Generic;
 using Costs.ClientApi.Core;
 using Costs.Domain;
@@ -17,6 +18,8 @@ namespace Costs.ClientApi.ServerInteraction.Services {
     public ЗакупкаDtoRemoteService(System.Net.Http.HttpClient client) {
       _client = client;
     }
+
+    public void Dispose() { } // the HttpClient is shared, not owned here
     
     public IList<Закупки.ЗакупкаDto> GetDtoAll(ЗакупкаDtoFilter filter, Закупки.ЗакупкаDtoProperties columns, int текущийГод) {
       return GetAll(filter, columns, текущийГод);

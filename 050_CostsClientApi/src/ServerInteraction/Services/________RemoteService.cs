@@ -25,6 +25,8 @@ namespace Costs.ClientApi.ServerInteraction.Services {
     /// This uses the "Ex" endpoint, not the default entity path that the other methods use through
     /// entityService.
     /// </summary>
+    public bool Exists() => Exist(); // the built IЗаказчикService (030) names it Exists
+
     public bool Exist() {
       lock (this.syncRoot) {
         var response = this.client.GetResponse($@"{ExApiPath}/exists");

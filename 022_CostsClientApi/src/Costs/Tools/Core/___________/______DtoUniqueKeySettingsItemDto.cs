@@ -1,3 +1,4 @@
+using Costs.Domain.Services.Interfaces.ИмпортОплат;
 namespace Costs.Tools.Core.ИмпортОплат
 {
 	/// <summary>
