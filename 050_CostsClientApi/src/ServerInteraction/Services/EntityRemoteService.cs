@@ -123,7 +123,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
       var response = client.Put(requestUri, entity);
 
       if (response.IsSuccessStatusCode)
-        return EntityActionResult.Validation(response.GetContent<ValidationResult>());
+        return EntityActionResult.Fail(response.GetContent<ValidationResult>());
 
       throw response.CreateException();
     }

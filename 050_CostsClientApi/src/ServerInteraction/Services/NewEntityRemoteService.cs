@@ -155,7 +155,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
             if( response.IsSuccessStatusCode )
             {
                 ValidationResult vr = response.GetContent<ValidationResult>();
-                return EntityActionResult.Validation( vr );
+                return EntityActionResult.Fail( vr );
             }
 
             throw response.CreateException();

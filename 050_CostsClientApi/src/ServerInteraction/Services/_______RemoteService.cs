@@ -162,7 +162,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
 
         public EntityActionResult Validate(Закупка закупка)
         {
-            return EntityActionResult.Validation(CostsValidate(закупка));
+            return EntityActionResult.Fail(CostsValidate(закупка));
         }
 
         public EntityActionResult Update(Закупка закупка, bool ignoreWarnings)
