@@ -1,3 +1,4 @@
+using static System.String;
 using System;
 using System.Collections.Generic;
 using System.Linq;

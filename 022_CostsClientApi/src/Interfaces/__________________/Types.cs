@@ -45,7 +45,7 @@ namespace Costs.ClientApi.Interfaces.ИмпортЗакупокИзЕис
         public ValidationResult ToValidationResult()
         {
             // Each error string becomes one item with code 0.
-            var result = new ValidationResult() { Items = Errors.WithEnumerable().Select(x => new ValidationResult.ValidationResultItem(0, x)).ToList() };
+            var result = new ValidationResult() { Items = Errors.WithEnumerable().Select(x => new ValidationResult.ValidationResultItem(0, x, ValidationResult.ErrorType.Error)).ToList() };
             // A failed save with a null or empty error list still gets one default error, so the
             // report never reads as success when Success is false.
             if (!Success && (Errors == null || !Errors.Any()))

@@ -11,8 +11,8 @@ namespace Costs.ClientApi.Interfaces.ИмпортЗакупокИзЕис
         {
             // Falls back to the contract registry number prefixed with "K". With no projection at
             // all this yields just "K".
-            return ЗакупкаИзЕисProjection?.Извещение?.РеестровыйНомер ?? 
-                   "K" + ЗакупкаИзЕисProjection?.Контракт?.РеестровыйНомер;
+            return ЗакупкаИзЕисProjection?.Извещение?.РеестровыйНомерЗакупки ?? 
+                   "K" + ЗакупкаИзЕисProjection?.Контракт?.РеестровыйНомерКонтракта;
         }
     }
 }
