@@ -90,7 +90,7 @@ internal class ЗагрузкаИсполнения223RemoteServiceFromLogs : I�
             .Where(c => c.Contains("zip"))
             .Select(c => _objectLoggingService.DataFromLogsExtractor.ExtractGuidFromLogLine(c))
             .Select(c => _objectLoggingService.DataFromLogsExtractor.ReadFromFile<(List<string> Query, string Response)>(c))
-            .Select(c => (c.Query.ToHashSet(), c.Response))
+            .Select(c => (Enumerable.ToHashSet(c.Query), c.Response))
             .ToList()
             .FirstOrDefault(c => c.Item1.SetEquals(contractPerformanceGuids)).Response;
     }
