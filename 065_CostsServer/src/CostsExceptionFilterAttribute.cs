@@ -46,7 +46,7 @@ namespace Costs.Server
 			
 			if (context.Exception.GetType() == typeof(HttpRequestException))
 			{
-				Statistics.Event(Статистика.StatisticActions.ServerOperationFailure.ExternalServerRequestError
+				Statistics.Event(Costs.Statistic.Статистика.StatisticActions.ServerOperationFailure.ExternalServerRequestError
 								, new { message = context.Exception.ToString(), controller = cInfo});
 			}
 			else

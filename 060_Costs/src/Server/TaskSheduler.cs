@@ -58,7 +58,7 @@ namespace Costs.Server
 		public TaskSheduler JustInTimeAndOnStart<T>(Action<T> action, int hours, int minutes, ILog log, TimeSpan? startDelay = null) where T : class
 		{
 			Action anAction = () => DoWork<T>(action);
-			tasks.Add(new JustInTimeTask(anAction: anAction, hours: hours, minutes: minutes, log: log, startDelay: startDelay));
+			tasks.Add(new JustInTimeTask(action: anAction, hours: hours, minutes: minutes, log: log, startDelay: startDelay));
 			return this;
 		}
 

@@ -113,11 +113,11 @@ namespace Costs.Server.Controllers
 		{
 			if (entity == null)
 			{
-				return EntityActionResult.Fail("entity is null");
+				return EntityActionResult.Fail(ValidationResult.Error("entity is null"));
 			}
 			if (entity.Id != 0)
 			{
-				return EntityActionResult.Fail("Id!=0");
+				return EntityActionResult.Fail(ValidationResult.Error("Id!=0"));
 			}
 			ValidationResult validationResult = PreAdding(entity);
 			if (validationResult.HasErrors() || (validationResult.HasWarnings() && !ignoreWarnings))
@@ -143,7 +143,7 @@ namespace Costs.Server.Controllers
 			catch (EntityIsOldException ex)
 			{
 				log.Error(ex.ToString());
-				return EntityActionResult.Fail("Устаревший объект");
+				return EntityActionResult.Fail(ValidationResult.Error("Устаревший объект"));
 			}
 		}
 

@@ -362,7 +362,7 @@ namespace Costs.Server.Core
 			{
 				scheduler
 					.JustInTimeAndOnStart<FileStorageCleaningTask>(t => t.DoWork(), 1, 0, log
-						, runOnceTimeDelta: TimeSpan.FromSeconds(60))
+						, startDelay: TimeSpan.FromSeconds(60))
 					.RunOnce<OrphanCleanerService>(x => x.DoWork(),
 						schedulerSettings.OrphanCleanerService_RunOnce_TaskStartDelay)
 					.AtTimeOfDay<DbCheckTask>(t => t.CheckWithLock(),
