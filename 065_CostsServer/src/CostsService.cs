@@ -66,7 +66,7 @@ namespace Costs.Server
 				serverStateInfo.ServiceState = ServiceState.NotInitialized;
 				httpSelfHostConfiguration = new HttpSelfHostConfiguration(string.Format("http://0.0.0.0:{0}", port));
 				httpSelfHostConfiguration.MaxReceivedMessageSize = int.MaxValue;
-				httpSelfHostConfiguration.MapHttpAttributeRoutes();
+				httpSelfHostConfiguration.MapHttpAttributeRoutes(new InheritedDirectRouteProvider());
 				httpSelfHostConfiguration.Routes.MapHttpRoute("controller+action", "api/{controller}/{action}");
 				httpSelfHostConfiguration.Routes.MapHttpRoute("controller", "api/{controller}");
 				var tokenAuthenticationHandler = new TokenAuthenticationHandler();
