@@ -30,7 +30,7 @@ namespace Costs.NetUtils
     /// <param name="paramDto">Объект, свойства которого будут использованы для формирования дополнений</param>
     /// <param name="dateFormat">Формат дат</param>
     /// <returns></returns>
-    public static string GetParamSuffix(object paramDto, string dateFormat = "dd.MM.yyyy") =>
+    public static string GetParamSuffix(this object paramDto, string dateFormat = "dd.MM.yyyy") =>
       GenerateUrlSuffix(paramDto.GetType().GetProperties()
         .Where(info => info.GetValue(paramDto, null) != null)
         .ToDictionary(info => info.Name, info =>
