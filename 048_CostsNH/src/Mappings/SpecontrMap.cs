@@ -183,7 +183,7 @@ namespace Costs.NH.Mappings
 
             // Each criterion owns its indicators: with AllDeleteOrphan, removing an indicator from
             // the bag deletes its row, and deleting the criterion deletes all of them.
-            HasMany(x => x.Показатели).BatchSize(5).AsBag().Cascade.AllDeleteOrphan().KeyColumn(name: "KriteriyNestoimostnoyId").ForeignKeyConstraintName("FK_PokazatelNestoimost_KriteriyNestoimostnoy");
+            HasMany(x => x.Показатели).BatchSize(5).AsBag().Cascade.AllDeleteOrphan().KeyColumn(columnName: "KriteriyNestoimostnoyId").ForeignKeyConstraintName("FK_PokazatelNestoimost_KriteriyNestoimostnoy");
         }
     }
 
