@@ -74,6 +74,14 @@ create table VozvratIzlishneUplachennoyNeustoyki (
        primary key (Id)
     );
 
+create table VozvratPereplati (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Data DATETIME not null,
+       Summa DECIMAL(19,5) not null,
+       primary key (Id)
+    );
+
 create table GodAktivnostiZakupki (
         Id BIGINT NOT NULL AUTO_INCREMENT,
        ActivityYear SMALLINT not null,
@@ -112,6 +120,48 @@ create table ZnachenieKachestvennoyHarakteristikiZakupki (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
        QualityDescription VARCHAR(255),
+       `HarakteristikaSpecifikaciiZakupkiId` INTEGER,
+       primary key (Id)
+    );
+
+create table ZnachenieKolichestvennoyHarakteristikiZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       ConcreteValue DECIMAL(29, 11),
+       rangeMin DECIMAL(29, 11),
+       rangeMax DECIMAL(29, 11),
+       rangeMinLimit INTEGER,
+       rangeMaxLimit INTEGER,
+       `HarakteristikaSpecifikaciiZakupkiId` INTEGER,
+       primary key (Id)
+    );
+
+create table InformaciyaObIntegraciiSOOS (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       ImportInfoJson VARCHAR(255),
+       TipPlanaGrafika INTEGER default 0  not null,
+       ReestroviyNomer VARCHAR(255),
+       NomerPoziciiVPlanGrafike VARCHAR(255),
+       NomerZakupkiVRamkahPPG INTEGER,
+       OtpravlyatVneshniyNomerPozicii TINYINT(1) not null,
+       PriostanovitZagruzku TINYINT(1) not null,
+       ReestroviyNomerPlanaGrafikaYavniy VARCHAR(255),
+       VremyaPopitkiOtpravkiVEis DATETIME,
+       IKZ VARCHAR(255),
+       NomerPlanaZakupok VARCHAR(255),
+       NomerZakupkiVRamkahPPZ BIGINT,
+       ImportSaveUtc DATETIME,
+       primary key (Id)
+    );
+
+create table IstochnikFinansirovaniya (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Naimenovanie VARCHAR(255) not null unique,
+       VidByudgeta INTEGER,
        primary key (Id)
     );
 
@@ -199,6 +249,107 @@ create table cached_notification (
        primary key (Id)
     );
 
+create table LekarstvenniyPreparat4Zakupka (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       KodMNN VARCHAR(255),
+       NaimenovanieMNN VARCHAR(255),
+       VneshniyKodMNN VARCHAR(255),
+       YavlyaetsyaGNVLP TINYINT(1) not null,
+       YavlyaetsyaNarkoticheskim TINYINT(1) not null,
+       VneshniyKodTN VARCHAR(255),
+       KodTN VARCHAR(255),
+       TorgovoeNaimenovanie VARCHAR(255),
+       LekarstvennayaForma VARCHAR(255),
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       ZnachenieDozirovki DECIMAL(19,5) not null,
+       NomerRegUdostovereniya VARCHAR(255),
+       VladelecRegUdostovereniya VARCHAR(255),
+       DataObnovleniyaRegUdostovereniya DATETIME,
+       Proizvoditel VARCHAR(255),
+       countryKod VARCHAR(255),
+       countryNaimenovanie VARCHAR(255),
+       NazvanieUpakovki VARCHAR(255),
+       KolvoUpakovkiPervichnoe DECIMAL(19,5) not null,
+       KolvoUpakovkiVtorichnoe INTEGER not null,
+       PolnayaFormaDozirovki VARCHAR(255),
+       KomplektnostUpakovki VARCHAR(255),
+       PrichinaIzmeneniyaCode VARCHAR(255),
+       Sid BIGINT,
+       ExternalSid VARCHAR(255),
+       SumaryPackagingQuantity DECIMAL(19,5),
+       Kolichestvo DECIMAL(29, 11),
+       KoefficientKratnosti DECIMAL(21, 5),
+       primary key (Id)
+    );
+
+create table LekarstvenniyPreparat4ZakupkaDopVariant (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       KodMNN VARCHAR(255),
+       NaimenovanieMNN VARCHAR(255),
+       VneshniyKodMNN VARCHAR(255),
+       YavlyaetsyaGNVLP TINYINT(1) not null,
+       YavlyaetsyaNarkoticheskim TINYINT(1) not null,
+       VneshniyKodTN VARCHAR(255),
+       KodTN VARCHAR(255),
+       TorgovoeNaimenovanie VARCHAR(255),
+       LekarstvennayaForma VARCHAR(255),
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       ZnachenieDozirovki DECIMAL(19,5) not null,
+       NomerRegUdostovereniya VARCHAR(255),
+       VladelecRegUdostovereniya VARCHAR(255),
+       DataObnovleniyaRegUdostovereniya DATETIME,
+       Proizvoditel VARCHAR(255),
+       countryKod VARCHAR(255),
+       countryNaimenovanie VARCHAR(255),
+       NazvanieUpakovki VARCHAR(255),
+       KolvoUpakovkiPervichnoe DECIMAL(19,5) not null,
+       KolvoUpakovkiVtorichnoe INTEGER not null,
+       PolnayaFormaDozirovki VARCHAR(255),
+       KomplektnostUpakovki VARCHAR(255),
+       PrichinaIzmeneniyaCode VARCHAR(255),
+       Sid BIGINT,
+       ExternalSid VARCHAR(255),
+       SumaryPackagingQuantity DECIMAL(19,5),
+       Kolichestvo DECIMAL(29, 11),
+       KoefficientKratnosti DECIMAL(21, 5),
+       drug_LekarstvenniyPreparatContainer4IzveschenieId INTEGER,
+       primary key (Id)
+    );
+
+create table LekarstvenniyPreparat4Kontrakt (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       DrugTradeNameSid BIGINT,
+       KodMNN VARCHAR(255),
+       NaimenovanieMNN VARCHAR(255),
+       VneshniyKodMNN VARCHAR(255),
+       YavlyaetsyaGNVLP TINYINT(1) not null,
+       VneshniyKodTN VARCHAR(255),
+       KodTN VARCHAR(255),
+       TorgovoeNaimenovanie VARCHAR(255),
+       LekarstvennayaForma VARCHAR(255),
+       okeiKodOKEI VARCHAR(10),
+       ZnachenieDozirovki DECIMAL(19,5) not null,
+       NomerRegUdostovereniya VARCHAR(255),
+       VladelecRegUdostovereniya VARCHAR(255),
+       DataObnovleniyaRegUdostovereniya DATETIME,
+       Proizvoditel VARCHAR(255),
+       countryKod VARCHAR(255),
+       countryNaimenovanie VARCHAR(255),
+       NazvanieUpakovki VARCHAR(255),
+       KolvoUpakovkiPervichnoe DECIMAL(19,5) not null,
+       KolvoUpakovkiVtorichnoe INTEGER not null,
+       SumaryPackagingQuantity DECIMAL(22, 11),
+       PolnayaFormaDozirovki VARCHAR(255),
+       KomplektnostUpakovki VARCHAR(255),
+       PrichinaIzmeneniyaCode VARCHAR(255),
+       primary key (Id)
+    );
+
 create table RaschetNmck (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
@@ -220,6 +371,33 @@ create table StrokaRaschetaNmck (
        okeiKodOKEI VARCHAR(255),
        okeiNaimenovanie VARCHAR(255),
        Kolichestvo DECIMAL(19,5),
+       ReestrovieCeniJson VARCHAR(255) not null,
+       RaschetNmckId INTEGER,
+       primary key (Id)
+    );
+
+create table RaschetNmckMedIzdelia (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Nazvanie VARCHAR(255) not null,
+       SposobRaschetaCeni INTEGER default 0 ,
+       HarakteristikiObjektovZakupki VARCHAR(255),
+       DataRascheta DATETIME,
+       primary key (Id)
+    );
+
+create table StrokaRaschetaNmckMedIzdelia (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       PoryadkoviyNomer INTEGER,
+       NaimenovanieTRU VARCHAR(255),
+       OKPD2 VARCHAR(255),
+       KTRU VARCHAR(255),
+       KlassifikatorKoda INTEGER default 0  not null,
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       Kolichestvo DECIMAL(19,5),
+       Nds INTEGER not null,
        ReestrovieCeniJson VARCHAR(255) not null,
        RaschetNmckId INTEGER,
        primary key (Id)
@@ -254,11 +432,44 @@ create table StrokaRaschetaNmckPvh (
        primary key (Id)
     );
 
+create table NpaPoState14DlyaIzvescheniya (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       KodNPA VARCHAR(255) not null,
+       Primechanie VARCHAR(255),
+       DopuskayutsyaIsklyucheniya TINYINT(1) default False  not null,
+       PrichinaDopuskaIsklyucheniy VARCHAR(255),
+       primary key (Id)
+    );
+
+create table ZaprosCen_ObjektZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Naimenovanie TEXT,
+       Kolichestvo DECIMAL(29, 11),
+       KlassifikatorKoda INTEGER not null,
+       OKPD2_KTRU VARCHAR(255),
+       `Order` INTEGER not null,
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       primary key (Id)
+    );
+
 create table ObjemZakupokNaGod (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
        God INTEGER not null,
        Objem DECIMAL(19,5) not null,
+       primary key (Id)
+    );
+
+create table OplataDetalizaciya (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       KBK VARCHAR(20),
+       Statya VARCHAR(3),
+       Summa DECIMAL(12, 2) not null,
+       IstochnikFinansirovaniyaId INTEGER,
+       PodrazdelenieId INTEGER,
        primary key (Id)
     );
 
@@ -307,6 +518,38 @@ create table OtvetstvennoeLico (
        primary key (Id)
     );
 
+create table PlanOplatiOsobojPPG (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       God INTEGER not null,
+       ObschayaSumma DECIMAL(19,5) not null,
+       KBKId INTEGER,
+       StatyaId INTEGER,
+       IstochnikFinansirovaniyaId INTEGER,
+       PodrazdelenieId INTEGER,
+       primary key (Id)
+    );
+
+create table PlanOplatiPG (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       God INTEGER not null,
+       ObschayaSumma DECIMAL(19,5) not null,
+       KBKId INTEGER,
+       StatyaId INTEGER,
+       IstochnikFinansirovaniyaId INTEGER,
+       PodrazdelenieId INTEGER,
+       primary key (Id)
+    );
+
+create table Pereplata (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Data DATETIME not null,
+       Summa DECIMAL(19,5) not null,
+       primary key (Id)
+    );
+
 create table PlanZakupokEISData (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
@@ -316,6 +559,31 @@ create table PlanZakupokEISData (
        ReestroviyNomerZakazchika VARCHAR(255) not null,
        ReestroviyNomerPZ VARCHAR(255) not null unique,
        DataZagruzki DATETIME not null,
+       primary key (Id)
+    );
+
+create table PlanOplatiZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       God INTEGER not null,
+       OplataIzByudgetaNaGod INTEGER,
+       EtapCode varchar(29) CHARACTER SET 'ascii'  NULL DEFAULT NULL,
+       PodrazdelenieId INTEGER,
+       KBKId INTEGER,
+       StatyaId INTEGER,
+       IstochnikFinansirovaniyaId INTEGER,
+       Month1 DECIMAL(19,5) not null,
+       Month2 DECIMAL(19,5) not null,
+       Month3 DECIMAL(19,5) not null,
+       Month4 DECIMAL(19,5) not null,
+       Month5 DECIMAL(19,5) not null,
+       Month6 DECIMAL(19,5) not null,
+       Month7 DECIMAL(19,5) not null,
+       Month8 DECIMAL(19,5) not null,
+       Month9 DECIMAL(19,5) not null,
+       Month10 DECIMAL(19,5) not null,
+       Month11 DECIMAL(19,5) not null,
+       Month12 DECIMAL(19,5) not null,
        primary key (Id)
     );
 
@@ -431,6 +699,47 @@ create table RaschetNMCKdto (
        primary key (Id)
     );
 
+create table SpecifikaciyaZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       NacRegim INTEGER,
+       PredustanovlenoPO TINYINT(1),
+       IsklyucheniyaNacRegim TINYINT(1),
+       IsklyucheniyaNacRegimObosnovanie TEXT,
+       NaimenovaniePerechnyaNacRegim VARCHAR(255),
+       trademark TEXT,
+       isEquivalentDeliveryAllowed TINYINT(1) not null,
+       serviceMarks TEXT,
+       SID BIGINT,
+       ExternalSid VARCHAR(255),
+       TipObjektaZakupki INTEGER not null,
+       OKPD VARCHAR(255),
+       UtochnenieOKPD2 VARCHAR(12),
+       summa DECIMAL(19,5) not null,
+       Kolichestvo DECIMAL(29, 11),
+       KolichestvoTekstom VARCHAR(255),
+       IspolzovatKolichestvoTekstom TINYINT(1) not null,
+       CenaZaEdinicu DECIMAL(23, 11),
+       NevozmognoOpredelitKolichestvo TINYINT(1) default False  not null,
+       Opisanie VARCHAR(255),
+       MinimalnieTrebovaniya VARCHAR(255),
+       `Order` INTEGER not null,
+       ObosnovanieTekstovihHarakteristik VARCHAR(255),
+       KTRU VARCHAR(255),
+       NKMI VARCHAR(30),
+       MedIzdelie TINYINT UNSIGNED default 0  not null,
+       KlassifikatorKoda INTEGER not null,
+       PodrazdelenieId INTEGER,
+       okeiKodOKEI VARCHAR(255),
+       okeiNaimenovanie VARCHAR(255),
+       KategoriyaRashodovId INTEGER,
+       drug_ObosnovanieSvedeniyObUpakovke VARCHAR(255),
+       drug_NeobhodimoUkazatSvedeniyaObUpakovke TINYINT(1) not null,
+       drug_LekarstvenniyPreparat4ZakupkaId INTEGER,
+       drug_GruppaVzaimozamenyaemostiId INTEGER,
+       primary key (Id)
+    );
+
 create table SpisanieNeustoyki (
         Id INTEGER NOT NULL AUTO_INCREMENT,
        Version INTEGER not null,
@@ -439,6 +748,23 @@ create table SpisanieNeustoyki (
        NomerDokumenta VARCHAR(100),
        OsnovanieSpisaniya INTEGER,
        Summa DECIMAL(19, 2) default 0  not null,
+       primary key (Id)
+    );
+
+create table SposobZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Naimenovanie VARCHAR(255),
+       Zakon INTEGER not null,
+       TipRazmescheniya INTEGER not null,
+       PodtipRazmescheniya INTEGER not null,
+       SluchayRazmescheniya INTEGER not null,
+       VElektronnoyForme TINYINT(1) not null,
+       PoState111 TINYINT(1) not null,
+       Permanent TINYINT(1) not null,
+       Actual TINYINT(1) not null,
+       KodVEis VARCHAR(255),
+       GlavnyiKodVEis VARCHAR(255),
        primary key (Id)
     );
 
@@ -469,6 +795,22 @@ create table AmountsReducedByPenalty (
        primary key (Id)
     );
 
+create table HarakteristikaSpecifikaciiZakupki (
+        Id INTEGER NOT NULL AUTO_INCREMENT,
+       Version INTEGER not null,
+       Code VARCHAR(255),
+       `Order` INTEGER,
+       Naimenovanie VARCHAR(255),
+       NaimenovanieKakNaFtp VARCHAR(255),
+       Vid INTEGER,
+       Instrukciya TINYINT UNSIGNED,
+       Tip INTEGER not null,
+       ObyazatelnaKPrimeneniyu TINYINT(1),
+       ZaprosCen_ObjektZakupkiId INTEGER,
+       SpecifikaciyaZakupkiId INTEGER,
+       primary key (Id)
+    );
+
 create index index_requestDocumentId on UploadTask (RequestDocumentId);
 
 create index index_sendingstatus on UploadTask (SendingStatus);
@@ -477,11 +819,29 @@ create index IXYear on GodAktivnostiZakupki (ActivityYear);
 
 create index DopSoglashenie_DataZaklyucheniya on DopSoglashenie (DataZaklyucheniya);
 
+alter table ZnachenieKachestvennoyHarakteristikiZakupki 
+        add index (`HarakteristikaSpecifikaciiZakupkiId`), 
+        add constraint FK_KachestvennoeZnachenie_HarakteristikaSpecifikaciiZakupki 
+        foreign key (`HarakteristikaSpecifikaciiZakupkiId`) 
+        references HarakteristikaSpecifikaciiZakupki (Id);
+
+alter table ZnachenieKolichestvennoyHarakteristikiZakupki 
+        add index (`HarakteristikaSpecifikaciiZakupkiId`), 
+        add constraint FK_KolichestvennoeZnachenie_harakteristikaspecifikaciizakupki 
+        foreign key (`HarakteristikaSpecifikaciiZakupkiId`) 
+        references HarakteristikaSpecifikaciiZakupki (Id);
+
 alter table KategoriyaRashodov 
         add index (KategoriyaRashodovId), 
         add constraint FK_KategoriyaRashodov_KategoriyaRashodov 
         foreign key (KategoriyaRashodovId) 
         references KategoriyaRashodov (Id);
+
+alter table LekarstvenniyPreparat4ZakupkaDopVariant 
+        add index (drug_LekarstvenniyPreparatContainer4IzveschenieId), 
+        add constraint FK_LekarstvenniyPreparat4ZakDopVariant2Container 
+        foreign key (drug_LekarstvenniyPreparatContainer4IzveschenieId) 
+        references SpecifikaciyaZakupki (Id);
 
 alter table StrokaRaschetaNmck 
         add index (RaschetNmckId), 
@@ -489,17 +849,115 @@ alter table StrokaRaschetaNmck
         foreign key (RaschetNmckId) 
         references RaschetNmck (Id);
 
+alter table StrokaRaschetaNmckMedIzdelia 
+        add index (RaschetNmckId), 
+        add constraint FK_StrokaRaschetaNmckMedIzdelia_RaschetNmckMedIzdelia 
+        foreign key (RaschetNmckId) 
+        references RaschetNmckMedIzdelia (Id);
+
 alter table StrokaRaschetaNmckPvh 
         add index (RaschetNMCKPvhId), 
         add constraint FK_StrokaRaschetaNmckPvh_RaschetNMCKPvh 
         foreign key (RaschetNMCKPvhId) 
         references RaschetNMCKPvh (Id);
 
+alter table OplataDetalizaciya 
+        add index (IstochnikFinansirovaniyaId), 
+        add constraint FK_oplatadetal_IstochnikFinansirovaniya 
+        foreign key (IstochnikFinansirovaniyaId) 
+        references IstochnikFinansirovaniya (Id);
+
+alter table OplataDetalizaciya 
+        add index (PodrazdelenieId), 
+        add constraint Fk_oplatadetal_Podrazdelenie 
+        foreign key (PodrazdelenieId) 
+        references Podrazdelenie (Id);
+
 alter table OplataNeustoykiVozvrat 
         add index (VozvratIzlishneUplachennoyNeustoykiId), 
         add constraint FK_OplataNeustoykiVozvrat_VozvratIzlishneUplachennoyNeustoyki 
         foreign key (VozvratIzlishneUplachennoyNeustoykiId) 
         references VozvratIzlishneUplachennoyNeustoyki (Id);
+
+create index PlanOplatiOsobojPPG_god on PlanOplatiOsobojPPG (God);
+
+alter table PlanOplatiOsobojPPG 
+        add index (KBKId), 
+        add constraint FK_PlanOplatiOsobojPPG_KBK 
+        foreign key (KBKId) 
+        references KBK (Id);
+
+alter table PlanOplatiOsobojPPG 
+        add index (StatyaId), 
+        add constraint FK_PlanOplatiOsobojPPG_Statya 
+        foreign key (StatyaId) 
+        references Statya (Id);
+
+alter table PlanOplatiOsobojPPG 
+        add index (IstochnikFinansirovaniyaId), 
+        add constraint FK_PlanOplatiOsobojPPG_IstochnikFinansirovaniya 
+        foreign key (IstochnikFinansirovaniyaId) 
+        references IstochnikFinansirovaniya (Id);
+
+alter table PlanOplatiOsobojPPG 
+        add index (PodrazdelenieId), 
+        add constraint FK_PlanOplatiOsobojPPG_Podrazdelenie 
+        foreign key (PodrazdelenieId) 
+        references Podrazdelenie (Id);
+
+create index PlanOplatiPG_god on PlanOplatiPG (God);
+
+alter table PlanOplatiPG 
+        add index (KBKId), 
+        add constraint FK_PlanOplatiPG_KBK 
+        foreign key (KBKId) 
+        references KBK (Id);
+
+alter table PlanOplatiPG 
+        add index (StatyaId), 
+        add constraint FK_PlanOplatiPG_Statya 
+        foreign key (StatyaId) 
+        references Statya (Id);
+
+alter table PlanOplatiPG 
+        add index (IstochnikFinansirovaniyaId), 
+        add constraint FK_PlanOplatiPG_IstochnikFinansirovaniya 
+        foreign key (IstochnikFinansirovaniyaId) 
+        references IstochnikFinansirovaniya (Id);
+
+alter table PlanOplatiPG 
+        add index (PodrazdelenieId), 
+        add constraint FK_PlanOplatiPG_Podrazdelenie 
+        foreign key (PodrazdelenieId) 
+        references Podrazdelenie (Id);
+
+create index PlanOplatiZakupki_god on PlanOplatiZakupki (God);
+
+create index PlanOplatiZakupki_byudget on PlanOplatiZakupki (OplataIzByudgetaNaGod);
+
+alter table PlanOplatiZakupki 
+        add index (PodrazdelenieId), 
+        add constraint FK_PlanOplatiZakupki_Podrazdelenie 
+        foreign key (PodrazdelenieId) 
+        references Podrazdelenie (Id);
+
+alter table PlanOplatiZakupki 
+        add index (KBKId), 
+        add constraint FK_PlanOplatiZakupki_KBK 
+        foreign key (KBKId) 
+        references KBK (Id);
+
+alter table PlanOplatiZakupki 
+        add index (StatyaId), 
+        add constraint FK_PlanOplatiZakupki_Statya 
+        foreign key (StatyaId) 
+        references Statya (Id);
+
+alter table PlanOplatiZakupki 
+        add index (IstochnikFinansirovaniyaId), 
+        add constraint FK_PlanOplatiZakupki_IstochnikFinansirovaniya 
+        foreign key (IstochnikFinansirovaniyaId) 
+        references IstochnikFinansirovaniya (Id);
 
 alter table Podrazdelenie 
         add index (PodrazdelenieId), 
@@ -519,10 +977,46 @@ alter table PrikreplenniyFaylVRastorgenii
         foreign key (RastorgenieId) 
         references Rastorgenie (Id);
 
+alter table SpecifikaciyaZakupki 
+        add index (PodrazdelenieId), 
+        add constraint FK_SpecifikaciyaZakupki_Podrazdelenie 
+        foreign key (PodrazdelenieId) 
+        references Podrazdelenie (Id);
+
+alter table SpecifikaciyaZakupki 
+        add index (KategoriyaRashodovId), 
+        add constraint FK_SpecifikaciyaZakupki_KategoriyaRashodov 
+        foreign key (KategoriyaRashodovId) 
+        references KategoriyaRashodov (Id);
+
+alter table SpecifikaciyaZakupki 
+        add index (drug_LekarstvenniyPreparat4ZakupkaId), 
+        add constraint FK_LPContainer4Zak_LP4Zak 
+        foreign key (drug_LekarstvenniyPreparat4ZakupkaId) 
+        references LekarstvenniyPreparat4Zakupka (Id);
+
+alter table SpecifikaciyaZakupki 
+        add index (drug_GruppaVzaimozamenyaemostiId), 
+        add constraint FK_LPContainer4Zak_GruppaVzaimozamenyaemosti 
+        foreign key (drug_GruppaVzaimozamenyaemostiId) 
+        references GruppaVzaimozamenyaemosti (Id);
+
 alter table Statya 
         add index (StatyaId), 
         add constraint FK_Statya_Statya 
         foreign key (StatyaId) 
         references Statya (Id);
+
+alter table HarakteristikaSpecifikaciiZakupki 
+        add index (ZaprosCen_ObjektZakupkiId), 
+        add constraint FK_Harakteristika_ZaprosCen_ObjektZakupki 
+        foreign key (ZaprosCen_ObjektZakupkiId) 
+        references ZaprosCen_ObjektZakupki (Id);
+
+alter table HarakteristikaSpecifikaciiZakupki 
+        add index (SpecifikaciyaZakupkiId), 
+        add constraint FK_harakteristika_specifikaciyazakupki 
+        foreign key (SpecifikaciyaZakupkiId) 
+        references SpecifikaciyaZakupki (Id);
 
 INSERT INTO dbversion (Version) VALUES (779);
