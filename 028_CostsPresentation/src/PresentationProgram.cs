@@ -416,6 +416,11 @@ namespace Costs.Presentation
                 return;
             }
 
+            // Workplace registration (api/connections), carried over from the older start (028/Program.cs):
+            // the session reports itself while it runs and is released on exit.
+            var connectionsManager = new ConnectionsManager(serviceFactory.GetConnectionsRemoteService(), sessionId);
+            Application.ApplicationExit += (s, a) => { connectionsManager.Dispose(); };
+
             var GlobalKeyValueStorage = serviceFactory.GetKeyValueStorage();
             var settingsDao = new НастройкиDAO(GlobalKeyValueStorage, keyValueFileStorage);
 
