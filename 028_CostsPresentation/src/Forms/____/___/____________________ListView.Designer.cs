@@ -3,7 +3,7 @@ using System.ComponentModel;
 
 namespace Costs.Presentation.Forms.НМЦК.ПВХ
 {
-    partial class СтрокаРасчетаНмцкПвхListView : EditableDXGridView
+    public partial class СтрокаРасчетаНмцкПвхListView : EditableDXGridView
     {
         /// <summary> 
         /// Обязательная переменная конструктора.

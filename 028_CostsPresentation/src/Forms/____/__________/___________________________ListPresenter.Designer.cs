@@ -9,7 +9,6 @@ using Costs.Domain.Контракты;
 using Costs.Controls.EditableDxGrid.RepositoryItems;
 using Costs.Domain.ReadonlyСправочники;
 
-using static Costs.Domain.ОкругениеДля;
 using Costs.ClientApi.ExternalServices.Interfaces;
 using Mirivex.Controls.EditableDxGrid.ColumnDataAdapters;
 using Costs.Domain.РасчетНМЦК;

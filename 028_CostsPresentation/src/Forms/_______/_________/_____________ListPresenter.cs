@@ -19,7 +19,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
         /// Sorts by Order only when every item has a nonzero one. For example, orders 3, 1, 2 give
         /// 1, 2, 3, but 3, 0, 2 keep their given sequence.
         /// </summary>
-        protected override (IList<ОбъектЗакупки> сортированныеОбъектыЗакупки, bool компенсацияIsNull) SortItemsBeforeSet(IEnumerable<ОбъектЗакупки> объектЗакупкиs)
+        protected override (IList<ОбъектЗакупки> items, bool sortByComparer) SortItemsBeforeSet(IEnumerable<ОбъектЗакупки> объектЗакупкиs)
         {
             if (объектЗакупкиs.All(c => c.Order != 0))
             {

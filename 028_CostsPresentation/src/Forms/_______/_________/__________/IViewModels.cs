@@ -33,7 +33,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
 	internal interface IНеустойкаViewModelView : IИИДокументViewModelView
 	{
-		UIMappings.IНеустойкаMappingView НеустойкаView { get; }
+		Costs.Presentation.UIMappings.IНеустойкаMappingView НеустойкаView { get; }
 	}
 
 	/// <summary>
@@ -42,7 +42,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 	/// </summary>
 	internal interface IРасторжениеViewModelView : IИИДокументViewModelView, IEditorView
 	{
-		UIMappings.IРасторжениеMappingView РасторжениеMappingView { get; }
+		Costs.Presentation.UIMappings.IРасторжениеMappingView РасторжениеMappingView { get; }
 	}
 
 	/// <summary>

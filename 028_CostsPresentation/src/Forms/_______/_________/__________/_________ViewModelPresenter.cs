@@ -1,3 +1,4 @@
+using Costs.Domain.Контракты.Исполнение;
 using System;
 using Costs.Domain.Контракты;
 using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.Неустойки;

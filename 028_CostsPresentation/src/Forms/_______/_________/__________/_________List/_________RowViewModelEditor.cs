@@ -1,3 +1,4 @@
+using Costs.Domain.Контракты.Исполнение;
 using System;
 
 using DevExpress.XtraEditors;

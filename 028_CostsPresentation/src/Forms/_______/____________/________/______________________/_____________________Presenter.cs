@@ -1,3 +1,5 @@
+using Costs.Presentation.Presenters.ОтправкаНаООС;
+using Costs.Domain.Контракты;
 using System.Collections.Generic;
 using Costs.Domain;
 using Costs.Domain.Закупки;

@@ -9,7 +9,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Ко�
 
     using Mirivex.Clr;
 
-    using ОтправкаКонтрактаFormResult = Costs.Presentation.Presenters.ОтправкаНаООС.ОтправкаКонтрактаFormResult;
+    using ОтправкаКонтрактаFormResult = Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Контракт.ОтправкаПредставителем.ОтправкаКонтрактаFormResult;
 
     public class ОтправкаКонтрактаFormsService {
         /// <summary>

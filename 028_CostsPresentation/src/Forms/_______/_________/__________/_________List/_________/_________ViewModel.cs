@@ -1,3 +1,4 @@
+using Costs.Domain.Контракты.Исполнение;
 using Costs.Domain.Контракты;
 using Mirivex.UICommon;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
 	{
 		#region Поля
 
-		private readonly Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ControlEventSourceFactory
+		private readonly Costs.Presentation.Forms.Закупки.Контракты.ControlEventSourceFactory
 			controlEventSourceFactory;
 
 		private readonly T _control;
@@ -22,7 +22,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
 			// the guard's current state. eventsGuard is set by its field initializer before this
 			// body runs.
 			controlEventSourceFactory =
-				new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ControlEventSourceFactory(control,
+				new Costs.Presentation.Forms.Закупки.Контракты.ControlEventSourceFactory(control,
 					() => { return eventsGuard.EventsSupressed; });
 		}
 
@@ -38,7 +38,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
 
 		#region Методы
 
-		protected Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ControlEventSource CreateEvent(
+		protected Costs.Presentation.Forms.Закупки.Контракты.ControlEventSource CreateEvent(
 			System.Func<System.EventHandler> handler)
 		{
 			return controlEventSourceFactory.CreateEvent(handler);
