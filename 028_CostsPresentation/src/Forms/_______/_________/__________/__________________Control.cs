@@ -19,7 +19,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             DocumentNum = new StringDataSource(teNum, false);
             // The date is wrapped with NotNull to back the non-nullable DateTime, although the
             // editor starts empty.
-            DocumentDate = new DateTimeWrappers.DateTimeDataSource(dtcDate).NotNull();
+            DocumentDate = new Mirivex.Controls.ControlWrappers.DateTimeWrappers.DateTimeDataSource(dtcDate).NotNull();
         }
 
         public IDataSource<string> DocumentName { get; private set; }

@@ -56,7 +56,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
         {
             get
             {
-                if (Тип != ТипХарактеристикиКачественнаяКоличественная.КачественнаяХарактеристика)
+                if (Тип != ТипХарактеристикиКачественнаяКоличественная.Качественная)
                     return Array.Empty<ЗначениеКачественнойХарактеристикиЗакупки>();
 
                 var gridDataSource = gridView.GridControl.DataSource as IEnumerable<ЗначениеХарактеристикиЗакупкиGridViewViewModel>;
@@ -77,7 +77,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             }
             set
             {
-                if (Тип != ТипХарактеристикиКачественнаяКоличественная.КачественнаяХарактеристика) return;
+                if (Тип != ТипХарактеристикиКачественнаяКоличественная.Качественная) return;
                 // The saved values are kept for the getter, so this setter must run before the
                 // getter; until then the array is null. A null value throws here.
                 _значенияКачественнойХарактеристики = value.ToArray();
@@ -98,7 +98,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
         {
             get
             {
-                if (Тип != ТипХарактеристикиКачественнаяКоличественная.КоличественнаяХарактеристика)
+                if (Тип != ТипХарактеристикиКачественнаяКоличественная.Количественная)
                     return Array.Empty<ЗначениеКоличественнойХарактеристикиЗакупки>();
 
                 var gridDataSource = gridView.GridControl.DataSource as IEnumerable<ЗначениеХарактеристикиЗакупкиGridViewViewModel>;
@@ -116,7 +116,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             }
             set
             {
-                if (Тип != ТипХарактеристикиКачественнаяКоличественная.КоличественнаяХарактеристика) return;
+                if (Тип != ТипХарактеристикиКачественнаяКоличественная.Количественная) return;
                 _значенияКоличественнойХарактеристики = value.ToArray();
                 foreach (var vm in gridView.GridControl.DataSource as IEnumerable<ЗначениеХарактеристикиЗакупкиGridViewViewModel>)
                 {
@@ -131,13 +131,13 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             // A new data source means new rows, all unchecked; earlier checks are not carried
             // over.
             gridView.GridControl.DataSource = качественныеЗначенияИзСправочника?.Select(x => new ЗначениеХарактеристикиЗакупкиGridViewViewModel(x)).ToList();
-            _тип = ТипХарактеристикиКачественнаяКоличественная.КачественнаяХарактеристика;
+            _тип = ТипХарактеристикиКачественнаяКоличественная.Качественная;
         }
 
         public void SetКоличественныеСправочныеЗначения(IEnumerable<ЗначениеКоличественнойХарактеристикиЗакупки> количественныеЗначенияИзСправочника)
         {
             gridView.GridControl.DataSource = количественныеЗначенияИзСправочника?.Select(x => new ЗначениеХарактеристикиЗакупкиGridViewViewModel(x)).ToList();
-            _тип = ТипХарактеристикиКачественнаяКоличественная.КоличественнаяХарактеристика;
+            _тип = ТипХарактеристикиКачественнаяКоличественная.Количественная;
         }
 
         private static void InitGrid(GridView gridView)

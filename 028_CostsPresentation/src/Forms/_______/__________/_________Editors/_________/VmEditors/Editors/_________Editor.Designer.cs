@@ -34,7 +34,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
             this.InitializeComponent();
 
             this.Наименование = new EnumDataSource<НаименованиеType>(this.comboBoxEditНаименование, false).NotNull();
-            this.Сумма = new DecimalDataSource(this.textEditСумма, 0.0m).OnlyPositive().Precision(2);
+            this.Сумма = new DecimalDataSource(this.textEditСумма, (decimal?)0.0m).OnlyPositive().Precision(2);
             this.Дата = new Mirivex.UICommon.LambdaDataSource<DateTime>(() => this.dateEditДата.DateTime, dateTime => this.dateEditДата.DateTime = dateTime);
         }
 
