@@ -172,7 +172,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 			// Procurement method codes that are missing from the mapping are used as they are in
 			// the notice URL path, lower-cased.
 			var spoobZakupki = способыЗакупкиUrlMapping.Value.ContainsKey(args.Value.КодСпособаЗакупки) ? способыЗакупкиUrlMapping.Value[args.Value.КодСпособаЗакупки] : args.Value.КодСпособаЗакупки;
-			var prepareUrl = string.Format("https://zakupki.gov.ru/epz/order/notice/{0}/view/common-info.html?regNumber={1}", spoobZakupki.ToLower(), args.Value.РеестровыйНомерТЗ);
+			var prepareUrl = string.Format("https://zakupki.gov.ru/epz/order/notice/{0}/view/common-info.html?regNumber={1}", spoobZakupki.ToLower(), args.Value.РеестровыйНомер);
 			return prepareUrl;
 		}
 

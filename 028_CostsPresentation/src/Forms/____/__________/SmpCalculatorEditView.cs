@@ -138,9 +138,9 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 			this.radioButtonPriceAggTypeПоСредневзвешенной.CheckedChanged += (s, e) =>
 			{
 				if (radioButtonPriceAggTypeПоСредневзвешенной.Checked)
-					if (СпособРасчетаЦены.Value != НМЦКМедИзделияСпособРасчетаЦены.СредневзвешеннаяЦена)
+					if (СпособРасчетаЦены.Value != НМЦКМедИзделияСпособРасчетаЦены.Средневзвешенная)
 					{
-						СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.СредневзвешеннаяЦена;
+						СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.Средневзвешенная;
 						СпособРасчетаЦены.FireValueChanged();
 					}
 			};
@@ -148,9 +148,9 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 			this.radioButtonAggTypeПоМинимальной.CheckedChanged += (s, e) =>
 			{
 				if (radioButtonAggTypeПоМинимальной.Checked)
-					if (СпособРасчетаЦены.Value != НМЦКМедИзделияСпособРасчетаЦены.МинимальнаяЦена)
+					if (СпособРасчетаЦены.Value != НМЦКМедИзделияСпособРасчетаЦены.Минимум)
 					{
-						СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.МинимальнаяЦена;
+						СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.Минимум;
 						СпособРасчетаЦены.FireValueChanged();
 					}
 			};
@@ -158,9 +158,9 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 			this.radioButtonPriceAggTypeПоСредней.CheckedChanged += (s, e) =>
 			{
 				if (radioButtonPriceAggTypeПоСредней.Checked)
-					if (СпособРасчетаЦены.Value != НМЦКМедИзделияСпособРасчетаЦены.СредняяЦена)
+					if (СпособРасчетаЦены.Value != НМЦКМедИзделияСпособРасчетаЦены.Среднее)
 					{
-						СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.СредняяЦена;
+						СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.Среднее;
 						СпособРасчетаЦены.FireValueChanged();
 					}
 			};
@@ -170,15 +170,15 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 			// A value matching none of the three leaves every button as it is.
 			this.СпособРасчетаЦены.ValueChanged += (s, e) =>
 			{
-				if (!this.radioButtonAggTypeПоМинимальной.Checked && СпособРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.МинимальнаяЦена)
+				if (!this.radioButtonAggTypeПоМинимальной.Checked && СпособРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.Минимум)
 				{
 					this.radioButtonAggTypeПоМинимальной.Checked = true;
 				}
-				else if (!this.radioButtonPriceAggTypeПоСредней.Checked && СпособРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.СредняяЦена)
+				else if (!this.radioButtonPriceAggTypeПоСредней.Checked && СпособРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.Среднее)
 				{
 					this.radioButtonPriceAggTypeПоСредней.Checked = true;
 				}
-                else if (!this.radioButtonPriceAggTypeПоСредневзвешенной.Checked && СпособРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.СредневзвешеннаяЦена)
+                else if (!this.radioButtonPriceAggTypeПоСредневзвешенной.Checked && СпособРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.Средневзвешенная)
                 {
                     this.radioButtonPriceAggTypeПоСредневзвешенной.Checked = true;
                 }

@@ -31,7 +31,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
     {
       var positionsWithRegistryOrKp = row.РеестровыеЦены.Where(x => x != null);
 
-      return positionsWithRegistryOrKp.Any(x => !string.IsNullOrEmpty(x.РеестровыйНомерЦеныМедИзделия) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
+      return positionsWithRegistryOrKp.Any(x => !string.IsNullOrEmpty(x.РеестровыйНомер) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
     }
 
 

@@ -34,7 +34,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
         {
             // A row gets an extra detail line under its price only when one of its prices has a
             // registry number or a commercial offer.
-            return row.РеестровыеЦены.Where(x => x != null).Any(x => !string.IsNullOrEmpty(x.РеестровыйНомерКонтракта) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
+            return row.РеестровыеЦены.Where(x => x != null).Any(x => !string.IsNullOrEmpty(x.РеестровыйНомер) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
         }
 
         private List<РеестроваяЦенаАнализРынка> GetДопЦены(СтрокаРасчетаНМЦКАнализРынка row)

@@ -143,8 +143,8 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Этапы
 			// These are nullable integer sources, so an empty field gives null and the stage is
 			// not built.
 			ДнейСДатыЗаключенияКонтракта = new NullIntDataSource(decimalTextBoxДнейСДатыЗаключенияКонтракта, true);
-			ТипДнейСДатыЗаключенияКонтракта = new EnumDataSource<ТипДней>(comboBoxEditТипДнейСДатыЗаключения, ТипДней.КалендарныеДни, false);
-			ТипДнейСДатыНачалаИсполненияКонтракта = new EnumDataSource<ТипДней>(comboBoxEditТипДнейСНачалаИсполнения, ТипДней.КалендарныеДни, false);
+			ТипДнейСДатыЗаключенияКонтракта = new EnumDataSource<ТипДней>(comboBoxEditТипДнейСДатыЗаключения, ТипДней.Календарные, false);
+			ТипДнейСДатыНачалаИсполненияКонтракта = new EnumDataSource<ТипДней>(comboBoxEditТипДнейСНачалаИсполнения, ТипДней.Календарные, false);
 			ДнейСДатыНачалаИсполненияКонтракта = new NullIntDataSource(decimalTextBoxДнейСДатыНачалаИсполненияКонтракта, true);
 			#endregion
 

@@ -27,8 +27,8 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Проце�
 
             ДатаВремяНачалаПодачиЗаявокLocal
                 = new LambdaDataSource<DateTime?>(
-                    get: GetДатаВремяНачалаПодачиЗаявокLocal,
-                    set: SetДатаВремяНачалаПодачиЗаявокLocal);
+                    getter: GetДатаВремяНачалаПодачиЗаявокLocal,
+                    setter: SetДатаВремяНачалаПодачиЗаявокLocal);
 
             ДатаВремяОкончанияПодачиЗаявокLocal
                 = new LambdaDataSource<DateTime?>(GetДатаВремяОкончанияПодачиЗаявок,

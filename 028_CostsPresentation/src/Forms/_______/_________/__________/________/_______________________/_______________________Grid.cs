@@ -21,7 +21,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
             // Tax type and amount are required; the free-text column for other taxes and
             // contributions is optional. No caption function is passed for the enum column.
-            this.gridPresenter.Enum("Вид документа", x => x.Налог)
+            this.gridPresenter.Enum<КодВидаДокументаНалога>("Вид документа", x => x.Налог)
                               .NotNull()
                               .WidthByDefault(250)
                               .Decimal("Сумма", x => x.Сумма)

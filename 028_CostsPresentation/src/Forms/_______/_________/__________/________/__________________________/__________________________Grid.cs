@@ -27,7 +27,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
             // Column order here is the grid's column order; each NotNull and WidthByDefault
             // qualifies the column declared just before it.
-            this.gridPresenter.Enum("Тип взыскания", x => x.ТипВзыскания, this.GetТипИПричинаCaption)
+            this.gridPresenter.Enum<ТипВзысканияНаНеустойку>("Тип взыскания", x => x.ТипВзыскания, this.GetТипИПричинаCaption)
                               .NotNull()
                               .WidthByDefault(200)
                               .String("Наименование документа", x => x.НаименованиеДокументаТребованияЗаказчика)

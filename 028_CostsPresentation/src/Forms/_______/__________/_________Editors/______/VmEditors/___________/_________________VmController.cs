@@ -55,8 +55,8 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
             InitDataSource(_vmList);
             InitGrid(_gridViewДетализация, _vmList);
             InitColumnsComboBox(_checkedComboBoxColumns);
-            _gridViewДетализация.AddДобавитьКопиюCommand<ДетализацияОплатыVm>(barButtonItemДобавитьКопию, CopyVm);
-            _gridViewДетализация.AddУдалитьCommand(barButtonItemDelete);
+            GridViewTools.AddДобавитьКопиюCommand<ДетализацияОплатыVm>(_gridViewДетализация, barButtonItemДобавитьКопию, CopyVm);
+            GridViewTools.AddУдалитьCommand(_gridViewДетализация, barButtonItemDelete);
         }
 
         private ДетализацияОплатыVm CopyVm(ДетализацияОплатыVm vm)
@@ -326,7 +326,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
             gridView.OptionsSelection.EnableAppearanceFocusedCell = true;
 
             // Checkbox selection lets several rows be picked for the delete and copy commands.
-            gridView.EnableCheckBoxSelection();
+            GridViewTools.EnableCheckBoxSelection(gridView);
         }
 
         private void AddColumns(GridView gv)
