@@ -13,7 +13,7 @@ using Mirivex.Controls.GroupList;
 
 namespace Costs.Presentation.Forms.ЗакупкаList
 {
-	static class ЗакупкаColumnBuilderFactory
+	static partial class ЗакупкаColumnBuilderFactory
     {
         /// <summary>
         /// Never assigned; it only gives nameof a typed member to name, so column member names
