@@ -20,7 +20,7 @@ namespace Costs.Presentation.UIMappings
 			// The 223-FZ and 44-FZ logins are separate components, each bound to its own set of
 			// view fields. Mixing the two sets would store one law's login, password or thumbprint
 			// under the other.
-			ComponentBind(
+			this.ComponentBind(
 				x => x.Credentials223Fz,
 				y =>
 				{
@@ -29,7 +29,7 @@ namespace Costs.Presentation.UIMappings
 					y.Bind(x => x.CertificateThumbprint, view.CertificateThumbprint223Fz);
 				});
 
-			ComponentBind(
+			this.ComponentBind(
 				x => x.Credentials44Fz,
 				y =>
 				{

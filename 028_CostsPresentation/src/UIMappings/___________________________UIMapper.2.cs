@@ -24,21 +24,21 @@ namespace Costs.Presentation.UIMappings
 
             // Each section's flag is read through a lambda. The view's current value then decides
             // visibility whenever it is checked, not the value at construction.
-            ComponentBind(x => x.ВскрытиеЗаявок, z =>
+            this.ComponentBind(x => x.ВскрытиеЗаявок, z =>
             {
                 z.Bind(x => x.ДатаВскрытияUtc, view.ДатаВскрытияUtc);
                 z.Bind(x => x.ИнформацияОВскрытии, view.ИнформацияОВскрытии);
                 z.Bind(x => x.МестоВскрытия, view.МестоВскрытия);
             }).SetVisibility(() => view.ВскрытиеЗаявокVisisble);
 
-            ComponentBind(x => x.ПредоставлениеРазъясненийДокументации, z =>
+            this.ComponentBind(x => x.ПредоставлениеРазъясненийДокументации, z =>
             {
                 z.Bind(x => x.ДатаНачалаUtc, view.ДатаВремяНачалаПредоставленияРазъясненийДокументацииUtc);
                 z.Bind(x => x.ДатаОкончанияUtc, view.ДатаВремяОкончанияПредоставленияРазъясненийДокументацииUtc);
                 z.Bind(x => x.ТекстРазъяснений, view.ТекстПредоставленияРазъясненийДокументации);
             }).SetVisibility(() => view.ПредоставлениеРазъясненийVisisble);
 
-            ComponentBind(x => x.РассмотрениеЗаявок, z =>
+            this.ComponentBind(x => x.РассмотрениеЗаявок, z =>
             {
                 z.Bind(x => x.ДатаРассмотренияUtc, view.ДатаРассмотренияUtc);
                 z.Bind(x => x.ДатаПодачиОкончательныхПредложенийUtc, view.ДатаПодачиОкончательныхПредложенийUtc);
@@ -49,20 +49,20 @@ namespace Costs.Presentation.UIMappings
 
             // Final offers opening uses generic property names (ДатаUtc, Место). The "Финальн"
             // view fields are what tell it apart from the first opening.
-            ComponentBind(x => x.ВскрытиеОкончательныхПредложений, z =>
+            this.ComponentBind(x => x.ВскрытиеОкончательныхПредложений, z =>
             {
                 z.Bind(x => x.ДатаUtc, view.ДатаФинальногоВскрытияUtc);
                 z.Bind(x => x.Место, view.МестоФинальногоВскрытия);
                 z.Bind(x => x.ИнформацияОВскрытии, view.ИнформацияОФинальномВскрытии);
             }).SetVisibility(() => view.ФинальноеВскрытиеVisible);
 
-            ComponentBind(x => x.ПредквалификационныйОтбор, z =>
+            this.ComponentBind(x => x.ПредквалификационныйОтбор, z =>
             {
                 z.Bind(x => x.ДатаUtc, view.ДатаПредквалифиционногоОтбораUtc);
                 z.Bind(x => x.Место, view.МестоПредквалифиционногоОтбора);
             }).SetVisibility(() => view.ПредквалификационныйОтборVisible);
 
-            ComponentBind(x => x.ИнформацияПоЗапросуКотировок, z =>
+            this.ComponentBind(x => x.ИнформацияПоЗапросуКотировок, z =>
             {
                 z.Bind(x => x.СрокЗаключенияКонтракта, view.СрокЗаключенияКонтракта);
                 z.Bind(x => x.УсловияПризнанияПобедителяУклонившимся, view.УсловияПризнанияПобедителяУклонившимся);
@@ -72,7 +72,7 @@ namespace Costs.Presentation.UIMappings
             // One component holds both the bid date and the results date. It stays shown when
             // either the auction or the results section is visible, so neither section loses its
             // date.
-            ComponentBind(x => x.ПроведениеАукциона, z =>
+            this.ComponentBind(x => x.ПроведениеАукциона, z =>
             {
                 z.Bind(x => x.ДатаПодачиПредложенийLocal, view.ДатаПодачиПредложенийАукционLocal);
                 z.Bind(x => x.ДатаПодведенияИтоговLocal, view.ДатаПодведенияИтоговАукционаLocal);
