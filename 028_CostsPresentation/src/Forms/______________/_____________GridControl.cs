@@ -38,7 +38,7 @@ namespace Costs.Presentation.Forms.ЛимитыРасходов
 
             // The period column is read-only, so users can edit only the amounts.
             gridPresenter
-                .Enum("Период", x => x.ЧастьГода)
+                .Enum<Mirivex.Domain.Standard.Периоды.ЧастьГода>("Период", x => x.ЧастьГода)
                 .WidthByDefault(100)
                 .ReadOnly()
                 .Decimal("Сумма", x => x.Сумма);

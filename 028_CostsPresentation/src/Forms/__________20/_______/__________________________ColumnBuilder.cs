@@ -10,7 +10,7 @@ using Mirivex.Clr.Standard;
 
 namespace Costs.Presentation.Forms.ПланГрафик20.Позиция
 {
-    public static class ПозицииПланаГрафикаЗакупокColumnBuilder
+    public static partial class ПозицииПланаГрафикаЗакупокColumnBuilder
     {
         private static IEnumerable<string> GetКодыСтатейПлановОплат(ПозицияПланаГрафикаЗакупок entry)
         {
