@@ -28,12 +28,12 @@ namespace Costs.Tools.Core
             var validationResult = new ValidationResult();
             // A contract listed on two or more of these lines gives one error that names every
             // line it appears on; a line with no breakdown entry adds nothing.
-            var grouped = GetPairs(calculator, ОбъемДляОбороныСтраны)
-                .Concat(GetPairs(calculator, ОбъемУслугПоПредоставлениюКредитов))
-                .Concat(GetPairs(calculator, ОбъемЗакупокУЕдинственногоПоставщика))
-                .Concat(GetPairs(calculator, ОбъемЗакупокЗакрытымСпособом))
-                .Concat(GetPairs(calculator, ОбъемЗакупокЛпИМедизделия))
-                .Concat(GetPairs(calculator, ОбъемРаботВОбластиИспользованияАтомнойЭнергии))
+            var grouped = GetPairs(calculator, Оборона_2_1)
+                .Concat(GetPairs(calculator, Кредиты_2_2))
+                .Concat(GetPairs(calculator, ЕП_выгружаемый_2_3))
+                .Concat(GetPairs(calculator, ЗакрытыйСпособ_2_5))
+                .Concat(GetPairs(calculator, ЛпИМедизделия_2_6))
+                .Concat(GetPairs(calculator, АтомнаяЭнергия_2_4))
                 .GroupBy(x => x.Dto)
                 .Where(x => x.Several());
 
@@ -60,8 +60,8 @@ namespace Costs.Tools.Core
         {
             var validationResult = new ValidationResult();
             // Credit-service contracts must not also be counted among small-business purchases.
-            var grouped = GetPairs(calculator, ОбъемУслугПоПредоставлениюКредитов)
-                .Concat(GetPairs(calculator, ОбъемЗакупокУСМП))
+            var grouped = GetPairs(calculator, Кредиты_2_2)
+                .Concat(GetPairs(calculator, СМП_5))
                 .GroupBy(x => x.Dto)
                 .Where(x => x.Several());
 

@@ -1,6 +1,6 @@
 using JetBrains.Annotations;
 using Mirivex.Clr.Standard;
-using Mirivex.Clr.Standard.Collections;
+using Mirivex.Clr.Collections;
 
 namespace Costs.Tools.Core
 {
