@@ -1,0 +1,15 @@
+namespace Costs.Tools
+{
+    /// <summary>
+    /// Известный презентер: Id - ключ, под которым окно регистрируется в менеджере форм и
+    /// восстанавливается при следующем запуске, Title - заголовок окна.
+    /// </summary>
+    public class KnownPresenter
+    {
+        public string Id { get; set; }
+
+        public string Title { get; set; }
+
+        public override string ToString() => Title ?? Id;
+    }
+}
