@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Decree.Models;
-using Costs.Decree.Постановления.Постановление1289;
 using Costs.DecreeValidation;
 using Costs.Domain.Interfaces;
 using Costs.ПостановленияValidators.Standard.Interfaces;
@@ -24,7 +23,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
                 return validationResult;
             }
 
-            if (проверяемая.ПроверяемаяСущность == ПроверяемаяСущность.Проект)
+            if (проверяемая.ПроверяемаяСущность == ПроверяемаяСущность.ПозицияПг)
             {
                 CheckППГ(проверяемая, validationResult);
             }
