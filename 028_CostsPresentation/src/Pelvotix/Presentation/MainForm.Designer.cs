@@ -1,4 +1,4 @@
-namespace Pelvotix.Presentation {
+namespace Costs.Presentation {
     partial class MainForm {
         private void InitializeComponentPart5() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));

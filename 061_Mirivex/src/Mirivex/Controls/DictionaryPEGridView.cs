@@ -182,7 +182,7 @@ namespace Mirivex.Controls
                 .ToSet();
             // Rows that are not IEntity give a null Id, which the set never holds, so they are
             // never checked.
-            pGridView.Check(x => ids.Contains((x as IEntity)?.Id));
+            pGridView.Check<object>(x => ids.Contains((x as IEntity)?.Id));
         }
 
         public override void SetMultiselectMode(bool multiselect) => pGridView.Multiselect = multiselect;

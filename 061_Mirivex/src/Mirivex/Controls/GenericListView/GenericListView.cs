@@ -54,11 +54,11 @@ namespace Mirivex.Controls.GenericListView
             Height = 520;
         }
 
-        public void Setup(ColumnBuilder<T> columnBuilder, Func<T, object> idAccessor, bool multiSelect)
+        public void Setup(ColumnBuilder<T> columnBuilder, Func<T, object> idAccessor, bool multiselect)
         {
             this.idAccessor = idAccessor ?? (x => x);
-            this.multiSelect = multiSelect;
-            gridView.Init(columnBuilder, this.idAccessor, multiSelect, true);
+            multiSelect = multiselect;
+            gridView.Init(columnBuilder, this.idAccessor, multiselect, true);
         }
 
         public string Caption
