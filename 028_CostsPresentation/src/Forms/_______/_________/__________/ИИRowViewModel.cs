@@ -38,6 +38,9 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             return text;
         }
 
+        /// <summary>Text of the menu item that moves a document into this group.</summary>
+        public string GroupMoveTitle() => ToString();
+
         // one group per execution record, whatever row it was built for
         public override bool Equals(object obj) => obj is ИИRowViewModel other && ReferenceEquals(other.ИнформацияОбИсполнении, ИнформацияОбИсполнении);
 
