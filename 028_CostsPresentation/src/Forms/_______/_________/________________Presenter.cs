@@ -45,7 +45,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
             if (!толькоАбсолютныеДатыКакВКонтрактеРаньшеБылоИОстается)
             {
                 _этапыEditableObjectListPresenter
-                    .Bool("С даты заключения", z => z.IsFromConclusionDate)
+                    .Check("С даты заключения", z => z.IsFromConclusionDate)
                         .WidthByDefault(115)
                         .DisableIf(x => этапыУказываютсяДатамиСДатыЗаключения.IsValid && !этапыУказываютсяДатамиСДатыЗаключения.Value)
                         .VisibleIf(
@@ -53,7 +53,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
                                 (этапыУказываютсяДатамиСДатыЗаключения.IsValid && этапыУказываютсяДатамиСДатыЗаключения.Value) ||
                                 (этапыУказываютсяДатамиСДатыНачалаИсполнения.IsValid && этапыУказываютсяДатамиСДатыНачалаИсполнения.Value)
                         )
-                    .Bool("Не ранее даты заключения", z => z.isNotEarlierConclusionDate)
+                    .Check("Не ранее даты заключения", z => z.isNotEarlierConclusionDate)
                         .WidthByDefault(155)
                         .DisableIf(
                             x => (этапыУказываютсяДатамиСДатыНачалаИсполнения.IsValid && !этапыУказываютсяДатамиСДатыНачалаИсполнения.Value) ||
@@ -255,7 +255,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
                 {
                     // The snapshot holds clones, so edits made in place to the grid's row objects
                     // do not alter the previous state before the next comparison.
-                    предыдущееСостояниеЭтапов.AddRange(этапы.Select(x => (ЭтапИсполненияЗакупки)x.CloneWithoutId()));
+                    предыдущееСостояниеЭтапов.AddRange(этапы.Select(x => (ЭтапИсполненияЗакупки)x.CreateCopy()));
                 }
             }
         }
