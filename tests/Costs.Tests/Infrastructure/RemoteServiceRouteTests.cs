@@ -6,6 +6,7 @@ using System.Security;
 using System.Text;
 using System.Threading.Tasks;
 using Costs.ClientApi.ServerInteraction.Services;
+using Costs.ClientApi.Interfaces.PaperDocsGenerator;
 using Costs.Domain;
 using Xunit;
 
@@ -60,6 +61,30 @@ namespace Costs.Tests.Infrastructure
             var (client, request) = OneShotServer(401, "\"token expired\"");
             Assert.Throws<SecurityException>(() => new Контроль44RemoteService(client).Get(new Заказчик { Id = 7 }, 2024, false));
             request.Wait();
+        }
+        [Fact]
+        public void Entity_add_posts_to_the_add_route_and_takes_the_servers_id()
+        {
+            var (client, request) = OneShotServer(200, "{\"Id\":42}");
+            var entity = new ИсточникФинансирования();
+            var result = new EntityRemoteService<ИсточникФинансирования>(client, "api/FinancingSources").Add(entity, false);
+
+            // EntityController: [Route("add")] Post(bool ignoreWarnings, T entity)
+            Assert.Equal("POST /api/FinancingSources/add?ignoreWarnings=False", request.Result);
+            Assert.False(result.IsFail);
+            Assert.Equal(42, entity.Id);
+        }
+
+        [Fact]
+        public void Paper_docs_request_rejects_an_inn_whose_check_digit_is_wrong()
+        {
+            const string innError = "ИНН должен состоять из 10 цифр и иметь корректную контрольную сумму.";
+            var good = new PaperDocsGeneratorRequest { Inn = " 7707083893 ", Kpp = "773601001" };
+            var bad = new PaperDocsGeneratorRequest { Inn = "7707083894", Kpp = "773601001" };
+
+            Assert.DoesNotContain(good.Validate().Items, i => i.Message == innError);
+            Assert.Equal("7707083893", good.Inn);
+            Assert.Contains(bad.Validate().Items, i => i.Message == innError);
         }
     }
 }
