@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Costs.Tests.Infrastructure
 {
+    [Collection("local HTTP listeners")] // Mono's HttpListener: one listener at a time
     public class KeyValueRemoteStorageTests
     {
         [Fact]

@@ -13,6 +13,7 @@ using Xunit;
 namespace Costs.Tests.Infrastructure
 {
     /// <summary>Client API remote services against a local listener that answers as the server's controller routes do.</summary>
+    [Collection("local HTTP listeners")] // Mono's HttpListener: one listener at a time
     public class RemoteServiceRouteTests
     {
         // serves exactly one request: records its method and path with query, answers with the given status and JSON body

@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Costs.Tests.Infrastructure
 {
+    [Collection("local HTTP listeners")]
     public class ServerStateRoundTripTests
     {
         private static int FreePort()
