@@ -14,7 +14,7 @@ namespace Costs.Server.ExternalServices
         /// <summary>
         /// Each tuple pairs a plan identifier with its version.
         /// </summary>
-        List<(string, int)> GetTenderPlanVersions(ЗагрузкаПланаГрафикаЗакупокArgs args);
+        List<(string RegistrationNumber, int Version)> GetTenderPlanVersions(ЗагрузкаПланаГрафикаЗакупокArgs args);
 
         ПланГрафикЗакупок GetTenderPlan20(ЗагрузкаПланаГрафикаЗакупокArgs args);
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.IO;
 using Mirivex.Clr;
 using ApplicationsConstants;
-using MoreLinq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
