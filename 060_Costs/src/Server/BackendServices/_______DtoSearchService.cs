@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using Costs.ClientApi.Interfaces.ЗакупкаDtoSearch;
 using Costs.Domain;
 using JetBrains.Annotations;
-using MoreLinq.Extensions;
 using Mirivex.Domain;
 
 namespace Costs.Server.BackendServices
