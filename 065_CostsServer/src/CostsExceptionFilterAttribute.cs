@@ -9,7 +9,6 @@ using System.Web.Http.Dependencies;
 using System.Web.Http.Filters;
 using Costs.ClientApi.Kontur;
 using Costs.Server.Core.BackendServices;
-using Costs.Server.Services;
 using Costs.Statistic;
 
 namespace Costs.Server
