@@ -60,8 +60,8 @@ namespace Costs.ClientApi.Interfaces.WebViews.NmckDrugs
         {
             return self.SpecificationSource switch
             {
-                NMCKDrugsSpecificationSourceEnum.Eis => self.EisSpec?.ContractPrice,
-                NMCKDrugsSpecificationSourceEnum.ContractsRegistry => self.ContractsRegistryContract?.Price,
+                NMCKDrugsSpecificationSourceEnum.FromEis => self.EisSpec?.ContractPrice,
+                NMCKDrugsSpecificationSourceEnum.FromContractsRegistry => self.ContractsRegistryContract?.Price,
                 _ => (decimal?)null
             };
         }
@@ -74,8 +74,8 @@ namespace Costs.ClientApi.Interfaces.WebViews.NmckDrugs
         {
             return self.SpecificationSource switch
             {
-                NMCKDrugsSpecificationSourceEnum.Eis => self.EisSpec?.ContractRegNum,
-                NMCKDrugsSpecificationSourceEnum.ContractsRegistry => self.ContractsRegistryContract?.ContractNumber,
+                NMCKDrugsSpecificationSourceEnum.FromEis => self.EisSpec?.ContractRegNum,
+                NMCKDrugsSpecificationSourceEnum.FromContractsRegistry => self.ContractsRegistryContract?.ContractNumber,
                 _ => (string)null
             };
         }
@@ -88,8 +88,8 @@ namespace Costs.ClientApi.Interfaces.WebViews.NmckDrugs
         {
             return self.SpecificationSource switch
             {
-                NMCKDrugsSpecificationSourceEnum.Eis => self.EisSpec?.OkeiCode,
-                NMCKDrugsSpecificationSourceEnum.ContractsRegistry => self.ContractsRegistryContract?.OkeiCode,
+                NMCKDrugsSpecificationSourceEnum.FromEis => self.EisSpec?.OkeiCode,
+                NMCKDrugsSpecificationSourceEnum.FromContractsRegistry => self.ContractsRegistryContract?.OkeiCode,
                 _ => (string)null
             };
         }
@@ -103,8 +103,8 @@ namespace Costs.ClientApi.Interfaces.WebViews.NmckDrugs
         {
             return self.SpecificationSource switch
             {
-                NMCKDrugsSpecificationSourceEnum.Eis => self.PackageQuantity is null or 0 ? 1 : self.PackageQuantity,
-                NMCKDrugsSpecificationSourceEnum.ContractsRegistry => self.PackageQuantity is null or 0
+                NMCKDrugsSpecificationSourceEnum.FromEis => self.PackageQuantity is null or 0 ? 1 : self.PackageQuantity,
+                NMCKDrugsSpecificationSourceEnum.FromContractsRegistry => self.PackageQuantity is null or 0
                     ? 1
                     : self.PackageQuantity,
                 _ => throw new ArgumentOutOfRangeException()
@@ -115,8 +115,8 @@ namespace Costs.ClientApi.Interfaces.WebViews.NmckDrugs
         {
             return self.SpecificationSource switch
             {
-                NMCKDrugsSpecificationSourceEnum.Eis => self.EisSpec?.OkeiName,
-                NMCKDrugsSpecificationSourceEnum.ContractsRegistry => self.ContractsRegistryContract?.OkeiName,
+                NMCKDrugsSpecificationSourceEnum.FromEis => self.EisSpec?.OkeiName,
+                NMCKDrugsSpecificationSourceEnum.FromContractsRegistry => self.ContractsRegistryContract?.OkeiName,
                 _ => (string)null
             };
         }

@@ -64,7 +64,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
 		/// <summary>
 		/// All parts are requested unless a caller narrows the request.
 		/// </summary>
-		public PurchasePart Part { get; set; } = PurchasePart.All;
+		public PurchasePart Part { get; set; } = PurchasePart.Все;
 	}
 
 	public abstract class PurchaseXDoc223
