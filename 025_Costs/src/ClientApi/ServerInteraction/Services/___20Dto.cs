@@ -26,7 +26,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
       : base(ппг)
     {
       ПГ = new ПГSelector { Заказчик = new EntityDto<Заказчик>(заказчик), Год = год };
-      НомерПозицииВПг = ппг.ПорядковыйНомерВПГ;
+      НомерПозицииВПг = ппг.Номер;
       // Only payment plans whose Год matches are summed; none matching gives zero.
       ПланОплатНаТекущийГод = ппг.ПланыОплаты.Where(x => x.Год == год).Sum(x => x.ОбщаяСумма);
       // With codes 01.1 and 02.2 this gives "01.1, 02.2"; with no codes it gives an empty string.

@@ -1,5 +1,4 @@
 using Costs.CompatibilityOkpd2.Models;
-using Costs.Повторы.Импорт;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,4 @@
 using Costs.CompatibilityOkpd2.Models;
-using Costs.ProcurementPreparation.Models;
 using System;
 using System.Collections.Generic;
 
