@@ -658,7 +658,7 @@ namespace DevExpress.XtraEditors
         public object GetSelectedDataRow() => Properties.GetDataSourceRowByKeyValue(EditValue) ?? (string.IsNullOrEmpty(Properties.ValueMember) ? EditValue : null);
         public object GetColumnValue(string fieldName) => ListHelper.GetMemberValue(GetSelectedDataRow(), fieldName);
         public override string GetDisplayText() => Properties.GetDisplayText(EditValue);
-        public string AutoSearchText => Combo?.Text ?? "";
+        public string AutoSearchText { get => Combo?.Text ?? ""; set { if (Combo != null) Combo.Text = value ?? ""; } }
     }
 
     public class LookUpEdit : LookUpEditBase

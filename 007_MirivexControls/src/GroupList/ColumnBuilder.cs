@@ -406,7 +406,7 @@ namespace Mirivex.Controls.GroupList
 			return this;
 		}
 
-		public ColumnBuilder<T> SeparatedTextFilter(string separator, TextSearchOptions textSearchOptions = null) {
+		public ColumnBuilder<T> SeparatedTextFilter(string separator = ", ", TextSearchOptions textSearchOptions = null) {
 			_lastColumn.ColumnFilter = new SeparatedTextColumnFilter(separator, null, null, textSearchOptions);
 			return this;
 		}

@@ -18,7 +18,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebСкп
         /// The kind defaults to WebCkp but can be overridden, so one view class can report
         /// different WebViewKind values.
         /// </summary>
-        public WebСкпView(WebViewKind webViewKind = WebViewKind.WebCkp)
+        public WebСкпView(WebViewKind webViewKind = WebViewKind.Скп)
             : base("WebSkp", false, false)
         {
             _webViewKind = webViewKind;

@@ -18,7 +18,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebОкпд
         private readonly Func<WebPresenter> _createActiveWebPresenterFunc;
         private readonly Action<WebPresenter> _activateWebPresenterFunc;
 
-        public override WebViewKind WebViewKind => WebViewKind.WebOkpd;
+        public override WebViewKind WebViewKind => WebViewKind.Окпд;
 
         public event EventHandler ВернутьсяКСтаройВерсииОкпдClicked;
         public event EventHandler ВернутьсяКСтаройВерсииКтруClicked;

@@ -13,7 +13,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebНмцкЛп
         {
             ВернутьсяКСтаройВерсииClicked += barButtonItemВернутьсяКСтаройВерсии_ItemClick;
         }
-        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.WebНмцкЛп;
+        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.НмцкЛп;
 
         public event System.EventHandler ВернутьсяКСтаройВерсииНмцкЛпClicked = delegate {};
 

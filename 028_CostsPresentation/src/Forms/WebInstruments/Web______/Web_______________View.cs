@@ -14,7 +14,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebНмцкАР
         {
             ВернутьсяКСтаройВерсииClicked += WebНмцкАнализРынкаView_ВернутьсяКСтаройВерсииClicked;
         }
-        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.WebНмцк;
+        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.НмцкАнализРынка;
 
         public event EventHandler ВернутьсяКСтаройВерсииНмцкClicked = delegate {};
 

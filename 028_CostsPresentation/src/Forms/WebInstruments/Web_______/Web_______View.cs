@@ -12,6 +12,6 @@ namespace Costs.Presentation.Forms.WebInstruments.WebНмцкГсм
 
         }
 
-        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.WebНмцкГсм;
+        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.НмцкГсм;
     }
 }

@@ -14,7 +14,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebНмцкМед
     /// </summary>
     public class WebНмцкМедИзделияView : WebViewBase, IWebНмцкМедView
     {
-        public override WebViewKind WebViewKind => WebViewKind.WebНмцкМед;
+        public override WebViewKind WebViewKind => WebViewKind.НмцкМедИзделия;
 
         public event EventHandler ВернутьсяКСтаройВерсииНмцкМедClicked = (a, b) => { };
         public event EventHandler ПеренестиСтарыеРасчетыНмцкМедClicked = (a, b) => { };

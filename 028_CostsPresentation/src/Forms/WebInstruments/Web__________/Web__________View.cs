@@ -9,7 +9,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebНмцкОхрана
 {
     public class WebНмцкОхранаView : WebViewBase, IWebНмцкОхранаView
     {
-        public override WebViewKind WebViewKind => WebViewKind.WebНмцкОхрана;
+        public override WebViewKind WebViewKind => WebViewKind.НмцкОхрана;
         
 
         public WebНмцкОхранаView()

@@ -10,7 +10,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebПоискДокумент�
 {
     public class WebПоискДокView : WebViewBase, IWebПоискДокView
     {
-        public override WebViewKind WebViewKind => WebViewKind.WebПоискДок;
+        public override WebViewKind WebViewKind => WebViewKind.ПоискДок;
 
         /// <summary>
         /// The first true flag passed to the base goes together with subscribing to its

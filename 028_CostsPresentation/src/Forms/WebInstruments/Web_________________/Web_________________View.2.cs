@@ -8,7 +8,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebИИЭкспертПоЗа�
     /// </summary>
     public class WebИИЭкспертПоЗаконуView : WebViewBase, IWebИИЭкспертПоЗаконуView
     {
-        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.WebИИЭкспертПоЗакону;
+        public override Domain.WebView.WebViewKind WebViewKind => Domain.WebView.WebViewKind.ИИЭкспертПоЗакону;
 
         public WebИИЭкспертПоЗаконуView(ILog logger) : base("WebИИЭкспертПоЗакону", false, false)
         {

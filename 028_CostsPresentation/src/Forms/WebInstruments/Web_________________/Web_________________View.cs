@@ -13,7 +13,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebСуммаПрописью�
     /// </summary>
     public class WebСуммаПрописьюИндсView : WebViewBase, IWebView
     {
-        public override WebViewKind WebViewKind => WebViewKind.WebСуммаПрописьюИндс;
+        public override WebViewKind WebViewKind => WebViewKind.СуммаПрописьюИндс;
 
         public WebСуммаПрописьюИндсView()
             : base("WebСуммаПрописьюИндс", false, false)

@@ -9,7 +9,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebПроверкаКонтр�
 {
     public class WebПроверкаКонтрагентаView : WebViewBase, IWebView
     {
-        public override WebViewKind WebViewKind => WebViewKind.WebСheckSupplier;
+        public override WebViewKind WebViewKind => WebViewKind.ПроверкаКонтрагента;
 
         public WebПроверкаКонтрагентаView()
             : base("WebПроверкаКонтрагента", false, false)

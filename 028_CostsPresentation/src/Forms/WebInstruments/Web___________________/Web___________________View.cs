@@ -8,7 +8,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
 {
     public class WebФормированиеЗакупокView : WebViewBase, IWebФормированиеЗакупокView
     {
-        public override Domain.WebView.WebViewKind WebViewKind { get { return Domain.WebView.WebViewKind.ПланированиеЗакупки;} }
+        public override Domain.WebView.WebViewKind WebViewKind { get { return Domain.WebView.WebViewKind.ФормированиеЗакупок;} }
 
         public WebФормированиеЗакупокView(
             Func<ПоискДокументацииВЕисФильтр, IRunable> поискТЗвЕисPresenterCreator,

@@ -100,7 +100,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
         public static ColumnBuilder<ПозицияПланаЗакупок223> CreateColumnBuilderForSelect(IDataSource<int> финансовыйГод)
         {
             return new ColumnBuilder<ПозицияПланаЗакупок223>()
-                .Int("№", x => x.ПорядковыйНомер).Place(ColumnPlacement.Fixed).Width(50)
+                .Int("№", x => x.ПорядковыйНомер).Place(ColumnPlacement.Left).Width(50)
                 .String("Предмет договора", x => x.ПредметДоговора)
                 .Date("Период размещения извещения", x => x.ПериодРазмещенияИзвещения)
                 .SortByDefault(SortOrder.Ascending)
