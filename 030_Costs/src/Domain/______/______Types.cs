@@ -32,5 +32,7 @@ namespace Costs.Domain.Лимиты
         Поквартально = 1,
         [Description("на год")]
         НаГод = 2,
+        [Description("автоматически")]
+        Автоматически = 3,
     }
 }

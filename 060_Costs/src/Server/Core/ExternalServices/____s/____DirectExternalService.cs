@@ -13,7 +13,6 @@ using Costs.Domain.ReadonlyСправочники;
 using Costs.NetUtils;
 using Newtonsoft.Json;
 using Mirivex.Clr;
-using HttpClientFactory = Costs.ClientApi.ExternalServices.Services.HttpClientFactory;
 using HttpResponseMessageExtension = Costs.NetUtils.HttpResponseMessageExtension;
 using ПоискХарактеристикArgs = Costs.ClientApi.ExternalServices.Interfaces.ПоискХарактеристикArgs;
 

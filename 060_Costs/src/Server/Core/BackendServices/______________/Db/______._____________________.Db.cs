@@ -1,5 +1,7 @@
 using System;
 using Costs.Domain;
+using Закупки = Costs.Domain.Закупки;
+using Контракты = Costs.Domain.Контракты;
 
 namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
 {
