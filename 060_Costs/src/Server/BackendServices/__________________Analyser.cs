@@ -41,7 +41,7 @@ namespace Costs.Server.BackendServices
             IEnumerable<ПлатежныеРеквизитыЗаказчика> oldПрзs)
         {
             // Null parts count as empty strings, so a null and an empty field give the same key.
-            var oldKeys = oldПрзs.Select(x => GetKeyЗ(x)).Distinct().ToHashSet();
+            var oldKeys = MoreEnumerable.ToHashSet(oldПрзs.Select(x => GetKeyЗ(x)).Distinct());
 
             // Only universal details for paying regional-programme work are taken; all others are
             // ignored.
@@ -56,7 +56,7 @@ namespace Costs.Server.BackendServices
         internal ICollection<ПлатежныеРеквизитыValue> ExtractNew(IEnumerable<ПлатежныеРеквизитыValue> input,
             IEnumerable<ПлатежныеРеквизитыЗаказчика> oldПрзs)
         {
-            var oldKeys = oldПрзs.Select(x => GetKeyЗ(x)).Distinct().ToHashSet();
+            var oldKeys = MoreEnumerable.ToHashSet(oldПрзs.Select(x => GetKeyЗ(x)).Distinct());
 
             // Unlike the universal overload, every incoming value is considered, with no purpose
             // filter.
