@@ -64,6 +64,16 @@ namespace Mirivex.Domain.Standard_1_2
 		Аукцион = 28,
 		[Clr.Standard.Description("строительство")]
 		Строительство = 29,
+		[Clr.Standard.Description("типовое")]
+		Типовое = 30,
+		[Clr.Standard.Description("94-ФЗ, каждое юр. лицо")]
+		ФЗ94КаждоеЮрЛицо = 31,
+		[Clr.Standard.Description("план-график индивидуальный")]
+		ПланГрафикИндивидуальный = 32,
+		[Clr.Standard.Description("94-ФЗ")]
+		ФЗ94 = 33,
+		[Clr.Standard.Description("план-график сводный")]
+		ПланГрафикСводный = 34,
 	}
 
 	/// <summary>
@@ -86,6 +96,10 @@ namespace Mirivex.Domain.Standard_1_2
 		РазмещениеНеменее80ОтвращРоссиян_КурсИзПеречня17 = 16,
 		[Clr.Standard.Description("Нет")]
 		Нет = 17,
+		[Clr.Standard.Description("Выбор состава жюри")]
+		ВыборСоставаЖюри = 18,
+		[Clr.Standard.Description("Изменение существенных условий")]
+		ИзменениеСущественныхУсловий = 19,
 	}
 
 	/// <summary>
@@ -591,6 +605,16 @@ namespace Mirivex.Domain.Standard_1_2
 		ЛекарственныеСредства = 41,
 		[Clr.Standard.Description("Конкурс с ограниченным участием")]
 		Конкурс_С_Ограниченным_Участием = 42,
+		[Clr.Standard.Description("План закупки")]
+		ПланЗакупки = 43,
+		[Clr.Standard.Description("Извещение опубликовано")]
+		ИзвещениеОпубликовано = 44,
+		[Clr.Standard.Description("Реализация плана")]
+		РеализацияПлана = 45,
+		[Clr.Standard.Description("Изменения извещения")]
+		ИзмененияИзвещения = 46,
+		[Clr.Standard.Description("Изменение контракта")]
+		ИзменениеКонтракта = 47,
 	}
 
 	/// <summary>

@@ -17,7 +17,7 @@ namespace Costs.Domain.ReadonlyСправочники
     /// Reads the reference lists bundled as resources named "Costs.Domain.EmbeddedData." plus the
     /// file name. A missing resource fails when it is read.
     /// </summary>
-    public class EmbeddedDataReader
+    public partial class EmbeddedDataReader
     {
         private readonly OOSNsiReader oosNsiReader = new OOSNsiReader();
 

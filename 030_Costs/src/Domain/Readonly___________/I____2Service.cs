@@ -7,5 +7,10 @@ namespace Costs.Domain.ReadonlyСправочники {
 		/// </summary>
 		IПростойСправочник Actual { get; }
 		IПростойСправочник All { get; }
+
+		/// <summary>
+		/// Null means the code is not classed as a medical device.
+		/// </summary>
+		КлассификацияМедИзделия? GetКлассификацияМедИзделия(string okpd2);
 	}
 }

@@ -160,6 +160,10 @@ namespace Costs.Domain.Справочники
         /// </summary>
         public virtual string КПП { get; set; }
         /// <summary>
+        /// КПП крупнейшего налогоплательщика
+        /// </summary>
+        public virtual string КппКрупнейшегоНалогоплательщика { get; set; }
+        /// <summary>
         /// Дата постановки на учет
         /// </summary>
         public virtual DateTime? ДатаПостановкиНаУчет { get; set; }

@@ -73,17 +73,17 @@ namespace Costs.ClientApi.ServerInteraction.Services
     {
       switch (@switch)
       {
-        case NotificationType.УведомлениеПоЗакупкеПользовательское:
+        case NotificationType.Пользовательское:
           return new УведомлениеПоЗакупкеПользовательское();
         // Both of these types map to the same class.
-        case NotificationType.УведомлениеПоЗакупку:
-        case NotificationType.УведомлениеПоЗакупкуСрокиЗаявок:
+        case NotificationType.РазместитьИзвещение:
+        case NotificationType.СрокЗавершенияКонтракта:
           return new УведомлениеПоЗакупке();
-        case NotificationType.УведомлениеПоЗакупкеЭтапПроведения:
+        case NotificationType.ЭтапПроведения:
           return new УведомлениеПоЗакупкеЭтапПроведения();
-        case NotificationType.УведомлениеПоСрокамОтчетности:
+        case NotificationType.СрокОтчетности:
           return new УведомлениеПоСрокамОтчетности();
-        case NotificationType.УведомлениеОбОбновлении:
+        case NotificationType.ОкончаниеЛицензии:
           return new Уведомление();
         default:
           // An unknown type stops the whole read with NotSupportedException, not just the one

@@ -100,7 +100,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
                 ОргПравоваяФормаКод = поставщикDto.LegalForm_Code,
 
                 КппКрупнейшегоНалогоплательщика = null,
-                Страна = ГосударствоПоставщика.РФ,
+                Страна = ГосударствоПоставщика.РоссийскаяФедерация,
                 EmailВСтранеРегистрации = null,
                 АдресВСтранеРегистрации = null,
                 ТелефонВСтранеРегистрации = null,
@@ -121,9 +121,9 @@ namespace Costs.ClientApi.ServerInteraction.Services
             // The organization type is inferred from the INN alone. Anything not classed as Ul,
             // including an unrecognised INN, becomes Физлицо.
             var supplierType = SuppliersSearchArgs.GuessSupplierType(поставщикDto.Inn);
-            поставщик.ТипОрганизации = supplierType == SupplierType.Ul
-                ? ТипОрганизацииПоставщика.Юрлицо
-                : ТипОрганизацииПоставщика.Физлицо;
+            поставщик.ТипОрганизации = supplierType == SupplierType.LegalEntityRF
+                ? ТипОрганизацииПоставщика.ЮридическоеЛицо
+                : ТипОрганизацииПоставщика.ФизическоеЛицо;
 
             // This must run after ТипОрганизации is set, because both defaults apply only to
             // Юрлицо.
@@ -139,13 +139,13 @@ namespace Costs.ClientApi.ServerInteraction.Services
         public static void GuessEmptyProperties(Поставщик поставщик)
         {
             if (поставщик.ОргПравоваяФормаКод.IsNullOrEmpty() &&
-                поставщик.ТипОрганизации == ТипОрганизацииПоставщика.Юрлицо)
+                поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮридическоеЛицо)
             {
                 // The code is chosen by the ИП flag: "50102" when it is set, otherwise "50000".
                 поставщик.ОргПравоваяФормаКод = поставщик.ИП ? "50102" : "50000";
             }
             if (поставщик.ОКФС.IsNullOrEmpty() &&
-                поставщик.ТипОрганизации == ТипОрганизацииПоставщика.Юрлицо)
+                поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮридическоеЛицо)
             {
                 поставщик.ОКФС = "16";
             }
