@@ -61,6 +61,8 @@ namespace Costs.Domain.Справочники
         /// Организационноправовая форма
         /// </summary>
         public virtual string ОргПравоваяФормаКод { get; set; }
+        public virtual bool Самозанятый { get; set; }
+        public virtual string КппКрупнейшегоНалогоплательщика { get; set; }
         /// <summary>
         /// Страна
         /// </summary>
@@ -159,10 +161,6 @@ namespace Costs.Domain.Справочники
         /// КПП
         /// </summary>
         public virtual string КПП { get; set; }
-        /// <summary>
-        /// КПП крупнейшего налогоплательщика
-        /// </summary>
-        public virtual string КппКрупнейшегоНалогоплательщика { get; set; }
         /// <summary>
         /// Дата постановки на учет
         /// </summary>

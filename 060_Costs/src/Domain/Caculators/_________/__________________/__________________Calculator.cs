@@ -10,7 +10,6 @@ using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
 using Costs.Domain.ПланыОплат;
 using Costs.Domain.Справочники;
-using Costs.NH.Repositories;
 using Mirivex.Clr;
 using Mirivex.Domain.Standard_1_2;
 using IПозицияПланГрафика = Costs.Domain.IПозицияПланГрафика;
@@ -92,7 +91,7 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 			// The position pass below removes each entry once it is used, so each group is
 			// subtracted from only one position.
 			var закупкиПоРеестровомуНомеру = закупки
-				.With()
+				.WithEnumerable()
 				.Where(x => x.ИнформацияОбИнтеграцииСООС.With(y => y.РеестровыйНомерППГ).IsNotEmpty())
 				.GroupBy(x => x.ИнформацияОбИнтеграцииСООС.РеестровыйНомерППГ)
 				.ToDictionary(x => x.Key, x => x);
@@ -124,55 +123,55 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 
 		private static void ДобавлениеИнформацииПоПГ(Dictionary<Key, Record> res, IList<IПланГрафик> tenderPlans, Dictionary<string, IGrouping<string, Закупка>> закупкиПоРеестровомуНомеру, int? год)
 		{
-			foreach (var tenderPlan in tenderPlans.With())
+			foreach (var tenderPlan in tenderPlans.WithEnumerable())
 			{
-				foreach (var позиция in tenderPlan.ПозицииList.With())
+				foreach (var позиция in tenderPlan.ПозицииList.WithEnumerable())
 				{
 					var заказчик = tenderPlan.Заказчик;
 					var суммыПозицииDictionary = позиция.ПланыОплаты
-						.With()
+						.WithEnumerable()
 						.Where(x => ПодходящийГод(x.Год, год))
 						.GroupBy(x => new Key(x, позиция.GetПодразделениеДляПланаОплаты(x), заказчик))
 						.ToDictionary(x => x.Key, x => x.Sum(y => y.ОбщаяСумма));
 					// Ignored positions are recorded under their own fact so that they stay
 					// visible without being counted with the regular plan sums.
-					AddDetails(res, суммыПозицииDictionary, позиция.ИгнорируетсяВИтоговыхПоказателях ? Fact.ПланыОплатПГИгноры : Fact.ПланыОплатПГ, new SourceInfo(позиция, заказчик));
+					AddDetails(res, суммыПозицииDictionary, позиция.ИгнорируетсяВИтоговыхПоказателях ? Fact.ЭкономияПоОтмененнымПозициямПГ : Fact.ПланОплатыВПГ, new SourceInfo(позиция, заказчик));
 				}
 			}
-			foreach (var tenderPlan in tenderPlans.With())
+			foreach (var tenderPlan in tenderPlans.WithEnumerable())
 			{
 				// The second pass skips positions ignored in totals. The first pass still records
 				// them, but under a separate fact.
-				foreach (var позиция in tenderPlan.ПозицииList.With().Where(x => !x.ИгнорируетсяВИтоговыхПоказателях))
+				foreach (var позиция in tenderPlan.ПозицииList.WithEnumerable().Where(x => !x.ИгнорируетсяВИтоговыхПоказателях))
 				{
 					var заказчик = tenderPlan.Заказчик;
 					var суммыПозицииDictionary = позиция.ПланыОплаты
-						.With()
+						.WithEnumerable()
 						.Where(x => ПодходящийГод(x.Год, год))
 						.GroupBy(x => new Key(x, позиция.GetПодразделениеДляПланаОплаты(x), заказчик))
 						.ToDictionary(x => x.Key, x => x.Sum(y => y.ОбщаяСумма));
-					if (позиция.РеестровыйНомерППГ.IsNotEmpty() && закупкиПоРеестровомуНомеру.ContainsKey(позиция.РеестровыйНомерППГ))
+					if (позиция.РеестровыйНомер.IsNotEmpty() && закупкиПоРеестровомуНомеру.ContainsKey(позиция.РеестровыйНомер))
 					{
-						суммыПозицииDictionary = CalculateИзменениеНМЦК(суммыПозицииDictionary, закупкиПоРеестровомуНомеру[позиция.РеестровыйНомерППГ], год);
+						суммыПозицииDictionary = CalculateИзменениеНМЦК(суммыПозицииDictionary, закупкиПоРеестровомуНомеру[позиция.РеестровыйНомер], год);
 						// Removing the group means a second position with the same registry number
 						// keeps its full planned sums instead of being reduced by the same
 						// procurements again.
-						закупкиПоРеестровомуНомеру.Remove(позиция.РеестровыйНомерППГ);
+						закупкиПоРеестровомуНомеру.Remove(позиция.РеестровыйНомер);
 
-						AddDetails(res, суммыПозицииDictionary, Fact.ИзменениеНМЦКППГ, new SourceInfo(позиция, заказчик));
+						AddDetails(res, суммыПозицииDictionary, Fact.КорректировкаИзмененияНМЦКВИзвещении, new SourceInfo(позиция, заказчик));
 					}
 				}
 			}
-			foreach (var tenderPlan in tenderPlans.With())
+			foreach (var tenderPlan in tenderPlans.WithEnumerable())
 			{
 				foreach (var итоговаяПозиция in tenderPlan.ОсобыеПозицииList)
 				{
 					var суммыПозицииDictionary = итоговаяПозиция.ПланыОплаты
-						.With()
+						.WithEnumerable()
 						.Where(x => ПодходящийГод(x.Год, год))
 						.GroupBy(x => new Key(x, итоговаяПозиция.GetПодразделениеДляПланаОплатыОсобой(x), tenderPlan.Заказчик))
 						.ToDictionary(x => x.Key, x => x.Sum(y => y.ОбщаяСумма));
-					AddDetails(res, суммыПозицииDictionary, Fact.ПланыОплатАПЗ20, new SourceInfo(итоговаяПозиция, tenderPlan.Заказчик));
+					AddDetails(res, суммыПозицииDictionary, Fact.ЗапланированоВИтоговыхПозицияхПГ, new SourceInfo(итоговаяПозиция, tenderPlan.Заказчик));
 				}
 			}
 		}
@@ -196,7 +195,7 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 
 		private static void ДобавлениеИнформацииПоЗакупкам(Dictionary<Key, Record> res, IList<Закупка> закупки, int? год)
 		{
-			foreach (var закупка in закупки.With())
+			foreach (var закупка in закупки.WithEnumerable())
 			{
 				ДобавлениеИнформацииПоПланированиюЗакупки(res, год, закупка);
 				ДобавлениеИнформацииИзКонтракта(res, год, закупка);
@@ -215,11 +214,11 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 			// A procurement with no notice planning is treated as initiative. Its whole contract
 			// plan is reported as that kind of savings.
 			var ЭтоИнициативнаяЗакупка = закупка.ExplicitSpecifiedПланированиеЗакупки == null;
-			var ЭтоЗакупкаАПЗ20 = закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщикДляАПЗ20 && ОснованиеЗаключенияКонтрактаЕПToТипИтоговойПозицииMapping.Get(закупка.ОснованиеЗаключенияКонтрактаЕП).HasValue;
+			var ЭтоЗакупкаАПЗ20 = закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик && ОснованиеЗаключенияКонтрактаЕПToТипИтоговойПозицииMapping.Get(закупка.ОснованиеЗаключенияКонтрактаЕП).HasValue;
 
 			var суммыПланаOплатyDictionary = контракт
 				.ExplicitSpecifiedПланОплаты
-				.With()
+				.WithEnumerable()
 				.Where(x => ПодходящийГод(x.БудетОплаченоИзБюджета, год))
 				.GroupBy(x => new Key(x, закупка.Заказчик))
 				.ToDictionary(x => x.Key, y => y.Sum(x => x.СуммаВРублях));
@@ -229,14 +228,14 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 				.SelectMany(x => SplitDetails(x, закупка.Заказчик))
 				.GroupBy(x => x.key)
 				.ToDictionary(x => x.Key, y => y.Sum(x => x.sum));
-			AddDetails(res, суммыПланаOплатyDictionary, Fact.ПланыОплатКонтрактов, new SourceInfo(закупка));
-			AddDetails(res, суммыФактическихПлатежейDictionary, Fact.ОплатыПоКонтрактам, new SourceInfo(закупка));
+			AddDetails(res, суммыПланаOплатyDictionary, Fact.ПланОплатыПоКонтрактам, new SourceInfo(закупка));
+			AddDetails(res, суммыФактическихПлатежейDictionary, Fact.ФактическиОплачено, new SourceInfo(закупка));
 			if (ЭтоИнициативнаяЗакупка)
 			{
-				AddDetails(res, суммыПланаOплатyDictionary, Fact.ЭкономияПоИнициативнымЗакупкам, new SourceInfo(закупка));
+				AddDetails(res, суммыПланаOплатyDictionary, Fact.ПланОплатыВКонтрактахБезИзвещений, new SourceInfo(закупка));
 				if (ЭтоЗакупкаАПЗ20)
 				{
-					AddDetails(res, суммыПланаOплатyDictionary, Fact.ЭкономияПоЗакупкамАПЗ20, new SourceInfo(закупка));
+					AddDetails(res, суммыПланаOплатyDictionary, Fact.ЗапланированоМалогоОбъемаВКонтрактеБезИзвещения, new SourceInfo(закупка));
 				}
 			}
 
@@ -283,7 +282,7 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 				if (сумма > decimal.Zero)
 				{
 					GetExistingOrNewRecordWithNullLimits(res, key).AddDetail(
-						new RecordDetail(key, new SourceInfo(закупка), сумма, расторжение ? Fact.ОстаетсяВыплатитьПоРасторгнутомуКонтрактуПоПланамОплат : Fact.ОстаетсяВыплатитьПоКонтрактуПоПланамОплат));
+						new RecordDetail(key, new SourceInfo(закупка), сумма, расторжение ? Fact.ЭкономияПриРасторженииКонтракта : Fact.ОсталосьВыплатитьПоКонтракту));
 				}
 			}
 		}
@@ -297,29 +296,29 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 			}
 
 			var КонтрактНеБудетЗаключен = АналитикаПоЛимитамCalculator.КонтрактНеБудетЗаключен(закупка);
-			var ЭтоЗакупкаАПЗ20 = закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщикДляАПЗ20 && ОснованиеЗаключенияКонтрактаЕПToТипИтоговойПозицииMapping.Get(закупка.ОснованиеЗаключенияКонтрактаЕП).HasValue;
+			var ЭтоЗакупкаАПЗ20 = закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик && ОснованиеЗаключенияКонтрактаЕПToТипИтоговойПозицииMapping.Get(закупка.ОснованиеЗаключенияКонтрактаЕП).HasValue;
 
 			var planirovaniyeSums = ExtractСуммыПланОплатыИзвещения(год, закупка);
-			AddDetails(res, planirovaniyeSums, Fact.ПланыОплатЗакупок, new SourceInfo(закупка));
+			AddDetails(res, planirovaniyeSums, Fact.ПланОплатыВсехИзвещений, new SourceInfo(закупка));
 			if (закупка.ЗакупкаОтменена)
 			{
-				AddDetails(res, planirovaniyeSums, Fact.ЭкономияПоОтмененнымЗакупкам, new SourceInfo(закупка));
+				AddDetails(res, planirovaniyeSums, Fact.ЗапланированоВОтмененныхЗакупках, new SourceInfo(закупка));
 			}
 			else if (ЭтоЗакупкаАПЗ20)
 			{
-				AddDetails(res, planirovaniyeSums, Fact.ПланыОплатЗакупокАПЗ20, new SourceInfo(закупка));
+				AddDetails(res, planirovaniyeSums, Fact.ЗапланированоМалогоОбъемаВИзвещении, new SourceInfo(закупка));
 			}
 
 			// A cancelled procurement is already counted as cancelled savings. This check keeps it
 			// from also counting as a failed procurement.
 			if (КонтрактНеБудетЗаключен && !закупка.ЗакупкаОтменена)
 			{
-				AddDetails(res, planirovaniyeSums, Fact.ЭкономияПоНесостоявшимсяЗакупкам, new SourceInfo(закупка));
+				AddDetails(res, planirovaniyeSums, Fact.ЭкономияПоНесостояшимсяЗакупкам, new SourceInfo(закупка));
 			}
 
 			if (закупка.Контракт == null)
 			{
-				AddDetails(res, planirovaniyeSums, Fact.ЭкономияПоЗакупкамБезКонтрактов, new SourceInfo(закупка));
+				AddDetails(res, planirovaniyeSums, Fact.ЗапланированоВЗакупкахБезЗаключенногоКонтракта, new SourceInfo(закупка));
 			}
 		}
 
@@ -399,7 +398,7 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 			return закупка
 				.Контракт
 				.ExplicitSpecifiedПланОплаты
-				.With()
+				.WithEnumerable()
 				.Where(x => ПодходящийГод(x.БудетОплаченоИзБюджета, год))
 				.GroupBy(x => new Key(x, закупка.Заказчик))
 				.ToDictionary(x => x.Key, y => y.Sum(x => x.СуммаВРублях));
@@ -422,7 +421,7 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 
 			return закупка
 				.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты
-				.With()
+				.WithEnumerable()
 				.Where(x => ПодходящийГод(x.Бюджет, год))
 				.GroupBy(x => new Key(x, закупка.Заказчик))
 				.ToDictionary(x => x.Key, y => y.Sum(x => x.ОбщаяСумма));
