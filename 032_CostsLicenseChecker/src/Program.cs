@@ -147,6 +147,8 @@ namespace Costs.LicenseChecker
             // Blocks on the async calls; an HTTP error status is not checked, so its body is
             // passed on as is.
             var json = client.GetAsync(path).Result.Content.ReadAsStringAsync().Result;
+            // the server answers in JSON: the stored key in quotes, or null when none is stored
+            json = string.IsNullOrEmpty(json) ? json : Newtonsoft.Json.JsonConvert.DeserializeObject<string>(json);
             if (string.IsNullOrEmpty(json))
             {
                 // An empty answer means no license, which the caller treats as permission to

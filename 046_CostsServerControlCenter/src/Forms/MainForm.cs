@@ -58,7 +58,7 @@ namespace Costs.ServerControlCenter.Forms
 			this.Shown += (e, p) =>
 			{
 				// The required version is fixed in code, not read from the server.
-				this.textBoxRequiredDBVersion.Text = 778.ToString();
+				this.textBoxRequiredDBVersion.Text = 779.ToString();
 			};
 
 			// Without KeyPreview the form's KeyDown would not fire while a child control has

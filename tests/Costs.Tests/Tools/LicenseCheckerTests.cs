@@ -14,13 +14,14 @@ namespace Costs.Tests.Tools
         [Fact]
         public void NoStoredKeyAllowsTheUpdate()
         {
-            Assert.True(CanUpdateWithServerAnswer(""));
+            // the server's api/keyvalues/get answers JSON null when no key is stored
+            Assert.True(CanUpdateWithServerAnswer("null"));
         }
 
         [Fact]
         public void MalformedStoredKeyIsRefused()
         {
-            Assert.Throws<LicenseNotFoundException>(() => CanUpdateWithServerAnswer("not a key"));
+            Assert.Throws<LicenseNotFoundException>(() => CanUpdateWithServerAnswer("\"not a key\""));
         }
 
         private static bool CanUpdateWithServerAnswer(string body)

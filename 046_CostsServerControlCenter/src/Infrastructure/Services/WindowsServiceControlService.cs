@@ -3,6 +3,7 @@ using Costs.ServerControlCenter.ServiceInterfaces;
 using System;
 using System.Diagnostics;
 using System.ServiceProcess;
+using ServiceController = ServiceManager.ServiceController;
 using System.Threading.Tasks;
 
 namespace Costs.ServerControlCenter.Infrastructure.Services
