@@ -5,7 +5,9 @@ using System.Text;
 using System.Threading.Tasks;
 using Costs.ClientApi.Core.ServerInteraction.Services;
 using Costs.ServerControlCenter.Infrastructure;
+using Costs.ServerControlCenter.Infrastructure.Services;
 using Costs.ServerControlCenter.ServiceInterfaces;
+using Mirivex.Clr;
 using Xunit;
 
 namespace Costs.Tests.Tools
@@ -42,6 +44,18 @@ namespace Costs.Tests.Tools
                 Assert.Equal(779, state.DBVersion);
                 Assert.Equal("26.3.2", state.Version);
             }
+        }
+
+        [Fact]
+        public void DbServiceStateComesFromTheServiceManagerAndStartingItWhileRunningIsDone()
+        {
+            // the local MariaDB stands for the DB service (services.cfg in the test's folder: the runner shadow-copies
+            // the stand-in's assembly away from the copy that sits beside it)
+            Environment.SetEnvironmentVariable("SERVICE_MANAGER_CONFIG", System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "services.cfg"));
+            var services = new WindowsServiceControlService(new DummyLogger());
+
+            Assert.Equal(WindowsServiceState.Running, services.QueryServiceState(CostsServiceName.MirivexMySQL).GetAwaiter().GetResult());
+            Assert.True(services.StartService(CostsServiceName.MirivexMySQL).GetAwaiter().GetResult());
         }
     }
 }

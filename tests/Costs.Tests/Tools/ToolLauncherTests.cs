@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Microsoft.Win32;
 using ToolLauncher;
 using Xunit;
@@ -41,6 +45,54 @@ namespace Costs.Tests.Tools
                     uninstall?.DeleteSubKeyTree(entryName, false);
                 }
                 Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void DownloadsTheToolWithTheProgressWindowFromItsAddress()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var dir = Path.Combine(Path.GetTempPath(), "tl-" + Guid.NewGuid().ToString("N"));
+            var tool = new byte[200000];
+            new Random(1).NextBytes(tool);
+            var siteInfo = new SiteInfo
+            {
+                DownloadUrlCommon = "http://localhost:" + port + "/remote-help/AeroAdmin.exe",
+                OpenInBrowserDownloadPage = "http://localhost:" + port + "/remote-help/",
+                DownloadDirectory = dir
+            };
+            siteInfo.ValidateStringsAndSetUri();
+
+            using (var listener = new HttpListener())
+            {
+                listener.Prefixes.Add("http://localhost:" + port + "/");
+                listener.Start();
+                var serving = Task.Run(() =>
+                {
+                    var context = listener.GetContext();
+                    Assert.Equal("/remote-help/AeroAdmin.exe", context.Request.Url.AbsolutePath);
+                    context.Response.ContentLength64 = tool.Length;
+                    context.Response.OutputStream.Write(tool, 0, tool.Length);
+                    context.Response.Close();
+                });
+                try
+                {
+                    using (var form = new DownloadForm("aeroadmin", siteInfo))
+                    {
+                        Application.Run(form);
+                        Assert.True(form.DownloadSucceeded);
+                    }
+                    serving.Wait(TimeSpan.FromSeconds(10));
+                    Assert.Equal(Path.Combine(dir, "AeroAdmin.exe"), siteInfo.FileName);
+                    Assert.Equal(tool, File.ReadAllBytes(siteInfo.FileName));
+                }
+                finally
+                {
+                    if (Directory.Exists(dir)) Directory.Delete(dir, true);
+                }
             }
         }
     }
