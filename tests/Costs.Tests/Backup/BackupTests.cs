@@ -183,6 +183,32 @@ namespace Costs.Tests.Backup
             Assert.Equal(new[] { "5:остается" }, db.Rows("kept"));
         }
 
+        [Fact]
+        public void Archive_with_documents_carries_the_files_folder_and_the_restore_unpacks_it()
+        {
+            // the window's "archive with documents": the top files of the documents folder go into the archive,
+            // and its restore unpacks them under the data folder it is given
+            Directory.CreateDirectory(ApplicationsConstants.CostsPaths.FilesPath);
+            var doc = Path.Combine(ApplicationsConstants.CostsPaths.FilesPath, "backup-test-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(doc, "договор № 1");
+            try
+            {
+                var archive = CreateBackuper(Backuper.Mode.AppMenual, Path.Combine(db.Folder, "docs")).CreateBackup(true, "", null, CancellationToken.None);
+                Assert.True(BackupReader.GetInfo(archive).docsIncluded);
+
+                var target = Directory.CreateDirectory(Path.Combine(db.Folder, "restored")).FullName;
+                var (extracted, errors) = new BackupExtractor(log).ExtractEeDocuments(archive, target, _ => { });
+
+                Assert.True(extracted);
+                Assert.Equal(0, errors);
+                Assert.Equal("договор № 1", File.ReadAllText(Path.Combine(target, "files", Path.GetFileName(doc))));
+            }
+            finally
+            {
+                File.Delete(doc);
+            }
+        }
+
         private static string[] EntrySuffixes(string archive)
         {
             using (var zip = System.IO.Compression.ZipFile.OpenRead(archive))
