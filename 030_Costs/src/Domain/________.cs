@@ -47,6 +47,7 @@ namespace Costs.Domain
         public virtual string Адрес { get; set; }
         public virtual string ИНН { get; set; }
         public virtual string КПП { get; set; }
+        public virtual bool ЕстьСчета80и90 { get; set; }
 
         public virtual string ИКО { get; set; }
 

@@ -224,7 +224,7 @@ namespace Costs.NH.Mappings
         {
             Table("KriteriyStoimostnoy");
 
-            Map(x => x.КодКритерия).Not.Nullable().Default(ЦеновыеКритерииОценкиЗаявокУчастников.ЦенаКонтрактаСНДСИлиБезНДС);
+            Map(x => x.КодКритерия).Not.Nullable().Default(ЦеновыеКритерииОценкиЗаявокУчастников.ЦенаКонтракта);
             Component(x => x.ЗначимостьКритерия);
             Map(x => x.ДопИнфо).CustomSqlType("text character set 'utf8mb4'").Nullable();
 

@@ -1,4 +1,5 @@
 using Costs.Domain.Контракты;
+using Costs.Domain.Контракты.Исполнение;
 using FluentNHibernate.Mapping;
 using Mirivex.NHibernate;
 using System;

@@ -32,6 +32,8 @@ namespace Costs.Domain.ПГ20
         public virtual int Номер { get; set; }
         public virtual int ГодРазмещенияИзвещения { get; set; }
         public virtual string НомерЗакупки { get; set; }
+        public virtual bool ЦентрализованнаяЗакупка { get; set; }
+        public virtual ОрганизаторТоргов УполномоченнаяОрганизацияЦентрализованнойЗакупки { get; set; }
         public virtual string Икз { get; set; }
 
         public virtual ИнформацияОбИзмененииПпг ИнформацияОбИзменении

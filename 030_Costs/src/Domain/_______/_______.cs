@@ -90,6 +90,10 @@ namespace Costs.Domain.Закупки
         [NonDumped]
         [JsonIgnore]
         public virtual string Cache_СпецификацииCsv { get; set; }
+        public virtual string Cache_МестаПоставкиCsv { get; set; }
+        public virtual string Cache_МестаПоставкиГарCsv { get; set; }
+        public virtual string Cache_КодыКладрCsv { get; set; }
+        public virtual ЗапросЦен ЗапросЦен { get; set; }
         [NonDumped]
         [JsonIgnore]
         public virtual bool? Cache_Антидемпинг { get; set; }

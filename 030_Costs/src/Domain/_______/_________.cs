@@ -24,6 +24,7 @@ namespace Costs.Domain.Закупки
 		/// Наименование объекта закупки.
 		/// </summary>
 		public virtual string НаименованиеОбъектаЗакупки { get; set; }
+		public virtual string RegistryNum { get; set; }
 
 		/// <summary>
 		/// Дата и время начала предоставления ценовой информации.

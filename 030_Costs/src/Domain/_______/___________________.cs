@@ -902,6 +902,10 @@ namespace Costs.Domain.Закупки
         public virtual ОбеспечениеЗакупки ОбеспечениеИсполненияКонтракта { get; set; }
 
         public virtual ОбеспечениеЗакупки ОбеспечениеГарантии { get; set; }
+        public virtual ОбеспечениеЗакупки ОбеспечениеГарантииКачества { get; set; }
+        public virtual КодПоступленияСредств? КодПоступленияДляГарантииИсполнения { get; set; }
+        public virtual string КодОКСОНИ { get; set; }
+        public virtual ОссобенностиЗакупкиСтатья15? Статья15 { get; set; }
 
         public virtual ОбеспечениеЗакупки ОбеспечениеПоставки { get; set; }
 

@@ -27,6 +27,7 @@ namespace Costs.Domain.Закупки
         [NonDumped]
         [JsonIgnore]
         public virtual decimal? ПланОплатыСумма { get; set; }
+        public virtual bool ЗакупкаНаркотическихЛекПрепаратов { get; set; }
 
         /// <summary>
         /// Расчислитанное НМЦ

@@ -14,6 +14,7 @@ namespace Costs.Domain.Закупки
 	{
 		public virtual long? SID { get; set; }
 		public virtual string ExternalSid { get; set; }
+		public virtual ПланыОплат.КодПоступленияСредств? КодПоступления { get; set; }
 
 		public virtual DateTime? StartDate { get; set; }
 

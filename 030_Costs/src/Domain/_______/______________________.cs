@@ -22,6 +22,8 @@ namespace Costs.Domain.Закупки {
         /// Guid корректируемого адресного объекта ФИАС
         /// </summary>
         public virtual string GALLAVOGuid { get; set; }
+        public virtual string GALLAVOAddress { get; set; }
+        public virtual string КодСтраныНеРФ { get; set; }
 
         /// <summary>
         /// Укаазано хотя бы одно из полей этой сущности, а если точнее место поставки, кладр или garguid

@@ -17,6 +17,7 @@ namespace Costs.Domain.Контракты {
         /// Счет и фактура
         /// </summary>
         public virtual IList<ДокументОПоставке> ДокументыОПоставке { get; set; } = new List<ДокументОПоставке>();
+        public virtual ICollection<Исполнение.ОплатаДетализация> Детали { get; set; } = new List<Исполнение.ОплатаДетализация>();
 
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace Costs.Domain.Контракты
 		public virtual DateTime? ДатаСозданияСведений { get; set; }
 		public virtual string ExternalId { get; set; }
 		public virtual long? SID { get; set; }
+		public virtual ПрекращениеОбязательств ПрекращениеОбязательств { get; set; }
 		public virtual DateTime? ВремяПостановкиВОчередьUtc { get; set; }
 		public virtual long ВремяСозданияTransientObject { get; set; }
 		public virtual bool Canceled { get; set; }

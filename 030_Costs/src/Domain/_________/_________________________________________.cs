@@ -80,6 +80,7 @@ namespace Costs.Domain.Контракты
 		/// Код бюджетной классификации
 		/// </summary>
 		public virtual string КБК { get; set; }
+		public virtual ПланыОплат.КодПоступленияСредств? КодПоступления { get; set; }
 
 		public virtual long Sid { get; set; }
 

@@ -26,6 +26,7 @@ namespace Costs.Domain.ПланыОплат {
         /// Примечание.
         /// </summary>
         public virtual string Примечание { get; set; }
+        public virtual КодПоступленияСредств? КодПоступления { get; set; }
 
         /// <summary>
         ///     Сумма в рублях.

@@ -61,6 +61,8 @@ namespace Costs.Domain.Справочники
         /// Организационноправовая форма
         /// </summary>
         public virtual string ОргПравоваяФормаКод { get; set; }
+        public virtual bool Самозанятый { get; set; }
+        public virtual string КппКрупнейшегоНалогоплательщика { get; set; }
         /// <summary>
         /// Страна
         /// </summary>

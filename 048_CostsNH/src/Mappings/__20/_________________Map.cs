@@ -13,7 +13,7 @@ namespace Costs.NH.Mappings.ПГ20
             Map(x => x.ExtId).Nullable();
             // The schedule and its positions both store their registry number in a column named
             // ReestroviyNomer, each in its own table.
-            Map(x => x.РеестровыйНомерПГ).Nullable().Column("ReestroviyNomer");
+            Map(x => x.РеестровыйНомер).Nullable().Column("ReestroviyNomer");
             Map(x => x.ВерсияЕИС);
             // Rows inserted without this column get false at the database level, so older rows
             // read as not sending external position numbers.
@@ -45,11 +45,11 @@ namespace Costs.NH.Mappings.ПГ20
             public ПозицияПланаГрафикаЗакупокMap()
             {
                 Table("poziciyaplanagrafikazakupok");
-                Map(x => x.РеестровыйНомерППГ).Nullable().Column("ReestroviyNomer");
-                Map(x => x.ВнешнийНомерППГ).Nullable().Column("VneshniyNomer");
+                Map(x => x.РеестровыйНомер).Nullable().Column("ReestroviyNomer");
+                Map(x => x.ВнешнийНомер).Nullable().Column("VneshniyNomer");
                 Map(x => x.ГодРазмещенияИзвещения);
-                Map(x => x.НомерЗакупкиДляПричиныИзменений).Nullable().Column("NomerZakupki");
-                Map(x => x.ПорядковыйНомерВПГ).Column("Nomer");
+                Map(x => x.НомерЗакупки).Nullable().Column("NomerZakupki");
+                Map(x => x.Номер).Column("Nomer");
                 Map(x => x.Икз).Nullable();
                 Map(x => x.НаименованиеОбъектаЗакупки).Nullable();
                 Map(x => x.СтроительныеРаботы).Nullable();
@@ -100,7 +100,7 @@ namespace Costs.NH.Mappings.ПГ20
             {
                 Table("osobayazakupkaplanagrafikazakupok");
                 Map(x => x.Тип);
-                Map(x => x.РеестровыйНомерППГ).Column("ReestroviyNomer").Nullable();
+                Map(x => x.РеестровыйНомер).Column("ReestroviyNomer").Nullable();
                 Map(x => x.НаименованиеОбъектаЗакупки).Nullable();
                 Map(x => x.ВнешнийНомер).Nullable();
                   

@@ -20,7 +20,7 @@ namespace Costs.NH.Mappings.ПЗ223
         {
             Table("planzakupok223");
 
-            Map(x => x.РеестровыйНомерПЗ223).Nullable().Column("ReestroviyNomer");
+            Map(x => x.РеестровыйНомер).Nullable().Column("ReestroviyNomer");
             Map(x => x.СсылкаId).Nullable();
             Map(x => x.ПзId).Nullable();
             Map(x => x.ВерсияЕИС);
