@@ -18,5 +18,8 @@ namespace Costs.Domain
         ПланГрафик2017,
         Закупка,
         ПрекращениеОбязательств,
+        AttachedFileToСоглашения,
+        AttachedFileToДополнительноеСоглашение,
+        AttachedFileToРасторжениеДС,
     }
 }

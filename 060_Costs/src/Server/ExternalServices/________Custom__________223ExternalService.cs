@@ -1,6 +1,7 @@
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Eis.ContractsAndNotifications;
 using Mirivex.Clr;
+using SimpleDate = Costs.ClientApi.Interfaces.SimpleDate;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

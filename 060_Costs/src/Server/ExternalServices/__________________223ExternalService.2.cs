@@ -1,4 +1,3 @@
-using Costs.ClientApi;
 using Costs.Domain.ПГ20;
 using Costs.Domain.Services.Interfaces.ИнтеграцияСЕис;
 using Costs.NetUtils;

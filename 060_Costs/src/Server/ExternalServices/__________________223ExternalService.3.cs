@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Costs.ClientApi.ServerInteraction.Services;
+using SimpleDate = Costs.ClientApi.Interfaces.SimpleDate;
 using Costs.Eis.ContractsAndNotifications;
 using Mirivex.Clr;
 

@@ -4,6 +4,7 @@ using Costs.NetUtils;
 using MoreLinq;
 using Newtonsoft.Json;
 using Mirivex.Clr;
+using SimpleDate = Costs.ClientApi.Interfaces.SimpleDate;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,5 @@
 using Mirivex.Clr;
+using SimpleDate = Costs.ClientApi.Interfaces.SimpleDate;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Eis.ContractsAndNotifications;
 using System.Collections.Generic;

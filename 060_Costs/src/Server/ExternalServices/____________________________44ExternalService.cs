@@ -1,5 +1,6 @@
 using Costs.Eis.ContractsAndNotifications;
 using Mirivex.Clr;
+using SimpleDate = Costs.ClientApi.Interfaces.SimpleDate;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +10,7 @@ using System.Web;
 using Costs.Domain;
 using Costs.NetUtils;
 using Newtonsoft.Json;
-using ICostsServerOptions = Costs.Server.Core.ICostsServerOptions;
+using ICostsServerOptions = Costs.Server.ICostsServerOptions;
 using IHttpClientFactory = Costs.Server.Core.IHttpClientFactory;
 using PurchaseXDoc = Costs.ClientApi.ServerInteraction.Services.PurchaseXDoc;
 using PurchaseAndContract44IdsInfo = Costs.ClientApi.ServerInteraction.Services.PurchaseAndContract44IdsInfo;

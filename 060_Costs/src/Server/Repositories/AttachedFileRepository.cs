@@ -45,8 +45,8 @@ namespace Costs.Server.Repositories {
                           // request document from response content.
                           kind =
                             hash.Kind == AttachedFileRepository.UploadTaskAttachedFileHash.FileKind.Request
-                              ? FileStorageItemExtraInfo.LinkKind.UploadTaskContentRequest
-                              : FileStorageItemExtraInfo.LinkKind.UploadTaskContentResponse
+                              ? FileStorageItemExtraInfo.LinkKind.UploadTaskRequest
+                              : FileStorageItemExtraInfo.LinkKind.UploadTaskResponse
                         }
                       };
 
@@ -171,19 +171,19 @@ namespace Costs.Server.Repositories {
         case FileOwnerType.AttachedFileToСоглашения:
         case FileOwnerType.AttachedFileToДополнительноеСоглашение:
           throw new NotImplementedException();
-        case FileOwnerType.AttachedFileToПоставка:
+        case FileOwnerType.Поставка:
           return GetПоставкаFileHash(fileid, session);
-        case FileOwnerType.AttachedFileToОплата:
+        case FileOwnerType.Оплата:
           return GetОплатаFileHash(fileid, session);
-        case FileOwnerType.AttachedFileToНеустойка:
+        case FileOwnerType.Неустойка:
           return GetНеустойкаFileHash(fileid, session);
-        case FileOwnerType.AttachedFileToРасторжение:
+        case FileOwnerType.Расторжение:
           return GetРасторжениеFileHash(fileid, session);
-        case FileOwnerType.AttachedFileToПрекращениеОбязательств:
+        case FileOwnerType.ПрекращениеОбязательств:
           return GetПрекращениеОбязательствFileHash(fileid, session);
         case FileOwnerType.AttachedFileToРасторжениеДС:
           return null;
-        case FileOwnerType.AttachedFileToЗакупка:
+        case FileOwnerType.Закупка:
           return GetЗакупкаFileHash(fileid, session);
         case FileOwnerType.None:
           return null;

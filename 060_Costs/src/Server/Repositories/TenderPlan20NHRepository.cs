@@ -12,6 +12,7 @@ using NHibernate.Linq;
 using NHibernate;
 using NHibernate.Criterion.Lambda;
 using Costs.Domain.Interfaces;
+using ППГFilter = Costs.Domain.Interfaces.ППГFilter;
 using Costs.Domain;
 using Costs.Server.Repositories;
 using NHibernate.Transform;

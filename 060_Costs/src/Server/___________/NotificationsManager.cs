@@ -1,3 +1,4 @@
+using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Mirivex.Domain;

@@ -25,11 +25,11 @@ public class ЗакупкаEisSearchService
 	{
 		// 44 results are searched only when the customer has a registry number; otherwise the 44
 		// list is empty, not an error.
-		var purchaseAndContract44s = pars.Законы.Contains(Закон.Закон44) && !String.IsNullOrWhiteSpace(заказчикRegnum)
+		var purchaseAndContract44s = pars.Законы.Contains(Закон.ФЗ_44) && !String.IsNullOrWhiteSpace(заказчикRegnum)
 			? Search44ЗакупкаIds(заказчикRegnum, pars)
 			: new List<PurchaseAndContract44IdsInfo>();
 
-		var purchaseAndContract223s = pars.Законы.Contains(Закон.Закон223)
+		var purchaseAndContract223s = pars.Законы.Contains(Закон.ФЗ_223)
 			? загрузкаДокументов223ExternalService.Search223ЗакупкаIds(заказчикИнн, заказчикКпп,
 				pars.GetFirstDate()!.Value, pars.GetLastDate()!.Value, pars.ДатаЛюбойАктивности?.IsNotEmpty() == true)
 				.Result

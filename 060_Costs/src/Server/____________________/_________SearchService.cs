@@ -63,13 +63,13 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 				{
 					// The filter is copied with the law set explicitly, so one caller-supplied
 					// filter serves both the 44 and the 223 lookups.
-					LoadProjections44(заказчикId, ids.PurchaseAndContract44Regnums, projectionFilter with {Закон = Закон.Федеральный_44}, result, uow, out var recognizedЗакупки44, out var unrecognizedЗакупки44);
-					LoadProjections223(заказчикId, ids.PurchaseAndContract223Regnums, projectionFilter with {Закон = Закон.Федеральный_223}, result, uow, out var recognizedЗакупки223, out var unrecognizedЗакупки223);
+					LoadProjections44(заказчикId, ids.PurchaseAndContract44Regnums, projectionFilter with {Закон = Закон.ФЗ_44}, result, uow, out var recognizedЗакупки44, out var unrecognizedЗакупки44);
+					LoadProjections223(заказчикId, ids.PurchaseAndContract223Regnums, projectionFilter with {Закон = Закон.ФЗ_223}, result, uow, out var recognizedЗакупки223, out var unrecognizedЗакупки223);
 
 					var recognizedЗакупки = recognizedЗакупки44.Concat(recognizedЗакупки223).ToList();
 					// A purchase matched by both its notice number and its contract number may
 					// come back more than once, so ids are deduplicated before filtering.
-					var recognizedIds = recognizedЗакупки.Select(x => x.ЗакупкаId).Distinct().ToHashSet();
+					var recognizedIds = Enumerable.ToHashSet(recognizedЗакупки.Select(x => x.ЗакупкаId).Distinct());
 
 					// A purchase already recognised by registry number is dropped from the
 					// blank-number candidates, so the same purchase never lands in both lists.
@@ -98,7 +98,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			var pn44 = purchaseAndContract44Regnums.WithEnumerable().Select(x => x.pn).ToList();
 			var cn44 = purchaseAndContract44Regnums.WithEnumerable().Select(x => x.cn).ToList();
 
-			recognizedЗакупки44 = закупкаRepository.GetEisProjectionsByRegnums(uow, pn44, cn44, заказчикId, Закон.Федеральный_44);
+			recognizedЗакупки44 = закупкаRepository.GetEisProjectionsByRegnums(uow, pn44, cn44, заказчикId, Закон.ФЗ_44);
 
 			var recPns44 = new HashSet<string>(res.RecognizedЗакупки.Select(x => x.Извещение?.РеестровыйНомерЗакупки).Where(x => !string.IsNullOrEmpty(x)));
 
@@ -123,7 +123,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			var pn223 = purchaseAndContract223Regnums.WithEnumerable().Select(x => x.pn).ToList();
 			var cn223 = purchaseAndContract223Regnums.WithEnumerable().Select(x => x.cn).ToList();
 
-			recognizedЗакупки223 = закупкаRepository.GetEisProjectionsByRegnums(uow, pn223, cn223, заказчикId, Закон.Федеральный_223);
+			recognizedЗакупки223 = закупкаRepository.GetEisProjectionsByRegnums(uow, pn223, cn223, заказчикId, Закон.ФЗ_223);
 
 			var recPns223 = new HashSet<string>(res.RecognizedЗакупки.Select(x => x.Извещение?.РеестровыйНомерЗакупки).Where(x => !string.IsNullOrEmpty(x)));
 

@@ -1,4 +1,8 @@
 using Costs.Domain.Контракты;
+using Costs.Domain.Контракты.Исполнение;
+using ДокументОНеустойке = Costs.Domain.Контракты.Исполнение.ДокументОНеустойке;
+using ВозвратИзлишнеУплаченнойНеустойки = Costs.Domain.Контракты.Исполнение.ВозвратИзлишнеУплаченнойНеустойки;
+using ОплатаНеустойкиВозврат = Costs.Domain.Контракты.Исполнение.ОплатаНеустойкиВозврат;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Clr.Standard;

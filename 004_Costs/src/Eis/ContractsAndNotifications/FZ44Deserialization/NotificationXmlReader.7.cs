@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;
 using Costs.Domain.Закупки;
+using НпаПоСтатье14 = Costs.Domain.НпаПоСтатье14;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;

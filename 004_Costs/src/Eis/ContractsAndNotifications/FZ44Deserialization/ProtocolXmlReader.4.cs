@@ -1,5 +1,6 @@
 using Costs.Domain;
 using Costs.Domain.Закупки;
+using Закупки = Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Clr;

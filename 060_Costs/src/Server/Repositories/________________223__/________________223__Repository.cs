@@ -9,6 +9,7 @@ using NHibernate.Transform;
 
 using Mirivex.Domain;
 using Mirivex.NHibernate;
+using Mirivex.Domain.Standard_1_2;
 
 using Costs.Domain;
 using Costs.Domain.Контракты;
