@@ -1,0 +1,26 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPayments {
+        private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPaymentsPayment[] paymentField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("payment")]
+        public zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPaymentsPayment[] payment {
+            get {
+                return this.paymentField;
+            }
+            set {
+                this.paymentField = value;
+            }
+        }
+
+    }
+}
