@@ -591,6 +591,8 @@ namespace Mirivex.Domain.Standard_1_2
 		ЛекарственныеСредства = 41,
 		[Clr.Standard.Description("Конкурс с ограниченным участием")]
 		Конкурс_С_Ограниченным_Участием = 42,
+		[Clr.Standard.Description("Не импортируется")]
+		НеИмпортируется = 43,
 	}
 
 	/// <summary>

@@ -47,6 +47,9 @@ namespace Costs.Domain.Контракты
 		public virtual ТипКазначейскогоСопровождения? ТипКазначейскогоСопровождения { get; set; }
 
 		public virtual bool БанковскоеСопровождение { get; set; }
+		/// <summary>Notice number and procurement method read from an EIS contract document; the import uses them, they are not stored.</summary>
+		public virtual string NotificationNumber { get; set; }
+		public virtual СпособЗакупки Placing { get; set; }
 
 		public virtual string НомерДоговора { get; set; }
 

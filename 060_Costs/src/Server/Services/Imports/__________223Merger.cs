@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Costs.Domain.Закупки;
+using Costs.Server.ЗагрузкаЗакупокИзЕис;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.PerformanceContract;
 using Costs.Eis.ContractsAndNotifications.FZ223Merge;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
@@ -29,7 +30,7 @@ namespace Costs.Server.Services.Imports
 			// Each document is parsed first, and the wrappers from all documents are flattened
 			// into one list. The reader therefore sees every performance record in a single call.
 			var res2 = current
-				.Select(x => fz223PerformanceContractParser.ParseDocument(x)).ToList()
+				.Select(x => fz223PerformanceContractParser.ParseDocument(x, null)).ToList()
 				.SelectMany(x => fz223PerformanceContractWrapperCreator.CreateWrappers(x.Item1, x.Item2)).ToList();
 
 			fz223PerformanceContractReader.ReadContractProcedures(закупка, res2);

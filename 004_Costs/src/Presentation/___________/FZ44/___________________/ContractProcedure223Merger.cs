@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.ContractCancellation;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;

@@ -35,7 +35,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				throw new ArgumentNullException("mergeInЗакупка");
 			}
 
-			if (mergeInЗакупка.СпособЗакупки == null || mergeInЗакупка.СпособЗакупки.Закон != Закон.Закон223ФЗ)
+			if (mergeInЗакупка.СпособЗакупки == null || mergeInЗакупка.СпособЗакупки.Закон != Закон.ФЗ_223)
 			{
 				throw new InvalidOperationException("Ожидается закупка по 223 ФЗ");
 			}
@@ -77,7 +77,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			// Replace the method only when there is no notice, the contract's placing type is a
 			// known, imported one, and it differs from the current type.
 			if (закупка.ИзвещениеIsEmpty()
-				&& placing != null && placing.ТипРазмещения != ТипРазмещения.НеИмпортируется && placing.ТипРазмещения != ТипРазмещения.Неопределен
+				&& placing != null && placing.ТипРазмещения != ТипРазмещения.НеИмпортируется && placing.ТипРазмещения != ТипРазмещения.НеУказан
 				&& placing.ТипРазмещения != закупка.СпособЗакупки?.ТипРазмещения)
 			{
 				закупка.СпособЗакупки = placing;
