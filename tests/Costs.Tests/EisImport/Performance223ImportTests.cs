@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using Costs.Domain;
+using Costs.Domain.Закупки;
+using Costs.Domain.Контракты;
+using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.PerformanceContract;
+using Costs.Eis.ContractsAndNotifications.FZ223Merge;
+using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
+using Costs.Server.Services.Imports;
+using Mirivex.Domain.Standard_1_2;
+using Xunit;
+
+namespace Costs.Tests.EisImport
+{
+    /// <summary>
+    /// S08: a 223-FZ contract-performance document from the EIS, read by the 223 readers and merged
+    /// into the purchase the server already holds.
+    /// </summary>
+    public class Performance223ImportTests
+    {
+        private const string PerformanceXml =
+            "<performanceContract xmlns=\"http://zakupki.gov.ru/223fz/contract/1\">" +
+            "<header xmlns=\"http://zakupki.gov.ru/223fz/types/1\"><guid>aaaaaaaa-2222-3333-4444-555555555555</guid><createDateTime>2024-03-05T10:00:00</createDateTime></header>" +
+            "<body><item><guid xmlns=\"http://zakupki.gov.ru/223fz/types/1\">bbbbbbbb-2222-3333-4444-555555555555</guid>" +
+            "<performanceContractData>" +
+            "<guid>11111111-2222-3333-4444-555555555555</guid><registrationNumber>58000000001000001</registrationNumber>" +
+            "<createDateTime>2024-03-05T10:00:00</createDateTime>" +
+            "<customer><mainInfo xmlns=\"http://zakupki.gov.ru/223fz/types/1\"><inn>5800000001</inn><kpp>580001001</kpp></mainInfo></customer>" +
+            "<version>2</version><contractRegNumber>58000000001240000010000</contractRegNumber>" +
+            "</performanceContractData></item></body></performanceContract>";
+
+        private static Закупка Purchase(string инн) => new Закупка
+        {
+            Заказчик = new Заказчик { ИНН = инн },
+            СпособЗакупки = new СпособЗакупки { Закон = Закон.ФЗ_223 },
+            Контракт = new Контракт { РеестровыйНомерКонтракта = "58000000001240000010000" },
+        };
+
+        [Fact]
+        public void Import_Performance223_MergedIntoThePurchasesContract()
+        {
+            var закупка = Purchase("5800000001");
+
+            new Исполнения223Merger().Merge(закупка, new List<XDocument> { XDocument.Parse(PerformanceXml) });
+
+            var исполнение = Assert.Single(закупка.Контракт.ИнформацияОбИсполнении);
+            Assert.Equal("58000000001000001", исполнение.РеестровыйНомерСведений);
+            Assert.Equal(2, исполнение.НомерРедакции);
+        }
+
+        [Fact]
+        public void Import_Performance223_OtherCustomersDocumentIsRefused()
+        {
+            var закупка = Purchase("7700000002");
+            закупка.Контракт.РеестровыйНомерКонтракта = "77000000002240000020000";
+            var (parsed, info) = new FZ223PerformanceContractParser().ParseDocument(XDocument.Parse(PerformanceXml), null);
+            var wrappers = new FZ223PerformanceContractWrapperCreator().CreateWrappers(parsed, info).ToList();
+
+            var result = new ContractProcedure223Reader().ReadContractProcedures(закупка, wrappers);
+
+            Assert.True(result.HasErrors());
+            Assert.Contains("другого ИНН", string.Join(" ", result.Errors.Select(x => x.Message)));
+            Assert.Empty(закупка.Контракт.ИнформацияОбИсполнении ?? new List<ИнформацияОбИсполнении>());
+        }
+    }
+}
