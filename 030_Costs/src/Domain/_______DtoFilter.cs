@@ -15,6 +15,7 @@ namespace Costs.Domain
         public List<int> ЗакупкаIds;
         public int? ЗаказчикId;
         public bool? ЗаключенКонтракт;
+        public bool? ЗапросЦен;
 
         /// <summary>
         /// Отменена

@@ -17,6 +17,8 @@ namespace Costs.Domain.Закупки {
 		ФормаЗакупки = 5, 
 		ЗагрузкаПрямыхДоговоров = 6,
 		ИмпортОплатИзExcel = 7,
+		EisIntegration_MonitoringGZ = 8,
+		EisIntegration_FillingApi = 9,
 		Other = 100
 	}
 }

@@ -219,7 +219,7 @@ namespace Costs.Server.Repositories
 
       // Only the position is taken from the row; null when no position has that registry number.
       return (QueryOver<Domain.ПГ20.ПланГрафикЗакупок>(uow).JoinQueryOver(_ => _.Позиции, () => ппг)
-                        .Where(x => x.РеестровыйНомерППГ == реестровыйНомерПпг)
+                        .Where(x => x.РеестровыйНомер == реестровыйНомерПпг)
                         .TransformUsing(Transformers.PassThrough).List<object[]>().FirstOrDefault() ?? new object[0]).OfType<ПозицияПланаГрафикаЗакупок>().FirstOrDefault();
     }
 
@@ -240,7 +240,7 @@ namespace Costs.Server.Repositories
       ОсобаяЗакупкаПланаГрафикаЗакупок озпг = null;
 
       return (uow.GetSession().QueryOver<Domain.ПГ20.ПланГрафикЗакупок>().JoinQueryOver(_ => _.ОсобыеЗакупки, () => озпг)
-                      .Where(x => x.РеестровыйНомерППГ == реестровыйНомерПпг)
+                      .Where(x => x.РеестровыйНомер == реестровыйНомерПпг)
                       .TransformUsing(Transformers.PassThrough).List<object[]>().FirstOrDefault() ?? new object[0]).OfType<ОсобаяЗакупкаПланаГрафикаЗакупок>().FirstOrDefault();
     }
 
@@ -321,7 +321,7 @@ namespace Costs.Server.Repositories
     public System.Collections.Generic.IList<ПозицияПланаГрафикаЗакупок> FindПозиции(IUnitOfWork uow, string ппгRegNum)
     {
       return uow.Query<ПозицияПланаГрафикаЗакупок>()
-               .Where(x => x.РеестровыйНомерППГ == ппгRegNum)
+               .Where(x => x.РеестровыйНомер == ппгRegNum)
                .ToList();
     }
 

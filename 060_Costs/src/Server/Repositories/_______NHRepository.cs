@@ -72,7 +72,7 @@ namespace Costs.Server.Repositories
 		public int UpdateCacheRowCount(IUnitOfWork uow)
 		{
 			return uow.Query<Закупка>()
-				.Where(x => x.CacheAlgorithmVersion == null || (int?)x.CacheAlgorithmVersion != (int)ЗакупкаCacheAlgorithmVersions.Version40)
+				.Where(x => x.CacheAlgorithmVersion == null || (int?)x.CacheAlgorithmVersion != (int)ЗакупкаCacheAlgorithmVersions.V_40)
 				.Count();
 		}
 
@@ -85,7 +85,7 @@ namespace Costs.Server.Repositories
 			var q = uow.Query<Закупка>()
 				.OrderBy(x => x.Id)
 				.Where(x => x.Id > afterId)
-				.Where(x => x.CacheAlgorithmVersion == null || (int?)x.CacheAlgorithmVersion != (int)ЗакупкаCacheAlgorithmVersions.Version40);
+				.Where(x => x.CacheAlgorithmVersion == null || (int?)x.CacheAlgorithmVersion != (int)ЗакупкаCacheAlgorithmVersions.V_40);
 			
 			var ids = q.Select(x => x.Id).Take(limit).ToList();
 			var закупки = uow.Query<Закупка>().Where(x => ids.Contains(x.Id)).ToList();
@@ -131,7 +131,7 @@ namespace Costs.Server.Repositories
 
 		public CostsValidationResult ValidateUniqueness(IUnitOfWork uow, Закупка закупка)
 		{
-			var result = new CostsValidationResult(ValidationMessageSource.ЗакупкаGuardian, EntityValidationSubjectType.Закупка);
+			var result = new CostsValidationResult(ValidationMessageSource.Uniqueness, EntityValidationSubjectType.Закупка);
 			var num = закупка.Контракт?.РеестровыйНомерКонтракта;
 			if (string.IsNullOrEmpty(num))
 			{
@@ -439,7 +439,7 @@ namespace Costs.Server.Repositories
 			var сКонтрактом = закупкаs.Where(з => з.Контракт != null);
 			// Completed or terminated contracts count actual payments minus refunds. Unfinished
 			// ones count their payment plan instead, so the same contract is never counted twice.
-			var завершенные = сКонтрактом.Where(з => з.Контракт.GetИсполнениеЗавершено() || з.Контракт.Расторгнут);
+			var завершенные = сКонтрактом.Where(з => з.Контракт.GetИсполнениеЗавершено() == true || з.Контракт.Расторгнут);
 			var незавершенные = сКонтрактом.Except(завершенные);
 
 			var оплатыПоГодам = завершенные
@@ -673,7 +673,7 @@ namespace Costs.Server.Repositories
 					&& (int)x.СпособЗакупки.ТипРазмещения == (int) ТипРазмещения.ЕдинственныйПоставщик
 					&& основанияПрямыеДоговоры.Contains(x.ОснованиеЗаключенияКонтрактаЕП)
 				|| (int)x.СпособЗакупки.Закон == (int) Закон.ФЗ_44
-					&& (int)x.СпособЗакупки.ТипРазмещения == (int) ТипРазмещения.Закупка_Малого_Объема
+					&& (int)x.СпособЗакупки.ТипРазмещения == (int) ТипРазмещения.МалыйОбъем
 					);
 			}
 			else if (filter.ПрямойДоговорИМалыйОбъемПо223ФЗ == false)
@@ -684,7 +684,7 @@ namespace Costs.Server.Repositories
 						&& (int)x.СпособЗакупки.ТипРазмещения == (int)ТипРазмещения.ЕдинственныйПоставщик
 						&& основанияПрямыеДоговоры.Contains(x.ОснованиеЗаключенияКонтрактаЕП)
 						|| (int)x.СпособЗакупки.Закон == (int)Закон.ФЗ_44
-						&& (int)x.СпособЗакупки.ТипРазмещения == (int)ТипРазмещения.Закупка_Малого_Объема
+						&& (int)x.СпособЗакупки.ТипРазмещения == (int)ТипРазмещения.МалыйОбъем
 						)
 					);
 			}

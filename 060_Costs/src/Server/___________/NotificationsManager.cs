@@ -76,13 +76,13 @@ namespace Costs.Server.Уведомления
                         // Completed-procurement notifications are reduced to one per key date;
                         // other types are kept whole.
                         List<КэшУведомлений> stateUpdatedNotifications = notifications
-                            .Where(x => x.NotificationType == NotificationType.ЗакупкаЗавершена)
-                            .GroupBy(MapperКэшУведомленийToУведомление.GetKeyDate)
+                            .Where(x => x.NotificationType == NotificationType.ЭтапПроведения)
+                            .GroupBy(x => x.KeyDate)
                             .Select(x => x.First())
                             .ToList();
 
                         var not = notifications
-                            .Where(x => x.NotificationType != NotificationType.ЗакупкаЗавершена)
+                            .Where(x => x.NotificationType != NotificationType.ЭтапПроведения)
                             .ToList();
 
                         var list = new List<КэшУведомлений>();
