@@ -9,6 +9,8 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/223fz/purchase/1")]
     public partial class purchaseNoticeBody : Costs.Eis.Scheme.Scheme223.Current.IPurchaseNoticeBody {
+        public purchaseNoticeItemType item { get; set; }
+        public IPurchaseNoticeItem Item => item as IPurchaseNoticeItem;
 
     }
 }

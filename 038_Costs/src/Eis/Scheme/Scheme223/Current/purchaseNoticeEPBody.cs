@@ -9,6 +9,8 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class purchaseNoticeEPBody : Costs.Eis.Scheme.Scheme223.Current.IPurchaseNoticeBody {
+        public purchaseNoticeEPItemType item { get; set; }
+        public IPurchaseNoticeItem Item => item as IPurchaseNoticeItem;
 
     }
 }

@@ -20,5 +20,6 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     public partial class purchaseNoticeKESMBOBody : IPurchaseNoticeBody {
 
         public purchaseNoticeKESMBOItemType item { get; set; }
+        public IPurchaseNoticeItem Item => item as IPurchaseNoticeItem;
     }
 }

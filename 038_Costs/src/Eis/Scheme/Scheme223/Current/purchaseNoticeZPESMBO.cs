@@ -20,5 +20,6 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
     public partial class purchaseNoticeZPESMBOBody : IPurchaseNoticeBody {
 
         public purchaseNoticeZPESMBOItemType item { get; set; }
+        public IPurchaseNoticeItem Item => item as IPurchaseNoticeItem;
     }
 }
