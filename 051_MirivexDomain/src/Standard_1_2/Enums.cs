@@ -615,6 +615,8 @@ namespace Mirivex.Domain.Standard_1_2
 		ИзмененияИзвещения = 46,
 		[Clr.Standard.Description("Изменение контракта")]
 		ИзменениеКонтракта = 47,
+		[Clr.Standard.Description("Не импортируется")]
+		НеИмпортируется = 48,
 	}
 
 	/// <summary>
