@@ -3,6 +3,7 @@ using System.Web.Http;
 using Costs.ClientApi.Interfaces;
 using Costs.Domain.Контракты;
 using Costs.Server.SpecificationChecker;
+using ПроверкаИзмененияИменСпецификацийКонтракта = Costs.ClientApi.Interfaces.ПроверкаИзмененияИменСпецификацийКонтракта;
 
 namespace Costs.Server.Controllers
 {

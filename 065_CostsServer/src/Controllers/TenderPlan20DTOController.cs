@@ -8,6 +8,7 @@ using Costs.Domain.Закупки;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain.ИКЗInfo;
 using Costs.Domain.Interfaces;
+using ППГFilter = Costs.Domain.Interfaces.ППГFilter; using ППГ20Dto = Costs.Domain.Interfaces.ППГ20Dto; using ОЗПГ20Dto = Costs.Domain.Interfaces.ОЗПГ20Dto;
 using Costs.Tools.Core.СозданиеЗакупокИзППГ;
 using Mirivex.Clr;
 using Mirivex.Domain;

@@ -7,7 +7,6 @@ using Costs.ClientApi.Interfaces;
 using Costs.Domain;
 using Costs.Domain.ReadonlyСправочники;
 using Mirivex.Clr;
-using PagingInfo = Costs.Domain.PagingInfo;
 using System.Web.Http;
 
 namespace Costs.Server.Controllers

@@ -26,7 +26,7 @@ namespace Costs.Server.Controllers
         private readonly IRepository<Поставщик> поставщикRepository;
         private IUnitOfWorkFactory uowFactory;
 
-        public ПрямыеДоговорыImportFromFileController(IUnitOfWorkFactory uowFactory, IEntityImporterFacade entityImporterFacade, ICostsSecurityManager costsSecurityManager, IЗакупкаRepository закупкаRepository, IRepository<ЭКЕИ> экеиRepository, IRepository<Поставщик> поставщикRepository, IЗаказчикRepository заказчикRepository, IПлатежныеРеквизитыЗаказчикаFillService платежныеРеквизитыЗаказчикаFillService, ILog log)
+        public ПрямыеДоговорыImportFromFileController(IUnitOfWorkFactory uowFactory, IEntityImporterFacade entityImporterFacade, ICostsSecurityManager costsSecurityManager, IЗакупкаRepository закупкаRepository, IRepository<Поставщик> поставщикRepository, IЗаказчикRepository заказчикRepository, IПлатежныеРеквизитыЗаказчикаFillService платежныеРеквизитыЗаказчикаFillService, ILog log)
         {
             this.uowFactory = uowFactory;
             _извещенияИКонтрактыImportRepositoryAdapter = new ИзвещенияИКонтрактыImportRepositoryAdapter(

@@ -6,6 +6,7 @@ using System.Threading;
 using ApplicationsConstants;
 using Mirivex.Clr;
 using Costs.UpdateUtilititiesLib;
+using Costs.Domain;
 
 namespace Costs.Server.Tasks
 {

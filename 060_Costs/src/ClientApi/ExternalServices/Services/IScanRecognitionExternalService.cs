@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Costs.ClientApi.Interfaces;
-using Costs.Server.Utils.Clr;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Mirivex.Clr;

@@ -5,6 +5,7 @@ using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain;
 using Costs.Domain.Interfaces;
+using ППГFilter = Costs.Domain.Interfaces.ППГFilter;
 using Costs.Domain.ПГ20;
 using Mirivex.Clr.Standard;
 using Mirivex.Domain;
