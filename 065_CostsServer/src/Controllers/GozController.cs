@@ -29,7 +29,7 @@ namespace Costs.Server.Controllers
         {
             logger.Debug("ReportКонтракт({0})", zid);
             var result = await new ОтчетГозExternalService(logger, _unitOfWorkFactory)
-                .CreateReport(zid, ВидОтчетаГоз.OrderReport);
+                .CreateReport(zid, ВидОтчетаГоз.Контракт);
             return result;
         }
 
@@ -42,7 +42,7 @@ namespace Costs.Server.Controllers
         {
             logger.Debug("ReportИсполнение({0})", zid);
             var result = await new ОтчетГозExternalService(logger, _unitOfWorkFactory)
-                .CreateReport(zid, ВидОтчетаГоз.ExecutionReport);
+                .CreateReport(zid, ВидОтчетаГоз.Исполнение);
             return result;
         }
     }

@@ -11,6 +11,7 @@ using Costs.Server.Core.BackendServices.Аналитики;
 using Costs.Server.Core.BackendServices.Аналитики.Оплаты;
 using Costs.Domain.Caculators.Аналитика.АналитикаПоОплатам;
 using Costs.Domain.Interfaces;
+using АналитикаПоОплатамCalculator = Costs.Server.Core.BackendServices.Аналитики.Оплаты.АналитикаПоОплатамCalculator;
 
 namespace Costs.Server.Controllers
 {

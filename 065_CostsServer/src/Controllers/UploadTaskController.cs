@@ -72,9 +72,9 @@ namespace Costs.Server.Controllers
 				UploadTask entity = repository.Get(uow, taskId);
 				switch (content)
 				{
-					case UploadTaskContentKind.RequestDocument:
+					case UploadTaskContentKind.Request:
 					    return entity?.RequestDocumentInfo?.Hash;
-					case UploadTaskContentKind.ResponseContent:
+					case UploadTaskContentKind.Response:
 					    return entity?.ResponseContentInfo?.Hash;
 					default:
 					    return null;

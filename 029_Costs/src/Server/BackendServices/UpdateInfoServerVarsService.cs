@@ -9,8 +9,10 @@ namespace Costs.Server.BackendServices
         /// <summary>
         /// Returns null when the file is missing or unreadable, so callers must check for null.
         /// </summary>
-        public PersistentUpdateInfo GetUpdateInfo() => 
-            Costs.Server.Core.ServerVarsUtils.ReadVar<PersistentUpdateInfo>(configFileName);
+        public Costs.ServerData.DownloadedUpdateInfo? GetUpdateInfo() => 
+            Costs.Server.Core.ServerVarsUtils.ReadVar<Costs.ServerData.DownloadedUpdateInfo?>(configFileName);
+
+        public void SetDownloadedVersion(Costs.ServerData.DownloadedUpdateInfo info) => Costs.Server.Core.ServerVarsUtils.WriteVar<Costs.ServerData.DownloadedUpdateInfo?>(info, configFileName);
 
         public void SetDownloadedVersion(string v, DateTimeOffset time, string releaseDate)
         {

@@ -12,7 +12,7 @@ namespace Costs.Server.Core
     /// </summary>
     internal static class ServerVarsUtils
     {
-        public static void WriteVar<T>(T settings, string fileName) where T: class
+        public static void WriteVar<T>(T settings, string fileName)
         {
             string contents = JsonConvert.SerializeObject(settings, Formatting.Indented);
             WriteString(contents, fileName);
@@ -43,7 +43,7 @@ namespace Costs.Server.Core
             }
         }
 
-        public static T ReadVar<T>(string fileName) where T: class
+        public static T ReadVar<T>(string fileName)
         {
             string str = ReadString(fileName);
             try

@@ -53,6 +53,8 @@ namespace Costs.Domain.ИнтеграцияООС
         Cancelled = 4,
         [Description("Обрабатывается сервером")]
         ServerProcessing = 5,
+        WaitToRun = 6,
+        SucceedOptCreateNotifications = 7,
     }
 
     /// <summary>

@@ -71,7 +71,7 @@ public class UowContainedEntityServiceRepositoryAdapter<T> : IEntityService<T>, 
         t.Commit();
         // The raw validation result is wrapped so callers get the same result type as from Add and
         // Update.
-        return EntityActionResult.Validation(result);
+        return EntityActionResult.Fail(result);
     }
 
     public virtual EntityActionResult Update(T entity, bool ignoreWarnings)

@@ -16,7 +16,7 @@ namespace Costs.Server.Core
         {
             // Example: version "1.2" on Linux with commit "ABC1234" gives
             // "clientupdate-linux-1.2-abc1234.exe".
-            var updateInstallerFileName = "clientupdate-" + (linux ? "linux-" : "") + version + "-" + VersionInfo.GitCommitHashShort.ToLowerInvariant() + ".exe";
+            var updateInstallerFileName = "clientupdate-" + (linux ? "linux-" : "") + version + "-" + VersionInfo.VersionInfo.CommitHash.ToLowerInvariant() + ".exe";
 
             var updateInstallerPath = Path.Combine(CostsPaths.UpdateInstallersDir, updateInstallerFileName);
 

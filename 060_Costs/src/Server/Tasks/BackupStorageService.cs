@@ -140,7 +140,7 @@ namespace Costs.Server.Tasks
           mode,
           CostsDbConnectivityConfiguration.ConnectionString,
           logger
-        ).CreateBackup(docsIncluded, comment: "", budgetInn: budgetInn);
+        ).CreateBackup(docsIncluded, "", budgetInn, System.Threading.CancellationToken.None);
 
         return result;
         }

@@ -31,7 +31,7 @@ namespace Costs.Server.Tasks
         System.Collections.Generic.IDictionary<Type, int> dictionary;
         using (var uow = uowFactory.Create())
         using (uow.BeginTransaction())
-          dictionary = ((NHUnitOfWork) uow).Session.GetStatistics();
+          dictionary = DbStatistics.GetStatistics(((NHUnitOfWork) uow).Session);
         var statisticsJson = new JObject();
 
         // Keys use the short type name, so two types with the same name in different namespaces

@@ -10,6 +10,7 @@ using Costs.UpdateUtilititiesLib;
 using Costs.DbConnectivity;
 
 using Mirivex.Clr;
+using SimpleDate = Mirivex.Clr.SimpleDate;
 
 
 namespace Costs.Server.Tasks

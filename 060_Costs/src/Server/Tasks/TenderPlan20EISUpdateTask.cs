@@ -89,10 +89,10 @@ namespace Costs.Server.Tasks
 					if (пгDb != null)
 					{
 						bool modified = UpdateРеестровыеНомера(пгDb, пгЕис);
-						if (пгЕис.РеестровыйНомерПГ != пгDb.РеестровыйНомерПГ)
+						if (пгЕис.РеестровыйНомер != пгDb.РеестровыйНомер)
 						{
-							пгDb.РеестровыйНомерПГ = пгЕис.РеестровыйНомерПГ;
-							log.Info("Обновление реестрового номера ПГ: {0}", пгDb.РеестровыйНомерПГ);
+							пгDb.РеестровыйНомер = пгЕис.РеестровыйНомер;
+							log.Info("Обновление реестрового номера ПГ: {0}", пгDb.РеестровыйНомер);
 							modified = true;
 						}
 						// Commit happens only when something changed; otherwise the transaction is
@@ -122,7 +122,7 @@ namespace Costs.Server.Tasks
 		private bool UpdateПозицииРеестровыеНомера(System.Collections.Generic.IEnumerable<IПозицияИлиОсобаяПозицияПг20> ппгsDb, System.Collections.Generic.IEnumerable<IПозицияИлиОсобаяПозицияПг20> ппгsЕис)
 		{
 			// Registry numbers already used in the database.
-			var ppgsDbRegNums = ппгsDb.Select(x => x.РеестровыйНомерППГ).Where(x => !x.IsNullOrEmpty()).Distinct().ToSet();
+			var ppgsDbRegNums = ппгsDb.Select(x => x.РеестровыйНомер).Where(x => !x.IsNullOrEmpty()).Distinct().ToSet();
 			// ToDictionary throws on a duplicate ИКЗ among portal positions, which aborts that
 			// customer and year through the outer catch.
 			var ппгsЕисIkz = ппгsЕис.Where(x => !x.Икз.IsNullOrEmpty()).ToDictionary(x => x.Икз);
@@ -130,16 +130,16 @@ namespace Costs.Server.Tasks
 			bool modified = false;
 			// Only positions without a registry number are filled; existing numbers are never
 			// overwritten.
-			foreach (IПозицияИлиОсобаяПозицияПг20 item in ппгsDb.Where(x => x.РеестровыйНомерППГ.IsNullOrEmpty()))
+			foreach (IПозицияИлиОсобаяПозицияПг20 item in ппгsDb.Where(x => x.РеестровыйНомер.IsNullOrEmpty()))
 			{
 				IПозицияИлиОсобаяПозицияПг20 pEis;
 				// Positions are matched by ИКЗ; a position without ИКЗ or without a portal match
 				// is left unchanged.
-				if (!ppgsDbRegNums.Contains(item.РеестровыйНомерППГ) && item.Икз != null && ппгsЕисIkz.TryGetValue(item.Икз, out pEis))
+				if (!ppgsDbRegNums.Contains(item.РеестровыйНомер) && item.Икз != null && ппгsЕисIkz.TryGetValue(item.Икз, out pEis))
 				{
-					item.РеестровыйНомерППГ = pEis.РеестровыйНомерППГ;
+					item.РеестровыйНомер = pEis.РеестровыйНомер;
 					modified = true;
-					log.Info("Обновление позиции: реестровый номер={0}", pEis.РеестровыйНомерППГ);
+					log.Info("Обновление позиции: реестровый номер={0}", pEis.РеестровыйНомер);
 				}
 			}
 

@@ -47,7 +47,7 @@ namespace Costs.Server.Tasks
                 return;
             }
 
-            logger.Info("Начинается обновление кэша закупки до версии {0}", ЗакупкаCacheAlgorithmVersions.CurrentVersion);
+            logger.Info("Начинается обновление кэша закупки до версии {0}", Costs.VersionInfo.VersionInfo.ЗакупкаCacheAlgorithmVersion);
             Exception failure = null;
 
             var stopWatch = new Stopwatch();

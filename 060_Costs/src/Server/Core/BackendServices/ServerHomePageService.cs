@@ -44,7 +44,7 @@ namespace Costs.Server.Core.BackendServices
             sb.AppendLine("Сервер приложения Эконом-Эксперт");
             sb.AppendLine();
             sb.AppendLine($"Сервер расчитан для работы в {(_serverStateInfo.Linux ? "Linux" : "Windows")}");
-            sb.AppendLine($"Версия: {VersionInfo.VersionInfo.UpdateVersion} commit: {VersionInfo.VersionInfo.Commit}");
+            sb.AppendLine($"Версия: {VersionInfo.VersionInfo.Version} commit: {VersionInfo.VersionInfo.CommitHash}");
             sb.AppendLine();
             sb.AppendLine($"Состояние сервера: {_serverStateInfo.ServiceState.GetDotnetDescription()}");
             // The readiness percentage only means something while the server is still

@@ -53,7 +53,7 @@ namespace Costs.Server.Core.BackendServices
             return new ServerUpdateInfoResponse
             {
                 DownloadedVersion = dm.DownloadedVersion,
-                CanUpdate = GetCanUpdateTo(dm.DownloadedVersion, VersionInfo.VersionInfo.UpdateVersion, dm.DownloadTime.LocalDateTime, dm.Commit)
+                CanUpdate = GetCanUpdateTo(dm.DownloadedVersion, VersionInfo.VersionInfo.Version, dm.DownloadTime.LocalDateTime, dm.Commit)
             };
         }
 
@@ -75,7 +75,7 @@ namespace Costs.Server.Core.BackendServices
             }
 
             // With a version override in place, a matching commit does not block the update.
-            if (downloadedCommit == VersionInfo.VersionInfo.Commit && string.IsNullOrEmpty(_serverOptions.SubstituteCurrentVersion))
+            if (downloadedCommit == VersionInfo.VersionInfo.CommitHash && string.IsNullOrEmpty(_serverOptions.SubstituteCurrentVersion))
             {
                 //Если скачанный коммит совпадает с текущим и нет подстановки версии, то не обновляемся.
                 return false;
