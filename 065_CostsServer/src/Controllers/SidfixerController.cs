@@ -3,6 +3,7 @@ namespace Costs.Server.Controllers
     using System.Threading.Tasks;
     using System.Web.Http;
     using Costs.ClientApi.Interfaces;
+    using Costs.Server.SidFix;
 
     /// <summary>
     /// Контроллер фиксация сидов.
