@@ -352,7 +352,7 @@ namespace Costs.Server.BackendServices.НмцкЛп
 			{
 				if (_окпд2Service.All.Contains(окпд2OrКтру) || есклп.IsMatch(окпд2OrКтру))
 				{
-					return КлассификаторКода.Окпд2;
+					return КлассификаторКода.ОКПД2;
 				}
 			}
 
@@ -361,7 +361,7 @@ namespace Costs.Server.BackendServices.НмцкЛп
 				return КлассификаторКода.КтруЛекарств;
 			}
 
-			return КлассификаторКода.Окпд2;
+			return КлассификаторКода.ОКПД2;
 		}
 	}
 }
