@@ -51,7 +51,7 @@ namespace Costs.Infrastructure.Tools
 			this.закупки = закупки.ToList();
 			// Only KBK and purchase methods are deduplicated; suppliers, funding sources and drugs
 			// may repeat if several purchases share them.
-			кбк = закупки.SelectMany(z => z.GetКБКObjectList(true)).Distinct().ToList();
+			кбк = закупки.SelectMany(z => z.GetКБКList(true)).Distinct().ToList();
 			var поставщики1 = закупки
 				.SelectWith(x => x.ExplicitSpecifiedПроведениеЗакупки)
 				.Where(x => x != null)
