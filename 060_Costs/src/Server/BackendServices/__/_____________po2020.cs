@@ -27,7 +27,7 @@ namespace Costs.Server.BackendServices.ПГ
             // Changes are made on the copy, so the source plan is left unmodified.
             var planGrafik = исходный.CreateCopy();
             planGrafik.Год++;
-            planGrafik.РеестровыйНомерПГ = null;
+            planGrafik.РеестровыйНомер = null;
             planGrafik.ДатаУтвержденияВерсии = null;
             planGrafik.ДатаУтвержденияБазовойВерсии = null;
             planGrafik.ВерсияЕИС = 0;
@@ -39,9 +39,9 @@ namespace Costs.Server.BackendServices.ПГ
                 // because the next placement year is taken from it.
                 var oldIKZ = позиция.Икз;
 
-                позиция.РеестровыйНомерППГ = null;
-                позиция.ВнешнийНомерППГ = null;
-                позиция.НомерЗакупкиДляПричиныИзменений = null;
+                позиция.РеестровыйНомер = null;
+                позиция.ВнешнийНомер = null;
+                позиция.НомерЗакупки = null;
                 позиция.ГодРазмещенияИзвещения = ВзятьСледующийГодИзИКЗ(oldIKZ);
                 позиция.ИнформацияОбИзменении = null;
                 // Each payment plan moves forward one year, together with the schedule year.
@@ -56,7 +56,7 @@ namespace Costs.Server.BackendServices.ПГ
             foreach (var особ in planGrafik.ОсобыеЗакупки)
             {
                 var oldIKZ = особ.Икз;
-                особ.РеестровыйНомерППГ = null;
+                особ.РеестровыйНомер = null;
                 особ.ВнешнийНомер = null;
                 особ.НомерЗакупки = null;
                 особ.ГодРазмещенияИзвещения = ВзятьСледующийГодИзИКЗ(oldIKZ);
