@@ -1,43 +1,51 @@
 using System;
 using System.IO;
+using System.Text;
+using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 
 namespace Mirivex.Clr
 {
     /// <summary>
-    /// XmlSerializer round trips for EIS documents and settings held as XDocument or text.
+    /// XML (de)serialization of objects with XmlSerializer: from and to a string or an XDocument.
     /// </summary>
     public static class XmlHelper
     {
-        public static object Deserialize(Type type, XDocument xdoc)
+        public static T Deserialize<T>(string xml)
         {
-            using (var reader = xdoc.CreateReader())
+            return (T)Deserialize(typeof(T), xml);
+        }
+
+        public static object Deserialize(Type type, string xml)
+        {
+            using (var reader = new StringReader(xml))
             {
                 return new XmlSerializer(type).Deserialize(reader);
             }
         }
 
-        public static T Deserialize<T>(XDocument xdoc)
+        public static T Deserialize<T>(this XDocument document)
         {
-            return (T)Deserialize(typeof(T), xdoc);
+            return (T)Deserialize(typeof(T), document);
         }
 
-        public static T Deserialize<T>(string xml)
+        public static object Deserialize(Type type, XDocument document)
         {
-            using (var reader = new StringReader(xml))
+            using (var reader = document.CreateReader())
             {
-                return (T)new XmlSerializer(typeof(T)).Deserialize(reader);
+                return new XmlSerializer(type).Deserialize(reader);
             }
         }
 
-        public static string Serialize<T>(T value)
+        public static string Serialize(object value)
         {
-            using (var writer = new StringWriter())
+            var builder = new StringBuilder();
+            using (var writer = XmlWriter.Create(builder, new XmlWriterSettings { Indent = true }))
             {
-                new XmlSerializer(typeof(T)).Serialize(writer, value);
-                return writer.ToString();
+                new XmlSerializer(value.GetType()).Serialize(writer, value);
             }
+            return builder.ToString();
         }
     }
 }
