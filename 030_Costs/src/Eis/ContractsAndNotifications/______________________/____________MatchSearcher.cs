@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Costs.Domain.Contracts.Контракты.UniqueKeysObj;
 using Costs.Domain.Контракты;
 using Costs.Domain.Utilities.WeightedComparer;
 

@@ -181,9 +181,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             }
         }
 
-        public XmlConstructor OpenTag(string tag, string ns = null)
+        public XmlConstructor OpenTag(string tag, string ns = null, string @namespace = null)
         {
-            if (ns == null) ns = _defaultNamespase;
+            if (ns == null) ns = @namespace ?? _defaultNamespase;
 
             // Opening a tag cancels a pending NotEmpty so it cannot leak onto a later value.
             _nextValueNotEmpty = false;
@@ -200,9 +200,13 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
         /// Returns a handle that closes the tag on Dispose; descendantsNamespace switches the
         /// default namespace for the children and is restored first.
         /// </summary>
-        public IDisposable AutoTag(string tag, string ns = null, bool delIfEmpty = false, string descendantsNamespace = null)
+        public IDisposable AutoTag(string tag, string ns = null, bool delIfEmpty = false, string descendantsNamespace = null,
+            string nsForTag = null, string baseXsdNs = null, bool skipEmptyChildItems = false, bool withConditions = false,
+            bool isArray = false, bool required = false, bool isRequired = false, bool forceFullEmpty = false)
         {
-            return new TagCloser(OpenTag(tag, ns), delIfEmpty, descendantsNamespace);
+            // A required (or list) element stays even when empty; skipEmptyChildItems/withConditions drop an empty one.
+            var delEmpty = (delIfEmpty || skipEmptyChildItems || withConditions) && !(isArray || required || isRequired || forceFullEmpty);
+            return new TagCloser(OpenTag(tag, nsForTag ?? ns), delEmpty, descendantsNamespace ?? baseXsdNs) { FullEmpty = forceFullEmpty };
         }
 
         private class TagCloser : IDisposable
@@ -211,6 +215,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             private readonly bool _delEmpty;
             private readonly bool _defaultNamespaceChanged;
             private readonly string _savedDefaultNamespace;
+            public bool FullEmpty { get; set; }
 
             public TagCloser(XmlConstructor xmlConstructor, bool delEmpty, string descendantsNamespace)
             {
@@ -232,6 +237,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                     _xmlConstructor.DefaultNamespase = _savedDefaultNamespace;
                 }
 
+                if (FullEmpty && _xmlConstructor._currentNode is System.Xml.XmlElement e && !e.HasChildNodes) { e.IsEmpty = false; }
                 if (_delEmpty) { _xmlConstructor.CloseTagDelEmpty(); }
                 else { _xmlConstructor.CloseTag(); }
             }
@@ -333,9 +339,12 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             return this;
         }
 
-        public XmlConstructor Decimal(string tag, decimal? сумма, string ns = null, bool formatNullAsZero = true)
+        public XmlConstructor Decimal(string tag, decimal? сумма, string ns = null, bool formatNullAsZero = true,
+            bool nonZero = false, bool needZeroValue = false, bool forceWriteEvenEqualsZero = false, bool required = false)
         {
             if (ns == null) ns = _defaultNamespase;
+            // nonZero leaves out a missing or zero amount; a zero or required amount is written otherwise.
+            if (nonZero && (сумма ?? 0m) == 0m && !(needZeroValue || forceWriteEvenEqualsZero || required)) { _nextValueNotEmpty = false; return this; }
 
             // A null amount becomes "0.00" by default. With formatNullAsZero false it becomes
             // null, which writes an empty element unless NotEmpty was set.
@@ -415,9 +424,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             return this;
         }
 
-        public XmlConstructor Bool(string tag, bool value, string ns = null)
+        public XmlConstructor Bool(string tag, bool value, string ns = null, string @namespace = null)
         {
-            if (ns == null) ns = _defaultNamespase;
+            if (ns == null) ns = @namespace ?? _defaultNamespase;
 
             // Writes lowercase "true" or "false" as XML booleans require.
             AppendNode(tag, value.ToString().ToLower(), _currentNode, ns);

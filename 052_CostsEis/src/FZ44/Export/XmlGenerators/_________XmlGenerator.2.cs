@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain.Контракты;
+using Неустойка = Costs.Domain.Контракты.Исполнение.Неустойка;
+using НачислениеНеустойки = Costs.Domain.Контракты.Исполнение.НачислениеНеустойки;
+using ОплатаНеустойки = Costs.Domain.Контракты.Исполнение.ОплатаНеустойки;
+using ДокументОНеустойке = Costs.Domain.Контракты.Исполнение.ДокументОНеустойке;
+using ВозвратИзлишнеУплаченнойНеустойки = Costs.Domain.Контракты.Исполнение.ВозвратИзлишнеУплаченнойНеустойки;
 using Costs.Domain.ReadonlyСправочники;
 using JetBrains.Annotations;
 

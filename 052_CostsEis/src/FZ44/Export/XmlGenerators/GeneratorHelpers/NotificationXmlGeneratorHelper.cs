@@ -80,7 +80,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers
                 .CloseTag();
         }
 
-        public static void ETP(this XmlConstructor constructor, ЭлектронноТорговаяПлощадка электронноТорговаяПлощадка)
+        public static void ETP(this XmlConstructor constructor, Закупки.ЭлектронноТорговаяПлощадка электронноТорговаяПлощадка)
         {
             if (электронноТорговаяПлощадка == null)
             {

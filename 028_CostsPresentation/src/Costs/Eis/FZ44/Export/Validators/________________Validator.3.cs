@@ -1,3 +1,4 @@
+using Costs.Domain.Контракты.Исполнение;
 using Costs.Domain.Контракты;
 using Mirivex.Domain;
 using System.Collections.Generic;
