@@ -19,5 +19,11 @@ namespace Costs.Decree.Dictionary
         /// The EIS export then needs a comment or a request number with the reason.
         /// </summary>
         public bool MustSpecifyCommentOrRequestNumber { get; set; }
+
+        /// <summary>
+        /// The reasons that need a comment are those where another medicine is supplied, so the
+        /// EIS export then names the medicine it replaces (drugRef) too.
+        /// </summary>
+        public bool MustSpecifyDrugRef => MustSpecifyCommentOrRequestNumber;
     }
 }

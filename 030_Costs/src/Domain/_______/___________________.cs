@@ -114,6 +114,8 @@ namespace Costs.Domain.Закупки
 
         public virtual ЭлектронноТорговаяПлощадка ЭлектронноТорговаяПлощадка { get; set; }
 
+        public virtual ОссобенностиЗакупкиСтатья15? Статья15 { get; set; }
+
         /// Только для 223 ФЗ
 
         public virtual string ИнформацияОКонтрактнойСлужбе { get; set; }

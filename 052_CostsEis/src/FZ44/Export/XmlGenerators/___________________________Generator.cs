@@ -43,7 +43,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             PurchaseNumber(закупка, null);
             // When the plan has no publication date, the time is cut from today's date and that is
             // used instead.
-            constructor.DateTimeWithTrancatedTime("docPublishDate", закупка.ExplicitSpecifiedПланированиеЗакупки.ДатаПубликации ?? DateTime.Today);
+            constructor.DateTimeWithTrancatedTime("docPublishDate", закупка.ExplicitSpecifiedПланированиеЗакупки.ДатаПубликации ?? System.DateTime.Today);
 
             constructor.OpenTag("cancelReason");
             ReasonBody(изменение.ПричинаИзменения);

@@ -292,7 +292,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Generic
 
             // Only this placement case adds the p7Ch2St83Purchase flag. The commission decision is
             // emitted only when an attachments callback is supplied.
-            if (способЗакупки.СлучайРазмещения == Mirivex.Domain.Standard_1_2.СлучайРазмещения.Р7Ч2СТ83)
+            if (способЗакупки.СлучайРазмещения == Mirivex.Domain.Standard_1_2.СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям)
             {
                 constructor.Bool("p7Ch2St83Purchase", true, ns);
                 if (generateAttachmentsAction != null)
