@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using Costs.Domain;
+using Costs.Domain.ReadonlyСправочники;
+using Mirivex.Clr.Standard;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 
 namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
@@ -47,11 +51,15 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
         }
 
         /// <summary>
-        /// The kind code of a file is the number of its attached-file type.
+        /// The kind code of a file is the code of the EIS notice document type (nsiEPDocType) that
+        /// bears the file type's name for this notice document; null when the directory has none.
         /// </summary>
-        private static string KindCode(ТипПрикрепленногоФайла тип)
+        private string KindCode(ТипПрикрепленногоФайла тип)
         {
-            return ((int)тип).ToString();
+            var имя = тип.GetDescription();
+            return new EmbeddedDataReader().ReadТипДокументаИзвещенияЕИС()
+                .Where(x => x.ИмяЭлементаИзвещения == objectName.ToString())
+                .FirstOrDefault(x => string.Equals(x.Описание?.Trim(), имя, StringComparison.OrdinalIgnoreCase))?.Код;
         }
     }
 }

@@ -1,0 +1,39 @@
+using System;
+using System.Xml.Linq;
+using Costs.Domain.Контракты;
+using Costs.Eis.FZ44.Export.XmlGenerators;
+using Xunit;
+
+namespace Costs.Tests.EisExport
+{
+    public class ContractExportTests
+    {
+        static readonly XNamespace Types = "http://zakupki.gov.ru/oos/types/1";
+
+        [Fact]
+        public void ContractTermination_WritesReasonAndDocumentFromTheEisDirectory()
+        {
+            var constructor = new XmlConstructor();
+            constructor.CreateRootNode("contractProcedure");
+            new РасторжениеXmlGenerator(constructor).GenerateNode(new Расторжение
+            {
+                ФактическиОплаченоЗаказчиком = 1500.5m,
+                ДатаРасторженияКонтракта = new DateTime(2023, 6, 1),
+                ПричинаРасторженияКонтрактаДопТекст = "По соглашению сторон",
+                ПричинаРасторженияКонтрактаCode = "1",
+                ПричинаРасторженияКонтрактаДокументCode = "1",
+                ДатаДокумента = new DateTime(2023, 5, 30),
+                НомерДокумента = "С-12",
+            });
+
+            var termination = XDocument.Parse(constructor.Document.OuterXml).Root.Element(Types + "termination");
+            Assert.Equal("1500.50", (string)termination.Element(Types + "paid"));
+            Assert.StartsWith("2023-06-01", (string)termination.Element(Types + "terminationDate"));
+            Assert.Equal("Соглашение сторон", (string)termination.Element(Types + "reason").Element(Types + "name"));
+            var doc = termination.Element(Types + "docTermination");
+            Assert.Equal("Соглашение о расторжении контракта", (string)doc.Element(Types + "name"));
+            Assert.Equal("С-12", (string)doc.Element(Types + "documentNum"));
+            Assert.Null(termination.Element(Types + "decisionDate"));
+        }
+    }
+}
