@@ -38,6 +38,8 @@ namespace Costs.Domain.ЛекарственныеПрепараты {
             return клон;
         }
 
+        public virtual List<ЛекарственныйПрепарат4ЗакупкаBase> GetВсеЛп() => ВсеВариантыПоставки.OfType<ЛекарственныйПрепарат4ЗакупкаBase>().ToList();
+
         public virtual IEnumerable<ЛекарственныйПрепаратBase> ВсеВариантыПоставки {
             get {
                 // The main variant comes first, then the extras in their stored order. Null

@@ -209,6 +209,14 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             return new TagCloser(OpenTag(tag, nsForTag ?? ns), delEmpty, descendantsNamespace ?? baseXsdNs) { FullEmpty = forceFullEmpty };
         }
 
+        /// <summary>
+        /// The tag in nsForTag, its children by default in ns.
+        /// </summary>
+        public IDisposable AutoTag(string tag, string nsForTag, string ns, bool delIfEmpty = false)
+        {
+            return new TagCloser(OpenTag(tag, nsForTag), delIfEmpty, ns);
+        }
+
         private class TagCloser : IDisposable
         {
             private readonly XmlConstructor _xmlConstructor;
