@@ -17,7 +17,7 @@ namespace Costs.Domain
             };
         }
 
-        public static string GetEISAbbreviation(РольОрганизации role)
+        public static string GetEISAbbreviation(this РольОрганизации role)
         {
             // A role missing from the map throws KeyNotFoundException.
             return Dictionary[role];

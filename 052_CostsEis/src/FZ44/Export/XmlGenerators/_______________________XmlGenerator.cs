@@ -54,7 +54,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                 {
                     // A termination because the supplier, an individual entrepreneur, has died
                     // uses its own document element. All other reasons share "docTermination".
-                    var tag = прекращениеОбязательств.ПричинаПрекращенияОбязательств == Domain.Контракты.ПричинаПрекращенияОбязательств.СмертьИПюл
+                    var tag = прекращениеОбязательств.ПричинаПрекращенияОбязательств == Domain.Контракты.ПричинаПрекращенияОбязательств.СмертьПоставщика
                         ? "docTerminationSupplierDeath"
                         : "docTermination";
 

@@ -70,7 +70,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
             {
                 switch (контракт.ЕдиницаИзмеренияРазмераАванса)
                 {
-                    case ЕдиницаИзмеренияРазмераАванса.Процент:
+                    case ЕдиницаИзмеренияРазмераАванса.Проценты:
                         CreateStageAdvancePaymentInPercentsNode(контракт.РазмерАванса.Value);
                         break;
                     case ЕдиницаИзмеренияРазмераАванса.Рубли:

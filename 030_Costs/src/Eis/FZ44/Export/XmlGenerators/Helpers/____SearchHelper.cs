@@ -30,7 +30,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Helpers
                     return спец.УточнениеОКПД2;
                 }
 
-                var ктру = поискКТРУService.LookupКтруByCode(спец.КТРУ);
+                var ктру = поискКТРУService.LookupКтруWoChars(спец.КТРУ);
                 return ктру?.КодОКПД;
             }
 
