@@ -36,10 +36,10 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             // price.
             switch (спецификацияКонтракта.КлассификаторКода)
             {
-                case КлассификаторКода.ОKПД:
+                case КлассификаторКода.ОКПД:
                     xmlConstructor.OKPD(спецификацияКонтракта.ОКПД);
                     break;
-                case КлассификаторКода.OKPD2:
+                case КлассификаторКода.ОКПД2:
                     xmlConstructor.OKPD2(спецификацияКонтракта.ОКПД);
                     break;
                 case КлассификаторКода.КТРУ:

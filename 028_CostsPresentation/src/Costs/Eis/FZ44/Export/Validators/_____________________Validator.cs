@@ -45,7 +45,7 @@ namespace Costs.Eis.FZ44.Export.Validators
             }
 
             // Contracts under ФЗ223 need 23 digits; any other law, including default, needs 19.
-            var colCharNumber = закон == Закон.ФЗ223 ? 23 : 19;
+            var colCharNumber = закон == Закон.ФЗ_223 ? 23 : 19;
 
             if (!КорректныйФорматРеестровогоНомера(число, colCharNumber))
                 result.AddEntityError(контракт, $"Реестровый номер контракта должен состоять ровно из {colCharNumber} цифр.");
@@ -72,7 +72,7 @@ namespace Costs.Eis.FZ44.Export.Validators
             }
 
             // A null purchase method falls to the 19-digit rule; ФЗ223 purchases need 11 digits.
-            var colCharNumber = (закупка.СпособЗакупки?.Закон == Закон.ФЗ223) ? 11 : 19;
+            var colCharNumber = (закупка.СпособЗакупки?.Закон == Закон.ФЗ_223) ? 11 : 19;
 
             if (!КорректныйФорматРеестровогоНомера(реестровыйНомерЗакупки, colCharNumber))
                 result.AddEntityError(закупка, $"Реестровый номер закупки должен состоять ровно из {colCharNumber} цифр.");

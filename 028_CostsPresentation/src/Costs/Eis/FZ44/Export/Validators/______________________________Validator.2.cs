@@ -33,7 +33,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                 return;
 
             foreach (var источникФинансирования in
-                планыОплаты.Select(x=>x.ИсточникФинансирования).Where(x=> x != null && (x.ВидБюджета == null || x.ВидБюджета == ВидБюджета.НеВыбрано)).ToList())
+                планыОплаты.Select(x=>x.ИсточникФинансирования).Where(x=> x != null && (x.ВидБюджета == null || x.ВидБюджета == ВидБюджета.НеУказан)).ToList())
             {
                 result.AddEntityError(источникФинансирования, "Необходимо указать вид бюджета");
             }             
@@ -76,7 +76,7 @@ namespace Costs.Eis.FZ44.Export.Validators
             // Unset and "not selected" kinds are ignored, so the count must be exactly 1. Plans
             // with kinds A, A and unset pass; A and B fail, and so do plans that all lack a kind.
             // A plan with a null funding source throws here.
-            return планыОплатыКонтракта.Select(x => x.ИсточникФинансирования.ВидБюджета).Where(x => x.HasValue && x.Value != ВидБюджета.НеВыбрано).Distinct().Count() == 1;
+            return планыОплатыКонтракта.Select(x => x.ИсточникФинансирования.ВидБюджета).Where(x => x.HasValue && x.Value != ВидБюджета.НеУказан).Distinct().Count() == 1;
         }
     }
 }
