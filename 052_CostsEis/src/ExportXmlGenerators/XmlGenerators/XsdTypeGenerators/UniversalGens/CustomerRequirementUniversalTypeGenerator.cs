@@ -112,7 +112,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators.Universa
                 if (закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса != ЕдиницаИзмеренияРазмераАванса.None &&
                     закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса != null) {
                     using (constructor.AutoTag("advancePaymentSum")) {
-                        constructor.Decimal("sumInPercents", закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(ЕдиницаИзмеренияРазмераАванса.Процент)
+                        constructor.Decimal("sumInPercents", закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(ЕдиницаИзмеренияРазмераАванса.Проценты)
                         );
                     }
                 }

@@ -576,7 +576,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 					{
 						using (constructor.AutoTag(ProvisionXmlSchemas.Elements.EpNotification2020.advancePaymentSum))
 						{
-							constructor.Decimal(ProvisionXmlSchemas.Elements.EpNotification2020.sumInPercents, закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Процент), null, true);
+							constructor.Decimal(ProvisionXmlSchemas.Elements.EpNotification2020.sumInPercents, закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты), null, true);
 						}
 					}
 				}

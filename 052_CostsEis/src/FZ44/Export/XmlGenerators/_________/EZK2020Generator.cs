@@ -300,7 +300,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 					if (отправкаЗакупки.Закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса.HasValue)
 						using (constructor.AutoTag("advancePaymentSum"))
 						{
-							constructor.Decimal("sumInPercents", отправкаЗакупки.Закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(ЕдиницаИзмеренияРазмераАванса.Процент), needZeroValue: true);
+							constructor.Decimal("sumInPercents", отправкаЗакупки.Закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(ЕдиницаИзмеренияРазмераАванса.Проценты), needZeroValue: true);
 						}
 				}
 				IKZInfo(отправкаЗакупки.Закупка);

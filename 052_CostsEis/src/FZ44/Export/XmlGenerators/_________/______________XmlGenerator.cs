@@ -37,7 +37,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 
 			// The unit picks the element: percent goes to sumInPercents and rubles to priceValue;
 			// any other unit leaves advancePaymentSum empty.
-			if(единицаИзмеренияРазмераАванса == ЕдиницаИзмеренияРазмераАванса.Процент)
+			if(единицаИзмеренияРазмераАванса == ЕдиницаИзмеренияРазмераАванса.Проценты)
 			{
 				CreateAdvancePaymentInPercentsNode(контракт.РазмерАванса);
 			}

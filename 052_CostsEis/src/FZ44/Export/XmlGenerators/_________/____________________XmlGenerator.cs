@@ -583,7 +583,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 
 				// quantityUndefined is written only for a 44-FZ ЗК procurement whose contract is
 				// flagged as having an indeterminable quantity.
-				if (закупка.СпособЗакупки.Закон == Закон.Закон44ФЗ && 
+				if (закупка.СпособЗакупки.Закон == Закон.ФЗ_44 && 
 					закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЗК &&
 					закупка.Контракт.НевозможноОпределитьКоличество)
 				{

@@ -70,7 +70,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     return result;
                 }
 
-                if (способ.Закон != Закон.ФЗ44)
+                if (способ.Закон != Закон.ФЗ_44)
                 {
                     result.AddEntityError(закупка, "Отправка извещений поддерживается только для 44-ФЗ");
                     return result;
@@ -1470,7 +1470,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                 result.AddFromAnotherValidationResult(ХарактеристикиТруValidator.Validate(спецификация, new СпецификацияЗакупкиValidationContext {isEzt = isEzt, isЕППростой = isЕППростой}));
                 result.AddFromAnotherValidationResult(this._экспортОКПДВСпецификацииValidator.Validate(спецификация, закупка));
                 
-                if (спецификация.КлассификаторКода == КлассификаторКода.Ктру 
+                if (спецификация.КлассификаторКода == КлассификаторКода.КТРУ 
                     && !string.IsNullOrEmpty(спецификация.КТРУ))
                 {
                     var okpdCode = КтруSearchHelper.GetОкпдInfoByСпецификация(спецификация, поискКтруService)?.ОКПД2;
@@ -1543,7 +1543,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     return result;
                 }
 
-                if (способ.Закон != Закон.ФЗ44)
+                if (способ.Закон != Закон.ФЗ_44)
                 {
                     result.AddEntityError(закупка,
                         "Отправка извещений об отмене определения поставщика поддерживается только для 44-ФЗ");
@@ -1608,7 +1608,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     && string.IsNullOrEmpty(закупка.ИнформацияОбИнтеграцииСООС.РеестровыйНомерЗакупки) == false)
                 {
                     int длина = 19;
-                    if (закупка.СпособЗакупки?.Закон == Закон.ФЗ223)
+                    if (закупка.СпособЗакупки?.Закон == Закон.ФЗ_223)
                     {
                         длина = 11;
                     }

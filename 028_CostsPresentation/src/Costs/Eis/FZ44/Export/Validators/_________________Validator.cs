@@ -44,7 +44,7 @@ namespace Costs.Eis.FZ44.Export.Validators
         {
             // When the purchase has no method set, or the method has no law, the 44-FZ law is
             // used.
-            return ValidateИсполнение(@params.Закупка.Контракт, @params.Закупка.СпособЗакупки?.Закон ?? Закон.Закон44Фз,
+            return ValidateИсполнение(@params.Закупка.Контракт, @params.Закупка.СпособЗакупки?.Закон ?? Закон.ФЗ_44,
                 @params.Исполнение, today);
         }
 
@@ -55,7 +55,7 @@ namespace Costs.Eis.FZ44.Export.Validators
             var result = экспортКонтрактаValidator.ValidateПоддерживаетсяВыгрузкаКонтрактаНаООС(@params.Закупка);
             if (result.HasErrors())
                 return result;
-            var res2 = new ЭкспортИнформацииСООСValidator().ValidateДляВыгрузкиИсполнения(@params.Закупка.Контракт, @params.Закупка.СпособЗакупки?.Закон ?? Закон.Закон44Фз);
+            var res2 = new ЭкспортИнформацииСООСValidator().ValidateДляВыгрузкиИсполнения(@params.Закупка.Контракт, @params.Закупка.СпособЗакупки?.Закон ?? Закон.ФЗ_44);
             Append(result, res2);
             return result;
         }
@@ -352,13 +352,13 @@ namespace Costs.Eis.FZ44.Export.Validators
             // must have an OKPD code. Only OKPD is checked against the current OKPD2 list, and a
             // code missing from that list gives just a warning.
             foreach (var спецификацияКонтракта in контракт.Спецификации)
-                if ((спецификацияКонтракта.КлассификаторКода == КлассификаторКода.Ктру && string.IsNullOrWhiteSpace(спецификацияКонтракта.КТРУ)) ||
-                    (спецификацияКонтракта.КлассификаторКода != КлассификаторКода.Ктру && string.IsNullOrWhiteSpace(спецификацияКонтракта.ОКПД)))
+                if ((спецификацияКонтракта.КлассификаторКода == КлассификаторКода.КТРУ && string.IsNullOrWhiteSpace(спецификацияКонтракта.КТРУ)) ||
+                    (спецификацияКонтракта.КлассификаторКода != КлассификаторКода.КТРУ && string.IsNullOrWhiteSpace(спецификацияКонтракта.ОКПД)))
                 {
                     result.AddEntityError(спецификацияКонтракта, "ОКПД или КТРУ для спецификации контракта не задан.");
                 }
                 else
-                if (спецификацияКонтракта.КлассификаторКода != КлассификаторКода.Ктру)
+                if (спецификацияКонтракта.КлассификаторКода != КлассификаторКода.КТРУ)
                 {
                     var справочник = "ОКПД2";
 
