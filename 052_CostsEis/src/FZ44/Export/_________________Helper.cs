@@ -12,11 +12,11 @@ namespace Costs.Eis.FZ44.Export
         {
             // Suppliers registered in Russia always count as registered with the tax authority,
             // whatever their type or filled fields.
-            if(поставщик.Страна == ГосударствоПоставщика.Россия) { return true; }
+            if(поставщик.Страна == ГосударствоПоставщика.РоссийскаяФедерация) { return true; }
 
             switch(поставщик.ТипОрганизации)
             {
-                case ТипОрганизацииПоставщика.ЮрЛицо:
+                case ТипОрганизацииПоставщика.ЮридическоеЛицо:
                     // A legal entity with neither INN nor KPP counts as registered only when a
                     // registration date is set; either code alone is enough.
                     if(string.IsNullOrWhiteSpace(поставщик.ИНН) && string.IsNullOrWhiteSpace(поставщик.КПП))
@@ -24,7 +24,7 @@ namespace Costs.Eis.FZ44.Export
                         return поставщик.ДатаПостановкиНаУчет.HasValue;
                     }
                     return true;
-                case ТипОрганизацииПоставщика.ИП:
+                case ТипОрганизацииПоставщика.ФизическоеЛицо:
                     if(string.IsNullOrWhiteSpace(поставщик.ИНН))
                     {
                         return поставщик.ДатаПостановкиНаУчет.HasValue;
@@ -48,7 +48,7 @@ namespace Costs.Eis.FZ44.Export
         )
         {
             // An individual entrepreneur never exports a KPP, even when registered.
-            if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ИП) { return false; }
+            if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ФизическоеЛицо) { return false; }
 
             return
                 ПоставщикСостоитНаУчетеВНалоговомОргане(поставщик);
@@ -72,7 +72,7 @@ namespace Costs.Eis.FZ44.Export
             ПоставщикBase поставщик
         )
         {
-            if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ИП) { return true; }
+            if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ФизическоеЛицо) { return true; }
             return false;
         }
         #endregion
@@ -81,7 +81,7 @@ namespace Costs.Eis.FZ44.Export
             Поставщик поставщик
         )
         {
-            return поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮрЛицо;
+            return поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮридическоеЛицо;
         }
         #endregion
         #region НужноВыгружатьИдентификационныйКодНалогоплательщика
@@ -90,7 +90,7 @@ namespace Costs.Eis.FZ44.Export
         /// </summary>
         public static bool НужноВыгружатьИдентификационныйКодНалогоплательщика(Поставщик поставщик)
         {
-            return поставщик.Страна != ГосударствоПоставщика.Россия;
+            return поставщик.Страна != ГосударствоПоставщика.РоссийскаяФедерация;
         }
         #endregion
 
