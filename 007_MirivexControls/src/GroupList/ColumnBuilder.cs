@@ -197,11 +197,11 @@ namespace Mirivex.Controls.GroupList
 			return Filter(new NumericColumnFilter());
 		}
 
-		public ColumnBuilder<T> Decimal(string caption, Expression<Func<T, decimal?>> valueAccessorExpression, string format = "{0:#,0.00}") {
+		public ColumnBuilder<T> Decimal(string caption, Expression<Func<T, decimal?>> valueAccessorExpression, string formatString = "{0:#,0.00}") {
 			var valueAccessor = valueAccessorExpression.Compile();
 			// A null format falls back to two decimals with group separators, for example 1234.5
 			// becomes "1,234.50" in the invariant culture.
-			AddColumn(caption, Alignment.Right, valueAccessor, value => string.Format(format ?? "{0:#,0.00}", value),
+			AddColumn(caption, Alignment.Right, valueAccessor, value => string.Format(formatString ?? "{0:#,0.00}", value),
 					  GridColumnFormat.SpaceSeparatedDecimal2);
 			UsedMemberName(valueAccessorExpression);
 			return Filter(new NumericColumnFilter());
@@ -225,12 +225,12 @@ namespace Mirivex.Controls.GroupList
 		/// </summary>
 		/// <param name="caption">Описание колонки.</param>
 		/// <param name="valueAccessorExpression">Лямбда, вычисляющая значение колонки.</param>
-		public ColumnBuilder<T> DecimalSumm(string caption, Expression<Func<T, decimal?>> valueAccessorExpression, string format = "{0:#,0.00}") {
+		public ColumnBuilder<T> DecimalSumm(string caption, Expression<Func<T, decimal?>> valueAccessorExpression, string formatString = "{0:#,0.00}") {
 			var valueAccessor = valueAccessorExpression.Compile();
 			var ret = DecimalFunc(caption, x => {
 				var d = valueAccessor(x);
 				return d.HasValue ? d.Value : (decimal?)null;
-			}, format).SumAggregator(format);
+			}, formatString).SumAggregator(formatString);
 			UsedMemberName(valueAccessorExpression);
 			return ret;
 		}

@@ -26,8 +26,8 @@ namespace Costs.Presentation.ColumnBuilders
         {
             var result = new ColumnBuilder<ПозицияПланаГрафикаЗакупокPair>()
                 .Bool("Включение в изменения", x => x.ВключитьВИзменения)
-                    .Place(ColumnPlacement.Start)
-                .Int("Идентификатор позиции", x => x.ПозицияЭЭ.Id).Width(140).Place(ColumnPlacement.Start)
+                    .Place(ColumnPlacement.Left)
+                .Int("Идентификатор позиции", x => x.ПозицияЭЭ.Id).Width(140).Place(ColumnPlacement.Left)
                 .String("Название", x => x.ПозицияЭЭ.НаименованиеОбъектаЗакупки).Width(300)
                 .String("Уникальный номер позиции в плане-графике", x => x.ПозицияЭЭ.РеестровыйНомерППГ).HideByDefault()
                 .String("Сравнение с ЕИС", x => x.СравнениеСЕИС).SortByDefault(System.Windows.Forms.SortOrder.Descending)

@@ -21,7 +21,7 @@ namespace Costs.Presentation.Presenters
         private readonly Action<int, bool> editor;
         private bool allowEdit;
 
-        public АналитикаWithEditorPresenterBase(object id, IАналитикаWithEditorView view, Action<int, bool> editor)
+        public АналитикаWithEditorPresenterBase(PresenterId id, IАналитикаWithEditorView view, Action<int, bool> editor)
             : base(id, view)
         {
             this.view = view;

@@ -42,7 +42,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
 			return colBuilder;
 		}
 
-        public static ColumnBuilder<ЗакупкаDto> AddОбщие(this ColumnBuilder<ЗакупкаDto> builder)
+        public static ColumnBuilder<ЗакупкаDto> AddОбщие(this ColumnBuilder<ЗакупкаDto> builder, bool forAdmin = true)
         {
             return builder.String("Статьи", x => x.Статьи).HideByDefault();
         }

@@ -53,7 +53,7 @@ namespace Costs.Presentation.Presenters.Dictionary
       _dictionaryView.SetModifyButtonVisibility(AllowEdit);
       _dictionaryView.SetDeleteButtonVisibility(AllowEdit);
       _dictionaryView.SetDeleteSeveralButtonVisibility(AllowEdit);
-      _dictionaryView.SetChooseButtonVisibility(dictionaryMode == DictionaryMode.SelectEntity);
+      _dictionaryView.SetChooseButtonVisibility(dictionaryMode == DictionaryMode.Lookup);
       // Adding needs both edit rights and the license limit on existing customers. The other
       // buttons depend on edit rights alone.
       _dictionaryView.SetAddButtonsEnabling(AllowEdit && addButtonVisible);        

@@ -29,7 +29,7 @@ namespace Costs.Presentation.Presenters.Dictionary
 		private readonly Func<Закупка, bool> отправить2ЕИС;
 
 		public ОтчетПоЗакупкеDictionaryPresenter(
-			object id,
+			PresenterId id,
 			IView view,
 			IЗакупкаDtoService закупкаDtoServiceProvider,
 			IEntityDictionaryService<Закупка> entityService,

@@ -183,7 +183,7 @@ namespace Costs.Presentation.Forms.Закупки.Лп
             // 
             // okCaption
             // 
-            this.OkCaption = Mirivex.Controls.OkButtonCaption.Save;
+            this.OkCaption = Mirivex.Controls.OkButtonCaption.Сохранить;
             // 
             // rootLayoutControl
             // 

@@ -176,7 +176,7 @@ namespace Costs.Presentation.Forms.Закупки.Лп
             // 
             // OkCaption
             // 
-            this.OkCaption = Mirivex.Controls.OkButtonCaption.Save;
+            this.OkCaption = Mirivex.Controls.OkButtonCaption.Сохранить;
             // 
             // rootLayoutControl
             // 

@@ -137,7 +137,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             this.ui = ui;
             this.планыОплатыProvider = планыОплатыProvider;
 
-            OkCaption = OkButtonCaption.Save;
+            OkCaption = OkButtonCaption.Сохранить;
 
             // The parameters are checked only after InitializeComponent and the field assignments.
             // A null argument still throws before any of it is used.

@@ -178,7 +178,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         {
             // InitializeComponent must run first; the controls used below are created there.
             InitializeComponent();
-            OkCaption = Mirivex.Controls.OkButtonCaption.Save;
+            OkCaption = Mirivex.Controls.OkButtonCaption.Сохранить;
 
             // The control is initialised before the presenter is built, so it already has its file
             // service when the mapper binds to it.

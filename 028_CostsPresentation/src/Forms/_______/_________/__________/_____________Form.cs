@@ -73,7 +73,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             FormBorderStyle = FormBorderStyle.Sizable;
             MaximizeBox = false;
             visibilityManager = new ОбъемПоставкиVisibilityManager(объемПоставкиControl);
-            OkCaption = OkButtonCaption.Save;
+            OkCaption = OkButtonCaption.Сохранить;
             OkClicked += (_, __) =>
                 {
                     // Copy the form's values into the edited object before anything reads them;

@@ -14,7 +14,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 		{
 			InitializeComponent();
 
-			OkCaption = OkButtonCaption.Ok;
+			OkCaption = OkButtonCaption.OK;
 			// Must follow InitializeComponent. The presenter's mapper takes Handle, which is
 			// оплатаНеустойкиControl1 and would still be null before it.
 			Presenter = new ОплатаНеустойкиPresenter(this);

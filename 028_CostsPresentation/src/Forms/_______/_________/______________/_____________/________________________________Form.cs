@@ -35,7 +35,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Крите�
             ControlHelper.SetVisible(layoutControlItemХарактеристикаОбъектаЗакупки, характеристикаОбъектаЗакупкиVisible);
             ControlHelper.SetVisible(layoutControlItemКвалификацияУчастниковЗакупки, квалификацияУчастниковЗакупкиVisible);
 
-            OkCaption = OkButtonCaption.Ok;
+            OkCaption = OkButtonCaption.OK;
             характеристикаDs = new EnumDataSource<ХарактеристикаОбъектаЗакупкиEisEnum>(comboBoxEditХарактеристикаОбъектаЗакупки, true);
             квалификацияDs = new EnumDataSource<КвалификацияУчастниковЗакупки>(comboBoxEditКвалификацияУчастниковЗакупки, true);
 

@@ -61,7 +61,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
         {
             InitializeComponent();
 
-            OkCaption = OkButtonCaption.Ok;
+            OkCaption = OkButtonCaption.OK;
 
             _значенияComboManager = new ComboЗначенияManager(comboBoxEditComboЗначения);
             _gridViewЗначенияManager = new GridViewЗначенияManager(gridViewКачественныеЗначения);
