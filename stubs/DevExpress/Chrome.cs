@@ -561,7 +561,7 @@ namespace DevExpress.XtraBars.Alerter
         public event AlertButtonClickEventHandler ButtonClick;
         public event AlertClickEventHandler AlertClick;
         public event AlertFormEventHandler FormLoad;
-        public event EventHandler BeforeFormShow;
+        public event AlertFormEventHandler BeforeFormShow;
         public event EventHandler FormClosing;
         public void Show(Form owner, string caption, string text) => Show(owner, new AlertInfo(caption, text));
         public void Show(Form owner, string caption, string text, Image image) => Show(owner, new AlertInfo(caption, text, image));
@@ -577,7 +577,7 @@ namespace DevExpress.XtraBars.Alerter
             f.Controls.Add(l);
             var area = Screen.FromControl((Control)owner ?? f).WorkingArea;
             f.Location = new Point(area.Right - f.Width - 8, area.Bottom - f.Height - 8);
-            FormLoad?.Invoke(this, new AlertFormEventArgs(f));
+            FormLoad?.Invoke(this, new AlertFormEventArgs(f)); BeforeFormShow?.Invoke(this, new AlertFormEventArgs(f));
             AlertFormList.Add(f);
             f.Disposed += (s, e) => AlertFormList.Remove(f);
             var t = new Timer { Interval = Math.Max(1000, AutoFormDelay) };

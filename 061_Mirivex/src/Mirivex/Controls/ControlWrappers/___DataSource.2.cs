@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using Mirivex.Domain;
+using Costs;
 
 namespace Mirivex.Controls.ControlWrappers
 {
