@@ -907,7 +907,6 @@ namespace Costs.Domain.Закупки
         public virtual ОбеспечениеЗакупки ОбеспечениеГарантииКачества { get; set; }
         public virtual КодПоступленияСредств? КодПоступленияДляГарантииИсполнения { get; set; }
         public virtual string КодОКСОНИ { get; set; }
-        public virtual ОссобенностиЗакупкиСтатья15? Статья15 { get; set; }
 
         public virtual ОбеспечениеЗакупки ОбеспечениеПоставки { get; set; }
 
