@@ -855,6 +855,19 @@ namespace Costs.Domain.Закупки
         /// <summary>
         /// Возвращает коды кбк, элементов, разделенных запятой (используется в веб форме).
         /// </summary>
+        /// <summary>
+        /// ИКЗ для прямых договоров есть в контракте, для других способов закупки - в закупке
+        /// </summary>
+        public static string GetИКЗ(string иКЗДляПрямогоДоговора, string иКЗИзвещения)
+        {
+            if (!string.IsNullOrEmpty(иКЗДляПрямогоДоговора))
+            {
+                return иКЗДляПрямогоДоговора;
+            }
+
+            return иКЗИзвещения;
+        }
+
         public virtual string GetCommaSeparatedКБК() => ItemsToStringBuilder.Build(x1 => x1, this.GetКБКList().Select(x2 => x2.Код).Distinct(), ", ");
 
         /// <summary>

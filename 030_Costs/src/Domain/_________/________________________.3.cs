@@ -34,6 +34,15 @@ namespace Costs.Domain.Контракты
 			return FirstPartAsString() + " - " + SecondPartAsString();
 		}
 
+		/// <summary>
+		/// A stage as reports show it: its name, then its dates as ToString gives them.
+		/// </summary>
+		public static string FormatЭтап(DateTime? startDate, DateTime? endDate, string наименование)
+		{
+			var dates = new ЭтапИсполненияВКонтракте { StartDate = startDate, EndDate = endDate }.ToString();
+			return string.IsNullOrWhiteSpace(наименование) ? dates : наименование + " (" + dates + ")";
+		}
+
 		private string FirstPartAsString()
 		{
 			if (StartDate.HasValue)
