@@ -277,7 +277,7 @@ namespace Costs.Presentation
         /// </summary>
         IЗакупкаEditor CreateЗакупкаEditor(bool modal = false, PredefinedЗакупкаDtoFilter filter = null, bool упрощеннаяПанельКонтракта = false, IDictionaryPresenter<Закупка> dictionaryPresenter = null);
         ЗаказчикEditor CreateЗаказчикEditor();
-        UpdateInformationPresenter CreateUpdateForm(UpdateInfo updateInfo);
+        Forms.Обновление.UpdateInformationPresenter CreateUpdateForm(UpdateInfo updateInfo);
 
         IRightVerifer RightVerifer { get; }
         IModuleSettings ModuleSettings { get; }
@@ -402,7 +402,7 @@ namespace Costs.Presentation
         IEditor<ХарактеристикиVm> CreateХарактеристикиVmEditor(string кодКтру, КлассификаторКода классификаторКода, bool инструкцияОбязательна, СпецификацияЗакупкиValidationContext спецификацияЗакупкиValidationContext, СпецификацияЗакупки спецификацияЗакупки);
         IЗакупкаИзНМЦКВебаHandler CreateЗакупкаИзНМЦКВебаHandler();
         IЗакупкаИзНМЦКЛекарстваВебаHandler CreateЗакупкаИзНМЦКЛекарстваВебаHandler();
-        IЗакупкаИзФормированиеЗакупкиHandler CreateЗакупкаИзФормированиеЗакупкиHandler();
+        Forms.WebInstruments.WebФормированиеЗакупок.IЗакупкаИзФормированиеЗакупкиHandler CreateЗакупкаИзФормированиеЗакупкиHandler();
         ОрганизаторТорговLookupController CreateОрганизаторТорговLookupController(ILookupView<ОрганизаторТоргов> lookupControl);
         IDictionaryPresenter<Закупка> CreatorЗакупкаDictinary01();
     }

@@ -431,7 +431,7 @@ namespace Costs.Presentation
 
             Statistics.Event("Application start", "Starting");
             environment = GetEnvStamp();
-            Статистика.EnvironmentStamp.SendStatistics("EEClient", logger, environment);
+            Costs.Statistic.Статистика.EnvironmentStamp.SendStatistics("EEClient", logger, environment);
             sessionStatisticsSender = new SessionStatisticsSender(serviceFactory.GetConnectionsRemoteService(), TimeSpan.FromHours(1));
 
             SplashScreenManager.Default?.SendCommand(CostsSplashScreenCmd.UpdateLoadState,
@@ -554,14 +554,14 @@ namespace Costs.Presentation
             });
         }
 
-        private static Статистика.EnvironmentStamp GetEnvStamp()
+        private static Costs.Statistic.Статистика.EnvironmentStamp GetEnvStamp()
         {
-            var env = new Статистика.EnvironmentStamp();
+            var env = new Costs.Statistic.Статистика.EnvironmentStamp();
             EnrichEnv(env);
             return env;
         }
 
-        private static void EnrichEnv(Статистика.EnvironmentStamp env)
+        private static void EnrichEnv(Costs.Statistic.Статистика.EnvironmentStamp env)
         {
             var (isServerOS, isWorkstationOS) = global::Mirivex.WindowsNative.EnvironmentProbe.GetOsProductType();
             
@@ -735,7 +735,7 @@ namespace Costs.Presentation
         {
             if (ex is ConnectionTimeoutException)
             {
-                Statistics.Event(Статистика.StatisticActions.UserOperationFailure.AppServerConnection,
+                Statistics.Event(Costs.Statistic.Статистика.StatisticActions.UserOperationFailure.AppServerConnection,
                     details);
             }
             else

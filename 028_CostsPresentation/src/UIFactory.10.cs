@@ -28,7 +28,6 @@ using Mirivex.UICommon;
 using Costs.Presentation.UIMappings;
 using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.Presentation.Forms.СправочникКТРУ;
-using ДоверенныйСпособПодтвержденияПодписанияPresenter = Costs.Presentation.Presenters.Dictionary.ДоверенныйСпособПодтвержденияПодписанияPresenter;
 using Costs.Presentation.Presenters.DataSources;
 using Costs.Presentation.Forms.Аналитики;
 using Costs.Presentation.Forms.Аналитики.АналитикаЭкономия;
@@ -40,20 +39,14 @@ using Costs.Presentation.View;
 using Costs.Presentation.View.Editors;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.ИмпортОплат;
-using ДоходыИРасходы = Costs.Infrastructure.Настройки.ДоходыИРасходы;
-using ModuleSettingsService = Costs.Infrastructure.Настройки.ModuleSettingsService;
-using РеестрДокументовInternalView = Costs.Presentation.Forms.Documents.РеестрДокументов.РеестрДокументовInternalView;
 using Costs.Presentation.Forms.Закупки.Извещения;
 using Costs.Domain.ПланыОплат;
 using Mirivex.Domain;
 using Costs;
 using КлассификаторView = Costs.Tools.КлассификаторView;
 using Costs.Licensing;
-using ИсторияВыгрузокОсновноеView = Costs.Presentation.Forms.ИсторияРегистрации.ИсторияВыгрузокОсновноеView;
 using Mirivex.Clr.Standard_1_2;
-using ExceptionHandler = Costs.Clients.Excepion_Handler.ExceptionHandler;
 
-using SummaryReportingControlWrapper = Costs.Presentation.Reporting.SummaryReportingControlWrapper;
 using Costs.Domain.ПГ;
 using Costs.Domain.Закупки;
 using Costs.Domain.ИнтеграцияООС;
@@ -67,6 +60,8 @@ using Costs.Presentation.Presenters.Providers;
 using Costs.Presentation.View.Dialogs;
 using Costs.Presentation.Forms.Отчеты.ОтчетРеестрЗакупок;
 using Costs.Presentation.Forms.ИсторияВыгрузокВЕис;
+using IPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IPresenterProvider;
+using IРасшифровкаЛимитаPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IРасшифровкаЛимитаPresenterProvider;
 
 
 namespace Costs.Presentation

@@ -48,6 +48,8 @@ using Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИзН�
 using Costs.Presentation.Forms.НМЦК.АнализРынка.ЗакупкаИзНМЦК;
 using Costs.Presentation.Forms.НМЦК.МедИзделия.ЗакупкаИзНМЦКМед;
 using Costs.Presentation.Forms.ИсторияВыгрузокВЕис;
+using IPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IPresenterProvider;
+using IРасшифровкаЛимитаPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IРасшифровкаЛимитаPresenterProvider;
 
 namespace Costs.Presentation
 {

@@ -52,6 +52,8 @@ using Avira;
 using System.Windows;
 using Mirivex.Controls.GroupList;
 using Mirivex.Helpers;
+using IPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IPresenterProvider;
+using IРасшифровкаЛимитаPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IРасшифровкаЛимитаPresenterProvider;
 
 namespace Costs.Presentation
 {

@@ -46,7 +46,6 @@ namespace Costs.Presentation
     using Costs.Eis.Upload;
     using DevExpress.Xpo;
     using DevExpress.Xpo.DB;
-    using EditMode = Mirivex.Tools.EditMode;
     using Costs.ClientApi.Core;
     using System.ComponentModel;
     using Mirivex.Excel.NPOI;
@@ -56,6 +55,8 @@ namespace Costs.Presentation
     using Component = System.ComponentModel.Component;
     using Mirivex.Clr.Standard;
     using ПланОплатыОсобойППГ = Costs.Domain.ПГ.ПланОплатыОсобойППГ;
+    using IPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IPresenterProvider;
+    using IРасшифровкаЛимитаPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IРасшифровкаЛимитаPresenterProvider;
 
     internal partial class UIFactory : IUIFactory,
         IРасшифровкаЛимитаPresenterProvider,

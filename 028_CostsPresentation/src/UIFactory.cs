@@ -31,7 +31,6 @@ using DevExpress.XtraBars;
 using Costs.NetUtils;
 using Mirivex.Helpers;
 using Mirivex.Clr;
-using Budget.BO;
 using Mirivex.Controls;
 using Mirivex.Controls.ControlWrappers;
 using Costs.Presentation.FormsCommonControls.ReportsUi;
@@ -51,28 +50,14 @@ namespace Costs.Presentation
 		, Forms.ИсторияВыгрузокВЕис.IAggregateRootEditorFactory
 	{
 		IEventBus eventBus;
-		private НсиServices.ТипОрганизацииНсиService _типОрганизацииНсиService;
-		private НсиServices.ТипОрганизацииWarehouseService _типОрганизацииWarehouseService;
-		private НсиServices.Оквэд2НсиService _оквэд2НсиService;
-		private НсиServices.Оквэд2WarehouseService _оквэд2WarehouseService;
-		private НсиServices.ОкатоНсиService _окатоНсиService;
-		private НсиServices.ОкатоWarehouseService _окатоWarehouseService;
 		private НсиServices.РегионыНсиService _регионыНсиService;
 		private НсиServices.РегионыWarehouseService _регионыWarehouseService;
 		private Domain.ReadonlyСправочники.ТипДокументаИсполненияКонтрактаService _типДокументаИсполненияКонтрактаService;
-		private НсиServices.ОкфсНсиService _окфсНсиService;
-		private НсиServices.ОкфсWarehouseService _окфсWarehouseService;
-		private НсиServices.OksmНсиService _oksmНсиService;
 		private НсиServices.OksmWarehouseService _оksmWarehouseService;
 		Domain.ReadonlyСправочники.OkeiService _okeiService;
 		Domain.ReadonlyСправочники.ClassifikatorsRuOkeiService _classifikatorsRuOkeiService;
 		private Costs.Tools.CustomizableImportFromExcel.СтранаSearchCache _странаSearchCache;
-		private НсиServices.OkeiWarehouseНсиService _okeiWharehouseНсиService;
-		private НсиServices.Окпд2WarehouseНсиService _окпд2WarehouseНсиService;
-		private НсиServices.DrugOkeiНсиService _drugOkeiНсиService;
 		private НсиServices.DrugOkeiНсиWarehouseService _drugOkeiНсиWarehouseService;
-		private НсиServices.ОргПравоваяФормаWarehouseНсиService _оргПравоваяФормаWarehouseНсиService;
-		private Domain.ReadonlyСправочники.ОргПравоваяФормаСправочникLookupService _оргПравоваяФормаСправочникLookupService;
 		private НсиServices.ЕдиницаИзмеренияДозировкиService _единицаИзмеренияДозировкиService;
 		private Domain.ReadonlyСправочники.ВидРасходаService _видРасходаService;
 		private Domain.ПП1875Service _пп1875Service;
