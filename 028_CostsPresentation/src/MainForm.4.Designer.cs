@@ -34,27 +34,21 @@ namespace Costs.Presentation
     using System.Security.Cryptography;
     using Costs.Presentation.Properties;
     using Region = System.Drawing.Region;
-    using System.Windows.Forms.DataVisualization.Charting;
     using Point = System.Drawing.Point;
     using DevExpress.XtraReports.UI;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraBars.Ribbon;
     using Costs.Decree.Dictionary;
-    using TimedMessageBox;
     using Costs.Decree;
-    using LicenceProtection;
-    using TabbedDocuments;
     using Costs.Statistic;
     using System.Net.Http;
     using Costs.Eis.Upload;
-    using UpdateUtilitiesLib;
     using DevExpress.XtraScheduler;
     using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraBars.Docking;
     using Costs.LuceneSearch;
     using DevExpress.XtraScheduler.UI;
     using Mirivex.UICommon;
-    using SimpleBrowser;
 
     
 
