@@ -8,7 +8,8 @@ namespace Costs.Licensing
         /// Matches the error code of the same name in LicenseErrorType but has a different numeric
         /// value.
         /// </summary>
-        ЗаказчикиНеПредусмотренныеЛицензией = 1
+        ЗаказчикиНеПредусмотренныеЛицензией = 1,
+        КоличествоЗаказчиковБольшеРазрешенного = 2
 
     }
 }

@@ -227,7 +227,7 @@ namespace Costs.Presentation
         /// </summary>
         ПланЗакупок223ReportPresenter CreateПланЗакупок223ReportPresenter(int год);
 
-        Forms.Отчеты.КвартальныйОтчет.КвартальныйОтчетPresenter Create1КонтрактReportPresenter();
+        Presenters.КвартальныйОтчетPresenter Create1КонтрактReportPresenter();
         
         /// <summary>
         /// Several reports and tools are exposed only as IRunable. Callers start them and need
@@ -236,13 +236,13 @@ namespace Costs.Presentation
         IRunable CreateСМПReportPresenter();
         IRunable CreateСМП223ReportPresenter();
 
-        Forms.Отчеты.КвартальныйОтчет.КвартальныйОтчетPresenter Create1ЗакупкиReportPresenter();
+        Presenters.КвартальныйОтчетPresenter Create1ЗакупкиReportPresenter();
 
         IРеестрЗакупокReportView CreateРеестрЗакупокReportView();
         IRunable CreateИмпортОплатИзExcelPresenter();
         ИнформацияОПрограммеPresenter CreateИнформацияОПрограммеPresenter();
         IFirstRunImportPresenter CreateFirstRunImportPresenter();
-        WebNewsPresenter CreateNewsPresenter(); 
+        Forms.WebNews.WebNewsPresenter CreateNewsPresenter(); 
         /// <summary>
         /// A null filter opens the search without preset criteria.
         /// </summary>
@@ -291,7 +291,7 @@ namespace Costs.Presentation
         /// The purchase comes through a Func so the purchase current at the time of adding
         /// execution is used.
         /// </summary>
-        IВводИсполненияLightPresenter CreateВводИсполненияLightPresenter(РежимАльтернативногоВводаИсполнения режимВвода,
+        IВводИсполненияLightPresenter CreateВводИсполненияLightPresenter(View.ВводИсполнения.Альтернативный.РежимАльтернативногоВводаИсполнения режимВвода,
             Func<Закупка> закупкаДляДобавленияИсполненияProvider, bool открылиИзКонтракта);
 
         СправочноПравоваяСистемаНССPresenter CreateHccPresenter();

@@ -368,10 +368,10 @@ namespace Costs.Presentation
             // reads it later. Until this method runs, that method can only hide the users button.
             this.moduleSettings = moduleSettings;
 
-            bool is223or94 = moduleSettings.ИспользуемыйЗакон == Закон.Фз223 ||
-                             moduleSettings.ИспользуемыйЗакон == Закон.Фз94;
-            bool isNot223 = moduleSettings.ИспользуемыйЗакон != Закон.Фз223;
-            bool is223 = moduleSettings.ИспользуемыйЗакон == Закон.Фз223;
+            bool is223or94 = moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_223 ||
+                             moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_94;
+            bool isNot223 = moduleSettings.ИспользуемыйЗакон != Закон.ФЗ_223;
+            bool is223 = moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_223;
 
             this.barButtonItemПоискКТРУ.SetVisible(false);
             

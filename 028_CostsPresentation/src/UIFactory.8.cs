@@ -45,7 +45,7 @@ namespace Costs.Presentation
                     serviceFactory.GetКтруLookupService(), ServiceFactory.GetОкпд2Service(), GetОтчетыNpoiService()),
                 год => CreateПланЗакупок223ReportPresenter(год),
                 закупкаDtoFilter,
-                (закупкаProvider, годЗаказчикFilter, безФайла) => CreateВводИсполненияLightPresenter(new View.ВводИсполненияLight.РежимАльтернативногоВводаИсполнения(годЗаказчикFilter, безФайла), закупкаProvider, false)
+                (закупкаProvider, годЗаказчикFilter, безФайла) => CreateВводИсполненияLightPresenter(new View.ВводИсполнения.Альтернативный.РежимАльтернативногоВводаИсполнения(годЗаказчикFilter, безФайла), закупкаProvider, false)
                 , CreateЕжемесячныйОтчет223ФЗPresenter
                 , () =>
                 {
@@ -127,7 +127,7 @@ namespace Costs.Presentation
             return presenter;
         }
 
-        public View.ВводИсполненияLight.IВводИсполненияLightPresenter CreateВводИсполненияLightPresenter(View.ВводИсполненияLight.РежимАльтернативногоВводаИсполнения режимВвода, Func<Domain.Закупки.Закупка> закупкаДляДобавленияИсполненияProvider, bool открылиИзКонтракта)
+        public View.ВводИсполненияLight.IВводИсполненияLightPresenter CreateВводИсполненияLightPresenter(View.ВводИсполнения.Альтернативный.РежимАльтернативногоВводаИсполнения режимВвода, Func<Domain.Закупки.Закупка> закупкаДляДобавленияИсполненияProvider, bool открылиИзКонтракта)
         {
             var view = new View.ВводИсполненияLight.ВводИсполненияLightView(this);
             // One controller serves as the delivered-volume list's data source and is also handed

@@ -44,7 +44,7 @@ namespace DevExpress.XtraBars
         public int LargeImageIndex { get; set; } = -1;
         public Image SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public Image DisabledImage { get; set; }
     }
     public class BarItemAppearance
@@ -84,7 +84,8 @@ namespace DevExpress.XtraBars
         public AppearanceObject Appearance => ItemAppearance.Normal;
         public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
         public string ShortcutKeyDisplayString { get; set; }
-        public bool ShowItemShortcut { get; set; }
+        public DefaultBoolean ShowItemShortcut { get; set; }
+        public Guid CategoryGuid { get; set; }
         public BarManager Manager { get; set; }
         public Ribbon.RibbonItemStyles RibbonStyle { get; set; }
         public BarItemLinkCollection Links { get; } = new BarItemLinkCollection();
@@ -227,6 +228,7 @@ namespace DevExpress.XtraBars
         public StringAlignment TextAlignment { get; set; }
         public int LeftIndent { get; set; }
         public int RightIndent { get; set; }
+        public bool ShowImageInToolbar { get; set; } = true;
         internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
         {
             var v = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripLabel();
@@ -542,7 +544,7 @@ namespace DevExpress.XtraBars
         public void AddRange(BarDockControl[] cs) { foreach (var c in cs) List.Add(c); }
     }
 
-    public class BarManagerAppearances { public AppearanceObject Bar { get; } = new AppearanceObject(); public AppearanceObject MainMenu { get; } = new AppearanceObject(); public AppearanceObject StatusBar { get; } = new AppearanceObject(); public AppearanceObject SubMenu { get; } = new AppearanceObject(); }
+    public class BarManagerAppearances { public AppearanceObject Item { get; } = new AppearanceObject(); public AppearanceObject ItemHovered { get; } = new AppearanceObject(); public AppearanceObject ItemPressed { get; } = new AppearanceObject(); public AppearanceObject PageHeader { get; } = new AppearanceObject(); public AppearanceObject Bar { get; } = new AppearanceObject(); public AppearanceObject MainMenu { get; } = new AppearanceObject(); public AppearanceObject StatusBar { get; } = new AppearanceObject(); public AppearanceObject SubMenu { get; } = new AppearanceObject(); }
 
     /// <summary>Owns bars and items; shows each bar in the dock control of its DockStyle on the form.</summary>
     public class BarManager : Component, ISupportInitialize
@@ -631,11 +633,11 @@ namespace DevExpress.XtraBars
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class BarControllerProperties { public bool AllowLinkLighting { get; set; } public DefaultBoolean DefaultGlyphSize { get; set; } public bool ScaleIcons { get; set; } public DefaultBoolean AllowDisabledStateIndicator { get; set; } }
+    public class BarControllerProperties { public bool AllowLinkLighting { get; set; } public Size DefaultGlyphSize { get; set; } public Size DefaultLargeGlyphSize { get; set; } public bool ScaleIcons { get; set; } public DefaultBoolean AllowDisabledStateIndicator { get; set; } }
     public class DockingControllerProperties { public bool ShowAutoHideButton { get; set; } = true; public bool ShowCloseButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public DefaultBoolean ShowCaptionImage { get; set; } }
 
     /// <summary>Base of popup menus: builds a ContextMenuStrip from its links when shown.</summary>
-    public class PopupMenuBase : Component, ISupportInitialize
+    public class PopupMenuBase : PopupControl, ISupportInitialize
     {
         public PopupMenuBase() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public PopupMenuBase(IContainer c) : this() { c?.Add(this); }

@@ -46,6 +46,7 @@ namespace DevExpress.XtraBars.Ribbon
         public string Name { get; set; } = "";
         public bool Visible { get; set; } = true;
         public object Tag { get; set; }
+        public string KeyTip { get; set; }
         public RibbonPageGroupCollection Groups { get; } = new RibbonPageGroupCollection();
         public RibbonPageImageOptions ImageOptions { get; } = new RibbonPageImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -85,7 +86,12 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean DrawGroupCaptions { get; set; }
         public DrawGroupsBorderModeShim DrawGroupsBorderMode2 { get; set; }
         public DefaultBoolean DrawGroupsBorderMode { get; set; }
-        public RibbonItemsVerticalAlignment ItemsVertAlign { get; set; }
+        public VertAlignment ItemsVertAlign { get; set; }
+        public bool AllowMdiChildButtons { get; set; } = true;
+        public bool AllowTrimPageText { get; set; } = true;
+        public bool ShowItemCaptionsInPageHeader { get; set; }
+        public BarItemLinkCollection QuickToolbarItemLinks => Toolbar.ItemLinks;
+        public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public bool Minimized { get; set; }
         public bool AllowMinimizeRibbon { get; set; } = true;
         public bool AllowKeyTips { get; set; } = true;
@@ -150,6 +156,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
     public class RibbonForm : XtraEditors.XtraForm
     {
+        public DefaultBoolean AllowFormGlass { get; set; }
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public bool AllowDisplayRibbon { get; set; } = true;
@@ -170,7 +177,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    public class BackstageViewControl : Control, ISupportInitialize { public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object SelectedTab { get; set; } public int SelectedTabIndex { get; set; } public object OwnerControl { get; set; } public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { } }
+    public class BackstageViewControl : Control, ISupportInitialize { public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object Controller { get; set; } public object SelectedTab { get; set; } public int SelectedTabIndex { get; set; } public object OwnerControl { get; set; } public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { } }
     public class BackstageViewItemBase : Component { public string Caption { get; set; } public string Name { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public Image Glyph { get; set; } public object Tag { get; set; } public BackstageViewItemImageOptions ImageOptions { get; } = new BackstageViewItemImageOptions(); }
     public class BackstageViewItemImageOptions { public Image Image { get; set; } public Image ItemNormal { get; set; } }
     public class BackstageViewTabItem : BackstageViewItemBase { public BackstageViewClientControl ContentControl { get; set; } public bool Selected { get; set; } public event EventHandler SelectedChanged; }
@@ -235,6 +242,7 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel() { ControlContainer = new ControlContainer { Dock = DockStyle.Fill }; Controls.Add(ControlContainer); }
         public ControlContainer ControlContainer { get; }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
+        public CustomHeaderButtonImageOptions ImageOptions { get; } = new CustomHeaderButtonImageOptions();
         public Guid ID { get; set; }
         public Size OriginalSize { get; set; }
         public Size FloatSize { get; set; }
@@ -270,7 +278,8 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelCollection RootPanels { get; } = new DockPanelCollection();
         public DockPanelCollection Panels => RootPanels;
         public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
-        public string[] TopZIndexControls { get; set; }
+        public List<string> TopZIndexControls { get; } = new List<string>();
+        public DockPanelCollection HiddenPanels { get; } = new DockPanelCollection();
         public BarAndDockingController Controller { get; set; }
         public object MenuManager { get; set; }
         public DockManagerOptions DockingOptions { get; } = new DockManagerOptions();
@@ -285,7 +294,7 @@ namespace DevExpress.XtraBars.Docking
         public void SaveLayoutToXml(string path) { }
         public void RestoreLayoutFromXml(string path) { }
     }
-    public class DockManagerOptions { public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public bool HideImmediatelyOnAutoHide { get; set; } public bool FloatOnDblClick { get; set; } = true; }
+    public class DockManagerOptions { public bool ShowCaptionImage { get; set; } public bool ShowCloseButton { get; set; } = true; public bool ShowAutoHideButton { get; set; } = true; public bool ShowMaximizeButton { get; set; } public bool HideImmediatelyOnAutoHide { get; set; } public bool FloatOnDblClick { get; set; } = true; }
 }
 
 namespace DevExpress.XtraBars.Docking2010

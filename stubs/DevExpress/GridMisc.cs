@@ -119,14 +119,18 @@ namespace DevExpress.XtraGrid.Views.Layout
         public XtraLayout.LayoutControlGroup HiddenItems { get; } = new XtraLayout.LayoutControlGroup();
         public Size CardMinSize { get; set; }
         public string CardCaptionFormat { get; set; }
+        public int CardHorzInterval { get; set; }
+        public int CardVertInterval { get; set; }
+        public LayoutViewOptionsMultiRecordMode OptionsMultiRecordMode { get; } = new LayoutViewOptionsMultiRecordMode();
         public event EventHandler CustomFieldCaptionImage;
     }
-    public class LayoutViewOptionsView { public LayoutViewMode ViewMode { get; set; } public LayoutCardArrangeRule CardArrangeRule { get; set; } public bool ShowCardCaption { get; set; } = true; public bool ShowCardExpandButton { get; set; } = true; public bool ShowHeaderPanel { get; set; } = true; public bool ShowFieldHints { get; set; } public bool ShowCardFieldBorders { get; set; } public bool ShowFilterPanelMode { get; set; } }
-    public class LayoutViewOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowExpandCollapse { get; set; } = true; public bool AutoFocusCardOnScrolling { get; set; } public bool AllowRuntimeCustomization { get; set; } = true; }
+    public class LayoutViewOptionsView { public LayoutViewMode ViewMode { get; set; } public LayoutCardArrangeRule CardArrangeRule { get; set; } public bool ShowCardCaption { get; set; } = true; public bool ShowCardExpandButton { get; set; } = true; public bool ShowHeaderPanel { get; set; } = true; public bool ShowFieldHints { get; set; } public bool ShowCardFieldBorders { get; set; } public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; } }
+    public class LayoutViewOptionsMultiRecordMode { public bool StretchCardToViewWidth { get; set; } public bool StretchCardToViewHeight { get; set; } }
+    public class LayoutViewOptionsBehavior { public DevExpress.Utils.DefaultBoolean AllowAddRows { get; set; } public DevExpress.Utils.DefaultBoolean AllowDeleteRows { get; set; } public DevExpress.XtraGrid.Views.Base.ScrollVisibility ScrollVisibility { get; set; } public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowExpandCollapse { get; set; } = true; public bool AutoFocusCardOnScrolling { get; set; } public bool AllowRuntimeCustomization { get; set; } = true; }
     public class LayoutViewOptionsItemText { public FieldTextAlignMode TextToControlDistance { get; set; } public FieldTextAlignMode AlignMode { get; set; } }
     public class LayoutViewOptionsCustomization { public bool AllowFilter { get; set; } public bool AllowSort { get; set; } = true; public bool ShowGroupCardCaptions { get; set; } }
-    public class LayoutViewCard : XtraLayout.LayoutControlGroup { public string HeaderButtonsLocation { get; set; } public bool ExpandButtonLocation { get; set; } }
-    public class LayoutViewField : XtraLayout.LayoutControlItem { public string ColumnName { get; set; } }
+    public class LayoutViewCard : XtraLayout.LayoutControlGroup { public DevExpress.Utils.GroupElementLocation HeaderButtonsLocation { get; set; } public bool ExpandButtonLocation { get; set; } }
+    public class LayoutViewField : XtraLayout.LayoutControlItem { public string ColumnName { get; set; } public int EditorPreferredWidth { get; set; } }
 }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.XtraGrid.Views.Printing { public static class DxNamespacePlaceholder { } }

@@ -230,6 +230,7 @@ namespace DevExpress.XtraLayout
     {
         public LayoutControlGroup() { }
         public LayoutControlGroup(LayoutControl owner) { Owner = owner; }
+        public System.Windows.Forms.FlowDirection FlowDirection { get; set; }
     }
 
     public class TabbedGroup : LayoutGroup

@@ -350,7 +350,7 @@ namespace DevExpress.Utils
         public event ToolTipControllerCalcSizeEventHandler CalcSize;
         public event ToolTipControllerCustomDrawEventHandler CustomDraw;
         public event EventHandler BeforeShow;
-        public event EventHandler HyperlinkClick;
+        public event HyperlinkClickEventHandler HyperlinkClick;
         public void SetToolTip(Control control, string text) { if (control != null) tip.SetToolTip(control, text); }
         public string GetToolTip(Control control) => control == null ? null : tip.GetToolTip(control);
         public void SetSuperTip(Control control, SuperToolTip superTip) => SetToolTip(control, superTip?.ToString());

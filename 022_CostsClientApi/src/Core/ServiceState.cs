@@ -20,6 +20,8 @@ namespace Costs.ClientApi.Core
         WrongDbVersion,
         // names the server code sets for the same states
         NotInitialized = Starting, Initialization = Starting, WaitingForDbReady = WaitingForDb,
-        NeedUpgradeDB = WrongDbVersion, Working = Ready
+        NeedUpgradeDB = WrongDbVersion, Working = Ready,
+        // names the client start checks for the same states
+        Instantiated = Starting, LoadingData = WaitingForDb, DataBaseVersionNotMatch = WrongDbVersion
     }
 }

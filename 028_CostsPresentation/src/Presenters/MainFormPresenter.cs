@@ -71,7 +71,7 @@ namespace Costs.Presentation.Presenters
 		private IUIFactory uiFactory;
 		private readonly IMainView view;
 		private УведомленияPresenter уведомленияPresenter;
-		private Forms.WebInstruments.WebNews.WebNewsPresenter newsPresenter;
+		private Forms.WebNews.WebNewsPresenter newsPresenter;
 		private readonly НастройкиDAO настройки;
 		private readonly IНастройкиЕИС настройкиЕИС;
 		private readonly IНастройкиBackupStorageService настройкиBackupStorageService;
@@ -1153,11 +1153,11 @@ namespace Costs.Presentation.Presenters
 		{
 			switch (errorReason)
 			{
-				case UpdateUtilitiesExceptionReason.EmptyResponse:
+				case UpdateUtilitiesExceptionReason.ПустойОтветОтСервераОбновлений:
 					return "Пустой ответ сервера обновления";
-				case UpdateUtilitiesExceptionReason.NetworkError:
+				case UpdateUtilitiesExceptionReason.НеУдалосьСвязатьсяССерверомОбновления:
 					return "Не удалось связаться c cервером обновления. Возможно, для обновления программы необходимо отключить антивирус, либо добавить Эконом - Эксперт в исключения";
-				case UpdateUtilitiesExceptionReason.UnknownResponseFormat:
+				case UpdateUtilitiesExceptionReason.НеизвестныйФорматОтветаСервераОбновлений:
 					return "Неизвестный формат ответа сервера обновлений";
 				default:
 					return "Не удалось получить информацию об обновлениях";

@@ -16,6 +16,7 @@ namespace Mirivex.Domain.Standard_1_2
         [Description("44-ФЗ")]
         ФЗ_44 = 3,
         [Description("Коммерческая закупка")]
-        КоммерческаяЗакупка = 4
+        КоммерческаяЗакупка = 4,
+        Zakon_152 = 5
     }
 }

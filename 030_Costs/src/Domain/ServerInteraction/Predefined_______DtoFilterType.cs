@@ -21,6 +21,8 @@ namespace Costs.Domain.ServerInteraction
         [Description("Прямые договоры")]
         ПрямыеДоговоры,
         [Description("План закупок по 223-ФЗ")]
-        ПланированиеПо223
+        ПланированиеПо223,
+        [Description("Запрос цен")]
+        ЗапросЦен
     }
 }

@@ -108,6 +108,16 @@ namespace Costs.Domain.ServerInteraction
                 };
             }
         }
+        public static PredefinedЗакупкаDtoFilter ЗапросЦен
+        {
+            get
+            {
+                return new PredefinedЗакупкаDtoFilter
+                {
+                    Тип = PredefinedЗакупкаDtoFilterType.ЗапросЦен
+                };
+            }
+        }
     }
 
     public static class PredefinedЗакупкаDtoFilterHelper

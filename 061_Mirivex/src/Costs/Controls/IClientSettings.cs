@@ -8,6 +8,8 @@ namespace Costs.Controls
 		int WebZoomPercent { get; set; }
 		bool ОткрыватьНовостиПриЗапуске { get; set; }
 		bool ОтключитьВеб { get; set; }
+		bool DetachWeb { get; set; }
+		bool KeepЗакупкаTabOpen { get; set; }
 		string ReportedUpdatedVersion { get; set; }
 
 		bool ОтключитьВосстановлениеВкладокПриЗапуске { get; set; }
