@@ -88,7 +88,7 @@ namespace DevExpress.Skins
         public static void DisableFormSkins() { }
         public static void DisableMdiFormSkins() { }
         public static bool AllowFormSkins => false;
-        public void RegisterAssembly(System.Reflection.Assembly asm) { }
+        public bool RegisterAssembly(System.Reflection.Assembly asm) { return asm != null; }
         public void RegisterSkins(object o) { }
         public Skin GetSkin(string product, string skinName) => new Skin();
         public Skin GetSkin(string product, object lf) => new Skin();

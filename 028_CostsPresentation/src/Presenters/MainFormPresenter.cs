@@ -1717,10 +1717,10 @@ namespace Costs.Presentation.Presenters
 		{
 			switch (e.КлассификаторType)
 			{
-				case КлассификаторTypeEnum.КТРУ:
+				case КлассификаторTypeEnum.ПоискКтру:
 					uiFactory.CreateПоискКТРУPresenter(null).RunAsDictionary(e.Code);
 					break;
-				case КлассификаторTypeEnum.ОКПД2_2014:
+				case КлассификаторTypeEnum.Окпд2:
 					uiFactory.CreateОКПД2_КПЕС2008Presenter(null).RunAsDictionary(e.Code);
 					break;
 				default:

@@ -24,6 +24,7 @@ namespace Costs.Infrastructure
 		/// <summary>
 		/// Редактирование справочников.
 		/// </summary>
-		EditСправочники = 1 << 3
+		EditСправочники = 1 << 3,
+		MayViewUnadvertised = 1 << 4
 	}
 }

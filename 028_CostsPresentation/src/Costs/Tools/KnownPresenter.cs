@@ -6,10 +6,10 @@ namespace Costs.Tools
     /// </summary>
     public class KnownPresenter
     {
-        public string Id { get; set; }
+        public Mirivex.UICommon.StringPresenterId Id { get; set; }
 
         public string Title { get; set; }
 
-        public override string ToString() => Title ?? Id;
+        public override string ToString() => Title ?? Id?.Id;
     }
 }

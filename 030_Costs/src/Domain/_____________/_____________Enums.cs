@@ -15,6 +15,7 @@ namespace Costs.Domain.ИнтеграцияООС
         Failure = 2,
         [Description("Обрабатывается")]
         Processing = 3,
+        ServerAvailable = 4,
     }
 
     /// <summary>
