@@ -376,10 +376,10 @@ namespace Costs.Presentation
             // all-laws mode set above.
             switch (moduleSettings.ИспользуемыйЗакон)
             {
-                case Mirivex.Domain.Standard_1_2.Закон.FZ_223:
+                case Mirivex.Domain.Standard_1_2.Закон.ФЗ_223:
                     lawMode = Costs.Tools.Okpd2LawMode.Закон223;
                     break;
-                case Mirivex.Domain.Standard_1_2.Закон.FZ_44:
+                case Mirivex.Domain.Standard_1_2.Закон.ФЗ_44:
                     lawMode = Costs.Tools.Okpd2LawMode.Закон44;
                     break;
             }

@@ -90,7 +90,7 @@ namespace Costs.Presentation
             return new КвартальныйОтчетPresenter(
                 view,
                 new КвартальныйОтчетService(),
-                new[] { Закон._223ФЗ, Закон._94ФЗ },
+                new[] { Закон.ФЗ_223, Закон.ФЗ_94 },
                 serviceFactory.GetЗакупкаService(),
                 GetВидРасходаService(),
                 GetОтчетыNpoiService());
@@ -111,7 +111,7 @@ namespace Costs.Presentation
             return new КвартальныйОтчетPresenter(
                 view,
                 new Форма1ЗакупкиService(),
-                new[] { Закон._44ФЗ, Закон._223ФЗ },
+                new[] { Закон.ФЗ_44, Закон.ФЗ_223 },
                 serviceFactory.GetЗакупкаService(),
                 GetВидРасходаService(),
                 GetОтчетыNpoiService());

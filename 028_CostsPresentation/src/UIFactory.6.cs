@@ -54,7 +54,7 @@ namespace Costs.Presentation
 			Costs.Tools.Okpd2LawMode lawMode = Costs.Tools.Okpd2LawMode.ВсеЗаконы;
 			if (способЗакупки != null)
 			{
-				lawMode = (способЗакупки.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ223 ? Costs.Tools.Okpd2LawMode.ТолькоЗакон223 : Costs.Tools.Okpd2LawMode.ТолькоЗакон44);
+				lawMode = (способЗакупки.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223 ? Costs.Tools.Okpd2LawMode.Закон223 : Costs.Tools.Okpd2LawMode.Закон44);
 			}
 
 			// Units of measure are chosen through a callback, so the list can switch between
@@ -97,7 +97,7 @@ namespace Costs.Presentation
 			// for this editor.
 			if (способЗакупкиProvider.IsValid && способЗакупкиProvider.Value != null)
 			{
-				lawMode = (способЗакупкиProvider.Value.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ223 ? Costs.Tools.Okpd2LawMode.ТолькоЗакон223 : Costs.Tools.Okpd2LawMode.ТолькоЗакон44);
+				lawMode = (способЗакупкиProvider.Value.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223 ? Costs.Tools.Okpd2LawMode.Закон223 : Costs.Tools.Okpd2LawMode.Закон44);
 			}
 			
 			return new Costs.Presentation.Presenters.Editors.СпецификацияЗакупкиMultiEditor(editView, new Costs.Presentation.UIMappings.MultiСпецификацияЗакупкиUIMapper(editView), id => CreateОКПД2_КПЕС2008Presenter(id, lawMode), id => CreateПоискКТРУPresenter(id), this._embeddedDataReader.ReadСтраны());

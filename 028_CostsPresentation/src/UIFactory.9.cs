@@ -269,7 +269,7 @@ namespace Costs.Presentation
             {
                 // A 223-FZ method limits OKPD2 codes to article 93; any other law, including an
                 // unset one, limits them to 44-FZ.
-                lawMode = способЗакупки.Закон == Закон.Фз_223
+                lawMode = способЗакупки.Закон == Закон.ФЗ_223
                     ? Tools.Okpd2LawMode.ТолькоПоСтатье93
                     : Tools.Okpd2LawMode.Только44Фз;
             }
@@ -320,7 +320,7 @@ namespace Costs.Presentation
             // empty method leaves the law mode unrestricted.
             if (способЗакупкиProvider.IsValid && способЗакупкиProvider.Value != null)
             {
-                lawMode = способЗакупкиProvider.Value.Закон == Закон.Фз_223
+                lawMode = способЗакупкиProvider.Value.Закон == Закон.ФЗ_223
                     ? Tools.Okpd2LawMode.ТолькоПоСтатье93
                     : Tools.Okpd2LawMode.Только44Фз;
             }
