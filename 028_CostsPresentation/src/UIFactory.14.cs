@@ -152,7 +152,7 @@ namespace Costs.Presentation
         /// </summary>
         public WebСкпPresenter CreateWebСкпPresenter(bool только223)
         {
-            var view = new WebСкпView( только223 ? WebViewKind.WebСкпМосква : WebViewKind.Web)
+            var view = new WebСкпView( только223 ? WebViewKind.Скп223 : WebViewKind.Скп)
             {
                 IsModal = false
             };

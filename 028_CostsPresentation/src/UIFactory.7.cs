@@ -438,15 +438,15 @@ namespace Costs.Presentation
 			{
 				case PredefinedЗакупкаDtoFilterType.Все:
 					return KnownPresenters.ЗакупкаВсеРасширенныйDtoDictionary;
-				case PredefinedЗакупкаDtoFilterType.ЗапланированныеКПроведению:
+				case PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению:
 					return KnownPresenters.ЗакупкаЗапланированыКПроведениюDtoDictionary;
 				case PredefinedЗакупкаDtoFilterType.Проведены:
 					return KnownPresenters.ЗакупкаПроведеныDtoDictionary;
-				case PredefinedЗакупкаDtoFilterType.ЗаключенныеКонтракты:
+				case PredefinedЗакупкаDtoFilterType.ЗаключеныКонтракты:
 					return KnownPresenters.ЗакупкаЗаключеныКонтрактыDtoDictionary;
 				case PredefinedЗакупкаDtoFilterType.НаИсполнении:
 					return KnownPresenters.ЗакупкаНаИсполненииDtoDictionary;
-				case PredefinedЗакупкаDtoFilterType.ПрямыеДоговорыУпрощенный:
+				case PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры:
 					return KnownPresenters.ЗакупкаПрямыеДоговорыУпрощенныйDtoDictionary;
 				case PredefinedЗакупкаDtoFilterType.ПланированиеПо223:
 					return KnownPresenters.ЗакупкаПланированиеПо223DtoDictionary;
