@@ -52,6 +52,8 @@ using Avira;
 using System.Windows;
 using Mirivex.Controls.GroupList;
 using Mirivex.Helpers;
+using IPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IPresenterProvider;
+using IРасшифровкаЛимитаPresenterProvider = Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.IРасшифровкаЛимитаPresenterProvider;
 
 namespace Costs.Presentation
 {
@@ -88,7 +90,7 @@ namespace Costs.Presentation
             return new КвартальныйОтчетPresenter(
                 view,
                 new КвартальныйОтчетService(),
-                new[] { Закон._223ФЗ, Закон._94ФЗ },
+                new[] { Закон.ФЗ_223, Закон.ФЗ_94 },
                 serviceFactory.GetЗакупкаService(),
                 GetВидРасходаService(),
                 GetОтчетыNpoiService());
@@ -109,7 +111,7 @@ namespace Costs.Presentation
             return new КвартальныйОтчетPresenter(
                 view,
                 new Форма1ЗакупкиService(),
-                new[] { Закон._44ФЗ, Закон._223ФЗ },
+                new[] { Закон.ФЗ_44, Закон.ФЗ_223 },
                 serviceFactory.GetЗакупкаService(),
                 GetВидРасходаService(),
                 GetОтчетыNpoiService());

@@ -32,8 +32,6 @@ using Costs.Presentation.Forms.FormManagers;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Presentation.Presenters.Import.CustomizableImportFromExcel;
 using Costs.ClientApi.Interfaces;
-using LogReader.ЛогПосещения;
-using LogReader.ПосещенияВомз;
 using Costs.Tools;
 using Costs.Decree;
 using Costs.Eis.FZ44;
@@ -61,8 +59,6 @@ using Mirivex.Presentation.DataSources;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;
 using Unity;
-using Unity.Attributes;
-using Unity.Container;
 using Unity.Interception.ContainerIntegration;
 using Unity.Interception.Interceptors.InstanceInterceptors.InterfaceInterception;
 using Unity.Interception.Interceptors.TypeInterceptors.VirtualMethodInterception;
@@ -442,15 +438,15 @@ namespace Costs.Presentation
 			{
 				case PredefinedЗакупкаDtoFilterType.Все:
 					return KnownPresenters.ЗакупкаВсеРасширенныйDtoDictionary;
-				case PredefinedЗакупкаDtoFilterType.ЗапланированныеКПроведению:
+				case PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению:
 					return KnownPresenters.ЗакупкаЗапланированыКПроведениюDtoDictionary;
 				case PredefinedЗакупкаDtoFilterType.Проведены:
 					return KnownPresenters.ЗакупкаПроведеныDtoDictionary;
-				case PredefinedЗакупкаDtoFilterType.ЗаключенныеКонтракты:
+				case PredefinedЗакупкаDtoFilterType.ЗаключеныКонтракты:
 					return KnownPresenters.ЗакупкаЗаключеныКонтрактыDtoDictionary;
 				case PredefinedЗакупкаDtoFilterType.НаИсполнении:
 					return KnownPresenters.ЗакупкаНаИсполненииDtoDictionary;
-				case PredefinedЗакупкаDtoFilterType.ПрямыеДоговорыУпрощенный:
+				case PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры:
 					return KnownPresenters.ЗакупкаПрямыеДоговорыУпрощенныйDtoDictionary;
 				case PredefinedЗакупкаDtoFilterType.ПланированиеПо223:
 					return KnownPresenters.ЗакупкаПланированиеПо223DtoDictionary;
