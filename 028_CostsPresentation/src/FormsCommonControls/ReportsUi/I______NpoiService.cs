@@ -1,4 +1,3 @@
-using Decree;
 using Mirivex.Excel;
 using System;
 

@@ -29,7 +29,7 @@ namespace Costs.Presentation.Presenters.Import
 		private readonly IEntityLoader<T> entityLoader;
 		private readonly ImportMapper importMapper;
 
-		public ExcelImportPresenter(object id, IExcelImportView view, IListViewWithCheckBoxes<T> listView, IDialogViewPovider dialogView,
+		public ExcelImportPresenter(Mirivex.UICommon.PresenterId id, IExcelImportView view, IListViewWithCheckBoxes<T> listView, IDialogViewPovider dialogView,
 			IMessageView messageView, string templateName, IEntityLoader<T> entityLoader, ImportMapper importMapper)
 			: base(id, view)
 		{

@@ -11,6 +11,7 @@ namespace Costs.Presentation.Отчеты.PurchasePlan223
     using System.Diagnostics.CodeAnalysis;
     using JetBrains.Annotations;
     using Mirivex.Clr;
+    using ПланЗакупок223 = Costs.Domain.ПЗ223.ПланЗакупок223;
 
     public class PurchasePlan223ReportBuilder
     {

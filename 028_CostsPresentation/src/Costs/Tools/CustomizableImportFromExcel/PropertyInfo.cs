@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Costs.Tools.CustomizableImportFromExcel
+{
+    /// <summary>
+    /// One target field of a customizable import: its name, the type its cells are read as, how a cell is converted and
+    /// set on the record, and the rules that guess its column from a header or from data cells.
+    /// </summary>
+    public class PropertyInfo
+    {
+        private readonly Action<object, object> setter;
+
+        public PropertyInfo(string name, DataType dataType, Func<object, ConvertResult> convertFunc, Action<object, object> setter)
+        {
+            Name = name;
+            DataType = dataType;
+            ConvertFunc = convertFunc;
+            this.setter = setter;
+        }
+
+        /// <summary>
+        /// Path of the member on the record, e.g. "КонтактнаяИнформация.Телефон"; null for an empty binding.
+        /// </summary>
+        public string Name { get; }
+
+        public string Description { get; set; }
+
+        public string Caption => Description ?? Name;
+
+        public DataType DataType { get; }
+
+        /// <summary>
+        /// A placeholder that takes a column so that no real field is bound to it.
+        /// </summary>
+        public bool Empty => setter == null;
+
+        public Func<object, ConvertResult> ConvertFunc { get; set; }
+
+        public IList<IGuessRule> HeaderRules { get; } = new List<IGuessRule>();
+
+        public IList<IGuessRule> DataRules { get; } = new List<IGuessRule>();
+
+        public decimal GetRelevanceByHeaderRowsRules(string header) => HeaderRules.Sum(x => x.Match(header));
+
+        public decimal GetRelevanceByDataRowsRules(string cellText) => DataRules.Sum(x => x.Match(cellText));
+
+        public ConvertResult Convert(object cellValue)
+        {
+            return ConvertFunc != null ? ConvertFunc(cellValue) : ConvertResult.Success(cellValue, cellValue);
+        }
+
+        public void SetValue(object record, object value)
+        {
+            setter?.Invoke(record, value);
+        }
+
+        public override string ToString() => Caption;
+    }
+}
