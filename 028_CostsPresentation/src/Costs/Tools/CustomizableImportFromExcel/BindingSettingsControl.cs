@@ -128,7 +128,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
     {
       layoutControl2 = new LayoutControl();
       numberFormatControl = new NumberFormatControl();
-      dateTimeFormatControl = new DateTimeFormatControlLcid();
+      dateTimeFormatControl = new DateTimeFormatControl();
       listBoxColumns = new System.Windows.Forms.ListBox();
       layoutControlItem6 = new LayoutControlItem();
       layoutControlGroup2 = new LayoutControlGroup();
@@ -247,7 +247,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
     private LayoutControlItem layoutControlItem6;
     private NumberFormatControl numberFormatControl;
     private LayoutControlItem layoutControlItemNFI;
-    private DateTimeFormatControlLcid dateTimeFormatControl;
+    private DateTimeFormatControl dateTimeFormatControl;
     private LayoutControlItem layoutControlItemDTFI;
 
     private sealed class ItemWrapper
