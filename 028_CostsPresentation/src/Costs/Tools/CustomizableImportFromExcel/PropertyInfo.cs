@@ -29,7 +29,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
 
         public string Caption => Description ?? Name;
 
-        public DataType DataType { get; }
+        public DataType DataType { get; set; }
 
         /// <summary>
         /// A placeholder that takes a column so that no real field is bound to it.
@@ -46,8 +46,23 @@ namespace Costs.Tools.CustomizableImportFromExcel
 
         public decimal GetRelevanceByDataRowsRules(string cellText) => DataRules.Sum(x => x.Match(cellText));
 
-        public ConvertResult Convert(object cellValue)
+        /// <summary>
+        /// A conversion that takes the column's format (pattern, format provider); it wins over ConvertFunc.
+        /// </summary>
+        public Func<object, string, IFormatProvider, ConvertResult> FormatConvertFunc { get; set; }
+
+        /// <summary>
+        /// The cell converted for this field; the format settings (null or UseDefault: current culture) go to a
+        /// format-aware conversion.
+        /// </summary>
+        public ConvertResult Convert(object cellValue, FormatSettings formatSettings = null)
         {
+            if (FormatConvertFunc != null)
+            {
+                var custom = formatSettings != null && !formatSettings.UseDefault;
+                return FormatConvertFunc(cellValue, custom ? formatSettings.Format : null,
+                    custom && formatSettings.FormatProvider != null ? formatSettings.FormatProvider : System.Globalization.CultureInfo.CurrentCulture);
+            }
             return ConvertFunc != null ? ConvertFunc(cellValue) : ConvertResult.Success(cellValue, cellValue);
         }
 

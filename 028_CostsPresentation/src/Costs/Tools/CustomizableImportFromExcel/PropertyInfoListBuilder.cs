@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq.Expressions;
 
@@ -59,6 +60,42 @@ namespace Costs.Tools.CustomizableImportFromExcel
             => Add(member, DataType.Object, null);
 
         /// <summary>
+        /// The element at the index of a collection field: the converted cell replaces that element, or is added when the
+        /// collection is shorter.
+        /// </summary>
+        public PropertyInfoListBuilder<T> BindCollectionElement<TElement>(Expression<Func<T, ICollection<TElement>>> member, int index)
+            => BindCollectionElement<ICollection<TElement>, TElement, TElement>(member, index);
+
+        public PropertyInfoListBuilder<T> BindCollectionElement<TCollection, TElement, TValue>(Expression<Func<T, TCollection>> member, int index)
+            where TCollection : ICollection<TElement>
+        {
+            var path = MemberPath.Of(member.Body);
+            var getter = member.Compile();
+            last = new PropertyInfo($"{string.Join(".", Array.ConvertAll(path, x => x.Name))}[{index}]", DataType.Object, null,
+                (record, value) =>
+                {
+                    if (!(value is TElement element))
+                        return;
+                    var collection = getter((T)record);
+                    if (collection is IList<TElement> list && index < list.Count)
+                        list[index] = element;
+                    else
+                        collection.Add(element);
+                });
+            InfoList.Add(last);
+            return this;
+        }
+
+        /// <summary>
+        /// Adjusts the last field directly (e.g. the data type its column is guessed by).
+        /// </summary>
+        public PropertyInfoListBuilder<T> CustomBuild(Action<PropertyInfo> build)
+        {
+            build(last);
+            return this;
+        }
+
+        /// <summary>
         /// A column that is recognised (by its rules) and imported into nothing.
         /// </summary>
         public PropertyInfoListBuilder<T> BindEmpty()
@@ -85,6 +122,12 @@ namespace Costs.Tools.CustomizableImportFromExcel
         public PropertyInfoListBuilder<T> ConvertFunc(Func<object, ConvertResult> convertFunc)
         {
             last.ConvertFunc = convertFunc;
+            return this;
+        }
+
+        public PropertyInfoListBuilder<T> ConvertFunc(Func<object, string, IFormatProvider, ConvertResult> convertFunc)
+        {
+            last.FormatConvertFunc = convertFunc;
             return this;
         }
 
