@@ -5,6 +5,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using Costs.Controls;
+using Costs.Domain.Справочники;
+using Costs.Presentation.Presenters.Import.CustomizableImportFromExcel;
 using Mirivex.Clr.Standard;
 using Costs.Tools.CustomizableImportFromExcel;
 using Mirivex.CustomizableImportFromExcel;
@@ -161,6 +163,46 @@ namespace Costs.Tests.Excel
             Assert.Equal("Картридж", rows[1].Наименование);
             Assert.Null(rows[1].СрокПоставки);
             Assert.False(rows[1].Срочно);
+        }
+
+        /// <summary>
+        /// The supplier import (reference books): headers guessed by the supplier field list, then the organisation type
+        /// from the ИНН length and the ИП flag from the name.
+        /// </summary>
+        [Fact]
+        public void Suppliers_TypeFromInnAndIpFlag()
+        {
+            var path = Path.Combine(_dir, "suppliers.xlsx");
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("Лист1");
+            string[][] rows =
+            {
+                new[] { "Наименование", "ИНН", "КПП", "Фактический адрес" },
+                new[] { "ООО \"Ромашка\"", "7701234567", "770101001", "Москва, ул. Ленина, 1" },
+                new[] { "ИП Петров Петр Петрович", "500100732259", null, "Тула" },
+            };
+            for (var r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (var c = 0; c < rows[r].Length; c++)
+                    if (rows[r][c] != null)
+                        row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+            using (var file = File.Create(path)) book.Write(file);
+            var view = new AutoBindingView();
+            var presenter = new ПоставщикCustomizableImportFromExcelPresenter(view, new Messages());
+
+            view.ChooseFile(path);
+            var suppliers = presenter.Run();
+
+            Assert.Equal(2, suppliers.Count);
+            Assert.Equal("7701234567", suppliers[0].ИНН);
+            Assert.Equal("770101001", suppliers[0].КПП);
+            Assert.Equal("Москва, ул. Ленина, 1", suppliers[0].АдресМестаНахождения);
+            Assert.Equal(ТипОрганизацииПоставщика.ЮридическоеЛицо, suppliers[0].ТипОрганизации);
+            Assert.Equal("16", suppliers[0].ОКФС);
+            Assert.Equal(ТипОрганизацииПоставщика.ФизическоеЛицо, suppliers[1].ТипОрганизации);
+            Assert.True(suppliers[1].ИП);
         }
 
         [Fact]

@@ -99,8 +99,8 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
             {
                 // A 12-character ИНН marks the row as ИП and any other length, null included,
                 // marks it as ЮЛ. For example, a 10-digit ИНН gives ЮЛ.
-                поставщик.ТипОрганизации = поставщик.ИНН?.Length == 12 ? ТипОрганизацииПоставщика.ИП : ТипОрганизацииПоставщика.ЮЛ;
-                if (поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ИП)
+                поставщик.ТипОрганизации = поставщик.ИНН?.Length == 12 ? ТипОрганизацииПоставщика.ФизическоеЛицо : ТипОрганизацииПоставщика.ЮридическоеЛицо;
+                if (поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ФизическоеЛицо)
                 {
                     // The ИП flag needs ОКОПФ 50102. When the ОКОПФ is empty, the flag falls back
                     // to finding ИП in the name, and a null name counts as no match.
