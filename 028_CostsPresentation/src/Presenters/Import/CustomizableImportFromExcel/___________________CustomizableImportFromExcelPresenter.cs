@@ -141,15 +141,15 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
                 // first letter fails.
                 if (str.StartsWith("т"))
                 {
-                    return ConvertResult.Success(ТипОбъектаЗакупки.Product, obj);
+                    return ConvertResult.Success(ТипОбъектаЗакупки.Товар, obj);
                 }
                 else if (str.StartsWith("р"))
                 {
-                    return ConvertResult.Success(ТипОбъектаЗакупки.WorkResultService, obj);
+                    return ConvertResult.Success(ТипОбъектаЗакупки.Работа, obj);
                 }
                 else if (str.StartsWith("у"))
                 {
-                    return ConvertResult.Success(ТипОбъектаЗакупки.SimpleService, obj);
+                    return ConvertResult.Success(ТипОбъектаЗакупки.Услуга, obj);
                 }
                 return ConvertResult.Fail(obj, "Не удалось определить тип объекта закупки");
             }
@@ -240,7 +240,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
                  КлассификаторКода = this.Окпд2ИлиКтру?.UseКТРУ == true ? КлассификаторКода.КТРУ : КлассификаторКода.ОКПД2,
                  КТРУ = this.Окпд2ИлиКтру?.UseКТРУ == true ? this.Окпд2ИлиКтру.КТРУ : null,
                  ОКПД = this.Окпд2ИлиКтру?.UseКТРУ == false ? this.Окпд2ИлиКтру.ОКПД2 : null,
-                 МедИзделие = this.Окпд2ИлиКтру?.UseКТРУ == true && Okpd2Helper.IsKtru(this.Окпд2ИлиКтру.КТРУ) ? МедИзделиеEnum.ЕстьМедИзделие : МедИзделиеEnum.НетМедИзделия,
+                 МедИзделие = this.Окпд2ИлиКтру?.UseКТРУ == true && Okpd2Helper.IsKtru(this.Окпд2ИлиКтру.КТРУ) ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие,
                  ЛекарственныйПрепаратContainer = new ЛекарственныйПрепаратContainer4Извещение { ЛекарственныйПрепарат = Лекарство.ToЛекарственныйПрепарат<ЛекарственныйПрепарат4Закупка>(единицаИзмеренияSearchCache) },
                  НевозможноОпределитьКоличество = неколичество
              };
