@@ -318,7 +318,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 try
                 {
                     if (dgv.IsCurrentCellInEditMode) dgv.CancelEdit();
-                    if (dgv.RowCount != RowCount) { dgv.RowCount = 0; dgv.RowCount = RowCount; }
+                    if (dgv.RowCount != RowCount && dgv.Columns.Count > 0) { dgv.RowCount = 0; dgv.RowCount = RowCount; } // rows need a column first (RebuildColumns syncs again)
                     dgv.ClearSelection();
                     if (newHandle >= 0 && dgv.Columns.Count > 0)
                     {

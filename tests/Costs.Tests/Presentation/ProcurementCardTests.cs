@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Costs.Controls;
+using Costs.Domain;
+using Costs.Domain.Закупки;
+using Costs.Domain.Контракты;
+using Costs.Domain.ReadonlyСправочники;
+using Costs.Domain.Справочники;
+using Costs.Presentation.Presenters.Editors;
+using Mirivex.Presentation;
+using Mirivex.UICommon;
+using Xunit;
+
+namespace Costs.Tests.Presentation
+{
+    /// <summary>
+    /// C04, the specification part of the procurement card: the multi-row specification editor
+    /// offers producer countries sorted by name, whatever order the reference list comes in, and
+    /// hands both classifier pickers (OKPD2, KTRU) to the view.
+    /// </summary>
+    public class ProcurementCardTests
+    {
+        private sealed class SpecView : Form, IСпецификацияЗакупкиMultiEditView
+        {
+            public readonly MultiselectSearchableLookup CountriesLookup = new MultiselectSearchableLookup();
+            public Func<PresenterId, КлассификаторPresenter> Okpd2, Ktru;
+            public SpecView() { СтраныПроизводителяControlDataSource = new MultiselectSearchableLookupDataSource<СтранаПроизводителяТовара>(CountriesLookup); }
+            public MultiselectSearchableLookupDataSource<СтранаПроизводителяТовара> СтраныПроизводителяControlDataSource { get; }
+            public void SetОКПДPresenterCreators(Func<PresenterId, КлассификаторPresenter> окпд2, Func<PresenterId, КлассификаторPresenter> ктру) { Okpd2 = окпд2; Ktru = ктру; }
+            public IDataSource<ЕдиницаИзмерения> ЕдиницаИзмерения { get; } = new DummyDataSource<ЕдиницаИзмерения>();
+            public IDataSource<Подразделение> Подразделение { get; } = new DummyDataSource<Подразделение>();
+            public IDataSource<КатегорияРасходов> КатегорияРасходов { get; } = new DummyDataSource<КатегорияРасходов>();
+            public IDataSource<ТипОбъектаЗакупки> ТипОбъектаЗакупки { get; } = new DummyDataSource<ТипОбъектаЗакупки>();
+            public IDataSource<string> ОКПД2 { get; } = new DummyDataSource<string>();
+            public IDataSource<string> КТРУ { get; } = new DummyDataSource<string>();
+            public IDataSource<string> УточнениеОКПД2 { get; } = new DummyDataSource<string>();
+            public IDataSource<ОграниченияПоНацРежиму> НацРежим { get; } = new DummyDataSource<ОграниченияПоНацРежиму>();
+            public IDataSource<bool> EдиницаИзмеренияModified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> ТипОбъектаЗакупкиModified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> Окпд2Modified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> КтруModified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> КатегорияРасходовModified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> ПодразделениеModified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> УточнениеОКПД2Modified { get; } = new DummyDataSource<bool>();
+            public IDataSource<bool> НацРежимModified { get; } = new DummyDataSource<bool>();
+            public event EventHandler OkClicked { add { } remove { } }
+            public event EventHandler CancelClicked { add { } remove { } }
+            public void CloseDialog(DialogResult dialogResult) { }
+            public bool OkEnabled { get; set; }
+            public void ShowEditor(EditorMode editorMode) { }
+            public void ShowEditor(EditorMode editorMode, string openedEntityDescription) { }
+            public void ИнформироватьОЗанятостиСущностиДругимПользователем() { }
+            public void ИнформироватьОТомЧтоСущностьУдалена() { }
+            public bool ПодтвердитьВыходБезСохраненияИзменений(string customText = null) => true;
+            public void SetWaitMode(bool waiting) { }
+            public void ShowInfo(string infoMessage) { }
+            public bool IsContinueBecauseWarnings(string caption = "Предупреждения") => true;
+            public void InformAboutErrors() { }
+            public bool IsModal => true;
+            public void ShowInTab() { }
+            public DialogResult ShowModal(bool notDispose = false) => DialogResult.None;
+            public string Title { get => Text; set => Text = value; }
+        }
+
+        [Fact]
+        public void Producer_countries_are_offered_sorted_by_name_and_both_classifier_pickers_reach_the_view()
+        {
+            var countries = new List<Страна>
+            {
+                new Страна { Код = "643", Наименование = "Россия" },
+                new Страна { Код = "031", Наименование = "Азербайджан" },
+                new Страна { Код = "112", Наименование = "Беларусь" },
+            };
+            Func<PresenterId, КлассификаторPresenter> okpd2 = id => null, ktru = id => null;
+            GlobalFormObjects.SyncContext = GlobalFormObjects.SyncContext ?? new WindowsFormsSynchronizationContext(); // the main window sets it on load
+            using (var view = new SpecView())
+            {
+                new СпецификацияЗакупкиMultiEditor(view, null, okpd2, ktru, countries);
+
+                var offered = (IEnumerable<СтранаПроизводителяТовара>)view.CountriesLookup.GridControl.DataSource;
+                Assert.Equal(new[] { "Азербайджан", "Беларусь", "Россия" }, offered.Select(c => c.Наименование));
+                Assert.Equal(new[] { "031", "112", "643" }, offered.Select(c => c.Код));
+                Assert.Same(okpd2, view.Okpd2);
+                Assert.Same(ktru, view.Ktru);
+            }
+        }
+    }
+}
