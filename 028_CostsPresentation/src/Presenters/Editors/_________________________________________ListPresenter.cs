@@ -14,7 +14,7 @@ namespace Costs.Presentation.Presenters.Editors
                                                                        Func<Контракт> контрактProvider,
                                                                        Func<Domain.Заказчик> заказчикProvider,
                                                                        Func<IПлатежныеРеквизитыЗаказчикаDictionaryPresenter> платежныеРеквизитыСправочникProvider,
-                                                                       Controls.IMessageView messageView)
+                                                                       Costs.Controls.IMessageView messageView)
             : base(view, () => new УниверсальныеПлатежныеРеквизитыВКонтрактеEditView(контрактProvider, заказчикProvider, платежныеРеквизитыСправочникProvider, messageView).DomainObjectFormEditor, true)
         {
         }

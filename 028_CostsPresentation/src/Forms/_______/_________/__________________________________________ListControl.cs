@@ -41,7 +41,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты
         /// presenter creates.
         /// </summary>
         public void Init(System.Func<IПоискЛекарственногоПрепаратаВЕИСPresenter> поискЛекарственногоПрепаратаВЕИСPresenterProvider,
-            ClientApi.ServerInteraction.Services.IПоискЛекарственныхПрепаратовRemoteService поискЛекарственныхПрепаратовService, Controls.IMessageView messageView,
+            ClientApi.ServerInteraction.Services.IПоискЛекарственныхПрепаратовRemoteService поискЛекарственныхПрепаратовService, Costs.Controls.IMessageView messageView,
             System.Func<System.Collections.Generic.IList<Costs.Domain.Страна>> страныProvider,
             System.Func<Mirivex.Controls.TreeComboLookupControls.TreeComboLookupControl<ЕдиницаИзмеренияTreeElementBase>, bool, Mirivex.UICommon.IDataSource<ЕдиницаИзмерения>> createЕдиницаИзмеренияController,
             OkeiService okeiService)
@@ -63,14 +63,14 @@ namespace Costs.Presentation.Forms.Закупки.Контракты
         private СпецификацияКонтрактаЛпListControl control;
         private readonly System.Func<IПоискЛекарственногоПрепаратаВЕИСPresenter> поискЛекарственногоПрепаратаВЕИСPresenterProvider;
         private readonly ClientApi.ServerInteraction.Services.IПоискЛекарственныхПрепаратовRemoteService поискЛекарственныхПрепаратовService;
-        private readonly Controls.IMessageView messageView;
+        private readonly Costs.Controls.IMessageView messageView;
         private readonly System.Func<System.Collections.Generic.IList<Costs.Domain.Страна>> страныProvider;
 
         public СпецификацияКонтрактаЛпListPresenter(
             СпецификацияКонтрактаЛпListControl control,
             System.Func<IПоискЛекарственногоПрепаратаВЕИСPresenter> поискЛекарственногоПрепаратаВЕИСPresenterProvider,
             ClientApi.ServerInteraction.Services.IПоискЛекарственныхПрепаратовRemoteService поискЛекарственныхПрепаратовService,
-            Controls.IMessageView messageView,
+            Costs.Controls.IMessageView messageView,
             System.Func<System.Collections.Generic.IList<Costs.Domain.Страна>> страныProvider,
             System.Func<Mirivex.Controls.TreeComboLookupControls.TreeComboLookupControl<ЕдиницаИзмеренияTreeElementBase>, bool, Mirivex.UICommon.IDataSource<ЕдиницаИзмерения>> createЕдиницаИзмеренияController,
             OkeiService okeiService)

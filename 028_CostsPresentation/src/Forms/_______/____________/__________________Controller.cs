@@ -8,7 +8,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис
     using ClientApi.ExternalServices.Interfaces;
     using ClientApi.Interfaces;
     using ClientApi.ServerInteraction.Services;
-    using Controls;
+    using Costs.Controls;
     using Costs.Domain;
     using Costs.Domain.Закупки;
     using Costs.Domain.ИнтеграцияООС;
