@@ -16,6 +16,11 @@ namespace Costs.Domain.ИнтеграцияООС
         [Description("Обрабатывается")]
         Processing = 3,
         ServerAvailable = 4,
+        [Description("Не отправлялся")]
+        None = Unspecified,
+        ЗагрузкаДанныхОбеспечена = 5,
+        ЕстьНарушения = 6,
+        ОшибкаОбработки = 7,
     }
 
     /// <summary>
@@ -39,6 +44,18 @@ namespace Costs.Domain.ИнтеграцияООС
         NotSetted223FzCertificate = 7,
         [Description("Неизвестная ошибка")]
         UnknownError = 8,
+        [Description("Ошибок нет")]
+        None = NoErrors,
+        [Description("Неизвестная ошибка")]
+        Unknown = UnknownError,
+        [Description("Неполадки в сети")]
+        ConnectionError = NetworkError,
+        [Description("Ошибка на стороне ЕИС")]
+        EisInternalError = EISError,
+        [Description("Дубль")]
+        DuplicateTaskDetecte = DuplicatedTask,
+        [Description("Неверный XML в ответе сервера")]
+        BadXml = 9,
     }
 
     /// <summary>
@@ -56,6 +73,13 @@ namespace Costs.Domain.ИнтеграцияООС
         ServerProcessing = 5,
         WaitToRun = 6,
         SucceedOptCreateNotifications = 7,
+        [Description("Отменено")]
+        Canceled = Cancelled,
+        [Description("Обрабатывается сервером")]
+        Sent = ServerProcessing,
+        [Description("Обработано сервером")]
+        Accepted = ServerProcessed,
+        ProcessedWithError = 8,
     }
 
     /// <summary>
@@ -90,6 +114,9 @@ namespace Costs.Domain.ИнтеграцияООС
         IE = 11,
         [Description("Неопределено")]
         Undefined = 12,
+        [Description("Неопределено")]
+        Unknown = Undefined,
+        ErrorToString = 13,
     }
 
     /// <summary>
@@ -101,6 +128,7 @@ namespace Costs.Domain.ИнтеграцияООС
         Error = 0,
         [Description("Предупреждение")]
         Warning = 1,
+        Fatal = 2,
     }
 
     /// <summary>

@@ -4,6 +4,7 @@ using Costs.ClientApi;
 using Costs.Настройки;
 using Mirivex.Clr;
 using Costs.Infrastructure.Настройки;
+using Costs.Domain.Services.ИнтеграцияООС.UploadSetting;
 
 namespace Costs.Infrastructure.ИнтеграцияООС.Upload
 {

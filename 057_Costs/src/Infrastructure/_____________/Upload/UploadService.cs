@@ -5,12 +5,8 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using Costs.Domain;
 using Costs.Domain.ИнтеграцияООС;
-using Costs.Domain.ИнформацияОбОплатеБюджета76;
 using Costs.Domain.Services.ИнтеграцияООС.UploadSetting;
 using Costs.Eis.Upload;
-using Costs.Models.ИнтеграцияООС;
-using Costs.Models.Общие;
-using Costs.Models.Общие.ExtensionMethods;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.ClientApi.ServerInteraction.Services.Interfaces;
 using Costs.Statistic;
@@ -250,7 +246,7 @@ namespace Costs.Infrastructure.ИнтеграцияООС.Upload
 					violationStat.Version = "26.9.2";
 					// Errors under 223-ФЗ go to their own event name, so the two laws can be
 					// counted apart.
-					string ev = task.Закон == Закон.Закон223ФЗ ? "EISError223" : "EISError";
+					string ev = task.Закон == Закон.ФЗ_223 ? "EISError223" : "EISError";
 					string action = task.ТипЗагрузки.GetDescription();
 					Statistics.Event(ev, action, ((JObject)violationStat).ToString(Newtonsoft.Json.Formatting.None));
 				}
@@ -329,7 +325,7 @@ namespace Costs.Infrastructure.ИнтеграцияООС.Upload
 		{
 			// LoadId must parse as a long; a non-numeric value makes Convert.ToInt64 throw before
 			// the task itself is saved.
-			if (!string.IsNullOrEmpty(task.LoadId) && task.IdСущности.HasValue && task.ТипЗагрузки == ТипЗагрузки.ИнформацияОбИсполнении)
+			if (!string.IsNullOrEmpty(task.LoadId) && task.IdСущности.HasValue && task.ТипЗагрузки == ТипЗагрузки.ИсполненииКонтракта)
 			{
 				loadIdEisService.Save(new ИнформацияОбИсполненииEis
 				{
