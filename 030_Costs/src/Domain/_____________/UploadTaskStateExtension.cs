@@ -45,6 +45,8 @@ namespace Costs.Domain.ИнтеграцияООС {
                     }
                 case UploadTaskState.ServerProcessing:
                     return "Обрабатывается сервером ЕИС";
+                case UploadTaskState.ProcessedWithError:
+                    return "Не найден документ для отправки в ЕИС";
                 case UploadTaskState.NotSent:
                     // A null CorrectionKind is read as the enum's default value.
                     switch (task.CorrectionKind.GetValueOrDefault()) {

@@ -71,15 +71,19 @@ namespace Costs.Domain.ИнтеграцияООС
         Cancelled = 4,
         [Description("Обрабатывается сервером")]
         ServerProcessing = 5,
-        WaitToRun = 6,
-        SucceedOptCreateNotifications = 7,
+        [Description("Не отправлялось")]
+        WaitToRun = NotSent,
+        [Description("Обрабатывается сервером")]
+        SucceedOptCreateNotifications = ServerProcessing,
+        [Description("Не отправлялось")]
+        Created = NotSent,
         [Description("Отменено")]
         Canceled = Cancelled,
         [Description("Обрабатывается сервером")]
         Sent = ServerProcessing,
         [Description("Обработано сервером")]
         Accepted = ServerProcessed,
-        ProcessedWithError = 8,
+        ProcessedWithError = 6,
     }
 
     /// <summary>

@@ -157,7 +157,7 @@ namespace Costs.Eis.Upload
 				ErrCode = EnumHelper<ViolationError>.TryParse(Child(x, "code")) ?? ViolationError.Unknown,
 				Level = EnumHelper<ViolationErrorLevel>.TryParse(Child(x, "level")) ?? ViolationErrorLevel.Error,
 				Name = Child(x, "name"),
-				Description = Child(x, "description"),
+				Description = UploadProtocolViolationDescription.GetDescription(Child(x, "description")),
 			}).ToList();
 		}
 
