@@ -32,7 +32,13 @@ namespace Costs.ClientApi.Interfaces
         /// 223-ФЗ(квотирование по приложению 3)
         /// </summary>
         [Description("223-ФЗ (квотирование по приложению 3)")]
-        ФЗ223_3
+        ФЗ223_3,
+
+        /// <summary>
+        /// the monthly 223-ФЗ report's modes (ЕжемесячныйОтчетПо223ФЗ.ДоляРосТоваровРежим), passed on by name
+        /// </summary>
+        ФЗ223_6,
+        ФЗ223_20
     }
 
     /// <summary>

@@ -29,6 +29,7 @@ namespace Costs.NH.Mappings
 			// Cache columns are nullable so a row can exist before its cached values are computed.
 			Map(x => x.CacheAlgorithmVersion).Nullable();
 			Map(x => x.Cache_СтранаПроизводителя).Nullable();
+			Map(x => x.ИсточникДанных).Not.Nullable().Default("0");
 			Map(x => x.Cache_ПланОплатыЗакупкиJson).Nullable();
 			Map(x => x.Cache_ПланОплатыКонтрактаJson).Nullable();
 			Map(x => x.Cache_ОплатыПоДатеОплатыJson).Nullable();

@@ -24,6 +24,7 @@ namespace Costs.NH.Mappings
             // constraint.
             Map(x => x.БанковскоеСопровождение).Not.Nullable().Column("BankSopr").Default("0");
             Map(x => x.НомерДоговора).Nullable();
+            Map(x => x.ИсточникДанных).Not.Nullable().Default("0");
             Map(x => x.ВнутреннийНомер).Nullable();
             Map(x => x.ДатаПубликации).Nullable();
             Map(x => x.ДатаЗаключения).Index("Kontrakt_DataZaklucheniya");

@@ -20,6 +20,7 @@ public class ИнформацияОбИзмененииПпг
     public virtual Int32? ВерсияПланГрафика { get; set; }
     public virtual String КомментарийКИзменению { get; set; }
     public virtual Boolean ВключитьВИзменения { get; set; }
+    public virtual DateTime? ДатаИзмененияППГ { get; set; }
 
     public ИнформацияОбИзмененииПпг()
     {

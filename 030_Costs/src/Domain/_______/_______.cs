@@ -72,6 +72,7 @@ namespace Costs.Domain.Закупки
         [NonDumped]
         [JsonIgnore]
         public virtual string Cache_СтранаПроизводителя { get; set; }
+        public virtual ИсточникДанныхEnum ИсточникДанных { get; set; }
         [NonDumped]
         [JsonIgnore]
         public virtual string Cache_ПланОплатыЗакупкиJson { get; set; }

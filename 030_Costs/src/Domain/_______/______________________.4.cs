@@ -15,6 +15,7 @@ namespace Costs.Domain.Закупки {
 		[Mirivex.Clr.Standard.Description("Ограничение")]
 		Ограничение = 2,
 		[Mirivex.Clr.Standard.Description("Запрет")]
-		Запрет = 4
+		Запрет = 4,
+		БезосновательногоОтказа = 5
 	}
 }

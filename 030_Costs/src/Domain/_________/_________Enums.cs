@@ -176,6 +176,8 @@ namespace Costs.Domain.Контракты
         Работа = 2,
         [Description("Услуга")]
         Услуга = 3,
+        [Description("Набор товаров")]
+        НаборТоваров = 4,
     }
 
     /// <summary>

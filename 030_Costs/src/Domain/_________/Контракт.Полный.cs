@@ -52,6 +52,7 @@ namespace Costs.Domain.Контракты
 		public virtual СпособЗакупки Placing { get; set; }
 
 		public virtual string НомерДоговора { get; set; }
+		public virtual ИсточникДанныхEnum ИсточникДанных { get; set; }
 
 		public virtual string ВнутреннийНомер { get; set; }
 
@@ -378,6 +379,11 @@ namespace Costs.Domain.Контракты
 		{
 			return GetСуммаКонтракта() - GetОплаченнаяСумма();
 		}
+
+		/// <summary>
+		/// The unpaid sum of a terminated contract (as КонтрактCache.ЭкономияПриРасторжении holds it); null when not terminated.
+		/// </summary>
+		public virtual decimal? GetЭкономияПриРасторжении() => GetРасторжение() != null ? GetНеоплаченнаяСумма() : (decimal?)null;
 
 		public virtual decimal КоличествоПоставленогоТовара(СпецификацияКонтракта спецификация)
 		{

@@ -67,6 +67,7 @@ namespace Costs.NH.Mappings.ПГ20
                     z.Map(x => x.ПричинаВнесенияИзменений).Nullable();
                     z.Map(x => x.ВключитьВИзменения).Nullable();
                     z.Map(x => x.ТипИзменения).Nullable();
+                    z.Map(x => x.ДатаИзмененияППГ).Nullable();
                 }).ColumnPrefix("Informaciya_ob_izmenenii_");
                 
                 Map(x => x.ЦентрализованнаяЗакупка);
@@ -122,6 +123,7 @@ namespace Costs.NH.Mappings.ПГ20
                     z.Map(x => x.ПричинаВнесенияИзменений).Nullable();
                     z.Map(x => x.ВключитьВИзменения).Nullable();
                     z.Map(x => x.ТипИзменения).Nullable();
+                    z.Map(x => x.ДатаИзмененияППГ).Nullable();
                 }).ColumnPrefix("Informaciya_ob_izmenenii_");
                 Map(x => x.ЦентрализованнаяЗакупка);
                 References(x => x.УполномоченнаяОрганизацияЦентрализованнойЗакупки).Column("UpolnomochennayaOrganizatsiyaTsentralizovannoiZakupkiId").Nullable().ForeignKey("FK_ppg20_centralizedPurchase2orgTorgovOsobaya");

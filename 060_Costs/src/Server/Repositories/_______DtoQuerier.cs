@@ -10,6 +10,8 @@ using System.Linq.Expressions;
 using NHibernate.Criterion;
 using NHibernate.Criterion.Lambda;
 using NHibernate.SqlCommand;
+using ТипРазмещения = Mirivex.Domain.Standard_1_2.ТипРазмещения;
+using ОснованиеЗакупкиВЗависимостиОтСпособаЗакупкиДоговорУЕдинственногоПоставщикаDto = Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП;
 
 namespace Costs.Server.Repositories
 {
@@ -569,7 +571,7 @@ namespace Costs.Server.Repositories
                 // A record matches on the cached flag, or when it is a single-supplier contract
                 // whose basis is the ДНР point, whatever its cached flag is.
                 query = query.Where(x => x.Cache_ПрямойДоговорИлиМалыйОбъемПо223ФЗ == filter.ПрямойДоговорИМалыйОбъемПо223ФЗИлиДнр
-                || (способЗакупкиAlias.ТипРазмещения == ТипРазмещения.ДоговорУЕдинственногоПоставщика
+                || (способЗакупкиAlias.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик
                     && закупкаAlias.ОснованиеЗаключенияКонтрактаЕП == ОснованиеЗакупкиВЗависимостиОтСпособаЗакупкиДоговорУЕдинственногоПоставщикаDto.Пункт_6_7_ч_1_ст_93_44ФЗ_ДНР));
             }
 

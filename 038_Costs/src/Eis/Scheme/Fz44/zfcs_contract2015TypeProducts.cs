@@ -15,7 +15,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string quantityUndefinedField;
 
-        private string productField;
+        private zfcs_contract2015TypeProductsProduct[] productField;
 
         /// <remarks/>
         public string productsChange {
@@ -48,7 +48,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string product {
+        [System.Xml.Serialization.XmlElementAttribute("product")]
+        public zfcs_contract2015TypeProductsProduct[] product {
             get {
                 return this.productField;
             }

@@ -25,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string volumeTextFormField;
 
-        private zfcs_contract2015TypeProductsProductName nameField;
+        private string nameField;
 
         private bool isMedicalProductSpecifiedField;
 
@@ -39,7 +39,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sidSpecifiedField;
 
-        private string sidField;
+        private long sidField;
 
         private string externalSidField;
 
@@ -142,7 +142,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015TypeProductsProductName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -212,7 +212,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sid {
+        public long sid {
             get {
                 return this.sidField;
             }

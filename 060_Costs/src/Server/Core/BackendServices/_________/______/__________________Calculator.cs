@@ -47,7 +47,7 @@ namespace Costs.Server.Core.BackendServices.Аналитики.Оплаты {
 
 			var платежки = закупка?.Контракт?.GetДокументыОбОплате();
 			if (платежки != null)
-				AddПлатежки(закупка, result, платежки, кодСтатьяDictionary);
+				AddПлатежки(закупка, result, платежки.ToList(), кодСтатьяDictionary);
 
 			// Keys whose notice plan, contract plan and actual payments are all zero produce no
 			// row; for example, months the notice plan leaves empty drop out.

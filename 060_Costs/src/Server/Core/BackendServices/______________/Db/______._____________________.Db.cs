@@ -98,7 +98,7 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
         {
             get
             {
-                return КлассификаторКода == КлассификаторКода.Окпд2 && !string.IsNullOrEmpty(УточнениеОКПД2) ? УточнениеОКПД2 : Окпд2;
+                return КлассификаторКода == КлассификаторКода.ОКПД2 && !string.IsNullOrEmpty(УточнениеОКПД2) ? УточнениеОКПД2 : Окпд2;
             }
         }
     }
@@ -143,6 +143,11 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
         public string НаименованиеСпособаЗакупки { get; set; }
 
         public bool? Еаэс { get; set; }
+
+        /// <summary>
+        /// Еаэс checked against the union's membership on the report's reference date (set by the repository)
+        /// </summary>
+        public bool EAЭС { get; set; }
         
         public decimal Сумма { get; set; }
 
@@ -211,7 +216,7 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
         /// </summary>
         private bool IsКонкурентныйСпособЗакупки()
         {
-            if (СпособЗакупки_Закон == Mirivex.Domain.Standard_1_2.Закон.Закон223)
+            if (СпособЗакупки_Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223)
             {
                 if (СпособЗакупки_ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик)
                 {
@@ -221,12 +226,12 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
                 return true;
             }
 
-            if (СпособЗакупки_Закон == Mirivex.Domain.Standard_1_2.Закон.Закон44)
+            if (СпособЗакупки_Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_44)
             {
                 if (СпособЗакупки_ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик)
                     return false;
 
-                if (СпособЗакупки_ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗакупкаУМалогоПредпринимателя)
+                if (СпособЗакупки_ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ИзвещениеОПроведенииЗакупкиУМалогоПредпринимательства)
                     return false;
 
                 return true;
@@ -245,8 +250,8 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
                     СпособЗакупки_ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.Нет &&
                     СпособЗакупки_ВЭлектроннойФорме &&
                     СпособЗакупки_ПоСтатье111 == false &&
-                    СпособЗакупки_СлучайРазмещения == Mirivex.Domain.Standard_1_2.СлучайРазмещения.Закупка_Товаров_Работ_Услуг_При_ОСУЩЕСТВЛЕНИИ_закупок_в_электронной_форме &&
-                    СпособЗакупки_Закон == Mirivex.Domain.Standard_1_2.Закон.Закон223);
+                    СпособЗакупки_СлучайРазмещения == Mirivex.Domain.Standard_1_2.СлучайРазмещения.ЗакупкаТоваровПоСт93 &&
+                    СпособЗакупки_Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223);
         }
     }
 }

@@ -65,12 +65,12 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
             var query = session
                 .QueryOver(() => закупкаAlias)
                 .JoinAlias(x => x.Контракт, () => контрактAlias)
-                .Where(x => контрактAlias.Заказчик.Id == filter.ЗаказчикId &&
+                .Where(x => закупкаAlias.Заказчик.Id == filter.ЗаказчикId &&
                             контрактAlias.ИсточникДанных != ИсточникДанныхEnum.ЕИС)
                 .JoinAlias(x => контрактAlias.ИнформацияОбИсполнении, () => информацияОбИсполненииAlias)
                 .JoinAlias(x => x.СпособЗакупки, () => способЗакупкиAlias)
                 .JoinAlias(x => контрактAlias.Спецификации, () => спецификацияКонтрактаAlias)
-                .JoinAlias(x => спецификацияКонтрактаAlias.КонтрактCache, () => контрактCacheAlias)
+                .JoinAlias(x => контрактAlias.КонтрактCache, () => контрактCacheAlias)
                 .SelectList(crb => crb
                             .Select(x => закупкаAlias.Id).WithAlias(() => rowСпецификацияAlias.ЗакупкаId)
                             .Select(x => закупкаAlias.ExplicitSpecifiedПланированиеЗакупки.Id).WithAlias(() => rowСпецификацияAlias.ПланированиеId)
@@ -127,7 +127,8 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
 
             var query = session
                 .QueryOver(() => закупкаAlias)
-                .JoinEntityAlias(() => спецификацияЗакупкиAlias, Restrictions.Where(() => спецификацияЗакупкиAlias.Извещение.Id == закупкаAlias.Id))
+                .JoinAlias(x => x.ExplicitSpecifiedПланированиеЗакупки, () => планированиеЗакупкиAlias)
+                .JoinAlias(x => планированиеЗакупкиAlias.Спецификации, () => спецификацияЗакупкиAlias)
                 .Where(x => x.ИсточникДанных != ИсточникДанныхEnum.ЕИС)
                 .SelectList(crb => crb
                             .Select(x => спецификацияЗакупкиAlias.Id).WithAlias(() => rowСпецификацияИзвAlias.СпецификацияId)
@@ -227,11 +228,11 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
             // This filter is added only for these two laws. Any other value of filter.Закон leaves
             // the query open to every law for the customer. The ints are compared because the enum
             // column is mapped and matched as an integer.
-            if (filter.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗПЗСП_2_6)
-                query.Where(x => (int)способЗакупкиAlias.Закон == (int)Mirivex.Domain.Standard_1_2.Закон.ФЗПЗСП_2_6);
+            if (filter.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_44)
+                query.Where(x => (int)способЗакупкиAlias.Закон == (int)Mirivex.Domain.Standard_1_2.Закон.ФЗ_44);
 
-            if (filter.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_1_5_АУ)
-                query.Where(x => (int)способЗакупкиAlias.Закон == (int)Mirivex.Domain.Standard_1_2.Закон.ФЗ_1_5_АУ);
+            if (filter.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223)
+                query.Where(x => (int)способЗакупкиAlias.Закон == (int)Mirivex.Domain.Standard_1_2.Закон.ФЗ_223);
 
             var rows = await query.TransformUsing(Transformers.AliasToBean<ЗакупкаRow>()).ListAsync<ЗакупкаRow>();
 
