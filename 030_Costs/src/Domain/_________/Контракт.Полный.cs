@@ -26,6 +26,9 @@ namespace Costs.Domain.Контракты
 	{
 		private Закупка parentЗакупка;
 
+		/// <summary>Version number of the contract record in the EIS.</summary>
+		public virtual int Версия { get; set; }
+
 		public Контракт()
 		{
 			GUID = GenerateNewGUID();

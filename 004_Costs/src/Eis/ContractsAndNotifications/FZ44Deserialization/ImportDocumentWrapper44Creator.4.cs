@@ -17,7 +17,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			var res =
 				new ImportDocumentWrapper
 				{
-					ДатаПубликации = null,
+					ДатаПубликации = default,
 					PacketId = purchaseData.idSpecified ? (long?)purchaseData.id : null,
 					РеестровыйНомерИзвещения = purchaseData.commonInfo.purchaseNumber,
 					Source = purchaseData,

@@ -110,7 +110,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
 			List<ImportResultItem> list = new List<ImportResultItem>();
 			// Documents with Закон.None do not count toward the law check. A pack made only of
 			// such documents gives an empty list.
-			List<Закон> list1 = purchaseDocs.Select<ImportDocumentWrapper, Закон>((Func<ImportDocumentWrapper, Закон>)(x => x.Закон)).Where<Закон>((Func<Закон, bool>)(x => x != Закон.None)).Distinct<Закон>().ToList<Закон>();
+			List<Закон> list1 = purchaseDocs.Select<ImportDocumentWrapper, Закон>((Func<ImportDocumentWrapper, Закон>)(x => x.Закон)).Where<Закон>((Func<Закон, bool>)(x => x != Закон.НеУказан)).Distinct<Закон>().ToList<Закон>();
 			// A pack mixing more than one law is rejected whole and is not read.
 			if (list1.Count<Закон>() > 1)
 			{
@@ -125,7 +125,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
 			}
 			// SingleOrDefault gives the default law when no document names one. It cannot throw
 			// here, because more than one law has already returned.
-			Закупка закупка1 = new Закупка(new СпособЗакупки(list1.SingleOrDefault<Закон>(), ТипРазмещения.Unknown, ПодтипРазмещения.Unknown, СлучайРазмещения.Unknown, false, true), заказчик);
+			Закупка закупка1 = new Закупка(new СпособЗакупки(list1.SingleOrDefault<Закон>(), ТипРазмещения.НеУказан, ПодтипРазмещения.НеУказан, СлучайРазмещения.НеУказан, false, true), заказчик);
 			ValidationResult результатЗагрузкиДокументов = this.importDocumentReader.ReadToЗакупка(закупка1, purchaseDocs, загружатьЦелевуюСтатью, tzMsk);
 			ImportResultItem importResultItem = new ImportResultItem()
 			{

@@ -16,12 +16,12 @@ namespace Costs.Eis.ContractsAndNotifications.СлияниеСЗакупками
 			// counts as having a key, and there is no key to copy.
 			стоимостнойКритерийОценкиКонкурсSidMerger = new SidMerger<СтоимостнойКритерийОценкиКонкурс>
                                                         (
-                                                            match: (x, y) => false,
-                                                            matchBySid: (x, y) => x.КодКритерия == y.КодКритерия,
+                                                            equalsByNonSid: (x, y) => false,
+                                                            equalsBySid: (x, y) => x.КодКритерия == y.КодКритерия,
                                                             hasSid: x => true,
-                                                            insertSid: (x, y) => { },
-                                                            update: (dst, src) => dst.UpdateShallowFrom(src),
-                                                            syncChildsCollections: (dst, src, толькоSidы) =>
+                                                            copySid: (x, y) => { },
+                                                            updateProps: (dst, src) => dst.UpdateShallowFrom(src),
+                                                            syncCollections: (dst, src, толькоSidы) =>
                                                                     показательКритерияОценкиРасходовMerger.SyncCollections(dst.ПоказателиРасходов, src.ПоказателиРасходов, толькоSidы)
                                                         );
 
@@ -30,12 +30,12 @@ namespace Costs.Eis.ContractsAndNotifications.СлияниеСЗакупками
 			// to the first.
 			показательКритерияОценкиРасходовMerger = new SidMerger<ПоказательКритерияОценкиРасходов>
                                                         (
-                                                            match: (x, y) => x.EqualsByNonSid(y),
-                                                            matchBySid: (x, y) => x.SId == y.SId,
+                                                            equalsByNonSid: (x, y) => x.EqualsByNonSid(y),
+                                                            equalsBySid: (x, y) => x.SId == y.SId,
                                                             hasSid: x => x.SId.HasValue,
-                                                            insertSid: (x, y) => x.SId = y.SId,
-                                                            update: (dst, src) => dst.UpdateProps(src),
-                                                            syncChildsCollections: (dst, src, толькоSidы) => { }
+                                                            copySid: (x, y) => x.SId = y.SId,
+                                                            updateProps: (dst, src) => dst.UpdateProps(src),
+                                                            syncCollections: (dst, src, толькоSidы) => { }
                                                         );
 
 		}

@@ -2,5 +2,8 @@ namespace Costs.Eis.Scheme.Fz44 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface IProtocolEl {
+        protocolCommonInfoType1 commonInfo { get; }
+        long id { get; }
+        bool idSpecified { get; }
     }
 }

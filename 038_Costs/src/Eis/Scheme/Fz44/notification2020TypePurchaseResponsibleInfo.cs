@@ -21,5 +21,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private responsibleRoleEPType responsibleRoleField;
+
+        /// <remarks/>
+        public responsibleRoleEPType responsibleRole {
+            get {
+                return this.responsibleRoleField;
+            }
+            set {
+                this.responsibleRoleField = value;
+            }
+        }
     }
 }

@@ -8,11 +8,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
-    public partial class notificationEF2020Type {
-        private string notificationInfoField;
+    public partial class notificationEF2020Type : notification2020Type {
+        private notificationEF2020TypeNotificationInfo notificationInfoField;
 
         /// <remarks/>
-        public string notificationInfo {
+        public notificationEF2020TypeNotificationInfo notificationInfo {
             get {
                 return this.notificationInfoField;
             }

@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private notificationEF2020TypeNotificationInfoContractConditionsInfo contractConditionsInfoField;
 
-        private string customerRequirementsInfoField;
+        private customerRequirementEF2020Type[] customerRequirementsInfoField;
 
         private string purchaseObjectsInfoField;
 
@@ -46,7 +46,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string customerRequirementsInfo {
+        public customerRequirementEF2020Type[] customerRequirementsInfo {
             get {
                 return this.customerRequirementsInfoField;
             }

@@ -8,7 +8,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOK2020Type {
+    public partial class notificationEOK2020Type : notification2020Type {
         private notificationEOK2020TypeNotificationInfo notificationInfoField;
 
         /// <remarks/>

@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string contractConditionsInfoField;
 
-        private string customerRequirementsInfoField;
+        private customerRequirementEOK2020Type[] customerRequirementsInfoField;
 
         private string purchaseObjectsInfoField;
 
@@ -48,7 +48,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string customerRequirementsInfo {
+        public customerRequirementEOK2020Type[] customerRequirementsInfo {
             get {
                 return this.customerRequirementsInfoField;
             }

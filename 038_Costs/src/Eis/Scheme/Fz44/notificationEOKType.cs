@@ -8,7 +8,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKType {
+    public partial class notificationEOKType : notificationType {
 
+        private notificationEOKTypeNotificationInfo notificationInfoField;
+
+        /// <remarks/>
+        public notificationEOKTypeNotificationInfo notificationInfo {
+            get {
+                return this.notificationInfoField;
+            }
+            set {
+                this.notificationInfoField = value;
+            }
+        }
     }
 }

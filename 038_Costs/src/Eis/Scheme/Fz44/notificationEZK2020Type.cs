@@ -8,7 +8,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
-    public partial class notificationEZK2020Type {
+    public partial class notificationEZK2020Type : notification2020Type {
 
+        private notificationEZK2020TypeNotificationInfo notificationInfoField;
+
+        /// <remarks/>
+        public notificationEZK2020TypeNotificationInfo notificationInfo {
+            get {
+                return this.notificationInfoField;
+            }
+            set {
+                this.notificationInfoField = value;
+            }
+        }
     }
 }

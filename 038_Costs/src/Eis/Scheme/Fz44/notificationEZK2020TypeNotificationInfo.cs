@@ -9,5 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEZK2020TypeNotificationInfo {
+
+        private customerRequirementEZK2020Type[] customerRequirementsInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("customerRequirementInfo", IsNullable=false)]
+        public customerRequirementEZK2020Type[] customerRequirementsInfo {
+            get {
+                return this.customerRequirementsInfoField;
+            }
+            set {
+                this.customerRequirementsInfoField = value;
+            }
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private notificationEZKTypeNotificationInfoContractConditionsInfo contractConditionsInfoField;
 
-        private string customerRequirementsInfoField;
+        private customerRequirementEZKType[] customerRequirementsInfoField;
 
         private string preferensesInfoField;
 
@@ -58,7 +58,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string customerRequirementsInfo {
+        public customerRequirementEZKType[] customerRequirementsInfo {
             get {
                 return this.customerRequirementsInfoField;
             }

@@ -10,5 +10,42 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class prolongationEZKType {
 
+        private bool idSpecifiedField;
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
+
+
+        private prolongationEZKTypeCommonInfo commonInfoField;
+
+        /// <remarks/>
+        public prolongationEZKTypeCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
     }
 }

@@ -33,5 +33,78 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private string purchaseNumberField;
+
+        /// <remarks/>
+        public string purchaseNumber {
+            get {
+                return this.purchaseNumberField;
+            }
+            set {
+                this.purchaseNumberField = value;
+            }
+        }
+
+        private System.DateTime publishDTInEISField;
+
+        /// <remarks/>
+        public System.DateTime publishDTInEIS {
+            get {
+                return this.publishDTInEISField;
+            }
+            set {
+                this.publishDTInEISField = value;
+            }
+        }
+
+        private bool publishDTInEISSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool publishDTInEISSpecified {
+            get {
+                return this.publishDTInEISSpecifiedField;
+            }
+            set {
+                this.publishDTInEISSpecifiedField = value;
+            }
+        }
+
+        private string docNumberExternalField;
+
+        /// <remarks/>
+        public string docNumberExternal {
+            get {
+                return this.docNumberExternalField;
+            }
+            set {
+                this.docNumberExternalField = value;
+            }
+        }
+
+        private string hrefField;
+
+        /// <remarks/>
+        public string href {
+            get {
+                return this.hrefField;
+            }
+            set {
+                this.hrefField = value;
+            }
+        }
+
+        private string hrefExternalField;
+
+        /// <remarks/>
+        public string hrefExternal {
+            get {
+                return this.hrefExternalField;
+            }
+            set {
+                this.hrefExternalField = value;
+            }
+        }
     }
 }

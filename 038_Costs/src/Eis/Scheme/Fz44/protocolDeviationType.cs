@@ -21,5 +21,42 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private bool idSpecifiedField;
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
+
+
+        private protocolDeviationTypeCommonInfo commonInfoField;
+
+        /// <remarks/>
+        public protocolDeviationTypeCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
     }
 }

@@ -8,10 +8,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
-    public partial class protocolEOK2Type {
+    public partial class protocolEOK2Type : IProtocolEl {
         private protocolEOK2TypeProtocolInfo protocolInfoField;
 
-        private protocolEOK2TypeCommonInfo commonInfoField;
+        private protocolCommonInfoType1 commonInfoField;
 
         /// <remarks/>
         public protocolEOK2TypeProtocolInfo protocolInfo {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public protocolEOK2TypeCommonInfo commonInfo {
+        public protocolCommonInfoType1 commonInfo {
             get {
                 return this.commonInfoField;
             }
@@ -33,5 +33,30 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        private bool idSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
     }
 }

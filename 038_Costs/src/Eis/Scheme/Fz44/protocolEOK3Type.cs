@@ -8,7 +8,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
-    public partial class protocolEOK3Type {
+    public partial class protocolEOK3Type : IProtocolEl {
         private protocolEOK3TypeProtocolInfo protocolInfoField;
 
         /// <remarks/>
@@ -21,5 +21,42 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        private bool idSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
+
+        private protocolCommonInfoType1 commonInfoField;
+
+        /// <remarks/>
+        public protocolCommonInfoType1 commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
     }
 }

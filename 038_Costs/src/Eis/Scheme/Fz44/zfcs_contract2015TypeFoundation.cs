@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFoundation {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("fcsOrder", typeof(zfcs_contract2015TypeFoundationFcsOrder))]
+        [System.Xml.Serialization.XmlElementAttribute("oosOrder", typeof(zfcs_contract2015TypeFoundationOosOrder))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,10 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFoundationFcsOrder {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("notOosOrder", typeof(zfcs_contract2015TypeFoundationFcsOrderNotOosOrder))]
+        [System.Xml.Serialization.XmlElementAttribute("order", typeof(zfcs_contract2015TypeFoundationFcsOrderOrder))]
+        [System.Xml.Serialization.XmlElementAttribute("singleCustomer", typeof(zfcs_contract2015TypeFoundationFcsOrderSingleCustomer))]
+        public object Item {
             get {
                 return this.ItemField;
             }

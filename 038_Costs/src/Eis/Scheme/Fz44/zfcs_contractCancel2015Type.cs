@@ -10,5 +10,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractCancel2015Type {
 
+        private System.DateTime cancelDateField;
+
+        private string regNumField;
+
+        /// <remarks/>
+        public string regNum {
+            get {
+                return this.regNumField;
+            }
+            set {
+                this.regNumField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime cancelDate {
+            get {
+                return this.cancelDateField;
+            }
+            set {
+                this.cancelDateField = value;
+            }
+        }
+
     }
 }

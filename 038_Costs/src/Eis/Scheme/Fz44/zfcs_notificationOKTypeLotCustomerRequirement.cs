@@ -21,5 +21,22 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private object ItemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("tenderPlan2020Info", typeof(tenderPlan2020InfoType))]
+        [System.Xml.Serialization.XmlElementAttribute("tenderPlanInfo", typeof(zfcs_tendePlanInfoType))]
+        public object Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        public ITenderPlanInfoType PlanInfo =>
+            (ITenderPlanInfoType)(Item as zfcs_tendePlanInfoType) ?? Item as tenderPlan2020InfoType;
     }
 }

@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string purchaseNumberField;
 
-        private zfcs_placementResultTypeCreateDate createDateField;
+        private System.DateTime createDateField;
 
         private string resultField;
 
@@ -39,7 +39,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_placementResultTypeCreateDate createDate {
+        public System.DateTime createDate {
             get {
                 return this.createDateField;
             }
@@ -55,6 +55,18 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.resultField = value;
+            }
+        }
+
+        private string protocolNumberField;
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
             }
         }
 

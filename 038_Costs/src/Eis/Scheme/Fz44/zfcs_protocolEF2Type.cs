@@ -33,5 +33,54 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private string protocolNumberField;
+
+        private string purchaseNumberField;
+
+        private bool idSpecifiedField;
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string purchaseNumber {
+            get {
+                return this.purchaseNumberField;
+            }
+            set {
+                this.purchaseNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
+            }
+        }
+
     }
 }

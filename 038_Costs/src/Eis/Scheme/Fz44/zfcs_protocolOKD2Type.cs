@@ -10,5 +10,54 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolOKD2Type {
 
+        private System.DateTime publishDateField;
+
+        private string purchaseNumberField;
+
+        private bool idSpecifiedField;
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string purchaseNumber {
+            get {
+                return this.purchaseNumberField;
+            }
+            set {
+                this.purchaseNumberField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
+            }
+        }
+
     }
 }

@@ -45,5 +45,42 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private System.DateTime docPublishDateField;
+
+        private bool idSpecifiedField;
+
+        private long idField;
+
+        /// <remarks/>
+        public long id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool idSpecified {
+            get {
+                return this.idSpecifiedField;
+            }
+            set {
+                this.idSpecifiedField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime docPublishDate {
+            get {
+                return this.docPublishDateField;
+            }
+            set {
+                this.docPublishDateField = value;
+            }
+        }
+
     }
 }

@@ -1,0 +1,50 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/export/1")]
+    public partial class prolongationEZKTypeCommonInfo {
+
+        private System.DateTime docPublishDTInEISField;
+
+        /// <remarks/>
+        public System.DateTime docPublishDTInEIS {
+            get {
+                return this.docPublishDTInEISField;
+            }
+            set {
+                this.docPublishDTInEISField = value;
+            }
+        }
+
+        private bool docPublishDTInEISSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool docPublishDTInEISSpecified {
+            get {
+                return this.docPublishDTInEISSpecifiedField;
+            }
+            set {
+                this.docPublishDTInEISSpecifiedField = value;
+            }
+        }
+
+        private string purchaseNumberField;
+
+        /// <remarks/>
+        public string purchaseNumber {
+            get {
+                return this.purchaseNumberField;
+            }
+            set {
+                this.purchaseNumberField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/export/1")]
+    public partial class protocolEvasionTypeCommonInfo {
+
+        private System.DateTime publishDTInEISField;
+
+        /// <remarks/>
+        public System.DateTime publishDTInEIS {
+            get {
+                return this.publishDTInEISField;
+            }
+            set {
+                this.publishDTInEISField = value;
+            }
+        }
+
+        private bool publishDTInEISSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool publishDTInEISSpecified {
+            get {
+                return this.publishDTInEISSpecifiedField;
+            }
+            set {
+                this.publishDTInEISSpecifiedField = value;
+            }
+        }
+
+        private string purchaseNumberField;
+
+        /// <remarks/>
+        public string purchaseNumber {
+            get {
+                return this.purchaseNumberField;
+            }
+            set {
+                this.purchaseNumberField = value;
+            }
+        }
+
+        private string docNumberField;
+
+        /// <remarks/>
+        public string docNumber {
+            get {
+                return this.docNumberField;
+            }
+            set {
+                this.docNumberField = value;
+            }
+        }
+
+        private string docNumberExternalField;
+
+        /// <remarks/>
+        public string docNumberExternal {
+            get {
+                return this.docNumberExternalField;
+            }
+            set {
+                this.docNumberExternalField = value;
+            }
+        }
+
+        private string hrefField;
+
+        /// <remarks/>
+        public string href {
+            get {
+                return this.hrefField;
+            }
+            set {
+                this.hrefField = value;
+            }
+        }
+    }
+}
