@@ -1,0 +1,37 @@
+using System.Linq;
+using System.Xml.Linq;
+using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
+using Costs.Eis.Scheme.Fz44;
+using Xunit;
+
+namespace Costs.Tests.EisImport
+{
+    /// <summary>
+    /// A small 44-FZ export file from the EIS (an electronic-auction notice of the 2020 scheme), read by
+    /// the 44 parser into the scheme classes the import readers work on.
+    /// </summary>
+    public class Notice44ParseTests
+    {
+        private const string NoticeXml =
+            "<export xmlns=\"http://zakupki.gov.ru/oos/export/1\" xmlns:ns5=\"http://zakupki.gov.ru/oos/EPtypes/1\">" +
+            "<epNotificationEF2020 schemeVersion=\"12.0\">" +
+            "<ns5:id>31415926</ns5:id>" +
+            "<ns5:commonInfo><ns5:purchaseNumber>0158300000124000001</ns5:purchaseNumber>" +
+            "<ns5:publishDTInEIS>2024-03-05T10:00:00+03:00</ns5:publishDTInEIS></ns5:commonInfo>" +
+            "</epNotificationEF2020></export>";
+
+        [Fact]
+        public void Notice_IsReadWithIdNumberAndPublishOffset()
+        {
+            var (export, info) = new XDocumentParser44().ParseDocument(XDocument.Parse(NoticeXml), "hash");
+
+            var notice = Assert.IsType<notificationEF2020Type>(export.Items.Single());
+            Assert.True(notice.idSpecified);
+            Assert.Equal(31415926, notice.id);
+            Assert.Equal("0158300000124000001", notice.commonInfo.purchaseNumber);
+            Assert.True(notice.commonInfo.publishDTInEISSpecified);
+            Assert.Equal(3, info.PublishUtcOffset);
+            Assert.Equal("hash", info.XmlFileHash);
+        }
+    }
+}
