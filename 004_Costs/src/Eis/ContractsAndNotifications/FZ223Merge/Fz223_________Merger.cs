@@ -244,7 +244,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
 
             // Only permanent methods under law 223 are considered. If none matches, the result is
             // null.
-            return всеСпособыЗакупкиProvider().Where(x => x.Закон == Закон.Закон223 && x.Перманентный)
+            return всеСпособыЗакупкиProvider().Where(x => x.Закон == Закон.ФЗ_223 && x.Перманентный)
                 .FirstOrDefault(x => x.ТипРазмещения == типРазмещения
                                           && x.ПодтипРазмещения == подтипРазмещения
                                           && x.СлучайРазмещения == случайРазмещения
@@ -253,7 +253,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
 
         private СпособЗакупки ИзвлечьНеизвестныйСпособЗакупки(Notice223Intermediate notice)
         {
-            var list = всеСпособыЗакупкиProvider().Where(x => x.Закон == Закон.Закон223).ToList();
+            var list = всеСпособыЗакупкиProvider().Where(x => x.Закон == Закон.ФЗ_223).ToList();
 
             СпособЗакупки способЗакупки = null;
 

@@ -91,7 +91,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             {
                 validationResult.AddWarningFormat("Неизвестный способ закупки: {0}", enumCode);
                 способОпределенияПоставщика = _всеСпособыЗакупкиProvider()
-                    .FirstOrDefault(x => x.Перманентный && x.Закон == Закон.КоммерческиеЗакупки && x.ТипРазмещения == ТипРазмещения.КоммерческоеПредложение);
+                    .FirstOrDefault(x => x.Перманентный && x.Закон == Закон.КоммерческаяЗакупка && x.ТипРазмещения == ТипРазмещения.КоммерческоеПредложение);
             }
 
             // The result is always re-resolved to a permanent entry from the provider. If no
@@ -1906,7 +1906,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             // The single-customer method is looked up by this fixed pattern. It is null when the
             // provider has no equal entry.
-            var placing = new СпособЗакупки(Закон.КоммерческиеЗакупки, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
+            var placing = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
             контракт.SingleCustomerPlacing = _всеСпособыЗакупкиProvider().FirstOrDefault(x => placing.EqualsБезНаименования(x));
 
             контракт.РеквизитыОтчета = fcsOrderSingleCustomer.reportBase;
@@ -1926,7 +1926,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 return;
             }
 
-            var способ = new СпособЗакупки(Закон.КоммерческиеЗакупки, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
+            var способ = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
             контракт.SingleCustomerPlacing = _всеСпособыЗакупкиProvider().FirstOrDefault(x => способ.EqualsБезНаименования(x));
 
 

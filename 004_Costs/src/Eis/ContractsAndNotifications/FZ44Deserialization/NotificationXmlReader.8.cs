@@ -101,7 +101,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 				}
 				else {
 					Warn($"Способ закупки {code} не поддерживается");
-					mergeIn.СпособЗакупки = всеСпособыЗакупкиProvider().FirstOrDefault(x => x.Закон == Закон.Fz44 && x.ТипРазмещения == ТипРазмещения.Неизвестен && x.Перманентный);
+					mergeIn.СпособЗакупки = всеСпособыЗакупкиProvider().FirstOrDefault(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Неизвестен && x.Перманентный);
 				}
 			}
 		}

@@ -317,7 +317,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // Returns null if the provider has no matching method. The value then goes straight to
             // MergeСпособЗакупки.
             return всеСпособыЗакупкиProvider().FirstOrDefault(x =>
-                x.Закон == Закон.FZ44
+                x.Закон == Закон.ФЗ_44
                 && x.ТипРазмещения == ТипРазмещения.ЗапросКотировокМалогоОбъема
                 && x.ПодтипРазмещения == ПодтипРазмещения.НеЗаполнено
                 && x.СлучайРазмещения == СлучайРазмещения.НеЗаполнено

@@ -329,7 +329,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // method instead of an exception.
             return всеСпособыЗакупкиProvider()
                 .FirstOrDefault(x =>
-                       x.Закон == Закон.Закон44ФЗ
+                       x.Закон == Закон.ФЗ_44
                     && x.ТипРазмещения == ТипРазмещения.ЭлектроннаяФорма
                     && x.ПодтипРазмещения == ПодтипРазмещения.ЭлектронныйАукционЗапросПредложений
                     && x.СлучайРазмещения == СлучайРазмещения.О

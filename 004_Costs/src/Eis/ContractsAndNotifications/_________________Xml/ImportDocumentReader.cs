@@ -113,7 +113,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
             // planning section but ended up with no specifications.
             if (закупка.ExplicitSpecifiedПланированиеЗакупки != null && закупка.ИнформацияОбИнтеграцииСООС != null &&
                 !String.IsNullOrWhiteSpace(закупка.ИнформацияОбИнтеграцииСООС.РеестровыйНомерЗакупки) &&
-                закупка.СпособЗакупки.Закон == Закон.Фз44 && закупка.ExplicitSpecifiedПланированиеЗакупки.GetСпецификации().Count == 0)
+                закупка.СпособЗакупки.Закон == Закон.ФЗ_44 && закупка.ExplicitSpecifiedПланированиеЗакупки.GetСпецификации().Count == 0)
             {
                 validationResult.AddWarning("Не удалось загрузить ни одной спецификации в извещении");
             }
@@ -126,11 +126,11 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
             // both see the merged amounts.
             закупка.CalculateСуммыСпецификации();
 
-            if (закупка.СпособЗакупки?.Закон == Закон.Фз223)
+            if (закупка.СпособЗакупки?.Закон == Закон.ФЗ_223)
             {
                 validationResult.AddFromAnotherValidationResult(new PostImportProcessor223().PostProcess(закупка));
             }
-            else if (закупка.СпособЗакупки?.Закон == Закон.Фз44)
+            else if (закупка.СпособЗакупки?.Закон == Закон.ФЗ_44)
             {
                 validationResult.AddFromAnotherValidationResult(_postImportProcessor44.PostProcess(закупка));
             }
@@ -161,7 +161,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
         {
             // Assumes СпособЗакупки is already set. A null value here throws
             // NullReferenceException before CatchImportExceptions can record it.
-            if (закупка.СпособЗакупки.Закон == Закон.Фз223)
+            if (закупка.СпособЗакупки.Закон == Закон.ФЗ_223)
             {
                 CatchImportExceptions(() =>
                 {
@@ -181,7 +181,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
 
         private void MergeNotifications(Закупка закупка, IList<ImportDocumentWrapper> docs, int? tzMsk)
         {
-            if (закупка.СпособЗакупки.Закон == Закон.Фз223)
+            if (закупка.СпособЗакупки.Закон == Закон.ФЗ_223)
             {
                 CatchImportExceptions(() =>
                 {
@@ -201,7 +201,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
 
         private void MergeContractProcedures(Закупка закупка, IList<ImportDocumentWrapper> docs, bool этапССидомУбиваетБезСида)
         {
-            if (закупка.СпособЗакупки.Закон == Закон.Фз223)
+            if (закупка.СпособЗакупки.Закон == Закон.ФЗ_223)
             {
                 CatchImportExceptions(() =>
                 {

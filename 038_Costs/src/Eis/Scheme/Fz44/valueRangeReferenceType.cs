@@ -57,5 +57,55 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private decimal minField;
+
+        /// <remarks/>
+        public decimal min {
+            get {
+                return this.minField;
+            }
+            set {
+                this.minField = value;
+            }
+        }
+
+        private bool minSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool minSpecified {
+            get {
+                return this.minSpecifiedField;
+            }
+            set {
+                this.minSpecifiedField = value;
+            }
+        }
+
+        private decimal maxField;
+
+        /// <remarks/>
+        public decimal max {
+            get {
+                return this.maxField;
+            }
+            set {
+                this.maxField = value;
+            }
+        }
+
+        private bool maxSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxSpecified {
+            get {
+                return this.maxSpecifiedField;
+            }
+            set {
+                this.maxSpecifiedField = value;
+            }
+        }
     }
 }

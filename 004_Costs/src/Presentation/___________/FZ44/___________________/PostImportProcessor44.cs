@@ -25,7 +25,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			{
 				throw new ArgumentNullException("mergeInЗакупка");
 			}
-			if (mergeInЗакупка.СпособЗакупки == null || mergeInЗакупка.СпособЗакупки.Закон != Закон.ФЗ44)
+			if (mergeInЗакупка.СпособЗакупки == null || mergeInЗакупка.СпособЗакупки.Закон != Закон.ФЗ_44)
 			{
 				throw new InvalidOperationException("Ожидается закупка по 44-ФЗ");
 			}

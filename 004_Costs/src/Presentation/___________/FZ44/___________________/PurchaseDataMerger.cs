@@ -76,7 +76,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 		{
 			// For 223-FZ the user's notice choice is dropped, so the notice is loaded only when
 			// the stored notice is empty.
-			if (закупкаИсточник.СпособЗакупки.Закон == Закон.Фз223)
+			if (закупкаИсточник.СпособЗакупки.Закон == Закон.ФЗ_223)
 			{
 				partsToOverwrite &= ~PurchasePart.Notification;
 			}
@@ -147,7 +147,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			}
 
 			// The stored purchase's law is checked here, not the source's.
-			if (dst.СпособЗакупки?.Закон == Закон.Фз223)
+			if (dst.СпособЗакупки?.Закон == Закон.ФЗ_223)
 			{
 				if (!string.IsNullOrWhiteSpace(src.Контракт?.UrlEis223))
 				{
@@ -358,11 +358,11 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 		{
 			// Post-processing needs a contract: 223-FZ runs the full processor, 44-FZ only syncs
 			// supply volume with specifications, and other laws get nothing.
-			if (закон == Закон.Фз223 && закупка.Контракт != null)
+			if (закон == Закон.ФЗ_223 && закупка.Контракт != null)
 			{
 				new PostImportProcessor223().PostProcess(закупка);
 			}
-			else if (закон == Закон.Фз44 && закупка.Контракт != null)
+			else if (закон == Закон.ФЗ_44 && закупка.Контракт != null)
 			{
 				new PostImportProcessor44().СинхронизироватьОбъемПоставкиСоСпецификациями(закупка.Контракт);
 			}
@@ -372,7 +372,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 		{
 			// This is checked after the notice merge, so when a notice was just loaded into dst it
 			// is no longer empty and the method is not taken from the contract.
-			return закон == Закон.Фз223 && загружатьСпособЗакупки && закупка.ИзвещениеIsEmpty();
+			return закон == Закон.ФЗ_223 && загружатьСпособЗакупки && закупка.ИзвещениеIsEmpty();
 		}
 
 		private void MergeИнформацияОбИнтеграцииСООСИзЗакупки(ИнформацияОбИнтеграцииСООС dst, ИнформацияОбИнтеграцииСООС src)
@@ -468,7 +468,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			dst.ОписаниеТРУ = src.ОписаниеТРУ;
 			// For 223-FZ a positive stored estimated price is kept; otherwise the source value is
 			// written, even 0.
-			if (способЗакупки?.Закон != Закон.Фз223 || dst.ОриентировочнаяНМЦК <= 0)
+			if (способЗакупки?.Закон != Закон.ФЗ_223 || dst.ОриентировочнаяНМЦК <= 0)
 			{
 				dst.ОриентировочнаяНМЦК = src.ОриентировочнаяНМЦК;
 			}
@@ -540,7 +540,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 		private void MergeПланыОплатыИСпецификацииИзвещения(ПланированиеЗакупки dst, ПланированиеЗакупки src, СпособЗакупки способЗакупки)
 		{
 			// For 223-FZ payment plans are loaded only when none are stored.
-			if (способЗакупки?.Закон != Закон.Фз223 || !dst.ExplicitSpecifiedПланыОплаты.Any())
+			if (способЗакупки?.Закон != Закон.ФЗ_223 || !dst.ExplicitSpecifiedПланыОплаты.Any())
 			{
 				УмноеОбъединениеПлановОплатВЗакупке.MergeПланыОплатИзвещения(dst.ExplicitSpecifiedПланыОплаты, src.ExplicitSpecifiedПланыОплаты);
 			}
@@ -562,7 +562,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				}
 				else
 				{
-					if (способЗакупки?.Закон != Закон.Фз223)
+					if (способЗакупки?.Закон != Закон.ФЗ_223)
 					{
 						СпецификацииMerger.MergeСпецификацииЗакупки(dst, src.Спецификации, false);
 					}
@@ -760,7 +760,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			{
 				dst.Where(x => x.ДатаПубликацииСведений.HasValue && !x.ЗагруженоИзЛичногоКабинета).ToList().ForEach(x => dst.Remove(x));
 			}
-			if (закон == Закон.Фз223 && withLKInfo && src.Count > 0)
+			if (закон == Закон.ФЗ_223 && withLKInfo && src.Count > 0)
 			{
 				// For 223-FZ with LK info and a non-empty source, unpublished entries are removed
 				// too.
@@ -923,7 +923,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 
 			dst.ТипКазначейскогоСопровождения = src.ТипКазначейскогоСопровождения;
 
-			if (закон == Закон.Фз223)
+			if (закон == Закон.ФЗ_223)
 			{
 				if (dst.Спецификации == null) dst.Спецификации = new List<СпецификацияКонтракта>();
 				if (dst.Спецификации.Count == 0)
@@ -966,11 +966,11 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			}
 			
 			// For 223-FZ suppliers are merged only with LK info; for other laws always.
-			if (закон == Закон.Фз223 && withLKInfo)
+			if (закон == Закон.ФЗ_223 && withLKInfo)
 			{
 				MergeПоставщикиВКонтракте(dst, src.Поставщики);
 			}
-			if (закон != Закон.Фз223)
+			if (закон != Закон.ФЗ_223)
 			{
 				MergeПоставщикиВКонтракте(dst, src.Поставщики);
 			}
