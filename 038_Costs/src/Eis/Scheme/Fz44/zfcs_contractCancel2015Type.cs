@@ -34,5 +34,55 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private string documentBaseField;
+
+        /// <remarks/>
+        public string documentBase {
+            get {
+                return this.documentBaseField;
+            }
+            set {
+                this.documentBaseField = value;
+            }
+        }
+
+        private zfcs_contractcontractStageType currentContractStageField;
+
+        /// <remarks/>
+        public zfcs_contractcontractStageType currentContractStage {
+            get {
+                return this.currentContractStageField;
+            }
+            set {
+                this.currentContractStageField = value;
+            }
+        }
+
+        private bool currentContractStageSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool currentContractStageSpecified {
+            get {
+                return this.currentContractStageSpecifiedField;
+            }
+            set {
+                this.currentContractStageSpecifiedField = value;
+            }
+        }
+
+        private schemeVersionType schemeVersionField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public schemeVersionType schemeVersion {
+            get {
+                return this.schemeVersionField;
+            }
+            set {
+                this.schemeVersionField = value;
+            }
+        }
     }
 }

@@ -70,5 +70,91 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private string lotNumberField;
+
+        /// <remarks/>
+        public string lotNumber {
+            get {
+                return this.lotNumberField;
+            }
+            set {
+                this.lotNumberField = value;
+            }
+        }
+
+        private string foundationProtocolNumberField;
+
+        /// <remarks/>
+        public string foundationProtocolNumber {
+            get {
+                return this.foundationProtocolNumberField;
+            }
+            set {
+                this.foundationProtocolNumberField = value;
+            }
+        }
+
+        private int versionNumberField;
+
+        /// <remarks/>
+        public int versionNumber {
+            get {
+                return this.versionNumberField;
+            }
+            set {
+                this.versionNumberField = value;
+            }
+        }
+
+        private bool procedurelFailedField;
+
+        /// <remarks/>
+        public bool procedurelFailed {
+            get {
+                return this.procedurelFailedField;
+            }
+            set {
+                this.procedurelFailedField = value;
+            }
+        }
+
+        private zfcs_abandonedReasonType abandonedReasonField;
+
+        /// <remarks/>
+        public zfcs_abandonedReasonType abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+
+        private bool resultSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool resultSpecified {
+            get {
+                return this.resultSpecifiedField;
+            }
+            set {
+                this.resultSpecifiedField = value;
+            }
+        }
+
+        private schemeVersionType schemeVersionField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public schemeVersionType schemeVersion {
+            get {
+                return this.schemeVersionField;
+            }
+            set {
+                this.schemeVersionField = value;
+            }
+        }
     }
 }
