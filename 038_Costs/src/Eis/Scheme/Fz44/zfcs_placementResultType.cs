@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string purchaseNumberField;
 
-        private zfcs_placementResultTypeCreateDate createDateField;
+        private System.DateTime createDateField;
 
         private string resultField;
 
@@ -39,7 +39,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_placementResultTypeCreateDate createDate {
+        public System.DateTime createDate {
             get {
                 return this.createDateField;
             }
@@ -58,5 +58,103 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private string protocolNumberField;
+
+        /// <remarks/>
+        public string protocolNumber {
+            get {
+                return this.protocolNumberField;
+            }
+            set {
+                this.protocolNumberField = value;
+            }
+        }
+
+
+        private string lotNumberField;
+
+        /// <remarks/>
+        public string lotNumber {
+            get {
+                return this.lotNumberField;
+            }
+            set {
+                this.lotNumberField = value;
+            }
+        }
+
+        private string foundationProtocolNumberField;
+
+        /// <remarks/>
+        public string foundationProtocolNumber {
+            get {
+                return this.foundationProtocolNumberField;
+            }
+            set {
+                this.foundationProtocolNumberField = value;
+            }
+        }
+
+        private int versionNumberField;
+
+        /// <remarks/>
+        public int versionNumber {
+            get {
+                return this.versionNumberField;
+            }
+            set {
+                this.versionNumberField = value;
+            }
+        }
+
+        private bool procedurelFailedField;
+
+        /// <remarks/>
+        public bool procedurelFailed {
+            get {
+                return this.procedurelFailedField;
+            }
+            set {
+                this.procedurelFailedField = value;
+            }
+        }
+
+        private zfcs_abandonedReasonType abandonedReasonField;
+
+        /// <remarks/>
+        public zfcs_abandonedReasonType abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+
+        private bool resultSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool resultSpecified {
+            get {
+                return this.resultSpecifiedField;
+            }
+            set {
+                this.resultSpecifiedField = value;
+            }
+        }
+
+        private schemeVersionType schemeVersionField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public schemeVersionType schemeVersion {
+            get {
+                return this.schemeVersionField;
+            }
+            set {
+                this.schemeVersionField = value;
+            }
+        }
     }
 }
