@@ -318,7 +318,7 @@ namespace Costs.Presentation
         IЭлементЛимитаTransformerProvider ЭлементЛимитаTransformerProvider { get; }
         IНастройкиЕИС НастройкиЕИС { get; }
 
-        ДоляРоссийскихТоваровForm CreateОтчетДоляРоссийскихТоваров44();
+        ДоляРоссийскихТоваров44Form CreateОтчетДоляРоссийскихТоваров44();
         IMessageView GetMessageView();
         Forms.ЗагрузкаЗакупокИзЕис.IIntegrationCredentialsUiRetriever GetIntegrationCredentialsUiRetriever();
 

@@ -96,11 +96,11 @@ namespace Costs.Presentation
             return _единицаИзмеренияЛекарстваHelper;
         }
 
-        public ДоляРоссийскихТоваровForm CreateОтчетДоляРоссийскихТоваров44()
+        public ДоляРоссийскихТоваров44Form CreateОтчетДоляРоссийскихТоваров44()
         {
             // The form is given the factory so it can create its own nested screens, and its
             // presenter is registered with the form manager.
-            var view = new ДоляРоссийскихТоваровForm(this);
+            var view = new ДоляРоссийскихТоваров44Form(this);
             RegisterInFormManager(view.Presenter);
             return view;
         }

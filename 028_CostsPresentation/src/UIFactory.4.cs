@@ -162,7 +162,7 @@ namespace Costs.Presentation
             // through OnОсобаяЗакупкаEdited. The lambda captures editor, which is assigned above,
             // so it is already set when any edit fires.
             InitОсобыеЗакупки(editView.МалыйОбъемДо600ЕПWrapper,
-                ТипОсобойЗакупки.ПроцентЗакупокДоQ3,
+                ТипОсобойЗакупки.ЗакупкиУчрежденийКультурыДо600,
                 editView.Год,
                 editView.Заказчик,
                 sender,
@@ -170,7 +170,7 @@ namespace Costs.Presentation
                 () => editor.OnОсобаяЗакупкаEdited());
 
             InitОсобыеЗакупки(editView.МалыйОбъемДо600Wrapper,
-                ТипОсобойЗакупки.ЗакупкиДоq3,
+                ТипОсобойЗакупки.ЗакупкиДо600,
                 editView.Год,
                 editView.Заказчик,
                 sender,
@@ -178,7 +178,7 @@ namespace Costs.Presentation
                 () => editor.OnОсобаяЗакупкаEdited());
 
             InitОсобыеЗакупки(editView.УслугиПоРемонтуПомещенийWrapper,
-                ТипОсобойЗакупки.ЗакупкиПоСддр,
+                ТипОсобойЗакупки.УслугиПоСодержаниюПомещений,
                 editView.Год,
                 editView.Заказчик,
                 sender,
@@ -210,7 +210,7 @@ namespace Costs.Presentation
                 () => editor.OnОсобаяЗакупкаEdited());
 
             InitОсобыеЗакупки(editView.ДоступКБазамWrapper,
-                ТипОсобойЗакупки.ДоступКБазамДанных,
+                ТипОсобойЗакупки.ДоступКСпециализированнымБазамДанных,
                 editView.Год,
                 editView.Заказчик,
                 sender,
@@ -218,7 +218,7 @@ namespace Costs.Presentation
                 () => editor.OnОсобаяЗакупкаEdited());
 
             InitОсобыеЗакупки(editView.ЛекарственныеСредства2022Wrapper,
-                ТипОсобойЗакупки.ЛекарственныеСредстваДо3недели2022,
+                ТипОсобойЗакупки.ЛекарстваПоМедицинскимПоказаниям2022,
                 editView.Год,
                 editView.Заказчик,
                 sender,
@@ -226,7 +226,7 @@ namespace Costs.Presentation
                 () => editor.OnОсобаяЗакупкаEdited());
 
             InitОсобыеЗакупки(editView.ЕдинственныйПоставщикWrapper,
-                ТипОсобойЗакупки.ЕдинственныйПоставщик,
+                ТипОсобойЗакупки.ЕдинственныйПоставщикЧ12Ст93,
                 editView.Год,
                 editView.Заказчик,
                 sender,
@@ -252,7 +252,7 @@ namespace Costs.Presentation
             // returned.
             if (!IAmDeveloper)
                 controller = new ПланГрафикЗакупокExportControllerLicenseCheckingProxy(controller,
-                    CreateDemoLicenseManager(ТипЗагрузки.ПланГрафикЗакупок));
+                    CreateDemoLicenseManager(ТипЗагрузки.ПланГрафик));
             return controller;
         }
 

@@ -17,6 +17,14 @@ namespace Costs.Decree.Dictionary
         private static readonly Lazy<IПростойСправочник> окпд2WithRetired =
             new Lazy<IПростойСправочник>(() => new ПростойСправочник(EmbeddedDataReaderСправочникиStandard.ReadОКПД2_КПЕС2008(true)));
 
+        private static readonly Lazy<IПростойСправочник> оквэд2 =
+            new Lazy<IПростойСправочник>(() => new ПростойСправочник(EmbeddedDataReaderСправочникиStandard.ReadОКВЭД2()));
+
+        /// <summary>
+        /// Классификатор ОКВЭД2 (ОК 029-2014).
+        /// </summary>
+        public static IПростойСправочник ОКВЭД2 => оквэд2.Value;
+
         /// <summary>
         /// Классификатор ОКПД (ОК 034-2007).
         /// </summary>

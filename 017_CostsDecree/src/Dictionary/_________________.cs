@@ -32,6 +32,8 @@ namespace Costs.Decree.Dictionary
 
         public bool Contains(string код) => код != null && _элементы.ContainsKey(код);
 
+        public List<IЭлементСправочника> GetList() => _элементы.Values.ToList();
+
         /// <summary>
         /// An unknown code gives an element with no code and no description, never null.
         /// </summary>

@@ -13,6 +13,11 @@ namespace Costs.Decree.Dictionary.Interfaces
         bool Contains(string код);
 
         /// <summary>
+        /// Все элементы справочника (по одному на код).
+        /// </summary>
+        List<IЭлементСправочника> GetList();
+
+        /// <summary>
         /// Получение элемента справочника по его коду.
         /// </summary>
         IЭлементСправочника GetЭлемент(string код);
