@@ -368,7 +368,8 @@ namespace Costs.Domain
 		ОКПД,	
 		КТРУ,
 		Кпгз,
-		КтруЛекарств
+		КтруЛекарств,
+		Unknown = 5
 	}
 
 	/// <summary>

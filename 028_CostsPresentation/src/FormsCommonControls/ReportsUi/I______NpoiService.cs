@@ -1,4 +1,4 @@
-using Decree;
+using Costs.Decree;
 using Mirivex.Excel;
 using System;
 

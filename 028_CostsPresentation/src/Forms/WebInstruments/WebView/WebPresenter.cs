@@ -26,8 +26,10 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Mirivex.Clr;
 using Mirivex.Domain;
+using Mirivex.Presentation;
 using Mirivex.UICommon;
 using ICefBrowser = Costs.Presentation.Controls.CefBrowser.ICefBrowser;
+using JsOkpdMessage = Costs.Presentation.Controls.Messages.JsOkpdMessage;
 
 namespace Costs.Presentation.Forms.WebInstruments.WebView
 {
