@@ -368,7 +368,8 @@ namespace Costs.Domain
 		ОКПД,	
 		КТРУ,
 		Кпгз,
-		КтруЛекарств
+		КтруЛекарств,
+		Unknown = 5
 	}
 
 	/// <summary>
@@ -512,7 +513,8 @@ namespace Costs.Domain
 		[Description("Действовал до 2016 г.")]
 		До2016 = 1,
 		[Description("Действует с 2016 г.")]
-		После2016 = 2
+		После2016 = 2,
+		Операция = 3
 	}
 
 	/// <summary>
