@@ -9,6 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class preferenseType {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
+        public prefsReqsRef preferenseRequirementInfo { get; set; }
 
+        public decimal prefValue { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool prefValueSpecified { get; set; }
     }
 }

@@ -9,5 +9,15 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class requirement2020Type {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
+        public prefsReqsRef preferenseRequirementInfo { get; set; }
+
+        public string content { get; set; }
+
+        public decimal reqValue { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reqValueSpecified { get; set; }
+
     }
 }

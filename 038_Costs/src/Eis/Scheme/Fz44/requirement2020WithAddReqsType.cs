@@ -9,6 +9,15 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class requirement2020WithAddReqsType {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
+        public prefsReqsRef preferenseRequirementInfo { get; set; }
+
+        public string content { get; set; }
+
+        public decimal reqValue { get; set; }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool reqValueSpecified { get; set; }
 
         [System.Xml.Serialization.XmlArrayItemAttribute("addRequirement", IsNullable=false)]
         public requirement2020WithAddReqsTypeAddRequirement[] addRequirements { get; set; }

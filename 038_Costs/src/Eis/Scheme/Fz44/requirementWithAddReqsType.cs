@@ -9,6 +9,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class requirementWithAddReqsType {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
+        public prefsReqsRef preferenseRequirementInfo { get; set; }
 
+        public string content { get; set; }
     }
 }

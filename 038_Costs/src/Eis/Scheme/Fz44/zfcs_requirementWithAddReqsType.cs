@@ -9,6 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_requirementWithAddReqsType {
+        [System.Xml.Serialization.XmlElementAttribute("code", typeof(long))]
+        [System.Xml.Serialization.XmlElementAttribute("shortName", typeof(string))]
+        public object Item { get; set; }
 
+        public string content { get; set; }
+
+        [System.Xml.Serialization.XmlArrayItemAttribute("addRequirement", IsNullable=false)]
+        public zfcs_requirementWithAddReqsTypeAddRequirement[] addRequirements { get; set; }
     }
 }

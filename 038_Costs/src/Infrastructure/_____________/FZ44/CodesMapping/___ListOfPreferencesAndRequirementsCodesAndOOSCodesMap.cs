@@ -223,7 +223,7 @@ namespace Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping
 					.AddOldCode(8632417)
 					.AddOldCode(9151560),
 
-				new MappingInfo(Ограничения.ОграничениеПо14йСтатье, 10000009)
+				new MappingInfo(Ограничения.ЗапретНаИностранныеТовары, 10000009)
 			};
 
 		private static readonly ISet<long> restrictions;
@@ -280,7 +280,7 @@ namespace Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping
 			// Restriction status is taken from the type column of the embedded data, not from the
 			// enum type. Any current code that the data marks as a restriction counts, including
 			// codes of Требования or Преференции rows.
-			restrictions = mapTipBall.Where(x => x.Type == ТребованияИПреференцииЕИСTypes._ограничения)
+			restrictions = mapTipBall.Where(x => x.Type == ТребованияИПреференцииЕИСTypes.Ограничение)
 				.Select(x => x.Id)
 				.ToSet();
 		}
