@@ -16,6 +16,10 @@ namespace Costs.Domain.Закупки {
 		Ограничение = 2,
 		[Mirivex.Clr.Standard.Description("Запрет")]
 		Запрет = 4,
-		БезосновательногоОтказа = 5
+		БезосновательногоОтказа = 5,
+		[Mirivex.Clr.Standard.Description("Вид ПО со значениями ПП 731")]
+		ВидПО_СоЗначенияПП731 = 8,
+		[Mirivex.Clr.Standard.Description("Вид ПО выбран заказчиком")]
+		ВидПО_ВыбраноЗаказчиком = 16,
 	}
 }

@@ -26,6 +26,11 @@ namespace Costs.Domain.Закупки {
         public virtual string КодСтраныНеРФ { get; set; }
 
         /// <summary>
+        /// Код страны места поставки по ОКСМ: код иной страны, если он указан, иначе код России.
+        /// </summary>
+        public virtual string КодСтраны => КодСтраныНеРФ.IsNullOrEmpty() ? "643" : КодСтраныНеРФ;
+
+        /// <summary>
         /// Укаазано хотя бы одно из полей этой сущности, а если точнее место поставки, кладр или garguid
         /// </summary>
         public virtual bool IsValid {

@@ -28,7 +28,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
                 // The unit is written only when present and not empty; a null unit yields false
                 // here and is skipped.
                 if (колVal.ЕдиницаИзмерения?.IsEmpty == false)
-                    constructor.OKEI(колVal.ЕдиницаИзмерения, nsElementName: "OKEI", nsPrefix: "http://zakupki.gov.ru/oos/types/1", isRequired: true);
+                    constructor.OKEI(колVal.ЕдиницаИзмерения, baseTag: "OKEI", ns: "http://zakupki.gov.ru/oos/types/1");
 
                 if(колVal.УказанДиапазон)
                 {

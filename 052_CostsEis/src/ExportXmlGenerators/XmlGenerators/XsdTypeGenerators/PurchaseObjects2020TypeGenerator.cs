@@ -25,7 +25,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
         {
             foreach (var спецификация in спецификацияЗакупкиs)
             {
-                using (constructor.AutoTag("purchaseObject", ns: nsCommon, nsForTag: nsCommon))
+                using (constructor.AutoTag("purchaseObject", nsCommon, nsCommon))
                 {
                     constructor.NotEmpty.NodeValue("externalSid", спецификация.ExternalSid);
                     switch (спецификация.КлассификаторКода)
@@ -155,8 +155,8 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 
                     // Any other object type gives an empty string, so "type" is left out.
                     var type =
-                    спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Work ? "WORK"
-                        : спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Service ? "SERVICE"
+                    спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Работа ? "WORK"
+                        : спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Услуга ? "SERVICE"
                         : спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар ? "PRODUCT"
                         : "";
                     constructor.NotEmpty.NodeValue("type", type);

@@ -87,7 +87,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 
 		private void MedicalProduct(Domain.Закупки.СпецификацияЗакупки спецификация)
 		{
-			if (спецификация.МедИзделие == Domain.Контракты.МедИзделиеEnum.ДаИВключеноВРеестр)
+			if (спецификация.МедИзделие == Domain.Контракты.МедИзделиеEnum.МедИзделие)
 				constructor.Bool("isMedicalProduct", true);
 		}
 

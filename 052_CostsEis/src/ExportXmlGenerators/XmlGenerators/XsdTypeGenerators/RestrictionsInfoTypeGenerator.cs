@@ -13,7 +13,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 		{
 			// When there are no national regime restrictions, nothing is written, not even an
 			// empty element.
-			if (режим == ОграниченияПоНацРежиму.Отсутствует)
+			if (режим == ОграниченияПоНацРежиму.Нет)
 			{
 				return constructor;
 			}
@@ -30,7 +30,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
 					constructor.NodeValue("isRestrictForeignPurchaseObjects",
 							true /*EXPORT Ignore false*/);
 				}
-				if (режим.HasFlag(ОграниченияПоНацРежиму.ПреференцииРоссийским))
+				if (режим.HasFlag(ОграниченияПоНацРежиму.Преимущество))
 				{
 					constructor.NodeValue("isPreferenseRFPurchaseObjects",
 							true /*EXPORT Ignore false*/);

@@ -31,8 +31,8 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators
             {
                 switch (типДней)
                 {
-                    case ТипДней.Календарных: return "calendar";
-                    case ТипДней.Рабочих: return "working";
+                    case ТипДней.Календарные: return "calendar";
+                    case ТипДней.Рабочие: return "working";
                     case null: return string.Empty;
                 }
                 return string.Empty;

@@ -109,7 +109,7 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.XsdTypeGenerators.Universa
 
                 // Both a unit other than None and a non-null advance size are required; the value
                 // is always written in percent, whatever unit was chosen.
-                if (закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса != ЕдиницаИзмеренияРазмераАванса.None &&
+                if (закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса != ЕдиницаИзмеренияРазмераАванса.Нет &&
                     закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса != null) {
                     using (constructor.AutoTag("advancePaymentSum")) {
                         constructor.Decimal("sumInPercents", закупка.ExplicitSpecifiedПланированиеЗакупки.GetРазмерАванса(ЕдиницаИзмеренияРазмераАванса.Проценты)

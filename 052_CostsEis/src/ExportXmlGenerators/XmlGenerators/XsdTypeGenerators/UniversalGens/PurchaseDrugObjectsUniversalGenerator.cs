@@ -50,7 +50,7 @@ class PurchaseDrugObjectsUniversalGenerator {
             using (_constructor.AutoTag( // название тега выводим с префиксом общей
                 "drugPurchaseObjectInfo",
                 "http://zakupki.gov.ru/oos/common/1",
-                tagNamespace: "http://zakupki.gov.ru/oos/common/1")) {
+                nsForTag: "http://zakupki.gov.ru/oos/common/1")) {
 
                 _constructor.NotEmpty.NodeValue("sid", спецификация.SID);
                 _constructor.NotEmpty.NodeValue("externalSid", спецификация.ExternalSid);
@@ -183,7 +183,7 @@ class PurchaseDrugObjectsUniversalGenerator {
         var noDrugQuantity = спецификация.НевозможноОпределитьКоличество;
 
         using (_constructor.AutoTag("drugInfo")) {
-            _drugInfoGenerator.Generate(спецификация.ЛекарственныйПрепаратContainer.ЛекарственныйПрепарат, withOKPD2: true, выводитьТорговоеНаименование, спецификация.ЛекарственныйПрепаратContainer.НеобходимоУказатьСведенияОбУпаковке);
+            _drugInfoGenerator.Generate(спецификация.ЛекарственныйПрепаратContainer.ЛекарственныйПрепарат, этоОсновнойВариантПоставки: true, выводитьТорговоеНаименование, спецификация.ЛекарственныйПрепаратContainer.НеобходимоУказатьСведенияОбУпаковке);
 
             if (!noDrugQuantity) {
                 if (спецификация.ЛекарственныйПрепаратContainer.ЛекарственныйПрепарат.Количество != null) {
@@ -211,6 +211,6 @@ static class НацРежимUniversalGenerator {
         // With no national regime, no restrictions are written; null exceptions are passed as 0.
         if (!спецификация.НацРежим.HasValue) return;
 
-        RestrictionsInfoTypeGenerator.RestrictionsInfoType(constructor, "restrictionsInfo", спецификация.НацРежим!.Value, спецификация.ИсключенияНацРежим ?? 0, спецификация.ИсключенияНацРежимОбоснование);
+        RestrictionsInfoTypeGenerator.RestrictionsInfoType(constructor, "restrictionsInfo", спецификация.НацРежим!.Value, спецификация.ИсключенияНацРежим ?? false, спецификация.ИсключенияНацРежимОбоснование);
     }
 }

@@ -570,7 +570,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 				// An advance is written only when its unit is defined and a size is set. It is
 				// always written as a percentage: GetРазмерАванса is asked for percent regardless
 				// of the stored unit.
-				if (закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса != Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Неопределен)
+				if (закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса != Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Нет)
 				{
 					if (закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса != null)
 					{

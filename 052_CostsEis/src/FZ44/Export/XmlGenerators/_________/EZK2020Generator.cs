@@ -377,7 +377,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 			// With no integration info or an empty IKZ the whole IKZInfo element is left out.
 			if (!string.IsNullOrEmpty(закупка.ИнформацияОбИнтеграцииСООС?.ИКЗ))
 			{
-				var икз = ИКЗInfo.ИКЗ.Parse(закупка.ИнформацияОбИнтеграцииСООС.ИКЗ);
+				var икз = Domain.ИКЗInfo.ИКЗ.Parse(закупка.ИнформацияОбИнтеграцииСООС.ИКЗ);
 				constructor.OpenTag("IKZInfo", EpTypesNamespace)
 					.NodeValue("purchaseCode", икз, EpTypesNamespace)
 					.NodeValue("purchaseNumber", $"{икз.ПорядковыйНомерВПЗ:0000}", EpTypesNamespace)

@@ -46,7 +46,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения {
 			}
 			// Only purchases where joint bidding is marked as unavoidable pass; any other value is
 			// rejected before any XML is written.
-			if (закупка.ExplicitSpecifiedПланированиеЗакупки.СовместныеТорги != СовместныеТорги.НевозможноИзбежать) {
+			if (закупка.ExplicitSpecifiedПланированиеЗакупки.СовместныеТорги != СовместныеТорги.Нет) {
 				throw new NotSupportedException("Совместные торги не поддерживаются");
 			}
 
@@ -144,7 +144,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения {
 				return;
 			}
 			Notification2020ModificationTypeGenerator.Notification2020Modification(constructor, "modificationInfo",
-				описание: изменение.Описание, причинаИзменения: изменение.ПричинаИзменения);
+				описание: изменение.Описание, основание: изменение.ПричинаИзменения);
 		}
 
 		/// <summary>
@@ -167,7 +167,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения {
 		/// no requirements.
 		/// </summary>
 		private void RequirementsInfo(ОтправкаЗакупкиInfo отправкаЗакупки) {
-			var requirementsGenerator = new NotificationRequirementsGenerator(constructor, отправкаЗакупки, isExchangePractice: false);
+			var requirementsGenerator = new NotificationRequirementsGenerator(constructor, отправкаЗакупки, generateReqValue: false);
 			if (!requirementsGenerator.RequirementsExist) {
 				return;
 			}
@@ -215,11 +215,11 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения {
 		private void DrugPurchaseObjectsInfo(ОтправкаЗакупкиInfo отправкаЗакупки) {
 			using (constructor.AutoTag("drugPurchaseObjectsInfo")) {
 				new PurchaseDrugObjectsEZTInfoGenerator(constructor).Generate(
-					спецификации: отправкаЗакупки.Закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации,
+					спецификацияЗакупкиs: отправкаЗакупки.Закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации,
 					невозможноОпределитьКоличество: отправкаЗакупки.НевозможноОпределитьКоличество,
 					заказчик: отправкаЗакупки.Закупка.Заказчик,
-					выводитьТорговоеНаименованиеЛекарства: отправкаЗакупки.ВыводитьТорговоеНаименованиеЛекарства,
-					текстовоеОписаниеДозировки: GetДозировка);
+					выводитьТорговоеНаименование: отправкаЗакупки.ВыводитьТорговоеНаименованиеЛекарства,
+					getДозировка: GetДозировка);
 			}
 		}
 

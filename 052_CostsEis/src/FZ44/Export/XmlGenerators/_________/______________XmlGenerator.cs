@@ -27,7 +27,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 			var единицаИзмеренияРазмераАванса = контракт.ЕдиницаИзмеренияРазмераАванса;
 			// Nothing is written when the contract has no advance or no amount, so an empty
 			// advancePaymentSum never appears.
-			if(единицаИзмеренияРазмераАванса == ЕдиницаИзмеренияРазмераАванса.ОтсутствуетРазмерАванса ||
+			if(единицаИзмеренияРазмераАванса == ЕдиницаИзмеренияРазмераАванса.Нет ||
 			   контракт.РазмерАванса == null)
 			{
 				return;
@@ -42,7 +42,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 				CreateAdvancePaymentInPercentsNode(контракт.РазмерАванса);
 			}
 
-			if(единицаИзмеренияРазмераАванса == ЕдиницаИзмеренияРазмераАванса.Рубль)
+			if(единицаИзмеренияРазмераАванса == ЕдиницаИзмеренияРазмераАванса.Рубли)
 			{
 				CreateAdvancePaymentInRubNode(контракт.РазмерАванса);
 			}

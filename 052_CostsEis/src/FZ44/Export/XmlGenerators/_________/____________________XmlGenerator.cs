@@ -170,7 +170,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 				return;
 			}
 
-			var коллекция = контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.СчетаЗаказчика);
+			var коллекция = контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Заказчик);
 			if (коллекция == null || коллекция.Count == 0)
 			{
 				return;
@@ -425,14 +425,14 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 			}
 
 			constructor.OpenTag("enforcement");
-			if (контракт.ВидОбеспеченияКонтракта == ВидОбеспеченияКонтракта.Банковская_гарантия)
+			if (контракт.ВидОбеспеченияКонтракта == ВидОбеспеченияКонтракта.БанковскаяГарантия)
 			{
 				constructor.OpenTag("bankGuarantee")
 					.NodeValue("regNumber", контракт.РеестровыйНомерБанковскойГарантии)
 					.NodeValue("guaranteeAmount", контракт.СуммаОбеспеченияБанковскойГарантии)
 					.CloseTag();
 			}
-			else if (контракт.ВидОбеспеченияКонтракта == ВидОбеспеченияКонтракта.Путем_перечисления_денежных_средств)
+			else if (контракт.ВидОбеспеченияКонтракта == ВидОбеспеченияКонтракта.ВнесениеСредств)
 			{
 				constructor.OpenTag("cashAccount");
 				CurrencyNode();
@@ -584,7 +584,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 				// quantityUndefined is written only for a 44-FZ ЗК procurement whose contract is
 				// flagged as having an indeterminable quantity.
 				if (закупка.СпособЗакупки.Закон == Закон.ФЗ_44 && 
-					закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЗК &&
+					закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЗапросКотировок &&
 					закупка.Контракт.НевозможноОпределитьКоличество)
 				{
 					Bool("quantityUndefined", true);
@@ -624,7 +624,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 		private void CreateSuppliersInfoNode(ОтправкаЗакупкиInfo отправкаЗакупки)
 		{
 			var контракт = отправкаЗакупки.Закупка.Контракт;
-			var реквизиты = контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.СчетаПоставщиков);
+			var реквизиты = контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик);
 			// This is true only for two or more suppliers. For example, one supplier gives false,
 			// and three suppliers give true for each of them.
 			var несколькоПоставщиков = контракт.Поставщики.Count > 1;

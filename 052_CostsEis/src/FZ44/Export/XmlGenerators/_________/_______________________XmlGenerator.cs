@@ -233,9 +233,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
             // Only these four kinds are written as fundsBudgetLevel; any other kind, including
             // Undefined, leaves the element out.
             if (видБюджета == ВидБюджета.МСБ
-                || видБюджета == ВидБюджета.Местный
-                || видБюджета == ВидБюджета.Федеральный
-                || видБюджета == ВидБюджета.Субфедеральный)
+                || видБюджета == ВидБюджета.МестныйБюджет
+                || видБюджета == ВидБюджета.ФедеральныйБюджет
+                || видБюджета == ВидБюджета.БюджетСубъектаРоссийскойФедерации)
             {
                 NodeValue(
                     "fundsBudgetLevel",
@@ -245,7 +245,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 
         private ВидБюджета CalculateВидБюджета(List<ПланОплатыКонтракта> планыОплат)
         {
-            var видБюджета = ВидБюджета.Undefined;
+            var видБюджета = ВидБюджета.НеУказан;
 
             if (планыОплат.Any())
             {

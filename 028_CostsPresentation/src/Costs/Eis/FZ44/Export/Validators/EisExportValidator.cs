@@ -88,7 +88,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     return result;
                 }
 
-                if (закупка.ПланированиеЗакупки.СовместныеТорги != СовместныеТорги.НеПроводятся)
+                if (закупка.ПланированиеЗакупки.СовместныеТорги != СовместныеТорги.Нет)
                 {
                     result.AddEntityError(закупка, "Формирование извещений для совместных закупок не поддерживается");
                     return result;
@@ -129,7 +129,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
                 // The purchase's own validation for the SendToEIS purpose is merged with an empty
                 // prefix, ahead of the export-specific rules.
-                result.AddFromAnotherValidationResult(закупка, закупка.Validate(ValidationPurpose.SendToEIS, PurchasePart.WholePurchase),"");
+                result.AddFromAnotherValidationResult(закупка, закупка.Validate(ValidationPurpose.ExportToEis, PurchasePart.Все),"");
                 result.AddFromAnotherValidationResult(закупка, new ТиповойКонтрактValidator(_типовойКонтрактAggregator).Validate(закупка), "");
                 result.AddFromAnotherValidationResult(ValidateИнформацияОбИнтеграции(закупка));
                 result.AddFromAnotherValidationResult(ValidateЗаказчикДляИзвещения(закупка.Заказчик));
@@ -186,7 +186,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
                 // Only electronic auctions with a publication year of 2022 or later need the draft
                 // contract and price justification attachments here.
-                if (типРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.НаАукционе)
+                if (типРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион)
                 {
                     if (закупка.СпособЗакупки?.ВЭлектроннойФорме == true && закупка.ДатаПубликацииГод >= 2022)
                     {
@@ -314,7 +314,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     // there is no source to inspect.
                     if (планОплат.ИсточникФинансирования == null)
                     {
-                        if (закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.НаАукционе
+                        if (закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.Аукцион
                             && закупка.СпособЗакупки?.ВЭлектроннойФорме == true)
                         {
                             result.AddEntityWarning(закупка, "Необходимо задать источник финансирования в планах оплаты.");
@@ -326,10 +326,10 @@ namespace Costs.Eis.FZ44.Export.Validators
                         continue;
 
                     }
-                    // A null budget kind is folded into ВидБюджета.Null, so both count as
+                    // A null budget kind is folded into ВидБюджета.НеУказан, so both count as
                     // unspecified. The error is attached to the funding source rather than the
                     // purchase.
-                    if ((планОплат.ИсточникФинансирования.ВидБюджета ?? ВидБюджета.Null) == ВидБюджета.Null)
+                    if ((планОплат.ИсточникФинансирования.ВидБюджета ?? ВидБюджета.НеУказан) == ВидБюджета.НеУказан)
                     {
                         var error = $"В источнике финансирования '{планОплат.ИсточникФинансирования}' необходимо указать вид бюджета.";
                         result.AddEntityError(планОплат.ИсточникФинансирования, error);
@@ -397,7 +397,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                 // missing publication date makes the lifted "< 2022" false, so an undated
                 // electronic auction also skips them. Non-electronic auctions and all other types
                 // always run both.
-                if (закупка.СпособЗакупки?.ВЭлектроннойФорме == true && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.НаАукционе
+                if (закупка.СпособЗакупки?.ВЭлектроннойФорме == true && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.Аукцион
                     && !(закупка.ExplicitSpecifiedПланированиеЗакупки.ДатаПубликации?.Year < 2022))
                 { }
                 else
@@ -406,7 +406,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     РассмотрениеЗаявокValidation(закупка, result);
                 }
 
-                if (закупка.СпособЗакупки?.ПодтипРазмещения == ПодтипРазмещения.ДвухэтапныйКонкурс
+                if (закупка.СпособЗакупки?.ПодтипРазмещения == ПодтипРазмещения.Двухэтапный
                     || закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЗапросПредложений)
                 {
                     ВскрытиеОкончательныхПредложенийValidation(закупка, result);
@@ -433,7 +433,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
                 var вскрытиеЗаявок = процедура.ВскрытиеЗаявок;
                 // Auctions skip the opening checks, and a missing opening block skips them all.
-                if (закупка.СпособЗакупки?.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.НаАукционе && вскрытиеЗаявок != null)
+                if (закупка.СпособЗакупки?.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион && вскрытиеЗаявок != null)
                 {
                     if ((!string.IsNullOrEmpty(вскрытиеЗаявок.МестоВскрытия) && вскрытиеЗаявок.МестоВскрытия.Length > 2000))
                     {
@@ -535,7 +535,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                 // Auctions and quotation requests skip these rules. For other types the order is
                 // required: a whitespace-only value passes the length check but fails the required
                 // check.
-                if (закупка.СпособЗакупки.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.НаАукционе &&
+                if (закупка.СпособЗакупки.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион &&
                     закупка.СпособЗакупки.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗапросКотировок)
                 {
                     if (!string.IsNullOrEmpty(процедура.МестоПодачиЗаявок) && процедура.МестоПодачиЗаявок.Length > 2000)
@@ -836,7 +836,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
             private static void АукционSpecificValidation(Закупка закупка, ValidationFailsResult result)
             {
-                if (закупка.СпособЗакупки?.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.НаАукционе)
+                if (закупка.СпособЗакупки?.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион)
                     return;
 
                 var проведениеАукциона = закупка.ExplicitSpecifiedПланированиеЗакупки.ИнформацияОПроцедуреЗакупки.ПроведениеАукциона;
@@ -882,8 +882,8 @@ namespace Costs.Eis.FZ44.Export.Validators
             {
                 // Both two-stage subtypes count; a two-stage contest of either kind blocks notice
                 // export.
-                return закупка.СпособЗакупки?.ПодтипРазмещения == ПодтипРазмещения.ДвухэтапныйКонкурс
-                       || закупка.СпособЗакупки?.ПодтипРазмещения == ПодтипРазмещения.ДвухэтапныйЗакрытый;
+                return закупка.СпособЗакупки?.ПодтипРазмещения == ПодтипРазмещения.Двухэтапный
+                       || закупка.СпособЗакупки?.ПодтипРазмещения == ПодтипРазмещения.ЗакрытыйДвухэтапный;
             }
 
             private ValidationFailsResult ValidateКонтактнаяИнформацияДляИзвещения(Закупка закупка)
@@ -969,15 +969,15 @@ namespace Costs.Eis.FZ44.Export.Validators
                     else
                     {
                         // Before 2016 a code of the post-2016 type is an error. Example: год 2015
-                        // with ТипКБК.ПрименяющийсяСТД2016 fails.
-                        if (год < 2016 && кбк.ТипКБК == ТипКБК.ПрименяющийсяСТД2016)
+                        // with ТипКБК.После2016 fails.
+                        if (год < 2016 && кбк.ТипКБК == ТипКБК.После2016)
                         {
                             AddErrorУказанКБККоторыйПрименяетсяС2016Года(закупка, кбк, result);
                         }
                         // From 2016 on, a code of the pre-2016 type is an error. Example: год 2016
-                        // with ТипКБК.ПрименяющийсяДоСТД2016 fails. Codes of any other type pass
+                        // with ТипКБК.До2016 fails. Codes of any other type pass
                         // both tests.
-                        if (год >= 2016 && кбк.ТипКБК == ТипКБК.ПрименяющийсяДоСТД2016)
+                        if (год >= 2016 && кбк.ТипКБК == ТипКБК.До2016)
                         {
                             AddErrorУказанКБККоторыйПрименяетсяДо2016Года(закупка, кбк, result);
                         }
@@ -1441,7 +1441,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
                 // The characteristics validator is built for the SendToEIS purpose and runs on
                 // every line.
-                var ХарактеристикиТруValidator = new ХарактеристикиТруValidator(ValidationPurpose.SendToEIS, true);
+                var ХарактеристикиТруValidator = new ХарактеристикиТруValidator(ValidationPurpose.ExportToEis, true);
                 if (спецификация.ИспользуетсяКТРУ)
                 {
                     // KTRU mode with an empty code is an error, but the catalogue lookup below

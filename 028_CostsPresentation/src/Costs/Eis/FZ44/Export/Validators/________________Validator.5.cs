@@ -47,7 +47,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			var result = new ValidationFailsResult();
 			// Contract-level domain rules for the export purpose come first; only their errors are
 			// taken, not warnings.
-			result.AddValidationResult(закупка, закупка.Контракт.Validate(ValidationPurpose.Export, null).ErrorsResult);
+			result.AddValidationResult(закупка, закупка.Контракт.Validate(ValidationPurpose.ExportToEis, null).ErrorsResult);
 			Append(result, ValidateМестоДоставки(закупка));
 			Append(result, ValidateОснованиеЗаключенияЕП(закупка));
 			// A missing customer is reported as an error and its checks are skipped, yet line 64
@@ -63,7 +63,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			Append(result, ValidateБюджетыФинансирования(закупка));
 			Append(result, ValidateЭтапыИсполнения(закупка.Контракт));
 			Append(result, ValidateОбъектЗакупки(закупка, закупка.Контракт));
-			Append(result, ValidateПлатежныеРеквизитыПоставщика(закупка, закупка.Контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.ДляПоставщика)));
+			Append(result, ValidateПлатежныеРеквизитыПоставщика(закупка, закупка.Контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик)));
 			// The target-article mismatch is only a warning, and only when the customer allows
 			// national projects and the contract is marked as part of one.
 			if (закупка.Заказчик.НацПроектAllowed && закупка.Контракт.ВНацПроект)
@@ -297,7 +297,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 		/// </summary>
 		static private bool ЭтоДвухЭтапныйКонкурс(Costs.Domain.Закупки.Закупка закупка)
 		{
-			return закупка.СпособЗакупки.ПодтипРазмещения == ПодтипРазмещения.ДвухэтапныйКонкурс
+			return закупка.СпособЗакупки.ПодтипРазмещения == ПодтипРазмещения.Двухэтапный
 				|| закупка.СпособЗакупки.ПодтипРазмещения == ПодтипРазмещения.ДвухэтапныйКонкурсВЭлектроннойФорме;
 		}
 		
@@ -518,7 +518,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
 				// For basis Пункт46 with an individual as supplier, only a warning is added, and
 				// it can appear alongside the errors above.
-				if (основаниеЗаключенияКонтрактаЕП == ОснованиеЗаключенияКонтрактаЕП.Пункт46 && закупка.Контракт != null)
+				if (основаниеЗаключенияКонтрактаЕП == ОснованиеЗаключенияКонтрактаЕП.ЗакупкаНаРозыскнуюДеятельность && закупка.Контракт != null)
 				{
 					if (закупка.Контракт.Поставщики.Any(x => x.ТипОрганизации == ТипОрганизацииПоставщика.ФизическоеЛицо))
 					{
@@ -631,9 +631,9 @@ namespace Costs.Eis.FZ44.Export.Validators
 			switch (типРазмещения)
 			{
 				case ТипРазмещения.Аукцион:
-				case ТипРазмещения.ОткрытыйКонкурс:
-				case ТипРазмещения.Запрос_котировок:
-				case ТипРазмещения.Запрос_предложений:
+				case ТипРазмещения.Конкурс:
+				case ТипРазмещения.ЗапросКотировок:
+				case ТипРазмещения.ЗапросПредложений:
 				case ТипРазмещения.Неконкурентные_способы:
 					return true;
 				default:

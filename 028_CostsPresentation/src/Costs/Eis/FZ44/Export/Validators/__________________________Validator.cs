@@ -44,7 +44,7 @@ namespace Costs.Eis.FZ44.Export.Validators
             bool форма1, форма2;
             // Form 1 covers paper single-supplier purchases that are not closed methods, and paper
             // acceptance of a single participant's offer.
-            форма1 = (ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗакупкаУЕдинственногоПоставщика && !закупка.СпособЗакупки.ВЭлектроннойФорме && !закупка.СпособЗакупки.IsОдинИзЗакрытыхСпособов())
+            форма1 = (ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик && !закупка.СпособЗакупки.ВЭлектроннойФорме && !закупка.СпособЗакупки.IsОдинИзЗакрытыхСпособов())
                   || (ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.АкцептованиеПредложенияЕдинственногоУчастника && !закупка.СпособЗакупки.ВЭлектроннойФорме);
             // Form 2 requires the procurement to have failed or to have received a single bid.
             форма2 = результатПроведения == РезультатПроведения.ПризнанаНесостоявшейся || результатПроведения == РезультатПроведения.ЕдинственнаяЗаявка;

@@ -36,5 +36,15 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Helpers
 
             return null;
         }
+
+        /// <summary>
+        /// The same choice of code as GetОкпдByСпецификация, wrapped in ОкпдInfo; null when no
+        /// code is found.
+        /// </summary>
+        public static ОкпдInfo GetОкпдInfoByСпецификация(СпецификацияЗакупки спец, IКтруLookupService поискКТРУService)
+        {
+            var окпд = GetОкпдByСпецификация(спец, поискКТРУService);
+            return окпд == null ? null : new ОкпдInfo(окпд);
+        }
     }
 }
