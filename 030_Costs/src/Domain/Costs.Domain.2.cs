@@ -325,6 +325,8 @@ namespace Costs.Domain
         ОУО_ОрганизацииИнвалидовСааннотацией2 = 156,
         [Mirivex.Clr.Standard.Description("ОУО организации инвалидов сааннотацией 3")]
         ОУО_ОрганизацииИнвалидовСааннотацией3 = 157,
+        [Mirivex.Clr.Standard.Description("Требование по стандартам ООС")]
+        ТребованиеПоСтандартамООС = 158,
     }
     /// <summary>
     /// Numbering here starts at 0, so default(Требования223Enum) is НеВключениеВПланЗакупки, and an

@@ -28,7 +28,7 @@ namespace Costs.Domain
             return ТипОрганизацииУточняютКБКList.Contains(заказчик.ТипОрганизации);
         }
 
-        public static bool ОтправлятьИтоговыеПоказатели([NotNull]Заказчик заказчик)
+        public static bool ОтправлятьИтоговыеПоказатели([NotNull]this Заказчик заказчик)
         {
             return
                 СпзРосатомРоскосмосList.Contains(заказчик.РеестровыйНомерВСПЗ)
@@ -68,7 +68,7 @@ namespace Costs.Domain
                 .Contains(заказчик.ТипОрганизации);
         }
 
-        public static bool БюджетноеИлиАвтономноеУчреждение([NotNull]Заказчик заказчик)
+        public static bool БюджетноеИлиАвтономноеУчреждение([NotNull]this Заказчик заказчик)
         {
             return БюджетноеИлиАвтономноеУчреждениеList.Contains(заказчик.ТипОрганизации);
         }

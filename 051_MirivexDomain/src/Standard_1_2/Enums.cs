@@ -117,6 +117,8 @@ namespace Mirivex.Domain.Standard_1_2
 		Продление = 23,
 		[Clr.Standard.Description("Контракт")]
 		Контракт = 24,
+		[Clr.Standard.Description("Недостижение результата (ст. 33)")]
+		НедостижениеРезультатаСтатья33 = 25,
 	}
 
 	/// <summary>
@@ -815,6 +817,8 @@ namespace Mirivex.Domain.Standard_1_2
 		Федеральный = 1,
 		СубъектРФ = 2,
 		Муниципальный = 3,
+		Районная = 4,
+		Городская = 5,
 	}
 
 }

@@ -178,6 +178,8 @@ namespace Costs.Domain.Контракты
         Услуга = 3,
         [Description("Набор товаров")]
         НаборТоваров = 4,
+        [Description("Научное исследование")]
+        НаучноеИсследование = 5,
     }
 
     /// <summary>
@@ -202,6 +204,8 @@ namespace Costs.Domain.Контракты
         [Description("Результат экспертизы")]
         [Mirivex.Clr.Standard_1_2.ElementOrder(Order = 5)]
         РезультатЭкпертизы = 3,
+        [Description("Служебный файл")]
+        Служебный = 4,
     }
 
     public enum ТипЦеныКонтракта
@@ -210,6 +214,8 @@ namespace Costs.Domain.Контракты
         МаксимальнаяЦена = 0,
         [Description("Ориентировочная цена контракта")]
         ОриентировочнаяЦена = 1,
+        [Description("Цена контракта известна")]
+        Известная = 2,
     }
 
     /// <summary>

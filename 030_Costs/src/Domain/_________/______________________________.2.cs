@@ -19,6 +19,14 @@ namespace Costs.Domain.Контракты
     public class ИнформацияОбИзмененииКонтракта
     {
         public Int32 ВерсияИзмененияКонтракта { get; set; }
+
+        /// <summary>
+        /// Номер версии изменения контракта, который выгружается в versionNumber.
+        /// </summary>
+        public int? GetVersion()
+        {
+            return ВерсияИзмененияКонтракта;
+        }
         public ИзменениеУсловийКонтракта ИзменениеУсловий { get; set; }
         /// <summary>
         /// Starts as an empty list so callers can add entries without a null check.
@@ -39,6 +47,10 @@ namespace Costs.Domain.Контракты
         public ПричинаИзмененияУсловийКонтракта ПричинаИзмененияУсловий { get; set; }
         public String РеквизитыДокументаОбИзмененииКонтракта { get; set; }
         public DateTime ДатаДокумента { get; set; }
+        /// <summary>
+        /// Изменен объект закупки: в документ изменения выгружаются изменения спецификаций.
+        /// </summary>
+        public bool ИзмененОбъектЗакупки { get; set; }
 
         public ValidationResult Validate()
         {

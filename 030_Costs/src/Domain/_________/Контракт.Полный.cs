@@ -137,6 +137,15 @@ namespace Costs.Domain.Контракты
 
 		public virtual ICollection<СпецификацияКонтракта> Спецификации { get; set; } = new List<СпецификацияКонтракта>();
 
+		/// <summary>
+		/// Контракт на поставку лекарственных препаратов: есть спецификация с препаратом. Без
+		/// спецификаций признак не определен.
+		/// </summary>
+		public virtual bool? СЛекарственнымПрепаратом =>
+			Спецификации == null || Спецификации.Count == 0
+				? (bool?)null
+				: Спецификации.Any(x => x != null && x.СпецификацияСЛекарственнымПрепаратом());
+
 		public virtual ICollection<ПланОплатыКонтракта> ExplicitSpecifiedПланОплаты { get; set; } = new List<ПланОплатыКонтракта>();
 
 		public virtual ICollection<ДопСоглашение> ДопСоглашения { get; set; } = new List<ДопСоглашение>();

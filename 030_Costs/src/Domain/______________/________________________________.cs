@@ -4,7 +4,8 @@ namespace Costs.Domain.СправочникиНСИ
     {
         ПереходнаяЕдиницаИзмерения = 0,
         КоллизияПереводаЕдиницИзмерения = 1,
-        ТребованияРегламентаГоссудрственнойСтатистики = 2
+        ТребованияРегламентаГоссудрственнойСтатистики = 2,
+        Другое = 3,
     }
 
     public static class ПричинаИзмененияЕдиницыИзмеренияHelper
@@ -12,7 +13,7 @@ namespace Costs.Domain.СправочникиНСИ
         /// <summary>
         /// Returns a two-digit zero-padded code. КоллизияПереводаЕдиницИзмерения gives "01".
         /// </summary>
-        public static string GetCode(ПричинаИзмененияЕдиницыИзмерения причина)
+        public static string GetCode(this ПричинаИзмененияЕдиницыИзмерения причина)
         {
             int code = (int)причина;
             return $"{code:00}";

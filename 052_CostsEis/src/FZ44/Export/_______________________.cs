@@ -17,7 +17,7 @@ namespace Costs.Eis.FZ44.Export
 		/// <summary>
 		/// Defaults to 94-FZ unless set.
 		/// </summary>
-		public Закон Закон { get; set; } = Закон._94_ФЗ;
+		public Закон Закон { get; set; } = Закон.ФЗ_94;
 		public string RequestDocumentName { get; set; }
 		public XmlDocument Xml { get; set; }
 		public DateTime? CreationTime { get; set; }
@@ -33,19 +33,19 @@ namespace Costs.Eis.FZ44.Export
 			{
 				switch (ТипЗагрузки)
 				{
-					case ТипЗагрузки.ЗаявкадляУчастиявЗакупке:
+					case ТипЗагрузки.Извещение:
 						return ЗакупкаId;
 					case ТипЗагрузки.ПланГрафик:
 						return ПланГрафикId;
-					case ТипЗагрузки.ОтменаЗакупки:
+					case ТипЗагрузки.ОтменаИзвещения:
 						return ЗакупкаId;
 					case ТипЗагрузки.ЗагрузкаПротоколаФайла:
 						return ЗакупкаId;
-					case ТипЗагрузки.КонтрактПЗаСтруктура:
+					case ТипЗагрузки.Контракт:
 						return КонтрактId;
-					case ТипЗагрузки.ИнформацияИсполнениеКонтракта:
+					case ТипЗагрузки.ИсполненииКонтракта:
 						return ИсполнениеId;
-					case ТипЗагрузки.ПланГрафикЗакупок223ФЗ:
+					case ТипЗагрузки.ПланЗакупок:
 						return ПланГрафикId;
 					default:
 						return null;

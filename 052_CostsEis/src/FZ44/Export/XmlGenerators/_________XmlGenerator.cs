@@ -165,7 +165,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                         constructor.NodeValue("code", объектЗакупки.ОКПД2_КТРУ);
 
                         // ReSharper disable once RedundantArgumentDefaultValue
-                        constructor.Characteristics(объектЗакупки.Характеристики, useKtruCharacteristics: true, isRequired: false);
+                        constructor.Characteristics(объектЗакупки.Характеристики, null, genRef: true, genReasons: false, genCharacteristicsFillingInstruction: false);
                     }
                     break;
                 default:

@@ -426,7 +426,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                 // same content hash are written once, so a duplicated upload produces a single
                 // attachment.
                 документыXmlGenerator.GenerateNodes(документОПоставке.Файлы
-                    .Where(x => x.ТипПрикрепленногоДокументаОбИсполнении == ТипПрикрепленногоДокументаОбИсполнении.ДокументыОПоставкеТовара)
+                    .Where(x => x.ТипПрикрепленногоДокументаОбИсполнении == ТипПрикрепленногоДокументаОбИсполнении.Приемка)
                     .Distinct(x => x.FileInfo.Hash)
                     .Select(x=>new ПрикрепленныйДокументОбИсполнении(x)));
             }
@@ -491,7 +491,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                         
                         // The free-text list of other taxes is written only for the combined
                         // taxes-and-contributions code, and is cut to 1000 characters.
-                        if (суммаУменьшенияНаНалог.Налог == КодВидаДокументаНалога.НалогиИВзносы && !string.IsNullOrWhiteSpace(суммаУменьшенияНаНалог.ДругиеНалогиИВзносы))
+                        if (суммаУменьшенияНаНалог.Налог == КодВидаДокументаНалога.ДругиеНалоги && !string.IsNullOrWhiteSpace(суммаУменьшенияНаНалог.ДругиеНалогиИВзносы))
                         {
                             _xml.NodeValue("otherTaxes", суммаУменьшенияНаНалог.ДругиеНалогиИВзносы.TrimLength(1000));
                         }

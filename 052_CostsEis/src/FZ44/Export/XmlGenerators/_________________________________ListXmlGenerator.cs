@@ -20,10 +20,10 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
         private static readonly Dictionary<ТипПрикрепленногоДокументаОбИсполнении, string> Dictionary =
             new Dictionary<ТипПрикрепленногоДокументаОбИсполнении, string>
             {
-                { ТипПрикрепленногоДокументаОбИсполнении.Неопределен, "terminationDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.Расторжение, "terminationDocuments" },
                 { ТипПрикрепленногоДокументаОбИсполнении.ОплатаИлиНачислениеНеустойки, "paymentDocuments" },
-                { ТипПрикрепленногоДокументаОбИсполнении.ДокументОПоставке, "receiptDocuments" },
-                { ТипПрикрепленногоДокументаОбИсполнении.ПроисхождениеТоваров, "productOriginDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.Приемка, "receiptDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.СтранаПроисхождения, "productOriginDocuments" },
                 { ТипПрикрепленногоДокументаОбИсполнении.РезультатЭкпертизы, "examinationResultsDocuments" }
             };
 

@@ -126,16 +126,16 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
             {
                 // The registry number is only written when changes are exported; NotEmpty skips it
                 // when the value is empty.
-                NotEmpty.NodeValue("positionNumber", позиция.РеестровыйНомерППГ, ns);
+                NotEmpty.NodeValue("positionNumber", позиция.РеестровыйНомер, ns);
             }
 			if (параметры.ПланГрафик.ОтправлятьВнешниеНомераПозиций)
-	            NotEmpty.NodeValue("extNumber", позиция.ВнешнийНомерППГ, ns);
+	            NotEmpty.NodeValue("extNumber", позиция.ВнешнийНомер, ns);
             NodeValue("IKZ", позиция.Икз, ns);
 			NodeValue("publishYear", позиция.ГодРазмещенияИзвещения, ns);
 			NodeValue("IKU", параметры.ПланГрафик.Заказчик.ИКУ, ns);
 			// The sequence number is left-padded with zeros to four digits, so 7 becomes "0007";
 			// longer numbers are not cut.
-			NodeValue("purchaseNumber", позиция.ПорядковыйНомерВПГ.ToString().PadLeft(4, '0'), ns);
+			NodeValue("purchaseNumber", позиция.Номер.ToString().PadLeft(4, '0'), ns);
 
 			// A single product code is written directly; zero or several codes go under
 			// "undefined", and with zero codes the OKPD2s list is empty.
@@ -266,7 +266,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 				OpenTag("decision", ns);
 
 				// Change types other than these two produce an empty "decision" element.
-				if (позиция.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.ИзменениеЗакупки)
+				if (позиция.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.Исправление)
 				    Bool("purchaseChanged", true, ns);
 
 				if (позиция.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.Отмена)

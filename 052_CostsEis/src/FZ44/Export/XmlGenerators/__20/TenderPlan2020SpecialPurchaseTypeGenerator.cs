@@ -159,7 +159,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 			// The registry position number is sent only when changes are being exported.
 			if (параметры.ВыгружатьИзменения)
 			{
-				NotEmpty.NodeValue("positionNumber", итоговаяПозиция.РеестровыйНомерППГ, ns);
+				NotEmpty.NodeValue("positionNumber", итоговаяПозиция.РеестровыйНомер, ns);
 			}
 
 			if (параметры.ПланГрафик.ОтправлятьВнешниеНомераПозиций)
@@ -242,11 +242,11 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 			if (особаяЗакупка.ИнформацияОбИзменении.ТипИзменения != null)
 			{
 				OpenTag("decision", ns);
-				if (особаяЗакупка.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.ИзменениеСпособа)
+				if (особаяЗакупка.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.Исправление)
 				{
 					Bool("purchaseChanged", true, ns);
 				}
-				if (особаяЗакупка.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.ОтказОтЗакупки)
+				if (особаяЗакупка.ИнформацияОбИзменении.ТипИзменения == ТипИзмененияПпг.Отмена)
 				{
 					Bool("purchaseCanceled", true, ns);
 				}

@@ -45,9 +45,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 				NodeValue("id", параметры.IDВерсииНеПрошедшейКонтроль.Value, nsTPTypes);
 			}
 
-			if (!string.IsNullOrEmpty(параметры.ПланГрафик.РеестровыйНомерПГ))
+			if (!string.IsNullOrEmpty(параметры.ПланГрафик.РеестровыйНомер))
 			{
-				NodeValue("planNumber", параметры.ПланГрафик.РеестровыйНомерПГ, nsTPTypes);
+				NodeValue("planNumber", параметры.ПланГрафик.РеестровыйНомер, nsTPTypes);
 			}
 
 			// A full schedule has no Изменения and is written with version 0.

@@ -99,7 +99,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 		{
 			// A position with no register number counts as newly added, so it is never reported as
 			// changed even if it is in ИзменяемыеПозиции.
-			var isAddActivePosition = ппг.РеестровыйНомерППГ.IsNullOrEmpty();
+			var isAddActivePosition = ппг.РеестровыйНомер.IsNullOrEmpty();
 
 			// Null Изменения or a null list is treated as empty, so the method returns false
 			// rather than throwing.
@@ -116,7 +116,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 		/// </summary>
 		public bool ВыгружатьИзмененияДляОЗПГ(ОсобаяЗакупкаПланаГрафикаЗакупок озпг)
 		{
-			var isAddActiveOZPG = озпг.РеестровыйНомерППГ.IsNullOrEmpty();
+			var isAddActiveOZPG = озпг.РеестровыйНомер.IsNullOrEmpty();
 
 			return Изменения
 				.With(x => x.ИзменяемыеПозицииОсобойЗакупки)

@@ -59,7 +59,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
             {
                 // Only details marked as the supplier's legal-address purpose belong here; other
                 // purposes are ignored.
-                var реквизиты = универсальныеПлатежныеРеквизитыs.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ЮрадрессПоставщика);
+                var реквизиты = универсальныеПлатежныеРеквизитыs.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Поставщик);
                 var отфильтрованныеРеквизиты = manySuppliers ? реквизиты.Where(x => x.НаименованиеКонтрагента == поставщик.Наименование) : реквизиты;
 
                 // The filtered sequence is lazy and is enumerated twice in the callee, once by Any

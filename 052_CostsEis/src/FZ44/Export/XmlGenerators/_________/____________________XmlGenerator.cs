@@ -545,14 +545,14 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 			// Files are split into four groups by their type. A file whose type matches none of
 			// them is not exported.
 			Attachments("scanDocuments",
-				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ИзКартыПлановЗапасов ||
-					x.Тип == ТипПрикрепленногоФайла.ИзАктаЗакупкиЕдинственногоПоставщика));
+				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ОтсканированнаяКопияКонтракта ||
+					x.Тип == ТипПрикрепленногоФайла.ОснованиеКонтрактаСЕдПоставщиком));
 			Attachments("medicalDocuments",
-				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ИзМедицинскихИзделий));
+				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ДокументыРешенияВрачебнойКомиссии));
 			Attachments("singleSupplierP25Part1St93Documents",
-				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ЕдинственныйПоставщикСтатьяPart1SP25St93));
+				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.СогласованиеСЕдинственнымПоставщиком));
 			Attachments("attachments",
-				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ИзФорматаТекущейЗакупки));
+				файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.Документы));
 		}
 
 		private void Attachments(string tag, IEnumerable<ПрикрепленныйФайлВЗакупке> вложения)
@@ -624,7 +624,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 		private void CreateSuppliersInfoNode(ОтправкаЗакупкиInfo отправкаЗакупки)
 		{
 			var контракт = отправкаЗакупки.Закупка.Контракт;
-			var реквизиты = контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик);
+			var реквизиты = контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик).ToList();
 			// This is true only for two or more suppliers. For example, one supplier gives false,
 			// and three suppliers give true for each of them.
 			var несколькоПоставщиков = контракт.Поставщики.Count > 1;
@@ -646,8 +646,8 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 			// Only electronic-budget and commission accounts form counterparties. All other
 			// account purposes are ignored here.
 			var счетаПоставщиков = контракт.УниверсальныеПлатежныеРеквизитыВКонтракте?
-				.Where(x => x?.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ЭлектронныйБюджет ||
-							x?.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.СчетаПоставщиковКомиссия);
+				.Where(x => x?.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ШтрафыПени ||
+							x?.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Налоги);
 
 			// Accounts are grouped by INN, KPP and purpose. For example, two commission accounts
 			// with the same INN and KPP give one counterpartyInfo holding two account details. The
@@ -683,7 +683,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 						// The two purpose checks are exclusive, because each group has a single
 						// purpose. Each counterpartyInfo gets exactly one of payingPenaltiesInfo
 						// or payingTaxesInfo.
-						if (counterpartyInfo.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ЭлектронныйБюджет)
+						if (counterpartyInfo.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ШтрафыПени)
 						{
 							// The registry and consolidated numbers are taken from the first
 							// account in the group only. The other accounts in the group share its
@@ -706,7 +706,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 							}
 						}
 
-						if (counterpartyInfo.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.СчетаПоставщиковКомиссия)
+						if (counterpartyInfo.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Налоги)
 						{
 							using (constructor.AutoTag("payingTaxesInfo"))
 							{
@@ -802,7 +802,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 			constructor.LimitedString("name", спецификация.Описание, 2000);
 			// Items with an unspecified type get no type element. This keeps the empty string from
 			// ТипОбъектаЗакупкиToExportString out of the output.
-			if (спецификация.ТипОбъектаЗакупки != ТипОбъектаЗакупки.Не_указан)
+			if (спецификация.ТипОбъектаЗакупки != ТипОбъектаЗакупки.НеВыбрано)
 			{
 				constructor.NodeValue("type", ТипОбъектаЗакупкиToExportString(спецификация.ТипОбъектаЗакупки));
 			}

@@ -362,7 +362,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 
             // Ordinary KBKs go to KBK; other types go to KVR for budget, autonomous or unitary
             // customers and to KBK2016 for the rest.
-            if (планОплатыКонтракта.ТипКБК == ТипКБК.Обычный)
+            if (планОплатыКонтракта.ТипКБК == ТипКБК.До2016)
             {
                 NodeValue("KBK", планОплатыКонтракта.КодКБКилиКВРилиКосгу);
             }

@@ -232,7 +232,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
         {
             // Only attachments of the contract-basis document type are included. The attachments
             // wrapper is left out when none match.
-            var attachments = закупка.ПрикрепленныеФайлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ДокументОснованияЗаключенияКонтракта).ToList();
+            var attachments = закупка.ПрикрепленныеФайлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ОснованиеКонтрактаСЕдПоставщиком).ToList();
             if (attachments.Count == 0)
                 return;
             OpenTag("attachments");

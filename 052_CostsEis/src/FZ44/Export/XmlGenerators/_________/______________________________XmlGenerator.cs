@@ -61,7 +61,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
 			// Only contract-change attachments are written. CloseTagDelEmpty drops the attachments
 			// element when no file was added.
 			outputConstructor.OpenTag("attachments", null);
-			attachmentGenerator.Attachments(файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.КонтрактОбИзменении), outputConstructor, "http://zakupki.gov.ru/oos/types/1");
+			attachmentGenerator.Attachments(файлы.Where(x => x.Тип == ТипПрикрепленногоФайла.ОснованиеИзмененийКонтракта), outputConstructor, "http://zakupki.gov.ru/oos/types/1");
 			outputConstructor.CloseTagDelEmpty();
 
 			CloseTag();

@@ -110,7 +110,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 		{
 			// Empty numbers are skipped, so only a number repeated at least twice is reported;
 			// every repeat after the first gets its own error.
-			foreach (var igroup in tenderPlan.ОсобыеЗакупки.Where(x => !string.IsNullOrEmpty(x.РеестровыйНомерППГ)).GroupBy(x => x.РеестровыйНомерППГ).Where(x => x.Skip(1).Any()))
+			foreach (var igroup in tenderPlan.ОсобыеЗакупки.Where(x => !string.IsNullOrEmpty(x.РеестровыйНомер)).GroupBy(x => x.РеестровыйНомер).Where(x => x.Skip(1).Any()))
 			{
 				var firstPosition = igroup.First();
 				foreach (var position in igroup.Skip(1))
@@ -128,7 +128,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 		{
 			// Same rule as for special purchases: with three positions sharing one number, two
 			// errors are reported, each naming the first position.
-			foreach (var igroup in tenderPlan.Позиции.Where(x => !string.IsNullOrEmpty(x.РеестровыйНомерППГ)).GroupBy(x => x.РеестровыйНомерППГ).Where(x => x.Skip(1).Any()))
+			foreach (var igroup in tenderPlan.Позиции.Where(x => !string.IsNullOrEmpty(x.РеестровыйНомер)).GroupBy(x => x.РеестровыйНомер).Where(x => x.Skip(1).Any()))
 			{
 				var firstPosition = igroup.First();
 				foreach (var position in igroup.Skip(1))
@@ -154,7 +154,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
 			foreach (var позиция in параметры.РеальноВыгружаемыеПозиции)
 			{
-				var noРеестровыйНомер = string.IsNullOrWhiteSpace(позиция.РеестровыйНомерППГ);
+				var noРеестровыйНомер = string.IsNullOrWhiteSpace(позиция.РеестровыйНомер);
 				if (параметры.ВыгружатьИзмененияДляППГ(позиция) && !noРеестровыйНомер && позиция.ИнформацияОбИзменении?.ПричинаВнесенияИзменений == null)
 				{
 					result.AddEntityError(позиция, $"Для выгрузки изменений необходимо указать причину внесения изменений");
@@ -214,7 +214,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			ValidateОкпд2ИлиКтру(result, позиция);
 
 			// Out of range is only a warning; valid numbers are 1 to 999, so 0 or 1000 is flagged.
-			if (позиция.ПорядковыйНомерВПГ < 1 || позиция.ПорядковыйНомерВПГ > 999)
+			if (позиция.Номер < 1 || позиция.Номер > 999)
 			{
 				result.AddEntityWarning(позиция, "Номер закупки в плане-графике может принимать значения от 001 до 999 (Приказ №422 от 29.06.2015)");
 			}
@@ -280,7 +280,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			// must then be exactly 18 digits.
 			if (планГрафик.ВерсияЕИС != 0)
 			{
-				if (!Regex.IsMatch((планГрафик.РеестровыйНомерПГ ?? string.Empty), @"^\d{18}$"))
+				if (!Regex.IsMatch((планГрафик.РеестровыйНомер ?? string.Empty), @"^\d{18}$"))
 				{
 					result.AddEntityError(планГрафик.Заказчик, "Реестровый номер плана-графика невалидный");
 				}
