@@ -84,7 +84,7 @@ namespace Costs.Eis.FZ44.Export
             
             // Items found locally but not in the registry are paired with registry items found
             // only remotely, scored by the СпецификацияКонтракта key selectors.
-            var matches = new СлияниеСЗакупкамиВБазе.СпецификацияMatchSearcher().SearchPairs(
+            var matches = new ContractsAndNotifications.СлияниеСЗакупкамиВБазе.СпецификацияMatchSearcher().SearchPairs(
                 resultCheckingActuality.НетВЕИС,
                 resultCheckingActuality.НетВЭЭ, СпецификацияКонтракта.GetСпецификацияКонтрактаKeySelectors());
 

@@ -43,7 +43,7 @@ namespace Costs.Eis.FZ44.Export
                 new ПроверкаАктуальностиСидовСпецификацийИзвещенияArgs
                 {
                     Спецификации = извещение.Спецификации.ToList(),
-                    РеестровыйНомерЗакупки = реестровыйНомерЗакупки
+                    РеестровыйНомер = реестровыйНомерЗакупки
                 });
 
             // A failed check is not propagated, so export continues with the local SIDs.
