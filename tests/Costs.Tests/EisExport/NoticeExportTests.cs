@@ -53,6 +53,32 @@ namespace Costs.Tests.EisExport
         }
 
         [Fact]
+        public void ElectronicAuction2020_WritesRootPurchaseNumberAndMaxPrice()
+        {
+            var закупка = Purchase();
+            закупка.СпособЗакупки = new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.Аукцион, вЭлектроннойФорме: true) { КодыВЕисЧерезЗапятую = "EA20" };
+            закупка.Заказчик.РеестровыйНомерВСПЗ = "03731000001";
+            закупка.ExplicitSpecifiedПланированиеЗакупки.СовместныеТорги = СовместныеТорги.Нет;
+            закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации.Add(new СпецификацияЗакупки
+            {
+                Описание = "Бумага офисная А4",
+                Количество = 100,
+                ЦенаЗаЕдиницу = 350m,
+                Сумма = 35000m,
+            });
+            var отправка = new ОтправкаЗакупкиInfo(закупка, _ => false, 2024);
+
+            var doc = XDocument.Parse(new EF2020Generator(null, null, new OkeiService(() => new List<ЕдиницаИзмеренияTreeElementBase>())).Create(отправка).OuterXml);
+
+            Assert.Equal("epNotificationEF2020", doc.Root.Name.LocalName);
+            Assert.Contains(doc.Descendants(), x => x.Name.LocalName == "placingWay" && x.Value == "EA20");
+            Assert.Contains(doc.Descendants(), x => x.Name.LocalName == "purchaseNumber" && x.Value == "0373100000123000001");
+            Assert.Contains(doc.Descendants(), x => x.Name.LocalName == "regNum" && x.Value == "03731000001");
+            Assert.Contains(doc.Descendants(), x => x.Name.LocalName == "name" && x.Value == "Бумага офисная А4");
+            Assert.Contains(doc.Descendants(), x => x.Name.LocalName == "maxPrice" && x.Value == "35000.00");
+        }
+
+        [Fact]
         public void NoticeCancel_WithoutReason_IsRefused()
         {
             var изменение = new ИнформацияОбОтменеОпределенияПоставщика { ПричинаИзменения = new ОснованиеВнесенияИзменений() };
