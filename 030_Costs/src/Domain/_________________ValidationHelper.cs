@@ -119,7 +119,7 @@ namespace Costs.Domain
             return (код ?? "").StartsWith(Окпд2илиКтруFormat.КодЛекарства);
         }
 
-        public static ValidationResult ValidateForExport(IEntityWithКлассификаторКода entity)
+        public static ValidationResult ValidateForExport(this IEntityWithКлассификаторКода entity)
         {
             var result = new ValidationResult();
             switch (entity.КлассификаторКода)
@@ -163,7 +163,7 @@ namespace Costs.Domain
         /// <summary>
         /// The required depth can be set by the caller; it defaults to category.
         /// </summary>
-        public static ValidationResult ValidateОКПД2ForExport(string окпд, ОКПДLevel допустимыйУровеньДетализации = ОКПДLevel.Категория)
+        public static ValidationResult ValidateОКПД2ForExport(this string окпд, ОКПДLevel допустимыйУровеньДетализации = ОКПДLevel.Категория)
         {
             var result = new ValidationResult();
             if (окпд.IsNullOrEmpty())

@@ -22,7 +22,7 @@ namespace Costs.Domain.Контракты
 	/// sums, periods and lists below are derived from the contract's own collections.
 	/// </summary>
 	[Description("Контракт")]
-	public class Контракт : VersionedEntityImpl, ICopyFactory<Контракт>, IAggregateRoot, IValidable, IКонтрактДляПостановлений
+	public class Контракт : VersionedEntityImpl, ICopyFactory<Контракт>, IAggregateRoot, IValidable, IКонтрактДляПостановлений, IНесколькоМестПоставокСКодамиКладр
 	{
 		private Закупка parentЗакупка;
 
@@ -426,6 +426,11 @@ namespace Costs.Domain.Контракты
 			return ИнформацияОбИсполнении.WithEnumerable().Any(x => x.ИсполнениеЗавершено && !x.Canceled);
 		}
 
+		/// <summary>
+		/// Все сведения об исполнении контракта; без них — пустая последовательность.
+		/// </summary>
+		public virtual IEnumerable<ИнформацияОбИсполнении> ВсеИсполнения => ИнформацияОбИсполнении.WithEnumerable();
+
 		public virtual ЭтапИсполненияВКонтракте FindЭтап(ИнформацияОбИсполнении информация)
 		{
 			return информация == null ? null : ЭтапыИсполнения.WithEnumerable().FirstOrDefault(информация.IsSameЭтап);
@@ -664,6 +669,22 @@ namespace Costs.Domain.Контракты
 			copy.УниверсальныеПлатежныеРеквизитыВКонтракте = new List<УниверсальныеПлатежныеРеквизитыВКонтракте>(УниверсальныеПлатежныеРеквизитыВКонтракте.WithEnumerable());
 			copy.МестаПоставкиИКодыКладр = new List<МестоПоставкиИКодКладр>(МестаПоставкиИКодыКладр.WithEnumerable().Select(x => x.CreateCopy()));
 			return copy;
+		}
+
+		/// <summary>
+		/// Проверка этапов исполнения контракта: ошибки каждого этапа; с требованием дат этап без
+		/// даты начала или окончания тоже ошибка.
+		/// </summary>
+		public virtual ValidationResult ValidateЭтапы(bool требоватьДатыЭтапов)
+		{
+			var result = new ValidationResult();
+			foreach (var этап in ЭтапыИсполнения.WithEnumerable())
+			{
+				result.AddFromAnotherValidationResult(этап.Validate());
+				if (требоватьДатыЭтапов && !этап.IsValid() && !(этап.StartDate.HasValue && этап.EndDate.HasValue))
+					result.AddError($"Этап исполнения \"{этап}\": укажите даты начала и окончания");
+			}
+			return result;
 		}
 
 		public virtual ValidationResult Validate() => Validate(ValidationPurpose.FormValidation, null);

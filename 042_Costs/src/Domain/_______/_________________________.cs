@@ -134,7 +134,7 @@ namespace Costs.Domain.Закупки
 
     public static class ИнформацияОбИнтеграцииСООСHelper
     {
-        public static bool ТребуетсяНомерПланаГрафикаДо2017(СпособЗакупки способЗакупки)
+        public static bool ТребуетсяНомерПланаГрафикаДо2017(this СпособЗакупки способЗакупки)
         {
             // Uses ==, so the result depends on how СпособЗакупки defines equality. It is true
             // only for the combination built here.

@@ -1187,11 +1187,11 @@ namespace Costs.Eis.FZ44.Export.Validators
                 // The customer type decides which kind of funding is warned about. Budget,
                 // autonomous and unitary customers are warned about budget-funded plans; all
                 // others are warned about off-budget plans.
-                if (закупка.Заказчик.БюджетноеАвтономноеУнитарное() && бюджетныеПланыОплат.Any())
+                if (закупка.Заказчик.БюджетноеАвтономноеУнитарное && бюджетныеПланыОплат.Any())
                 {
                     validationFailsResult.AddEntityWarning(закупка, "Выбирать в плане оплат источник финансирования с типом \"За счет бюджетных средств\" для данного типа заказчика запрещено");
                 }
-                if (!закупка.Заказчик.БюджетноеАвтономноеУнитарное() && внебюджетныеПланыОплат.Any())
+                if (!закупка.Заказчик.БюджетноеАвтономноеУнитарное && внебюджетныеПланыОплат.Any())
                 {
                     validationFailsResult.AddEntityWarning(закупка, "Выбирать в плане оплат источник финансирования с типом \"За счет внебюджетных средств\"  для данного типа заказчика запрещено");
                 }
@@ -1428,7 +1428,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                     if (спецификация.IsСпособЗакупки2022(закупка)) {
                       
                         if (спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.ТоварыИлиУслуги
-                            || спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.ТолькоТовары)
+                            || спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар)
                         {
                             result.AddEntityError(закупка, $"В спецификации '{trimmed}' не задана единица измерения");
                         }
@@ -1638,13 +1638,13 @@ namespace Costs.Eis.FZ44.Export.Validators
                 }
 
                 // A plan type of Null selects the alternative number rules in the else branch.
-                if (интеграция.ТипПланаГрафика != ТипПланаГрафика.Null)
+                if (интеграция.ТипПланаГрафика != ТипПланаГрафика.Отсутствует)
                 {
                     if (string.IsNullOrEmpty(интеграция.ИКЗ))
                     {
                         result.AddEntityError(закупка, "Укажите \"ИКЗ\" на вкладке \"ЕИС\" -> \"Связь с планом-графиком\"");
                     }
-                    else if (!ИКЗInfo.ИКЗ.IsParsableИКЗ(интеграция.ИКЗ))
+                    else if (!Domain.ИКЗInfo.ИКЗ.IsParsableИКЗ(интеграция.ИКЗ))
                     {
                         result.AddEntityError(закупка, "ИКЗ должен состоять из 36 цифр");
                     }

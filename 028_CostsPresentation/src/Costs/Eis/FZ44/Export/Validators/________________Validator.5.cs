@@ -63,7 +63,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			Append(result, ValidateБюджетыФинансирования(закупка));
 			Append(result, ValidateЭтапыИсполнения(закупка.Контракт));
 			Append(result, ValidateОбъектЗакупки(закупка, закупка.Контракт));
-			Append(result, ValidateПлатежныеРеквизитыПоставщика(закупка, закупка.Контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик)));
+			Append(result, ValidateПлатежныеРеквизитыПоставщика(закупка, закупка.Контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик).ToList()));
 			// The target-article mismatch is only a warning, and only when the customer allows
 			// national projects and the contract is marked as part of one.
 			if (закупка.Заказчик.НацПроектAllowed && закупка.Контракт.ВНацПроект)
@@ -544,7 +544,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 				}
 				else
 				{
-					if (информацияОбИнтеграции.ТипПланаГрафика != ТипПланаГрафика.НеЗадано &&
+					if (информацияОбИнтеграции.ТипПланаГрафика != ТипПланаГрафика.Отсутствует &&
 					    !string.IsNullOrEmpty(информацияОбИнтеграции.ИКЗ) &&
 					    !Domain.ИКЗInfo.ИКЗ.IsParsableИКЗ(информацияОбИнтеграции.ИКЗ))
 					{

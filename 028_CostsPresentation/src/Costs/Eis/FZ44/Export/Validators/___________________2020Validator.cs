@@ -115,7 +115,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 				var firstPosition = igroup.First();
 				foreach (var position in igroup.Skip(1))
 				{
-					result.AddEntityError(position, "Для особых закупок ({0}) и ({1}) указаны одинаковые уникальные номера ({2})", firstPosition.ToStringСТипом(), position.ToStringСТипом(), firstPosition.РеестровыйНомерППГ);
+					result.AddEntityError(position, "Для особых закупок ({0}) и ({1}) указаны одинаковые уникальные номера ({2})", firstPosition.ToStringСТипом(), position.ToStringСТипом(), firstPosition.РеестровыйНомер);
 				}
 			}
 		}
@@ -133,7 +133,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 				var firstPosition = igroup.First();
 				foreach (var position in igroup.Skip(1))
 				{
-					result.AddEntityError(position, "Для позиций \"{0}\" и \"{1}\" указаны одинаковые уникальные номера ({2})", firstPosition.НаименованиеОбъектаЗакупки, position.НаименованиеОбъектаЗакупки, firstPosition.РеестровыйНомерППГ);
+					result.AddEntityError(position, "Для позиций \"{0}\" и \"{1}\" указаны одинаковые уникальные номера ({2})", firstPosition.НаименованиеОбъектаЗакупки, position.НаименованиеОбъектаЗакупки, firstPosition.РеестровыйНомер);
 				}
 			}
 		}

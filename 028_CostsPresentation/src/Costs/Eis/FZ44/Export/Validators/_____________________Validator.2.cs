@@ -1,7 +1,6 @@
 using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
-using MoreLinq;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using System;
@@ -67,7 +66,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 
 			// With no contract the set is empty, so any acceptance document with supplier bank
 			// details selected is reported as wrong. Sid 0 is never accepted as a valid choice.
-			var suppliersSids = информацияОбИсполнении.Контракт?.УниверсальныеПлатежныеРеквизитыВКонтракте.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ПоставщикБезАванса).Select(x => x.Sid).Where(x => x != 0).Distinct().ToHashSet()
+			var suppliersSids = информацияОбИсполнении.Контракт?.УниверсальныеПлатежныеРеквизитыВКонтракте.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Поставщик).Select(x => x.Sid).Where(x => x != 0).Distinct().ToHashSet()
 				?? new HashSet<long>();
 			foreach (var c in информацияОбИсполнении.ДокументыОПоставке.Where(документ => IsДокументОПриемке(документ))
 				.Where(документ => документ.ПлатежныеРеквизитыПоставщикаSid.HasValue && !suppliersSids.Contains(документ.ПлатежныеРеквизитыПоставщикаSid.Value)))
