@@ -109,7 +109,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                 return;
 
             _outputConstructor.OpenTag("penaltyReturn");
-            AppendДокументОНеустойке(возвратИзлишнеУплаченнойНеустойки.ДокументОНеустойке, "returnDocument");
+            AppendДокументОНеустойке(возвратИзлишнеУплаченнойНеустойки.ДокументОНеустойке == null ? null : new ДокументОНеустойке { DocumentName = возвратИзлишнеУплаченнойНеустойки.ДокументОНеустойке.DocumentName, DocumentNum = возвратИзлишнеУплаченнойНеустойки.ДокументОНеустойке.DocumentNum, DocumentDate = возвратИзлишнеУплаченнойНеустойки.ДокументОНеустойке.DocumentDate }, "returnDocument");
             // The refund amount reuses the accrualAmount element name.
             _outputConstructor.Decimal("accrualAmount", возвратИзлишнеУплаченнойНеустойки.Amount);
             AppendОплатаНеустойки(возвратИзлишнеУплаченнойНеустойки.ОплатаНеустойки.Cast<ОплатаНеустойки>().ToList());
