@@ -76,6 +76,20 @@ namespace Costs.Domain.Контракты
 			return (ДопСоглашение) CloneWithoutId();
 		}
 
+		/// <summary>
+		/// The same agreement by content (number, description, sum, date and reason), whatever the
+		/// identifiers; null is never equal.
+		/// </summary>
+		public virtual bool IsEqual(ДопСоглашение other)
+		{
+			return other != null
+				&& Номер == other.Номер
+				&& Описание == other.Описание
+				&& Сумма == other.Сумма
+				&& ДатаЗаключения == other.ДатаЗаключения
+				&& ПричинаИзмененияКонтракта == other.ПричинаИзмененияКонтракта;
+		}
+
 		public override string ToString()
 		{
 			// Null number yields an empty string so display code never receives null.

@@ -58,7 +58,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
             // are the same organization (same INN and KPP) and that organization is the purchase's
             // own customer. Any other joint case is conducted by another customer. A non-joint
             // notice gives НеПроводитсяЗаказчиком.
-            закупка.ExplicitSpecifiedПланированиеЗакупки.СовместныеТорги = notice.JointPurchase ? sameCustomerAndPlacer ? СовместныеТорги.ПроводимыеЗаказчиком : СовместныеТорги.ПроводимыеДругимЗаказчиком : СовместныеТорги.НеПроводитсяЗаказчиком;
+            закупка.ExplicitSpecifiedПланированиеЗакупки.СовместныеТорги = notice.JointPurchase ? sameCustomerAndPlacer ? СовместныеТорги.Организатор : СовместныеТорги.Участник : СовместныеТорги.Нет;
 
             закупка.ExplicitSpecifiedПланированиеЗакупки.Название = notice.Name;
             закупка.ExplicitSpecifiedПланированиеЗакупки.ДатаПубликации = notice.PublicationPlannedDate ?? notice.DeliveryStartDateTime ?? notice.PublicationDateTime;
@@ -146,7 +146,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
                                                                                                                             ?? DateTime.Now.Year,
                                                                                                                                null, null)
             {
-                СуммыПоПериодам = new List<ЭлементЛимита>() {new ЭлементЛимита(закупка.ExplicitSpecifiedПланированиеЗакупки.CalculateНМЦК(), ЧастьГода.ДоСентября)}
+                СуммыПоПериодам = new List<ЭлементЛимита>() {new ЭлементЛимита(закупка.ExplicitSpecifiedПланированиеЗакупки.CalculateНМЦК(), ЧастьГода.ВесьГод)}
             });
         }
 
@@ -167,7 +167,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
             }
             if (item.Okpd2 != null)
             {
-                result.КлассификаторКода = КлассификаторКода.Окпд2;
+                result.КлассификаторКода = КлассификаторКода.ОКПД2;
                 result.ОКПД = item.Okpd2.Code;
             }
             // Superiority is set at the item-list level, so it applies to every item of the lot.
@@ -193,7 +193,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
             {
                 if (item.ConstraintNationalRegime.Value)
                 {
-                    ограничения |= ОграниченияПоНацРежиму.Допуск;
+                    ограничения |= ОграниченияПоНацРежиму.Ограничение;
                 }
             }
             if (superiorityNationalRegime.HasValue)
@@ -234,12 +234,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
             // Notification types not listed here fall back to ТипРазмещения.Все, non-electronic.
             var (типРазмещения, подтипРазмещения, случайРазмещения, вЭлектроннойФорме) = notice.NotificationType switch
             {
-                PurchaseNoticeEP => (ТипРазмещения.Открытые, default(ПодтипРазмещения), default(СлучайРазмещения), false),
-                PurchaseNoticeZKESMBO => (ТипРазмещения.Закрытые, ПодтипРазмещения.КонкурсныеПоЗаконуV, default, true),
-                PurchaseNoticeKESMBO => (ТипРазмещения.КомментариевИПредложений, ПодтипРазмещения.КонкурсныеПоЗаконуV, default, true),
-                PurchaseNoticeAESMBO => (ТипРазмещения.Аукционы, ПодтипРазмещения.КонкурсныеПоЗаконуV, default, true),
-                PurchaseNoticeZPESMBO => (ТипРазмещения.ПоЗапросамЦен, ПодтипРазмещения.КонкурсныеПоЗаконуV, default, true),
-                _ => (ТипРазмещения.Все, default, default, false)
+                PurchaseNoticeEP => (ТипРазмещения.ЕдинственныйПоставщик, default(ПодтипРазмещения), default(СлучайРазмещения), false),
+                PurchaseNoticeZKESMBO => (ТипРазмещения.ЗапросКотировок, ПодтипРазмещения.СМСП, default, true),
+                PurchaseNoticeKESMBO => (ТипРазмещения.Конкурс, ПодтипРазмещения.СМСП, default, true),
+                PurchaseNoticeAESMBO => (ТипРазмещения.Аукцион, ПодтипРазмещения.СМСП, default, true),
+                PurchaseNoticeZPESMBO => (ТипРазмещения.ЗапросПредложений, ПодтипРазмещения.СМСП, default, true),
+                _ => (ТипРазмещения.Иной223, default, default, false)
             };
 
             // Only permanent methods under law 223 are considered. If none matches, the result is
@@ -272,7 +272,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Merge
             // case is used.
             if (способЗакупки == null)
             {
-                способЗакупки = list.FirstOrDefault(x => x.ТипРазмещения == ТипРазмещения.Все
+                способЗакупки = list.FirstOrDefault(x => x.ТипРазмещения == ТипРазмещения.Иной223
                                                        && x.ПодтипРазмещения == default(ПодтипРазмещения)
                                                        && x.СлучайРазмещения == default(СлучайРазмещения));
             }

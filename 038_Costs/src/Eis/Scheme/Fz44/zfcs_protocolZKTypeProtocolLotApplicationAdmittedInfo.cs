@@ -9,5 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolZKTypeProtocolLotApplicationAdmittedInfo {
+
+        private object[] ItemsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("admissionResult", typeof(zfcs_admissionResultsEnum))]
+        public object[] Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
     }
 }

@@ -47,7 +47,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             validationResult = new ValidationResult();
         }
 
-        public (Контракт, FZ223ContractImportData) MergeFZ223ContractImportData(FZ223ContractImportData fz223ContractImportData)
+        public (Контракт контракт, FZ223ContractImportData data) MergeFZ223ContractImportData(FZ223ContractImportData fz223ContractImportData)
         {
             // Resets the validation result before anything else, so errors from an earlier call
             // never carry into this one, even when this call then throws on null input.
@@ -88,7 +88,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 
             if (fz223ContractImportData.УчастникамиМогутБытьСубъектыМалогоИСреднегоПредпринимательства.GetValueOrDefault())
             {
-                result.СтатусПоставщика = СтатусПоставщика.СубъектМалогоИСреднегоПредпринимательства;
+                result.СтатусПоставщика = СтатусПоставщика.СМП;
             }
 
             // The registry number is only assigned when present, so a null import value does not
@@ -197,7 +197,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             var isModificationContract = new КонтрактModification();
             // The change reason is always stored as not specified, because the import carries no
             // reason.
-            isModificationContract.ПричинаИзмененияКонтракта = ПричинаИзмененияУсловийКонтракта.НеУказан;
+            isModificationContract.ПричинаИзмененияКонтракта = ПричинаИзмененияУсловийКонтракта.Unknown;
             // Only the first change document is used. Without one, the record-level description
             // and approval date are used instead.
             var содержащийсяДокумент = d.contractChangeDocs?.FirstOrDefault();
@@ -224,16 +224,16 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             switch (способ)
             {
                 case FZ223ContractImportData.СпособЗакупки.Конкурс:
-                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Конкурс, СлучайРазмещения.ПоПлану, false, true);
+                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Конкурс, СлучайРазмещения.НеУказан, false, true);
                 case FZ223ContractImportData.СпособЗакупки.Аукцион:
-                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Аукцион, СлучайРазмещения.ПоПлану, false, true);
+                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Аукцион, СлучайРазмещения.НеУказан, false, true);
                 case FZ223ContractImportData.СпособЗакупки.ЕП:
-                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.ЕдинственныйПоставщик, СлучайРазмещения.ПоПлану, false, true);
+                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.ЕдинственныйПоставщик, СлучайРазмещения.НеУказан, false, true);
                 case FZ223ContractImportData.СпособЗакупки.Иной:
                     return СпособЗакупки.Get223Иной();
                 // Any other import method value maps to the "other" placing type under 223-FZ.
                 default:
-                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Прочие, СлучайРазмещения.ПоПлану, false, true);
+                    return new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Другой, СлучайРазмещения.НеУказан, false, true);
             }
         }
 
@@ -251,7 +251,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             {
                 Описание = position.Наименование,
                 ОКПД = position.ОКПД2,
-                КлассификаторКода = КлассификаторКода.ОКПДилиОКПД2,
+                КлассификаторКода = КлассификаторКода.ОКПД2,
                 ЕдиницаИзмерения = единицаИзмерения,
                 Количество = position.Количество,
                 PositionEisGuid = position.PositionGuid,
@@ -293,7 +293,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                     return ТипОбъектаЗакупки.Услуга;
                 // Unmapped object types become НеУказан rather than failing.
                 default:
-                    return ТипОбъектаЗакупки.НеУказан;
+                    return ТипОбъектаЗакупки.НеВыбрано;
             }
         }
 
@@ -318,7 +318,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                 return null;
 
             // Every type other than a natural person is treated as a legal entity.
-            result.ТипОрганизации = поставщик.Тип == ТипОрганизации.ФизическоеЛицо ? ТипОрганизацииПоставщика.ФизЛицо : ТипОрганизацииПоставщика.ЮрЛицо;
+            result.ТипОрганизации = поставщик.Тип == ТипОрганизации.ФизическоеЛицо ? ТипОрганизацииПоставщика.ФизическоеЛицо : ТипОрганизацииПоставщика.ЮридическоеЛицо;
 
             result.ИНН = поставщик.ИНН;
             result.КПП = поставщик.КПП;

@@ -63,7 +63,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			{
 				foreach (ИнформацияОЗаявках item in mergeInЗакупка.ExplicitSpecifiedПроведениеЗакупки.Заявки.Where((ИнформацияОЗаявках x) => x.Статус == СтатусЗаявки.Добавлена))
 				{
-					item.Статус = СтатусЗаявки.Отклонена;
+					item.Статус = СтатусЗаявки.НеДопущена;
 				}
 			}
 			return validationResult;
@@ -109,13 +109,13 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			switch (закупка.Заказчик.ТипОрганизации)
 			{
 			case "03":
-				найденныйВидБюджета = ВидБюджета.Государственный_муниципальный_внебюджетный_фонд;
+				найденныйВидБюджета = ВидБюджета.ГВБ;
 				break;
 			case "10":
-				найденныйВидБюджета = ВидБюджета.Иной;
+				найденныйВидБюджета = ВидБюджета.Прочее;
 				break;
 			case "05":
-				найденныйВидБюджета = ВидБюджета.Вне_бюджетных_средств;
+				найденныйВидБюджета = ВидБюджета.ВБ;
 				break;
 			default:
 				найденныйВидБюджета = null;
@@ -176,7 +176,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			{
 				закупка.SetТипПланаГрафика(типПланаГрафика.Value);
 			}
-			if (контракт.ТипПланаГрафика == ТипПланаГрафика.Годовой && !string.IsNullOrEmpty(контракт.FoundationPurchaseCode))
+			if (контракт.ТипПланаГрафика == ТипПланаГрафика.С2020года && !string.IsNullOrEmpty(контракт.FoundationPurchaseCode))
 			{
 				// The plan position number is taken from the purchase code only for annual plans,
 				// and only when the code parses.
@@ -285,7 +285,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			{
 				xmlNotDrugTotalSum = планированиеЗакупки.XmlCustomerMaxPrice;
 			}
-			else if (планированиеЗакупки.СовместныеТорги == СовместныеТорги.Участвуем_организатор && планированиеЗакупки.XmlMaxPrice.HasValue)
+			else if (планированиеЗакупки.СовместныеТорги == СовместныеТорги.Организатор && планированиеЗакупки.XmlMaxPrice.HasValue)
 			{
 				xmlNotDrugTotalSum = планированиеЗакупки.XmlMaxPrice;
 			}

@@ -25,9 +25,9 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             {
                 // With exactly one admitted bid the result depends on whether any bid, admitted or
                 // not, carries the best-price status.
-                var победительЭА = заявки.Any(x => x.Статус == СтатусЗаявки.УчастникПризнанНаилучшимЦена);
+                var победительЭА = заявки.Any(x => x.Статус == СтатусЗаявки.ПризнанаПобедившей);
 
-                return победительЭА ? РезультатПроведения.РезультатыЕдинственнойЗаявки : РезультатПроведения.ЭАнеСостоялся;
+                return победительЭА ? РезультатПроведения.РезультатыЕдинственнойЗаявки : РезультатПроведения.Электронный_аукцион_не_состоялся;
             }
 
             //В извещении не найдены допущенные заявки.
@@ -90,12 +90,12 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
         public static СтатусЗаявки CalculateСтатусЗаявки(bool admitted, int? rating)
         {
             if (!admitted)
-                return СтатусЗаявки.ЗаявкаОтклонена;
+                return СтатусЗаявки.НеДопущена;
 
             if (rating != null && rating == 1)
-                return СтатусЗаявки.УчастникПризнанНаилучшимЦена;
+                return СтатусЗаявки.ПризнанаПобедившей;
 
-            return СтатусЗаявки.НеЯвляетсяНаилучшим;
+            return СтатусЗаявки.Допущена;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
         public static СтатусЗаявки CalculateСтатусЗаявки(zfcs_protocolZKTypeProtocolLotApplicationAdmittedInfo admittedInfo)
         {
             if(admittedInfo?.Items == null || !admittedInfo.Items.Any())
-                return СтатусЗаявки.ЗаявкаОтклонена;
+                return СтатусЗаявки.НеДопущена;
 
             // Items that are not admission-result enums are skipped; if none is found the bid is
             // rejected.
@@ -116,15 +116,15 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                     switch (admissionResultsEnum)
                     {
                         case zfcs_admissionResultsEnum.Допущена:
-                            return СтатусЗаявки.УчастникПризнанНаилучшимЦена;
+                            return СтатусЗаявки.ПризнанаПобедившей;
 
                         default:
-                            return СтатусЗаявки.НеЯвляетсяНаилучшим;
+                            return СтатусЗаявки.Допущена;
                     }
                 }
             }
 
-            return СтатусЗаявки.ЗаявкаОтклонена;
+            return СтатусЗаявки.НеДопущена;
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
         public static СтатусЗаявки CalculateСтатусЗаявки(zfcs_protocolZKAfterProlongTypeProtocolLotApplicationAdmittedInfo admittedInfo)
         {
             if (admittedInfo?.Items == null || !admittedInfo.Items.Any())
-                return СтатусЗаявки.ЗаявкаОтклонена;
+                return СтатусЗаявки.НеДопущена;
 
             foreach (var item in admittedInfo.Items)
             {
@@ -143,15 +143,15 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                     switch (admissionResultsEnum)
                     {
                         case zfcs_admissionResultsEnum.Допущена:
-                            return СтатусЗаявки.УчастникПризнанНаилучшимЦена;
+                            return СтатусЗаявки.ПризнанаПобедившей;
 
                         default:
-                            return СтатусЗаявки.НеЯвляетсяНаилучшим;
+                            return СтатусЗаявки.Допущена;
                     }
                 }
             }
 
-            return СтатусЗаявки.ЗаявкаОтклонена;
+            return СтатусЗаявки.НеДопущена;
         }
 
         /// <summary>
@@ -162,11 +162,11 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
         {
             switch (item)
             {
-                case admissionResultsEnum.Допущена:
-                    return СтатусЗаявки.УчастникПризнанНаилучшимЦена;
+                case admissionResultsEnum.WIN_OFFER:
+                    return СтатусЗаявки.ПризнанаПобедившей;
             }
 
-            return СтатусЗаявки.НеЯвляетсяНаилучшим;
+            return СтатусЗаявки.Допущена;
         }
     }
 }

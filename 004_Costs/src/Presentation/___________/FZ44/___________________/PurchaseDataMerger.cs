@@ -78,7 +78,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			// the stored notice is empty.
 			if (закупкаИсточник.СпособЗакупки.Закон == Закон.ФЗ_223)
 			{
-				partsToOverwrite &= ~PurchasePart.Notification;
+				partsToOverwrite &= ~PurchasePart.Извещение;
 			}
 			if (закупкаДляМодификации.Контракт != null && закупкаИсточник.Контракт != null)
 			{

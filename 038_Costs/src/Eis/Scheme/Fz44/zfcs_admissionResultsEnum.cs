@@ -1,0 +1,15 @@
+using System.CodeDom.Compiler;
+using System.Xml.Serialization;
+
+namespace Costs.Eis.Scheme.Fz44 {
+
+/// <remarks/>
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+[GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+[System.SerializableAttribute()]
+public enum zfcs_admissionResultsEnum {
+    
+    /// <remarks/>
+    Допущена,
+}
+}
