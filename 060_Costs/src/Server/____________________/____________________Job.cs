@@ -19,6 +19,7 @@ using MoreLinq;
 using System.Xml.Linq;
 using Costs.Statistic;
 using Costs.Infrastructure.Настройки;
+using SimpleDateInterval = Costs.ClientApi.Interfaces.SimpleDateInterval;
 // класс для сессионной джобы импорта закупок из ЕИС
 
 namespace Costs.Server.ЗагрузкаЗакупокИзЕис

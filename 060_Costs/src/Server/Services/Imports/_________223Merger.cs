@@ -6,6 +6,7 @@ using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Contract;
 using Costs.Eis.ContractsAndNotifications.FZ223Merge;
 using Costs.Presentation.ИмпортИзЕис.FZ223.Contract;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
+using Costs.Server.ЗагрузкаЗакупокИзЕис;
 using Mirivex.Clr;
 using Mirivex.Domain;
 
