@@ -44,7 +44,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 					заявка = CreateSinglePartЗаявка(application, appParticipant);
 				else
 				{
-					заявка = new ИнформацияОЗаявках(new ИнформацияОЕдиничнойЗаявке(), СтатусЗаявки.ЗаявкаНеДопущена) { ИнформацияОЕдиничнойЗаявке = { НомерЗаявки = appF1.journalNumber } };
+					заявка = new ИнформацияОЗаявках(new ИнформацияОЕдиничнойЗаявке(), СтатусЗаявки.НеДопущена) { ИнформацияОЕдиничнойЗаявке = { НомерЗаявки = appF1.journalNumber } };
 				}
 				заявки.Add(заявка);
 			}
@@ -53,7 +53,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
 		private ИнформацияОЗаявках CreateSinglePartЗаявка(zfcs_protocolEFSinglePartTypeProtocolLotApplication singlePartApplication, Domain.Справочники.Поставщик поставщик)
 		{
-			var rezult = new ИнформацияОЗаявках(new ИнформацияОЕдиничнойЗаявке(поставщик) { Сумма = singlePartApplication.winnerPrice.ToDecimalNull(), НомерЗаявки = singlePartApplication.journalNumber }, CalcСтатусЗаявки(singlePartApplication) ?? СтатусЗаявки.ЗаявкаДопущена);
+			var rezult = new ИнформацияОЗаявках(new ИнформацияОЕдиничнойЗаявке(поставщик) { Сумма = singlePartApplication.winnerPrice.ToDecimalNull(), НомерЗаявки = singlePartApplication.journalNumber }, CalcСтатусЗаявки(singlePartApplication) ?? СтатусЗаявки.Допущена);
 			return rezult;
 		}
 
@@ -63,9 +63,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			// CreateSinglePartЗаявка treats a missing verdict as admitted.
 			if (application?.Items == null || application.Items.Length == 0)
 				return null;
-			var item = application.Items.Select(x => ОценитьДопуск(x)).ToList();
+			var item = application.Items.Select(x => ParseAdmissionResult(x)).ToList();
 			if (item.All(x => x.isAdmitted))
-				return СтатусЗаявки.ЗаявкаДопущена;
+				return СтатусЗаявки.Допущена;
 			// Only the first failed item decides the status. Later reject reasons are ignored.
 			var rejected = item.First(x => !x.isAdmitted).reason;
 
@@ -73,8 +73,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			// The "PNRD" reason code is the only one mapped to its own status. Every other reason
 			// gives the general not-admitted status.
 			if (rejected == "PNRD")
-				return СтатусЗаявки.ЗаявкаНеДопущенаНегативныйРезультатНаПроекте;
-			return СтатусЗаявки.ЗаявкаНеДопущена;
+				return СтатусЗаявки.НеДопущенаНегативныйРезультатНаПроекте;
+			return СтатусЗаявки.НеДопущена;
 		}
 
 		private void ЭАРассмотрениеЕдинственнойЗаявкиMerge(Domain.Закупки.Закупка закупка, zfcs_protocolEFSingleAppType protocolEFSingleApp)
@@ -85,11 +85,11 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			var application = protocolEFSingleApp.protocolLot.application;
 			var участник = application.appParticipant != null ? EnsureУчастник(application.appParticipant) : (application.appParticipantInfo != null ? EnsureУчастник(application.appParticipantInfo) : null);
 			var isAdmited = IsAdmited(application);
-			var заявка = new ИнформацияОЗаявках(new ИнформацияОЕдиничнойЗаявке(участник), isAdmited ? СтатусЗаявки.ЗаявкаДопущена : СтатусЗаявки.ЗаявкаНеДопущена);
+			var заявка = new ИнформацияОЗаявках(new ИнформацияОЕдиничнойЗаявке(участник), isAdmited ? СтатусЗаявки.Допущена : СтатусЗаявки.НеДопущена);
 			var заявки = new List<ИнформацияОЗаявках> { заявка };
 			закупка.EnsureExplicitSpecifiedПроведениеЗакупки().Заявки = заявки;
 			// A not-admitted single application means the procedure did not take place.
-			закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = isAdmited ? РезультатПроведения.ЗаявкаДопущена : РезультатПроведения.ПроцедураНеСостоялась;
+			закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = isAdmited ? РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком : РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок;
 		}
 
 		private static bool IsAdmited(zfcs_protocolEFSingleAppTypeProtocolLotApplication application)
@@ -150,7 +150,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			// more than one application is admitted.
 			if (!заявки.Any(x => x.Статус == СтатусЗаявки.Отозвана))
 			{
-				if (заявки.Count(x => x.Статус == СтатусЗаявки.ЗаявкаДопущена) > 1)
+				if (заявки.Count(x => x.Статус == СтатусЗаявки.Допущена) > 1)
 					ПризнатьПобедившейЛучшуюПоЦене(applicationsMap, protcolEf2.With(x => x.protocolLot).With(x => x.applications));
 			}
 
@@ -164,7 +164,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				// No admitted applications always means the procedure did not take place, whatever
 				// abandonedReason says.
 				case int n when n <= 0:
-					результатПроведения = РезультатПроведения.ПроцедураНеСостоялась;
+					результатПроведения = РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок;
 					break;
 				default:
 					{
@@ -173,19 +173,19 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 						// one application is admitted.
 						if (abandonedReasonTypeEnum == zfcs_abandonedReasonTypeEnum.NoInterest)
 						{
-							результатПроведения = РезультатПроведения.ЗаявкаДопущена;
+							результатПроведения = РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком;
 						}
 						else if (допущенныхЗаявок > 1)
 						{
-							результатПроведения = РезультатПроведения.Другое;
+							результатПроведения = РезультатПроведения.КонтрактБудетЗаключенСПобедителем;
 						}
 						else if (допущенныхЗаявок == 1)
 						{
-							результатПроведения = РезультатПроведения.ДопущенаОднаЗаявка;
+							результатПроведения = РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком;
 						}
 						else
 						{
-							результатПроведения = РезультатПроведения.ПроцедураНеСостоялась;
+							результатПроведения = РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок;
 						}
 					}
 					break;

@@ -28,7 +28,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				// An outcome derived from the abandoned reason takes precedence; the outcome is
 				// computed from the bids only when no reason was published.
 				результатПроведения = результатПроведения ?? PurchaseDataCalculator.CalculateРезультатПроведения(заявки);
-				if (заявки.Count(x => x.Статус == СтатусЗаявки.Победитель) == 0)
+				if (заявки.Count(x => x.Статус == СтатусЗаявки.ПризнанаПобедившей) == 0)
 				{
 					// No bid is marked as winner, so the admitted bid with the lowest appRating is
 					// promoted. Example: admitted ratings 2 and 3 make the rating-2 bid the
@@ -36,7 +36,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 					// to stop them outranking real ratings.
 					var завкаНаПервоеМесто = заявки.Where(x => x.Допущена).OrderBy(x => x.ИнформацияОЕдиничнойЗаявке.appRating).FirstOrDefault();
 					if (завкаНаПервоеМесто != null)
-						завкаНаПервоеМесто.Статус = СтатусЗаявки.Победитель;
+						завкаНаПервоеМесто.Статус = СтатусЗаявки.ПризнанаПобедившей;
 				}
 			}
 			UpdateДанныеПротокола(закупка, номерПротокола, результатПроведения);
@@ -54,7 +54,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 		{
 			if (protocolEFApplication == null) return null;
 			Поставщик поставщик = null;
-			var статус = СтатусЗаявки.Отклонена;
+			var статус = СтатусЗаявки.НеДопущена;
 			var appRating = 0;
 			if (protocolEFApplication.admittedInfo?.Item != null)
 				switch (protocolEFApplication.admittedInfo.Item)
@@ -136,7 +136,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				// Only a rejection is applied here; admitted bids keep the status they already
 				// have.
 				if (app.admittedInfo.Item is competitionApp2TypeAdmittedInfoAppNotAdmittedInfo)
-					заявка.Статус = СтатусЗаявки.Отклонена;
+					заявка.Статус = СтатусЗаявки.НеДопущена;
 			}
 			);
 		}
@@ -221,7 +221,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 		{
 			if (protocolEOKApplication == null) return null;
 			Поставщик поставщик = null;
-			var статус = СтатусЗаявки.Отклонена;
+			var статус = СтатусЗаявки.НеДопущена;
 			decimal? price = null;
 
 			if (protocolEOKApplication.admittedInfo?.Item != null)
@@ -230,12 +230,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 					case protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo appAdmittedInfo:
 						// A rating of 1 is the winner and any other admitted rating may still work
 						// under the contract. The price comes from the cost criterion offer.
-						статус = appAdmittedInfo.appRating == 1 ? СтатусЗаявки.Победитель : СтатусЗаявки.ВозможнаРаботаПоКонтракту; price = ReadPrice(appAdmittedInfo.conditionsScoringInfo);
+						статус = appAdmittedInfo.appRating == 1 ? СтатусЗаявки.ПризнанаПобедившей : СтатусЗаявки.Допущена; price = ReadPrice(appAdmittedInfo.conditionsScoringInfo);
 						break;
 					case protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
 						break;
 					case protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo singleAppAdmittedInfo:
-						статус = СтатусЗаявки.ВозможнаРаботаПоКонтракту;
+						статус = СтатусЗаявки.Допущена;
 						price = Fz44XmlReader.TryParseAmount(singleAppAdmittedInfo.finalPrice);	
 						break;
 					default:

@@ -63,7 +63,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (protocolEOKApplication == null)
                 return null;
             var participant = (Поставщик)null;
-            var статус = СтатусЗаявки.Отклонена;
+            var статус = СтатусЗаявки.НеДопущена;
 
             // Both the regular and the single-bid admitted variants mean the bid was reviewed.
             if (protocolEOKApplication.admittedInfo?.Item != null)
@@ -71,10 +71,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 {
                     case protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo _:
                     case protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo _:
-                        статус = СтатусЗаявки.Рассмотрена;
+                        статус = СтатусЗаявки.Допущена;
                         break;
                     case protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
-                        статус = СтатусЗаявки.Отклонена;
+                        статус = СтатусЗаявки.НеДопущена;
                         break;
                 }
 
@@ -120,7 +120,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                                // This step can only mark a bid as rejected. A bid that is admitted
                                // here keeps whatever status the earlier protocol gave it.
                                if (app.admittedInfo.Item is competitionApp2TypeAdmittedInfoAppNotAdmittedInfo)
-                                   x.Статус = СтатусЗаявки.Отклонена;
+                                   x.Статус = СтатусЗаявки.НеДопущена;
                            }));
         }
 
@@ -250,7 +250,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			if (protocolEZKApplication == null)
 				return null;
 			var participant = (Поставщик)null;
-			var статус = СтатусЗаявки.Отклонена;
+			var статус = СтатусЗаявки.НеДопущена;
 
             if (protocolEZKApplication.appParticipantInfo != null)
                 participant = EnsureУчастник(protocolEZKApplication.appParticipantInfo);
@@ -261,10 +261,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     // An admitted-info entry can still carry admitted = false, which counts as a
                     // rejection.
                     case protocolEZK1TypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo admittedInfo:
-                        статус = admittedInfo.admitted ? СтатусЗаявки.Рассмотрена : СтатусЗаявки.Отклонена;
+                        статус = admittedInfo.admitted ? СтатусЗаявки.Допущена : СтатусЗаявки.НеДопущена;
                         break;
                     case protocolEZK1TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
-                        статус = СтатусЗаявки.Отклонена;
+                        статус = СтатусЗаявки.НеДопущена;
                         break;
                 }
 
@@ -281,7 +281,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (protocolEZKApplication == null)
                 return null;
             var participant = (Поставщик)null;
-            var статус = СтатусЗаявки.Отклонена;
+            var статус = СтатусЗаявки.НеДопущена;
             if (protocolEZKApplication.appParticipantInfo != null)
                 participant = EnsureУчастник(protocolEZKApplication.appParticipantInfo);
             var finalPriceString = protocolEZKApplication.finalPrice;
@@ -293,10 +293,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                         // winner or second place. Any other bid is rejected.
                         статус = admittedInfo.admitted 
                             ? PurchaseDataCalculator.CalculateСтатусЗаявки(admittedInfo.resultType) 
-                            : СтатусЗаявки.Отклонена;
+                            : СтатусЗаявки.НеДопущена;
                         break;
                     case protocolEZK2TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
-                        статус = СтатусЗаявки.Отклонена;
+                        статус = СтатусЗаявки.НеДопущена;
                         break;
                 }
             // The price is parsed with the invariant culture and NumberStyles.Any. For example,
@@ -318,9 +318,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // MergeСпособЗакупки.
             return всеСпособыЗакупкиProvider().FirstOrDefault(x =>
                 x.Закон == Закон.ФЗ_44
-                && x.ТипРазмещения == ТипРазмещения.ЗапросКотировокМалогоОбъема
-                && x.ПодтипРазмещения == ПодтипРазмещения.НеЗаполнено
-                && x.СлучайРазмещения == СлучайРазмещения.НеЗаполнено
+                && x.ТипРазмещения == ТипРазмещения.ЗапросКотировок
+                && x.ПодтипРазмещения == ПодтипРазмещения.НеУказан
+                && x.СлучайРазмещения == СлучайРазмещения.НеУказан
                 && x.ВЭлектроннойФорме);
         }
 

@@ -247,10 +247,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
 			// This template is used only to look up a known method: it is compared with each
 			// method on everything but its name, and it is never assigned itself.
-			var способ = new СпособЗакупки {Закон = Закон._2013ФЗ, ТипРазмещения = ТипРазмещения.ВОбоихФорматах, ПодтипРазмещения = ПодтипРазмещения.Перманентный, ВЭлектроннойФорме = false, Перманентный = true };
+			var способ = new СпособЗакупки {Закон = Закон.ФЗ_44, ТипРазмещения = ТипРазмещения.Конкурс, ПодтипРазмещения = ПодтипРазмещения.КонкурсОткрытый, ВЭлектроннойФорме = false, Перманентный = true };
 			if (закупка.СпособЗакупки == null)
 				закупка.СпособЗакупки = new СпособЗакупки();
-			if (закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.Неопределён)
+			if (закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.НеУказан)
 			{
 				// Looks up the known method matching the open-competition template on everything
 				// but its name; FirstOrDefault leaves СпособЗакупки null if no method matches.
@@ -312,12 +312,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			UpdateДанныеПротокола(закупка, protocolNumber, результатПроведения);
 			закупка.EnsureExplicitSpecifiedПроведениеЗакупки().Заявки = заявки;
 
-			var способ = new СпособЗакупки { Закон = Закон._2013ФЗ, ТипРазмещения = ТипРазмещения.ВОбоихФорматах, ПодтипРазмещения = ПодтипРазмещения.Перманентный, ВЭлектроннойФорме = false, Перманентный = true };
+			var способ = new СпособЗакупки { Закон = Закон.ФЗ_44, ТипРазмещения = ТипРазмещения.Конкурс, ПодтипРазмещения = ПодтипРазмещения.КонкурсОткрытый, ВЭлектроннойФорме = false, Перманентный = true };
 
 			// Here the method is replaced when it is null as well as when its type is
 			// undetermined, whereas the multi-application merge first substitutes an empty method
 			// and then checks its type.
-			if (закупка.СпособЗакупки == null || закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.Неопределён)
+			if (закупка.СпособЗакупки == null || закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.НеУказан)
 			{
 				закупка.СпособЗакупки = всеСпособыЗакупкиProvider().FirstOrDefault(x => способ.EqualsБезНаименования(x));
 			}

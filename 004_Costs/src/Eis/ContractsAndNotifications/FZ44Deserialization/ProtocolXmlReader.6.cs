@@ -33,7 +33,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // empty and the purchase is an electronic-shop placement in electronic form. An
                 // existing date is never overwritten.
                 if (!закупка.ExplicitSpecifiedПроведениеЗакупки.ДатаПроведения.HasValue
-                     && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЭлектронныйМагазин
+                     && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.Магазин
                      && закупка.СпособЗакупки.ВЭлектроннойФорме)
                     закупка.ExplicitSpecifiedПроведениеЗакупки.ДатаПроведения = notificationType.createDate.Date;
             }
@@ -63,7 +63,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // Item6 is set only when no application is admitted. Otherwise the existing result
             // stands.
             if (!закупка.EnsureExplicitSpecifiedПроведениеЗакупки().GetЗаявки().Any(z => z.Допущена))
-                закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.Item6;
+                закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок;
         }
 
         private static void ОбновитьЦенуПобедившейЗаявки(Закупка закупка, zfcs_placementResultType notificationType)
@@ -97,13 +97,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             {
                 // A result that already says the contract will surely be concluded is left as is.
                 if (!закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения.КонтрактТочноБудетЗаключен())
-                    закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = РезультатПроведения.Item2;
+                    закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком;
             }
             else if (количествоДопущенных > 1)
             {
                 // Item2, set earlier, is kept even when more than one application is admitted.
-                if (закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения != РезультатПроведения.Item2)
-                    закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.Item7;
+                if (закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения != РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком)
+                    закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.КонтрактБудетЗаключенСПобедителем;
                 return;
             }
             // Reached only when the count is 0 or 1.
@@ -111,10 +111,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // For exactly one admitted application this sets Item2 unconditionally, even over a
             // result kept by the check above.
             if (количествоДопущенных == 1)
-                закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.Item2;
+                закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщиком;
             else if (количествоДопущенных == 0 && ДатаПроведения >= ВСТУПЛЕНИЕ_В_СИЛУ_140_ФЗ_ОТ_2014_06_04
                      && IsПодходитСпособЗакупки(закупка.СпособЗакупки, списокСпособовЗакупкиНетДопущенныхДатаБольше))
-                закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.Item3;
+                закупка.ExplicitSpecifiedПроведениеЗакупки.РезультатПроведения = РезультатПроведения.КонтрактБудетЗаключенСЕдинственнымПоставщикомПоСогласованию;
         }
 
         private static bool ОбработатьУклонениеОтЗаключенияКонтракта(Закупка закупка, zfcs_placementResultType notificationType, int количествоДопущенных)
@@ -135,7 +135,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // count-based result.
             if (notificationType.applications.Any(x => x.journalNumber != уклонившаясяЗаявка.journalNumber && x.result == zfcs_placementResultEnum.Item1))
             {
-                закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = РезультатПроведения.Item8;
+                закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = РезультатПроведения.КонтрактБудетЗаключенСоВторымУчастником;
                 return true;
             }
             // With no other Item1 application and exactly one admitted application, the result is
@@ -143,7 +143,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // rules.
             if (количествоДопущенных == 1)
             {
-                закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = РезультатПроведения.Item4;
+                закупка.EnsureExplicitSpecifiedПроведениеЗакупки().РезультатПроведения = РезультатПроведения.КонтрактНеБудетЗаключенПоставщикУклонился;
                 return true;
             }
             return false;

@@ -85,8 +85,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // ignored, and every other application is marked disqualified, never merely admitted.
             var статус = (protocolZPApplication.bestOffer && protocolZPApplication.bestOfferSpecified) ||
                          (protocolZPApplication.appRating == 1 && protocolZPApplication.appRatingSpecified)
-                             ? Domain.Закупки.СтатусЗаявки.Победитель
-                             : Domain.Закупки.СтатусЗаявки.Дисквалифицирована;
+                             ? Domain.Закупки.СтатусЗаявки.ПризнанаПобедившей
+                             : Domain.Закупки.СтатусЗаявки.НеДопущена;
 
             decimal цена2;
             // A missing participant or a price that does not parse drops the application, and a
@@ -128,8 +128,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // change together.
             var статус = (protocolZPFinalApplication.bestOffer && protocolZPFinalApplication.bestOfferSpecified) ||
                          (protocolZPFinalApplication.appRating == 1 && protocolZPFinalApplication.appRatingSpecified)
-                             ? Domain.Закупки.СтатусЗаявки.Победитель
-                             : Domain.Закупки.СтатусЗаявки.Дисквалифицирована;
+                             ? Domain.Закупки.СтатусЗаявки.ПризнанаПобедившей
+                             : Domain.Закупки.СтатусЗаявки.НеДопущена;
 
             decimal цена2;
             // A missing participant or an unparseable price drops the application, with the same
@@ -644,7 +644,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             UpdateДанныеПротокола(
                 закупка,
                 номерПриказа,
-                protcolEvasion.protocolLot.refusalFact.foundation.GetId() == 606 ? Domain.Закупки.РезультатПроведения.НеЗаключенС : Domain.Закупки.РезультатПроведения.НеЗаключенБС);
+                protcolEvasion.protocolLot.refusalFact.foundation.GetId() == 606 ? Domain.Закупки.РезультатПроведения.КонтрактНеБудетЗаключенЗаказчикОтказался : Domain.Закупки.РезультатПроведения.КонтрактНеБудетЗаключенПоставщикУклонился);
         }
 
         /// <summary>
@@ -676,7 +676,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         /// false, with the reason text only when nsiRejectReason.Item is a string and null
         /// otherwise. Any other object counts as admitted.
         /// </summary>
-        internal static (bool, string) ParseAdmissionResult(object x)
+        internal static (bool isAdmitted, string reason) ParseAdmissionResult(object x)
         {
             if (x == null)
             {

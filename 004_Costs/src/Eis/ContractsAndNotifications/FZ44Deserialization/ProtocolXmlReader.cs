@@ -21,10 +21,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         private readonly Func<IList<СпособЗакупки>> всеСпособыЗакупкиProvider;
 		private СпособЗакупки[] списокСпособовЗакупкиНетДопущенныхДатаБольше = new СпособЗакупки[]
 		{
-			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.МаленькиеЗакупки, ПодтипРазмещения.ЗапросКотировокВЭлектроннойФорме, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
-			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.МаленькиеЗакупки, ПодтипРазмещения.ЗакупкаУЕдинственногоПоставщика, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
-			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.МаленькиеЗакупки, ПодтипРазмещения.ЗакупкаМалогоОбъема, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
-			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.ПланыРазмещенияСПодтипом, ПодтипРазмещения.ЗапросКотировокВЭлектроннойФорме, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
+			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.МалыйОбъем, ПодтипРазмещения.ЗапросКотировок, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
+			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.МалыйОбъем, ПодтипРазмещения.ЗакупкаУЕдинственногоПоставщика, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
+			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.МалыйОбъем, ПодтипРазмещения.ЗакупкаМалогоОбъема, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
+			new СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.ЗапросКотировок, ПодтипРазмещения.ЗапросКотировок, СлучайРазмещения.ОткрытыйЗапросКотировокВЭлектроннойФорме, false, true), 
 		};
 
 		public ProtocolXmlReader(Func<IList<СпособЗакупки>> всеСпособыЗакупкиProvider, ОргПравоваяФормаСправочникLookupService оргПравоваяФормаService, OkeiService okeiService)
@@ -118,16 +118,16 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			{
 				НомерЗаявки = singleApp?.commonInfo?.appNumber,
 				Сумма = singleApp.offerPrice.ToDecimalNull()
-			}, СтатусЗаявки.Допущена_к_участию_в_закупке);
+			}, СтатусЗаявки.Допущена);
 			// Only the not-admitted variant changes the status. An unknown or missing admittedInfo
 			// leaves the bid admitted.
 			if (singleApp?.admittedInfo?.Item is singlePartTypeAdmittedInfoAppNotAdmittedInfo)
 			{
-				result.Статус = СтатусЗаявки.Отклонена;
+				result.Статус = СтатусЗаявки.НеДопущена;
 			}
 			else if (singleApp?.admittedInfo?.Item is singlePartTypeAdmittedInfoAppAdmittedInfo)
 			{
-				result.Статус = СтатусЗаявки.Допущена_к_участию_в_закупке;
+				result.Статус = СтатусЗаявки.Допущена;
 			}
 			return result;
 		}
@@ -241,20 +241,20 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             {
                 if (admittedInfo.Item is competitionApp1TypeAdmittedInfoAppAdmittedInfo)
                 {
-                    return СтатусЗаявки.Допущена_к_участию_в_закупке;
+                    return СтатусЗаявки.Допущена;
                 }
                 if (admittedInfo.Item is competitionApp1TypeAdmittedInfoSingleAppAdmittedInfo)
                 {
-                    return СтатусЗаявки.Допущена_к_участию_в_закупке;
+                    return СтатусЗаявки.Допущена;
                 }
                 if (admittedInfo.Item is competitionApp1TypeAdmittedInfoAppNotAdmittedInfo)
                 {
-                    return СтатусЗаявки.Отклонена;
+                    return СтатусЗаявки.НеДопущена;
                 }
             }
             // A missing or unrecognised admittedInfo is treated as admitted, the same as the
             // default in the singleApp version.
-            return СтатусЗаявки.Допущена_к_участию_в_закупке;
+            return СтатусЗаявки.Допущена;
         }
 
         public static void ОднуПризнаннуюПобедившейВДопущенную(IList<ИнформацияОЗаявках> заявки)
@@ -264,7 +264,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // With zero or several admitted bids nothing changes.
             if (допущеные.Count == 1)
             {
-                допущеные.First().Статус = СтатусЗаявки.Допущена_к_участию_в_закупке;
+                допущеные.First().Статус = СтатусЗаявки.Допущена;
             }
         }
 

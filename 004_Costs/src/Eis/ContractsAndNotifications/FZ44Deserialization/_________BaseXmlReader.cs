@@ -100,7 +100,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         {
             // A purchase method already set is replaced only when its placement type is
             // ОбластьЗакупки.
-            if (закупка.СпособЗакупки == null || закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ОбластьЗакупки) закупка.СпособЗакупки = способ;
+            if (закупка.СпособЗакупки == null || закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.НеУказан) закупка.СпособЗакупки = способ;
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 }
             }
 
-            поставщикВКонтракте.ТипОрганизации = ТипОрганизацииПоставщика.ПоставщикРФ;
+            поставщикВКонтракте.ТипОрганизации = ТипОрганизацииПоставщика.ЮридическоеЛицо;
             поставщикВКонтракте.КраткоеНаименование = sh.ReplaceNon1251CharsWithQuestionMark();
             поставщикВКонтракте.ИНН = поставщик.INN;
             поставщикВКонтракте.КПП = поставщик.KPP;
@@ -159,7 +159,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             поставщикВКонтракте.ДатаПостановкиНаУчет = поставщик.registrationDate;
             // A missing isSubdivision is read as not a branch.
             поставщикВКонтракте.Филиал = поставщик.isSubdivisionSpecified ? поставщик.isSubdivision : false;
-            поставщикВКонтракте.Страна = ГосударствоПоставщика.РФ;
+            поставщикВКонтракте.Страна = ГосударствоПоставщика.РоссийскаяФедерация;
             if (поставщик.contactInfo != null)
             {
                 // Missing name parts leave inner double spaces; only the ends are trimmed.

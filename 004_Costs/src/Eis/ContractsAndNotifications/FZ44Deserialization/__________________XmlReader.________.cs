@@ -84,7 +84,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             }
 
             Поставщик участник = null;
-            СтатусЗаявки статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+            СтатусЗаявки статус = СтатусЗаявки.НеДопущена;
             decimal цена;
 
             switch (protocolEZKApplication.admittedInfo?.Item)
@@ -99,7 +99,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     break;
 
                 case protocolEZK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo appNotAdmittedInfo:
-                    статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+                    статус = СтатусЗаявки.НеДопущена;
                     break;
             }
 
@@ -225,7 +225,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             Поставщик участник = null;
             string цена = null;
-            СтатусЗаявки статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+            СтатусЗаявки статус = СтатусЗаявки.НеДопущена;
 
             if (protocolEZPApplication.appParticipantInfo != null)
             {
@@ -239,22 +239,22 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     break;
 
                 case protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo appAdmittedInfo:
-                    статус = СтатусЗаявки.ЭлектронноДопущена;
+                    статус = СтатусЗаявки.Допущена;
                     цена = appAdmittedInfo.price;
                     break;
 
                 case protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo singleAppAdmittedInfo:
-                    статус = singleAppAdmittedInfo.admitted ? СтатусЗаявки.ЭлектронноДопущена : СтатусЗаявки.ЭлектроннаяНеДопущена;
+                    статус = singleAppAdmittedInfo.admitted ? СтатусЗаявки.Допущена : СтатусЗаявки.НеДопущена;
                     цена = singleAppAdmittedInfo.price;
                     break;
 
                 case protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo appNotAdmittedInfo:
-                    статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+                    статус = СтатусЗаявки.НеДопущена;
                     break;
 
                 // An admittedInfo item of any other type counts as admitted, but with no price.
                 default:
-                    статус = СтатусЗаявки.ЭлектронноДопущена;
+                    статус = СтатусЗаявки.Допущена;
                     break;
             }
 
@@ -279,7 +279,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             Поставщик участник = null;
             string цена = null;
-            СтатусЗаявки статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+            СтатусЗаявки статус = СтатусЗаявки.НеДопущена;
 
             if (protocolEZPFinalApplication.appParticipantInfo != null)
             {
@@ -295,21 +295,21 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
                 case protocolEZP2TypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo appAdmittedInfo:
                     // Rating 1 marks the winner. Any other rating counts only as admitted.
-                    статус = appAdmittedInfo.appRating == 1 ? СтатусЗаявки.ЭлектроннаяПризнанаПобедителем : СтатусЗаявки.ЭлектронноДопущена;
+                    статус = appAdmittedInfo.appRating == 1 ? СтатусЗаявки.ПризнанаПобедившей : СтатусЗаявки.Допущена;
                     цена = appAdmittedInfo.price;
                     break;
 
                 case protocolEZP2TypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo singleAppAdmittedInfo:
-                    статус = singleAppAdmittedInfo.admitted ? СтатусЗаявки.ЭлектронноДопущена : СтатусЗаявки.ЭлектроннаяНеДопущена;
+                    статус = singleAppAdmittedInfo.admitted ? СтатусЗаявки.Допущена : СтатусЗаявки.НеДопущена;
                     цена = singleAppAdmittedInfo.price;
                     break;
 
                 case protocolEZP2TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo appNotAdmittedInfo:
-                    статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+                    статус = СтатусЗаявки.НеДопущена;
                     break;
 
                 default:
-                    статус = СтатусЗаявки.ЭлектронноДопущена;
+                    статус = СтатусЗаявки.Допущена;
                     break;
             }
 
@@ -330,9 +330,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             return всеСпособыЗакупкиProvider()
                 .FirstOrDefault(x =>
                        x.Закон == Закон.ФЗ_44
-                    && x.ТипРазмещения == ТипРазмещения.ЭлектроннаяФорма
-                    && x.ПодтипРазмещения == ПодтипРазмещения.ЭлектронныйАукционЗапросПредложений
-                    && x.СлучайРазмещения == СлучайРазмещения.О
+                    && x.ТипРазмещения == ТипРазмещения.ЗапросПредложений
+                    && x.ПодтипРазмещения == ПодтипРазмещения.НеУказан
+                    && x.СлучайРазмещения == СлучайРазмещения.НеУказан
                     && x.ВЭлектроннойФорме
                 );
         }
@@ -436,7 +436,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             }
 
             Поставщик участник = null;
-            СтатусЗаявки статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+            СтатусЗаявки статус = СтатусЗаявки.НеДопущена;
             decimal цена;
 
             switch (protocolEZKApplication.admittedInfo?.Item)
@@ -449,7 +449,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     break;
 
                 case protocolEZT2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo appNotAdmittedInfo:
-                    статус = СтатусЗаявки.ЭлектроннаяНеДопущена;
+                    статус = СтатусЗаявки.НеДопущена;
                     break;
             }
 

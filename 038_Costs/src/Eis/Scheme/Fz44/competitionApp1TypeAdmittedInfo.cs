@@ -9,10 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class competitionApp1TypeAdmittedInfo {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("appAdmittedInfo", typeof(competitionApp1TypeAdmittedInfoAppAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("appNotAdmittedInfo", typeof(competitionApp1TypeAdmittedInfoAppNotAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("singleAppAdmittedInfo", typeof(competitionApp1TypeAdmittedInfoSingleAppAdmittedInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,10 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class participantType {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("individualPersonForeignStateInfo", typeof(participantTypeIndividualPersonForeignStateInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("individualPersonRFInfo", typeof(participantTypeIndividualPersonRFInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("legalEntityForeignStateInfo", typeof(participantTypeLegalEntityForeignStateInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("legalEntityRFInfo", typeof(participantTypeLegalEntityRFInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

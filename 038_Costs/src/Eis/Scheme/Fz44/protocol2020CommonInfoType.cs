@@ -106,5 +106,17 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.hrefExternalField = value;
             }
         }
+        private System.DateTime procedureDTField;
+
+        /// <remarks/>
+        public System.DateTime procedureDT {
+            get {
+                return this.procedureDTField;
+            }
+            set {
+                this.procedureDTField = value;
+            }
+        }
+
     }
 }

@@ -8,11 +8,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/export/1")]
-    public partial class protocolEF2020FinalPartType {
-        private string appParticipantsInfoField;
+    public partial class protocolEF2020FinalPartType : protocolEF2020FinalType {
+        private protocolEF2020FinalPartTypeAppParticipantsInfo appParticipantsInfoField;
 
         /// <remarks/>
-        public string appParticipantsInfo {
+        public protocolEF2020FinalPartTypeAppParticipantsInfo appParticipantsInfo {
             get {
                 return this.appParticipantsInfoField;
             }

@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEF2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("appAdmittedInfo", typeof(protocolEF2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("appNotAdmittedInfo", typeof(protocolEF2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class protocolEOK1TypeProtocolInfo {
-        private protocolEOK1TypeProtocolInfoApplicationsInfo applicationsInfoField;
+        private competitionApp1Type[] applicationsInfoField;
 
-        private string abandonedReasonField;
+        private abandonedReasonRef abandonedReasonField;
 
         /// <remarks/>
-        public protocolEOK1TypeProtocolInfoApplicationsInfo applicationsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("applicationInfo", IsNullable=false)]
+        public competitionApp1Type[] applicationsInfo {
             get {
                 return this.applicationsInfoField;
             }
@@ -24,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string abandonedReason {
+        public abandonedReasonRef abandonedReason {
             get {
                 return this.abandonedReasonField;
             }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEOK2020FinalPartTypeAppParticipantsInfo {
-        private string appParticipantInfoField;
+        private protocolEOK2020FinalPartTypeAppParticipantsInfoAppParticipantInfo[] appParticipantInfoField;
 
         /// <remarks/>
-        public string appParticipantInfo {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipantInfo")]
+        public protocolEOK2020FinalPartTypeAppParticipantsInfoAppParticipantInfo[] appParticipantInfo {
             get {
                 return this.appParticipantInfoField;
             }

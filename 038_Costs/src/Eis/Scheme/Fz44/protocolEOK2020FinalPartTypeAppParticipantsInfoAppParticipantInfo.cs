@@ -9,15 +9,27 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEOK2020FinalPartTypeAppParticipantsInfoAppParticipantInfo {
-        private string participantInfoField;
+        private participantType participantInfoField;
 
         /// <remarks/>
-        public string participantInfo {
+        public participantType participantInfo {
             get {
                 return this.participantInfoField;
             }
             set {
                 this.participantInfoField = value;
+            }
+        }
+
+        private string appNumberField;
+
+        /// <remarks/>
+        public string appNumber {
+            get {
+                return this.appNumberField;
+            }
+            set {
+                this.appNumberField = value;
             }
         }
 

@@ -33,5 +33,29 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private participantType appParticipantInfoField;
+
+        /// <remarks/>
+        public participantType appParticipantInfo {
+            get {
+                return this.appParticipantInfoField;
+            }
+            set {
+                this.appParticipantInfoField = value;
+            }
+        }
+
+        private string finalPriceField;
+
+        /// <remarks/>
+        public string finalPrice {
+            get {
+                return this.finalPriceField;
+            }
+            set {
+                this.finalPriceField = value;
+            }
+        }
+
     }
 }

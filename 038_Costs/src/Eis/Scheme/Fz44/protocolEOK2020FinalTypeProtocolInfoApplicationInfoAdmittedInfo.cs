@@ -9,10 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfo {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("appAdmittedInfo", typeof(protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("appNotAdmittedInfo", typeof(protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("singleAppAdmittedInfo", typeof(protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEOK2020SecondSectionsPartTypeAppParticipantsInfo {
-        private string appParticipantInfoField;
+        private protocolEOK2020SecondSectionsPartTypeAppParticipantsInfoAppParticipantInfo[] appParticipantInfoField;
 
         /// <remarks/>
-        public string appParticipantInfo {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipantInfo")]
+        public protocolEOK2020SecondSectionsPartTypeAppParticipantsInfoAppParticipantInfo[] appParticipantInfo {
             get {
                 return this.appParticipantInfoField;
             }

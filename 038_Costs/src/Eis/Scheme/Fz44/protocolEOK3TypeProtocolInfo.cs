@@ -9,12 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/export/1")]
     public partial class protocolEOK3TypeProtocolInfo {
-        private string abandonedReasonField;
+        private abandonedReasonRef abandonedReasonField;
 
-        private protocolEOK3TypeProtocolInfoApplicationsInfo applicationsInfoField;
+        private competitionApp2Type[] applicationsInfoField;
 
         /// <remarks/>
-        public string abandonedReason {
+        public abandonedReasonRef abandonedReason {
             get {
                 return this.abandonedReasonField;
             }
@@ -24,7 +24,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public protocolEOK3TypeProtocolInfoApplicationsInfo applicationsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("applicationInfo", IsNullable=false)]
+        public competitionApp2Type[] applicationsInfo {
             get {
                 return this.applicationsInfoField;
             }

@@ -47,5 +47,17 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.commonInfoField = value;
             }
         }
+        private protocolEOKOU1TypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolEOKOU1TypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
+
     }
 }

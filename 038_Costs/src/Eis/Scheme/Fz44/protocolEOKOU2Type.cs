@@ -47,5 +47,17 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.commonInfoField = value;
             }
         }
+        private protocolEOKOU2TypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolEOKOU2TypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
+
     }
 }

@@ -46,5 +46,17 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.commonInfoField = value;
             }
         }
+        private protocolEOKOUSingleAppTypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolEOKOUSingleAppTypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEOKSingleAppTypeProtocolInfo {
-        private string applicationInfoField;
+        private singleAppType[] applicationInfoField;
 
-        private string abandonedReasonField;
+        private abandonedReasonRef abandonedReasonField;
 
         /// <remarks/>
-        public string applicationInfo {
+        [System.Xml.Serialization.XmlElementAttribute("applicationInfo")]
+        public singleAppType[] applicationInfo {
             get {
                 return this.applicationInfoField;
             }
@@ -24,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string abandonedReason {
+        public abandonedReasonRef abandonedReason {
             get {
                 return this.abandonedReasonField;
             }

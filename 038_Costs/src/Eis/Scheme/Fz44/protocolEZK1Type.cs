@@ -47,5 +47,17 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.commonInfoField = value;
             }
         }
+        private protocolEZK1TypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolEZK1TypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
+
     }
 }

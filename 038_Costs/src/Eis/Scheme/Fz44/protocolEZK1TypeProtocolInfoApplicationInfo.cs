@@ -9,5 +9,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEZK1TypeProtocolInfoApplicationInfo {
+        private protocolEZK1TypeProtocolInfoApplicationInfoCommonInfo commonInfoField;
+
+        /// <remarks/>
+        public protocolEZK1TypeProtocolInfoApplicationInfoCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
+
+        private protocolEZK1TypeProtocolInfoApplicationInfoAdmittedInfo admittedInfoField;
+
+        /// <remarks/>
+        public protocolEZK1TypeProtocolInfoApplicationInfoAdmittedInfo admittedInfo {
+            get {
+                return this.admittedInfoField;
+            }
+            set {
+                this.admittedInfoField = value;
+            }
+        }
+
+        private participantType appParticipantInfoField;
+
+        /// <remarks/>
+        public participantType appParticipantInfo {
+            get {
+                return this.appParticipantInfoField;
+            }
+            set {
+                this.appParticipantInfoField = value;
+            }
+        }
+
+        private string finalPriceField;
+
+        /// <remarks/>
+        public string finalPrice {
+            get {
+                return this.finalPriceField;
+            }
+            set {
+                this.finalPriceField = value;
+            }
+        }
+
     }
 }

@@ -10,5 +10,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEZK2020FinalPartTypeAppParticipantsInfo {
 
+        private protocolEZK2020FinalPartTypeAppParticipantsInfoAppParticipantInfo[] appParticipantInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("appParticipantInfo")]
+        public protocolEZK2020FinalPartTypeAppParticipantsInfoAppParticipantInfo[] appParticipantInfo {
+            get {
+                return this.appParticipantInfoField;
+            }
+            set {
+                this.appParticipantInfoField = value;
+            }
+        }
+
     }
 }

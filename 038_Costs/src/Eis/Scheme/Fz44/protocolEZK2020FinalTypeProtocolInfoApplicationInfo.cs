@@ -45,5 +45,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private participantType appParticipantInfoField;
+
+        /// <remarks/>
+        public participantType appParticipantInfo {
+            get {
+                return this.appParticipantInfoField;
+            }
+            set {
+                this.appParticipantInfoField = value;
+            }
+        }
+
     }
 }

@@ -47,5 +47,17 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.commonInfoField = value;
             }
         }
+        private protocolEZK2TypeProtocolInfo protocolInfoField;
+
+        /// <remarks/>
+        public protocolEZK2TypeProtocolInfo protocolInfo {
+            get {
+                return this.protocolInfoField;
+            }
+            set {
+                this.protocolInfoField = value;
+            }
+        }
+
     }
 }

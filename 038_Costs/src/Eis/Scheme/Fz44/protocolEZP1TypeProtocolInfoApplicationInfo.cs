@@ -9,12 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEZP1TypeProtocolInfoApplicationInfo {
-        private string appParticipantInfoField;
+        private participantType appParticipantInfoField;
 
         private protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfo admittedInfoField;
 
         /// <remarks/>
-        public string appParticipantInfo {
+        public participantType appParticipantInfo {
             get {
                 return this.appParticipantInfoField;
             }
@@ -30,6 +30,30 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.admittedInfoField = value;
+            }
+        }
+
+        private protocolEZP1TypeProtocolInfoApplicationInfoCommonInfo commonInfoField;
+
+        /// <remarks/>
+        public protocolEZP1TypeProtocolInfoApplicationInfoCommonInfo commonInfo {
+            get {
+                return this.commonInfoField;
+            }
+            set {
+                this.commonInfoField = value;
+            }
+        }
+
+        private string finalPriceField;
+
+        /// <remarks/>
+        public string finalPrice {
+            get {
+                return this.finalPriceField;
+            }
+            set {
+                this.finalPriceField = value;
             }
         }
 

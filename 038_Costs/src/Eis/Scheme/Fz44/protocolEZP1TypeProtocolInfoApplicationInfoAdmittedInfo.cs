@@ -9,10 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfo {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("appAdmittedInfo", typeof(protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("appNotAdmittedInfo", typeof(protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("singleAppAdmittedInfo", typeof(protocolEZP1TypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,13 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEZP2TypeProtocolInfo {
-        private protocolEZP2TypeProtocolInfoApplicationsInfo[] applicationsInfoField;
+        private protocolEZP2TypeProtocolInfoApplicationInfo[] applicationsInfoField;
 
-        private string abandonedReasonField;
+        private abandonedReasonRef abandonedReasonField;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("applicationsInfo")]
-        public protocolEZP2TypeProtocolInfoApplicationsInfo[] applicationsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("applicationInfo", IsNullable=false)]
+        public protocolEZP2TypeProtocolInfoApplicationInfo[] applicationsInfo {
             get {
                 return this.applicationsInfoField;
             }
@@ -25,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string abandonedReason {
+        public abandonedReasonRef abandonedReason {
             get {
                 return this.abandonedReasonField;
             }

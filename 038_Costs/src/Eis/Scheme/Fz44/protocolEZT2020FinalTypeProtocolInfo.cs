@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class protocolEZT2020FinalTypeProtocolInfo {
-        private string applicationsInfoField;
+        private protocolEZT2020FinalTypeProtocolInfoApplicationInfo[] applicationsInfoField;
 
-        private string abandonedReasonField;
+        private abandonedReasonRef abandonedReasonField;
 
         /// <remarks/>
-        public string applicationsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("applicationInfo", IsNullable=false)]
+        public protocolEZT2020FinalTypeProtocolInfoApplicationInfo[] applicationsInfo {
             get {
                 return this.applicationsInfoField;
             }
@@ -24,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string abandonedReason {
+        public abandonedReasonRef abandonedReason {
             get {
                 return this.abandonedReasonField;
             }

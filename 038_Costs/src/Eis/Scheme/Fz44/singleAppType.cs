@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class singleAppType {
         private singleAppTypeCommonInfo commonInfoField;
 
-        private singleAppTypeOfferPrice offerPriceField;
+        private string offerPriceField;
 
         private singleAppTypeAdmittedInfo admittedInfoField;
 
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public singleAppTypeOfferPrice offerPrice {
+        public string offerPrice {
             get {
                 return this.offerPriceField;
             }

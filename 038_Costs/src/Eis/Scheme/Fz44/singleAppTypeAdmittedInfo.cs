@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class singleAppTypeAdmittedInfo {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("appAdmittedInfo", typeof(singlePartTypeAdmittedInfoAppAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("appNotAdmittedInfo", typeof(singlePartTypeAdmittedInfoAppNotAdmittedInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

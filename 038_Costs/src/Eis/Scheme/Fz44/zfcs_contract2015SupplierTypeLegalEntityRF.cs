@@ -9,11 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeLegalEntityRF {
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmNameField;
+        private string firmNameField;
 
         private string fullNameField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityRFShortName shortNameField;
+        private string shortNameField;
 
         private bool statusSpecifiedField;
 
@@ -31,7 +31,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeLegalEntityRFPostAdressInfo postAdressInfoField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
         private zfcs_contract2015SupplierTypeLegalEntityRFOKTMO OKTMOField;
 
@@ -39,16 +39,16 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isSubdivisionSpecifiedField;
 
-        private string isSubdivisionField;
+        private bool isSubdivisionField;
 
         private zfcs_contract2015SupplierTypeLegalEntityRFContactInfo contactInfoField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityRFContactEMail contactEMailField;
+        private string contactEMailField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityRFLegalForm legalFormField;
+        private zfcs_okopfRef legalFormField;
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmName {
+        public string firmName {
             get {
                 return this.firmNameField;
             }
@@ -68,7 +68,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityRFShortName shortName {
+        public string shortName {
             get {
                 return this.shortNameField;
             }
@@ -158,7 +158,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -198,7 +198,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isSubdivision {
+        public bool isSubdivision {
             get {
                 return this.isSubdivisionField;
             }
@@ -218,7 +218,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -228,7 +228,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityRFLegalForm legalForm {
+        public zfcs_okopfRef legalForm {
             get {
                 return this.legalFormField;
             }

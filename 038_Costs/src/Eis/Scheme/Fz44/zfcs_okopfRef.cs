@@ -21,5 +21,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private string singularNameField;
+
+        /// <remarks/>
+        public string singularName {
+            get {
+                return this.singularNameField;
+            }
+            set {
+                this.singularNameField = value;
+            }
+        }
+
     }
 }

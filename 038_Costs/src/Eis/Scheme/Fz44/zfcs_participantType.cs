@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_participantType {
         private string organizationNameField;
 
-        private zfcs_participantTypeContactInfo contactInfoField;
+        private zfcs_contactPersonType contactInfoField;
 
         private string innField;
 
@@ -21,23 +21,23 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string postAddressField;
 
-        private zfcs_participantTypeContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_participantTypeCountry countryField;
+        private zfcs_countryRef countryField;
 
         private bool statusSpecifiedField;
 
-        private zfcs_participantStatusContract2015Type statusField;
+        private zfcs_participantTypeStatus statusField;
 
-        private string participantTypeField;
+        private zfcs_participantTypeEnum participantTypeField;
 
-        private zfcs_participantTypeContactEMail contactEMailField;
+        private string contactEMailField;
 
-        private zfcs_participantTypeLegalForm legalFormField;
+        private zfcs_okopfRef legalFormField;
 
         private string contactFaxField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmNameField;
+        private string firmNameField;
 
         private string additionalInfoField;
 
@@ -54,7 +54,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_participantTypeContactInfo contactInfo {
+        public zfcs_contactPersonType contactInfo {
             get {
                 return this.contactInfoField;
             }
@@ -104,7 +104,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_participantTypeContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -114,7 +114,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_participantTypeCountry country {
+        public zfcs_countryRef country {
             get {
                 return this.countryField;
             }
@@ -134,7 +134,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_participantStatusContract2015Type status {
+        public zfcs_participantTypeStatus status {
             get {
                 return this.statusField;
             }
@@ -144,7 +144,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string participantType {
+        public zfcs_participantTypeEnum participantType {
             get {
                 return this.participantTypeField;
             }
@@ -154,7 +154,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_participantTypeContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -164,7 +164,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_participantTypeLegalForm legalForm {
+        public zfcs_okopfRef legalForm {
             get {
                 return this.legalFormField;
             }
@@ -184,7 +184,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmName {
+        public string firmName {
             get {
                 return this.firmNameField;
             }

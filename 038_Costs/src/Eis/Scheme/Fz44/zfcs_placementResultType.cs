@@ -15,7 +15,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private System.DateTime createDateField;
 
-        private string resultField;
+        private zfcs_placementResultEnum resultField;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
@@ -49,7 +49,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string result {
+        public zfcs_placementResultEnum result {
             get {
                 return this.resultField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_placementResultTypeApplication {
         private string journalNumberField;
 
-        private string resultField;
+        private zfcs_placementResultEnum resultField;
 
         private string priceField;
 
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string result {
+        public zfcs_placementResultEnum result {
             get {
                 return this.resultField;
             }

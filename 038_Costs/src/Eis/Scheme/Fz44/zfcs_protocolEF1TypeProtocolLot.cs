@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEF1TypeProtocolLot {
-        private string applicationsField;
+        private zfcs_protocolEF1TypeProtocolLotApplication[] applicationsField;
 
         /// <remarks/>
-        public string applications {
+        [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
+        public zfcs_protocolEF1TypeProtocolLotApplication[] applications {
             get {
                 return this.applicationsField;
             }

@@ -8,12 +8,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
-    public partial class zfcs_protocolEF3Type {
+    public partial class zfcs_protocolEF3Type : zfcs_purchaseProtocolEFType {
         private string protocolNumberField;
 
         private System.DateTime signDateField;
 
-        private zfcs_protocolEF3TypeProtocolLot[] protocolLotField;
+        private zfcs_protocolEF3TypeProtocolLot protocolLotField;
 
         private System.DateTime publishDateField;
 
@@ -38,8 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("protocolLot")]
-        public zfcs_protocolEF3TypeProtocolLot[] protocolLot {
+        public zfcs_protocolEF3TypeProtocolLot protocolLot {
             get {
                 return this.protocolLotField;
             }

@@ -9,5 +9,30 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEF3TypeProtocolLot {
+        private zfcs_protocolEF3TypeProtocolLotApplication[] applicationsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
+        public zfcs_protocolEF3TypeProtocolLotApplication[] applications {
+            get {
+                return this.applicationsField;
+            }
+            set {
+                this.applicationsField = value;
+            }
+        }
+
+        private zfcs_abandonedReasonType abandonedReasonField;
+
+        /// <remarks/>
+        public zfcs_abandonedReasonType abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+
     }
 }

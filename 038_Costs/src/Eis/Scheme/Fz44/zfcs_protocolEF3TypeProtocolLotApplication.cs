@@ -9,18 +9,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEF3TypeProtocolLotApplication {
-        private string appParticipantField;
+        private zfcs_participantType[] appParticipantField;
 
-        private string appParticipantInfoField;
+        private participantType appParticipantInfoField;
 
-        private string ItemsElementNameField;
+        private ItemsChoiceType11[] ItemsElementNameField;
 
         private bool appRatingSpecifiedField;
 
-        private string appRatingField;
+        private short appRatingField;
 
         /// <remarks/>
-        public string appParticipant {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipant")]
+        public zfcs_participantType[] appParticipant {
             get {
                 return this.appParticipantField;
             }
@@ -30,7 +31,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appParticipantInfo {
+        public participantType appParticipantInfo {
             get {
                 return this.appParticipantInfoField;
             }
@@ -40,7 +41,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string ItemsElementName {
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemsChoiceType11[] ItemsElementName {
             get {
                 return this.ItemsElementNameField;
             }
@@ -50,6 +53,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public bool appRatingSpecified {
             get {
                 return this.appRatingSpecifiedField;
@@ -60,12 +64,38 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appRating {
+        public short appRating {
             get {
                 return this.appRatingField;
             }
             set {
                 this.appRatingField = value;
+            }
+        }
+
+        private string journalNumberField;
+
+        /// <remarks/>
+        public string journalNumber {
+            get {
+                return this.journalNumberField;
+            }
+            set {
+                this.journalNumberField = value;
+            }
+        }
+
+        private object[] ItemsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("appWinner", typeof(bool))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public object[] Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
             }
         }
 

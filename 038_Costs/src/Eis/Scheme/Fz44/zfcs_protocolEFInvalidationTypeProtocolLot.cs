@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEFInvalidationTypeProtocolLot {
-        private string abandonedReasonField;
+        private zfcs_abandonedReasonType abandonedReasonField;
 
         /// <remarks/>
-        public string abandonedReason {
+        public zfcs_abandonedReasonType abandonedReason {
             get {
                 return this.abandonedReasonField;
             }

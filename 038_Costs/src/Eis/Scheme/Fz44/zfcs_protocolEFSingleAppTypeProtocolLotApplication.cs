@@ -9,15 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEFSingleAppTypeProtocolLotApplication {
-        private zfcs_protocolEFSingleAppTypeProtocolLotApplicationItem[] ItemsField;
+        private object[] ItemsField;
 
-        private string appParticipantInfoField;
+        private participantType appParticipantInfoField;
 
-        private string appParticipantField;
+        private zfcs_participantType[] appParticipantField;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayItemAttribute("Item", IsNullable=false)]
-        public zfcs_protocolEFSingleAppTypeProtocolLotApplicationItem[] Items {
+        [System.Xml.Serialization.XmlElementAttribute("admitted", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("appRejectedReason", typeof(zfcs_appRejectedReasonType))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }
@@ -27,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appParticipantInfo {
+        public participantType appParticipantInfo {
             get {
                 return this.appParticipantInfoField;
             }
@@ -37,7 +38,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appParticipant {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipant")]
+        public zfcs_participantType[] appParticipant {
             get {
                 return this.appParticipantField;
             }

@@ -9,18 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEFSinglePartTypeProtocolLotApplication {
-        private zfcs_protocolEFSinglePartTypeProtocolLotApplicationWinnerPrice winnerPriceField;
+        private string winnerPriceField;
 
         private string journalNumberField;
 
-        private string ItemsField;
+        private object[] ItemsField;
 
-        private string appParticipantInfoField;
+        private participantType appParticipantInfoField;
 
-        private string appParticipantField;
+        private zfcs_participantType[] appParticipantField;
 
         /// <remarks/>
-        public zfcs_protocolEFSinglePartTypeProtocolLotApplicationWinnerPrice winnerPrice {
+        public string winnerPrice {
             get {
                 return this.winnerPriceField;
             }
@@ -40,7 +40,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Items {
+        [System.Xml.Serialization.XmlElementAttribute("admitted", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("appRejectedReason", typeof(zfcs_appRejectedReasonType))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }
@@ -50,7 +52,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appParticipantInfo {
+        public participantType appParticipantInfo {
             get {
                 return this.appParticipantInfoField;
             }
@@ -60,7 +62,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appParticipant {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipant")]
+        public zfcs_participantType[] appParticipant {
             get {
                 return this.appParticipantField;
             }

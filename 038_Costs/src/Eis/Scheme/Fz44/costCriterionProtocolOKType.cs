@@ -1,0 +1,24 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class costCriterionProtocolOKType {
+        private string offerField;
+
+        /// <remarks/>
+        public string offer {
+            get {
+                return this.offerField;
+            }
+            set {
+                this.offerField = value;
+            }
+        }
+    }
+}

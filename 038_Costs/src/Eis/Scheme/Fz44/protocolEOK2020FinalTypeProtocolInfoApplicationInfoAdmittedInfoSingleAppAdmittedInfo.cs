@@ -1,0 +1,24 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class protocolEOK2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo {
+        private string finalPriceField;
+
+        /// <remarks/>
+        public string finalPrice {
+            get {
+                return this.finalPriceField;
+            }
+            set {
+                this.finalPriceField = value;
+            }
+        }
+    }
+}

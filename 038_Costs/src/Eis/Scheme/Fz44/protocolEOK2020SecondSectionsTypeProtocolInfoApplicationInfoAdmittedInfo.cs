@@ -1,0 +1,27 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfo {
+        private object ItemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("appAdmittedInfo", typeof(protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("appNotAdmittedInfo", typeof(protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("singleAppAdmittedInfo", typeof(protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo))]
+        public object Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class protocolEZK1TypeProtocolInfo {
+        private protocolEZK1TypeProtocolInfoApplicationInfo[] applicationsInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("applicationInfo", IsNullable=false)]
+        public protocolEZK1TypeProtocolInfoApplicationInfo[] applicationsInfo {
+            get {
+                return this.applicationsInfoField;
+            }
+            set {
+                this.applicationsInfoField = value;
+            }
+        }
+
+        private abandonedReasonRef abandonedReasonField;
+
+        /// <remarks/>
+        public abandonedReasonRef abandonedReason {
+            get {
+                return this.abandonedReasonField;
+            }
+            set {
+                this.abandonedReasonField = value;
+            }
+        }
+    }
+}

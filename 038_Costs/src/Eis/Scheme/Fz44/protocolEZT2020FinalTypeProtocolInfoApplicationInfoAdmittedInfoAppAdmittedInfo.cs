@@ -1,0 +1,36 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class protocolEZT2020FinalTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo {
+        private bool admittedField;
+
+        /// <remarks/>
+        public bool admitted {
+            get {
+                return this.admittedField;
+            }
+            set {
+                this.admittedField = value;
+            }
+        }
+
+        private int appRatingField;
+
+        /// <remarks/>
+        public int appRating {
+            get {
+                return this.appRatingField;
+            }
+            set {
+                this.appRatingField = value;
+            }
+        }
+    }
+}

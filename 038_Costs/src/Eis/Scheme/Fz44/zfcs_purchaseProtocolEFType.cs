@@ -1,0 +1,24 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_purchaseProtocolEFType {
+        private System.DateTime protocolDateField;
+
+        /// <remarks/>
+        public System.DateTime protocolDate {
+            get {
+                return this.protocolDateField;
+            }
+            set {
+                this.protocolDateField = value;
+            }
+        }
+    }
+}
