@@ -32,7 +32,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             проведениеЗакупки.ДатаПроведения = protocolEOK.commonInfo?.procedureDT.Date;
 
             var заявки = protocolEOK.protocolInfo?.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявкаEOKSST(z))
                 .Where(z=> z != null)
                 .ToList();
@@ -88,7 +88,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // Unlike the other protocols, this one always replaces the stored bids, even with an
             // empty list. The outcome changes only when a failure reason is given.
             закупка.EnsureExplicitSpecifiedПроведениеЗакупки().Заявки = protocolEOKOU1.protocolInfo.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявка(z))
                 .Where(z => z != null)
                 .ToList();
@@ -109,13 +109,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (закупка.ExplicitSpecifiedПроведениеЗакупки?.Заявки.Any() != true)
                 return;
 
-            var заявки = protocolEOKOU2.protocolInfo.applicationsInfo.Maybe()
+            var заявки = protocolEOKOU2.protocolInfo.applicationsInfo.WithEnumerable()
                 .ToList();
             заявки.ForEach(
                 app => закупка.ExplicitSpecifiedПроведениеЗакупки
                            ?.Заявки?.SingleOrDefault(x => x.ИнформацияОЕдиничнойЗаявке?.НомерЗаявки != null
                                                           && x.ИнформацияОЕдиничнойЗаявке?.НомерЗаявки == app.commonInfo.appNumber)
-                           ?.Pipe(x => {
+                           ?.WithDo(x => {
                                x.ИнформацияОЕдиничнойЗаявке.Участник = EnsureУчастник(app.appParticipantInfo);
                                // This step can only mark a bid as rejected. A bid that is admitted
                                // here keeps whatever status the earlier protocol gave it.
@@ -134,12 +134,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // exist.
             if (закупка.ExplicitSpecifiedПроведениеЗакупки?.Заявки.Any() != true)
                 return;
-            var заявки = protocolEOKOU3.protocolInfo.applicationsInfo.Maybe().ToList();
+            var заявки = protocolEOKOU3.protocolInfo.applicationsInfo.WithEnumerable().ToList();
             заявки.ForEach(app => закупка
                 .ExplicitSpecifiedПроведениеЗакупки?
                 .Заявки?
                 .SingleOrDefault(x => x.ИнформацияОЕдиничнойЗаявке?.НомерЗаявки == app.commonInfo.appNumber)
-                .Pipe(x =>
+                .WithDo(x =>
                 {
                     x.ИнформацияОЕдиничнойЗаявке.Участник = EnsureУчастник(app.appParticipantInfo);
                 })
@@ -186,7 +186,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             НомерИДатаПротоколаЭлектронныеЗакупки(protocolEZK.commonInfo, ref номерПротокола, ref датаПротокола);
 
             var заявки = protocolEZK.protocolInfo?.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявкаEZKТолькоРассмотрение(z))
                 .Where(z => z != null)
                 .ToList();
@@ -221,7 +221,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             НомерИДатаПротоколаЭлектронныеЗакупки(protocolEZK.commonInfo, ref номерПротокола, ref датаПротокола);
 
             var заявки = protocolEZK.protocolInfo.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявкаEZKРассмотрениеИОценка(z))
                 .Where(z => z != null)
                 .ToList();
@@ -346,7 +346,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // Bid numbers are compared case-insensitively. The whole matching sequence is
                 // passed to EnsureУчастник, not a single entry.
                 var заявкаУчастник = protocolEZK.appParticipantsInfo
-                    ?.appParticipantInfo.Maybe()
+                    ?.appParticipantInfo.WithEnumerable()
                     .Where(x => номерЗаявки.Equals(x.appNumber, StringComparison.OrdinalIgnoreCase));
                 if (заявкаУчастник != null)
                     участник = EnsureУчастник(заявкаУчастник);

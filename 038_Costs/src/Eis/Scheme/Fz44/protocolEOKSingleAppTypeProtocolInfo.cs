@@ -9,13 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class protocolEOKSingleAppTypeProtocolInfo {
-        private singleAppType[] applicationInfoField;
+        private singleAppType applicationInfoField;
 
         private abandonedReasonRef abandonedReasonField;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute("applicationInfo")]
-        public singleAppType[] applicationInfo {
+        public singleAppType applicationInfo {
             get {
                 return this.applicationInfoField;
             }

@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_admissionResultsAdmissionResult {
-        private string admittedField;
+        private bool admittedField;
 
         /// <remarks/>
-        public string admitted {
+        public bool admitted {
             get {
                 return this.admittedField;
             }

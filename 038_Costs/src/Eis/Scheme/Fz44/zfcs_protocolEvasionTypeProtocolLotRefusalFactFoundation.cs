@@ -9,16 +9,21 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolEvasionTypeProtocolLotRefusalFactFoundation {
-        private string GetIdField;
+        private long idField;
 
         /// <remarks/>
-        public string GetId {
+        public long id {
             get {
-                return this.GetIdField;
+                return this.idField;
             }
             set {
-                this.GetIdField = value;
+                this.idField = value;
             }
+        }
+
+        /// <summary>The foundation's id as a number (the reader compares it with known ids).</summary>
+        public long GetId() {
+            return this.id;
         }
 
     }

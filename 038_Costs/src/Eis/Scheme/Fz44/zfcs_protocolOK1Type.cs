@@ -70,5 +70,18 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private zfcs_protocolOK1TypeProtocolLot[] protocolLotsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("protocolLot", IsNullable=false)]
+        public zfcs_protocolOK1TypeProtocolLot[] protocolLots {
+            get {
+                return this.protocolLotsField;
+            }
+            set {
+                this.protocolLotsField = value;
+            }
+        }
+
     }
 }

@@ -9,5 +9,30 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolOK1TypeProtocolLotApplicationContractCondition {
+        private zfcs_criterionCodeEnum criterionCodeField;
+
+        /// <remarks/>
+        public zfcs_criterionCodeEnum criterionCode {
+            get {
+                return this.criterionCodeField;
+            }
+            set {
+                this.criterionCodeField = value;
+            }
+        }
+
+        private object[] ItemsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("offer", typeof(decimal))]
+        public object[] Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
+
     }
 }

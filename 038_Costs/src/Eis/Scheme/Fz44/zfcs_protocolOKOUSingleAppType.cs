@@ -70,5 +70,31 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private zfcs_protocolOKOUSingleAppTypeProtocolLot[] protocolLotsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("protocolLot", IsNullable=false)]
+        public zfcs_protocolOKOUSingleAppTypeProtocolLot[] protocolLots {
+            get {
+                return this.protocolLotsField;
+            }
+            set {
+                this.protocolLotsField = value;
+            }
+        }
+
+        private bool publishDateSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool publishDateSpecified {
+            get {
+                return this.publishDateSpecifiedField;
+            }
+            set {
+                this.publishDateSpecifiedField = value;
+            }
+        }
+
     }
 }

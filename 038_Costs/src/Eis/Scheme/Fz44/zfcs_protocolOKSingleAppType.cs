@@ -70,5 +70,30 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private zfcs_protocolOKSingleAppTypeProtocolLot[] protocolLotsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("protocolLot", IsNullable=false)]
+        public zfcs_protocolOKSingleAppTypeProtocolLot[] protocolLots {
+            get {
+                return this.protocolLotsField;
+            }
+            set {
+                this.protocolLotsField = value;
+            }
+        }
+
+        private System.DateTime signDateField;
+
+        /// <remarks/>
+        public System.DateTime signDate {
+            get {
+                return this.signDateField;
+            }
+            set {
+                this.signDateField = value;
+            }
+        }
+
     }
 }

@@ -9,14 +9,15 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolZKAfterProlongTypeProtocolLotApplication {
-        private string appParticipantField;
+        private zfcs_participantType[] appParticipantField;
 
         private string priceField;
 
         private zfcs_protocolZKAfterProlongTypeProtocolLotApplicationAdmittedInfo admittedInfoField;
 
         /// <remarks/>
-        public string appParticipant {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipant")]
+        public zfcs_participantType[] appParticipant {
             get {
                 return this.appParticipantField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_protocolZPTypeProtocolLot {
         private zfcs_protocolZPTypeProtocolLotApplication[] applicationsField;
 
-        private string abandonedReasonField;
+        private zfcs_abandonedReasonType abandonedReasonField;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
@@ -25,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string abandonedReason {
+        public zfcs_abandonedReasonType abandonedReason {
             get {
                 return this.abandonedReasonField;
             }

@@ -9,20 +9,21 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_protocolZPTypeProtocolLotApplication {
-        private string appParticipantField;
+        private zfcs_participantType[] appParticipantField;
 
         private string priceField;
 
-        private string bestOfferField;
+        private bool bestOfferField;
 
         private bool bestOfferSpecifiedField;
 
-        private string appRatingField;
+        private int appRatingField;
 
         private bool appRatingSpecifiedField;
 
         /// <remarks/>
-        public string appParticipant {
+        [System.Xml.Serialization.XmlElementAttribute("appParticipant")]
+        public zfcs_participantType[] appParticipant {
             get {
                 return this.appParticipantField;
             }
@@ -42,7 +43,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string bestOffer {
+        public bool bestOffer {
             get {
                 return this.bestOfferField;
             }
@@ -62,7 +63,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string appRating {
+        public int appRating {
             get {
                 return this.appRatingField;
             }

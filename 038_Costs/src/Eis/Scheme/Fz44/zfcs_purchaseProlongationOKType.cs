@@ -59,5 +59,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private System.DateTime scoringProlongationDateField;
+
+        /// <remarks/>
+        public System.DateTime scoringProlongationDate {
+            get {
+                return this.scoringProlongationDateField;
+            }
+            set {
+                this.scoringProlongationDateField = value;
+            }
+        }
+
     }
 }

@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_purchaseProlongationZKType {
         private string purchaseNumberField;
 
-        private zfcs_purchaseProlongationZKTypeOpeningProlongationDate openingProlongationDateField;
+        private System.DateTime openingProlongationDateField;
 
-        private zfcs_purchaseProlongationZKTypeCollectingProlongationDate collectingProlongationDateField;
+        private System.DateTime collectingProlongationDateField;
 
         /// <remarks/>
         public string purchaseNumber {
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_purchaseProlongationZKTypeOpeningProlongationDate openingProlongationDate {
+        public System.DateTime openingProlongationDate {
             get {
                 return this.openingProlongationDateField;
             }
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_purchaseProlongationZKTypeCollectingProlongationDate collectingProlongationDate {
+        public System.DateTime collectingProlongationDate {
             get {
                 return this.collectingProlongationDateField;
             }

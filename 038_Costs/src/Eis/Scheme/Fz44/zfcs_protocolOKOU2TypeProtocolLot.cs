@@ -1,0 +1,25 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_protocolOKOU2TypeProtocolLot {
+        private zfcs_protocolOKOU2TypeProtocolLotApplication[] applicationsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("application", IsNullable=false)]
+        public zfcs_protocolOKOU2TypeProtocolLotApplication[] applications {
+            get {
+                return this.applicationsField;
+            }
+            set {
+                this.applicationsField = value;
+            }
+        }
+    }
+}
