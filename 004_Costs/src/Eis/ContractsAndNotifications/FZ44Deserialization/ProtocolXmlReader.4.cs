@@ -32,7 +32,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             проведениеЗакупки.ДатаПроведения = protocolEOK.commonInfo?.procedureDT.Date;
 
             var заявки = protocolEOK.protocolInfo?.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявкаEOKSST(z))
                 .Where(z=> z != null)
                 .ToList();
@@ -63,7 +63,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (protocolEOKApplication == null)
                 return null;
             var participant = (Поставщик)null;
-            var статус = СтатусЗаявки.Отклонена;
+            var статус = СтатусЗаявки.НеДопущена;
 
             // Both the regular and the single-bid admitted variants mean the bid was reviewed.
             if (protocolEOKApplication.admittedInfo?.Item != null)
@@ -71,10 +71,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 {
                     case protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo _:
                     case protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoSingleAppAdmittedInfo _:
-                        статус = СтатусЗаявки.Рассмотрена;
+                        статус = СтатусЗаявки.Допущена;
                         break;
                     case protocolEOK2020SecondSectionsTypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
-                        статус = СтатусЗаявки.Отклонена;
+                        статус = СтатусЗаявки.НеДопущена;
                         break;
                 }
 
@@ -88,7 +88,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // Unlike the other protocols, this one always replaces the stored bids, even with an
             // empty list. The outcome changes only when a failure reason is given.
             закупка.EnsureExplicitSpecifiedПроведениеЗакупки().Заявки = protocolEOKOU1.protocolInfo.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявка(z))
                 .Where(z => z != null)
                 .ToList();
@@ -109,18 +109,18 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (закупка.ExplicitSpecifiedПроведениеЗакупки?.Заявки.Any() != true)
                 return;
 
-            var заявки = protocolEOKOU2.protocolInfo.applicationsInfo.Maybe()
+            var заявки = protocolEOKOU2.protocolInfo.applicationsInfo.WithEnumerable()
                 .ToList();
             заявки.ForEach(
                 app => закупка.ExplicitSpecifiedПроведениеЗакупки
                            ?.Заявки?.SingleOrDefault(x => x.ИнформацияОЕдиничнойЗаявке?.НомерЗаявки != null
                                                           && x.ИнформацияОЕдиничнойЗаявке?.НомерЗаявки == app.commonInfo.appNumber)
-                           ?.Pipe(x => {
+                           ?.WithDo(x => {
                                x.ИнформацияОЕдиничнойЗаявке.Участник = EnsureУчастник(app.appParticipantInfo);
                                // This step can only mark a bid as rejected. A bid that is admitted
                                // here keeps whatever status the earlier protocol gave it.
                                if (app.admittedInfo.Item is competitionApp2TypeAdmittedInfoAppNotAdmittedInfo)
-                                   x.Статус = СтатусЗаявки.Отклонена;
+                                   x.Статус = СтатусЗаявки.НеДопущена;
                            }));
         }
 
@@ -134,12 +134,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // exist.
             if (закупка.ExplicitSpecifiedПроведениеЗакупки?.Заявки.Any() != true)
                 return;
-            var заявки = protocolEOKOU3.protocolInfo.applicationsInfo.Maybe().ToList();
+            var заявки = protocolEOKOU3.protocolInfo.applicationsInfo.WithEnumerable().ToList();
             заявки.ForEach(app => закупка
                 .ExplicitSpecifiedПроведениеЗакупки?
                 .Заявки?
                 .SingleOrDefault(x => x.ИнформацияОЕдиничнойЗаявке?.НомерЗаявки == app.commonInfo.appNumber)
-                .Pipe(x =>
+                .WithDo(x =>
                 {
                     x.ИнформацияОЕдиничнойЗаявке.Участник = EnsureУчастник(app.appParticipantInfo);
                 })
@@ -186,7 +186,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             НомерИДатаПротоколаЭлектронныеЗакупки(protocolEZK.commonInfo, ref номерПротокола, ref датаПротокола);
 
             var заявки = protocolEZK.protocolInfo?.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявкаEZKТолькоРассмотрение(z))
                 .Where(z => z != null)
                 .ToList();
@@ -221,7 +221,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             НомерИДатаПротоколаЭлектронныеЗакупки(protocolEZK.commonInfo, ref номерПротокола, ref датаПротокола);
 
             var заявки = protocolEZK.protocolInfo.applicationsInfo
-                .Maybe()
+                .WithEnumerable()
                 .Select(z => CreateЗаявкаEZKРассмотрениеИОценка(z))
                 .Where(z => z != null)
                 .ToList();
@@ -250,7 +250,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			if (protocolEZKApplication == null)
 				return null;
 			var participant = (Поставщик)null;
-			var статус = СтатусЗаявки.Отклонена;
+			var статус = СтатусЗаявки.НеДопущена;
 
             if (protocolEZKApplication.appParticipantInfo != null)
                 participant = EnsureУчастник(protocolEZKApplication.appParticipantInfo);
@@ -261,10 +261,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     // An admitted-info entry can still carry admitted = false, which counts as a
                     // rejection.
                     case protocolEZK1TypeProtocolInfoApplicationInfoAdmittedInfoAppAdmittedInfo admittedInfo:
-                        статус = admittedInfo.admitted ? СтатусЗаявки.Рассмотрена : СтатусЗаявки.Отклонена;
+                        статус = admittedInfo.admitted ? СтатусЗаявки.Допущена : СтатусЗаявки.НеДопущена;
                         break;
                     case protocolEZK1TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
-                        статус = СтатусЗаявки.Отклонена;
+                        статус = СтатусЗаявки.НеДопущена;
                         break;
                 }
 
@@ -281,7 +281,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (protocolEZKApplication == null)
                 return null;
             var participant = (Поставщик)null;
-            var статус = СтатусЗаявки.Отклонена;
+            var статус = СтатусЗаявки.НеДопущена;
             if (protocolEZKApplication.appParticipantInfo != null)
                 participant = EnsureУчастник(protocolEZKApplication.appParticipantInfo);
             var finalPriceString = protocolEZKApplication.finalPrice;
@@ -293,10 +293,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                         // winner or second place. Any other bid is rejected.
                         статус = admittedInfo.admitted 
                             ? PurchaseDataCalculator.CalculateСтатусЗаявки(admittedInfo.resultType) 
-                            : СтатусЗаявки.Отклонена;
+                            : СтатусЗаявки.НеДопущена;
                         break;
                     case protocolEZK2TypeProtocolInfoApplicationInfoAdmittedInfoAppNotAdmittedInfo _:
-                        статус = СтатусЗаявки.Отклонена;
+                        статус = СтатусЗаявки.НеДопущена;
                         break;
                 }
             // The price is parsed with the invariant culture and NumberStyles.Any. For example,
@@ -318,9 +318,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // MergeСпособЗакупки.
             return всеСпособыЗакупкиProvider().FirstOrDefault(x =>
                 x.Закон == Закон.ФЗ_44
-                && x.ТипРазмещения == ТипРазмещения.ЗапросКотировокМалогоОбъема
-                && x.ПодтипРазмещения == ПодтипРазмещения.НеЗаполнено
-                && x.СлучайРазмещения == СлучайРазмещения.НеЗаполнено
+                && x.ТипРазмещения == ТипРазмещения.ЗапросКотировок
+                && x.ПодтипРазмещения == ПодтипРазмещения.НеУказан
+                && x.СлучайРазмещения == СлучайРазмещения.НеУказан
                 && x.ВЭлектроннойФорме);
         }
 
@@ -346,7 +346,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // Bid numbers are compared case-insensitively. The whole matching sequence is
                 // passed to EnsureУчастник, not a single entry.
                 var заявкаУчастник = protocolEZK.appParticipantsInfo
-                    ?.appParticipantInfo.Maybe()
+                    ?.appParticipantInfo.WithEnumerable()
                     .Where(x => номерЗаявки.Equals(x.appNumber, StringComparison.OrdinalIgnoreCase));
                 if (заявкаУчастник != null)
                     участник = EnsureУчастник(заявкаУчастник);
