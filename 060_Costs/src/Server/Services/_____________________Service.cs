@@ -225,11 +225,11 @@ namespace Costs.Server.Services
         internal static Mirivex.Domain.Standard_1_2.Закон GetЗакон(ДоляРосТоваровРежим режим) =>
             режим switch
             {
-                ДоляРосТоваровРежим.РасчетУжеВключенныхВПланЗакупокПоставок => Mirivex.Domain.Standard_1_2.Закон.БезЗакона,
-                ДоляРосТоваровРежим.РасчетРазмещаемыхЗакупок => Mirivex.Domain.Standard_1_2.Закон.ФЗ44,
-                ДоляРосТоваровРежим.РасчетПоВсемСпецификациямРазмещаемыхЗакупок => Mirivex.Domain.Standard_1_2.Закон.ФЗ223,
-                ДоляРосТоваровРежим.РасчетПоВсемСпецификациямПоКродам => Mirivex.Domain.Standard_1_2.Закон.ФЗ223,
-                _ => Mirivex.Domain.Standard_1_2.Закон.БезЗакона
+                ДоляРосТоваровРежим.NotSpecified => Mirivex.Domain.Standard_1_2.Закон.НеУказан,
+                ДоляРосТоваровРежим.ФЗ44 => Mirivex.Domain.Standard_1_2.Закон.ФЗ_44,
+                ДоляРосТоваровРежим.ФЗ223_12 => Mirivex.Domain.Standard_1_2.Закон.ФЗ_223,
+                ДоляРосТоваровРежим.ФЗ223_3 => Mirivex.Domain.Standard_1_2.Закон.ФЗ_223,
+                _ => Mirivex.Domain.Standard_1_2.Закон.НеУказан
             };
     }
 }

@@ -49,7 +49,7 @@ namespace Costs.Server.Services.ДоляРосТоваров
             // empty, so GetКвота returns 0 and ApplyПП1875Quotes does nothing. Keys come from the
             // quota's own appendix code, so ToImmutableDictionary throws if two OKPD2 codes map to
             // the same appendix code.
-            _quotes = _доляРосТоваровРежим == ДоляРосТоваровРежим.НацРежим
+            _quotes = _доляРосТоваровРежим == ДоляРосТоваровРежим.ФЗ223_3
                 ? okpd2s.Select(x => _пп1875Service.GetКвота(x)).Where(x => x != null).ToImmutableDictionary(x => x!.КодОКПД2ИзПриложения, x => x!)
                 : ImmutableDictionary<string, Пп1875КвотаInfo>.Empty;
 
@@ -81,7 +81,7 @@ namespace Costs.Server.Services.ДоляРосТоваров
                 .ToDictionary(x => x.СпецификацияGuid, x => x)
                 ;
 
-            bool РежимЗапретыИОграничения(ДоляРосТоваровРежим d) => d == ДоляРосТоваровРежим.Запреты || d == ДоляРосТоваровРежим.Ограничения;
+            bool РежимЗапретыИОграничения(ДоляРосТоваровРежим d) => d == ДоляРосТоваровРежим.ФЗ44 || d == ДоляРосТоваровРежим.ФЗ223_12;
         }
 
         public IReadOnlyList<string> GetСпецификацииПоПостановлениюGuids()
@@ -218,7 +218,7 @@ namespace Costs.Server.Services.ДоляРосТоваров
             var detailsНетПоставок =
                 detailsDtosПлан
                     .Where(план => !спецификацияGuidsЕстьФакт.Contains(план.СпецификацияGuid))
-                    .Where(x => x.СтатусИсполненияКонтракта == СтатусИсполнения.ИсполняетсяДействует)
+                    .Where(x => x.СтатусИсполненияКонтракта == СтатусИсполнения.Исполнение)
                 ;
 
             var result = detailsДляПоставок
@@ -391,8 +391,8 @@ namespace Costs.Server.Services.ДоляРосТоваров
                 return null;
 
             // Text is set only when the flags include ПП1875 or ПП133; other regimes show as null.
-            return режим.Value.HasFlag(ОграниченияПоНацРежиму.ПП1875)
-                || режим.Value.HasFlag(ОграниченияПоНацРежиму.ПП133)
+            return режим.Value.HasFlag(ОграниченияПоНацРежиму.Запрет)
+                || режим.Value.HasFlag(ОграниченияПоНацРежиму.Ограничение)
                 ? режим.ToString()
                 : null;
         }
@@ -405,7 +405,7 @@ namespace Costs.Server.Services.ДоляРосТоваров
 
             // Exact equality, not a flag test: a combined flag value falls to the else branch and
             // is matched only when the code has a single list entry.
-            if (режим == ОграниченияПоНацРежиму.ПП1875 || режим == ОграниченияПоНацРежиму.ПП133)
+            if (режим == ОграниченияПоНацРежиму.Запрет || режим == ОграниченияПоНацРежиму.Ограничение)
             {
                 var found = res.GetBy(режим);
 
