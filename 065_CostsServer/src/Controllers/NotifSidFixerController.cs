@@ -22,7 +22,7 @@ namespace Costs.Server.Controllers
 		{
 			// Checks the notice's specification identifiers against its registry number.
 			return проверкаАктуальностиСпецификацийИзвещенияService
-				.Проверить(args.Спецификации, args.РеестровыйНомерЗакупки);
+				.Проверить(args.Спецификации, args.РеестровыйНомер);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool quantityUndefinedSpecifiedField;
 
-        private string quantityUndefinedField;
+        private bool quantityUndefinedField;
 
         private zfcs_contract2015TypeProductsProduct[] productField;
 
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantityUndefined {
+        public bool quantityUndefined {
             get {
                 return this.quantityUndefinedField;
             }
