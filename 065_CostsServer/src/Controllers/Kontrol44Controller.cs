@@ -87,7 +87,7 @@ namespace Costs.Server.Controllers
                     // item per number is kept. With no item list the dictionary is null.
                     input.ОсобыеЗакупки = tenderPlan20.ОсобыеЗакупки?
                         .Where(x => x.Отменена() == false)
-                        .GroupBy(x => x.РеестровыйНомерППГ ?? string.Empty)
+                        .GroupBy(x => x.РеестровыйНомер ?? string.Empty)
                         .ToDictionary(x => x.Key, y => y.ToList().FirstOrDefault());
                 }
                 var querier = new Контроль44Querier(input, offKbk);
@@ -108,13 +108,13 @@ namespace Costs.Server.Controllers
         {
             // The total-position kind is converted to the special-purchase kind before filtering,
             // since the plan stores special purchases by that kind.
-            return GetИтоговыеПозиции(tenderPlan20, BackendServices.ПГ.КопированиеПГНаНовыйГод.ConvertТипИтоговойПозиции(ТипИтоговойПозиции.ВСоответствииС\u0422РУ),
+            return GetИтоговыеПозиции(tenderPlan20, BackendServices.ПГ.КопированиеПГНаНовыйГод.ConvertТипИтоговойПозиции(ТипИтоговойПозиции.ЗакупкиДо600ЕП),
                                 year);
         }
 
         private System.Collections.Generic.IEnumerable<Контроль44CalculatorInput.ИтоговаяПозиция> GetИтоговыеПозиции600(ПланГрафикЗакупок tenderPlan20, int year)
         {
-            return GetИтоговыеПозиции(tenderPlan20, BackendServices.ПГ.КопированиеПГНаНовыйГод.ConvertТипИтоговойПозиции(ТипИтоговойПозиции.ВСоответствииСКПГ),
+            return GetИтоговыеПозиции(tenderPlan20, BackendServices.ПГ.КопированиеПГНаНовыйГод.ConvertТипИтоговойПозиции(ТипИтоговойПозиции.ЗакупкиУчрежденийКультурыДо600),
                 year);
         }
 

@@ -412,7 +412,7 @@ namespace Costs.Domain.Контракты
 
 		public virtual DateTime? GetДатаРасторжения() => GetРасторжение()?.ДатаРасторженияКонтракта;
 
-		public virtual bool? GetИсполнениеЗавершено()
+		public virtual bool GetИсполнениеЗавершено()
 		{
 			return ИнформацияОбИсполнении.WithEnumerable().Any(x => x.ИсполнениеЗавершено && !x.Canceled);
 		}
@@ -475,6 +475,14 @@ namespace Costs.Domain.Контракты
 		public virtual decimal GetПланОплатыСумма()
 		{
 			return ExplicitSpecifiedПланОплаты.WithEnumerable().Sum(x => x.СуммаВРублях);
+		}
+
+		/// <summary>
+		/// The payment plan rows to be paid from the given year's budget.
+		/// </summary>
+		public virtual decimal GetПланОплатыСумма(int год)
+		{
+			return ExplicitSpecifiedПланОплаты.WithEnumerable().Where(x => x.БудетОплаченоИзБюджета == год).Sum(x => x.СуммаВРублях);
 		}
 
 		/// <summary>

@@ -19,20 +19,20 @@ namespace Costs.Server.Контроль44
         /// <summary>
         /// A purchase without a method is excluded, as is a cancelled one.
         /// </summary>
-        public static readonly Func<Закупка, bool> ЗакупкаВключенаВКонтроль44 = x => (x.СпособЗакупки != null && x.СпособЗакупки.Закон == Mirivex.Domain.Standard_1_2.Закон._44_ФЗ && !x.ЗакупкаОтменена);
+        public static readonly Func<Закупка, bool> ЗакупкаВключенаВКонтроль44 = x => (x.СпособЗакупки != null && x.СпособЗакупки.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && !x.ЗакупкаОтменена);
 
         public static readonly Func<ПозицияПгRepresentation, bool> ПпгВключенаВКонтроль44 = x => x.ВключенаВКонтроль44;
 
         /// <summary>
         /// This matches on the sole-supplier basis alone. Method and outcome are not checked here.
         /// </summary>
-        public static readonly Func<Закупка, bool> ЗакупкаМалыйОбъем100 = x => (x.ОснованиеЗаключенияКонтрактаЕП == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ПП2331);
+        public static readonly Func<Закупка, bool> ЗакупкаМалыйОбъем100 = x => (x.ОснованиеЗаключенияКонтрактаЕП == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600);
 
-        public static readonly Func<Закупка, bool> ЗакупкаМалыйОбъем600 = x => (x.ОснованиеЗаключенияКонтрактаЕП == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ПП2332);
+        public static readonly Func<Закупка, bool> ЗакупкаМалыйОбъем600 = x => (x.ОснованиеЗаключенияКонтрактаЕП == Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиУчрежденийКультурыДо600);
 
         public static readonly Func<Закупка, bool> ЗакупкаЗапросКотировок =
             x => (x.СпособЗакупки != null
-                  && x.СпособЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗапросКотировокЦен
+                  && x.СпособЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЗапросКотировок
                   && БудетЗаключенКонтракт(x));
 
         public static readonly Func<ПозицияПгRepresentation, bool> ПпгЗапросКотировок = x => x.ПпгЗапросКотировок;
@@ -51,8 +51,8 @@ namespace Costs.Server.Контроль44
         /// null, and null is not true, so a sole-supplier purchase not yet held still counts.
         /// </summary>
         public static readonly Func<Закупка, bool> ЗакупкаЕПКромеМалогоОбъема =
-            x => (x.ОснованиеЗаключенияКонтрактаЕП != Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ПП2331
-                  & x.ОснованиеЗаключенияКонтрактаЕП != Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ПП2332
+            x => (x.ОснованиеЗаключенияКонтрактаЕП != Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600
+                  & x.ОснованиеЗаключенияКонтрактаЕП != Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиУчрежденийКультурыДо600
                   && x.СпособЗакупки != null
                   && x.СпособЗакупки.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик
                   && x.ExplicitSpecifiedПроведениеЗакупки?.РезультатПроведения.КонтрактТочноНеБудетЗаключен() != true);
@@ -62,12 +62,12 @@ namespace Costs.Server.Контроль44
         /// closed subtypes, and auctions only with the plain closed subtype.
         /// </summary>
         private static Func<СпособЗакупки, bool> закрытыйСпособ = x => x != null &&
-                                                                       ((x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ОткрытыйКонкурс &&
+                                                                       ((x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Конкурс &&
                                                                          x.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.Закрытый) ||
-                                                                        (x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ОткрытыйКонкурс &&
-                                                                         x.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.ЗакрытыйФиксированныхСтавок) ||
-                                                                        (x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.ОткрытыйКонкурс &&
-                                                                         x.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.ЗакрытыйПовМинЦены) ||
+                                                                        (x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Конкурс &&
+                                                                         x.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.ЗакрытыйСОграниченнымУчастием) ||
+                                                                        (x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Конкурс &&
+                                                                         x.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.ЗакрытыйДвухэтапный) ||
                                                                         (x.ТипРазмещения == Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион &&
                                                                          x.ПодтипРазмещения == Mirivex.Domain.Standard_1_2.ПодтипРазмещения.Закрытый));
         public static readonly Func<Закупка, bool> ЗакупкаЗакрытыйСпособ = x => закрытыйСпособ(x.СпособЗакупки);

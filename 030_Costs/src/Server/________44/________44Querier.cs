@@ -57,7 +57,7 @@ namespace Costs.Server.Контроль44
 		private bool СчитаемРазделБезУчетаКБК(Подраздел подраздел)
 		{
 			// Code-free counting applies only to these two sections, even when the flag is set.
-			return безУчетаКБК && (подраздел == Подраздел.Все || подраздел == Подраздел.МалыйОбъемДо600);
+			return безУчетаКБК && (подраздел == Подраздел.МалыйОбъемДо100 || подраздел == Подраздел.МалыйОбъемДо600);
 		}
 
 		public Контроль44Querier(Контроль44CalculatorInput inputData, bool безУчетаКбк)
@@ -333,7 +333,7 @@ namespace Costs.Server.Контроль44
 		{
 			// Only the whole schedule and small purchases up to the threshold have summary
 			// positions. Any other section throws.
-			if (подраздел == Подраздел.Все)
+			if (подраздел == Подраздел.МалыйОбъемДо100)
 				return inputData.ИтоговыеПозиции100;
 			if (подраздел == Подраздел.МалыйОбъемДо600)
 				return inputData.ИтоговыеПозиции600;
