@@ -89,7 +89,7 @@ namespace Costs.Server.Controllers
                     // disposed without committing and nothing is saved.
                     if (res.IsFail)
                     {
-                        return new ОтчетСмпUpdateResult { Errors = res.ValidationResults };
+                        return new ОтчетСмпUpdateResult { Errors = res.GetValidationResult() };
                     }
                     transaction.Commit();
                     // The new id is copied back so the result carries the stored id; res.Id.Value
@@ -131,14 +131,14 @@ namespace Costs.Server.Controllers
                     var заказчик = GetЗаказчик(customerId, uow);
                     // Only purchases under law 223 are loaded, so purchases under other laws never
                     // enter this report.
-                    var закупки = GetЗакупки(uow, заказчик, year, Закон.Закон223);
+                    var закупки = GetЗакупки(uow, заказчик, year, Закон.ФЗ_223);
                     var calculator = new СМП223DataCalculator(заказчик, year, закупки);
                     return new CustomОтчетСМП223AllData
                     {
                         Расшифровка = EnumHelper<ПоказательОтчетаСМП223>
                             .GetValues()
                             .ToDictionary(x => x, x => (IList<int>)calculator.GetЗакупкаIdsПоПоказателю(x)),
-                        AllDetailDtos = Unproxy(calculator.GetAllDtos(Закон.Закон223)),
+                        AllDetailDtos = Unproxy(calculator.GetAllDtos(Закон.ФЗ_223)),
                     };
                 }
             }

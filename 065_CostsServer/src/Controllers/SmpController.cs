@@ -90,7 +90,7 @@ namespace Costs.Server.Controllers
                     // Unlike the law 223 controller, insert failures share the error check below;
                     // on failure the id falls back to 0 and nothing is committed.
                     var res = Post(true, entity);
-                    updateValidationResult = res.ValidationResults;
+                    updateValidationResult = res.GetValidationResult();
                     entity.Id = res.Id ?? 0;
                 }
                 else
@@ -137,7 +137,7 @@ namespace Costs.Server.Controllers
                             .GetValues()
                             .ToDictionary(x => x, x => (IList<int>)calculator.GetЗакупкаIdsПоПоказателю(x)),
                         _2_3_МалыйОбъем = calculator.ОбъемЗакупокУЕППоПунктамНевыгружаемымНаООС_auto(),
-                        AllDetailDtos = Unproxy(calculator.GetAllDtos(Закон.Закон44))
+                        AllDetailDtos = Unproxy(calculator.GetAllDtos(Закон.ФЗ_44))
 
                     };
                 }

@@ -228,6 +228,15 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// The part of the contract sum given to subcontractors: ПроцентРаботПоСубподряду percent of
+		/// the contract sum, 0 when no percent is set.
+		/// </summary>
+		public virtual decimal GetСуммаРаботПоСубподряду()
+		{
+			return GetСуммаКонтракта() * (ПроцентРаботПоСубподряду ?? 0) / 100;
+		}
+
+		/// <summary>
 		/// The sum before the supplementary agreements: the one given by hand, else the current sum.
 		/// </summary>
 		public virtual decimal GetНачальнаяСуммаКонтракта()

@@ -25,6 +25,7 @@ namespace Costs.Tools.Core
         public decimal НМЦККонтракта { get; set; }
         public decimal НМЦКЗакупки { get; set; }
         public decimal ФактическиОплаченоВГоду { get; set; }
+        public decimal ПоПлануОплатыВГоду { get; set; }
         public РезультатПроведения? РезультатПроведения { get; set; }
         public decimal? ПроцентРаботПоСубподряду { get; set; }
         public bool СМП { get; set; }
