@@ -33,7 +33,7 @@ namespace Costs.Server
 			string licName = string.Empty;
 			if (guard != null)
 			{
-				licName = guard.LicenseInfo.License.Name;
+				licName = guard.LicenseInfo.License?.Name;
 			}
 
 			ExceptionInfoControllerInfo cInfo = new ExceptionInfoControllerInfo()

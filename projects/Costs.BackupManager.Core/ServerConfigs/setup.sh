@@ -12,7 +12,7 @@ mysql -e "CREATE USER IF NOT EXISTS 'costs'@'localhost' IDENTIFIED BY 'costs';
           GRANT ALL PRIVILEGES ON *.* TO 'costs'@'localhost';
           GRANT ALL PRIVILEGES ON *.* TO 'costs'@'127.0.0.1';"
 mkdir -p "$SC"
-for f in "$samples"/*.cfg; do
+for f in "$samples"/*.cfg "$samples"/*.json; do
   install -m644 "$f" "$SC/$(basename "$f")"
 done
 echo "ServerConfigs written to $SC"

@@ -49,7 +49,7 @@ namespace Costs.Server
             configuration.SetProperty("cache.default_expiration", "120");
             configuration.SetProperty("cache.use_sliding_expiration", "true");
 
-            configuration.SetProperty("connection.connection_string", "Database=costs; Data Source=localhost; User Id=root; Password=<password>; Port = 3309; MinimumPoolSize = 1");
+            configuration.SetProperty("connection.connection_string", "Database=costs; Data Source=localhost; User Id=root; Password=<password>; Port = 3309; MinimumPoolSize = 1; GuidFormat = LittleEndianBinary16");
 
             var builder = new ConfigurationBuilder(configuration);
 

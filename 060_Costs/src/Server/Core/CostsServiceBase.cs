@@ -113,7 +113,7 @@ namespace Costs.Server.Core
 			serverStateInfo.StartTime = process.StartTime;
 			serverStateInfo.SessionId = Guid.NewGuid().ToString("N").Substring(0, 16);
 			// При установке (или обновлении) в каталоге установки создается файл, в котором хранится время установки
-			var installFile = new FileInfo(Path.Combine(Path.GetDirectoryName(process.MainModule.FileName), "install_time.txt"));
+			var installFile = new FileInfo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "install_time.txt"));
 			if (installFile.Exists)
 			{
 				serverStateInfo.ServerCompletedInstallationTime = installFile.LastWriteTime;

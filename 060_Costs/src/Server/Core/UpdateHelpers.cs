@@ -42,11 +42,10 @@ namespace Costs.Server.Core
 
                 var clientSetupFileName = "clientsetup-" + version + ".exe";
 
-                var currentProcess = Process.GetCurrentProcess();
                 // The clientsetup folder is found next to the running executable, not under the
                 // installer directory.
                 var clientSetupPath = Path.Combine(
-                    Path.GetDirectoryName(currentProcess.MainModule.FileName),
+                    AppDomain.CurrentDomain.BaseDirectory,
                     CostsPaths.ClientSetupDirName,
                     clientSetupFileName);
 
