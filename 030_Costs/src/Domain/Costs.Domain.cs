@@ -355,7 +355,11 @@ namespace Costs.Domain
 		[Description("Выбор нескольких значений")]
 		ИзменяемаяСНесколькимиЗначениями,
 		[Description("Изменяется заказчиком")]
-		ИзменяетсяЗаказчиком
+		ИзменяетсяЗаказчиком,
+		[Description("Из каталога")]
+		GettingFromCatalog,
+		[Description("Из каталога ГИС ГМП")]
+		GettingFromGisGMPCatalog
 	}
 
 	/// <summary>
@@ -369,7 +373,10 @@ namespace Costs.Domain
 		КТРУ,
 		Кпгз,
 		КтруЛекарств,
-		Unknown = 5
+		Unknown = 5,
+		КОСГУ = 6,
+		КВР = 7,
+		КЭСР = 8
 	}
 
 	/// <summary>

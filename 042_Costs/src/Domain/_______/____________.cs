@@ -137,7 +137,11 @@ namespace Costs.Domain.Закупки
         ALL = 0,
         [Description("Расчеты по контракту в части выплаты аванса подлежат казначейскому сопровождению")]
         [EisMappings.EisCode("ADV")]
-        ADV = 1
+        ADV = 1,
+        [Description("Сопровождение")]
+        Аккомпанемент = 2,
+        [Description("Резервирование")]
+        Резервир = 3
     }
 
     /// <summary>

@@ -127,14 +127,14 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             {
                 case "643":
                 case "RUS":
-                case "RU": return ГосударствоПоставщика.Россия;
+                case "RU": return ГосударствоПоставщика.РоссийскаяФедерация;
                 case "112":
                 case "BLR":
-                case "BY": return ГосударствоПоставщика.Беларусь;
+                case "BY": return ГосударствоПоставщика.РеспубликаБеларусь;
                 case "398":
                 case "KAZ":
-                case "KZ": return ГосударствоПоставщика.Казахстан;
-                default: return ГосударствоПоставщика.Иное;
+                case "KZ": return ГосударствоПоставщика.РеспубликаКазахстан;
+                default: return ГосударствоПоставщика.Другое;
             }
         }
 

@@ -316,7 +316,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.advancePaymentSum?.sumInPercents!=null)
             {
                 mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.advancePaymentSum.sumInPercents;
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Процент;
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.XmlCustomerMaxPrice = TryParseAmount(customerRequirement.maxPrice);
         }
@@ -339,7 +339,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             var текущийГод = contractExecutionPaymentPlan.financingSourcesInfo?.currentYear;
             // An empty financing-source string means no source. A given source is always tagged as
             // the federal budget.
-            var иф = string.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource) ? null : new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = ВидБюджета.Федеральный };
+            var иф = string.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource) ? null : new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = ВидБюджета.ФедеральныйБюджет };
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.ВНацПроект = contractExecutionPaymentPlan?.targetArticlesInfo?.targetArticleInfo?.Length > 0;
 
             if (contractExecutionPaymentPlan?.budgetFinancings?.budgetFinancing?.Any() == true)
@@ -361,7 +361,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         private void MergeБезКбкПланОплаты(System.Collections.Generic.ICollection<ПланОплатыЗакупки> explicitSpecifiedПланыОплаты, int currentYear, zfcs_purchasePlanFinanceResourcesType financeInfo, ИсточникФинансирования иф)
         {
             // All plans without a budget code share this one all-zero code.
-            var кбк = new КБК("00000000000000000000") { ТипКБК = ТипКБК.ПланированиеЗакупок };
+            var кбк = new КБК("00000000000000000000") { ТипКБК = ТипКБК.После2016 };
             // Year offsets 0 to 3 map to the current year, the next two years, and the years after
             // those. For example, with a current year of Y, subsecYears is booked under Y+3.
             AddYearToПланыОплаты(кбк, financeInfo.currentYear, currentYear, explicitSpecifiedПланыОплаты, иф);
@@ -389,7 +389,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             foreach (var budgetFinancing in budgetFinancings.budgetFinancing)
             {
-                var кбк = new КБК(budgetFinancing.KBKCode) { ТипКБК = ТипКБК.ПланированиеЗакупок };
+                var кбк = new КБК(budgetFinancing.KBKCode) { ТипКБК = ТипКБК.После2016 };
                 AddYear(кбк, budgetFinancing.KBKYearsInfo.currentYear, 0);
                 AddYear(кбк, budgetFinancing.KBKYearsInfo.firstYear, 1);
                 AddYear(кбк, budgetFinancing.KBKYearsInfo.secondYear, 2);
@@ -469,7 +469,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             {
                 // Seventeen zeros are placed before the KVR code, so only the expense-type tail of
                 // the budget code carries meaning.
-                var кбк = new КБК("0".Repeat(17) + kvrInfo.KVR.code) { ТипКБК = ТипКБК.ПланированиеЗакупок };
+                var кбк = new КБК("0".Repeat(17) + kvrInfo.KVR.code) { ТипКБК = ТипКБК.После2016 };
                 AddYear(кбк, kvrInfo.KVRYearsInfo.currentYear, 0);
                 AddYear(кбк, kvrInfo.KVRYearsInfo.firstYear, 1);
                 AddYear(кбк, kvrInfo.KVRYearsInfo.secondYear, 2);

@@ -57,12 +57,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (sum.HasValue)
             {
                 обеспечениеКонтракта.РазмерОбеспечения = sum.Value;
-                обеспечениеКонтракта.ТипРазмераОбеспечения = ТипРазмераОбеспечения.Сумма;
+                обеспечениеКонтракта.ТипРазмераОбеспечения = ТипРазмераОбеспечения.Рубли;
             }
             else if (paymentInfo.partSpecified)
             {
                 обеспечениеКонтракта.РазмерОбеспечения = (decimal)paymentInfo.part;
-                обеспечениеКонтракта.ТипРазмераОбеспечения = ТипРазмераОбеспечения.Процент;
+                обеспечениеКонтракта.ТипРазмераОбеспечения = ТипРазмераОбеспечения.Проценты;
             }
 
             // The payment procedure is overwritten only by non-empty text, so an empty element
@@ -184,7 +184,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             // Set only when the choice element is GovernmentPurchase and its value is true. Any
             // other choice yields false.
-            priority.ГосОборонЗаказ = commonInfo.ItemElementName == ItemChoiceType82.GovernmentPurchase && commonInfo.Item;
+            priority.ГосОборонЗаказ = commonInfo.ItemElementName == ItemChoiceType82.isGOZ && commonInfo.Item;
 
             if (commonInfo.ETP != null)
             {
@@ -263,7 +263,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 return;
             }
 
-            mergeIn.Set(preferenceOrRequirementInfo.AsEnumerable().ToList());
+            ПреференцииИТребованияEnumMapper.Set(mergeIn, preferenceOrRequirementInfo.AsEnumerable().ToList());
         }
 
         private void MergestagesInfoTypeStageInfos(ПланированиеЗакупки планирование, stagesInfoTypeStageInfo[] stagesInfo)
@@ -328,10 +328,10 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                         этап.StartDateOffsetType = ParseDayType(relative.startDayType);
                     // The fallback runs after the parse, so both a missing day type and an
                     // unrecognised one end up as calendar days.
-                    этап.StartDateOffsetType ??= ТипДней.КалендарныеДни;
+                    этап.StartDateOffsetType ??= ТипДней.Календарные;
                     if (relative.termDayTypeSpecified)
                         этап.EndDateOffsetType = ParseDayType(relative.termDayType);
-                    этап.EndDateOffsetType ??= ТипДней.КалендарныеДни;
+                    этап.EndDateOffsetType ??= ТипДней.Календарные;
                     break;
             }
         }
@@ -412,13 +412,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     if (relative.startDayTypeSpecified)
                         планирование.ТипДнейСДатыЗаключенияКонтракта = ParseDayType(relative.startDayType);
                     else
-                        планирование.ТипДнейСДатыЗаключенияКонтракта = ТипДней.КалендарныеДни;
+                        планирование.ТипДнейСДатыЗаключенияКонтракта = ТипДней.Календарные;
 
                     планирование.ДнейСДатыНачалаИсполненияКонтракта = (int)relative.term;
                     if (relative.termDayTypeSpecified)
                         планирование.ТипДнейСДатыНачалаИсполненияКонтракта = ParseDayType(relative.termDayType);
                     else 
-                        планирование.ТипДнейСДатыНачалаИсполненияКонтракта = ТипДней.КалендарныеДни;
+                        планирование.ТипДнейСДатыНачалаИсполненияКонтракта = ТипДней.Календарные;
                     break;
             }
         }
@@ -427,8 +427,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         {
             switch (dayType)
             {
-                case dayType.BusinessDays: return ТипДней.РабочиеДни;
-                case dayType.CalendarDays: return ТипДней.КалендарныеДни;
+                case dayType.BusinessDays: return ТипДней.Рабочие;
+                case dayType.CalendarDays: return ТипДней.Календарные;
                 default: return null;
             }
         }
@@ -461,7 +461,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 {
                     foreach (var budgetFinancing in stageInfo.budgetFinancingsInfo)
                     {
-                        var кбк = new КБК(budgetFinancing.KBK) { ТипКБК = ТипКБК.Стандартный };
+                        var кбк = new КБК(budgetFinancing.KBK) { ТипКБК = ТипКБК.После2016 };
                         AddYear(кбк, budgetFinancing.paymentYearInfo.currentYear, defaultCurrentYear, этап);
                         AddYear(кбк, budgetFinancing.paymentYearInfo.firstYear, defaultCurrentYear + 1, этап);
                         AddYear(кбк, budgetFinancing.paymentYearInfo.secondYear, defaultCurrentYear + 2, этап);
@@ -473,7 +473,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 {
                     // Nonbudget financing has no KBK, so an all-zero standard code stands in. Only
                     // the expense kind and the articles are filled in on it.
-                    var кбк = new КБК("00000000000000000000") { ТипКБК = ТипКБК.Стандартный };
+                    var кбк = new КБК("00000000000000000000") { ТипКБК = ТипКБК.После2016 };
 
                     // The newer structure is read only when exactly one KVR entry exists. Its
                     // years count from the currentYear given in the XML, not from

@@ -181,7 +181,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             else if (restrictionsInfo.isPreferenseRFPurchaseObjectsSpecified &&
                      restrictionsInfo.isPreferenseRFPurchaseObjects)
             {
-                ограничения |= ОграниченияПоНацРежиму.РоссийскиеПредложения;
+                ограничения |= ОграниченияПоНацРежиму.Преимущество;
             }
             спецификацияЗакупки.НацРежим = ограничения;
             спецификацияЗакупки.ИсключенияНацРежим = restrictionsInfo.isImposibilityProhibitionSpecified &&

@@ -109,7 +109,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             }
             else
                 result = new ОбеспечениеЗакупки(ParseAmount(paymentInfoType.amount),
-                    ТипРазмераОбеспечения.РубШтуки,
+                    ТипРазмераОбеспечения.Рубли,
                     paymentInfoType.procedureInfo,
                     платежныйРеквизит);
             result.КодПоступления = paymentInfoType.receiptCode.MapEisCode<КодПоступленияСредств>();
@@ -182,7 +182,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 mergeIn.ИнформацияОбИнтеграцииСООС.РеестровыйНомерППГ = tenderPlanInfo.PositionNumber;
                 mergeIn.ИнформацияОбИнтеграцииСООС.РеестровыйНомерПланаГрафикаЯвный = tenderPlanInfo.PlanNumber;
                 mergeIn.ИнформацияОбИнтеграцииСООС.ТипПланаГрафика = tenderPlanInfo.ТипПГ;
-                if (mergeIn.ИнформацияОбИнтеграцииСООС.ТипПланаГрафика == ТипПланаГрафика.ПланЗакупокнаСрокДействияНПА)
+                if (mergeIn.ИнформацияОбИнтеграцииСООС.ТипПланаГрафика == ТипПланаГрафика.С2020года)
                 {
                     // Only plans of this type carry an in-plan purchase number, which is taken
                     // from the purchase code. That code must already be set, either from the
@@ -198,7 +198,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     {
                         // Medicines by medical indication override the placement case only for
                         // non-competitive procurement methods.
-                        if (mergeIn.СпособЗакупки.ТипРазмещения == ТипРазмещения.НеконкурентныйСпособ)
+                        if (mergeIn.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик)
                             mergeIn.СпособЗакупки.СлучайРазмещения = СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям;
                     }
                 }
@@ -264,7 +264,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.contractConditionsInfo?.advancePaymentSum?.sumInPercents != null)
             {
                 mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.contractConditionsInfo.advancePaymentSum.sumInPercents;
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.НоминальнойСуммыКонтрактаВПроцентах;
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
         }
 
@@ -316,7 +316,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // both it and currentYear stay null, which rules out the no-KBK branch below.
                 иф = new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource);
                 currentYear = contractExecutionPaymentPlan.financingSourcesInfo.currentYear;
-                иф.ВидБюджета = ВидБюджета.Федеральный;
+                иф.ВидБюджета = ВидБюджета.ФедеральныйБюджет;
             }
             else
             {
@@ -352,7 +352,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             financeResourcesType1 financeInfo, ИсточникФинансирования иф)
         {
             // Plans without a budget code share one all-zero code marked as unused.
-            var кбк = new КБК("00000000000000000000") { ТипКБК = ТипКБК.БезИспользования };
+            var кбк = new КБК("00000000000000000000") { ТипКБК = ТипКБК.После2016 };
 
             // Year offsets: currentYear maps to the given year, firstYear to +1, secondYear to +2,
             // and subsecYears to +3. For example, with 2024 the sums land on 2024, 2025, 2026 and
@@ -408,7 +408,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             foreach (var движениеСредств in budgetFinancings.budgetFinancing)
             {
                 // Each row's KBK is tagged as unused, the same way the no-KBK path tags its code.
-                var кбк = new КБК(движениеСредств.KBKCode){ ТипКБК = ТипКБК.БезИспользования };
+                var кбк = new КБК(движениеСредств.KBKCode){ ТипКБК = ТипКБК.После2016 };
                 AddYear(кбк, движениеСредств.KBKYearsInfo.currentYear, 0);
                 AddYear(кбк, движениеСредств.KBKYearsInfo.firstYear, 1);
                 AddYear(кбк, движениеСредств.KBKYearsInfo.secondYear, 2);
@@ -422,7 +422,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             var item = purchaseObject.Item as purchaseObjectsTypePurchaseObjectKTRU;
             // Characteristics are read only for specifications classified as KTRU/OKPD2; other
             // classifiers keep their current list.
-            if (спецификацияЗакупки.КлассификаторКода == КлассификаторКода.КТРУОКПД2)
+            if (спецификацияЗакупки.КлассификаторКода == КлассификаторКода.КТРУ)
             {
                 if (item?.characteristics != null)
                 {
@@ -463,7 +463,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     switch (загзвестич.kind)
                     {
                         case ktruCharacteristicKindType.StableХарактеристика:
-                            handmadeChar.Вид = ВидИзмененияХарактеристики.StableХарактеристика;
+                            handmadeChar.Вид = ВидИзмененияХарактеристики.Неизменяемая;
                             break;
                         case ktruCharacteristicKindType.GettingFromCatalog:
                             handmadeChar.Вид = ВидИзмененияХарактеристики.GettingFromCatalog;

@@ -317,7 +317,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 					Ограничение = (Ограничения) maybeEnum
 				}.AsEnumerable());
 
-				if (ограничение == Ограничения.Не14)
+				if (ограничение == Ограничения.ЗапретНаИностранныеТовары)
 				{
 					if (item.Item is restrictionSt14Type restrictionSt14NpaRef)
 					{

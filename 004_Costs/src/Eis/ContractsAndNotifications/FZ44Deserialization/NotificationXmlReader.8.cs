@@ -101,7 +101,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 				}
 				else {
 					Warn($"Способ закупки {code} не поддерживается");
-					mergeIn.СпособЗакупки = всеСпособыЗакупкиProvider().FirstOrDefault(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Неизвестен && x.Перманентный);
+					mergeIn.СпособЗакупки = всеСпособыЗакупкиProvider().FirstOrDefault(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.НеУказан && x.Перманентный);
 				}
 			}
 		}
@@ -126,7 +126,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 			var p = GetПлатежныеРеквизиты(paymentInfoType);
 			var размерОбеспечения = new ОбеспечениеЗакупки(
 				ParseAmount(paymentInfoType.amount),
-				ТипРазмераОбеспечения.ВБольшинстве,
+				ТипРазмераОбеспечения.Рубли,
 				paymentInfoType.procedureInfo, p
 				);
 			return new ОбеспечениеЗаявок(размерОбеспечения);
@@ -187,7 +187,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 				foreach (var budgetFinancing in budgetFinancings.budgetFinancing.WithEnumerable()) {
 					if (budgetFinancing.KBKYearsInfo != null) {
 						var кбк = new КБК(budgetFinancing.KBKCode) {
-							ТипКБК = ТипКБК.ПоРасходам
+							ТипКБК = ТипКБК.После2016
 						};
 
 						decimal? currentYearSum = budgetFinancing.KBKYearsInfo.currentYear.ToDecimalNull();
@@ -224,7 +224,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 			if (nonbudgetFinancings != null && годПубликацииИзвещения.HasValue) {
 				decimal? totalSum = boInfo.nonbudgetFinancings.totalSum.ToDecimalNull();
 				var кбк = new КБК("00000000000000000000") {
-					ТипКБК = ТипКБК.ПоРасходам
+					ТипКБК = ТипКБК.После2016
 				};
 				if (totalSum != null && totalSum != 0) {
 					yield return new ПланОплатыЗакупки(годПубликацииИзвещения.Value, кбк, null)
@@ -303,7 +303,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 			if (customerDrugQuantitiesUndefinedQuantity == null && purchaseQuantity != null) {
 				спецификацияЗакупки.Количество = purchaseQuantity.Value;
 			}
-			спецификацияЗакупки.ТипОбъектаЗакупки = Costs.Domain.Контракты.ТипОбъектаЗакупки.ЛекарственныйПрепарат;
+			спецификацияЗакупки.ТипОбъектаЗакупки = Costs.Domain.Контракты.ТипОбъектаЗакупки.Товар;
 			ReadRestrictions(спецификацияЗакупки, drugsPurchaseObjectInfo.restrictionsInfo);
 			return спецификацияЗакупки;
 		}

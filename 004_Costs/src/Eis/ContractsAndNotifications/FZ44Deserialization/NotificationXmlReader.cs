@@ -108,7 +108,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // A financing source named in the document is always recorded as federal budget. An
             // empty name gives a null source.
             var source = !string.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource)
-                ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = ВидБюджета.Федеральный }
+                ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = ВидБюджета.ФедеральныйБюджет }
                 : null;
 
             // This is true only when at least one target article is listed. A missing or empty
@@ -343,7 +343,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // the КТРУ code.
                 позицияСпецификацииЗакупки.УточнениеОКПД2 = kTRU?.OKPD2?.OKPDCode;
             }
-            позицияСпецификацииЗакупки.МедИзделие = purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct ? Domain.Контракты.МедИзделиеEnum.ЯвляетсяМедИзделием : Domain.Контракты.МедИзделиеEnum.НеЯвляетсяМедИзделием;
+            позицияСпецификацииЗакупки.МедИзделие = purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct ? Domain.Контракты.МедИзделиеEnum.МедИзделие : Domain.Контракты.МедИзделиеEnum.НеМедИзделие;
 
             if (purchaseObject.Item != null)
             {
@@ -390,7 +390,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 productTypeEnumType.Выполнениеработ => Domain.Контракты.ТипОбъектаЗакупки.Работа,
                 productTypeEnumType.Оказаниеуслуг => Domain.Контракты.ТипОбъектаЗакупки.Услуга,
                 productTypeEnumType.Поставкатоваров => Domain.Контракты.ТипОбъектаЗакупки.Товар,
-                _ => Domain.Контракты.ТипОбъектаЗакупки.Пусто
+                _ => Domain.Контракты.ТипОбъектаЗакупки.НеВыбрано
             };
         }
 

@@ -73,7 +73,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource);
                 текущийГод = contractExecutionPaymentPlan.financingSourcesInfo.currentYear;
                 // A named financing source is always treated as the federal budget here.
-                источникФинансирования.ВидБюджета = Mirivex.Domain.Standard_1_2.ВидБюджета.Федеральный;
+                источникФинансирования.ВидБюджета = Mirivex.Domain.Standard_1_2.ВидБюджета.ФедеральныйБюджет;
             }
             else
             {
@@ -247,8 +247,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             // A medical product is recorded only when the flag is both specified and true.
             спецификация.МедИзделие = purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct
-                ? МедИзделиеEnum.Да
-                : МедИзделиеEnum.Нет;
+                ? МедИзделиеEnum.МедИзделие
+                : МедИзделиеEnum.НеМедИзделие;
 
             if (purchaseObject.Item != null)
             {

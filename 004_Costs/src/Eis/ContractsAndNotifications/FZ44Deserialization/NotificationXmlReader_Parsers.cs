@@ -298,7 +298,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			if (customerRequirement.contractConditionsInfo?.advancePaymentSum?.sumInPercents > 0)
             {
 	            закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.contractConditionsInfo.advancePaymentSum.sumInPercents;
-	            закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Процент;
+	            закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты;
 			}
         }
 

@@ -11,6 +11,8 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class BOBudgetFinancingsType {
         private BOBudgetFinancingsTypeBudgetFinancing[] budgetFinancingField;
 
+        private int currentYearField;
+
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("budgetFinancing")]
         public BOBudgetFinancingsTypeBudgetFinancing[] budgetFinancing {
@@ -19,6 +21,16 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.budgetFinancingField = value;
+            }
+        }
+
+        /// <remarks/>
+        public int currentYear {
+            get {
+                return this.currentYearField;
+            }
+            set {
+                this.currentYearField = value;
             }
         }
 

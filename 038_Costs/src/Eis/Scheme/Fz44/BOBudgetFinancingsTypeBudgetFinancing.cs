@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class BOBudgetFinancingsTypeBudgetFinancing {
+        private string KBKCodeField;
+
+        private financeResourcesType1 KBKYearsInfoField;
+
+        /// <remarks/>
+        public string KBKCode {
+            get {
+                return this.KBKCodeField;
+            }
+            set {
+                this.KBKCodeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public financeResourcesType1 KBKYearsInfo {
+            get {
+                return this.KBKYearsInfoField;
+            }
+            set {
+                this.KBKYearsInfoField = value;
+            }
+        }
+
     }
 }

@@ -9,14 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class ETPRef {
-        private ETPRefCode codeField;
+        private string codeField;
 
         private ETPRefName nameField;
 
         private ETPRefUrl urlField;
 
         /// <remarks/>
-        public ETPRefCode code {
+        public string code {
             get {
                 return this.codeField;
             }

@@ -11,6 +11,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class KVRFinancingsType {
         private KVRFinancingsTypeKVRInfo[] KVRInfoField;
 
+        private int currentYearField;
+
+        private bool currentYearFieldSpecified;
+
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("KVRInfo")]
         public KVRFinancingsTypeKVRInfo[] KVRInfo {
@@ -19,6 +23,27 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.KVRInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public int currentYear {
+            get {
+                return this.currentYearField;
+            }
+            set {
+                this.currentYearField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool currentYearSpecified {
+            get {
+                return this.currentYearFieldSpecified;
+            }
+            set {
+                this.currentYearFieldSpecified = value;
             }
         }
 

@@ -9,6 +9,54 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class customerRequirementEZPTypeContractConditionsInfoContractExecutionPaymentPlan {
+        private customerRequirementTypeContractConditionsInfoContractExecutionPaymentPlanFinancingSourcesInfo financingSourcesInfoField;
+
+        private BOBudgetFinancingsType budgetFinancingsField;
+
+        private KVRFinancingsType KVRsInfoField;
+
+        private targetArticleFinancingsType targetArticlesInfoField;
+
+
+        /// <remarks/>
+        public customerRequirementTypeContractConditionsInfoContractExecutionPaymentPlanFinancingSourcesInfo financingSourcesInfo {
+            get {
+                return this.financingSourcesInfoField;
+            }
+            set {
+                this.financingSourcesInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public BOBudgetFinancingsType budgetFinancings {
+            get {
+                return this.budgetFinancingsField;
+            }
+            set {
+                this.budgetFinancingsField = value;
+            }
+        }
+
+        /// <remarks/>
+        public KVRFinancingsType KVRsInfo {
+            get {
+                return this.KVRsInfoField;
+            }
+            set {
+                this.KVRsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public targetArticleFinancingsType targetArticlesInfo {
+            get {
+                return this.targetArticlesInfoField;
+            }
+            set {
+                this.targetArticlesInfoField = value;
+            }
+        }
 
     }
 }

@@ -5,9 +5,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class dayType {
+    public enum dayType {
+        /// <remarks/>
+        BusinessDays,
+        /// <remarks/>
+        CalendarDays,
     }
 }

@@ -11,6 +11,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class maxPriceInfoType {
         private string maxPriceField;
 
+        private bool isContractPriceFormulaField;
+
+        private bool isContractPriceFormulaFieldSpecified;
+
         /// <remarks/>
         public string maxPrice {
             get {
@@ -18,6 +22,27 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.maxPriceField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool isContractPriceFormula {
+            get {
+                return this.isContractPriceFormulaField;
+            }
+            set {
+                this.isContractPriceFormulaField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isContractPriceFormulaSpecified {
+            get {
+                return this.isContractPriceFormulaFieldSpecified;
+            }
+            set {
+                this.isContractPriceFormulaFieldSpecified = value;
             }
         }
 

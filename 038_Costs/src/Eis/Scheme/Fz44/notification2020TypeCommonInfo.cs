@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notification2020TypeCommonInfo : notification2020CommonInfoType {
+        private string purchaseObjectInfoField;
+
+
+        /// <remarks/>
+        public string purchaseObjectInfo {
+            get {
+                return this.purchaseObjectInfoField;
+            }
+            set {
+                this.purchaseObjectInfoField = value;
+            }
+        }
 
     }
 }

@@ -11,6 +11,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class stagesInfoTypeStageInfoNonbudgetFinancingInfo {
         private stagesInfoTypeStageInfoNonbudgetFinancingInfoTargetArticlesInfo targetArticlesInfoField;
 
+        private KVRFinancingsType KVRsInfoField;
+
+        private financeResourcesType1 paymentYearInfoField;
+
         /// <remarks/>
         public stagesInfoTypeStageInfoNonbudgetFinancingInfoTargetArticlesInfo targetArticlesInfo {
             get {
@@ -18,6 +22,26 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.targetArticlesInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public KVRFinancingsType KVRsInfo {
+            get {
+                return this.KVRsInfoField;
+            }
+            set {
+                this.KVRsInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public financeResourcesType1 paymentYearInfo {
+            get {
+                return this.paymentYearInfoField;
+            }
+            set {
+                this.paymentYearInfoField = value;
             }
         }
 

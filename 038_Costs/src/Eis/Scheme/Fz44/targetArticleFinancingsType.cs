@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class targetArticleFinancingsType {
-        private string targetArticleInfoField;
+        private targetArticleFinancingsTypeTargetArticleInfo[] targetArticleInfoField;
 
         /// <remarks/>
-        public string targetArticleInfo {
+        [System.Xml.Serialization.XmlElementAttribute("targetArticleInfo")]
+        public targetArticleFinancingsTypeTargetArticleInfo[] targetArticleInfo {
             get {
                 return this.targetArticleInfoField;
             }

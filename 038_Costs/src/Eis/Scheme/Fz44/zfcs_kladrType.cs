@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_kladrType {
+        private string kladrCodeField;
+
+
+        /// <remarks/>
+        public string kladrCode {
+            get {
+                return this.kladrCodeField;
+            }
+            set {
+                this.kladrCodeField = value;
+            }
+        }
 
     }
 }

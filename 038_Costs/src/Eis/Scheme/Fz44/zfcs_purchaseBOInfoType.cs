@@ -9,6 +9,31 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseBOInfoType {
+        private System.Nullable<System.DateTime> BODateField;
+
+        private string BONumberField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true)]
+        public System.Nullable<System.DateTime> BODate {
+            get {
+                return this.BODateField;
+            }
+            set {
+                this.BODateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string BONumber {
+            get {
+                return this.BONumberField;
+            }
+            set {
+                this.BONumberField = value;
+            }
+        }
 
     }
 }
