@@ -137,11 +137,7 @@ namespace Costs.Domain.Закупки
         ALL = 0,
         [Description("Расчеты по контракту в части выплаты аванса подлежат казначейскому сопровождению")]
         [EisMappings.EisCode("ADV")]
-        ADV = 1,
-        [Description("Сопровождение")]
-        Аккомпанемент = 2,
-        [Description("Резервирование")]
-        Резервир = 3
+        ADV = 1
     }
 
     /// <summary>

@@ -285,7 +285,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.XmlCustomerMaxPrice = customerRequirement.maxPrice.ToDecimalNull() ?? 0;
             if (customerRequirement.applicationGuarantee != null)
             {
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеЗаявок = GetОбеспечениеЗаявок(mergeIn.Заказчик, customerRequirement.applicationGuarantee);
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеЗаявок = GetОбеспечениеЗаявок(mergeIn.Заказчик, customerRequirement.applicationGuarantee, false);
             }
             if (customerRequirement.contractGuarantee != null)
             {
@@ -293,7 +293,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             }
             if (customerRequirement.provisionWarranty != null)
             {
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеГарантииКачества = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.provisionWarranty);
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеГарантииКачества = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.provisionWarranty, false);
             }
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.СрокиПоставки = customerRequirement.deliveryTerm;
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.ФормулаЦены = customerRequirement.contractPriceFormula;

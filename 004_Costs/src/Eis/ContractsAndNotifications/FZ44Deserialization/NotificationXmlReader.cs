@@ -278,8 +278,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // notification.
                 bankSupportContract.ТипКазначейскогоСопровождения = bankSupportContractRequiredInfo.treasurySupportContractInfo.treasurySupportContractType switch
                 {
-                    treasurySupportContractEnum.ACCOMPANY => ТипКазначейскогоСопровождения.Аккомпанемент,
-                    treasurySupportContractEnum.RESERVE => ТипКазначейскогоСопровождения.Резервир,
+                    treasurySupportContractEnum.ACCOMPANY => ТипКазначейскогоСопровождения.ALL,
+                    treasurySupportContractEnum.RESERVE => ТипКазначейскогоСопровождения.ADV,
                     _ => throw new ArgumentException("Неизвестный тип казначейского сопровождения"),
                 };
             }

@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class ETPRef {
         private string codeField;
 
-        private ETPRefName nameField;
+        private string nameField;
 
-        private ETPRefUrl urlField;
+        private string urlField;
 
         /// <remarks/>
         public string code {
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public ETPRefName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public ETPRefUrl url {
+        public string url {
             get {
                 return this.urlField;
             }

@@ -9,24 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class bankSupportContractRequiredInfo2020Type {
-        private bool bankSupportContractRequiredSpecifiedField;
+        private bool bankSupportContractRequiredField;
 
-        private string bankSupportContractRequiredField;
+        private bool bankSupportContractRequiredFieldSpecified;
 
-        private string treasurySupportContractInfoField;
-
-        /// <remarks/>
-        public bool bankSupportContractRequiredSpecified {
-            get {
-                return this.bankSupportContractRequiredSpecifiedField;
-            }
-            set {
-                this.bankSupportContractRequiredSpecifiedField = value;
-            }
-        }
+        private bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo treasurySupportContractInfoField;
 
         /// <remarks/>
-        public string bankSupportContractRequired {
+        public bool bankSupportContractRequired {
             get {
                 return this.bankSupportContractRequiredField;
             }
@@ -36,7 +26,18 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string treasurySupportContractInfo {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bankSupportContractRequiredSpecified {
+            get {
+                return this.bankSupportContractRequiredFieldSpecified;
+            }
+            set {
+                this.bankSupportContractRequiredFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo treasurySupportContractInfo {
             get {
                 return this.treasurySupportContractInfoField;
             }

@@ -9,11 +9,15 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class manualCharacteristicValueWithSidsType {
-        private manualCharacteristicValueWithSidsTypeItem[] ItemsField;
+        private object[] ItemsField;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayItemAttribute("Item", IsNullable=false)]
-        public manualCharacteristicValueWithSidsTypeItem[] Items {
+        [System.Xml.Serialization.XmlElementAttribute("OKEI", typeof(OKEIRef))]
+        [System.Xml.Serialization.XmlElementAttribute("qualityDescription", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("rangeSet", typeof(manualCharacteristicValueWithSidsTypeRangeSet))]
+        [System.Xml.Serialization.XmlElementAttribute("valueFormat", typeof(ktruCharacteristicValueFormatType))]
+        [System.Xml.Serialization.XmlElementAttribute("valueSet", typeof(manualCharacteristicValueWithSidsTypeValueSet))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }

@@ -9,16 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class manualCharacteristicWithSidsType {
-        private manualCharacteristicWithSidsTypeName nameField;
+        private string nameField;
 
-        private string typeField;
+        private ktruCharacteristicTypeType typeField;
 
-        private string characteristicsFillingInstructionField;
+        private characteristicsFillingInstructionsRef characteristicsFillingInstructionField;
 
-        private string valuesField;
+        private manualCharacteristicValueWithSidsType[] valuesField;
 
         /// <remarks/>
-        public manualCharacteristicWithSidsTypeName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string type {
+        public ktruCharacteristicTypeType type {
             get {
                 return this.typeField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string characteristicsFillingInstruction {
+        public characteristicsFillingInstructionsRef characteristicsFillingInstruction {
             get {
                 return this.characteristicsFillingInstructionField;
             }
@@ -48,7 +48,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string values {
+        [System.Xml.Serialization.XmlArrayItemAttribute("value", IsNullable=false)]
+        public manualCharacteristicValueWithSidsType[] values {
             get {
                 return this.valuesField;
             }

@@ -9,6 +9,42 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class paymentInfoType1 {
+        private string amountField;
+
+        private string procedureInfoField;
+
+        private paymentPropertysType accountField;
+
+
+        /// <remarks/>
+        public string amount {
+            get {
+                return this.amountField;
+            }
+            set {
+                this.amountField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string procedureInfo {
+            get {
+                return this.procedureInfoField;
+            }
+            set {
+                this.procedureInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public paymentPropertysType account {
+            get {
+                return this.accountField;
+            }
+            set {
+                this.accountField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,44 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class purchaseObjects2020TypePurchaseObjectKTRUCharacteristics {
+        private purchaseObjects2020TypePurchaseObjectKTRUCharacteristicsCharacteristicsUsingReferenceInfo[] characteristicsUsingReferenceInfoField;
+
+        private manualCharacteristicWithSidsType[] characteristicsUsingTextFormField;
+
+        private string addCharacteristicInfoReasonField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("characteristicsUsingReferenceInfo")]
+        public purchaseObjects2020TypePurchaseObjectKTRUCharacteristicsCharacteristicsUsingReferenceInfo[] characteristicsUsingReferenceInfo {
+            get {
+                return this.characteristicsUsingReferenceInfoField;
+            }
+            set {
+                this.characteristicsUsingReferenceInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("characteristicsUsingTextForm")]
+        public manualCharacteristicWithSidsType[] characteristicsUsingTextForm {
+            get {
+                return this.characteristicsUsingTextFormField;
+            }
+            set {
+                this.characteristicsUsingTextFormField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string addCharacteristicInfoReason {
+            get {
+                return this.addCharacteristicInfoReasonField;
+            }
+            set {
+                this.addCharacteristicInfoReasonField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,31 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class purchaseObjects2020TypePurchaseObjectOKPD2 {
+        private string addCharacteristicsField;
+
+        private manualCharacteristicWithSidsType[] characteristicsField;
+
+
+        /// <remarks/>
+        public string addCharacteristics {
+            get {
+                return this.addCharacteristicsField;
+            }
+            set {
+                this.addCharacteristicsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("characteristics")]
+        public manualCharacteristicWithSidsType[] characteristics {
+            get {
+                return this.characteristicsField;
+            }
+            set {
+                this.characteristicsField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,43 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class purchaseObjects2020TypePurchaseObjectTrademarkInfo {
+        private string trademarkField;
+
+        private bool isEquivalentDeliveryAllowedField;
+
+        private bool isEquivalentDeliveryAllowedFieldSpecified;
+
+
+        /// <remarks/>
+        public string trademark {
+            get {
+                return this.trademarkField;
+            }
+            set {
+                this.trademarkField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool isEquivalentDeliveryAllowed {
+            get {
+                return this.isEquivalentDeliveryAllowedField;
+            }
+            set {
+                this.isEquivalentDeliveryAllowedField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isEquivalentDeliveryAllowedSpecified {
+            get {
+                return this.isEquivalentDeliveryAllowedFieldSpecified;
+            }
+            set {
+                this.isEquivalentDeliveryAllowedFieldSpecified = value;
+            }
+        }
 
     }
 }

@@ -11,6 +11,8 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class purchaseObjectsTypePurchaseObjectOKPD2 {
         private string addCharacteristicsField;
 
+        private manualCharacteristicWithSidsType[] characteristicsField;
+
         /// <remarks/>
         public string addCharacteristics {
             get {
@@ -18,6 +20,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.addCharacteristicsField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("characteristics")]
+        public manualCharacteristicWithSidsType[] characteristics {
+            get {
+                return this.characteristicsField;
+            }
+            set {
+                this.characteristicsField = value;
             }
         }
 

@@ -17,6 +17,14 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string maxMathNotationField;
 
+        private decimal minField;
+
+        private bool minFieldSpecified;
+
+        private decimal maxField;
+
+        private bool maxFieldSpecified;
+
         /// <remarks/>
         public bool minMathNotationSpecified {
             get {
@@ -54,6 +62,48 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.maxMathNotationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public decimal min {
+            get {
+                return this.minField;
+            }
+            set {
+                this.minField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool minSpecified {
+            get {
+                return this.minFieldSpecified;
+            }
+            set {
+                this.minFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public decimal max {
+            get {
+                return this.maxField;
+            }
+            set {
+                this.maxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxSpecified {
+            get {
+                return this.maxFieldSpecified;
+            }
+            set {
+                this.maxFieldSpecified = value;
             }
         }
 

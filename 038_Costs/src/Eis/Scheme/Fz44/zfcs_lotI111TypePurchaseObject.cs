@@ -9,6 +9,32 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_lotI111TypePurchaseObject {
+        private object ItemField;
+
+        private string nameField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("KTRU", typeof(zfcs_lotI111TypePurchaseObjectKTRU))]
+        [System.Xml.Serialization.XmlElementAttribute("OKPD2", typeof(zfcs_lotI111TypePurchaseObjectOKPD2))]
+        public object Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
 
     }
 }

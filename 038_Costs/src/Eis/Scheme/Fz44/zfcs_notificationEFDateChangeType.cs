@@ -18,6 +18,8 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private long idField;
 
+        private System.DateTime newAuctionDateField;
+
         /// <remarks/>
         public long id {
             get {
@@ -56,6 +58,16 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.docPublishDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime newAuctionDate {
+            get {
+                return this.newAuctionDateField;
+            }
+            set {
+                this.newAuctionDateField = value;
             }
         }
 

@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationEFTypeLotCustomerRequirementAdvancePaymentSum {
+        private System.Nullable<decimal> sumInPercentsField;
+
+
+        /// <remarks/>
+        public System.Nullable<decimal> sumInPercents {
+            get {
+                return this.sumInPercentsField;
+            }
+            set {
+                this.sumInPercentsField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationI111TypeProcedureInfo {
+        private System.DateTime collectingEndDateField;
+
+
+        /// <remarks/>
+        public System.DateTime collectingEndDate {
+            get {
+                return this.collectingEndDateField;
+            }
+            set {
+                this.collectingEndDateField = value;
+            }
+        }
 
     }
 }

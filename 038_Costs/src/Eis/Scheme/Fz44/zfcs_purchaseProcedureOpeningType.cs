@@ -9,5 +9,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseProcedureOpeningType {
+        private System.DateTime dateField;
+
+        private string addInfoField;
+
+        private string placeField;
+
+        /// <remarks/>
+        public System.DateTime date {
+            get {
+                return this.dateField;
+            }
+            set {
+                this.dateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string addInfo {
+            get {
+                return this.addInfoField;
+            }
+            set {
+                this.addInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string place {
+            get {
+                return this.placeField;
+            }
+            set {
+                this.placeField = value;
+            }
+        }
+
     }
 }

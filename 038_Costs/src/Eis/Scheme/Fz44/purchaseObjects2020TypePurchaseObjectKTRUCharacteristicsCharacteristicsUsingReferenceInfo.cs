@@ -1,0 +1,26 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/common/1")]
+    public partial class purchaseObjects2020TypePurchaseObjectKTRUCharacteristicsCharacteristicsUsingReferenceInfo : refKTRUCharacteristicWithSidsType {
+        private characteristicsFillingInstructionsRef characteristicsFillingInstructionField;
+
+
+        /// <remarks/>
+        public characteristicsFillingInstructionsRef characteristicsFillingInstruction {
+            get {
+                return this.characteristicsFillingInstructionField;
+            }
+            set {
+                this.characteristicsFillingInstructionField = value;
+            }
+        }
+
+    }
+}

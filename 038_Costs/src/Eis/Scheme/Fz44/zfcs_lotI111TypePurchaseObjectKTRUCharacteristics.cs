@@ -1,0 +1,52 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_lotI111TypePurchaseObjectKTRUCharacteristics {
+        private zfcs_tenderPlan2017RefKtruCharacteristicType[] characteristicsUsingReferenceInfoField;
+
+        private zfcs_tenderPlan2017ManualKtruCharacteristicType[] characteristicsUsingTextFormField;
+
+        private string addCharacteristicInfoReasonField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("characteristicsUsingReferenceInfo")]
+        public zfcs_tenderPlan2017RefKtruCharacteristicType[] characteristicsUsingReferenceInfo {
+            get {
+                return this.characteristicsUsingReferenceInfoField;
+            }
+            set {
+                this.characteristicsUsingReferenceInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("characteristicsUsingTextForm")]
+        public zfcs_tenderPlan2017ManualKtruCharacteristicType[] characteristicsUsingTextForm {
+            get {
+                return this.characteristicsUsingTextFormField;
+            }
+            set {
+                this.characteristicsUsingTextFormField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string addCharacteristicInfoReason {
+            get {
+                return this.addCharacteristicInfoReasonField;
+            }
+            set {
+                this.addCharacteristicInfoReasonField = value;
+            }
+        }
+
+    }
+}
