@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool basicUnitSpecifiedField;
 
-        private string basicUnitField;
+        private bool basicUnitField;
 
         private drugInfoTypeDosageInfo dosageInfoField;
 
@@ -29,7 +29,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sidSpecifiedField;
 
-        private string sidField;
+        private long sidField;
 
         private string externalSidField;
 
@@ -54,7 +54,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string basicUnit {
+        public bool basicUnit {
             get {
                 return this.basicUnitField;
             }
@@ -135,7 +135,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sid {
+        public long sid {
             get {
                 return this.sidField;
             }

@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeManualInfoType {
-        private drugInterchangeManualInfoTypeDrugInfo drugInfoField;
+        private drugInterchangeManualInfoTypeDrugInfo[] drugInfoField;
 
-        private string isInterchangeField;
+        private bool isInterchangeField;
 
         /// <remarks/>
-        public drugInterchangeManualInfoTypeDrugInfo drugInfo {
+        [System.Xml.Serialization.XmlElementAttribute("drugInfo")]
+        public drugInterchangeManualInfoTypeDrugInfo[] drugInfo {
             get {
                 return this.drugInfoField;
             }
@@ -24,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isInterchange {
+        public bool isInterchange {
             get {
                 return this.isInterchangeField;
             }

@@ -9,20 +9,21 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeManualInfoTypeDrugInfo {
-        private string ItemField;
+        private object ItemField;
 
         private bool drugQuantitySpecifiedField;
 
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         private bool quantityMultiplierSpecifiedField;
 
-        private string quantityMultiplierField;
+        private decimal quantityMultiplierField;
 
-        private string LengthField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("drugInfoUsingReferenceInfo", typeof(drugInfoType))]
+        [System.Xml.Serialization.XmlElementAttribute("drugInfoUsingTextForm", typeof(drugInfoUsingTextFormType))]
+        public object Item {
             get {
                 return this.ItemField;
             }
@@ -42,7 +43,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
@@ -62,22 +63,12 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantityMultiplier {
+        public decimal quantityMultiplier {
             get {
                 return this.quantityMultiplierField;
             }
             set {
                 this.quantityMultiplierField = value;
-            }
-        }
-
-        /// <remarks/>
-        public string Length {
-            get {
-                return this.LengthField;
-            }
-            set {
-                this.LengthField = value;
             }
         }
 

@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeReferenceInfoType {
-        private drugInterchangeReferenceInfoTypeDrugInfo drugInfoField;
+        private drugInterchangeReferenceInfoTypeDrugInfo[] drugInfoField;
 
         private drugInterchangeReferenceInfoTypeInterchangeGroupInfo interchangeGroupInfoField;
 
         /// <remarks/>
-        public drugInterchangeReferenceInfoTypeDrugInfo drugInfo {
+        [System.Xml.Serialization.XmlElementAttribute("drugInfo")]
+        public drugInterchangeReferenceInfoTypeDrugInfo[] drugInfo {
             get {
                 return this.drugInfoField;
             }

@@ -9,12 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEI {
-        private drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIName nameField;
+        private string nameField;
 
         private drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIOKEI OKEIField;
 
         /// <remarks/>
-        public drugInterchangeReferenceInfoTypeInterchangeGroupInfoGroupOKEIName name {
+        public string name {
             get {
                 return this.nameField;
             }

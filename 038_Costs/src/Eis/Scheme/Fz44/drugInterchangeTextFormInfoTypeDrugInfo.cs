@@ -9,15 +9,27 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeTextFormInfoTypeDrugInfo {
-        private string drugQuantityField;
+        private decimal drugQuantityField;
+
+        private drugInfoUsingTextFormType drugInfoUsingTextFormField;
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
             set {
                 this.drugQuantityField = value;
+            }
+        }
+
+        /// <remarks/>
+        public drugInfoUsingTextFormType drugInfoUsingTextForm {
+            get {
+                return this.drugInfoUsingTextFormField;
+            }
+            set {
+                this.drugInfoUsingTextFormField = value;
             }
         }
 

@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfo {
-        private string ItemsField;
+        private object[] ItemsField;
 
         /// <remarks/>
-        public string Items {
+        [System.Xml.Serialization.XmlElementAttribute("drugInfo", typeof(purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("drugInterchangeInfo", typeof(purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInterchangeInfo))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }

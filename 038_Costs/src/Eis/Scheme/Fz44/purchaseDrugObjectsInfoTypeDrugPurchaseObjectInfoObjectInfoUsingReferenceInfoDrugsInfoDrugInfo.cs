@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo {
         private bool sidSpecifiedField;
 
-        private string sidField;
+        private long sidField;
 
         private string externalSidField;
 
@@ -19,7 +19,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool drugQuantitySpecifiedField;
 
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         private purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoOKPD2 OKPD2Field;
 
@@ -31,7 +31,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoPackagingInfo packagingInfoField;
 
-        private string tradeInfoField;
+        private drugInfoTypeTradeInfo[] tradeInfoField;
 
         /// <remarks/>
         public bool sidSpecified {
@@ -44,7 +44,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sid {
+        public long sid {
             get {
                 return this.sidField;
             }
@@ -84,7 +84,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
@@ -144,7 +144,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tradeInfo {
+        [System.Xml.Serialization.XmlElementAttribute("tradeInfo")]
+        public drugInfoTypeTradeInfo[] tradeInfo {
             get {
                 return this.tradeInfoField;
             }

@@ -19,7 +19,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sumaryPackagingQuantitySpecifiedField;
 
-        private string sumaryPackagingQuantityField;
+        private decimal sumaryPackagingQuantityField;
 
         /// <remarks/>
         public bool packaging1QuantitySpecified {
@@ -72,7 +72,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sumaryPackagingQuantity {
+        public decimal sumaryPackagingQuantity {
             get {
                 return this.sumaryPackagingQuantityField;
             }
