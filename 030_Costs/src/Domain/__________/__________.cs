@@ -267,5 +267,12 @@ namespace Costs.Domain.ПланыОплат {
             return AddЭлементЛимита( планОплаты, new ЭлементЛимита( сумма, частьГода ) );
         }
 
+        /// <summary>
+        /// A sum given without a period covers the whole year.
+        /// </summary>
+        public static T AddЭлементЛимита<T>( this T планОплаты, decimal сумма ) where T : ПланОплаты {
+            return AddЭлементЛимита( планОплаты, сумма, ЧастьГода.ВесьГод );
+        }
+
     }
 }

@@ -236,7 +236,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 OKSMRef okmsRef = deliveryPlaceInfo.Item as OKSMRef;
                 if (okmsRef != null)
                 {
-                    местоПоставкиИКодКладр.КодСтраны = okmsRef.countryCode;
+                    местоПоставкиИКодКладр.КодСтраныНеРФ = okmsRef.countryCode;
                 }
             }
             закупка.EnsureExplicitSpecifiedПланированиеЗакупки().AddМестоПоставкиИКодКладр(местоПоставкиИКодКладр);
@@ -277,7 +277,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 КодКладр = string.Empty,
                 GALLAVOGuid = byGALLAVOInfo.GALLAVOInfo?.GALLAVOGuid,
                 GALLAVOAddress = byGALLAVOInfo.GALLAVOInfo?.GALLAVOAddress,
-                КодСтраны = byGALLAVOInfo.countryInfo?.countryCode
+                КодСтраныНеРФ = byGALLAVOInfo.countryInfo?.countryCode
             };
 
             закупка.EnsureExplicitSpecifiedПланированиеЗакупки().AddМестоПоставкиИКодКладр(местоПоставкиИКодКладр);
@@ -507,7 +507,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // First tries the restriction-specific map, then the general map. The null check keeps
             // a value that the second parse may have set even when it returned false.
             if (!ПреференцииКодООСMap.TryParseОграничение(item.shortName, out преференция) &&
-                !ПреференцииКодООСMap.TryParse(item.shortName, ref преференция) && преференция == null)
+                !ПреференцииКодООСMap.TryParse(item.shortName, out преференция) && преференция == null)
             {
                 return;
             }
@@ -535,7 +535,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             }
             // Mode All lets a preference code resolve to a preference or to a requirement. Codes
             // the map does not know are dropped.
-            var prefOrReqInfo = ПреференцииКодООСMap.GetPreferenceOrRequirementInfo(preferenseType, ПреференцииКодООСMap.PreferenceMapMode.All);
+            var prefOrReqInfo = ПреференцииКодООСMap.GetPreferenceOrRequirementInfo(preferenseType, ПреференцииКодООСMap.PreferenceMapMode.ПГ);
             if (prefOrReqInfo == null)
             {
                 return;

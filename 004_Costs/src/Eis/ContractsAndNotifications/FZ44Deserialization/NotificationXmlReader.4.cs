@@ -79,7 +79,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                         if (kladrPlace.Item is zfcs_kladrType zfcsKladrType)
                             value.КодКладр = zfcsKladrType.kladrCode;
                         else if (kladrPlace.Item is zfcs_countryRef zfcsCountryRef)
-                            value.КодСтраны = zfcsCountryRef.countryCode;
+                            value.КодСтраныНеРФ = zfcsCountryRef.countryCode;
                         mergeIn.EnsureExplicitSpecifiedПланированиеЗакупки().AddМестоПоставкиИКодКладр(value);
                     }
                 }
@@ -159,7 +159,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     if (kladrPlace.Item is kladrType2 kladr)
                         value.КодКладр = kladr.kladrCode;
                     else if (kladrPlace.Item is OKSMRef oksm)
-                        value.КодСтраны = oksm.countryCode;
+                        value.КодСтраныНеРФ = oksm.countryCode;
                     mergeIn.EnsureExplicitSpecifiedПланированиеЗакупки().AddМестоПоставкиИКодКладр(value);
                 }
             }

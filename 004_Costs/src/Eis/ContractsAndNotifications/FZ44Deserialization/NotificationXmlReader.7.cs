@@ -284,7 +284,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			Enum maybeEnum;
 			// The short name is tried first as a restriction, then as a general preference or
 			// requirement code. Unrecognised codes contribute nothing.
-			if (!ПреференцииКодООСMap.TryParseОграничение(item.preferenseRequirementInfo?.shortName, out maybeEnum) && !ПреференцииКодООСMap.TryParse(item.preferenseRequirementInfo?.shortName, ref maybeEnum) && maybeEnum == null)
+			if (!ПреференцииКодООСMap.TryParseОграничение(item.preferenseRequirementInfo?.shortName, out maybeEnum) && !ПреференцииКодООСMap.TryParse(item.preferenseRequirementInfo?.shortName, out maybeEnum) && maybeEnum == null)
 			{
 				return Enumerable.Empty<НпаПоСтатье14.НпаПоСтатье14ДляИзвещения>();
 			}

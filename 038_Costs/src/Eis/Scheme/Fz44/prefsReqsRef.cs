@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class prefsReqsRef {
-        private prefsReqsRefShortName shortNameField;
+        private string shortNameField;
 
         /// <remarks/>
-        public prefsReqsRefShortName shortName {
+        public string shortName {
             get {
                 return this.shortNameField;
             }

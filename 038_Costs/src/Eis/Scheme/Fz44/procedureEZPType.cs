@@ -9,6 +9,30 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class procedureEZPType {
+        private procedureCollectingType collectingInfoField;
+
+        private procedureEZPTypeScoringInfo scoringInfoField;
+
+
+        /// <remarks/>
+        public procedureCollectingType collectingInfo {
+            get {
+                return this.collectingInfoField;
+            }
+            set {
+                this.collectingInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public procedureEZPTypeScoringInfo scoringInfo {
+            get {
+                return this.scoringInfoField;
+            }
+            set {
+                this.scoringInfoField = value;
+            }
+        }
 
     }
 }

@@ -9,6 +9,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class purchaseDrugObjectsEZTInfoType {
+        private purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfoField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectInfo")]
+        public purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfo {
+            get {
+                return this.drugPurchaseObjectInfoField;
+            }
+            set {
+                this.drugPurchaseObjectInfoField = value;
+            }
+        }
 
     }
 }

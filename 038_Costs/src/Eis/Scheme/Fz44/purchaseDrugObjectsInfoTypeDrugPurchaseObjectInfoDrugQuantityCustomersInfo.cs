@@ -9,6 +9,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfo {
+        private purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfoDrugQuantityCustomerInfo[] drugQuantityCustomerInfoField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("drugQuantityCustomerInfo")]
+        public purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfoDrugQuantityCustomerInfo[] drugQuantityCustomerInfo {
+            get {
+                return this.drugQuantityCustomerInfoField;
+            }
+            set {
+                this.drugQuantityCustomerInfoField = value;
+            }
+        }
 
     }
 }

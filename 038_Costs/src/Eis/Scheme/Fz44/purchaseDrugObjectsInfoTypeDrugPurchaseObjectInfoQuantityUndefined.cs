@@ -9,6 +9,31 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoQuantityUndefined {
+        private purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoQuantityUndefinedDrugPurchaseObjectCustomerInfo[] drugPurchaseObjectCustomersInfoField;
+
+        private string priceField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("drugPurchaseObjectCustomerInfo", IsNullable=false)]
+        public purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoQuantityUndefinedDrugPurchaseObjectCustomerInfo[] drugPurchaseObjectCustomersInfo {
+            get {
+                return this.drugPurchaseObjectCustomersInfoField;
+            }
+            set {
+                this.drugPurchaseObjectCustomersInfoField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string price {
+            get {
+                return this.priceField;
+            }
+            set {
+                this.priceField = value;
+            }
+        }
 
     }
 }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class restrictionSt14Type {
-        private string restrictionSt14Field;
+        private restrictionSt14TypeRestrictionSt14[] restrictionSt14Field;
 
         /// <remarks/>
-        public string restrictionSt14 {
+        [System.Xml.Serialization.XmlElementAttribute("restrictionSt14")]
+        public restrictionSt14TypeRestrictionSt14[] restrictionSt14 {
             get {
                 return this.restrictionSt14Field;
             }

@@ -9,6 +9,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_kladrPlacesType {
+        private zfcs_kladrPlacesTypeKladrPlace[] kladrPlaceField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("kladrPlace")]
+        public zfcs_kladrPlacesTypeKladrPlace[] kladrPlace {
+            get {
+                return this.kladrPlaceField;
+            }
+            set {
+                this.kladrPlaceField = value;
+            }
+        }
 
     }
 }

@@ -25,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoPackagingInfo packagingInfoField;
 
-        private string tradeInfoField;
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoTradeInfo[] tradeInfoField;
 
         /// <remarks/>
         public decimal drugQuantity {
@@ -108,7 +108,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tradeInfo {
+        [System.Xml.Serialization.XmlElementAttribute("tradeInfo")]
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoTradeInfo[] tradeInfo {
             get {
                 return this.tradeInfoField;
             }

@@ -12,5 +12,9 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 		public PurchaseDataMergerException(string message) : base(message)
 		{
 		}
+
+		public PurchaseDataMergerException(string format, params object[] args) : base(string.Format(format, args))
+		{
+		}
 	}
 }

@@ -1,0 +1,38 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/common/1")]
+    public partial class purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfoQuantityUndefinedDrugPurchaseObjectCustomerInfo {
+        private organizationRef customerField;
+
+        private bool drugPurchaseObjectIsPurchasedField;
+
+
+        /// <remarks/>
+        public organizationRef customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        /// <remarks/>
+        public bool drugPurchaseObjectIsPurchased {
+            get {
+                return this.drugPurchaseObjectIsPurchasedField;
+            }
+            set {
+                this.drugPurchaseObjectIsPurchasedField = value;
+            }
+        }
+
+    }
+}
