@@ -462,13 +462,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     // Unknown kinds clear the kind, while an unspecified kind leaves it unset.
                     switch (загзвестич.kind)
                     {
-                        case ktruCharacteristicKindType.StableХарактеристика:
+                        case ktruCharacteristicKindType.Item1:
                             handmadeChar.Вид = ВидИзмененияХарактеристики.Неизменяемая;
                             break;
-                        case ktruCharacteristicKindType.GettingFromCatalog:
+                        case ktruCharacteristicKindType.Item2:
                             handmadeChar.Вид = ВидИзмененияХарактеристики.GettingFromCatalog;
                             break;
-                        case ktruCharacteristicKindType.GettingFromSmevCatalog:
+                        case ktruCharacteristicKindType.Item3:
                             handmadeChar.Вид = ВидИзмененияХарактеристики.GettingFromGisGMPCatalog;
                             break;
                         default:

@@ -13,6 +13,8 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private drugInfoUsingTextFormType drugInfoUsingTextFormField;
 
+        private bool drugQuantitySpecifiedField;
+
         /// <remarks/>
         public decimal drugQuantity {
             get {
@@ -30,6 +32,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.drugInfoUsingTextFormField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool drugQuantitySpecified {
+            get {
+                return this.drugQuantitySpecifiedField;
+            }
+            set {
+                this.drugQuantitySpecifiedField = value;
             }
         }
 

@@ -8,10 +8,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public enum ktruCharacteristicKindType {
         /// <remarks/>
-        StableХарактеристика,
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
         /// <remarks/>
-        GettingFromCatalog,
+        [System.Xml.Serialization.XmlEnumAttribute("2")]
+        Item2,
         /// <remarks/>
-        GettingFromSmevCatalog,
+        [System.Xml.Serialization.XmlEnumAttribute("3")]
+        Item3,
     }
 }
