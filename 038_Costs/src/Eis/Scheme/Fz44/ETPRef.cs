@@ -9,14 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class ETPRef {
-        private ETPRefCode codeField;
+        private string codeField;
 
-        private ETPRefName nameField;
+        private string nameField;
 
-        private ETPRefUrl urlField;
+        private string urlField;
 
         /// <remarks/>
-        public ETPRefCode code {
+        public string code {
             get {
                 return this.codeField;
             }
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public ETPRefName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public ETPRefUrl url {
+        public string url {
             get {
                 return this.urlField;
             }
