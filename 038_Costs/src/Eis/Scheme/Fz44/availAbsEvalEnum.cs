@@ -7,5 +7,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public enum availAbsEvalEnum {
+
+        /// <remarks/>
+        NOT_PROV_CHARS,
+
+        /// <remarks/>
+        AVAIL_CHARS,
+
+        /// <remarks/>
+        NO_CHARS,
     }
 }

@@ -5,10 +5,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
     [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute()]
-    public partial class costCriterionCodeEnum {
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public enum costCriterionCodeEnum {
 
+        /// <remarks/>
+        CP,
+
+        /// <remarks/>
+        MC,
+
+        /// <remarks/>
+        TC,
+
+        /// <remarks/>
+        EN,
     }
 }

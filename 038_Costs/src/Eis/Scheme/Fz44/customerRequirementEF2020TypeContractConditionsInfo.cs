@@ -9,32 +9,32 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class customerRequirementEF2020TypeContractConditionsInfo {
-        private customerRequirementEF2020TypeContractConditionsInfoMaxPriceInfo maxPriceInfoField;
+        private maxPriceInfoType maxPriceInfoField;
 
-        private string mustPublicDiscussionField;
+        private bool mustPublicDiscussionField;
 
         private customerRequirementEF2020TypeContractConditionsInfoAdvancePaymentSum advancePaymentSumField;
 
-        private string IKZInfoField;
+        private customerRequirementEF2020TypeContractConditionsInfoIKZInfo IKZInfoField;
 
-        private string tenderPlan2020InfoField;
+        private tenderPlan2020InfoType tenderPlan2020InfoField;
 
         private customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlan contractExecutionPaymentPlanField;
 
-        private string BOInfoField;
+        private BO2020InfoType BOInfoField;
 
-        private string deliveryPlacesInfoField;
+        private customerRequirementEF2020TypeContractConditionsInfoDeliveryPlacesInfo deliveryPlacesInfoField;
 
         private string deliveryTermField;
 
-        private customerRequirementEF2020TypeContractConditionsInfoOneSideRejectionSt95 oneSideRejectionSt95Field;
+        private string oneSideRejectionSt95Field;
 
         private bool isOneSideRejectionSt95SpecifiedField;
 
-        private string isOneSideRejectionSt95Field;
+        private bool isOneSideRejectionSt95Field;
 
         /// <remarks/>
-        public customerRequirementEF2020TypeContractConditionsInfoMaxPriceInfo maxPriceInfo {
+        public maxPriceInfoType maxPriceInfo {
             get {
                 return this.maxPriceInfoField;
             }
@@ -44,7 +44,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string mustPublicDiscussion {
+        public bool mustPublicDiscussion {
             get {
                 return this.mustPublicDiscussionField;
             }
@@ -64,7 +64,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string IKZInfo {
+        public customerRequirementEF2020TypeContractConditionsInfoIKZInfo IKZInfo {
             get {
                 return this.IKZInfoField;
             }
@@ -74,7 +74,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tenderPlan2020Info {
+        public tenderPlan2020InfoType tenderPlan2020Info {
             get {
                 return this.tenderPlan2020InfoField;
             }
@@ -94,7 +94,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string BOInfo {
+        public BO2020InfoType BOInfo {
             get {
                 return this.BOInfoField;
             }
@@ -104,7 +104,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string deliveryPlacesInfo {
+        public customerRequirementEF2020TypeContractConditionsInfoDeliveryPlacesInfo deliveryPlacesInfo {
             get {
                 return this.deliveryPlacesInfoField;
             }
@@ -124,7 +124,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public customerRequirementEF2020TypeContractConditionsInfoOneSideRejectionSt95 oneSideRejectionSt95 {
+        public string oneSideRejectionSt95 {
             get {
                 return this.oneSideRejectionSt95Field;
             }
@@ -144,7 +144,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isOneSideRejectionSt95 {
+        public bool isOneSideRejectionSt95 {
             get {
                 return this.isOneSideRejectionSt95Field;
             }

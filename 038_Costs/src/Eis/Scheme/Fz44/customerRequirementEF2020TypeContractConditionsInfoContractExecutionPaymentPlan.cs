@@ -9,20 +9,20 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlan {
-        private string contractExecutionTermsInfoField;
+        private relativeAndNotRelativeTerms2022Type contractExecutionTermsInfoField;
 
-        private string stagesInfoField;
+        private stagesInfoTypeStageInfo[] stagesInfoField;
 
-        private customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanTargetArticlesInfo targetArticlesInfoField;
+        private targetArticleFinancingsType targetArticlesInfoField;
 
-        private customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanFinancingSourcesInfo financingSourcesInfoField;
+        private financingSourcesInfoType financingSourcesInfoField;
 
-        private customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanBudgetFinancings budgetFinancingsField;
+        private BOBudgetFinancingsType budgetFinancingsField;
 
-        private customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanKVRsInfo KVRsInfoField;
+        private KVRFinancingsType KVRsInfoField;
 
         /// <remarks/>
-        public string contractExecutionTermsInfo {
+        public relativeAndNotRelativeTerms2022Type contractExecutionTermsInfo {
             get {
                 return this.contractExecutionTermsInfoField;
             }
@@ -32,7 +32,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string stagesInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("stageInfo", IsNullable=false)]
+        public stagesInfoTypeStageInfo[] stagesInfo {
             get {
                 return this.stagesInfoField;
             }
@@ -42,7 +43,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanTargetArticlesInfo targetArticlesInfo {
+        public targetArticleFinancingsType targetArticlesInfo {
             get {
                 return this.targetArticlesInfoField;
             }
@@ -52,7 +53,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanFinancingSourcesInfo financingSourcesInfo {
+        public financingSourcesInfoType financingSourcesInfo {
             get {
                 return this.financingSourcesInfoField;
             }
@@ -62,7 +63,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanBudgetFinancings budgetFinancings {
+        public BOBudgetFinancingsType budgetFinancings {
             get {
                 return this.budgetFinancingsField;
             }
@@ -72,7 +73,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public customerRequirementEF2020TypeContractConditionsInfoContractExecutionPaymentPlanKVRsInfo KVRsInfo {
+        public KVRFinancingsType KVRsInfo {
             get {
                 return this.KVRsInfoField;
             }

@@ -11,13 +11,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class financingSourcesInfoType {
         private string financingSourceField;
 
-        private string currentYearField;
+        private int currentYearField;
 
         private financingSourcesInfoTypeBudgetFinancingsInfo budgetFinancingsInfoField;
 
-        private string nonbudgetFinancingsInfoField;
+        private financingSourcesInfoTypeNonbudgetFinancingsInfo nonbudgetFinancingsInfoField;
 
-        private string financeInfoField;
+        private financeResourcesType1 financeInfoField;
 
         /// <remarks/>
         public string financingSource {
@@ -30,7 +30,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string currentYear {
+        public int currentYear {
             get {
                 return this.currentYearField;
             }
@@ -50,7 +50,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string nonbudgetFinancingsInfo {
+        public financingSourcesInfoTypeNonbudgetFinancingsInfo nonbudgetFinancingsInfo {
             get {
                 return this.nonbudgetFinancingsInfoField;
             }
@@ -60,7 +60,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string financeInfo {
+        public financeResourcesType1 financeInfo {
             get {
                 return this.financeInfoField;
             }

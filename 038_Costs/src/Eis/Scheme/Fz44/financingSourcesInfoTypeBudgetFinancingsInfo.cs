@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class financingSourcesInfoTypeBudgetFinancingsInfo {
         private financingSourcesInfoTypeBudgetFinancingsInfoBudgetInfo budgetInfoField;
 
-        private string budgetLevelField;
+        private budgetLevelElectronicContractType budgetLevelField;
 
         /// <remarks/>
         public financingSourcesInfoTypeBudgetFinancingsInfoBudgetInfo budgetInfo {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string budgetLevel {
+        public budgetLevelElectronicContractType budgetLevel {
             get {
                 return this.budgetLevelField;
             }

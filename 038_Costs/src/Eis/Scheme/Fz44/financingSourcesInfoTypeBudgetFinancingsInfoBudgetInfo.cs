@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class financingSourcesInfoTypeBudgetFinancingsInfoBudgetInfo {
-        private financingSourcesInfoTypeBudgetFinancingsInfoBudgetInfoName nameField;
+        private string nameField;
 
         /// <remarks/>
-        public financingSourcesInfoTypeBudgetFinancingsInfoBudgetInfoName name {
+        public string name {
             get {
                 return this.nameField;
             }

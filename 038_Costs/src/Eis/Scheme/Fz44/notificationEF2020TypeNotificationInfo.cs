@@ -9,24 +9,24 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEF2020TypeNotificationInfo {
-        private notificationEF2020TypeNotificationInfoProcedureInfo procedureInfoField;
+        private procedureEF2020Type procedureInfoField;
 
         private notificationEF2020TypeNotificationInfoContractConditionsInfo contractConditionsInfoField;
 
         private customerRequirementEF2020Type[] customerRequirementsInfoField;
 
-        private string purchaseObjectsInfoField;
+        private notificationEF2020TypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfoField;
 
-        private string preferensesInfoField;
+        private zfcs_preferenseType[] preferensesInfoField;
 
-        private string requirementsInfoField;
+        private requirement2020WithAddReqsType[] requirementsInfoField;
 
-        private string restrictionsInfoField;
+        private restrictionType[] restrictionsInfoField;
 
         private notificationEF2020TypeNotificationInfoFlags flagsField;
 
         /// <remarks/>
-        public notificationEF2020TypeNotificationInfoProcedureInfo procedureInfo {
+        public procedureEF2020Type procedureInfo {
             get {
                 return this.procedureInfoField;
             }
@@ -56,7 +56,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string purchaseObjectsInfo {
+        public notificationEF2020TypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfo {
             get {
                 return this.purchaseObjectsInfoField;
             }
@@ -66,7 +66,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string preferensesInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("preferenseInfo", IsNullable=false)]
+        public zfcs_preferenseType[] preferensesInfo {
             get {
                 return this.preferensesInfoField;
             }
@@ -76,7 +77,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string requirementsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("requirementInfo", IsNullable=false)]
+        public requirement2020WithAddReqsType[] requirementsInfo {
             get {
                 return this.requirementsInfoField;
             }
@@ -86,7 +88,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string restrictionsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("restrictionInfo", IsNullable=false)]
+        public restrictionType[] restrictionsInfo {
             get {
                 return this.restrictionsInfoField;
             }

@@ -9,10 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEF2020TypeNotificationInfoPurchaseObjectsInfo {
-        private string ItemsField;
+        private object[] ItemsField;
 
         /// <remarks/>
-        public string Items {
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectsInfo", typeof(notificationEF2020TypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("notDrugPurchaseObjectsInfo", typeof(notificationEF2020TypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("notDrugPurchaseParentObjectsInfo", typeof(purchaseParentObjects2020Type))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }

@@ -9,14 +9,15 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEF2020TypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo {
-        private string drugPurchaseObjectInfoField;
+        private purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfoField;
 
         private bool quantityUndefinedSpecifiedField;
 
-        private string quantityUndefinedField;
+        private bool quantityUndefinedField;
 
         /// <remarks/>
-        public string drugPurchaseObjectInfo {
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectInfo")]
+        public purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfo {
             get {
                 return this.drugPurchaseObjectInfoField;
             }
@@ -36,7 +37,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantityUndefined {
+        public bool quantityUndefined {
             get {
                 return this.quantityUndefinedField;
             }

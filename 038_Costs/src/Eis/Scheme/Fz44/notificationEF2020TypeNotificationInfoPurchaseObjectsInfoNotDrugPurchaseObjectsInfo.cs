@@ -8,28 +8,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEF2020TypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo {
-        private string quantityUndefinedField;
-
-        private string totalSumField;
+    public partial class notificationEF2020TypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo : purchaseObjects2020Type {
+        private bool quantityUndefinedField;
 
         /// <remarks/>
-        public string quantityUndefined {
+        public bool quantityUndefined {
             get {
                 return this.quantityUndefinedField;
             }
             set {
                 this.quantityUndefinedField = value;
-            }
-        }
-
-        /// <remarks/>
-        public string totalSum {
-            get {
-                return this.totalSumField;
-            }
-            set {
-                this.totalSumField = value;
             }
         }
 

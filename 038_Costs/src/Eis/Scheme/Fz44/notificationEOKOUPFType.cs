@@ -8,7 +8,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKOUPFType {
+    public partial class notificationEOKOUPFType : notificationType {
 
+
+        private notificationEOKOUPFTypeNotificationInfo notificationInfoField;
+
+        /// <remarks/>
+        public notificationEOKOUPFTypeNotificationInfo notificationInfo {
+            get {
+                return this.notificationInfoField;
+            }
+            set {
+                this.notificationInfoField = value;
+            }
+        }
     }
 }

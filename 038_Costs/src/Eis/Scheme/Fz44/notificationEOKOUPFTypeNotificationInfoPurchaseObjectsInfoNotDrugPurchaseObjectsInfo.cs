@@ -8,40 +8,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKOUPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo {
-        private string quantityUndefinedField;
-
-        private string totalSumField;
-
-        private string purchaseObjectField;
+    public partial class notificationEOKOUPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo : purchaseObjectsType {
+        private bool quantityUndefinedField;
 
         /// <remarks/>
-        public string quantityUndefined {
+        public bool quantityUndefined {
             get {
                 return this.quantityUndefinedField;
             }
             set {
                 this.quantityUndefinedField = value;
-            }
-        }
-
-        /// <remarks/>
-        public string totalSum {
-            get {
-                return this.totalSumField;
-            }
-            set {
-                this.totalSumField = value;
-            }
-        }
-
-        /// <remarks/>
-        public string purchaseObject {
-            get {
-                return this.purchaseObjectField;
-            }
-            set {
-                this.purchaseObjectField = value;
             }
         }
 

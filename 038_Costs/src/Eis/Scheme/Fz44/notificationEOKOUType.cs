@@ -8,18 +8,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKOUType : notificationType {
+    public partial class notificationEOKOUType : notificationEOKOUPFType {
 
-        private notificationEOKOUTypeNotificationInfo notificationInfoField;
-
-        /// <remarks/>
-        public notificationEOKOUTypeNotificationInfo notificationInfo {
-            get {
-                return this.notificationInfoField;
-            }
-            set {
-                this.notificationInfoField = value;
-            }
-        }
     }
 }

@@ -8,7 +8,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKPFType {
+    public partial class notificationEOKPFType : notificationType {
 
+
+        private notificationEOKPFTypeNotificationInfo notificationInfoField;
+
+        /// <remarks/>
+        public notificationEOKPFTypeNotificationInfo notificationInfo {
+            get {
+                return this.notificationInfoField;
+            }
+            set {
+                this.notificationInfoField = value;
+            }
+        }
     }
 }

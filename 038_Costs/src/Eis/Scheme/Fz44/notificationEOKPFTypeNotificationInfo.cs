@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOKPFTypeNotificationInfo {
-        private string customerRequirementsInfoField;
+        private customerRequirementType[] customerRequirementsInfoField;
 
-        private notificationEOKPFTypeNotificationInfoContractConditionsInfo contractConditionsInfoField;
+        private contractConditionsType contractConditionsInfoField;
 
         /// <remarks/>
-        public string customerRequirementsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("customerRequirementInfo", IsNullable=false)]
+        public customerRequirementType[] customerRequirementsInfo {
             get {
                 return this.customerRequirementsInfoField;
             }
@@ -24,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public notificationEOKPFTypeNotificationInfoContractConditionsInfo contractConditionsInfo {
+        public contractConditionsType contractConditionsInfo {
             get {
                 return this.contractConditionsInfoField;
             }
@@ -33,5 +34,93 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private procedureEOKType procedureInfoField;
+
+        /// <remarks/>
+        public procedureEOKType procedureInfo {
+            get {
+                return this.procedureInfoField;
+            }
+            set {
+                this.procedureInfoField = value;
+            }
+        }
+
+        private notificationEOKPFTypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfoField;
+
+        /// <remarks/>
+        public notificationEOKPFTypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfo {
+            get {
+                return this.purchaseObjectsInfoField;
+            }
+            set {
+                this.purchaseObjectsInfoField = value;
+            }
+        }
+
+        private preferenseType[] preferensesInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("preferenseInfo", IsNullable=false)]
+        public preferenseType[] preferensesInfo {
+            get {
+                return this.preferensesInfoField;
+            }
+            set {
+                this.preferensesInfoField = value;
+            }
+        }
+
+        private requirementWithAddReqsType[] requirementsInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("requirementInfo", IsNullable=false)]
+        public requirementWithAddReqsType[] requirementsInfo {
+            get {
+                return this.requirementsInfoField;
+            }
+            set {
+                this.requirementsInfoField = value;
+            }
+        }
+
+        private restrictionType[] restrictionsInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("restrictionInfo", IsNullable=false)]
+        public restrictionType[] restrictionsInfo {
+            get {
+                return this.restrictionsInfoField;
+            }
+            set {
+                this.restrictionsInfoField = value;
+            }
+        }
+
+        private bool mustPublicDiscussionField;
+
+        /// <remarks/>
+        public bool mustPublicDiscussion {
+            get {
+                return this.mustPublicDiscussionField;
+            }
+            set {
+                this.mustPublicDiscussionField = value;
+            }
+        }
+
+        private bool mustPublicDiscussionSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool mustPublicDiscussionSpecified {
+            get {
+                return this.mustPublicDiscussionSpecifiedField;
+            }
+            set {
+                this.mustPublicDiscussionSpecifiedField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOKPFTypeNotificationInfoPurchaseObjectsInfo {
+
+        private object ItemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectsInfo", typeof(purchaseDrugObjectsInfoType))]
+        [System.Xml.Serialization.XmlElementAttribute("notDrugPurchaseObjectsInfo", typeof(notificationEOKPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo))]
+        public object Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
     }
 }

@@ -8,23 +8,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo {
-        private string purchaseObjectField;
+    public partial class notificationEOKPFTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo : purchaseObjectsType {
 
-        private string quantityUndefinedField;
-
-        /// <remarks/>
-        public string purchaseObject {
-            get {
-                return this.purchaseObjectField;
-            }
-            set {
-                this.purchaseObjectField = value;
-            }
-        }
+        private bool quantityUndefinedField;
 
         /// <remarks/>
-        public string quantityUndefined {
+        public bool quantityUndefined {
             get {
                 return this.quantityUndefinedField;
             }

@@ -8,18 +8,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEOKType : notificationType {
+    public partial class notificationEOKType : notificationEOKPFType {
 
-        private notificationEOKTypeNotificationInfo notificationInfoField;
-
-        /// <remarks/>
-        public notificationEOKTypeNotificationInfo notificationInfo {
-            get {
-                return this.notificationInfoField;
-            }
-            set {
-                this.notificationInfoField = value;
-            }
-        }
     }
 }

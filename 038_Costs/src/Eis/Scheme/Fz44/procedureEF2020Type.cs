@@ -9,18 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class procedureEF2020Type {
-        private string collectingInfoField;
+        private procedureCollecting2020Type collectingInfoField;
 
         private bool biddingDateSpecifiedField;
 
-        private procedureEF2020TypeBiddingDate biddingDateField;
+        private System.DateTime biddingDateField;
 
-        private procedureEF2020TypeSummarizingDate summarizingDateField;
+        private System.DateTime summarizingDateField;
 
         private string additionalInfoField;
 
         /// <remarks/>
-        public string collectingInfo {
+        public procedureCollecting2020Type collectingInfo {
             get {
                 return this.collectingInfoField;
             }
@@ -40,7 +40,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public procedureEF2020TypeBiddingDate biddingDate {
+        public System.DateTime biddingDate {
             get {
                 return this.biddingDateField;
             }
@@ -50,7 +50,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public procedureEF2020TypeSummarizingDate summarizingDate {
+        public System.DateTime summarizingDate {
             get {
                 return this.summarizingDateField;
             }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class purchaseDrugObjectsInfoType {
-        private string drugPurchaseObjectInfoField;
+        private purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfoField;
 
         /// <remarks/>
-        public string drugPurchaseObjectInfo {
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectInfo")]
+        public purchaseDrugObjectsInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfo {
             get {
                 return this.drugPurchaseObjectInfoField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_notificationEFTypeLotPurchaseObjectsPurchaseObjectCustomerQuantity {
         private zfcs_notificationEFTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customerField;
 
-        private string quantityField;
+        private decimal quantityField;
 
         /// <remarks/>
         public zfcs_notificationEFTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customer {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantity {
+        public decimal quantity {
             get {
                 return this.quantityField;
             }

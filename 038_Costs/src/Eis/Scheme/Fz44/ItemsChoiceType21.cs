@@ -1,0 +1,20 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1", IncludeInSchema=false)]
+    public enum ItemsChoiceType21 {
+
+        /// <remarks/>
+        percent,
+
+        /// <remarks/>
+        percentUpTo25,
+
+        /// <remarks/>
+        percentOver25,
+    }
+}
