@@ -9,12 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class criterionValueType {
-        private criterionValueTypeItems ItemsField;
+        private object[] ItemsField;
 
-        private string ItemsElementNameField;
+        private ItemsChoiceType21[] ItemsElementNameField;
 
         /// <remarks/>
-        public criterionValueTypeItems Items {
+        [System.Xml.Serialization.XmlElementAttribute("percent", typeof(decimal))]
+        [System.Xml.Serialization.XmlElementAttribute("percentOver25", typeof(decimal))]
+        [System.Xml.Serialization.XmlElementAttribute("percentUpTo25", typeof(decimal))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }
@@ -24,7 +28,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string ItemsElementName {
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemsChoiceType21[] ItemsElementName {
             get {
                 return this.ItemsElementNameField;
             }

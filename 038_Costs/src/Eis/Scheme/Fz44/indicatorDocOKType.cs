@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class indicatorDocOKType {
         private string addInfoField;
 
-        private string detailIndicatorsInfoField;
+        private indicatorDocOKTypeDetailIndicatorInfo[] detailIndicatorsInfoField;
 
         private indicatorDocOKTypePurchaseObjectCharsInfo purchaseObjectCharsInfoField;
 
@@ -19,9 +19,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sIdSpecifiedField;
 
-        private string sIdField;
+        private long sIdField;
 
-        private string valueField;
+        private decimal valueField;
 
         /// <remarks/>
         public string addInfo {
@@ -34,7 +34,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string detailIndicatorsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("detailIndicatorInfo", IsNullable=false)]
+        public indicatorDocOKTypeDetailIndicatorInfo[] detailIndicatorsInfo {
             get {
                 return this.detailIndicatorsInfoField;
             }
@@ -74,7 +75,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sId {
+        public long sId {
             get {
                 return this.sIdField;
             }
@@ -84,7 +85,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string value {
+        public decimal value {
             get {
                 return this.valueField;
             }

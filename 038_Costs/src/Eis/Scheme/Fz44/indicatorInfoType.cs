@@ -11,13 +11,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class indicatorInfoType {
         private bool sIdSpecifiedField;
 
-        private string sIdField;
+        private long sIdField;
 
         private string addInfoField;
 
-        private indicatorInfoTypeName nameField;
+        private string nameField;
 
-        private string valueField;
+        private decimal valueField;
 
         /// <remarks/>
         public bool sIdSpecified {
@@ -30,7 +30,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sId {
+        public long sId {
             get {
                 return this.sIdField;
             }
@@ -50,7 +50,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public indicatorInfoTypeName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -60,7 +60,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string value {
+        public decimal value {
             get {
                 return this.valueField;
             }

@@ -9,26 +9,26 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEOK2020TypeNotificationInfo {
-        private string procedureInfoField;
+        private procedureEOK2020Type procedureInfoField;
 
-        private string contractConditionsInfoField;
+        private contractConditions2020Type contractConditionsInfoField;
 
         private customerRequirementEOK2020Type[] customerRequirementsInfoField;
 
-        private string purchaseObjectsInfoField;
+        private notificationEOK2020TypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfoField;
 
-        private string criteriaInfoField;
+        private notificationEOK2020TypeNotificationInfoCriteriaInfo criteriaInfoField;
 
-        private string preferensesInfoField;
+        private zfcs_preferenseType[] preferensesInfoField;
 
-        private string requirementsInfoField;
+        private requirement2020WithAddReqsType[] requirementsInfoField;
 
-        private string restrictionsInfoField;
+        private restrictionType[] restrictionsInfoField;
 
         private notificationEOK2020TypeNotificationInfoFlags flagsField;
 
         /// <remarks/>
-        public string procedureInfo {
+        public procedureEOK2020Type procedureInfo {
             get {
                 return this.procedureInfoField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string contractConditionsInfo {
+        public contractConditions2020Type contractConditionsInfo {
             get {
                 return this.contractConditionsInfoField;
             }
@@ -58,7 +58,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string purchaseObjectsInfo {
+        public notificationEOK2020TypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfo {
             get {
                 return this.purchaseObjectsInfoField;
             }
@@ -68,7 +68,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string criteriaInfo {
+        public notificationEOK2020TypeNotificationInfoCriteriaInfo criteriaInfo {
             get {
                 return this.criteriaInfoField;
             }
@@ -78,7 +78,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string preferensesInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("preferenseInfo", IsNullable=false)]
+        public zfcs_preferenseType[] preferensesInfo {
             get {
                 return this.preferensesInfoField;
             }
@@ -88,7 +89,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string requirementsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("requirementInfo", IsNullable=false)]
+        public requirement2020WithAddReqsType[] requirementsInfo {
             get {
                 return this.requirementsInfoField;
             }
@@ -98,7 +100,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string restrictionsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("restrictionInfo", IsNullable=false)]
+        public restrictionType[] restrictionsInfo {
             get {
                 return this.restrictionsInfoField;
             }

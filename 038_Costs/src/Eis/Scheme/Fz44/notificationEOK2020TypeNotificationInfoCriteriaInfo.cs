@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class notificationEOK2020TypeNotificationInfoCriteriaInfo {
         private bool isCertainWorksSpecifiedField;
 
-        private string isCertainWorksField;
+        private bool isCertainWorksField;
 
-        private string criterionInfoField;
+        private notificationEOK2020TypeNotificationInfoCriteriaInfoCriterionInfo[] criterionInfoField;
 
         /// <remarks/>
         public bool isCertainWorksSpecified {
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isCertainWorks {
+        public bool isCertainWorks {
             get {
                 return this.isCertainWorksField;
             }
@@ -36,7 +36,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string criterionInfo {
+        [System.Xml.Serialization.XmlElementAttribute("criterionInfo")]
+        public notificationEOK2020TypeNotificationInfoCriteriaInfoCriterionInfo[] criterionInfo {
             get {
                 return this.criterionInfoField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class notificationEOK2020TypeNotificationInfoFlags {
         private bool purchaseObjectsCh9St37Field;
 
-        private string competitionCh19St48Field;
+        private bool competitionCh19St48Field;
 
         /// <remarks/>
         public bool purchaseObjectsCh9St37 {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string competitionCh19St48 {
+        public bool competitionCh19St48 {
             get {
                 return this.competitionCh19St48Field;
             }
@@ -33,5 +33,18 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private bool competitionCh19St48SpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool competitionCh19St48Specified {
+            get {
+                return this.competitionCh19St48SpecifiedField;
+            }
+            set {
+                this.competitionCh19St48SpecifiedField = value;
+            }
+        }
     }
 }

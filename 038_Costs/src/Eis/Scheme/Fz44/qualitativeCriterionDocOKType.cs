@@ -11,11 +11,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class qualitativeCriterionDocOKType {
         private string addInfoField;
 
-        private qualitativeCriterionDocOKTypeCode codeField;
+        private qualitativeCriterionCodeEnum codeField;
 
-        private string valueInfoField;
+        private criterionValueType valueInfoField;
 
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
         public string addInfo {
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public qualitativeCriterionDocOKTypeCode code {
+        public qualitativeCriterionCodeEnum code {
             get {
                 return this.codeField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string valueInfo {
+        public criterionValueType valueInfo {
             get {
                 return this.valueInfoField;
             }
@@ -48,7 +48,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("indicatorsInfo", typeof(qualitativeCriterionDocOKTypeIndicatorsInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

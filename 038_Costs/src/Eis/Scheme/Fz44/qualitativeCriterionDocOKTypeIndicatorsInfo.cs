@@ -9,11 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class qualitativeCriterionDocOKTypeIndicatorsInfo {
-        private qualitativeCriterionDocOKTypeIndicatorsInfoIndicatorInfo[] indicatorInfoField;
+        private indicatorDocOKType[] indicatorInfoField;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("indicatorInfo")]
-        public qualitativeCriterionDocOKTypeIndicatorsInfoIndicatorInfo[] indicatorInfo {
+        public indicatorDocOKType[] indicatorInfo {
             get {
                 return this.indicatorInfoField;
             }

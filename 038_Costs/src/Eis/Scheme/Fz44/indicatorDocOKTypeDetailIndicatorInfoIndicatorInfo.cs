@@ -1,0 +1,27 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class indicatorDocOKTypeDetailIndicatorInfoIndicatorInfo {
+
+        private object ItemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("indicator", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("participantExperiences", typeof(participantExperiencesRef))]
+        public object Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+    }
+}
