@@ -21,30 +21,28 @@ namespace Costs.Eis
         }
 
         /// <summary>
-        /// The enum value whose EisCode attribute equals the given code; null when the code is
-        /// empty or no value carries it.
+        /// The enum value whose EisCode attribute carries this code; a null code gives null, an
+        /// unknown one throws.
         /// </summary>
-        public static T? MapEisCode<T>(string code) where T : struct, Enum
-        {
-            if (string.IsNullOrEmpty(code))
-                return null;
-            foreach (T value in Enum.GetValues(typeof(T)))
-            {
-                if (value.GetEisCode() == code)
-                    return value;
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// Maps a scheme enum value by its XML name (the XmlEnum name where it has one).
-        /// </summary>
-        public static T? MapEisCode<T>(Enum code) where T : struct, Enum
+        public static T? MapEisCode<T>(this string code) where T : struct, Enum
         {
             if (code == null)
                 return null;
-            var name = code.GetType().GetField(code.ToString())?.GetCustomAttribute<System.Xml.Serialization.XmlEnumAttribute>()?.Name;
-            return MapEisCode<T>(name ?? code.ToString());
+            foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (field.GetCustomAttribute<EisCodeAttribute>()?.Code == code)
+                    return (T)field.GetValue(null);
+            throw new ArgumentException($"Неизвестный код ЕИС {code} для {typeof(T).Name}");
+        }
+
+        /// <summary>
+        /// A scheme enum value carries its EIS code as its XML name (XmlEnum, else the member name).
+        /// </summary>
+        public static T? MapEisCode<T>(this Enum code) where T : struct, Enum
+        {
+            if (code == null)
+                return null;
+            var name = code.ToString();
+            return (code.GetType().GetField(name)?.GetCustomAttribute<System.Xml.Serialization.XmlEnumAttribute>()?.Name ?? name).MapEisCode<T>();
         }
     }
 }
