@@ -359,7 +359,9 @@ namespace Costs.Domain
 		[Description("Из каталога")]
 		GettingFromCatalog,
 		[Description("Из каталога ГИС ГМП")]
-		GettingFromGisGMPCatalog
+		GettingFromGisGMPCatalog,
+		[Description("Изменяется заказчиком по требованию поставщика")]
+		ИзменяемаяЗаказчикомПоТребованиюПоставщика
 	}
 
 	/// <summary>

@@ -275,7 +275,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // null.
             if (!String.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource))
             {
-                источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = Mirivex.Domain.Standard_1_2.ВидБюджета.Федеральный };
+                источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = Mirivex.Domain.Standard_1_2.ВидБюджета.ФедеральныйБюджет };
             }
             else if (contractExecutionPaymentPlan.financingSourcesInfo?.budgetFinancingsInfo != null)
             {

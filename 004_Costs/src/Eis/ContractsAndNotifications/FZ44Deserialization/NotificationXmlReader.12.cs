@@ -133,8 +133,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // missing element counts as false.
             specification.МедИзделие = (purchaseObject.isMedicalProductSpecified
                 && purchaseObject.isMedicalProduct)
-                ? МедИзделиеEnum.True
-                : МедИзделиеEnum.False;
+                ? МедИзделиеEnum.МедИзделие
+                : МедИзделиеEnum.НеМедИзделие;
 
             switch (purchaseObject.Item)
             {

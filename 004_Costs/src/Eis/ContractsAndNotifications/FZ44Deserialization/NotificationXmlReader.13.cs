@@ -303,7 +303,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.contractConditionsInfo?.advancePaymentSum?.sumInPercents != null)
             {
                 закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal?)customerRequirement.contractConditionsInfo.advancePaymentSum.sumInPercents;
-                закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.ПроцентыЦены;
+                закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
 
             закупка.ExplicitSpecifiedПланированиеЗакупки.ФормулаЦены = customerRequirement.contractPriceFormula;
@@ -370,7 +370,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             {
                 источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource)
                 {
-                    ВидБюджета = ВидБюджета.Федеральный
+                    ВидБюджета = ВидБюджета.ФедеральныйБюджет
                 };
                 currentYear = contractExecutionPaymentPlan.financingSourcesInfo.currentYear;
             }

@@ -53,7 +53,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				// The advance is taken as a percentage of the contract price and the unit is set
 				// to match.
 				mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.contractConditionsInfo.advancePaymentSum.sumInPercents;
-				mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.DefinedInProcents;
+				mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
 			}
 			mergeIn.ExplicitSpecifiedПланированиеЗакупки.ФормулаЦены = customerRequirement.contractPriceFormula;
 		}
@@ -107,7 +107,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			{
 				источник = new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource)
 				{
-					ВидБюджета = ВидБюджета.Федеральный
+					ВидБюджета = ВидБюджета.ФедеральныйБюджет
 				};
 				текущийГод = contractExecutionPaymentPlan.financingSourcesInfo.currentYear;
 			}
@@ -238,7 +238,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			}
 			// The medical-product flag counts only when the notice marks it as specified; an
 			// unspecified flag reads as Нет.
-			спецификация.МедИзделие = ((purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct) ? МедИзделиеEnum.Да : МедИзделиеEnum.Нет);
+			спецификация.МедИзделие = ((purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct) ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие);
 			// KTRU lines get their characteristics parsed from the notice; OKPD2 lines keep only
 			// the free-text additional characteristics as the minimum requirements.
 			if (purchaseObject.Item != null)

@@ -71,7 +71,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             {
                 закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса =
                     (decimal) customerRequirement.contractConditionsInfo.advancePaymentSum.sumInPercents;
-                закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.ПроцентОтЦеныКонтракта;
+                закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
 
             закупка.ExplicitSpecifiedПланированиеЗакупки.ФормулаЦены = customerRequirement.contractPriceFormula;
@@ -131,7 +131,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (!string.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource))
             {
                 источник = new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource);
-                источник.ВидБюджета = ВидБюджета.НеОпределять;
+                источник.ВидБюджета = ВидБюджета.НеУказан;
                 финансовыйГод = contractExecutionPaymentPlan.financingSourcesInfo.currentYear;
             }
             else if(contractExecutionPaymentPlan.financingSourcesInfo?.budgetFinancingsInfo != null)
@@ -250,7 +250,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // The method of purchase is cloned before its placement case is changed, so that
                 // changing it does not alter a shared instance.
                 mergeIn.СпособЗакупки = (СпособЗакупки)mergeIn.СпособЗакупки.Clone();
-                mergeIn.СпособЗакупки.СлучайРазмещения = СлучайРазмещения.п_7_ч_2_ст_83;
+                mergeIn.СпособЗакупки.СлучайРазмещения = СлучайРазмещения.ЛекарстваПоМедицинскимПоказаниям;
             }
 
             MergeEZPPurchaseObjectsDrugs(mergeIn, drug.drugPurchaseObjectInfo, notificationInfo);
@@ -390,19 +390,19 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // code.
                 цз.УточнениеОКПД2 = ktru?.OKPD2?.OKPDCode;
             }
-            цз.МедИзделие = purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct ? МедИзделиеEnum.Да : МедИзделиеEnum.Нет;
+            цз.МедИзделие = purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие;
             // The classifier kind is taken from the reference type. Minimum requirements are read
             // only for OKPD2 items, and the full characteristic list only for KTRU items.
             if (purchaseObject.Item != null)
             {
                 if (purchaseObject.Item is OKPD2Ref)
                 {
-                    цз.КлассификаторКода = КлассификаторКода.Okpd;
+                    цз.КлассификаторКода = КлассификаторКода.ОКПД;
                     цз.МинимальныеТребования = (purchaseObject.Item as purchaseObjectsTypePurchaseObjectOKPD2)?.addCharacteristics;
                 }
                 else if (purchaseObject.Item is KTRURef)
                 {
-                    цз.КлассификаторКода = КлассификаторКода.Ktru;
+                    цз.КлассификаторКода = КлассификаторКода.КТРУ;
                     ParseAllCharacteristicsИзвещенияEp(цз, purchaseObject);
                 }
             }

@@ -273,7 +273,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.advancePaymentSum?.sumInPercents != null)
             {
                 mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.advancePaymentSum.sumInPercents;
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Процент;
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
             // The delivery term is always overwritten, even with null.
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.СрокиПоставки = customerRequirement.deliveryTerm;
@@ -401,7 +401,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.advancePaymentSum?.sumInPercents != null)
             {
                 mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.advancePaymentSum.sumInPercents;
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Процент;
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
         }
 

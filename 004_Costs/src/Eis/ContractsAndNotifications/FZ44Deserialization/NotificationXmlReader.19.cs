@@ -228,7 +228,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				{
 					if (budgetFinancing.KBKYearsInfo != null)
 					{
-						var кбк = new КБК(budgetFinancing.KBKCode) { ТипКБК = ТипКБК.Бюджетный };
+						var кбк = new КБК(budgetFinancing.KBKCode) { ТипКБК = ТипКБК.После2016 };
 						var принятоДенежныхОбязательствКБК = budgetFinancing.KBKYearsInfo.currentYear.ToDecimalNull();
 						// A missing or zero amount yields no plan for that year, so a KBK whose
 						// amounts are all zero adds nothing.
@@ -276,7 +276,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 					// Non-budget obligations carry no code of their own, so the total goes under a
 					// twenty-zero KBK marked as budget type, for the publication year.
 					yield return
-						new ПланОплатыЗакупки(годПубликацииИзвещения, new КБК(StringExtensions.Repeat('0', 20)) { ТипКБК = ТипКБК.Бюджетный }
+						new ПланОплатыЗакупки(годПубликацииИзвещения, new КБК(StringExtensions.Repeat('0', 20)) { ТипКБК = ТипКБК.После2016 }
 						                      , null).AddЭлементЛимита(totalSum.Value);
 				}
 			}
@@ -301,7 +301,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			// OKPD codes are treated as object codes; any other choice of element is treated as a
 			// budget KBK. The budget overload below makes the opposite default, with KBK meaning
 			// budget and anything else meaning object.
-			var typeОсновитеКода = nonbudgetFinancing.ItemElementName == ItemChoiceType32.OKPD ? ТипКБК.Объектый : ТипКБК.Бюджетный;
+			var typeОсновитеКода = nonbudgetFinancing.ItemElementName == ItemChoiceType32.OKPD ? ТипКБК.После2016 : ТипКБК.После2016;
 			var code = nonbudgetFinancing.Item;
 			// A missing sum becomes zero, so the plan is still created with a zero limit.
 			var sum = nonbudgetFinancing.sum != null ? ParseAmount(nonbudgetFinancing.sum) : 0.0M;
@@ -321,7 +321,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
 			// The whole sum is booked as one limit element covering the entire year.
 			var färdig = new ПланОплатыЗакупки(nonbudgetFinancing.year, кбк, null) { Статья = статья };
-			färdig.AddЭлементЛимита(new ЭлементЛимита(sum, ЧастьГода.Весь));
+			färdig.AddЭлементЛимита(new ЭлементЛимита(sum, ЧастьГода.ВесьГод));
 			return färdig;
 		}
 
@@ -351,7 +351,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			Статья статья;
 			try
 			{
-				var typeОсновитеКода = budgetFinancing.ItemElementName == ItemChoiceType31.KBK ? ТипКБК.Бюджетный : ТипКБК.Объектый;
+				var typeОсновитеКода = budgetFinancing.ItemElementName == ItemChoiceType31.KBK ? ТипКБК.После2016 : ТипКБК.После2016;
 				var code = budgetFinancing.Item;
 				кбк = КБКLoader.GetКБК(code, typeОсновитеКода);
 				статья = КБКLoader.GetСтатья(code, typeОсновитеКода);
@@ -363,7 +363,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			}
 
 			var färdig = new ПланОплатыЗакупки(budgetFinancing.year, кбк, null) { Статья = статья };
-			färdig.AddЭлементЛимита(new ЭлементЛимита(sum, ЧастьГода.Весь));
+			färdig.AddЭлементЛимита(new ЭлементЛимита(sum, ЧастьГода.ВесьГод));
 			return färdig;
 		}
 
@@ -376,15 +376,15 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				var planning = mergeIn.EnsureExplicitSpecifiedПланированиеЗакупки();
 				if (!item.ЭтоСовместнаяЗакупка)
 				{
-					planning.СовместныеТорги = СовместныеТорги.ОдиночнаяЗакупка;
+					planning.СовместныеТорги = СовместныеТорги.Нет;
 				}
 				else if (item.РеестровыйНомерВСПЗОтветственного == mergeIn.Заказчик.РеестровыйНомерВСПЗ)
 				{
-					planning.СовместныеТорги = СовместныеТорги.СовместныеТоргиТекущийЗаказчик;
+					planning.СовместныеТорги = СовместныеТорги.Организатор;
 				}
 				else
 				{
-					planning.СовместныеТорги = СовместныеТорги.СовместныеТоргиЧужойЗаказчик;
+					planning.СовместныеТорги = СовместныеТорги.Участник;
 					// The organizer is filled only for a tender run by another customer, and it is
 					// null when the provider or its INN is missing.
 					planning.ОрганизаторТоргов = GetОрганизаторТоргов(resp);

@@ -80,8 +80,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // The medical flag counts only when it was actually present in the XML. An absent flag
             // means "нет".
             sp.МедИзделие = purchaseObject.isMedicalProductSpecified && purchaseObject.isMedicalProduct
-                ? МедИзделиеEnum.является
-                : МедИзделиеEnum.нет;
+                ? МедИзделиеEnum.МедИзделие
+                : МедИзделиеEnum.НеМедИзделие;
 
             //Тут мы наконец-то доберёмся до записи характеристик, начиная со спецификаций контрактов
             if (purchaseObject.Item != null)
@@ -179,8 +179,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             sp.КТРУ = GetКТРУ(purchaseObjectKtru);
             // A null medical flag is treated as "not medical".
             sp.МедИзделие = purchaseObjectIsMedicalProduct.GetValueOrDefault()
-                ? МедИзделиеEnum.является
-                : МедИзделиеEnum.нет;
+                ? МедИзделиеEnum.МедИзделие
+                : МедИзделиеEnum.НеМедИзделие;
 
             //Тут мы наконец-то доберёмся до записи характеристик, начиная со спецификаций контрактов
             sp.КлассификаторКода = классификаторКода;
@@ -248,8 +248,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 {
                     switch (c.kind)
                     {
-                        case ktruCharacteristicKindType.Item1: khar.Вид = ВидИзмененияХарактеристики.Установленная; break;
-                        case ktruCharacteristicKindType.Item2: khar.Вид = ВидИзмененияХарактеристики.ИзменяемаяЗаказчиком; break;
+                        case ktruCharacteristicKindType.Item1: khar.Вид = ВидИзмененияХарактеристики.Неизменяемая; break;
+                        case ktruCharacteristicKindType.Item2: khar.Вид = ВидИзмененияХарактеристики.ИзменяетсяЗаказчиком; break;
                         case ktruCharacteristicKindType.Item3: khar.Вид = ВидИзмененияХарактеристики.ИзменяемаяЗаказчикомПоТребованиюПоставщика; break;
                         default: khar.Вид = null; break;
                     }
@@ -396,8 +396,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.minMathNotation)
             {
-                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.МеньшеИлиРавно;
-                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Меньше;
+                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.БольшеИлиРавно;
+                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Больше;
                 // Unrecognised notations yield null rather than a guessed bound.
                 default: return null;
             }
@@ -410,8 +410,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.minMathNotation)
             {
-                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.МеньшеИлиРавно;
-                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Меньше;
+                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.БольшеИлиРавно;
+                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Больше;
                 default: return null;
             }
         }
@@ -423,8 +423,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.minMathNotation)
             {
-                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.МеньшеИлиРавно;
-                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Меньше;
+                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.БольшеИлиРавно;
+                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Больше;
                 default: return null;
             }
         }
@@ -440,8 +440,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.maxMathNotation)
             {
-                case ktruMaxMathNotationType.Item0: return МаксимальнаяГраница.БольшеИлиРавно;
-                case ktruMaxMathNotationType.Item1: return МаксимальнаяГраница.Больше;
+                case ktruMaxMathNotationType.Item0: return МаксимальнаяГраница.МеньшеИлиРавно;
+                case ktruMaxMathNotationType.Item1: return МаксимальнаяГраница.Меньше;
                 default: return null;
             }
         }
@@ -453,8 +453,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.maxMathNotation)
             {
-                case ktruMaxMathNotationType.Item0: return МаксимальнаяГраница.БольшеИлиРавно;
-                case ktruMaxMathNotationType.Item1: return МаксимальнаяГраница.Больше;
+                case ktruMaxMathNotationType.Item0: return МаксимальнаяГраница.МеньшеИлиРавно;
+                case ktruMaxMathNotationType.Item1: return МаксимальнаяГраница.Меньше;
                 default: return null;
             }
         }
@@ -466,8 +466,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.maxMathNotation)
             {
-                case ktruMaxMathNotationType.Item0: return МаксимальнаяГраница.БольшеИлиРавно;
-                case ktruMaxMathNotationType.Item1: return МаксимальнаяГраница.Больше;
+                case ktruMaxMathNotationType.Item0: return МаксимальнаяГраница.МеньшеИлиРавно;
+                case ktruMaxMathNotationType.Item1: return МаксимальнаяГраница.Меньше;
                 default: return null;
             }
         }
@@ -479,8 +479,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             switch (valueRange.minMathNotation)
             {
-                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.МеньшеИлиРавно;
-                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Меньше;
+                case ktruMinMathNotationType.Item0: return МинимальнаяГраница.БольшеИлиРавно;
+                case ktruMinMathNotationType.Item1: return МинимальнаяГраница.Больше;
                 default: return null;
             }
         }

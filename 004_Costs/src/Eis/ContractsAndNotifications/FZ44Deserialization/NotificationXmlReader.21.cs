@@ -34,9 +34,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 // Item1 maps to an exclusive upper bound and Item2 to an inclusive one. Any other
                 // value gives null.
                 case ktruMaxMathNotationType.Item1:
-                    return МаксимальнаяГраница.НеВключая;
+                    return МаксимальнаяГраница.Меньше;
                 case ktruMaxMathNotationType.Item2:
-                    return МаксимальнаяГраница.Включая;
+                    return МаксимальнаяГраница.МеньшеИлиРавно;
                 default:
                     return null;
             }

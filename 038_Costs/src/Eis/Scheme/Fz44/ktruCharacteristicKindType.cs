@@ -13,5 +13,14 @@ namespace Costs.Eis.Scheme.Fz44 {
         GettingFromCatalog,
         /// <remarks/>
         GettingFromSmevCatalog,
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2")]
+        Item2,
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("3")]
+        Item3,
     }
 }

@@ -11,11 +11,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class valueRangeReferenceType {
         private bool minMathNotationSpecifiedField;
 
-        private string minMathNotationField;
+        private ktruMinMathNotationType minMathNotationField;
 
         private bool maxMathNotationSpecifiedField;
 
-        private string maxMathNotationField;
+        private ktruMaxMathNotationType maxMathNotationField;
 
         /// <remarks/>
         public bool minMathNotationSpecified {
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string minMathNotation {
+        public ktruMinMathNotationType minMathNotation {
             get {
                 return this.minMathNotationField;
             }
@@ -48,7 +48,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string maxMathNotation {
+        public ktruMaxMathNotationType maxMathNotation {
             get {
                 return this.maxMathNotationField;
             }

@@ -11,11 +11,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class valueRangeType {
         private bool minMathNotationSpecifiedField;
 
-        private string minMathNotationField;
+        private ktruMinMathNotationType minMathNotationField;
 
         private bool maxMathNotationSpecifiedField;
 
-        private string maxMathNotationField;
+        private ktruMaxMathNotationType maxMathNotationField;
 
         private decimal minField;
 
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string minMathNotation {
+        public ktruMinMathNotationType minMathNotation {
             get {
                 return this.minMathNotationField;
             }
@@ -56,7 +56,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string maxMathNotation {
+        public ktruMaxMathNotationType maxMathNotation {
             get {
                 return this.maxMathNotationField;
             }

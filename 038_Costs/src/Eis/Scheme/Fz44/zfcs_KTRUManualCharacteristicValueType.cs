@@ -9,10 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_KTRUManualCharacteristicValueType {
-        private string ItemsField;
+        private object[] ItemsField;
 
         /// <remarks/>
-        public string Items {
+        [System.Xml.Serialization.XmlElementAttribute("OKEI", typeof(zfcs_OKEIRef))]
+        [System.Xml.Serialization.XmlElementAttribute("qualityDescription", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("rangeSet", typeof(zfcs_KTRUManualCharacteristicValueTypeRangeSet))]
+        [System.Xml.Serialization.XmlElementAttribute("valueSet", typeof(zfcs_KTRUManualCharacteristicValueTypeValueSet))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }

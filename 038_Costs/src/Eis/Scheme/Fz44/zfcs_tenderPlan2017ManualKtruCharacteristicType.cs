@@ -9,14 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_tenderPlan2017ManualKtruCharacteristicType {
-        private zfcs_tenderPlan2017ManualKtruCharacteristicTypeName nameField;
+        private string nameField;
 
-        private string typeField;
+        private ktruCharacteristicTypeType typeField;
 
-        private string valuesField;
+        private zfcs_KTRUManualCharacteristicValueType[] valuesField;
 
         /// <remarks/>
-        public zfcs_tenderPlan2017ManualKtruCharacteristicTypeName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string type {
+        public ktruCharacteristicTypeType type {
             get {
                 return this.typeField;
             }
@@ -36,7 +36,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string values {
+        [System.Xml.Serialization.XmlArrayItemAttribute("value", IsNullable=false)]
+        public zfcs_KTRUManualCharacteristicValueType[] values {
             get {
                 return this.valuesField;
             }

@@ -9,20 +9,20 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_tenderPlan2017RefKtruCharacteristicType {
-        private zfcs_tenderPlan2017RefKtruCharacteristicTypeCode codeField;
+        private string codeField;
 
-        private zfcs_tenderPlan2017RefKtruCharacteristicTypeName nameField;
+        private string nameField;
 
-        private string typeField;
+        private ktruCharacteristicTypeType typeField;
 
         private bool kindSpecifiedField;
 
-        private string kindField;
+        private ktruCharacteristicKindType kindField;
 
-        private string valuesField;
+        private zfcs_KTRUCharacteristicValueType[] valuesField;
 
         /// <remarks/>
-        public zfcs_tenderPlan2017RefKtruCharacteristicTypeCode code {
+        public string code {
             get {
                 return this.codeField;
             }
@@ -32,7 +32,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_tenderPlan2017RefKtruCharacteristicTypeName name {
+        public string name {
             get {
                 return this.nameField;
             }
@@ -42,7 +42,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string type {
+        public ktruCharacteristicTypeType type {
             get {
                 return this.typeField;
             }
@@ -62,7 +62,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string kind {
+        public ktruCharacteristicKindType kind {
             get {
                 return this.kindField;
             }
@@ -72,7 +72,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string values {
+        [System.Xml.Serialization.XmlArrayItemAttribute("value", IsNullable=false)]
+        public zfcs_KTRUCharacteristicValueType[] values {
             get {
                 return this.valuesField;
             }

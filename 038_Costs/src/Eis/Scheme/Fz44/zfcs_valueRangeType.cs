@@ -11,11 +11,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_valueRangeType {
         private bool minMathNotationSpecifiedField;
 
-        private string minMathNotationField;
+        private ktruMinMathNotationType minMathNotationField;
 
         private bool maxMathNotationSpecifiedField;
 
-        private string maxMathNotationField;
+        private ktruMaxMathNotationType maxMathNotationField;
 
         /// <remarks/>
         public bool minMathNotationSpecified {
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string minMathNotation {
+        public ktruMinMathNotationType minMathNotation {
             get {
                 return this.minMathNotationField;
             }
@@ -48,7 +48,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string maxMathNotation {
+        public ktruMaxMathNotationType maxMathNotation {
             get {
                 return this.maxMathNotationField;
             }
@@ -57,5 +57,55 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private decimal minField;
+
+        /// <remarks/>
+        public decimal min {
+            get {
+                return this.minField;
+            }
+            set {
+                this.minField = value;
+            }
+        }
+
+        private bool minSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool minSpecified {
+            get {
+                return this.minSpecifiedField;
+            }
+            set {
+                this.minSpecifiedField = value;
+            }
+        }
+
+        private decimal maxField;
+
+        /// <remarks/>
+        public decimal max {
+            get {
+                return this.maxField;
+            }
+            set {
+                this.maxField = value;
+            }
+        }
+
+        private bool maxSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxSpecified {
+            get {
+                return this.maxSpecifiedField;
+            }
+            set {
+                this.maxSpecifiedField = value;
+            }
+        }
     }
 }

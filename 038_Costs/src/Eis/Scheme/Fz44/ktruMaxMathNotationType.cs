@@ -1,0 +1,22 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
+    public enum ktruMaxMathNotationType {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("lessOrEqual")]
+        Item0,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("less")]
+        Item1,
+
+        /// <remarks/>
+        Item2,
+    }
+}

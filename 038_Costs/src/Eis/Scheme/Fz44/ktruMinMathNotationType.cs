@@ -1,0 +1,19 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
+    public enum ktruMinMathNotationType {
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("greaterOrEqual")]
+        Item0,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("greater")]
+        Item1,
+    }
+}
