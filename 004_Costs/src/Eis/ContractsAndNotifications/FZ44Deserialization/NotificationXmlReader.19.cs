@@ -228,7 +228,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				{
 					if (budgetFinancing.KBKYearsInfo != null)
 					{
-						var кбк = new КБК(budgetFinancing.KBKCode) { ТипКБК = ТипКБК.После2016 };
+						var кбк = new КБК(budgetFinancing.KBKCode) { ТипКБК = ТипКБК.Бюджет };
 						var принятоДенежныхОбязательствКБК = budgetFinancing.KBKYearsInfo.currentYear.ToDecimalNull();
 						// A missing or zero amount yields no plan for that year, so a KBK whose
 						// amounts are all zero adds nothing.
@@ -276,7 +276,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 					// Non-budget obligations carry no code of their own, so the total goes under a
 					// twenty-zero KBK marked as budget type, for the publication year.
 					yield return
-						new ПланОплатыЗакупки(годПубликацииИзвещения, new КБК(StringExtensions.Repeat('0', 20)) { ТипКБК = ТипКБК.После2016 }
+						new ПланОплатыЗакупки(годПубликацииИзвещения, new КБК(StringExtensions.Repeat('0', 20)) { ТипКБК = ТипКБК.Бюджет }
 						                      , null).AddЭлементЛимита(totalSum.Value);
 				}
 			}
@@ -301,7 +301,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			// OKPD codes are treated as object codes; any other choice of element is treated as a
 			// budget KBK. The budget overload below makes the opposite default, with KBK meaning
 			// budget and anything else meaning object.
-			var typeОсновитеКода = nonbudgetFinancing.ItemElementName == ItemChoiceType32.OKPD ? ТипКБК.После2016 : ТипКБК.После2016;
+			var typeОсновитеКода = nonbudgetFinancing.ItemElementName == ItemChoiceType32.OKPD ? ТипКБК.Источник : ТипКБК.Бюджет;
 			var code = nonbudgetFinancing.Item;
 			// A missing sum becomes zero, so the plan is still created with a zero limit.
 			var sum = nonbudgetFinancing.sum != null ? ParseAmount(nonbudgetFinancing.sum) : 0.0M;
@@ -351,7 +351,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			Статья статья;
 			try
 			{
-				var typeОсновитеКода = budgetFinancing.ItemElementName == ItemChoiceType31.KBK ? ТипКБК.После2016 : ТипКБК.После2016;
+				var typeОсновитеКода = budgetFinancing.ItemElementName == ItemChoiceType31.KBK ? ТипКБК.Бюджет : ТипКБК.Источник;
 				var code = budgetFinancing.Item;
 				кбк = КБКLoader.GetКБК(code, typeОсновитеКода);
 				статья = КБКLoader.GetСтатья(code, typeОсновитеКода);

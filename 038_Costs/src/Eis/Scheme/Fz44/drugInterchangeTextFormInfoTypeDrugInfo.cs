@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeTextFormInfoTypeDrugInfo {
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
@@ -21,5 +21,18 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private bool drugQuantitySpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool drugQuantitySpecified {
+            get {
+                return this.drugQuantitySpecifiedField;
+            }
+            set {
+                this.drugQuantitySpecifiedField = value;
+            }
+        }
     }
 }

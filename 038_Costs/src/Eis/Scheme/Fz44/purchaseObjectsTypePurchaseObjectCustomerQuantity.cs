@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class purchaseObjectsTypePurchaseObjectCustomerQuantity {
         private purchaseObjectsTypePurchaseObjectCustomerQuantityCustomer customerField;
 
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
         public purchaseObjectsTypePurchaseObjectCustomerQuantityCustomer customer {
@@ -24,7 +24,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("quantity", typeof(decimal))]
+        [System.Xml.Serialization.XmlElementAttribute("quantityUndefined", typeof(bool))]
+        public object Item {
             get {
                 return this.ItemField;
             }

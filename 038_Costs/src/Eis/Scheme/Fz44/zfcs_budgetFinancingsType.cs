@@ -10,5 +10,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_budgetFinancingsType {
 
+
+        private zfcs_budgetFinancingsTypeBudgetFinancing[] budgetFinancingField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("budgetFinancing")]
+        public zfcs_budgetFinancingsTypeBudgetFinancing[] budgetFinancing {
+            get {
+                return this.budgetFinancingField;
+            }
+            set {
+                this.budgetFinancingField = value;
+            }
+        }
     }
 }

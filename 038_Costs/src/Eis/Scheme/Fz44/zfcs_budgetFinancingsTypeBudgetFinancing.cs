@@ -9,5 +9,57 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_budgetFinancingsTypeBudgetFinancing {
+
+        private string ItemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("KBK", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("KOSGU", typeof(string))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public string Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        private ItemChoiceType31 ItemElementNameField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType31 ItemElementName {
+            get {
+                return this.ItemElementNameField;
+            }
+            set {
+                this.ItemElementNameField = value;
+            }
+        }
+
+        private int yearField;
+
+        /// <remarks/>
+        public int year {
+            get {
+                return this.yearField;
+            }
+            set {
+                this.yearField = value;
+            }
+        }
+
+        private string sumField;
+
+        /// <remarks/>
+        public string sum {
+            get {
+                return this.sumField;
+            }
+            set {
+                this.sumField = value;
+            }
+        }
     }
 }

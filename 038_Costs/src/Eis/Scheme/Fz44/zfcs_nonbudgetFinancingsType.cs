@@ -10,5 +10,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_nonbudgetFinancingsType {
 
+
+        private zfcs_nonbudgetFinancingsTypeNonbudgetFinancing[] nonbudgetFinancingField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("nonbudgetFinancing")]
+        public zfcs_nonbudgetFinancingsTypeNonbudgetFinancing[] nonbudgetFinancing {
+            get {
+                return this.nonbudgetFinancingField;
+            }
+            set {
+                this.nonbudgetFinancingField = value;
+            }
+        }
     }
 }

@@ -10,5 +10,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationZPTypeProcedureInfo {
 
+
+        private zfcs_purchaseProcedureCollectingType collectingField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureCollectingType collecting {
+            get {
+                return this.collectingField;
+            }
+            set {
+                this.collectingField = value;
+            }
+        }
+
+        private zfcs_purchaseProcedureOpeningType openingField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureOpeningType opening {
+            get {
+                return this.openingField;
+            }
+            set {
+                this.openingField = value;
+            }
+        }
+
+        private zfcs_purchaseProcedureOpeningType finalOpeningField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureOpeningType finalOpening {
+            get {
+                return this.finalOpeningField;
+            }
+            set {
+                this.finalOpeningField = value;
+            }
+        }
+
+        private zfcs_purchaseProcedureScoringType scoringField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureScoringType scoring {
+            get {
+                return this.scoringField;
+            }
+            set {
+                this.scoringField = value;
+            }
+        }
     }
 }

@@ -35,5 +35,29 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private zfcs_purchaseBOBudgetFinancingsType budgetFinancingsField;
+
+        /// <remarks/>
+        public zfcs_purchaseBOBudgetFinancingsType budgetFinancings {
+            get {
+                return this.budgetFinancingsField;
+            }
+            set {
+                this.budgetFinancingsField = value;
+            }
+        }
+
+        private zfcs_purchaseBOInfoTypeNonbudgetFinancings nonbudgetFinancingsField;
+
+        /// <remarks/>
+        public zfcs_purchaseBOInfoTypeNonbudgetFinancings nonbudgetFinancings {
+            get {
+                return this.nonbudgetFinancingsField;
+            }
+            set {
+                this.nonbudgetFinancingsField = value;
+            }
+        }
     }
 }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoType {
-        private string drugPurchaseObjectInfoField;
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfoField;
 
         /// <remarks/>
-        public string drugPurchaseObjectInfo {
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectInfo")]
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfo[] drugPurchaseObjectInfo {
             get {
                 return this.drugPurchaseObjectInfoField;
             }

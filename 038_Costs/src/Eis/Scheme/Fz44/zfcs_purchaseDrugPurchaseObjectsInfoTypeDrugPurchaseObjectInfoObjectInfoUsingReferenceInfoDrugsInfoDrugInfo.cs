@@ -9,7 +9,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo {
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoManualUserOKEI manualUserOKEIField;
 
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         private string tradeInfoField;
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }

@@ -57,5 +57,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private string formField;
+
+        /// <remarks/>
+        public string form {
+            get {
+                return this.formField;
+            }
+            set {
+                this.formField = value;
+            }
+        }
     }
 }

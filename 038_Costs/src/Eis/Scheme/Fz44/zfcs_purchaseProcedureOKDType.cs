@@ -10,5 +10,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseProcedureOKDType {
 
+
+        private zfcs_purchaseProcedureOKDTypeStageOne stageOneField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureOKDTypeStageOne stageOne {
+            get {
+                return this.stageOneField;
+            }
+            set {
+                this.stageOneField = value;
+            }
+        }
+
+        private zfcs_purchaseProcedureOKDTypeStageTwo stageTwoField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureOKDTypeStageTwo stageTwo {
+            get {
+                return this.stageTwoField;
+            }
+            set {
+                this.stageTwoField = value;
+            }
+        }
     }
 }

@@ -10,5 +10,41 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseProcedureOKType {
 
+
+        private zfcs_purchaseProcedureCollectingType collectingField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureCollectingType collecting {
+            get {
+                return this.collectingField;
+            }
+            set {
+                this.collectingField = value;
+            }
+        }
+
+        private zfcs_purchaseProcedureOpeningType openingField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureOpeningType opening {
+            get {
+                return this.openingField;
+            }
+            set {
+                this.openingField = value;
+            }
+        }
+
+        private zfcs_purchaseProcedureScoringPlaceType scoringField;
+
+        /// <remarks/>
+        public zfcs_purchaseProcedureScoringPlaceType scoring {
+            get {
+                return this.scoringField;
+            }
+            set {
+                this.scoringField = value;
+            }
+        }
     }
 }
