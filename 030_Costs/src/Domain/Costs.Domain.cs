@@ -359,7 +359,9 @@ namespace Costs.Domain
 		[Description("Из каталога")]
 		GettingFromCatalog,
 		[Description("Из каталога ГИС ГМП")]
-		GettingFromGisGMPCatalog
+		GettingFromGisGMPCatalog,
+		[Description("Изменяется заказчиком по требованию поставщика")]
+		ИзменяемаяЗаказчикомПоТребованиюПоставщика
 	}
 
 	/// <summary>
@@ -521,7 +523,11 @@ namespace Costs.Domain
 		До2016 = 1,
 		[Description("Действует с 2016 г.")]
 		После2016 = 2,
-		Операция = 3
+		Операция = 3,
+		[Description("Бюджет")]
+		Бюджет = 4,
+		[Description("Источник")]
+		Источник = 5
 	}
 
 	/// <summary>
