@@ -10,6 +10,18 @@ namespace Costs.Eis
     /// </summary>
     public static class EisCodeExtensions
     {
+        /// <summary>
+        /// The enum value whose EisCode attribute carries the code; default(T) for a missing or
+        /// unknown code.
+        /// </summary>
+        public static T MapEisCodeOrDefault<T>(this string code) where T : struct, Enum
+        {
+            foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (code != null && field.GetCustomAttribute<EisCodeAttribute>()?.Code == code)
+                    return (T)field.GetValue(null);
+            return default(T);
+        }
+
         public static string GetEisCode<T>(this T value) where T : struct, Enum
         {
             return typeof(T).GetField(value.ToString())?.GetCustomAttribute<EisCodeAttribute>()?.Code;
@@ -18,6 +30,28 @@ namespace Costs.Eis
         public static string GetNullableEisCode<T>(this T? value) where T : struct, Enum
         {
             return value.HasValue ? value.Value.GetEisCode() : null;
+        }
+
+        /// <summary>
+        /// The enum value whose EisCode attribute carries this code; a null code gives null, an
+        /// unknown one throws.
+        /// </summary>
+        public static T? MapEisCode<T>(this string code) where T : struct, Enum
+        {
+            if (code == null)
+                return null;
+            foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (field.GetCustomAttribute<EisCodeAttribute>()?.Code == code)
+                    return (T)field.GetValue(null);
+            throw new ArgumentException($"Неизвестный код ЕИС {code} для {typeof(T).Name}");
+        }
+
+        /// <summary>
+        /// A scheme enum whose member names are the EIS codes, mapped the same way by its name.
+        /// </summary>
+        public static T? MapEisCode<T>(this Enum code) where T : struct, Enum
+        {
+            return code?.ToString().MapEisCode<T>();
         }
     }
 }

@@ -145,7 +145,7 @@ namespace Costs.Domain.Контракты {
 		/// Получение ставки НДС в процентах
 		/// </summary>
 		/// <returns>Ставка НДС в процентах</returns>
-		public static decimal? СтавкаНДСЧислом(СтавкиНДС? ставкиНДС) {
+		public static decimal? СтавкаНДСЧислом(this СтавкиНДС? ставкиНДС) {
 			if(!ставкиНДС.HasValue) {
 				return null;
 			}

@@ -1,8 +1,8 @@
 using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
-using ДокументОНеустойке = Costs.Domain.Контракты.Исполнение.ДокументОНеустойке;
-using ВозвратИзлишнеУплаченнойНеустойки = Costs.Domain.Контракты.Исполнение.ВозвратИзлишнеУплаченнойНеустойки;
-using ОплатаНеустойкиВозврат = Costs.Domain.Контракты.Исполнение.ОплатаНеустойкиВозврат;
+using ДокументОНеустойке = Costs.Domain.Контракты.ДокументОНеустойке;
+using ВозвратИзлишнеУплаченнойНеустойки = Costs.Domain.Контракты.ВозвратИзлишнеУплаченнойНеустойки;
+using ОплатаНеустойкиВозврат = Costs.Domain.Контракты.ОплатаНеустойкиВозврат;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Clr.Standard;
@@ -108,9 +108,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			// recorded.
 			mergeInНачислениеНеустойки.Amount = ContractProcedureParseHelper.ParseDecimal(начислениеНеустойки.accrualAmount, "Не удалось определить сумму начисленной неустойки", 0.0m, validationResult);
 			mergeInНачислениеНеустойки.СторонаКонтракта = ParseСторонаКонтракта(начислениеНеустойки.contractParty,
-				string.Format("Не удалось определить сторону контракта ({0})", начислениеНеустойки.contractParty), СторонаКонтракта.Поставщик);
+				string.Format("Не удалось определить сторону контракта ({0})", начислениеНеустойки.contractParty), СторонаКонтракта.S);
 			mergeInНачислениеНеустойки.ТипНеустойки = ParseТипНеустойки(начислениеНеустойки.penaltyType,
-				string.Format("Не удалось определить тип неустойки ({0})", начислениеНеустойки.penaltyType), ТипНеустойки.Штраф);
+				string.Format("Не удалось определить тип неустойки ({0})", начислениеНеустойки.penaltyType), ТипНеустойки.F);
 			// The reason code is set only when it parses as an integer; otherwise
 			// PenaltyReasonCode keeps its default and no warning is recorded, unlike the amount,
 			// party and type.
@@ -118,7 +118,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			{
 				mergeInНачислениеНеустойки.PenaltyReasonCode = (КодПоказателяНеустойки)код;
 			}
-			mergeInНачислениеНеустойки.ДокументОНеустойке = ParseДокумент(начислениеНеустойки.penaltyDocument);
+			var документ = ParseДокумент(начислениеНеустойки.penaltyDocument);
+			mergeInНачислениеНеустойки.ДокументОНеустойке = new Costs.Domain.Контракты.Исполнение.ДокументОНеустойке { DocumentDate = документ.DocumentDate, DocumentName = документ.DocumentName, DocumentNum = документ.DocumentNum };
 			return true;
 		}
 

@@ -89,11 +89,11 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                     switch (paymentInfo.PaymentInfoType)
                     {
                         case PaymentInfoType.КБКДо2016:
-                            кбк = КБКLoader.GetКБК(paymentInfo.КбкData, ТипКБК.ДоАвг2016);
-                            статья = КБКLoader.GetСтатья(paymentInfo.КбкData, ТипКБК.ДоАвг2016);
+                            кбк = КБКLoader.GetКБК(paymentInfo.КбкData, ТипКБК.До2016);
+                            статья = КБКLoader.GetСтатья(paymentInfo.КбкData, ТипКБК.До2016);
                             break;
                         case PaymentInfoType.КБКС2016:
-                            кбк = КБКLoader.GetКБК(paymentInfo.КбкData, ТипКБК.С2016);
+                            кбк = КБКLoader.GetКБК(paymentInfo.КбкData, ТипКБК.После2016);
                             статья = null;
                             break;
                         case PaymentInfoType.КВР:

@@ -7,5 +7,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public enum contractPartyTypeEnum {
+
+        /// <remarks/>
+        S,
+
+        /// <remarks/>
+        C,
     }
 }

@@ -9,5 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     public enum zfcs_contract2015PenaltyType {
         /// <remarks/>
         OtherPaid,
+
+        /// <remarks/>
+        F,
+
+        /// <remarks/>
+        I,
+
+        /// <remarks/>
+        P,
     }
 }

@@ -9,6 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypeDelayWriteOffPenalties {
+        private zfcs_contractProcedure2015TypeDelayWriteOffPenaltiesWriteOffPenalties writeOffPenaltiesField;
 
+        /// <remarks/>
+        public zfcs_contractProcedure2015TypeDelayWriteOffPenaltiesWriteOffPenalties writeOffPenalties {
+            get {
+                return this.writeOffPenaltiesField;
+            }
+            set {
+                this.writeOffPenaltiesField = value;
+            }
+        }
     }
 }

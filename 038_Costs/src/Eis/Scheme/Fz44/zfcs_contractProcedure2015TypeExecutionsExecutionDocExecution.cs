@@ -9,6 +9,79 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypeExecutionsExecutionDocExecution {
+        private string codeField;
 
+        private string nameField;
+
+        private System.DateTime documentDateField;
+
+        private string documentNumField;
+
+        private System.DateTime deliveryAcceptDateField;
+
+        private bool deliveryAcceptDateFieldSpecified;
+
+        /// <remarks/>
+        public string code {
+            get {
+                return this.codeField;
+            }
+            set {
+                this.codeField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime documentDate {
+            get {
+                return this.documentDateField;
+            }
+            set {
+                this.documentDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string documentNum {
+            get {
+                return this.documentNumField;
+            }
+            set {
+                this.documentNumField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime deliveryAcceptDate {
+            get {
+                return this.deliveryAcceptDateField;
+            }
+            set {
+                this.deliveryAcceptDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool deliveryAcceptDateSpecified {
+            get {
+                return this.deliveryAcceptDateFieldSpecified;
+            }
+            set {
+                this.deliveryAcceptDateFieldSpecified = value;
+            }
+        }
     }
 }

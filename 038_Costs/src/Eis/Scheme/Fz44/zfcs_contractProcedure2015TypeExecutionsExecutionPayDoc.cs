@@ -9,6 +9,53 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypeExecutionsExecutionPayDoc {
+        private string documentNameField;
 
+        private System.DateTime documentDateField;
+
+        private string documentNumField;
+
+        private zfcs_contractProcedure2015TypeExecutionsExecutionPayDocPayDocTypeInfo payDocTypeInfoField;
+
+        /// <remarks/>
+        public string documentName {
+            get {
+                return this.documentNameField;
+            }
+            set {
+                this.documentNameField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date")]
+        public System.DateTime documentDate {
+            get {
+                return this.documentDateField;
+            }
+            set {
+                this.documentDateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string documentNum {
+            get {
+                return this.documentNumField;
+            }
+            set {
+                this.documentNumField = value;
+            }
+        }
+
+        /// <remarks/>
+        public zfcs_contractProcedure2015TypeExecutionsExecutionPayDocPayDocTypeInfo payDocTypeInfo {
+            get {
+                return this.payDocTypeInfoField;
+            }
+            set {
+                this.payDocTypeInfoField = value;
+            }
+        }
     }
 }

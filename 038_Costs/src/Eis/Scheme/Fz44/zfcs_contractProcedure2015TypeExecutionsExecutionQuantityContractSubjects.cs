@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypeExecutionsExecutionQuantityContractSubjects {
+        private zfcs_contractProcedure2015TypeExecutionsExecutionQuantityContractSubjectsQuantityContractSubject[] quantityContractSubjectField;
 
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("quantityContractSubject")]
+        public zfcs_contractProcedure2015TypeExecutionsExecutionQuantityContractSubjectsQuantityContractSubject[] quantityContractSubject {
+            get {
+                return this.quantityContractSubjectField;
+            }
+            set {
+                this.quantityContractSubjectField = value;
+            }
+        }
     }
 }

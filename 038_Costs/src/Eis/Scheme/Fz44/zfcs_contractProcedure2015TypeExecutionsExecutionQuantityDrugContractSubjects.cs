@@ -9,6 +9,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractProcedure2015TypeExecutionsExecutionQuantityDrugContractSubjects {
+        private zfcs_contractProcedure2015TypeExecutionsExecutionQuantityDrugContractSubjectsQuantityDrugContractSubject[] quantityDrugContractSubjectField;
 
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("quantityDrugContractSubject")]
+        public zfcs_contractProcedure2015TypeExecutionsExecutionQuantityDrugContractSubjectsQuantityDrugContractSubject[] quantityDrugContractSubject {
+            get {
+                return this.quantityDrugContractSubjectField;
+            }
+            set {
+                this.quantityDrugContractSubjectField = value;
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contractProcedure2015TypePenalties {
         private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrual penaltyAccrualField;
 
-        private string penaltyReturnField;
+        private zfcs_contractProcedure2015TypePenaltiesPenaltyReturn penaltyReturnField;
 
         /// <remarks/>
         public zfcs_contractProcedure2015TypePenaltiesPenaltyAccrual penaltyAccrual {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string penaltyReturn {
+        public zfcs_contractProcedure2015TypePenaltiesPenaltyReturn penaltyReturn {
             get {
                 return this.penaltyReturnField;
             }

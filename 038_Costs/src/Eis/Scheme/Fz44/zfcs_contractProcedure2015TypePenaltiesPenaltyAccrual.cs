@@ -11,17 +11,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contractProcedure2015TypePenaltiesPenaltyAccrual {
         private string accrualAmountField;
 
-        private string contractPartyField;
+        private contractPartyTypeEnum contractPartyField;
 
-        private string penaltyTypeField;
+        private zfcs_contract2015PenaltyType penaltyTypeField;
 
         private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPenaltyReason penaltyReasonField;
 
-        private string penaltyDocumentField;
+        private zfcs_contract2015documentInfo penaltyDocumentField;
 
-        private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualCurrency currencyField;
+        private zfcs_currencyRef currencyField;
 
-        private string paymentsField;
+        private zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPayments paymentsField;
 
         /// <remarks/>
         public string accrualAmount {
@@ -34,7 +34,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string contractParty {
+        public contractPartyTypeEnum contractParty {
             get {
                 return this.contractPartyField;
             }
@@ -44,7 +44,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string penaltyType {
+        public zfcs_contract2015PenaltyType penaltyType {
             get {
                 return this.penaltyTypeField;
             }
@@ -64,7 +64,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string penaltyDocument {
+        public zfcs_contract2015documentInfo penaltyDocument {
             get {
                 return this.penaltyDocumentField;
             }
@@ -74,7 +74,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualCurrency currency {
+        public zfcs_currencyRef currency {
             get {
                 return this.currencyField;
             }
@@ -84,7 +84,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string payments {
+        public zfcs_contractProcedure2015TypePenaltiesPenaltyAccrualPayments payments {
             get {
                 return this.paymentsField;
             }

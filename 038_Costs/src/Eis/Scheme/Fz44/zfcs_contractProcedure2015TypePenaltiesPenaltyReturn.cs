@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contractProcedure2015TypePenaltiesPenaltyReturn {
         private string accrualAmountField;
 
-        private string returnDocumentField;
+        private zfcs_contract2015documentInfo returnDocumentField;
 
-        private string paymentsField;
+        private zfcs_contractProcedure2015TypePenaltiesPenaltyReturnPayments paymentsField;
 
         /// <remarks/>
         public string accrualAmount {
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string returnDocument {
+        public zfcs_contract2015documentInfo returnDocument {
             get {
                 return this.returnDocumentField;
             }
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string payments {
+        public zfcs_contractProcedure2015TypePenaltiesPenaltyReturnPayments payments {
             get {
                 return this.paymentsField;
             }

@@ -21,5 +21,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        private string countryFullNameField;
+
+        /// <remarks/>
+        public string countryFullName {
+            get {
+                return this.countryFullNameField;
+            }
+            set {
+                this.countryFullNameField = value;
+            }
+        }
+
     }
 }

@@ -9,6 +9,28 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_stageType {
+        private int yearField;
 
+        private int monthField;
+
+        /// <remarks/>
+        public int year {
+            get {
+                return this.yearField;
+            }
+            set {
+                this.yearField = value;
+            }
+        }
+
+        /// <remarks/>
+        public int month {
+            get {
+                return this.monthField;
+            }
+            set {
+                this.monthField = value;
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.Контракты.Исполнение;
+using Costs.Eis;
 using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
 using Costs.Eis.Scheme.Fz44;
 using Mirivex.Helpers;
@@ -402,7 +403,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			оплата.НДС = new НДС
 			{
 				ЗначениеНДС = ContractProcedureParseHelper.ParseNullableDecimal(item.paidVAT, "Не удалось определить значение НДС", 0.0m, validationResult),
-				СпособРасчетаНДС = СпособРасчетаНДС.НДСВключенВСтоимость
+				СпособРасчетаНДС = СпособРасчетаНДС.Рубли
 			};
 			оплата.ИнформацияОНенадлежащемИсполнении = item.improperExecutionText;
 			return оплата;
@@ -510,11 +511,11 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				VATRef vATRateInfo = res.VATRateInfo;
 				if (vATRateInfo != null && vATRateInfo.VATCode == "R0")
 				{
-					поставка.VATRateSum = 0m;
+					поставка.VATRate = 0m;
 				}
 				else
 				{
-					поставка.VATRateSum = ContractProcedureParseHelper.ParseDecimal(res.sum).GetValueOrDefault();
+					поставка.VATRate = ContractProcedureParseHelper.ParseDecimal(res.sum).GetValueOrDefault();
 				}
 			}
 			// This must run after ОбъемыПоСпецификациям and VATRateSum are set, because it reads
@@ -541,7 +542,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				{
 					Costs.Domain.Контракты.ОбъемПоставленногоТовара объемПоставленногоТовара = item;
 					decimal? withoutVATFulfilledCost = item.WithoutVATFulfilledCost;
-					объемПоставленногоТовара.ПоставленоНаСумму = withoutVATFulfilledCost + result.VATRateSum;
+					объемПоставленногоТовара.ПоставленоНаСумму = withoutVATFulfilledCost + result.VATRate;
 				}
 			}
 		}
@@ -572,7 +573,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			{
 				ДругиеНалогиИВзносы = amount.otherTaxes,
 				Сумма = (ContractProcedureParseHelper.ParseDecimal(amount.sum) ?? 0m),
-				Налог = (amount.taxeInfo?.code.MapEisCode<КодВидаДокументаНалога>() ?? КодВидаДокументаНалога.Другой)
+				Налог = (amount.taxeInfo?.code.MapEisCode<КодВидаДокументаНалога>() ?? КодВидаДокументаНалога.ДругиеНалоги)
 			};
 		}
 
@@ -708,7 +709,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				объемПоставленногоТовара.НДС = new НДС
 				{
 					ЗначениеНДС = num,
-					СпособРасчетаНДС = СпособРасчетаНДС.НДСРассчитанПоСтавке
+					СпособРасчетаНДС = СпособРасчетаНДС.Проценты
 				};
 			}
 			else if (decimal.TryParse(drugQty.VATRUR, out var result2))
@@ -716,7 +717,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				объемПоставленногоТовара.НДС = new НДС
 				{
 					ЗначениеНДС = result2,
-					СпособРасчетаНДС = СпособРасчетаНДС.НДСВключенВСтоимость
+					СпособРасчетаНДС = СпособРасчетаНДС.Рубли
 				};
 			}
 			ReadDrugProduxtInfo(объемПоставленногоТовара, drugQty.drugProductInfo);
@@ -752,15 +753,15 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 		{
 			switch (VatRate)
 			{
-			case VATRateEnum.NotSubject:
+			case VATRateEnum.Item0:
 				return default(decimal);
-			case VATRateEnum.Nds10:
+			case VATRateEnum.Item10:
 				return 10m;
-			case VATRateEnum.Nds18:
+			case VATRateEnum.Item18:
 				return 18m;
-			case VATRateEnum.Nds20:
+			case VATRateEnum.Item20:
 				return 20m;
-			case VATRateEnum.WithoutTax:
+			case VATRateEnum.n:
 				return null;
 			default:
 				return null;

@@ -1,0 +1,37 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
+    public partial class zfcs_contractProcedure2015TypeExecutionsExecutionDocAcceptanceSupplierAccountsDetailContractInfo {
+        private long sidField;
+
+        private bool sidFieldSpecified;
+
+        /// <remarks/>
+        public long sid {
+            get {
+                return this.sidField;
+            }
+            set {
+                this.sidField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool sidSpecified {
+            get {
+                return this.sidFieldSpecified;
+            }
+            set {
+                this.sidFieldSpecified = value;
+            }
+        }
+    }
+}
