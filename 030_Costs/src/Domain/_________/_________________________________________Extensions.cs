@@ -39,5 +39,16 @@ namespace Costs.Domain.Контракты
                    || типЛицевогоСчета.GetValueOrDefault() == ТипЛицевогоСчета.ЛицевойСчетВФО
                    || типЛицевогоСчета.GetValueOrDefault() == ТипЛицевогоСчета.РасчетныйСчетВБанке;
         }
+
+        /// <summary>
+        /// A receipt code goes only with the supplier's own details held on a personal account in
+        /// the treasury (ФК) or a financial body (ФО); callers check it after the type and purpose
+        /// are set.
+        /// </summary>
+        public static bool КодПоступленияПоставщикаДопустим(this УниверсальныеПлатежныеРеквизитыВКонтракте реквизиты)
+        {
+            return реквизиты.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Поставщик
+                   && (реквизиты.ТипЛицевогоСчета == ТипЛицевогоСчета.ЛицевойСчетВФК || реквизиты.ТипЛицевогоСчета == ТипЛицевогоСчета.ЛицевойСчетВФО);
+        }
     }
 }

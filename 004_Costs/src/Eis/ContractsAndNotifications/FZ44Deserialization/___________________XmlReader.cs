@@ -106,12 +106,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // Only the six known account types map to a value; any other type leaves
             // ТипЛицевогоСчета null instead of throwing.
             universalPaymentDetail.ТипЛицевогоСчета =
-                accountDetail.accountType == accountTypeType.AccountType1 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетРФ :
-                    accountDetail.accountType == accountTypeType.AccountType2 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетФО :
-                        accountDetail.accountType == accountTypeType.AccountType3 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетСубъектаРФ :
-                            accountDetail.accountType == accountTypeType.AccountType4 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетМО :
-                                accountDetail.accountType == accountTypeType.AccountType5 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетЮЛ :
-                                accountDetail.accountType == accountTypeType.AccountType6 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетФЛ : null;
+                accountDetail.accountType == accountTypeType.Item01 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетВФК :
+                    accountDetail.accountType == accountTypeType.Item02 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.ЛицевойСчетВФО :
+                        accountDetail.accountType == accountTypeType.Item03 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.РасчетныйСчетВБанке :
+                            accountDetail.accountType == accountTypeType.Item04 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.СчетЭскроу :
+                                accountDetail.accountType == accountTypeType.Item05 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.СчетДляДенежныхСредств :
+                                accountDetail.accountType == accountTypeType.Item06 ? (ТипЛицевогоСчета?)ТипЛицевогоСчета.СчетДляНалогов : null;
             universalPaymentDetail.НомерЛицевогоСчета = accountDetail.personalAccountNumber;
             universalPaymentDetail.НомерБанковскогоСчета = accountDetail.bankAccountNumber;
             // An absent sid is stored as 0 rather than left unset, so 0 means "not specified"
@@ -120,7 +120,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             universalPaymentDetail.БИКБанка = accountDetail.bik;
             universalPaymentDetail.КоррСчетБанка = accountDetail.corrAccountNumber;
 
-            universalPaymentDetail.НазначениеПлатежныхРеквизитов = НазначениеПлатежныхРеквизитов.Владелец;
+            universalPaymentDetail.НазначениеПлатежныхРеквизитов = НазначениеПлатежныхРеквизитов.Поставщик;
             // The 160-character counterparty name takes precedence; the plain name is the
             // fallback.
             universalPaymentDetail.НаименованиеКонтрагента = accountDetail.counterparty160Name ?? accountDetail.counterpartyName;
@@ -129,7 +129,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             universalPaymentDetail.КодПоступления = ReadКодПоступления(accountDetail, universalPaymentDetail);
             // ОКТМО and КБК are copied only for legal entities, so this check depends on
             // ТипОрганизации having been set by the supplier reader before the merge runs.
-            if (поставщик.ТипОрганизации == Costs.Domain.Справочники.ТипОрганизацииПоставщика.ЮрЛицо)
+            if (поставщик.ТипОрганизации == Costs.Domain.Справочники.ТипОрганизацииПоставщика.ЮридическоеЛицо)
             {
                 universalPaymentDetail.ОКТМО = (accountDetail.OKTMOInfo?.Item as OKTMORef)?.code;
                 universalPaymentDetail.КБК = accountDetail.KBK;
@@ -223,8 +223,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 MergeStatus(merged, supplier.otherInfo.statusInfo);
             }
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РФ;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ЮрЛицо;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РоссийскаяФедерация;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ЮридическоеЛицо;
             // The code is resolved through the lookup service here, but ReadПоставщикВКонтрактеLE
             // later replaces it with the raw legalForm code.
             merged.ОргПравоваяФормаКод = GetКодОрганизационноПравовойФормы(supplier.EGRULInfo.legalForm, this._оргПравоваяФормаService);
@@ -304,8 +304,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 MergeStatus(merged, supplier.otherInfo.status);
             }
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РФ;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФЛ;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РоссийскаяФедерация;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФизическоеЛицо;
             merged.Руководитель = merged.Наименование;
             // A sole trader has no KPP, so it is cleared explicitly.
             merged.КПП = null;
@@ -339,8 +339,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 MergeStatus(merged, supplier.status);
             }
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РФ;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФЛ;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РоссийскаяФедерация;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФизическоеЛицо;
             merged.Руководитель = merged.Наименование;
             merged.КПП = null;
             merged.ИП = false;
@@ -372,8 +372,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 MergeStatus(merged, supplier.otherInfo.status);
             }
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РФ;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФЛ;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РоссийскаяФедерация;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФизическоеЛицо;
             merged.Руководитель = merged.Наименование;
             merged.КПП = null;
             merged.ОГРН = supplier.EGRIPInfo.OGRNIP;
@@ -403,8 +403,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 MergeStatus(merged, supplier.status);
             }
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РФ;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФЛ;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.РоссийскаяФедерация;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФизическоеЛицо;
             merged.Руководитель = merged.Наименование;
             merged.КПП = null;
             merged.ИП = false;
@@ -435,8 +435,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             // This default country is replaced by MergeCountry when the registration country is
             // given.
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.ГосударствоЧленДоговоровОСвободеТорговлеЕврАзЭС;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ЮрЛицо;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.Другое;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ЮридическоеЛицо;
             merged.КраткоеНаименование = supplier.shortName.ReplaceNon1251CharsWithQuestionMark();
             merged.КодНалогоплательщикаВСтранеРегистрации = supplier.taxPayerCode.ReplaceNon1251CharsWithQuestionMark();
             // ИНН, КПП and registration date are set only when the supplier is registered with
@@ -481,8 +481,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             var fioLat = $"{supplier.firstNameLat} {supplier.middleNameLat} {supplier.lastNameLat}".Trim();
             var merged = new ПоставщикВКонтракте((fio + " (" + fioLat + ")").ReplaceNon1251CharsWithQuestionMark().ReplaceNon1251CharsWithQuestionMark());
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.ГосударствоЧленДоговоровОСвободеТорговлеЕврАзЭС;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФЛ;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.Другое;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФизическоеЛицо;
             merged.Руководитель = merged.Наименование;
             merged.КодНалогоплательщикаВСтранеРегистрации = supplier.taxPayerCode.ReplaceNon1251CharsWithQuestionMark();
             if (supplier.registerInRFTaxBodies != null)
@@ -526,8 +526,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             var fioLat = $"{supplier.firstNameLat} {supplier.middleNameLat} {supplier.lastNameLat}".Trim();
             var merged = new ПоставщикВКонтракте((fio + " (" + fioLat + ")").ReplaceNon1251CharsWithQuestionMark());
 
-            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.ГосударствоЧленДоговоровОСвободеТорговлеЕврАзЭС;
-            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФЛ;
+            merged.Страна = Costs.Domain.Справочники.ГосударствоПоставщика.Другое;
+            merged.ТипОрганизации = Costs.Domain.Справочники.ТипОрганизацииПоставщика.ФизическоеЛицо;
             merged.Руководитель = merged.Наименование;
             merged.КодНалогоплательщикаВСтранеРегистрации = supplier.taxPayerCode.ReplaceNon1251CharsWithQuestionMark();
             if (supplier.registerInRFTaxBodies != null)

@@ -163,7 +163,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // The country starts as "other" and is replaced only when the registration-country
             // block carries a country element. This means a missing country never leaves the field
             // unset.
-            выход.Страна = ГосударствоПоставщика.Иное;
+            выход.Страна = ГосударствоПоставщика.Другое;
 
             if (поставщик.placeOfStayInRegCountry != null)
             {
@@ -189,7 +189,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 КПП = null,
                 АдресМестаНахождения = поставщик.address,
                 Юр_адрес = поставщик.postAddress ?? поставщик.postAddressInfo?.mailingAdress,
-                Страна = ГосударствоПоставщика.Россия,
+                Страна = ГосударствоПоставщика.РоссийскаяФедерация,
                 СубъектМалогоПредпринимательства = true,
                 КонтактнаяИнформация =
                 {
@@ -248,7 +248,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             // Unlike the culture variant, the foreign taxpayer code is stored exactly as received.
             выход.КодНалогоплательщикаВСтранеРегистрации = поставщик.taxPayerCode;
-            выход.Страна = ГосударствоПоставщика.Иное;
+            выход.Страна = ГосударствоПоставщика.Другое;
 
             if (поставщик.placeOfStayInRegCountry != null)
             {
@@ -271,7 +271,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 КПП = null,
                 АдресМестаНахождения = поставщик.address,
                 Юр_адрес = поставщик.postAddress ?? поставщик.postAddressInfo?.mailingAdress,
-                Страна = ГосударствоПоставщика.Россия,
+                Страна = ГосударствоПоставщика.РоссийскаяФедерация,
                 СубъектМалогоПредпринимательства = true,
                 КонтактнаяИнформация =
                 {
@@ -297,7 +297,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         {
             var выход = new ПоставщикВКонтракте(наименование.ReplaceNon1251CharsWithQuestionMark())
             {
-                ТипОрганизации = ТипОрганизацииПоставщика.Юрлицо,
+                ТипОрганизации = ТипОрганизацииПоставщика.ЮридическоеЛицо,
                 КраткоеНаименование = поставщик.shortName.ReplaceNon1251CharsWithQuestionMark()
             };
 
@@ -328,7 +328,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 выход.ОКТМО = поставщик.placeOfStayInRF.OKTMO.With(x => x.code);
             }
 
-            выход.Страна = ГосударствоПоставщика.Иное;
+            выход.Страна = ГосударствоПоставщика.Другое;
 
             if (поставщик.placeOfStayInRegCountry != null)
             {

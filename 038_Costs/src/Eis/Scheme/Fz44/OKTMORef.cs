@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class OKTMORef {
-        private OKTMORefCode codeField;
+        private string codeField;
 
         /// <remarks/>
-        public OKTMORefCode code {
+        public string code {
             get {
                 return this.codeField;
             }

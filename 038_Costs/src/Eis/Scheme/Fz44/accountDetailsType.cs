@@ -9,7 +9,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class accountDetailsType {
-        private string accountTypeField;
+        private accountTypeType accountTypeField;
 
         private string personalAccountNumberField;
 
@@ -29,12 +29,12 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sidSpecifiedField;
 
-        private string sidField;
+        private long sidField;
 
         private accountDetailsTypeReceiptCode receiptCodeField;
 
         /// <remarks/>
-        public string accountType {
+        public accountTypeType accountType {
             get {
                 return this.accountTypeField;
             }
@@ -134,7 +134,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sid {
+        public long sid {
             get {
                 return this.sidField;
             }

@@ -9,15 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class accountDetailsTypeOKTMOInfo {
-        private string ItemField;
+        private object itemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("OKTMO", typeof(OKTMORef), Namespace="http://zakupki.gov.ru/oos/base/1")]
+        public object Item {
             get {
-                return this.ItemField;
+                return this.itemField;
             }
             set {
-                this.ItemField = value;
+                this.itemField = value;
             }
         }
 

@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_OKTMORef {
-        private zfcs_OKTMORefCode codeField;
+        private string codeField;
 
         /// <remarks/>
-        public zfcs_OKTMORefCode code {
+        public string code {
             get {
                 return this.codeField;
             }

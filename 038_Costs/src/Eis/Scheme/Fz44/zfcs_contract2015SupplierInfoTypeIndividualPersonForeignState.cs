@@ -9,7 +9,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoTypeIndividualPersonForeignState {
-        private string statusInfoField;
+        private supplierStatusRef statusInfoField;
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateRegisterInRFTaxBodies registerInRFTaxBodiesField;
 
@@ -25,14 +25,14 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string lastNameLatField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateTaxPayerCode taxPayerCodeField;
+        private string taxPayerCodeField;
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStatePlaceOfStayInRegCountry placeOfStayInRegCountryField;
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStatePlaceOfStayInRF placeOfStayInRFField;
 
         /// <remarks/>
-        public string statusInfo {
+        public supplierStatusRef statusInfo {
             get {
                 return this.statusInfoField;
             }
@@ -112,7 +112,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateTaxPayerCode taxPayerCode {
+        public string taxPayerCode {
             get {
                 return this.taxPayerCodeField;
             }

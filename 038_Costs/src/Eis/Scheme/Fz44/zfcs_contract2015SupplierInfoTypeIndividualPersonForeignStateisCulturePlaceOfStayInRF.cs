@@ -13,9 +13,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFPostAddressInfo postAddressInfoField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFOKTMO OKTMOField;
 
@@ -40,7 +40,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -50,7 +50,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

@@ -11,11 +11,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountry {
         private string addressField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactEMail contactEMailField;
+        private string contactEMailField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryCountry countryField;
+        private zfcs_countryRef countryField;
 
         /// <remarks/>
         public string address {
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -48,7 +48,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryCountry country {
+        public zfcs_countryRef country {
             get {
                 return this.countryField;
             }

@@ -13,17 +13,17 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_participantStatusContract2015Type statusField;
 
-        private string statusInfoField;
+        private supplierStatusRef statusInfoField;
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoPostAddressInfo postAddressInfoField;
 
         private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoOKTMO OKTMOField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactEMail contactEMailField;
+        private string contactEMailField;
 
-        private string isIPField;
+        private bool isIPField;
 
         /// <remarks/>
         public bool statusSpecified {
@@ -46,7 +46,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string statusInfo {
+        public supplierStatusRef statusInfo {
             get {
                 return this.statusInfoField;
             }
@@ -76,7 +76,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -86,7 +86,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeIndividualPersonRFIndEntrisCultureOtherInfoContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -96,7 +96,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isIP {
+        public bool isIP {
             get {
                 return this.isIPField;
             }

@@ -11,19 +11,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015SupplierInfoTypeLegalEntityForeignState {
         private zfcs_participantStatusContract2015Type statusField;
 
-        private string statusInfoField;
+        private supplierStatusRef statusInfoField;
 
         private bool statusSpecifiedField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStateShortName shortNameField;
+        private string shortNameField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmNameField;
+        private string firmNameField;
 
         private string fullNameLatField;
 
         private string fullNameField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStateTaxPayerCode taxPayerCodeField;
+        private string taxPayerCodeField;
 
         private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStateRegisterInRFTaxBodies registerInRFTaxBodiesField;
 
@@ -42,7 +42,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string statusInfo {
+        public supplierStatusRef statusInfo {
             get {
                 return this.statusInfoField;
             }
@@ -62,7 +62,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityForeignStateShortName shortName {
+        public string shortName {
             get {
                 return this.shortNameField;
             }
@@ -72,7 +72,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmName {
+        public string firmName {
             get {
                 return this.firmNameField;
             }
@@ -102,7 +102,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityForeignStateTaxPayerCode taxPayerCode {
+        public string taxPayerCode {
             get {
                 return this.taxPayerCodeField;
             }

@@ -13,9 +13,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStatePlaceOfStayInRFPostAdressInfo postAdressInfoField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStatePlaceOfStayInRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStatePlaceOfStayInRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierInfoTypeLegalEntityForeignStatePlaceOfStayInRFOKTMO OKTMOField;
 
@@ -40,7 +40,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityForeignStatePlaceOfStayInRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -50,7 +50,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityForeignStatePlaceOfStayInRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015SupplierInfoTypeLegalEntityRFEGRULInfo {
         private string shortNameField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmNameField;
+        private string firmNameField;
 
         private string fullNameField;
 
@@ -19,7 +19,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string KPPField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityRFEGRULInfoLegalForm legalFormField;
+        private zfcs_okopfRef legalFormField;
 
         private string OGRNField;
 
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmName {
+        public string firmName {
             get {
                 return this.firmNameField;
             }
@@ -78,7 +78,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityRFEGRULInfoLegalForm legalForm {
+        public zfcs_okopfRef legalForm {
             get {
                 return this.legalFormField;
             }

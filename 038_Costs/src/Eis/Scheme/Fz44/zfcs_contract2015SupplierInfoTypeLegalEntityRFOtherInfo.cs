@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_participantStatusContract2015Type statusField;
 
-        private string statusInfoField;
+        private supplierStatusRef statusInfoField;
 
         private string largestTaxpayerKPPField;
 
@@ -23,9 +23,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoOKTMO OKTMOField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactInfo contactInfoField;
 
@@ -50,7 +50,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string statusInfo {
+        public supplierStatusRef statusInfo {
             get {
                 return this.statusInfoField;
             }
@@ -100,7 +100,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -110,7 +110,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierInfoTypeLegalEntityRFOtherInfoContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierInfoTypeSupplierAccountsDetails {
-        private string supplierAccountDetailsField;
+        private accountDetailsType[] supplierAccountDetailsField;
 
         /// <remarks/>
-        public string supplierAccountDetails {
+        [System.Xml.Serialization.XmlElementAttribute("supplierAccountDetails")]
+        public accountDetailsType[] supplierAccountDetails {
             get {
                 return this.supplierAccountDetailsField;
             }

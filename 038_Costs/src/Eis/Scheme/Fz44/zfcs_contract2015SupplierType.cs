@@ -9,15 +9,21 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierType {
-        private string ItemsField;
+        private object[] itemsField;
 
         /// <remarks/>
-        public string Items {
+        [System.Xml.Serialization.XmlElementAttribute("individualPersonForeignState", typeof(zfcs_contract2015SupplierTypeIndividualPersonForeignState))]
+        [System.Xml.Serialization.XmlElementAttribute("individualPersonForeignStateisCulture", typeof(zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulture))]
+        [System.Xml.Serialization.XmlElementAttribute("individualPersonRF", typeof(zfcs_contract2015SupplierTypeIndividualPersonRF))]
+        [System.Xml.Serialization.XmlElementAttribute("individualPersonRFisCulture", typeof(zfcs_contract2015SupplierTypeIndividualPersonRFisCulture))]
+        [System.Xml.Serialization.XmlElementAttribute("legalEntityForeignState", typeof(zfcs_contract2015SupplierTypeLegalEntityForeignState))]
+        [System.Xml.Serialization.XmlElementAttribute("legalEntityRF", typeof(zfcs_contract2015SupplierTypeLegalEntityRF))]
+        public object[] Items {
             get {
-                return this.ItemsField;
+                return this.itemsField;
             }
             set {
-                this.ItemsField = value;
+                this.itemsField = value;
             }
         }
 

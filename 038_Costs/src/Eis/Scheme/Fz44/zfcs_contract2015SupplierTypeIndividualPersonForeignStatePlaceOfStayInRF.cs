@@ -15,9 +15,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRFPostAddressInfo postAddressInfoField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRFOKTMO OKTMOField;
 
@@ -52,7 +52,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -62,7 +62,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountry {
         private string addressField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountryContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountryContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountryCountry countryField;
 
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountryContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStatePlaceOfStayInRegCountryContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

@@ -15,7 +15,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountry placeOfStayInRegCountryField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCultureTaxPayerCode taxPayerCodeField;
+        private string taxPayerCodeField;
 
         private string firstNameLatField;
 
@@ -60,7 +60,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCultureTaxPayerCode taxPayerCode {
+        public string taxPayerCode {
             get {
                 return this.taxPayerCodeField;
             }

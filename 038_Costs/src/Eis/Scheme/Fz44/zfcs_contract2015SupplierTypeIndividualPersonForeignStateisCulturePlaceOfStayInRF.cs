@@ -15,9 +15,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFPostAddressInfo postAddressInfoField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFOKTMO OKTMOField;
 
@@ -52,7 +52,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -62,7 +62,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

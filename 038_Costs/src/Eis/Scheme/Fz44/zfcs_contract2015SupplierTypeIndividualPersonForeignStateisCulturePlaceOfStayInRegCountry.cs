@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountry {
         private string addressField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryCountry countryField;
 
@@ -28,7 +28,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonForeignStateisCulturePlaceOfStayInRegCountryContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }

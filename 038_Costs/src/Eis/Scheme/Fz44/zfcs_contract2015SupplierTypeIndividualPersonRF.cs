@@ -23,9 +23,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeIndividualPersonRFPostAddressInfo postAddressInfoField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonRFOKTMO OKTMOField;
 
@@ -33,7 +33,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isIPSpecifiedField;
 
-        private string isIPField;
+        private bool isIPField;
 
         /// <remarks/>
         public string lastName {
@@ -106,7 +106,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -116,7 +116,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -156,7 +156,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isIP {
+        public bool isIP {
             get {
                 return this.isIPField;
             }

@@ -17,9 +17,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeIndividualPersonRFisCulturePostAddressInfo postAddressInfoField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonRFisCultureContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonRFisCultureContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonRFisCultureOKTMO OKTMOField;
 
@@ -27,7 +27,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isIPSpecifiedField;
 
-        private string isIPField;
+        private bool isIPField;
 
         private string lastNameField;
 
@@ -76,7 +76,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonRFisCultureContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -86,7 +86,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonRFisCultureContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -126,7 +126,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isIP {
+        public bool isIP {
             get {
                 return this.isIPField;
             }

@@ -9,9 +9,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeLegalEntityForeignState {
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName shortNameField;
+        private string shortNameField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmNameField;
+        private string firmNameField;
 
         private string fullNameLatField;
 
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         private string taxPayerCodeField;
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName shortName {
+        public string shortName {
             get {
                 return this.shortNameField;
             }
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStateShortName firmName {
+        public string firmName {
             get {
                 return this.firmNameField;
             }

@@ -15,9 +15,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFPostAdressInfo postAdressInfoField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFOKTMO OKTMOField;
 
@@ -52,7 +52,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -62,7 +62,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeLegalEntityForeignStatePlaceOfStayInRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
