@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class bankSupportContractRequiredInfo2020Type {
         private bool bankSupportContractRequiredSpecifiedField;
 
-        private string bankSupportContractRequiredField;
+        private bool bankSupportContractRequiredField;
 
-        private string treasurySupportContractInfoField;
+        private bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo treasurySupportContractInfoField;
 
         /// <remarks/>
         public bool bankSupportContractRequiredSpecified {
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string bankSupportContractRequired {
+        public bool bankSupportContractRequired {
             get {
                 return this.bankSupportContractRequiredField;
             }
@@ -36,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string treasurySupportContractInfo {
+        public bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo treasurySupportContractInfo {
             get {
                 return this.treasurySupportContractInfoField;
             }

@@ -9,12 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015EnforcementTypeCashAccount {
-        private zfcs_contract2015EnforcementTypeCashAccountCurrency currencyField;
+        private zfcs_currencyRef currencyField;
 
         private string amountField;
 
         /// <remarks/>
-        public zfcs_contract2015EnforcementTypeCashAccountCurrency currency {
+        public zfcs_currencyRef currency {
             get {
                 return this.currencyField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeAdvancePaymentSum {
         private bool sumInPercentsSpecifiedField;
 
-        private string sumInPercentsField;
+        private decimal sumInPercentsField;
 
         private string priceValueField;
 
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sumInPercents {
+        public decimal sumInPercents {
             get {
                 return this.sumInPercentsField;
             }

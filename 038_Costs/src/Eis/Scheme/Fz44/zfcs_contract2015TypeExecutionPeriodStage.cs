@@ -13,7 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sidSpecifiedField;
 
-        private string sidField;
+        private long sidField;
 
         private string externalSidField;
 
@@ -44,7 +44,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sid {
+        public long sid {
             get {
                 return this.sidField;
             }

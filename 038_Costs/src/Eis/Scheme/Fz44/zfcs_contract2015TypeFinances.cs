@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeFinances {
         private zfcs_contract2015TypeFinancesBudgetFunds budgetFundsField;
 
-        private string extrabudgetFundsField;
+        private zfcs_contract2015TypeFinancesExtrabudgetFunds extrabudgetFundsField;
 
         private zfcs_contract2015TypeFinancesFinancingPlan[] financingPlanField;
 
@@ -26,7 +26,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string extrabudgetFunds {
+        public zfcs_contract2015TypeFinancesExtrabudgetFunds extrabudgetFunds {
             get {
                 return this.extrabudgetFundsField;
             }

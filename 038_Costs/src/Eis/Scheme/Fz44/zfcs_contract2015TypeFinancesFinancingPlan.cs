@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeFinancesFinancingPlan {
         private zfcs_contract2015TypeFinancesFinancingPlanFinanceSource financeSourceField;
 
-        private string stagesField;
+        private zfcs_contract2015TypeFinancesFinancingPlanStages[] stagesField;
 
         /// <remarks/>
         public zfcs_contract2015TypeFinancesFinancingPlanFinanceSource financeSource {
@@ -24,7 +24,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string stages {
+        [System.Xml.Serialization.XmlElementAttribute("stages")]
+        public zfcs_contract2015TypeFinancesFinancingPlanStages[] stages {
             get {
                 return this.stagesField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudget {
         private string codeField;
 
-        private zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudgetName nameField;
+        private string nameField;
 
         /// <remarks/>
         public string code {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFundsBudgetName name {
+        public string name {
             get {
                 return this.nameField;
             }

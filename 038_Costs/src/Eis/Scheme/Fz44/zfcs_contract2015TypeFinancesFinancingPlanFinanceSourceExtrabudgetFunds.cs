@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceExtrabudgetFunds {
-        private zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceExtrabudgetFundsExtrabudget extrabudgetField;
+        private zfcs_extraBudgetFundsContract2015 extrabudgetField;
 
         /// <remarks/>
-        public zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceExtrabudgetFundsExtrabudget extrabudget {
+        public zfcs_extraBudgetFundsContract2015 extrabudget {
             get {
                 return this.extrabudgetField;
             }

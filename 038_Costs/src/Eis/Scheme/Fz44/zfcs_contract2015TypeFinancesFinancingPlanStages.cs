@@ -15,7 +15,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private System.DateTime startDateField;
 
-        private zfcs_contract2015TypeFinancesFinancingPlanStagesPayment[] paymentsField;
+        private zfcs_contract2015TypeFinancesFinancingPlanStagesPayments[] paymentsField;
 
         /// <remarks/>
         public System.DateTime endDate {
@@ -49,7 +49,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         /// <remarks/>
         [System.Xml.Serialization.XmlArrayItemAttribute("payment", IsNullable=false)]
-        public zfcs_contract2015TypeFinancesFinancingPlanStagesPayment[] payments {
+        public zfcs_contract2015TypeFinancesFinancingPlanStagesPayments[] payments {
             get {
                 return this.paymentsField;
             }

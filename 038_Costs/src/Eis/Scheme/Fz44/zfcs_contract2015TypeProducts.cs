@@ -9,16 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeProducts {
-        private string productsChangeField;
+        private zfcs_contract2015TypeProductsProductsChange productsChangeField;
 
         private bool quantityUndefinedSpecifiedField;
 
-        private string quantityUndefinedField;
+        private bool quantityUndefinedField;
 
         private zfcs_contract2015TypeProductsProduct[] productField;
 
         /// <remarks/>
-        public string productsChange {
+        public zfcs_contract2015TypeProductsProductsChange productsChange {
             get {
                 return this.productsChangeField;
             }
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantityUndefined {
+        public bool quantityUndefined {
             get {
                 return this.quantityUndefinedField;
             }

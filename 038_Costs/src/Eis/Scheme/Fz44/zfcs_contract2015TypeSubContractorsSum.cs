@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeSubContractorsSum {
-        private string sumInPercentsField;
+        private decimal sumInPercentsField;
 
         /// <remarks/>
-        public string sumInPercents {
+        public decimal sumInPercents {
             get {
                 return this.sumInPercentsField;
             }

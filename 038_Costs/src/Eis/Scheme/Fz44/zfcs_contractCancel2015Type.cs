@@ -9,6 +9,8 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contractCancel2015Type {
+        private System.DateTime publishDateField;
+
 
         private System.DateTime cancelDateField;
 
@@ -82,6 +84,16 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.schemeVersionField = value;
+            }
+        }
+
+        /// <remarks/>
+        public System.DateTime publishDate {
+            get {
+                return this.publishDateField;
+            }
+            set {
+                this.publishDateField = value;
             }
         }
     }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_extraBudgetFundsContract2015 {
         private zfcs_extraBudgetFundsContract2015Code codeField;
 
-        private zfcs_extraBudgetFundsContract2015Name nameField;
+        private string nameField;
 
         /// <remarks/>
         public zfcs_extraBudgetFundsContract2015Code code {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_extraBudgetFundsContract2015Name name {
+        public string name {
             get {
                 return this.nameField;
             }
