@@ -9,7 +9,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeProducts {
-        private string productsChangeField;
+        private zfcs_contract2015TypeProductsProductsChange productsChangeField;
 
         private bool quantityUndefinedSpecifiedField;
 
@@ -18,7 +18,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         private zfcs_contract2015TypeProductsProduct[] productField;
 
         /// <remarks/>
-        public string productsChange {
+        public zfcs_contract2015TypeProductsProductsChange productsChange {
             get {
                 return this.productsChangeField;
             }
