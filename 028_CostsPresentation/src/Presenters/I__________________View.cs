@@ -1,4 +1,5 @@
 using Costs.Domain.Закупки;
+using Costs.Presentation.Forms.Аналитики.Common;
 
 namespace Costs.Presentation.Presenters
 {

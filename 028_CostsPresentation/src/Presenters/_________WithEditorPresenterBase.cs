@@ -1,4 +1,5 @@
 using System;
+using Costs.Presentation.Forms.Аналитики.Common;
 using Costs.Presentation.Events;
 using Mirivex.Domain;
 using Mirivex.Presentation;

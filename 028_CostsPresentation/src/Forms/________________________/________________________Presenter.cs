@@ -16,7 +16,7 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
     using Costs.Настройки;
     using global::Costs.ClientApi.Core.ServerInteraction.Interfaces;
     using global::Costs.KeyValueLib;
-    using Helpers;
+    using Mirivex.Helpers;
     using Mirivex.Domain.Standard_1_2;
     using Mirivex.Presentation;
     using Mirivex.Presentation.Mapping;

@@ -1,4 +1,5 @@
 using Costs.Domain.Caculators.Аналитика.АналитикаПоОплатам;
+using Costs.Presentation.Forms.Аналитики.Common;
 using Mirivex.UICommon;
 using System;
 

@@ -1,6 +1,7 @@
 using System;
 using Costs.Domain.Interfaces;
 using Costs.Domain.WebView;
+using Costs.Presentation.Forms.НМЦК.Лекарства;
 using Costs.Presentation.Forms.WebInstruments.WebView;
 using JetBrains.Annotations;
 using Mirivex.Clr;

@@ -1,5 +1,4 @@
 using Costs.ClientApi.Interfaces;
-using Costs.Controls.GlobalFormObjects;
 using Costs.NetUtils;
 using Mirivex.Clr;
 using Mirivex.Domain;

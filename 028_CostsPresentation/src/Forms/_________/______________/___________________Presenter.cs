@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using Costs.Presentation.Forms.Аналитики.Common;
+using Costs.Presentation.Presenters;
 using Mirivex.UICommon;
 using Costs.Statistic;
 

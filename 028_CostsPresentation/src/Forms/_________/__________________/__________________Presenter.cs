@@ -4,7 +4,7 @@ using Costs.Domain;
 using Costs.Domain.Services;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.Forms.Аналитики.Common;
-using Costs.Presentation.UIFactory;
+using Costs.Presentation.Presenters;
 using Mirivex.UICommon;
 using Costs.Statistic;
 

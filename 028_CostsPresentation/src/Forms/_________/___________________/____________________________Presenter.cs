@@ -1,6 +1,7 @@
 using Costs.Domain.Аналитики.ПоПоставкамИОплатам;
 using Costs.Domain.Caculators.Аналитика.ПоПоставкамИОплатам;
 using Costs.Presentation.Forms.Аналитики.Common;
+using Costs.Presentation.Presenters;
 using Costs.Statistic;
 using Mirivex.UICommon;
 using System;
