@@ -19,7 +19,7 @@ namespace Mirivex.Controls
 	/// the chosen element, and validators decide whether the pair is valid.
 	/// </summary>
 	public class КлассификаторSelectSingleControl : UserControlBase,
-	                                                IDataSource<IЭлementСправочника>
+	                                                IDataSource<IЭлементСправочника>
 	{
 		private readonly IErrorProvider errorProvider;
 
