@@ -80,7 +80,7 @@ namespace Costs.Presentation.Presenters.Dictionary
 
         private readonly IЗаказчикService заказчикRemoteService;
         private readonly Func<IРасчетПенейRunable> расчетПенейProvider;
-        private readonly Отчеты.АктСверкиИсполнений.ОтчетАктСверкиService отчетАктСверкиPresenter;
+        private readonly global::Costs.Presentation.Отчеты.АктСверкиИсполнений.ОтчетАктСверкиService отчетАктСверкиPresenter;
 
         private readonly Func<int, ПланЗакупок223ReportPresenter> планЗакупок223reportProvider;
         private readonly Func<IRunable> createИмпортОплатИзExcelPresenter;
@@ -114,7 +114,7 @@ namespace Costs.Presentation.Presenters.Dictionary
                                              IЗакупкаService entityService,
                                              CreateЗакупкаEditorDelegate createЗакупкаEditorDelegate,
                                              IMessageView messageView,
-                                             Отчеты.АктСверкиИсполнений.ОтчетАктСверкиService отчетАктСверкиPresenter,
+                                             global::Costs.Presentation.Отчеты.АктСверкиИсполнений.ОтчетАктСверкиService отчетАктСверкиPresenter,
                                              Func<int, ПланЗакупок223ReportPresenter> планЗакупок223reportProvider,
                                              Func<IEntity, bool> закупкаDtoFilter,
                                              Func<Func<Закупка>, IГодЗаказчикFilter, bool, IВводИсполненияLightPresenter> вводИсполненияLightPresenterProvider,
@@ -516,7 +516,7 @@ namespace Costs.Presentation.Presenters.Dictionary
             return null;
         }
 
-        void IBusEventListener<Events.КонтрактChangedBusEvent>.Handle(Events.КонтрактChangedBusEvent e)
+        public void Handle(Events.КонтрактChangedBusEvent e)
         {
             // Bus handlers may run off the UI thread. They only enqueue ids under the lock, and
             // the polling loop does the loading.
@@ -526,7 +526,7 @@ namespace Costs.Presentation.Presenters.Dictionary
             }
         }
 
-        void IBusEventListener<Events.ЗакупкаChangedBusEvent>.Handle(Events.ЗакупкаChangedBusEvent e)
+        public void Handle(Events.ЗакупкаChangedBusEvent e)
         {
             lock (handleRefreshedЗакупкиLockObject)
             {

@@ -12,7 +12,6 @@ using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
 using Costs.Domain.Закупки;
 using Costs.Presentation.Forms.Справочники.ПлатежныеРеквизитыЗаказчиков;
-using AccountBudget;
 using Mirivex.Domain.Standard_1_2;
 using Costs.Domain.Справочники;
 using Costs.Domain.ПланыОплат;
