@@ -267,5 +267,12 @@ namespace Costs.Domain.ПланыОплат {
             return AddЭлементЛимита( планОплаты, new ЭлементЛимита( сумма, частьГода ) );
         }
 
+        /// <summary>
+        /// Books the whole sum as one element for the entire year.
+        /// </summary>
+        public static T AddЭлементЛимита<T>( this T планОплаты, decimal сумма ) where T : ПланОплаты {
+            return AddЭлементЛимита( планОплаты, сумма, ЧастьГода.ВесьГод );
+        }
+
     }
 }

@@ -2,5 +2,6 @@ namespace Costs.Eis.Scheme.Fz44 {
 
     /// <summary>Members the readers share between the scheme classes that implement it.</summary>
     public interface ICustomerRequirementFcs {
+        string MaxPrice { get; }
     }
 }

@@ -8,5 +8,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         bool quantityUndefined { get; }
 
+        ICustomerRequirementFcs GetCustomerRequirement(string customerRegnum);
+
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_lotOKTypePurchaseObjectsPurchaseObjectCustomerQuantity {
+
+        private zfcs_lotOKTypePurchaseObjectsPurchaseObjectCustomerQuantityCustomer customerField;
+
+        /// <remarks/>
+        public zfcs_lotOKTypePurchaseObjectsPurchaseObjectCustomerQuantityCustomer customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        private decimal quantityField;
+
+        /// <remarks/>
+        public decimal quantity {
+            get {
+                return this.quantityField;
+            }
+            set {
+                this.quantityField = value;
+            }
+        }
     }
 }

@@ -48,5 +48,116 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private string maxPriceField;
+
+        /// <remarks/>
+        public string maxPrice {
+            get {
+                return this.maxPriceField;
+            }
+            set {
+                this.maxPriceField = value;
+            }
+        }
+
+        private zfcs_currencyRef currencyField;
+
+        /// <remarks/>
+        public zfcs_currencyRef currency {
+            get {
+                return this.currencyField;
+            }
+            set {
+                this.currencyField = value;
+            }
+        }
+
+        private string financeSourceField;
+
+        /// <remarks/>
+        public string financeSource {
+            get {
+                return this.financeSourceField;
+            }
+            set {
+                this.financeSourceField = value;
+            }
+        }
+
+        private zfcs_preferenseType[] preferensesField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("preferense", IsNullable=false)]
+        public zfcs_preferenseType[] preferenses {
+            get {
+                return this.preferensesField;
+            }
+            set {
+                this.preferensesField = value;
+            }
+        }
+
+        private zfcs_requirementType[] requirementsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("requirement", IsNullable=false)]
+        public zfcs_requirementType[] requirements {
+            get {
+                return this.requirementsField;
+            }
+            set {
+                this.requirementsField = value;
+            }
+        }
+
+        private zfcs_restrictionType[] restrictionsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("restriction", IsNullable=false)]
+        public zfcs_restrictionType[] restrictions {
+            get {
+                return this.restrictionsField;
+            }
+            set {
+                this.restrictionsField = value;
+            }
+        }
+
+        private string restrictInfoField;
+
+        /// <remarks/>
+        public string restrictInfo {
+            get {
+                return this.restrictInfoField;
+            }
+            set {
+                this.restrictInfoField = value;
+            }
+        }
+
+        private string addInfoField;
+
+        /// <remarks/>
+        public string addInfo {
+            get {
+                return this.addInfoField;
+            }
+            set {
+                this.addInfoField = value;
+            }
+        }
+
+        private string maxPriceInfoField;
+
+        /// <remarks/>
+        public string maxPriceInfo {
+            get {
+                return this.maxPriceInfoField;
+            }
+            set {
+                this.maxPriceInfoField = value;
+            }
+        }
     }
 }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_lotZKTypePurchaseObjects {
-        private string purchaseObjectField;
+        private zfcs_lotZKTypePurchaseObjectsPurchaseObject[] purchaseObjectField;
 
         /// <remarks/>
-        public string purchaseObject {
+        [System.Xml.Serialization.XmlElementAttribute("purchaseObject")]
+        public zfcs_lotZKTypePurchaseObjectsPurchaseObject[] purchaseObject {
             get {
                 return this.purchaseObjectField;
             }

@@ -9,5 +9,117 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_lotZKTypePurchaseObjectsPurchaseObject {
+
+        private zfcs_lotZKTypePurchaseObjectsPurchaseObjectCustomerQuantity[] customerQuantitiesField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("customerQuantity", IsNullable=false)]
+        public zfcs_lotZKTypePurchaseObjectsPurchaseObjectCustomerQuantity[] customerQuantities {
+            get {
+                return this.customerQuantitiesField;
+            }
+            set {
+                this.customerQuantitiesField = value;
+            }
+        }
+
+        private zfcs_lotZKTypePurchaseObjectsPurchaseObjectQuantity quantityField;
+
+        /// <remarks/>
+        public zfcs_lotZKTypePurchaseObjectsPurchaseObjectQuantity quantity {
+            get {
+                return this.quantityField;
+            }
+            set {
+                this.quantityField = value;
+            }
+        }
+
+        private object ItemField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("KTRU", typeof(zfcs_lotZKTypePurchaseObjectsPurchaseObjectKTRU))]
+        [System.Xml.Serialization.XmlElementAttribute("OKPD2", typeof(zfcs_lotZKTypePurchaseObjectsPurchaseObjectOKPD2))]
+        public object Item {
+            get {
+                return this.ItemField;
+            }
+            set {
+                this.ItemField = value;
+            }
+        }
+
+        private zfcs_contractOKEIType OKEIField;
+
+        /// <remarks/>
+        public zfcs_contractOKEIType OKEI {
+            get {
+                return this.OKEIField;
+            }
+            set {
+                this.OKEIField = value;
+            }
+        }
+
+        private string priceField;
+
+        /// <remarks/>
+        public string price {
+            get {
+                return this.priceField;
+            }
+            set {
+                this.priceField = value;
+            }
+        }
+
+        private string sumField;
+
+        /// <remarks/>
+        public string sum {
+            get {
+                return this.sumField;
+            }
+            set {
+                this.sumField = value;
+            }
+        }
+
+        private bool isMedicalProductField;
+
+        /// <remarks/>
+        public bool isMedicalProduct {
+            get {
+                return this.isMedicalProductField;
+            }
+            set {
+                this.isMedicalProductField = value;
+            }
+        }
+
+        private bool isMedicalProductSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool isMedicalProductSpecified {
+            get {
+                return this.isMedicalProductSpecifiedField;
+            }
+            set {
+                this.isMedicalProductSpecifiedField = value;
+            }
+        }
+
+        private string nameField;
+
+        /// <remarks/>
+        public string name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
     }
 }

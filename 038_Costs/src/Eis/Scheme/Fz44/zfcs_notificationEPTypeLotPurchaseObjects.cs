@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationEPTypeLotPurchaseObjects {
-        private string purchaseObjectField;
+        private zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObject[] purchaseObjectField;
 
         /// <remarks/>
-        public string purchaseObject {
+        [System.Xml.Serialization.XmlElementAttribute("purchaseObject")]
+        public zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObject[] purchaseObject {
             get {
                 return this.purchaseObjectField;
             }

@@ -9,13 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObject {
-        private string customerQuantitiesField;
+        private zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantity[] customerQuantitiesField;
 
         private zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectQuantity quantityField;
 
-        private string ItemField;
+        private object ItemField;
 
-        private string OKEIField;
+        private zfcs_contractOKEIType OKEIField;
 
         private string priceField;
 
@@ -23,12 +23,13 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isMedicalProductSpecifiedField;
 
-        private string isMedicalProductField;
+        private bool isMedicalProductField;
 
-        private zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectName nameField;
+        private string nameField;
 
         /// <remarks/>
-        public string customerQuantities {
+        [System.Xml.Serialization.XmlArrayItemAttribute("customerQuantity", IsNullable=false)]
+        public zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantity[] customerQuantities {
             get {
                 return this.customerQuantitiesField;
             }
@@ -48,7 +49,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("KTRU", typeof(zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectKTRU))]
+        [System.Xml.Serialization.XmlElementAttribute("OKPD2", typeof(zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectOKPD2))]
+        public object Item {
             get {
                 return this.ItemField;
             }
@@ -58,7 +61,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string OKEI {
+        public zfcs_contractOKEIType OKEI {
             get {
                 return this.OKEIField;
             }
@@ -98,7 +101,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isMedicalProduct {
+        public bool isMedicalProduct {
             get {
                 return this.isMedicalProductField;
             }
@@ -108,7 +111,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectName name {
+        public string name {
             get {
                 return this.nameField;
             }

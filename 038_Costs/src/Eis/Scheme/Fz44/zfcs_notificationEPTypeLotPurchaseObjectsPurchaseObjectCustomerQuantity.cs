@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantity {
         private zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customerField;
 
-        private string quantityField;
+        private decimal quantityField;
 
         /// <remarks/>
         public zfcs_notificationEPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customer {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantity {
+        public decimal quantity {
             get {
                 return this.quantityField;
             }

@@ -8,18 +8,30 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
-    public partial class zfcs_notificationOKDTypeLot {
-        private zfcs_notificationOKDTypeLotCustomerRequirement[] customerRequirementsField;
+    public partial class zfcs_notificationOKDTypeLot : zfcs_lotOKType {
+        private bool mustPublicDiscussionField;
 
         /// <remarks/>
-        public zfcs_notificationOKDTypeLotCustomerRequirement[] customerRequirements {
+        public bool mustPublicDiscussion {
             get {
-                return this.customerRequirementsField;
+                return this.mustPublicDiscussionField;
             }
             set {
-                this.customerRequirementsField = value;
+                this.mustPublicDiscussionField = value;
             }
         }
 
+        private bool mustPublicDiscussionSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool mustPublicDiscussionSpecified {
+            get {
+                return this.mustPublicDiscussionSpecifiedField;
+            }
+            set {
+                this.mustPublicDiscussionSpecifiedField = value;
+            }
+        }
     }
 }

@@ -9,5 +9,29 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_notificationZPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantity {
+
+        private zfcs_notificationZPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customerField;
+
+        /// <remarks/>
+        public zfcs_notificationZPTypeLotPurchaseObjectsPurchaseObjectCustomerQuantityCustomer customer {
+            get {
+                return this.customerField;
+            }
+            set {
+                this.customerField = value;
+            }
+        }
+
+        private decimal quantityField;
+
+        /// <remarks/>
+        public decimal quantity {
+            get {
+                return this.quantityField;
+            }
+            set {
+                this.quantityField = value;
+            }
+        }
     }
 }
