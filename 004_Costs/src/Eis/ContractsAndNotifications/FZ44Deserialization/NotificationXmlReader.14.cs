@@ -268,7 +268,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОриентировочнаяНМЦК = customerRequirement.maxPrice.ToDecimalNull() ?? 0;
 
             if (customerRequirement.contractGuarantee != null)
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеИсполненияКонтракта = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.contractGuarantee, forcedInit: true);
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеИсполненияКонтракта = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.contractGuarantee, true);
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.СрокиПоставки = customerRequirement.deliveryTerm;
 
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.XmlCustomerMaxPrice = customerRequirement.maxPrice.ToDecimalNull() ?? 0;

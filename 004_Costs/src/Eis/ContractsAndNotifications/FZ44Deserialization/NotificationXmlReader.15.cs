@@ -31,7 +31,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			MergeEZKContractConditions(mergeIn, customerRequirement.contractConditionsInfo);
 			if (customerRequirement.contractGuarantee != null)
 			{
-				mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеИсполненияКонтракта = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.contractGuarantee, haveBankGuarantee: true);
+				mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеИсполненияКонтракта = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.contractGuarantee, true);
 			}
 			// The maximum price and the advance are read through null-conditional chains, so a
 			// requirement without contract conditions leaves them unchanged.
@@ -46,7 +46,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			}
 			if (customerRequirement.provisionWarranty != null)
 			{
-				mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеГарантииКачества = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.provisionWarranty, haveBankGuarantee: false);
+				mergeIn.ExplicitSpecifiedПланированиеЗакупки.ОбеспечениеГарантииКачества = GetОбеспечениеЗакупки(mergeIn.Заказчик, customerRequirement.provisionWarranty, false);
 			}
 			if (customerRequirement.contractConditionsInfo?.advancePaymentSum != null)
 			{

@@ -62,8 +62,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // characteristics come from zfcsPo1 and extra OKPD2 characteristics from zfcsPo0; both
             // become null when the other variant is present.
             return CreateСпецификацияFromZfcs(
-            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, result: isMultipleLot, okeiXml: po.OKEI, priceXml: po.price, sumXml: po.sum,
-            zfcsPo0, zfcsPo1, isMedicalProduct: po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
+            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, isMultipleLot, po.OKEI, po.price, po.sum,
+            zfcsPo0, zfcsPo1, po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
             zfcsPo1?.characteristics?.characteristicsUsingReferenceInfo, zfcsPo1?.characteristics?.characteristicsUsingTextForm, zfcsPo1?.characteristics?.addCharacteristicInfoReason, zfcsPo0?.addCharacteristics);
         }
         /// <summary>
@@ -429,8 +429,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             var zfcsPo1 = po.Item as zfcs_lotZKTypePurchaseObjectsPurchaseObjectKTRU;
 
             return CreateСпецификацияFromZfcs(
-            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, result: isMultipleLot, okeiXml: po.OKEI, priceXml: po.price, sumXml: po.sum,
-            zfcsPo0, zfcsPo1, isMedicalProduct: po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
+            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, isMultipleLot, po.OKEI, po.price, po.sum,
+            zfcsPo0, zfcsPo1, po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
             zfcsPo1?.characteristics?.characteristicsUsingReferenceInfo, zfcsPo1?.characteristics?.characteristicsUsingTextForm, zfcsPo1?.characteristics?.addCharacteristicInfoReason, zfcsPo0?.addCharacteristics);
         }
 

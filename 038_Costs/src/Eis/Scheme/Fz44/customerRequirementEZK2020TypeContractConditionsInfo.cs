@@ -13,23 +13,23 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isOneSideRejectionSt95SpecifiedField;
 
-        private string isOneSideRejectionSt95Field;
+        private bool isOneSideRejectionSt95Field;
 
         private customerRequirementEZK2020TypeContractConditionsInfoMaxPriceInfo maxPriceInfoField;
 
         private customerRequirementEZK2020TypeContractConditionsInfoAdvancePaymentSum advancePaymentSumField;
 
-        private string deliveryPlacesInfoField;
+        private customerRequirementEZK2020TypeContractConditionsInfoDeliveryPlacesInfo deliveryPlacesInfoField;
 
         private string deliveryTermField;
 
         private customerRequirementEZK2020TypeContractConditionsInfoContractExecutionPaymentPlan contractExecutionPaymentPlanField;
 
-        private string BOInfoField;
+        private BO2020InfoType BOInfoField;
 
         private customerRequirementEZK2020TypeContractConditionsInfoIKZInfo IKZInfoField;
 
-        private string tenderPlan2020InfoField;
+        private tenderPlan2020InfoType tenderPlan2020InfoField;
 
         /// <remarks/>
         public string oneSideRejection {
@@ -52,7 +52,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isOneSideRejectionSt95 {
+        public bool isOneSideRejectionSt95 {
             get {
                 return this.isOneSideRejectionSt95Field;
             }
@@ -82,7 +82,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string deliveryPlacesInfo {
+        public customerRequirementEZK2020TypeContractConditionsInfoDeliveryPlacesInfo deliveryPlacesInfo {
             get {
                 return this.deliveryPlacesInfoField;
             }
@@ -112,7 +112,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string BOInfo {
+        public BO2020InfoType BOInfo {
             get {
                 return this.BOInfoField;
             }
@@ -132,7 +132,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tenderPlan2020Info {
+        public tenderPlan2020InfoType tenderPlan2020Info {
             get {
                 return this.tenderPlan2020InfoField;
             }

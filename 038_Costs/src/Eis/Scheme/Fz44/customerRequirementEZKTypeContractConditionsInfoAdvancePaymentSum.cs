@@ -10,5 +10,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class customerRequirementEZKTypeContractConditionsInfoAdvancePaymentSum {
 
+
+        private decimal sumInPercentsField;
+
+        /// <remarks/>
+        public decimal sumInPercents {
+            get {
+                return this.sumInPercentsField;
+            }
+            set {
+                this.sumInPercentsField = value;
+            }
+        }
     }
 }

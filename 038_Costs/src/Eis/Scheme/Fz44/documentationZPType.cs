@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class documentationZPType {
-        private string attachmentsInfoField;
+        private attachmentType[] attachmentsInfoField;
 
         /// <remarks/>
-        public string attachmentsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("attachmentInfo", Namespace="http://zakupki.gov.ru/oos/common/1", IsNullable=false)]
+        public attachmentType[] attachmentsInfo {
             get {
                 return this.attachmentsInfoField;
             }

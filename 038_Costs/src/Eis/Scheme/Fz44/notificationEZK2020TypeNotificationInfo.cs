@@ -22,5 +22,80 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.customerRequirementsInfoField = value;
             }
         }
+
+        private procedureEZK2020Type procedureInfoField;
+
+        /// <remarks/>
+        public procedureEZK2020Type procedureInfo {
+            get {
+                return this.procedureInfoField;
+            }
+            set {
+                this.procedureInfoField = value;
+            }
+        }
+
+        private notificationEZK2020TypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfoField;
+
+        /// <remarks/>
+        public notificationEZK2020TypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfo {
+            get {
+                return this.purchaseObjectsInfoField;
+            }
+            set {
+                this.purchaseObjectsInfoField = value;
+            }
+        }
+
+        private contractConditions2020Type contractConditionsInfoField;
+
+        /// <remarks/>
+        public contractConditions2020Type contractConditionsInfo {
+            get {
+                return this.contractConditionsInfoField;
+            }
+            set {
+                this.contractConditionsInfoField = value;
+            }
+        }
+
+        private zfcs_preferenseType[] preferensesInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("preferenseInfo", IsNullable=false)]
+        public zfcs_preferenseType[] preferensesInfo {
+            get {
+                return this.preferensesInfoField;
+            }
+            set {
+                this.preferensesInfoField = value;
+            }
+        }
+
+        private requirement2020WithAddReqsType[] requirementsInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("requirementInfo", IsNullable=false)]
+        public requirement2020WithAddReqsType[] requirementsInfo {
+            get {
+                return this.requirementsInfoField;
+            }
+            set {
+                this.requirementsInfoField = value;
+            }
+        }
+
+        private restrictionType[] restrictionsInfoField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("restrictionInfo", IsNullable=false)]
+        public restrictionType[] restrictionsInfo {
+            get {
+                return this.restrictionsInfoField;
+            }
+            set {
+                this.restrictionsInfoField = value;
+            }
+        }
     }
 }

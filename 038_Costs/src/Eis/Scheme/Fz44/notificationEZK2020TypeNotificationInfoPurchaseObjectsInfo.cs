@@ -9,5 +9,20 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEZK2020TypeNotificationInfoPurchaseObjectsInfo {
+
+        private object[] ItemsField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectsInfo", typeof(notificationEZK2020TypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("notDrugPurchaseObjectsInfo", typeof(notificationEZK2020TypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("notDrugPurchaseParentObjectsInfo", typeof(purchaseParentObjects2020Type))]
+        public object[] Items {
+            get {
+                return this.ItemsField;
+            }
+            set {
+                this.ItemsField = value;
+            }
+        }
     }
 }

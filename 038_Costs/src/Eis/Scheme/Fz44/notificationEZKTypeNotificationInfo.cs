@@ -11,19 +11,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class notificationEZKTypeNotificationInfo {
         private notificationEZKTypeNotificationInfoProcedureInfo procedureInfoField;
 
-        private string purchaseObjectsInfoField;
+        private notificationEZKTypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfoField;
 
         private notificationEZKTypeNotificationInfoContractConditionsInfo contractConditionsInfoField;
 
         private customerRequirementEZKType[] customerRequirementsInfoField;
 
-        private string preferensesInfoField;
+        private zfcs_preferenseType[] preferensesInfoField;
 
-        private string requirementsInfoField;
+        private requirement2020Type[] requirementsInfoField;
 
-        private string restrictionsInfoField;
+        private restrictionType[] restrictionsInfoField;
 
-        private string mustPublicDiscussionField;
+        private bool mustPublicDiscussionField;
 
         private string contractServiceInfoField;
 
@@ -38,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string purchaseObjectsInfo {
+        public notificationEZKTypeNotificationInfoPurchaseObjectsInfo purchaseObjectsInfo {
             get {
                 return this.purchaseObjectsInfoField;
             }
@@ -68,7 +68,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string preferensesInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("preferenseInfo", IsNullable=false)]
+        public zfcs_preferenseType[] preferensesInfo {
             get {
                 return this.preferensesInfoField;
             }
@@ -78,7 +79,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string requirementsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("requirementInfo", IsNullable=false)]
+        public requirement2020Type[] requirementsInfo {
             get {
                 return this.requirementsInfoField;
             }
@@ -88,7 +90,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string restrictionsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("restrictionInfo", IsNullable=false)]
+        public restrictionType[] restrictionsInfo {
             get {
                 return this.restrictionsInfoField;
             }
@@ -98,7 +101,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string mustPublicDiscussion {
+        public bool mustPublicDiscussion {
             get {
                 return this.mustPublicDiscussionField;
             }
@@ -117,5 +120,18 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+
+        private bool mustPublicDiscussionSpecifiedField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool mustPublicDiscussionSpecified {
+            get {
+                return this.mustPublicDiscussionSpecifiedField;
+            }
+            set {
+                this.mustPublicDiscussionSpecifiedField = value;
+            }
+        }
     }
 }

@@ -8,10 +8,8 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
-    public partial class notificationEZKTypeNotificationInfoContractConditionsInfo {
+    public partial class notificationEZKTypeNotificationInfoContractConditionsInfo : contractConditions2020Type {
         private string maxPriceJustificationField;
-
-        private notificationEZKTypeNotificationInfoContractConditionsInfoMaxPriceInfo maxPriceInfoField;
 
         /// <remarks/>
         public string maxPriceJustification {
@@ -20,16 +18,6 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.maxPriceJustificationField = value;
-            }
-        }
-
-        /// <remarks/>
-        public notificationEZKTypeNotificationInfoContractConditionsInfoMaxPriceInfo maxPriceInfo {
-            get {
-                return this.maxPriceInfoField;
-            }
-            set {
-                this.maxPriceInfoField = value;
             }
         }
 

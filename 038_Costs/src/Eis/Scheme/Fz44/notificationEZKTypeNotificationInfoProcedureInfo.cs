@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public partial class notificationEZKTypeNotificationInfoProcedureInfo {
-        private string collectingInfoField;
+        private procedureCollectingType collectingInfoField;
 
         /// <remarks/>
-        public string collectingInfo {
+        public procedureCollectingType collectingInfo {
             get {
                 return this.collectingInfoField;
             }

@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEZKTypeNotificationInfoPurchaseObjectsInfo {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("drugPurchaseObjectsInfo", typeof(notificationEZKTypeNotificationInfoPurchaseObjectsInfoDrugPurchaseObjectsInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("notDrugPurchaseObjectsInfo", typeof(notificationEZKTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -8,6 +8,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
-    public partial class notificationEZKTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo {
+    public partial class notificationEZKTypeNotificationInfoPurchaseObjectsInfoNotDrugPurchaseObjectsInfo : purchaseObjectsType {
+
+        private bool quantityUndefinedField;
+
+        /// <remarks/>
+        public bool quantityUndefined {
+            get {
+                return this.quantityUndefinedField;
+            }
+            set {
+                this.quantityUndefinedField = value;
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantity {
         private purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantityCustomer customerField;
 
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
         public purchaseObjects2020TypePurchaseObjectCustomerQuantitiesCustomerQuantityCustomer customer {
@@ -24,7 +24,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("quantity", typeof(decimal))]
+        [System.Xml.Serialization.XmlElementAttribute("quantityUndefined", typeof(bool))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class purchaseObjects2020TypePurchaseObjectQuantity {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("undefined", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("value", typeof(decimal))]
+        public object Item {
             get {
                 return this.ItemField;
             }

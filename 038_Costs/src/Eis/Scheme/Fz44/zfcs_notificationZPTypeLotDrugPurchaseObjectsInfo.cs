@@ -8,7 +8,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
-    public partial class zfcs_notificationZPTypeLotDrugPurchaseObjectsInfo {
+    public partial class zfcs_notificationZPTypeLotDrugPurchaseObjectsInfo : zfcs_purchaseDrugPurchaseObjectsInfoType {
 
     }
 }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfo {
-        private string drugQuantityCustomerInfoField;
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfoDrugQuantityCustomerInfo[] drugQuantityCustomerInfoField;
 
         /// <remarks/>
-        public string drugQuantityCustomerInfo {
+        [System.Xml.Serialization.XmlElementAttribute("drugQuantityCustomerInfo")]
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoDrugQuantityCustomersInfoDrugQuantityCustomerInfo[] drugQuantityCustomerInfo {
             get {
                 return this.drugQuantityCustomerInfoField;
             }
