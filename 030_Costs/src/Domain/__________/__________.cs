@@ -268,7 +268,7 @@ namespace Costs.Domain.ПланыОплат {
         }
 
         /// <summary>
-        /// Books the whole sum as one element for the entire year.
+        /// A sum given without a period covers the whole year.
         /// </summary>
         public static T AddЭлементЛимита<T>( this T планОплаты, decimal сумма ) where T : ПланОплаты {
             return AddЭлементЛимита( планОплаты, сумма, ЧастьГода.ВесьГод );

@@ -9,8 +9,8 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeTextFormInfoType {
-
         private drugInterchangeTextFormInfoTypeDrugInfo[] drugInfoField;
+
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("drugInfo")]
@@ -22,5 +22,6 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.drugInfoField = value;
             }
         }
+
     }
 }

@@ -11,6 +11,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class drugInterchangeTextFormInfoTypeDrugInfo {
         private decimal drugQuantityField;
 
+        private drugInfoUsingTextFormType drugInfoUsingTextFormField;
+
+        private bool drugQuantitySpecifiedField;
+
         /// <remarks/>
         public decimal drugQuantity {
             get {
@@ -21,8 +25,15 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
-
-        private bool drugQuantitySpecifiedField;
+        /// <remarks/>
+        public drugInfoUsingTextFormType drugInfoUsingTextForm {
+            get {
+                return this.drugInfoUsingTextFormField;
+            }
+            set {
+                this.drugInfoUsingTextFormField = value;
+            }
+        }
 
         /// <remarks/>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -34,5 +45,6 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.drugQuantitySpecifiedField = value;
             }
         }
+
     }
 }

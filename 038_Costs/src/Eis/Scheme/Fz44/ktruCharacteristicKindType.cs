@@ -8,12 +8,6 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public enum ktruCharacteristicKindType {
         /// <remarks/>
-        StableХарактеристика,
-        /// <remarks/>
-        GettingFromCatalog,
-        /// <remarks/>
-        GettingFromSmevCatalog,
-        /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
         /// <remarks/>

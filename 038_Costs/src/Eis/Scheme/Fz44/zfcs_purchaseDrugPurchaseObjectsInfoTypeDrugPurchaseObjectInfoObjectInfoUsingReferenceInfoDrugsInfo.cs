@@ -13,6 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("drugInfo", typeof(zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("drugInterchangeInfo", typeof(zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInterchangeInfo))]
         public object[] Items {
             get {
                 return this.ItemsField;

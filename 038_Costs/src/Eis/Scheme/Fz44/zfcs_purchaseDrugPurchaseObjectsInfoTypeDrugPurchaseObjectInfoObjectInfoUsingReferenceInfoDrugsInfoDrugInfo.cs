@@ -19,13 +19,13 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool basicUnitSpecifiedField;
 
-        private string basicUnitField;
+        private bool basicUnitField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMedicamentalFormInfo medicamentalFormInfoField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoPackagingInfo packagingInfoField;
 
-        private string tradeInfoField;
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoTradeInfo[] tradeInfoField;
 
         /// <remarks/>
         public decimal drugQuantity {
@@ -78,7 +78,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string basicUnit {
+        public bool basicUnit {
             get {
                 return this.basicUnitField;
             }
@@ -108,7 +108,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tradeInfo {
+        [System.Xml.Serialization.XmlElementAttribute("tradeInfo")]
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoTradeInfo[] tradeInfo {
             get {
                 return this.tradeInfoField;
             }

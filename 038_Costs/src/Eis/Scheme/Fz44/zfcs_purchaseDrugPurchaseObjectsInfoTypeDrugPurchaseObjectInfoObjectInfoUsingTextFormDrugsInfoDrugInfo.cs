@@ -19,7 +19,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool basicUnitSpecifiedField;
 
-        private string basicUnitField;
+        private bool basicUnitField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingTextFormDrugsInfoDrugInfoMedicamentalFormInfo medicamentalFormInfoField;
 
@@ -78,7 +78,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string basicUnit {
+        public bool basicUnit {
             get {
                 return this.basicUnitField;
             }
