@@ -280,7 +280,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             else if (contractExecutionPaymentPlan.financingSourcesInfo?.budgetFinancingsInfo != null)
             {
                 источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetInfo?.name)
-                { ВидБюджета = CodesMapping.ВидБюджетаКодMapper.Get(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetLevel) };
+                { ВидБюджета = Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping.ВидБюджетаКодMapper.Get(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetLevel) };
             }
             else
             {
