@@ -46,6 +46,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("customerRequirementInfo", IsNullable=false)]
         public customerRequirementEF2020Type[] customerRequirementsInfo {
             get {
                 return this.customerRequirementsInfoField;

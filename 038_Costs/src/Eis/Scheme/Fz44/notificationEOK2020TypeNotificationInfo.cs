@@ -48,6 +48,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
+        [System.Xml.Serialization.XmlArrayItemAttribute("customerRequirementInfo", IsNullable=false)]
         public customerRequirementEOK2020Type[] customerRequirementsInfo {
             get {
                 return this.customerRequirementsInfoField;
