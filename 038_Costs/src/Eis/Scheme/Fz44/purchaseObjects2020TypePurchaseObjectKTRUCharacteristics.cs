@@ -7,7 +7,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseObjects2020TypePurchaseObjectKTRUCharacteristics {
         private purchaseObjects2020TypePurchaseObjectKTRUCharacteristicsCharacteristicsUsingReferenceInfo[] characteristicsUsingReferenceInfoField;
 
