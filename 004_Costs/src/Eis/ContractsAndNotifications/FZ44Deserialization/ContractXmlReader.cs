@@ -1114,12 +1114,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             // An unknown account type maps to null rather than to a default type.
             универсальныеПлатежныеРеквизиты.ТипЛицевогоСчета = accountDetail.accountType switch
             {
-                accountTypeType.Corporate => ТипЛицевогоСчета.Юридическое,
-                accountTypeType.Natural => ТипЛицевогоСчета.Физическое,
-                accountTypeType.ExceptionalAccount => ТипЛицевогоСчета.Исключительное,
-                accountTypeType.SpecialAccount => ТипЛицевогоСчета.Особое,
-                accountTypeType.UFODepartment => ТипЛицевогоСчета.ТОФК,
-                accountTypeType.RFTreasury => ТипЛицевогоСчета.ЦБРФ,
+                accountTypeType.Item01 => ТипЛицевогоСчета.ЛицевойСчетВФК,
+                accountTypeType.Item02 => ТипЛицевогоСчета.ЛицевойСчетВФО,
+                accountTypeType.Item03 => ТипЛицевогоСчета.РасчетныйСчетВБанке,
+                accountTypeType.Item04 => ТипЛицевогоСчета.СчетЭскроу,
+                accountTypeType.Item05 => ТипЛицевогоСчета.СчетДляДенежныхСредств,
+                accountTypeType.Item06 => ТипЛицевогоСчета.СчетДляНалогов,
                 _ => default(ТипЛицевогоСчета?)
             };
             универсальныеПлатежныеРеквизиты.НомерЛицевогоСчета = accountDetail.personalAccountNumber;
@@ -1144,8 +1144,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             // ОКТМО and КБК are taken only for penalty and tax payment details. For other purposes
             // they stay unset.
-            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.УплатаНеустойки ||
-                назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.УплатаНалогов)
+            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ШтрафыПени ||
+                назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Налоги)
             {
                 // Only an ОКТМО given as a reference yields a code. Any other form leaves it null.
                 универсальныеПлатежныеРеквизиты.ОКТМО = (accountDetail.OKTMOInfo?.Item as OKTMORef)?.code;
@@ -1189,13 +1189,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                                 reqs.СВР = penalty.consRegistryNum;
                             }
 
-                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.УплатаНеустойки);
+                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.ШтрафыПени);
                             break;
 
                         case counterpartyForPayingPenaltiesAndTaxesTypePayingTaxesInfo taxes:
                             reqs.ИНН = taxes.inn;
                             reqs.КПП = taxes.kpp;
-                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.УплатаНалогов);
+                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.Налоги);
                             break;
                     }
 
@@ -1295,7 +1295,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             контрактModification.ПричинаИзмененияКонтракта = CodesMapping.КодПричиныИзмененияКонтрактаMapper.Get(причинаИзменения?.code);
             // Unknown reason codes map to Нет and produce a warning that includes the code and
             // name.
-            if (контрактModification.ПричинаИзмененияКонтракта == ПричинаИзмененияУсловийКонтракта.Нет)
+            if (контрактModification.ПричинаИзмененияКонтракта == ПричинаИзмененияУсловийКонтракта.Unknown)
             {
                 validationResult.AddWarningFormat("Неизвестная причина изменения контракта ({0}) {1}", причинаИзменения?.code, причинаИзменения?.name);
             }
@@ -1354,7 +1354,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             {
                 if (ensuringWay.Item is zfcs_contract2015TypeQualityGuaranteeInfoExecObligationsGuaranteeInfoEnsuringWayBankGuarantee bankGuarantee)  
                 {
-                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.РеквизитыГарантийногоПисьма;
+                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.БанковскаяГарантия;
 
                     // A bank guarantee sets the kind even without a registry number. The number is
                     // stored only when it is a non-empty string.
@@ -1367,7 +1367,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                             && TryParseDecimal(cashAccount.amount, out var guaranteeAmount)
                             && guaranteeAmount > 0)
                 {
-                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.ВнесениеСуммыОбеспечения;
+                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.ВнесениеДенежныхСредств;
                     гарантииКачестваТРУ.СуммаОбеспечения = guaranteeAmount;
                 }
             }
@@ -1405,7 +1405,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private void ReadCashAccount(Контракт контракт, zfcs_contract2015EnforcementTypeCashAccount cashAccount)
         {
-            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.ВнесениеСуммыОбеспечения;
+            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.ВнесениеСредств;
 
             // For a non-ruble currency the security kind is still set to a deposit, but no amount
             // is stored.
@@ -1434,7 +1434,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 bankguarantee = (string)bankGuarantee.Item;
             }
 
-            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.РеквизитыБанковскойГарантии;
+            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.БанковскаяГарантия;
             контракт.РеестровыйНомерБанковскойГарантии = bankguarantee;
             // The guarantee amount may be null when it cannot be parsed.
             контракт.СуммаОбеспеченияБанковскойГарантии = TryParseAmount(bankGuarantee.guaranteeAmount);
@@ -1732,7 +1732,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
         private void УстановитьНДС(ПланОплатыКонтракта планОплаты, decimal значениеНДС)
         {
             планОплаты.НДС.ЗначениеНДС = значениеНДС;
-            планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.ВРублях;
+            планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.Рубли;
         }
 
         private bool СуммыРавны(decimal x, decimal y)
@@ -1755,7 +1755,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             if (планыОплаты.Count() == 1)
             {
                 планыОплаты.First().НДС.ЗначениеНДС = ндсДляКонтракта.Value;
-                планыОплаты.First().НДС.СпособРасчетаНДС = СпособРасчетаНДС.ВРублях;
+                планыОплаты.First().НДС.СпособРасчетаНДС = СпособРасчетаНДС.Рубли;
                 return;
             }
 
@@ -1766,7 +1766,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             foreach (var планОплаты in планыОплаты)
             {
                 планОплаты.НДС.ЗначениеНДС = РасчетНДСHelper.ИзПроцентовВРубли(планОплаты.СуммаВРублях, ставкаНДСВПроцентах, 9);
-                планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.ВРублях;
+                планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.Рубли;
             }
         }
 

@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class counterpartyForPayingPenaltiesAndTaxesType {
-        private string counterpartyAccountsDetailsField;
+        private accountDetailsType[] counterpartyAccountsDetailsField;
 
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string counterpartyAccountsDetails {
+        [System.Xml.Serialization.XmlArrayItemAttribute("counterpartyAccountDetails", IsNullable=false)]
+        public accountDetailsType[] counterpartyAccountsDetails {
             get {
                 return this.counterpartyAccountsDetailsField;
             }
@@ -24,7 +25,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("payingPenaltiesInfo", typeof(counterpartyForPayingPenaltiesAndTaxesTypePayingPenaltiesInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("payingTaxesInfo", typeof(counterpartyForPayingPenaltiesAndTaxesTypePayingTaxesInfo))]
+        public object Item {
             get {
                 return this.ItemField;
             }

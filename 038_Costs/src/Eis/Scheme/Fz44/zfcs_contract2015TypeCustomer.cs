@@ -9,12 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeCustomer {
-        private string ItemField;
+        private object ItemField;
 
         private string regNumField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("customerAccountsDetails", typeof(zfcs_contract2015TypeCustomerCustomerAccountsDetails))]
+        [System.Xml.Serialization.XmlElementAttribute("separateDepartmentAccountsDetails", typeof(separateDepartmentAccountsDetailsForContractsType))]
+        public object Item {
             get {
                 return this.ItemField;
             }
