@@ -36,7 +36,7 @@ namespace Costs.Tools.Core
             }
         }
 
-        public static TReturnType? ParseParallelArrayStruct<TReturnType, TEnumType>(object[] items, TEnumType[] itemsElementName, TEnumType enumeration)
+        public static TReturnType? ParseParallelArrayStruct<TReturnType, TEnumType>(this object[] items, TEnumType[] itemsElementName, TEnumType enumeration)
             where TReturnType : struct
             where TEnumType : struct, Enum
         {

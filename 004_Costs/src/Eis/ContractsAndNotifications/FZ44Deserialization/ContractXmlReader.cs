@@ -880,7 +880,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private static ВидБюджета CalcВидБюджета(zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFunds budgetSource)
         {
-            var budgetType = ВидБюджета.Null;
+            var budgetType = ВидБюджета.НеУказан;
             if (budgetSource.budgetLevelSpecified)
             {
                 var type = budgetSource.budgetLevel.GetAttribute<XmlEnumAttribute>().With(x => x.Name);
@@ -894,7 +894,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private static ВидБюджета CalcВидБюджета(zfcs_contract2015TypeFinancesBudgetFunds бюджетныеСредства)
         {
-            var budgetType = ВидБюджета.Null;
+            var budgetType = ВидБюджета.НеУказан;
             if (бюджетныеСредства.budgetLevelSpecified)
             {
                 var type = бюджетныеСредства.budgetLevel.GetAttribute<XmlEnumAttribute>().With(x => x.Name);
@@ -909,7 +909,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
         private static ВидБюджета CalcВидБюджета(zfcs_extraBudgetFundsContract2015 внебюджетныеСредства)
         {
             var type = внебюджетныеСредства.code;
-            var budgetType = ВидБюджета.Null;
+            var budgetType = ВидБюджета.НеУказан;
             if (ВидБюджетаКодMapper.Contains(type))
             {
                 budgetType = ВидБюджетаКодMapper.Get(type);
@@ -1332,11 +1332,11 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             if (qualityGuaranteeInfo.Item is zfcs_contract2015TypeQualityGuaranteeInfoProvidedPeriod period)
             {
                 гарантииКачестваТРУ.СрокС = period.Items
-                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.Start);
+                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.fromDate);
                 гарантииКачестваТРУ.СрокДо = period.Items
-                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.End);
+                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.toDate);
                 гарантииКачестваТРУ.СрокТекстом = period.Items
-                    .ParseParallelArrayClass<string, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.PeriodText);
+                    .ParseParallelArrayClass<string, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.otherPeriodText);
             }
 
             гарантииКачестваТРУ.ТребуетсяОбеспечениеИсполненияОбязательств = null;
@@ -2452,8 +2452,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 УточнениеОКПД2 = УточнениеОКПД2,
                 МедИзделие = contract2015TypeProductsProduct.isMedicalProductSpecified &&
                              contract2015TypeProductsProduct.isMedicalProduct
-                    ? МедИзделиеEnum.ДаСГосРег
-                    : МедИзделиеEnum.НетСГосРег,
+                    ? МедИзделиеEnum.МедИзделие
+                    : МедИзделиеEnum.НеМедИзделие,
                 НКМИ = contract2015TypeProductsProduct.medicalProductInfo?.medicalProductCode,
                 КлассификаторКода = GetКлассификаторКода(contract2015TypeProductsProduct.ItemElementName),
                 ЕдиницаИзмерения = GetЕдиницаИзмеренияContractOkei(contract2015TypeProductsProduct.OKEI),
@@ -2464,7 +2464,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 СтавкаНДС = value,
                 ТипОбъектаЗакупки = contract2015TypeProductsProduct.typeSpecified
                     ? ParseТипОбъектаЗакупки(contract2015TypeProductsProduct.type)
-                    : ТипОбъектаЗакупки.Null,
+                    : ТипОбъектаЗакупки.НеВыбрано,
                 PurchaseObjectSid = contract2015TypeProductsProduct.purchaseObjectSidSpecified
                     ? contract2015TypeProductsProduct.purchaseObjectSid
                     : new long?()
@@ -2561,7 +2561,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 case productTypeEnumType.Uslug:
                     return ТипОбъектаЗакупки.Услуга;
                 default:
-                    return ТипОбъектаЗакупки.Null;
+                    return ТипОбъектаЗакупки.НеВыбрано;
             }
         }
 

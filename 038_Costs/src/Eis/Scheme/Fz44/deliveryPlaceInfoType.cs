@@ -9,11 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class deliveryPlaceInfoType {
-        private deliveryPlaceInfoTypeItem[] ItemsField;
+        private object[] ItemsField;
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayItemAttribute("Item", IsNullable=false)]
-        public deliveryPlaceInfoTypeItem[] Items {
+        [System.Xml.Serialization.XmlElementAttribute("byOKTMOInfo", typeof(deliveryPlaceInfoTypeByOKTMOInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("byKLADRInfo", typeof(deliveryPlaceInfoTypeByKLADRInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("byGALLAVOInfo", typeof(byGALLAVOWithSidECInfoType))]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }

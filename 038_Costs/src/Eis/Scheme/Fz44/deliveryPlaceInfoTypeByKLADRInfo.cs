@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class deliveryPlaceInfoTypeByKLADRInfo {
         private string deliveryPlaceField;
 
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
         public string deliveryPlace {
@@ -24,7 +24,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("KLADRInfo", typeof(deliveryPlaceInfoTypeByKLADRInfoKLADRInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("OKSM", typeof(OKSMRef))]
+        public object Item {
             get {
                 return this.ItemField;
             }

@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeAddInformationFromClassifiers {
-        private string drugDictionaryField;
+        private zfcs_contract2015TypeAddInformationFromClassifiersPackagingInfo[] drugDictionaryField;
 
         /// <remarks/>
-        public string drugDictionary {
+        [System.Xml.Serialization.XmlArrayItemAttribute("packagingInfo", IsNullable=false)]
+        public zfcs_contract2015TypeAddInformationFromClassifiersPackagingInfo[] drugDictionary {
             get {
                 return this.drugDictionaryField;
             }

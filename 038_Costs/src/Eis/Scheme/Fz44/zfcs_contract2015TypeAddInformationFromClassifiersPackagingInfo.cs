@@ -23,7 +23,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sumaryPackagingQuantitySpecifiedField;
 
-        private string sumaryPackagingQuantityField;
+        private decimal sumaryPackagingQuantityField;
 
         /// <remarks/>
         public string positionTradeNameExternalCode {
@@ -96,7 +96,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sumaryPackagingQuantity {
+        public decimal sumaryPackagingQuantity {
             get {
                 return this.sumaryPackagingQuantityField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeFinancesExtrabudgetFunds {
         private string stagesField;
 
-        private zfcs_contract2015TypeFinancesExtrabudgetFundsExtrabudget extrabudgetField;
+        private zfcs_extraBudgetFundsContract2015 extrabudgetField;
 
         /// <remarks/>
         public string stages {
@@ -24,7 +24,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015TypeFinancesExtrabudgetFundsExtrabudget extrabudget {
+        public zfcs_extraBudgetFundsContract2015 extrabudget {
             get {
                 return this.extrabudgetField;
             }

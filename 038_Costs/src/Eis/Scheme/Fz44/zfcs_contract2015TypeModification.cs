@@ -9,10 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeModification {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("contractChange", typeof(zfcs_contract2015TypeModificationContractChange))]
+        public object Item {
             get {
                 return this.ItemField;
             }

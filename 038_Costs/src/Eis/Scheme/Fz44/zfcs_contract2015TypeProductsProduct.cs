@@ -11,17 +11,17 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeProductsProduct {
         private bool quantitySpecifiedField;
 
-        private string quantityField;
+        private decimal quantityField;
 
-        private zfcs_contract2015TypeProductsProductPrice priceField;
+        private string priceField;
 
         private bool volumeTextFormSpecifiedField;
 
-        private zfcs_contract2015TypeProductsProductSum sumField;
+        private string sumField;
 
-        private string VATRateInfoField;
+        private VATRef VATRateInfoField;
 
-        private string ItemField;
+        private object ItemField;
 
         private string volumeTextFormField;
 
@@ -29,13 +29,13 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isMedicalProductSpecifiedField;
 
-        private string isMedicalProductField;
+        private bool isMedicalProductField;
 
         private zfcs_contract2015TypeProductsProductMedicalProductInfo medicalProductInfoField;
 
-        private string ItemElementNameField;
+        private ItemChoiceType19 ItemElementNameField;
 
-        private string OKEIField;
+        private zfcs_contractOKEIType OKEIField;
 
         private bool sidSpecifiedField;
 
@@ -45,19 +45,19 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool typeSpecifiedField;
 
-        private string typeField;
+        private productTypeEnumType typeField;
 
         private bool purchaseObjectSidSpecifiedField;
 
-        private string purchaseObjectSidField;
+        private long purchaseObjectSidField;
 
         private bool volumeSpecifyingMethodSpecifiedField;
 
-        private string volumeSpecifyingMethodField;
+        private volumeSpecifyingMethodEnum volumeSpecifyingMethodField;
 
-        private string drugPurchaseObjectInfoField;
+        private zfcs_contract2015DrugPurchaseInfoType drugPurchaseObjectInfoField;
 
-        private string originCountryField;
+        private zfcs_countryRef[] originCountryField;
 
         private zfcs_contract2015TypeProductsProductKTRUNotUsingReason KTRUNotUsingReasonField;
 
@@ -72,7 +72,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantity {
+        public decimal quantity {
             get {
                 return this.quantityField;
             }
@@ -82,7 +82,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015TypeProductsProductPrice price {
+        public string price {
             get {
                 return this.priceField;
             }
@@ -102,7 +102,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015TypeProductsProductSum sum {
+        public string sum {
             get {
                 return this.sumField;
             }
@@ -112,7 +112,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string VATRateInfo {
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://zakupki.gov.ru/oos/base/1")]
+        public VATRef VATRateInfo {
             get {
                 return this.VATRateInfoField;
             }
@@ -122,7 +123,11 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("KTRU", typeof(zfcs_contract2015PurchaseObjectInfoTypeKTRU))]
+        [System.Xml.Serialization.XmlElementAttribute("OKPD", typeof(zfcs_OKPDRef))]
+        [System.Xml.Serialization.XmlElementAttribute("OKPD2", typeof(zfcs_OKPDRef))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemElementName")]
+        public object Item {
             get {
                 return this.ItemField;
             }
@@ -162,7 +167,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isMedicalProduct {
+        public bool isMedicalProduct {
             get {
                 return this.isMedicalProductField;
             }
@@ -182,7 +187,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string ItemElementName {
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemChoiceType19 ItemElementName {
             get {
                 return this.ItemElementNameField;
             }
@@ -192,7 +198,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string OKEI {
+        public zfcs_contractOKEIType OKEI {
             get {
                 return this.OKEIField;
             }
@@ -242,7 +248,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string type {
+        public productTypeEnumType type {
             get {
                 return this.typeField;
             }
@@ -262,7 +268,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string purchaseObjectSid {
+        public long purchaseObjectSid {
             get {
                 return this.purchaseObjectSidField;
             }
@@ -282,7 +288,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string volumeSpecifyingMethod {
+        public volumeSpecifyingMethodEnum volumeSpecifyingMethod {
             get {
                 return this.volumeSpecifyingMethodField;
             }
@@ -292,7 +298,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string drugPurchaseObjectInfo {
+        public zfcs_contract2015DrugPurchaseInfoType drugPurchaseObjectInfo {
             get {
                 return this.drugPurchaseObjectInfoField;
             }
@@ -302,7 +308,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string originCountry {
+        [System.Xml.Serialization.XmlElementAttribute("originCountry")]
+        public zfcs_countryRef[] originCountry {
             get {
                 return this.originCountryField;
             }

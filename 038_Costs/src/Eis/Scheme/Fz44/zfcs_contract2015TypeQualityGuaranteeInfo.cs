@@ -13,11 +13,11 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private string manufacturerWarrantyReqsTextField;
 
-        private string ItemField;
+        private object ItemField;
 
         private bool isQAEnsuramceRequiredSpecifiedField;
 
-        private string isQAEnsuramceRequiredField;
+        private bool isQAEnsuramceRequiredField;
 
         private zfcs_contract2015TypeQualityGuaranteeInfoExecObligationsGuaranteeInfo execObligationsGuaranteeInfoField;
 
@@ -42,7 +42,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("providedPeriod", typeof(zfcs_contract2015TypeQualityGuaranteeInfoProvidedPeriod))]
+        public object Item {
             get {
                 return this.ItemField;
             }
@@ -62,7 +63,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isQAEnsuramceRequired {
+        public bool isQAEnsuramceRequired {
             get {
                 return this.isQAEnsuramceRequiredField;
             }
