@@ -47,11 +47,14 @@ namespace Costs.Eis
         }
 
         /// <summary>
-        /// A scheme enum whose member names are the EIS codes, mapped the same way by its name.
+        /// A scheme enum value carries its EIS code as its XML name (XmlEnum, else the member name).
         /// </summary>
         public static T? MapEisCode<T>(this Enum code) where T : struct, Enum
         {
-            return code?.ToString().MapEisCode<T>();
+            if (code == null)
+                return null;
+            var name = code.ToString();
+            return (code.GetType().GetField(name)?.GetCustomAttribute<System.Xml.Serialization.XmlEnumAttribute>()?.Name ?? name).MapEisCode<T>();
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Costs.Domain.Контракты
 	/// sums, periods and lists below are derived from the contract's own collections.
 	/// </summary>
 	[Description("Контракт")]
-	public class Контракт : VersionedEntityImpl, ICopyFactory<Контракт>, IAggregateRoot, IValidable, IКонтрактДляПостановлений
+	public class Контракт : VersionedEntityImpl, ICopyFactory<Контракт>, IAggregateRoot, IValidable, IКонтрактДляПостановлений, IНесколькоМестПоставокСКодамиКладр
 	{
 		private Закупка parentЗакупка;
 

@@ -1597,12 +1597,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 return;
             }
 
-            контракт.СуммыБудутУменьшеныНаРазмерНалогов = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.SumWillBeDecreased).GetValueOrDefault();
-            контракт.УдержаниеНеустоек = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PenaltyWillBeDeducted).GetValueOrDefault();
+            контракт.СуммыБудутУменьшеныНаРазмерНалогов = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.amountsReducedByTaxes).GetValueOrDefault();
+            контракт.УдержаниеНеустоек = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.isWithHoldingUnfulfilledClaimsPenalties).GetValueOrDefault();
             // The price without VAT is preferred over the plain price. If neither parses, the
             // contract price becomes 0.
             var sum = TryParseAmount(priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PriceWithoutVAT))
-                      ?? TryParseAmount(priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.Price));
+                      ?? TryParseAmount(priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.price));
             var optionalPriceType = priceInfo.Items.ParseParallelArrayStruct<electronicContractPriceType, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PriceType);
             // If the price type is absent or not one of these two values, ТипЦены keeps its
             // current value.
@@ -1616,7 +1616,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             }
 
             контракт.ЦенаКонтракта = sum ?? 0m;
-            контракт.ФормулаЦеныКонтракта = priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PriceFormulaBasedPriceX5FPriceFormula);
+            контракт.ФормулаЦеныКонтракта = priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.priceFormula);
         }
 
         /// <summary>
@@ -1631,7 +1631,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             var priceInfoPriceWithVATSum = TryParseAmount(
                 priceInfo?.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(
-                    priceInfo?.ItemsElementName, ItemsChoiceType4.PriceWithVATSum));
+                    priceInfo?.ItemsElementName, ItemsChoiceType4.priceVAT));
             // Payment plans are matched to specifications first. Only the plans left unmatched
             // take part in the contract-level split below, and the VAT already assigned by
             // matching is subtracted from the contract VAT total.

@@ -9,21 +9,11 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class bankSupportContractRequiredInfo2020Type {
-        private bool bankSupportContractRequiredSpecifiedField;
-
         private bool bankSupportContractRequiredField;
 
-        private bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo treasurySupportContractInfoField;
+        private bool bankSupportContractRequiredFieldSpecified;
 
-        /// <remarks/>
-        public bool bankSupportContractRequiredSpecified {
-            get {
-                return this.bankSupportContractRequiredSpecifiedField;
-            }
-            set {
-                this.bankSupportContractRequiredSpecifiedField = value;
-            }
-        }
+        private bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo treasurySupportContractInfoField;
 
         /// <remarks/>
         public bool bankSupportContractRequired {
@@ -32,6 +22,17 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
             set {
                 this.bankSupportContractRequiredField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool bankSupportContractRequiredSpecified {
+            get {
+                return this.bankSupportContractRequiredFieldSpecified;
+            }
+            set {
+                this.bankSupportContractRequiredFieldSpecified = value;
             }
         }
 

@@ -11,7 +11,8 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class bankSupportContractRequiredInfo2020TypeTreasurySupportContractInfo {
         private bool treasurySupportContractRequiredField;
 
-        private string treasurySupportContractTypeField;
+        private treasurySupportContractEnum treasurySupportContractTypeField;
+
 
         /// <remarks/>
         public bool treasurySupportContractRequired {
@@ -24,7 +25,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string treasurySupportContractType {
+        public treasurySupportContractEnum treasurySupportContractType {
             get {
                 return this.treasurySupportContractTypeField;
             }
@@ -32,5 +33,6 @@ namespace Costs.Eis.Scheme.Fz44 {
                 this.treasurySupportContractTypeField = value;
             }
         }
+
     }
 }

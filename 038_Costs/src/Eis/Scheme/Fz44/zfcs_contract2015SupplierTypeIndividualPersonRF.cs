@@ -9,6 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeIndividualPersonRF {
+        private zfcs_participantStatusContract2015Type statusField;
+
+        private bool statusFieldSpecified;
+
         private string lastNameField;
 
         private string firstNameField;
@@ -165,5 +169,25 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        /// <remarks/>
+        public zfcs_participantStatusContract2015Type status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool statusSpecified {
+            get {
+                return this.statusFieldSpecified;
+            }
+            set {
+                this.statusFieldSpecified = value;
+            }
+        }
     }
 }

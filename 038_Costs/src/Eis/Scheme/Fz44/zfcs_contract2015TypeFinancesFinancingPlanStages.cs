@@ -48,7 +48,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlArrayItemAttribute("payment", IsNullable=false)]
+        [System.Xml.Serialization.XmlElementAttribute("payments")]
         public zfcs_contract2015TypeFinancesFinancingPlanStagesPayments[] payments {
             get {
                 return this.paymentsField;

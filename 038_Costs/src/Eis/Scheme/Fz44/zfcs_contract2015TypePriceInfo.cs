@@ -9,12 +9,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypePriceInfo {
-        private string ItemsElementNameField;
+        private ItemsChoiceType4[] ItemsElementNameField;
 
-        private zfcs_contract2015TypePriceInfoItems ItemsField;
+        private object[] ItemsField;
 
         /// <remarks/>
-        public string ItemsElementName {
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemsChoiceType4[] ItemsElementName {
             get {
                 return this.ItemsElementNameField;
             }
@@ -24,7 +26,19 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015TypePriceInfoItems Items {
+        [System.Xml.Serialization.XmlElementAttribute("amountsReducedByTaxes", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("currency", typeof(zfcs_currencyRef))]
+        [System.Xml.Serialization.XmlElementAttribute("currencyRate", typeof(zfcs_currencyRateContract2015))]
+        [System.Xml.Serialization.XmlElementAttribute("isWithHoldingUnfulfilledClaimsPenalties", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("maxPriceAndPriceFormulaSpecified", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("price", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("priceFormula", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("priceRUR", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("priceType", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("priceVAT", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("priceVATRUR", typeof(string))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }

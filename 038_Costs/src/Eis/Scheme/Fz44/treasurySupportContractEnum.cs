@@ -1,0 +1,17 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public enum treasurySupportContractEnum {
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("ALL")]
+        ACCOMPANY,
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("ADV")]
+        RESERVE,
+    }
+}
