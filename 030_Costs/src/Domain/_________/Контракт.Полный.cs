@@ -168,6 +168,25 @@ namespace Costs.Domain.Контракты
 		/// </summary>
 		public virtual КонтрактModification Modification { get; set; }
 
+		/// <summary>
+		/// Read with the contract from the EIS and copied into the purchase after import (not
+		/// stored): the customer's registry number, the purchase code (ИКЗ), the plan-schedule
+		/// reference, the single-supplier method and its basis.
+		/// </summary>
+		public virtual string CustomerRegnum { get; set; }
+
+		public virtual string FoundationPurchaseCode { get; set; }
+
+		public virtual ТипПланаГрафика? ТипПланаГрафика { get; set; }
+
+		public virtual string РеестровыйНомерПланаГрафикаЯвный { get; set; }
+
+		public virtual string НомерПозицииВПланеГрафике { get; set; }
+
+		public virtual СпособЗакупки SingleCustomerPlacing { get; set; }
+
+		public virtual ОснованиеЗаключенияКонтрактаЕП? ОснованиеЗаключенияКонтрактаЕП { get; set; }
+
 		#endregion
 
 		#region Other names of stored fields
