@@ -281,6 +281,38 @@ namespace Costs.Domain.Контракты
 			return this;
 		}
 
+		/// <summary>
+		/// Replaces the specifications read from the EIS: null counts as empty and null items are
+		/// dropped; an existing collection is cleared and refilled rather than replaced.
+		/// </summary>
+		public virtual void SetСпецификации(IEnumerable<СпецификацияКонтракта> specs)
+		{
+			var list = (specs ?? Enumerable.Empty<СпецификацияКонтракта>()).Where(x => x != null).ToList();
+			if (Спецификации == null)
+			{
+				Спецификации = list;
+				return;
+			}
+			Спецификации.Clear();
+			foreach (var item in list)
+			{
+				Спецификации.Add(item);
+			}
+		}
+
+		/// <summary>
+		/// The explicit payment plans, created empty when missing.
+		/// </summary>
+		public virtual ICollection<ПланОплатыКонтракта> EnsureExplicitSpecifiedПланОплаты()
+		{
+			return ExplicitSpecifiedПланОплаты ?? (ExplicitSpecifiedПланОплаты = new List<ПланОплатыКонтракта>());
+		}
+
+		/// <summary>
+		/// The single-supplier reason code read from the EIS foundation (not stored).
+		/// </summary>
+		public virtual string SingleCustomerReasonCode { get; set; }
+
 		public virtual decimal? CalcЗначениеНДСВРубляхПоСпецификациям()
 		{
 			var суммы = Спецификации.WithEnumerable().Where(x => x.СуммаНДС.HasValue).Select(x => x.СуммаНДС.Value).ToList();

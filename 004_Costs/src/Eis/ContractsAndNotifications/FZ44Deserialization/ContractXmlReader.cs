@@ -1257,7 +1257,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                     break;
                 // A KLADR block gives either a KLADR code or a country code, never both.
                 case OKSMRef oksm:
-                    info.КодСтраны = oksm.countryCode;
+                    info.КодСтраныНеРФ = oksm.countryCode;
                     break;
             }
 
@@ -1271,7 +1271,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 МестоПоставки = gallavo.deliveryPlace,
                 GALLAVOGuid = gallavo.GALLAVOInfo?.GALLAVOGuid,
                 GALLAVOAddress = gallavo.GALLAVOInfo?.GALLAVOAddress,
-                КодСтраны = gallavo.countryInfo?.countryCode,
+                КодСтраныНеРФ = gallavo.countryInfo?.countryCode,
             };
         }
 
@@ -1906,7 +1906,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             // The single-customer method is looked up by this fixed pattern. It is null when the
             // provider has no equal entry.
-            var placing = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
+            var placing = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НеУказан, false, true);
             контракт.SingleCustomerPlacing = _всеСпособыЗакупкиProvider().FirstOrDefault(x => placing.EqualsБезНаименования(x));
 
             контракт.РеквизитыОтчета = fcsOrderSingleCustomer.reportBase;
@@ -1926,7 +1926,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 return;
             }
 
-            var способ = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
+            var способ = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НеУказан, false, true);
             контракт.SingleCustomerPlacing = _всеСпособыЗакупкиProvider().FirstOrDefault(x => способ.EqualsБезНаименования(x));
 
 

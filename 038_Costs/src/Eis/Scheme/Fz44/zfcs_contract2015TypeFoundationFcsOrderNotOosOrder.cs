@@ -11,9 +11,9 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015TypeFoundationFcsOrderNotOosOrder {
         private string purchaseCodeField;
 
-        private string ItemField;
+        private object ItemField;
 
-        private string placingField;
+        private zfcs_contract2015TypeFoundationFcsOrderOrderPlacing placingField;
 
         /// <remarks/>
         public string purchaseCode {
@@ -26,7 +26,9 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("tenderPlan2020Info", typeof(tenderPlan2020InfoType))]
+        [System.Xml.Serialization.XmlElementAttribute("tenderPlanInfo", typeof(zfcs_contract2015TenderPlanInfoType))]
+        public object Item {
             get {
                 return this.ItemField;
             }
@@ -36,7 +38,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string placing {
+        public zfcs_contract2015TypeFoundationFcsOrderOrderPlacing placing {
             get {
                 return this.placingField;
             }
