@@ -246,7 +246,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 mnn.ВнешнийКодМНН = mnnInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNExternalCode);
                 mnn.КодМНН = mnnInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNDrugCode);
                 mnn.НаименованиеМНН = mnnInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNName);
-                var mnnDosageUser0 = mnnInfo.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoDosageUser, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNDosageUserInfo);
+                var mnnDosageUser0 = mnnInfo.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoDosageUser, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.dosageUser);
                 if (mnnDosageUser0 != null)
                 {
                     mnn.ЕдиницаИзмеренияДозировкиКодОКЕИ = mnnDosageUser0.dosageUserOKEI?.code;
@@ -287,7 +287,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private ЛПТорговоеНаименование LoadRefTradeName(zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeName tn, string наименованиеМНН)
         {
-            var positionTradeNameUsingTextForm = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextForm, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameTextForm);
+            var positionTradeNameUsingTextForm = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextForm, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.positionTradeNameUsingTextForm);
 
             var тн = new ЛПТорговоеНаименование();
             if (positionTradeNameUsingTextForm != null)
@@ -401,47 +401,47 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                     };
             }
 
-            тн.ExternalSid = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameExternalCode);
-            тн.Sid = tn.Items.ParseParallelArrayStruct<long, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameSid);
+            тн.ExternalSid = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.externalSid);
+            тн.Sid = tn.Items.ParseParallelArrayStruct<long, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.sid);
 
-            тн.ВнешнийКодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameDrugExternalCode);
-            тн.КодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameDrugCode);
+            тн.ВнешнийКодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.positionTradeNameExternalCode);
+            тн.КодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.drugCode);
 #pragma warning disable 612
-            var tradeInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameTradeInfo)?.tradeName
-                     ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedTradeInfo)?.tradeName;
+            var tradeInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.tradeInfo)?.tradeName
+                     ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedTradeInfo)?.tradeName;
 #pragma warning restore 612
             тн.ТорговоеНаименование = tradeInfo;
 #pragma warning disable 612
-            var certificateNumber = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameCertificateNumber)
-                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedCertificateNumber);
+            var certificateNumber = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.certificateNumber)
+                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedCertificateNumber);
 #pragma warning restore 612
             тн.НомерРегУдостоверения = certificateNumber;
 
-            var medicamentalFormInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameMedicamentalFormInfo)?.medicamentalFormName
+            var medicamentalFormInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.medicamentalFormInfo)?.medicamentalFormName
 #pragma warning disable 612
-                                ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedMedicamentalFormInfo)?.medicamentalFormName;
+                                ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedMedicamentalFormInfo)?.medicamentalFormName;
 #pragma warning restore 612
             тн.ЛекарственнаяФорма = medicamentalFormInfo;
 
             // Both the regular and the edited blocks are applied in turn, so when both are present
             // the edited values win.
             dosageInfo(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameDosageInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.dosageInfo));
             dosageInfoEdited(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedDosageInfo));
-            тн.ВладелецРегУдостоверения = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameCertificateHolderName)
-                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameOwnerName);
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedDosageInfo));
+            тн.ВладелецРегУдостоверения = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.certificateKeeperName)
+                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedCertificateKeeperName);
 
             manufacturerInfo(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameManufacturerInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.manufacturerInfo));
             manufacturerInfoEdited(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedManufacturerInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedManufacturerInfo));
             packagingsInfo(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNamePackagingsInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.packagingsInfo));
             packagingsInfoEdited(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedPackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedPackagingsInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedPackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedPackagingsInfo));
             // A missing modified flag counts as false.
-            тн.IsИзмененное = tn.Items.ParseParallelArrayStruct<bool, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.IsModified).GetValueOrDefault();
+            тн.IsИзмененное = tn.Items.ParseParallelArrayStruct<bool, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.isEdited).GetValueOrDefault();
         }
 
         public void PositionTradeNameUsingTextForm(ЛПТорговоеНаименование тн,

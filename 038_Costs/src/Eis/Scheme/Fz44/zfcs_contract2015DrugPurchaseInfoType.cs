@@ -9,10 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoType {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("drugInfoUsingReferenceInfo", typeof(zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("drugInfoUsingTextForm", typeof(zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextForm))]
+        public object Item {
             get {
                 return this.ItemField;
             }

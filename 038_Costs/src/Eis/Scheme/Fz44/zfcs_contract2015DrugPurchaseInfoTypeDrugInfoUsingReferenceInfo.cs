@@ -9,18 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfo {
-        private string expirationDateCustomFormatInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoExpirationDateCustomFormatInfo expirationDateCustomFormatInfoField;
 
-        private string MNNsInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfo[] MNNsInfoField;
 
-        private string MNNInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfo2 MNNInfoField;
 
-        private string isZNVLPField;
+        private bool isZNVLPField;
 
-        private string positionsTradeNameField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoPositionTradeName[] positionsTradeNameField;
 
         /// <remarks/>
-        public string expirationDateCustomFormatInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoExpirationDateCustomFormatInfo expirationDateCustomFormatInfo {
             get {
                 return this.expirationDateCustomFormatInfoField;
             }
@@ -30,7 +30,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string MNNsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("MNNInfo", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfo[] MNNsInfo {
             get {
                 return this.MNNsInfoField;
             }
@@ -40,7 +41,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string MNNInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfo2 MNNInfo {
             get {
                 return this.MNNInfoField;
             }
@@ -50,7 +51,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isZNVLP {
+        public bool isZNVLP {
             get {
                 return this.isZNVLPField;
             }
@@ -60,7 +61,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string positionsTradeName {
+        [System.Xml.Serialization.XmlArrayItemAttribute("positionTradeName", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoPositionTradeName[] positionsTradeName {
             get {
                 return this.positionsTradeNameField;
             }

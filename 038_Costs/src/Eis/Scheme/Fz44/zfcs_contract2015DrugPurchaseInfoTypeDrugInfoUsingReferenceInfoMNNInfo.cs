@@ -9,14 +9,16 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfo {
-        private string ItemsElementNameField;
+        private ItemsChoiceType6[] ItemsElementNameField;
 
-        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoItems ItemsField;
+        private object[] ItemsField;
 
-        private string positionsTradeNameField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeName[] positionsTradeNameField;
 
         /// <remarks/>
-        public string ItemsElementName {
+        [System.Xml.Serialization.XmlElementAttribute("ItemsElementName")]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public ItemsChoiceType6[] ItemsElementName {
             get {
                 return this.ItemsElementNameField;
             }
@@ -26,7 +28,13 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoItems Items {
+        [System.Xml.Serialization.XmlElementAttribute("MNNDrugCode", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("MNNExternalCode", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("MNNName", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("MNNTextForm", typeof(zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoMNNTextForm))]
+        [System.Xml.Serialization.XmlElementAttribute("dosageUser", typeof(zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoDosageUser))]
+        [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
+        public object[] Items {
             get {
                 return this.ItemsField;
             }
@@ -36,7 +44,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string positionsTradeName {
+        [System.Xml.Serialization.XmlArrayItemAttribute("positionTradeName", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeName[] positionsTradeName {
             get {
                 return this.positionsTradeNameField;
             }

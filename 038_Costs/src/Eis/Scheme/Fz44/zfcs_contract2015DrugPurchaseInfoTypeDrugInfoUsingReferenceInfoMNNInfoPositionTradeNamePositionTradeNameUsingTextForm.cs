@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextForm {
         private bool sidSpecifiedField;
 
-        private string sidField;
+        private long sidField;
 
         private string externalSidField;
 
@@ -23,11 +23,11 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormTradeInfo tradeInfoField;
 
-        private string dosageInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormDosageInfo dosageInfoField;
 
-        private string manufacturerInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormManufacturerInfo manufacturerInfoField;
 
-        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormPackagingsInfo packagingsInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormPackagingInfo[] packagingsInfoField;
 
         private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormDrugChangeInfo drugChangeInfoField;
 
@@ -42,7 +42,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sid {
+        public long sid {
             get {
                 return this.sidField;
             }
@@ -102,7 +102,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string dosageInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormDosageInfo dosageInfo {
             get {
                 return this.dosageInfoField;
             }
@@ -112,7 +112,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string manufacturerInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormManufacturerInfo manufacturerInfo {
             get {
                 return this.manufacturerInfoField;
             }
@@ -122,7 +122,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormPackagingsInfo packagingsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("packagingInfo", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextFormPackagingInfo[] packagingsInfo {
             get {
                 return this.packagingsInfoField;
             }

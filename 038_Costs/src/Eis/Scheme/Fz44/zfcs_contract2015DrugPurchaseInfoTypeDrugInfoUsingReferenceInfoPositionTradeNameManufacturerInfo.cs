@@ -9,12 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoPositionTradeNameManufacturerInfo {
-        private string manufacturerOKSMField;
+        private zfcs_OKSMRef manufacturerOKSMField;
 
         private string manufacturerNameField;
 
         /// <remarks/>
-        public string manufacturerOKSM {
+        public zfcs_OKSMRef manufacturerOKSM {
             get {
                 return this.manufacturerOKSMField;
             }

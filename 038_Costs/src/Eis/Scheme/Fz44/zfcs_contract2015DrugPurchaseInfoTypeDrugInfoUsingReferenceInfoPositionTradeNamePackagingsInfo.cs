@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoPositionTradeNamePackagingsInfo {
-        private string packagingInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoPositionTradeNamePackagingsInfoPackagingInfo packagingInfoField;
 
         /// <remarks/>
-        public string packagingInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoPositionTradeNamePackagingsInfoPackagingInfo packagingInfo {
             get {
                 return this.packagingInfoField;
             }

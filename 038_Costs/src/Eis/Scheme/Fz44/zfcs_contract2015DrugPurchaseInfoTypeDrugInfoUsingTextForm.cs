@@ -9,18 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextForm {
-        private string isZNVLPField;
+        private bool isZNVLPField;
 
-        private string expirationDateCustomFormatInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormExpirationDateCustomFormatInfo expirationDateCustomFormatInfoField;
 
-        private string MNNsInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfo[] MNNsInfoField;
 
-        private string MNNInfoField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfo2 MNNInfoField;
 
-        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormPositionsTradeName positionsTradeNameField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormPositionTradeName[] positionsTradeNameField;
 
         /// <remarks/>
-        public string isZNVLP {
+        public bool isZNVLP {
             get {
                 return this.isZNVLPField;
             }
@@ -30,7 +30,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string expirationDateCustomFormatInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormExpirationDateCustomFormatInfo expirationDateCustomFormatInfo {
             get {
                 return this.expirationDateCustomFormatInfoField;
             }
@@ -40,7 +40,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string MNNsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("MNNInfo", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfo[] MNNsInfo {
             get {
                 return this.MNNsInfoField;
             }
@@ -50,7 +51,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string MNNInfo {
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfo2 MNNInfo {
             get {
                 return this.MNNInfoField;
             }
@@ -60,7 +61,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormPositionsTradeName positionsTradeName {
+        [System.Xml.Serialization.XmlArrayItemAttribute("positionTradeName", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormPositionTradeName[] positionsTradeName {
             get {
                 return this.positionsTradeNameField;
             }

@@ -11,7 +11,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfo {
         private string MNNNameField;
 
-        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfoPositionsTradeName positionsTradeNameField;
+        private zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfoPositionTradeName[] positionsTradeNameField;
 
         /// <remarks/>
         public string MNNName {
@@ -24,7 +24,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfoPositionsTradeName positionsTradeName {
+        [System.Xml.Serialization.XmlArrayItemAttribute("positionTradeName", IsNullable=false)]
+        public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormMNNInfoPositionTradeName[] positionsTradeName {
             get {
                 return this.positionsTradeNameField;
             }

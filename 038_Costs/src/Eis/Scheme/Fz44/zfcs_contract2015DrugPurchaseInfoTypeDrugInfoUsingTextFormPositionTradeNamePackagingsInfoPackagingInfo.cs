@@ -17,13 +17,13 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool sumaryPackagingQuantitySpecifiedField;
 
-        private string sumaryPackagingQuantityField;
+        private decimal sumaryPackagingQuantityField;
 
         private string completenessField;
 
         private bool drugQuantitySpecifiedField;
 
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         /// <remarks/>
         public zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingTextFormPositionTradeNamePackagingsInfoPackagingInfoPrimaryPackagingInfo primaryPackagingInfo {
@@ -66,7 +66,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string sumaryPackagingQuantity {
+        public decimal sumaryPackagingQuantity {
             get {
                 return this.sumaryPackagingQuantityField;
             }
@@ -96,7 +96,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
