@@ -2352,17 +2352,17 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                     switch (payment.ItemElementName)
                     {
                         case ItemChoiceType16.KBKTo2016:
-                            типКбк = ТипКБК.Планирования2016Года;
+                            типКбк = ТипКБК.После2016;
                             // For this element kind no code is taken from the document, and the
                             // fixed code shown here is used instead.
                             код = "000";
                             break;
                         case ItemChoiceType16.KBKTo2016First3Number:
-                            типКбк = ТипКБК.Планирования2016Года;
+                            типКбк = ТипКБК.После2016;
                             код = payment.Item as string;
                             break;
                         case ItemChoiceType16.KBKToDate2016:
-                            типКбк = ТипКБК.ДоПланированияНаТриГодаВперёд;
+                            типКбк = ТипКБК.До2016;
                             код = payment.Item as string;
                             break;
                         default:

@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/CPtypes/1")]
     public partial class receiptCodesRef {
-        private receiptCodesRefCode codeField;
+        private string codeField;
 
         /// <remarks/>
-        public receiptCodesRefCode code {
+        public string code {
             get {
                 return this.codeField;
             }

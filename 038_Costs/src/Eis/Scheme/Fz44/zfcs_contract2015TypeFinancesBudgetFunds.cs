@@ -9,7 +9,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesBudgetFunds {
-        private string stagesField;
+        private zfcs_contract2015TypeFinancesBudgetFundsStages[] stagesField;
 
         private zfcs_contract2015TypeFinancesBudgetFundsBudget budgetField;
 
@@ -18,7 +18,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         private zfcs_contract2015TypeFinancesBudgetFundsBudgetLevel budgetLevelField;
 
         /// <remarks/>
-        public string stages {
+        [System.Xml.Serialization.XmlElementAttribute("stages")]
+        public zfcs_contract2015TypeFinancesBudgetFundsStages[] stages {
             get {
                 return this.stagesField;
             }

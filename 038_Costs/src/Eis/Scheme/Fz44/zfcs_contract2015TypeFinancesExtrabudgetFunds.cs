@@ -9,12 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015TypeFinancesExtrabudgetFunds {
-        private string stagesField;
+        private zfcs_contract2015TypeFinancesExtrabudgetFundsStages[] stagesField;
 
         private zfcs_extraBudgetFundsContract2015 extrabudgetField;
 
         /// <remarks/>
-        public string stages {
+        [System.Xml.Serialization.XmlElementAttribute("stages")]
+        public zfcs_contract2015TypeFinancesExtrabudgetFundsStages[] stages {
             get {
                 return this.stagesField;
             }
