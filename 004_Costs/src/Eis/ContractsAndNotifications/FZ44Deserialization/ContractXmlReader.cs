@@ -2569,19 +2569,19 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
         {
             switch (vatRate)
             {
-                case VATRateEnum.НДС10:
-                    return Domain.Контракты.СтавкиНДС.НДС10;
-                case VATRateEnum.НДС20:
-                    return Domain.Контракты.СтавкиНДС.НДС20;
-                case VATRateEnum.НеОблагаетсяНДС:
-                    return Domain.Контракты.СтавкиНДС.НеОблагаетсяНДС;
+                case VATRateEnum.Item10:
+                    return Domain.Контракты.СтавкиНДС._10;
+                case VATRateEnum.Item20:
+                    return Domain.Контракты.СтавкиНДС._20;
+                case VATRateEnum.n:
+                    return Domain.Контракты.СтавкиНДС.БезНДС;
                 case VATRateEnum.Расчетная:
                     return Domain.Контракты.СтавкиНДС.Расчетная0;
-                case VATRateEnum.БезНДС0:
-                    return Domain.Контракты.СтавкиНДС.БезНДС0;
+                case VATRateEnum.Item0:
+                    return Domain.Контракты.СтавкиНДС._0;
                 default:
                     // Unlisted rates are treated as zero VAT, the same as БезНДС0.
-                    return Domain.Контракты.СтавкиНДС.БезНДС0;
+                    return Domain.Контракты.СтавкиНДС._0;
             }
         }
 
@@ -2597,7 +2597,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 }
             }
 
-            return Domain.Контракты.СтавкиНДС.БезНДС0;
+            return Domain.Контракты.СтавкиНДС._0;
         }
 
         private void ReadProductsChange(Контракт контракт, zfcs_contract2015TypeProductsProductsChange productsChange)
