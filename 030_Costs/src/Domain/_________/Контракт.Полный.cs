@@ -247,6 +247,15 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// The part of the contract sum given to subcontractors: ПроцентРаботПоСубподряду percent of
+		/// the contract sum, 0 when no percent is set.
+		/// </summary>
+		public virtual decimal GetСуммаРаботПоСубподряду()
+		{
+			return GetСуммаКонтракта() * (ПроцентРаботПоСубподряду ?? 0) / 100;
+		}
+
+		/// <summary>
 		/// The sum before the supplementary agreements: the one given by hand, else the current sum.
 		/// </summary>
 		public virtual decimal GetНачальнаяСуммаКонтракта()
@@ -463,7 +472,7 @@ namespace Costs.Domain.Контракты
 
 		public virtual DateTime? GetДатаРасторжения() => GetРасторжение()?.ДатаРасторженияКонтракта;
 
-		public virtual bool? GetИсполнениеЗавершено()
+		public virtual bool GetИсполнениеЗавершено()
 		{
 			return ИнформацияОбИсполнении.WithEnumerable().Any(x => x.ИсполнениеЗавершено && !x.Canceled);
 		}
@@ -526,6 +535,14 @@ namespace Costs.Domain.Контракты
 		public virtual decimal GetПланОплатыСумма()
 		{
 			return ExplicitSpecifiedПланОплаты.WithEnumerable().Sum(x => x.СуммаВРублях);
+		}
+
+		/// <summary>
+		/// The payment plan rows to be paid from the given year's budget.
+		/// </summary>
+		public virtual decimal GetПланОплатыСумма(int год)
+		{
+			return ExplicitSpecifiedПланОплаты.WithEnumerable().Where(x => x.БудетОплаченоИзБюджета == год).Sum(x => x.СуммаВРублях);
 		}
 
 		/// <summary>

@@ -11,11 +11,19 @@ namespace Costs.Eis.Scheme.Fz44 {
     public partial class valueRangeType {
         private bool minMathNotationSpecifiedField;
 
-        private string minMathNotationField;
+        private ktruMinMathNotationType minMathNotationField;
 
         private bool maxMathNotationSpecifiedField;
 
-        private string maxMathNotationField;
+        private ktruMaxMathNotationType maxMathNotationField;
+
+        private decimal minField;
+
+        private bool minFieldSpecified;
+
+        private decimal maxField;
+
+        private bool maxFieldSpecified;
 
         /// <remarks/>
         public bool minMathNotationSpecified {
@@ -28,7 +36,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string minMathNotation {
+        public ktruMinMathNotationType minMathNotation {
             get {
                 return this.minMathNotationField;
             }
@@ -48,12 +56,54 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string maxMathNotation {
+        public ktruMaxMathNotationType maxMathNotation {
             get {
                 return this.maxMathNotationField;
             }
             set {
                 this.maxMathNotationField = value;
+            }
+        }
+
+        /// <remarks/>
+        public decimal min {
+            get {
+                return this.minField;
+            }
+            set {
+                this.minField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool minSpecified {
+            get {
+                return this.minFieldSpecified;
+            }
+            set {
+                this.minFieldSpecified = value;
+            }
+        }
+
+        /// <remarks/>
+        public decimal max {
+            get {
+                return this.maxField;
+            }
+            set {
+                this.maxField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool maxSpecified {
+            get {
+                return this.maxFieldSpecified;
+            }
+            set {
+                this.maxFieldSpecified = value;
             }
         }
 
