@@ -10,6 +10,18 @@ namespace Costs.Eis
     /// </summary>
     public static class EisCodeExtensions
     {
+        /// <summary>
+        /// The enum value whose EisCode attribute carries the code; default(T) for a missing or
+        /// unknown code.
+        /// </summary>
+        public static T MapEisCodeOrDefault<T>(this string code) where T : struct, Enum
+        {
+            foreach (var field in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (code != null && field.GetCustomAttribute<EisCodeAttribute>()?.Code == code)
+                    return (T)field.GetValue(null);
+            return default(T);
+        }
+
         public static string GetEisCode<T>(this T value) where T : struct, Enum
         {
             return typeof(T).GetField(value.ToString())?.GetCustomAttribute<EisCodeAttribute>()?.Code;
