@@ -26,7 +26,7 @@ namespace Costs.Server.Controllers
 
         [HttpPost]
         [Route("msg")]
-        public async Task<Js2NetResponse> ReceivedMessage(Js2NetRequest request)
+        public async Task<JsonWebFrameResponse> ReceivedMessage(JsonWebFrameRequest request)
         {
             // The full message JSON goes to the debug log on every call, so message size and
             // content affect log volume.

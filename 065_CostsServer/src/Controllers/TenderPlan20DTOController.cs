@@ -79,14 +79,14 @@ namespace Costs.Server.Controllers
                 {
                     // The registry numbers go into a set so each position is checked in constant
                     // time instead of rescanning all links.
-                    ISet<string> уникальныеНомераППГ = _закупкаRepository.GetСвязиИзвещенияИПозицияПГ(uow, new ЗакупкаGetAllFilter { Закон = Закон.ФЗ223 })
+                    ISet<string> уникальныеНомераППГ = _закупкаRepository.GetСвязиИзвещенияИПозицияПГ(uow, new ЗакупкаGetAllFilter { Закон = Закон.ФЗ_44 })
                         .Select(x => x.РеестровыйНомерПозицииПланГрафика)
                         .ToSet();
 
                     позиции = позиции.Where(x => filter.СозданоИзвещение.Value
                         ? уникальныеНомераППГ.Contains(x.Item2
-                            .РеестровыйНомерППГ)
-                        : !уникальныеНомераППГ.Contains(x.Item2.РеестровыйНомерППГ));
+                            .РеестровыйНомер)
+                        : !уникальныеНомераППГ.Contains(x.Item2.РеестровыйНомер)).ToList();
                 }
 
                 // Item1 is the plan and Item2 the position; the DTO takes customer and year from
@@ -128,15 +128,15 @@ namespace Costs.Server.Controllers
                 // FirstOrDefault may find no matching method, and then null is passed on to the
                 // creator.
                 var способЗакупки = способЗакупкиService.GetAll()
-                    .FirstOrDefault(x => x.Закон == Закон.ФЗ223 && x.ТипРазмещения == ТипРазмещения.Извещение &&
-                                         x.ПодтипРазмещения == ПодтипРазмещения.Основное &&
-                                         x.СлучайРазмещения == СлучайРазмещения.Основное && x.ВЭлектроннойФорме &&
+                    .FirstOrDefault(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион &&
+                                         x.ПодтипРазмещения == ПодтипРазмещения.НеУказан &&
+                                         x.СлучайРазмещения == СлучайРазмещения.НеУказан && x.ВЭлектроннойФорме &&
                                          !x.ПоСтатье111 && x.Перманентный);
 
                 // The number passed is the current maximum plus one, e.g. existing numbers 1 and 3
                 // give 4.
                 var закупка = ЗакупкаИзПпгCreator.СоздатьИзвещение(ppg, pg.Заказчик, pg.Год, new DateTimeNowSource(),
-                    pg.РеестровыйНомерПГ, номерВРамкахППГ + 1, способЗакупки);
+                    pg.РеестровыйНомер, номерВРамкахППГ + 1, способЗакупки);
 
                 return закупка;
             }
@@ -153,7 +153,7 @@ namespace Costs.Server.Controllers
             // Identification codes are compared ignoring the per-position purchase number, so all
             // purchases of one position are matched.
             var уже_созданные = _закупкаRepository
-                .GetСвязиИзвещенияИПозицияПГ(uow, new ЗакупкаGetAllFilter { Закон = Закон.ФЗ223 })
+                .GetСвязиИзвещенияИПозицияПГ(uow, new ЗакупкаGetAllFilter { Закон = Закон.ФЗ_44 })
                 .Where(x => ИКЗППГ20.РавныБезНомераВРамкахППГ(x.ИКЗПозицииПланаЗакупок, ikz)).ToList();
 
             // With no prior purchases the maximum is 0, so the first purchase is numbered 1.
@@ -184,13 +184,13 @@ namespace Costs.Server.Controllers
                 // Same lookup as for notices except the placement type is contract and the method
                 // must not be electronic.
                 var способЗакупки = способЗакупкиService.GetAll()
-                    .FirstOrDefault(x => x.Закон == Закон.ФЗ223 && x.ТипРазмещения == ТипРазмещения.Контракт &&
-                                         x.ПодтипРазмещения == ПодтипРазмещения.Основное &&
-                                         x.СлучайРазмещения == СлучайРазмещения.Основное && x.ВЭлектроннойФорме == false &&
+                    .FirstOrDefault(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
+                                         x.ПодтипРазмещения == ПодтипРазмещения.НеУказан &&
+                                         x.СлучайРазмещения == СлучайРазмещения.НеУказан && x.ВЭлектроннойФорме == false &&
                                          !x.ПоСтатье111 && x.Перманентный);
 
                 var закупка = ЗакупкаИзПпгCreator.СоздатьКонтракт(ppg, pg.Заказчик,
-                    new DateTimeNowSource(), pg.РеестровыйНомерПГ, номерВРамкахППГ + 1, способЗакупки);
+                    new DateTimeNowSource(), pg.РеестровыйНомер, номерВРамкахППГ + 1, способЗакупки);
 
                 return закупка;
             }
@@ -217,19 +217,19 @@ namespace Costs.Server.Controllers
                 СпособЗакупки способЗакупки = null;
                 // The purchase method depends on the special-purchase type; any type other than
                 // the two named falls back to a non-electronic contract.
-                if (ozpg.Тип == ТипОсобойЗакупки.ПоЧ12Ст111)
+                if (ozpg.Тип == ТипОсобойЗакупки.ПоСтатье111)
                 {
-                    способЗакупки = способЗакупкиService.GetAll().FirstOrDefault(x => x.Закон == Закон.ФЗ223 &&
+                    способЗакупки = способЗакупкиService.GetAll().FirstOrDefault(x => x.Закон == Закон.ФЗ_44 &&
                                                                               x.ТипРазмещения ==
                                                                               ТипРазмещения.ЕдинственныйПоставщик &&
                                                                               x.ПодтипРазмещения ==
-                                                                              ПодтипРазмещения.Основное &&
+                                                                              ПодтипРазмещения.НеУказан &&
                                                                               x.СлучайРазмещения ==
                                                                               СлучайРазмещения.ИзЧ9Ст83_4_11_21 &&
                                                                               x.ВЭлектроннойФорме == false &&
                                                                               !x.ПоСтатье111 && x.Перманентный);
                 }
-                else if (ozpg.Тип == ТипОсобойЗакупки.ПоЧ12Ст93)
+                else if (ozpg.Тип == ТипОсобойЗакупки.ЕдинственныйПоставщикЧ12Ст93)
                 {
                     способЗакупки = способЗакупкиService.GetAll().FirstOrDefault(x => x.IsЕПЗакупкаТоваровПоЧ12Ст93() &&
                                                                              x.Перманентный);
@@ -237,13 +237,13 @@ namespace Costs.Server.Controllers
                 else
                 {
                     способЗакупки = способЗакупкиService.GetAll().FirstOrDefault(x =>
-                        x.Закон == Закон.ФЗ223 && x.ТипРазмещения == ТипРазмещения.Контракт &&
-                        x.ПодтипРазмещения == ПодтипРазмещения.Основное && x.СлучайРазмещения == СлучайРазмещения.Основное &&
+                        x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
+                        x.ПодтипРазмещения == ПодтипРазмещения.НеУказан && x.СлучайРазмещения == СлучайРазмещения.НеУказан &&
                         !x.ВЭлектроннойФорме && !x.ПоСтатье111 && x.Перманентный);
                 }
 
                 var закупка = ЗакупкаИзПпгCreator.СоздатьЗакупкуПоОзпг(ozpg, izv, pg.Заказчик, pg.Год,
-                    new DateTimeNowSource(), pg.РеестровыйНомерПГ, номерВРамкахОзпг, способЗакупки);
+                    new DateTimeNowSource(), pg.РеестровыйНомер, номерВРамкахОзпг, способЗакупки);
 
                 return закупка;
             }

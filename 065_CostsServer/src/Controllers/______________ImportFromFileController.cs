@@ -78,7 +78,7 @@ namespace Costs.Server.Controllers
                 {
                     // Times and the source are stamped before import, so the importer sees them
                     // already set.
-                    закупки.ToList().ForEach(x => x.UpdateEntityTime(now, ModificationSource.ПрямыеДоговорыLoader));
+                    закупки.ToList().ForEach(x => x.UpdateEntityTime(now, ModificationSource.ЗагрузкаПрямыхДоговоров));
                     _извещенияИКонтрактыImportRepositoryAdapter.Import(uow, закупки, requestSecurityUser);
                    
                 }

@@ -8,7 +8,7 @@ namespace Costs.Domain.Utilities
 {
     public static class ИмпортИсполненияHelper
     {
-        public static ЭтапИсполненияВКонтракте GetБлижайшийЭтап(Закупка закупка, DateTime? датаОплаты)
+        public static ЭтапИсполненияВКонтракте GetБлижайшийЭтап(this Закупка закупка, DateTime? датаОплаты)
         {
             // A missing procurement or contract throws; a missing payment date returns null.
             if (закупка?.Контракт == null)

@@ -19,6 +19,18 @@ namespace Costs.Domain.Контракты {
         public virtual IList<ДокументОПоставке> ДокументыОПоставке { get; set; } = new List<ДокументОПоставке>();
         public virtual ICollection<Исполнение.ОплатаДетализация> Детали { get; set; } = new List<Исполнение.ОплатаДетализация>();
 
+        /// <summary>
+        /// Replaces the breakdown with a single row over the whole paid sum; when КБК, article,
+        /// division and funding source are all empty the breakdown is left empty.
+        /// </summary>
+        public virtual void SetSingleДетализация(string кбк = null, string статья = null, Справочники.Подразделение подразделение = null, ИсточникФинансирования иф = null)
+        {
+            var детализация = new Исполнение.ОплатаДетализация { КБК = кбк, Статья = статья, Подразделение = подразделение, ИФ = иф, Сумма = ФактическиОплачено };
+            Детали.Clear();
+            if (!детализация.IsEmpty())
+                Детали.Add(детализация);
+        }
+
 
         /// <summary>
         /// Файлы

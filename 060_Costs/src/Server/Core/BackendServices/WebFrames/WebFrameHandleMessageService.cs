@@ -91,6 +91,22 @@ namespace Costs.Server.Core.BackendServices.WebFrames
         {
             return _webFrameSyncContractService.GetSyncContracts(jobId, offset);
         }
+
+        /// <summary>
+        /// The NMCK page's model alone (removed from the cache as FetchModel does).
+        /// </summary>
+        public NmckStoreModel FetchNmckModel(string sessionId)
+        {
+            return _webFrameEventService.FetchNmckStoreModel(sessionId);
+        }
+
+        /// <summary>
+        /// The drugs NMCK page's model alone (removed from the cache as FetchModel does).
+        /// </summary>
+        public NmckDrugsStoreModel FetchNmckLpModel(string sessionId)
+        {
+            return _webFrameEventService.FetchNmckLpStoreModel(sessionId);
+        }
     }
 
     public class WebFrameNmckLpTopicService
