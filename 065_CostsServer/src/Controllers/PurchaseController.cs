@@ -291,11 +291,11 @@ namespace Costs.Server.Controllers
             entity.Denormalize();
             if (entity.JustImported)
             {
-                entity.UpdateEntityTime(DateTime.UtcNow, ModificationSource.Imported);
+                entity.UpdateEntityTime(DateTime.UtcNow, ModificationSource.EisImportФормаЗакупки);
             }
             else
             {
-                entity.UpdateEntityTime(DateTime.UtcNow, ModificationSource.SaveFromGui);
+                entity.UpdateEntityTime(DateTime.UtcNow, ModificationSource.ФормаЗакупки);
             }
         }
 

@@ -237,6 +237,14 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// Whether any specification of the contract is a drug's.
+		/// </summary>
+		public virtual bool GetСодержитЛП()
+		{
+			return Спецификации.WithEnumerable().Any(x => x.СпецификацияСЛекарственнымПрепаратом());
+		}
+
+		/// <summary>
 		/// The sum before the supplementary agreements: the one given by hand, else the current sum.
 		/// </summary>
 		public virtual decimal GetНачальнаяСуммаКонтракта()
