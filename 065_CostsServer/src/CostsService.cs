@@ -66,6 +66,8 @@ namespace Costs.Server
 				serverStateInfo.ServiceState = ServiceState.NotInitialized;
 				httpSelfHostConfiguration = new HttpSelfHostConfiguration(string.Format("http://0.0.0.0:{0}", port));
 				httpSelfHostConfiguration.MaxReceivedMessageSize = int.MaxValue;
+				// Mono's WCF HTTP channel holds a pool thread for each pending receive: the default (100 per core) starves the pool
+				if (MonoRuntimeHelper.IsMonoRuntime) httpSelfHostConfiguration.MaxConcurrentRequests = 16;
 				httpSelfHostConfiguration.MapHttpAttributeRoutes(new InheritedDirectRouteProvider());
 				httpSelfHostConfiguration.Routes.MapHttpRoute("controller+action", "api/{controller}/{action}");
 				httpSelfHostConfiguration.Routes.MapHttpRoute("controller", "api/{controller}");

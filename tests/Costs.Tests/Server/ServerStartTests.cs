@@ -118,7 +118,8 @@ namespace Costs.Tests.Server
         public void Licence_endpoint_reports_no_licence_on_a_fresh_install()
         {
             var info = server.Get("api/utility/License");
-            Assert.False((bool)info["AllowRun"]);
+            // LicenseInfo.AllowedRun; the server's JSON leaves out default values, so a refusal may come without it
+            Assert.False((bool?)info["AllowedRun"] ?? false);
         }
 
         [Fact]
