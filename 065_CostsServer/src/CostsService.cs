@@ -127,7 +127,19 @@ namespace Costs.Server
 
 			httpSelfHostServer = new HttpSelfHostServer(httpSelfHostConfiguration);
 			log.Debug("Открытие порта...");
-			httpSelfHostServer.OpenAsync().Wait();
+			try
+			{
+				httpSelfHostServer.OpenAsync().Wait();
+			}
+			catch (AggregateException e) when (e.InnerException is NullReferenceException)
+			{
+				// Mono's WCF channel listener now and then hands back no IAsyncResult for its first accept (a race in
+				// OnBeginAcceptChannel), which leaves the port open but unserved: it is closed and opened once more
+				log.Info("Повторное открытие порта: {0}", e.InnerException.Message);
+				httpSelfHostServer.CloseAsync().Wait();
+				httpSelfHostServer = new HttpSelfHostServer(httpSelfHostConfiguration);
+				httpSelfHostServer.OpenAsync().Wait();
+			}
 			log.Debug("Хост запущен");
 
 			FinalizeStart();
