@@ -69,7 +69,7 @@ namespace Costs.Presentation.Presenters
             bool success = true;
             try
             {
-                _отчетыXlsService.СформироватьИСохранитьОтчетВExcel<ОбычныйОтчет>(
+                _отчетыXlsService.СформироватьИСохранитьОтчетВExcel(
                       () =>
                       {
                           // A half-year flag and number are passed as a pair; with no half-year

@@ -84,7 +84,7 @@ namespace Costs.Tools.Калькуляторы
    Statistics.Event("Tools", "Run SKP", new { Source = view.СпособРазмещения.IsValid ? view.СпособРазмещения.Value?.Calculator?.Название ?? "" : "" });
   }
 
-  private void StatisticsEvent(Статистика.StatisticActionInfo actionInfo)
+  private void StatisticsEvent(Costs.Statistic.Статистика.StatisticActionInfo actionInfo)
   {
    var info = new { РаботаЛукап = view.IsLookupMode(), СпособРазмещения = view.СпособРазмещения.IsValid ? view.СпособРазмещения.Value?.Calculator?.Название ?? "" : "" };
    Statistics.Event(actionInfo, info);
