@@ -313,15 +313,15 @@ namespace Costs.Presentation.Forms
                 RefreshVisual();
             }
 
-            public SimpleDate GetFirstDate()
+            public Mirivex.Clr.SimpleDate GetFirstDate()
             {
-                return new SimpleDate((DateTime)dateEditДатаС.EditValue);
+                return new Mirivex.Clr.SimpleDate((DateTime)dateEditДатаС.EditValue);
             }
             /// <summary>
             /// A start date later than the current end moves the end forward through
             /// DateEditДатаС_EditValueChanged.
             /// </summary>
-            public void SetFirstDate(SimpleDate d)
+            public void SetFirstDate(Mirivex.Clr.SimpleDate d)
             {
                 dateEditДатаС.EditValue = d.ToDateTime();
             }
@@ -983,13 +983,13 @@ namespace Costs.Presentation.Forms
                     = comboBoxEditСвойствоДляФильтра.Properties.Items.Cast<СвойствоДляФильтраItem>()
                     .Where(x => x.Code == code).Single();
             }
-            private SimpleDateInterval GatherDates()
+            private Costs.ClientApi.Interfaces.SimpleDateInterval GatherDates()
             {
                 return
-                    new SimpleDateInterval()
+                    new Costs.ClientApi.Interfaces.SimpleDateInterval()
                     {
-                        FirstDate = new SimpleDate((DateTime)dateEditДатаС.EditValue),
-                        LastDate = new SimpleDate((DateTime)dateEditДатаПо.EditValue)
+                        FirstDate = new Costs.ClientApi.Interfaces.SimpleDate((DateTime)dateEditДатаС.EditValue),
+                        LastDate = new Costs.ClientApi.Interfaces.SimpleDate((DateTime)dateEditДатаПо.EditValue)
                     };
             }
             /// <summary>

@@ -15,7 +15,6 @@ using Mirivex.Presentation;
 using Mirivex.UICommon;
 using Mirivex.Clr.Standard_1_2;
 using Costs.Domain;
-using Mirivex.Clr.Standard.Extensions;
 using Mirivex.Excel.NPOI;
 using Costs.Domain.Services.Interfaces;
 using Mirivex.Helpers;

@@ -213,22 +213,6 @@ namespace Costs.Forms.Закупки {
 
         #region
 
-        #region ОбеспечениеКонтракта
-
-        private void ВидОбеспеченияКонтракта_ValueChanged(object sender, ValueEventArgs<ВидОбеспеченияКонтракта?> e) {
-            DisplayОбеспечениеКонтракта();
-        }
-
-        #endregion ОбеспечениеКонтракта
-
-        #region ОбеспечениеГарантии
-
-        private void ВидОбеспеченияГарантии_ValueChanged(object sender, ValueEventArgs<ВидОбеспеченияГарантии?> e) {
-            DisplayОбеспечениеГарантии();
-        }
-
-        #endregion ОбеспечениеГарантии
-
         /// <summary>
         /// With no security type, the amount is hidden and not required, and the bank-guarantee
         /// amount and registry number are shown but disabled. With cash, the amount stays hidden

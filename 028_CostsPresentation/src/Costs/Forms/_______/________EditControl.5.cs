@@ -14,19 +14,12 @@ using Costs.Statistic;
 using DevExpress.XtraEditors.DXErrorProvider;
 using Mirivex.Controls;
 using Mirivex.Controls.DXGrid;
-using Constants = Costs.Statistic.Constants;
 using DevExpress.XtraGrid.Columns;
 using Costs.Domain.Контракты;
 using Costs.Forms.Закупки;
 using Costs.KeyValueLib;
 using DevExpress.Xpo;
 
-using UPR = Costs.Decree.Dictionary.UnifiedPaymentReason;
-using GTS = Costs.Decree.Dictionary.GuaranteeTermsSetting;
-using static Costs.Controls.Plans.Pcg.SubSchemeActionMenuControl;
-using Avira.FileDownloader;
-using Avira.Excel.NPOI.FormattedValue.XSSFCellFormatter;
-using Microsoft.Practices.Unity;
 
 namespace Costs.Forms.Закупки
 {

@@ -345,10 +345,6 @@ namespace Costs.Forms.Закупки
         /// </summary>
         private DataSourceWrapper<ICollection<УниверсальныеПлатежныеРеквизитыВКонтракте>> УниверсальныеПлатежныеРеквизитыВКонтрактеWrapper { get; set; }
 		
-        /// <summary>
-        /// This is get-only, so it can be assigned only during construction.
-        /// </summary>
-        public IDataSource<ICollection<УниверсальныеПлатежныеРеквизитыВКонтракте>> УниверсальныеПлатежныеРеквизитыВКонтракте { get; }
 
         public IDataSource<СтатусПоставщика?> СтатусПоставщика { get; private set; }
         /// <summary>

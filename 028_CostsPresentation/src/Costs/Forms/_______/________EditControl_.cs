@@ -17,8 +17,6 @@ using Mirivex.Controls;
 using Mirivex.Domain;
 using Mirivex.Helpers;
 using Mirivex.UICommon;
-using NGenericDao;
-using Customers = Costs.LuceneSearch.Customers;
 using Costs.ClientApi;
 using NLog;
 
