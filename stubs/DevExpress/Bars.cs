@@ -688,9 +688,13 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel shown as a drop-down.</summary>
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
         public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        /// <summary>The smallest size of the drop-down the container is shown in.</summary>
+        public Size FormMinimumSize { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         private ToolStripDropDown dropDown;
         public PopupControlContainer() { Visible = false; base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public BarManager Manager { get; set; }
@@ -711,6 +715,7 @@ namespace DevExpress.XtraBars
             Visible = true;
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty };
             dropDown = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty, AutoClose = CloseOnOuterMouseClick };
+            if (!FormMinimumSize.IsEmpty) dropDown.MinimumSize = FormMinimumSize;
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
             Popup?.Invoke(this, EventArgs.Empty);

@@ -395,7 +395,19 @@ namespace DevExpress.XtraPrinting
     public class CsvExportOptions : ExportOptionsBase { public string Separator { get; set; } = ";"; public System.Text.Encoding Encoding { get; set; } }
     public class PrintingSystem : Component { }
 }
-namespace DevExpress.XtraPrinting.Native { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraPrinting.Native
+{
+    public static class DxNamespacePlaceholder { }
+
+    /// <summary>Collection helpers of the printing library's native namespace.</summary>
+    public static class CollectionHelper
+    {
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> source, System.Action<T> action)
+        {
+            foreach (var item in source) action(item);
+        }
+    }
+}
 namespace DevExpress.Printing { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.XtraReports.UI { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Xpo { public static class DxNamespacePlaceholder { } }

@@ -30,6 +30,12 @@ namespace Mirivex.Controls
         /// Событие двойного клика по строке
         /// </summary>
         public event EventHandler RowDoubleClicked;
+
+        /// <summary>Starts a batch of row changes (the grid's ISupportInitialize.BeginInit).</summary>
+        public void BeginInit() => ((ISupportInitialize)this).BeginInit();
+
+        /// <summary>Ends a batch of row changes (the grid's ISupportInitialize.EndInit).</summary>
+        public void EndInit() => ((ISupportInitialize)this).EndInit();
         
         public MirivexDataGrid()
         {

@@ -31,7 +31,8 @@ using Costs.Domain.Контракты;
 using Costs.Infrastructure.Tools;
 using Costs.Models;
 using Costs.Presentation.UIMappings;
-using NetUtils.DatabaseProtocol.Facts;
+using Costs.Presentation.Forms.Закупки;
+using Mirivex.Domain;
 
 
 namespace Costs.Forms.Закупки {

@@ -18,12 +18,10 @@ using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Costs.Domain.Справочники;
 using DevExpress.XtraBars;
-using Costs.Domain.Справочники.ПлатежныеРеквизиты;
 using Mirivex.Clr;
 using DevExpress.Utils;
 using Costs.Presentation.Forms.Справочники;
 using DevExpress.XtraTab;
-using static Costs.Presentation.NaStroyke.ПоискИКонтроль44ФЗ.mvpПоиск44ФЗ;
 
 namespace Costs.Forms.Закупки
 {

@@ -12,6 +12,7 @@ using ISearchable = Costs.Controls.IAutoCompleteDataSource;
 using System.Reflection;
 using Mirivex.Controls.Config;
 using Mirivex.Clr.Extensions;
+using Costs.Controls;
 
 namespace Mirivex.Controls.AutoComplete
 {
