@@ -128,7 +128,7 @@ namespace Costs.Forms.Закупки
             реестровыйНомерКонтрактаTextEdit.Properties.Buttons.First().Visible = контрактVisible;
         }
 
-        void IBusEventListener<EntityChangedEventArgs<Заказчик>>.Handle(EntityChangedEventArgs<Заказчик> e)
+        public void Handle(EntityChangedEventArgs<Заказчик> e)
         {
             Presenter.HandleExternalEventЗаказчикChanged(e);
             // After the customer changes, the procedure is updated with that customer's
@@ -136,12 +136,12 @@ namespace Costs.Forms.Закупки
             UpdateПроцедураЗакупки(e.Entity.ЧасоваяЗонаMsk);
         }
 
-        void IBusEventListener<EntityChangedEventArgs<Поставщик>>.Handle(EntityChangedEventArgs<Поставщик> e)
+        public void Handle(EntityChangedEventArgs<Поставщик> e)
         {
             Presenter.HandleExternalEventПоставщикChanged(e);
         }
 
-        void IBusEventListener<ValidationInfoRowEvent>.Handle(ValidationInfoRowEvent e)
+        public void Handle(ValidationInfoRowEvent e)
         {
             // Returns early until the full contract control is initialized.
             if (!контрактEditControl.Initialized)
