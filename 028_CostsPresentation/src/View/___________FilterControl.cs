@@ -256,7 +256,7 @@ namespace Costs.Presentation.View
 
 		#region Bus event handlers
 
-		void IBusEventListener<EntityChangedEventArgs<Заказчик>>.Handle(EntityChangedEventArgs<Заказчик> e)
+		public void Handle(EntityChangedEventArgs<Заказчик> e)
 		{
 			// When another instance with the same Id changes, the held value is swapped for it.
 			// The reference check skips reassigning the same object.

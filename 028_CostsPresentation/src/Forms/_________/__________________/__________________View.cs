@@ -1,7 +1,6 @@
 using System;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.Forms.Аналитики.Common;
-using Costs.Presentation.UIFactory;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls;
