@@ -13,6 +13,7 @@ using Mirivex.Controls.GroupList;
 using Mirivex.Presentation;
 using Mirivex.Presentation.ListPresenters;
 using Mirivex.UICommon;
+using ОбъектЗакупки = Costs.Domain.Закупки.ОбъектЗакупки;
 
 namespace Costs.Presentation.Forms.Закупки.Извещения
 {
