@@ -5,54 +5,75 @@ using System.Windows.Forms;
 
 namespace Costs.Tools
 {
-    /// <summary>
-    /// Сохранение данных в файл, выбранный пользователем в диалоге сохранения, и открытие данных
-    /// во внешней программе через временный файл.
-    /// </summary>
-    public class FilePresenter
-    {
-        private readonly SaveFileDialog dialog;
+	/// <summary>
+	/// Saves file contents where the user picks in the given save dialog, or opens them in the program the system
+	/// associates with their extension (through a temporary file).
+	/// </summary>
+	public class FilePresenter
+	{
+		private readonly SaveFileDialog saveFileDialog;
 
-        public FilePresenter(SaveFileDialog dialog)
-        {
-            this.dialog = dialog;
-        }
+		public FilePresenter(SaveFileDialog saveFileDialog)
+		{
+			this.saveFileDialog = saveFileDialog;
+		}
 
-        /// <summary>
-        /// Данные запрашиваются только после того, как пользователь выбрал файл.
-        /// </summary>
-        public void СохранитьКак(Func<byte[]> getData, string defaultFileName)
-        {
-            dialog.FileName = defaultFileName;
-            if (dialog.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
+		/// <summary>
+		/// Asks for the place and copies the stream there; nothing happens when the dialog is cancelled.
+		/// </summary>
+		public void СохранитьПотокКак(Stream stream)
+		{
+			if (saveFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			using (var file = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write))
+			{
+				stream.CopyTo(file);
+			}
+		}
 
-            File.WriteAllBytes(dialog.FileName, getData());
-        }
+		/// <summary>
+		/// Asks for the place first and only then gets the data (it may be a download); null data writes nothing.
+		/// </summary>
+		public void СохранитьКак(Func<byte[]> getData, string defaultFileName = null)
+		{
+			if (defaultFileName != null)
+			{
+				saveFileDialog.FileName = defaultFileName;
+			}
+			if (saveFileDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			var data = getData();
+			if (data == null)
+			{
+				return;
+			}
+			File.WriteAllBytes(saveFileDialog.FileName, data);
+		}
 
-        public void СохранитьПотокКак(Stream stream)
-        {
-            if (dialog.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
-
-            using (var target = new FileStream(dialog.FileName, FileMode.Create, FileAccess.Write))
-            {
-                stream.CopyTo(target);
-            }
-        }
-
-        /// <summary>
-        /// Без расширения файл открывается как xml (документы пакетов отправки в ЕИС).
-        /// </summary>
-        public void Открыть(byte[] data, string extension = ".xml")
-        {
-            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
-            File.WriteAllBytes(path, data);
-            Process.Start(new ProcessStartInfo(path) { UseShellExecute = true, ErrorDialog = true });
-        }
-    }
+		/// <summary>
+		/// Writes the data to a temporary file with the given extension (".xml" when none is given) and opens it.
+		/// </summary>
+		public void Открыть(byte[] data, string extension = null)
+		{
+			if (data == null)
+			{
+				return;
+			}
+			if (string.IsNullOrEmpty(extension))
+			{
+				extension = ".xml";
+			}
+			if (!extension.StartsWith("."))
+			{
+				extension = "." + extension;
+			}
+			var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+			File.WriteAllBytes(path, data);
+			Process.Start(path);
+		}
+	}
 }
