@@ -36,9 +36,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
             // Only a legal entity counts as a company; any other type splits on the ИП flag in the
             // RF branch, while a foreign non-legal-entity is always written as an individual, with
             // no separate branch for ИП.
-            if(поставщик.Страна == ГосударствоПоставщика.РФ)
+            if(поставщик.Страна == ГосударствоПоставщика.РоссийскаяФедерация)
             {
-                if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮрЛицо)
+                if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮридическоеЛицо)
                     ЮридическоеЛицоРФ(поставщик, статусПоставщика);
                 else if(поставщик.ИП)
                     ФизическоеЛицоРФИндивидуальныйПредприниматель(поставщик, статусПоставщика);
@@ -47,7 +47,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
             }
             else
             {
-                if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮрЛицо)
+                if(поставщик.ТипОрганизации == ТипОрганизацииПоставщика.ЮридическоеЛицо)
                     ЮридическоеЛицоИностранногоГосударства(поставщик, статусПоставщика);
                 else
                     ФизическоеЛицоИностранногоГосударства(поставщик, статусПоставщика);
@@ -59,7 +59,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
             {
                 // Only details marked as the supplier's legal-address purpose belong here; other
                 // purposes are ignored.
-                var реквизиты = универсальныеПлатежныеРеквизитыs.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ЮрадрессПоставщика);
+                var реквизиты = универсальныеПлатежныеРеквизитыs.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Поставщик);
                 var отфильтрованныеРеквизиты = manySuppliers ? реквизиты.Where(x => x.НаименованиеКонтрагента == поставщик.Наименование) : реквизиты;
 
                 // The filtered sequence is lazy and is enumerated twice in the callee, once by Any
@@ -106,7 +106,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Контракты
                         }
 
                         // OKTMO and KBK are written only for legal-entity suppliers.
-                        if(типОрганизации == ТипОрганизацииПоставщика.ЮрЛицо)
+                        if(типОрганизации == ТипОрганизацииПоставщика.ЮридическоеЛицо)
                         {
                             GenerateOKTMOInfoNode(реквизиты.ОКТМО);
                             NotEmpty.NodeValue("KBK", реквизиты.КБК);
