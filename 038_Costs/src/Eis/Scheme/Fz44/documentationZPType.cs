@@ -7,12 +7,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class documentationZPType {
-        private string attachmentsInfoField;
+        private attachmentType[] attachmentsInfoField;
 
         /// <remarks/>
-        public string attachmentsInfo {
+        [System.Xml.Serialization.XmlArrayItemAttribute("attachmentInfo", Namespace="http://zakupki.gov.ru/oos/common/1", IsNullable=false)]
+        public attachmentType[] attachmentsInfo {
             get {
                 return this.attachmentsInfoField;
             }
