@@ -20,11 +20,11 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
         private static readonly Dictionary<ТипПрикрепленногоДокументаОбИсполнении, string> Dictionary =
             new Dictionary<ТипПрикрепленногоДокументаОбИсполнении, string>
             {
-                { ТипПрикрепленногоДокументаОбИсполнении.Неопределен, "terminationDocuments" },
-                { ТипПрикрепленногоДокументаОбИсполнении.Платеж, "paymentDocuments" },
-                { ТипПрикрепленногоДокументаОбИсполнении.ДокументОПоставке, "receiptDocuments" },
-                { ТипПрикрепленногоДокументаОбИсполнении.ПроисхождениеТоваров, "productOriginDocuments" },
-                { ТипПрикрепленногоДокументаОбИсполнении.РезультатыЭкспертизы, "examinationResultsDocuments" }
+                { ТипПрикрепленногоДокументаОбИсполнении.Расторжение, "terminationDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.ОплатаИлиНачислениеНеустойки, "paymentDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.Приемка, "receiptDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.СтранаПроисхождения, "productOriginDocuments" },
+                { ТипПрикрепленногоДокументаОбИсполнении.РезультатЭкпертизы, "examinationResultsDocuments" }
             };
 
         #endregion
