@@ -246,7 +246,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 mnn.ВнешнийКодМНН = mnnInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNExternalCode);
                 mnn.КодМНН = mnnInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNDrugCode);
                 mnn.НаименованиеМНН = mnnInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNName);
-                var mnnDosageUser0 = mnnInfo.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoDosageUser, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.MNNDosageUserInfo);
+                var mnnDosageUser0 = mnnInfo.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoDosageUser, ItemsChoiceType6>(mnnInfo.ItemsElementName, ItemsChoiceType6.dosageUser);
                 if (mnnDosageUser0 != null)
                 {
                     mnn.ЕдиницаИзмеренияДозировкиКодОКЕИ = mnnDosageUser0.dosageUserOKEI?.code;
@@ -287,7 +287,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private ЛПТорговоеНаименование LoadRefTradeName(zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeName tn, string наименованиеМНН)
         {
-            var positionTradeNameUsingTextForm = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextForm, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameTextForm);
+            var positionTradeNameUsingTextForm = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePositionTradeNameUsingTextForm, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.positionTradeNameUsingTextForm);
 
             var тн = new ЛПТорговоеНаименование();
             if (positionTradeNameUsingTextForm != null)
@@ -401,47 +401,47 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                     };
             }
 
-            тн.ExternalSid = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameExternalCode);
-            тн.Sid = tn.Items.ParseParallelArrayStruct<long, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameSid);
+            тн.ExternalSid = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.externalSid);
+            тн.Sid = tn.Items.ParseParallelArrayStruct<long, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.sid);
 
-            тн.ВнешнийКодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameDrugExternalCode);
-            тн.КодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameDrugCode);
+            тн.ВнешнийКодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.positionTradeNameExternalCode);
+            тн.КодТН = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.drugCode);
 #pragma warning disable 612
-            var tradeInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameTradeInfo)?.tradeName
-                     ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedTradeInfo)?.tradeName;
+            var tradeInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.tradeInfo)?.tradeName
+                     ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedTradeInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedTradeInfo)?.tradeName;
 #pragma warning restore 612
             тн.ТорговоеНаименование = tradeInfo;
 #pragma warning disable 612
-            var certificateNumber = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameCertificateNumber)
-                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedCertificateNumber);
+            var certificateNumber = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.certificateNumber)
+                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedCertificateNumber);
 #pragma warning restore 612
             тн.НомерРегУдостоверения = certificateNumber;
 
-            var medicamentalFormInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameMedicamentalFormInfo)?.medicamentalFormName
+            var medicamentalFormInfo = tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.medicamentalFormInfo)?.medicamentalFormName
 #pragma warning disable 612
-                                ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedMedicamentalFormInfo)?.medicamentalFormName;
+                                ?? tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedMedicamentalFormInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedMedicamentalFormInfo)?.medicamentalFormName;
 #pragma warning restore 612
             тн.ЛекарственнаяФорма = medicamentalFormInfo;
 
             // Both the regular and the edited blocks are applied in turn, so when both are present
             // the edited values win.
             dosageInfo(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameDosageInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.dosageInfo));
             dosageInfoEdited(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedDosageInfo));
-            тн.ВладелецРегУдостоверения = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameCertificateHolderName)
-                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameOwnerName);
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedDosageInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedDosageInfo));
+            тн.ВладелецРегУдостоверения = tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.certificateKeeperName)
+                                    ?? tn.Items.ParseParallelArrayClass<string, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedCertificateKeeperName);
 
             manufacturerInfo(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNameManufacturerInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.manufacturerInfo));
             manufacturerInfoEdited(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedManufacturerInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedManufacturerInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedManufacturerInfo));
             packagingsInfo(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.PositionTradeNamePackagingsInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNamePackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.packagingsInfo));
             packagingsInfoEdited(
-                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedPackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.EditedPackagingsInfo));
+                tn.Items.ParseParallelArrayClass<zfcs_contract2015DrugPurchaseInfoTypeDrugInfoUsingReferenceInfoMNNInfoPositionTradeNameEditedPackagingsInfo, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.editedPackagingsInfo));
             // A missing modified flag counts as false.
-            тн.IsИзмененное = tn.Items.ParseParallelArrayStruct<bool, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.IsModified).GetValueOrDefault();
+            тн.IsИзмененное = tn.Items.ParseParallelArrayStruct<bool, ItemsChoiceType7>(tn.ItemsElementName, ItemsChoiceType7.isEdited).GetValueOrDefault();
         }
 
         public void PositionTradeNameUsingTextForm(ЛПТорговоеНаименование тн,
@@ -880,7 +880,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private static ВидБюджета CalcВидБюджета(zfcs_contract2015TypeFinancesFinancingPlanFinanceSourceBudgetFunds budgetSource)
         {
-            var budgetType = ВидБюджета.Null;
+            var budgetType = ВидБюджета.НеУказан;
             if (budgetSource.budgetLevelSpecified)
             {
                 var type = budgetSource.budgetLevel.GetAttribute<XmlEnumAttribute>().With(x => x.Name);
@@ -894,7 +894,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private static ВидБюджета CalcВидБюджета(zfcs_contract2015TypeFinancesBudgetFunds бюджетныеСредства)
         {
-            var budgetType = ВидБюджета.Null;
+            var budgetType = ВидБюджета.НеУказан;
             if (бюджетныеСредства.budgetLevelSpecified)
             {
                 var type = бюджетныеСредства.budgetLevel.GetAttribute<XmlEnumAttribute>().With(x => x.Name);
@@ -909,7 +909,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
         private static ВидБюджета CalcВидБюджета(zfcs_extraBudgetFundsContract2015 внебюджетныеСредства)
         {
             var type = внебюджетныеСредства.code;
-            var budgetType = ВидБюджета.Null;
+            var budgetType = ВидБюджета.НеУказан;
             if (ВидБюджетаКодMapper.Contains(type))
             {
                 budgetType = ВидБюджетаКодMapper.Get(type);
@@ -1114,12 +1114,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             // An unknown account type maps to null rather than to a default type.
             универсальныеПлатежныеРеквизиты.ТипЛицевогоСчета = accountDetail.accountType switch
             {
-                accountTypeType.Corporate => ТипЛицевогоСчета.Юридическое,
-                accountTypeType.Natural => ТипЛицевогоСчета.Физическое,
-                accountTypeType.ExceptionalAccount => ТипЛицевогоСчета.Исключительное,
-                accountTypeType.SpecialAccount => ТипЛицевогоСчета.Особое,
-                accountTypeType.UFODepartment => ТипЛицевогоСчета.ТОФК,
-                accountTypeType.RFTreasury => ТипЛицевогоСчета.ЦБРФ,
+                accountTypeType.Item01 => ТипЛицевогоСчета.ЛицевойСчетВФК,
+                accountTypeType.Item02 => ТипЛицевогоСчета.ЛицевойСчетВФО,
+                accountTypeType.Item03 => ТипЛицевогоСчета.РасчетныйСчетВБанке,
+                accountTypeType.Item04 => ТипЛицевогоСчета.СчетЭскроу,
+                accountTypeType.Item05 => ТипЛицевогоСчета.СчетДляДенежныхСредств,
+                accountTypeType.Item06 => ТипЛицевогоСчета.СчетДляНалогов,
                 _ => default(ТипЛицевогоСчета?)
             };
             универсальныеПлатежныеРеквизиты.НомерЛицевогоСчета = accountDetail.personalAccountNumber;
@@ -1144,8 +1144,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             // ОКТМО and КБК are taken only for penalty and tax payment details. For other purposes
             // they stay unset.
-            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.УплатаНеустойки ||
-                назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.УплатаНалогов)
+            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ШтрафыПени ||
+                назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Налоги)
             {
                 // Only an ОКТМО given as a reference yields a code. Any other form leaves it null.
                 универсальныеПлатежныеРеквизиты.ОКТМО = (accountDetail.OKTMOInfo?.Item as OKTMORef)?.code;
@@ -1189,13 +1189,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                                 reqs.СВР = penalty.consRegistryNum;
                             }
 
-                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.УплатаНеустойки);
+                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.ШтрафыПени);
                             break;
 
                         case counterpartyForPayingPenaltiesAndTaxesTypePayingTaxesInfo taxes:
                             reqs.ИНН = taxes.inn;
                             reqs.КПП = taxes.kpp;
-                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.УплатаНалогов);
+                            ReadAccountDetail(reqs, account, НазначениеПлатежныхРеквизитов.Налоги);
                             break;
                     }
 
@@ -1257,7 +1257,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                     break;
                 // A KLADR block gives either a KLADR code or a country code, never both.
                 case OKSMRef oksm:
-                    info.КодСтраны = oksm.countryCode;
+                    info.КодСтраныНеРФ = oksm.countryCode;
                     break;
             }
 
@@ -1271,7 +1271,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 МестоПоставки = gallavo.deliveryPlace,
                 GALLAVOGuid = gallavo.GALLAVOInfo?.GALLAVOGuid,
                 GALLAVOAddress = gallavo.GALLAVOInfo?.GALLAVOAddress,
-                КодСтраны = gallavo.countryInfo?.countryCode,
+                КодСтраныНеРФ = gallavo.countryInfo?.countryCode,
             };
         }
 
@@ -1295,7 +1295,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             контрактModification.ПричинаИзмененияКонтракта = CodesMapping.КодПричиныИзмененияКонтрактаMapper.Get(причинаИзменения?.code);
             // Unknown reason codes map to Нет and produce a warning that includes the code and
             // name.
-            if (контрактModification.ПричинаИзмененияКонтракта == ПричинаИзмененияУсловийКонтракта.Нет)
+            if (контрактModification.ПричинаИзмененияКонтракта == ПричинаИзмененияУсловийКонтракта.Unknown)
             {
                 validationResult.AddWarningFormat("Неизвестная причина изменения контракта ({0}) {1}", причинаИзменения?.code, причинаИзменения?.name);
             }
@@ -1332,11 +1332,11 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             if (qualityGuaranteeInfo.Item is zfcs_contract2015TypeQualityGuaranteeInfoProvidedPeriod period)
             {
                 гарантииКачестваТРУ.СрокС = period.Items
-                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.Start);
+                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.fromDate);
                 гарантииКачестваТРУ.СрокДо = period.Items
-                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.End);
+                    .ParseParallelArrayStruct<DateTime, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.toDate);
                 гарантииКачестваТРУ.СрокТекстом = period.Items
-                    .ParseParallelArrayClass<string, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.PeriodText);
+                    .ParseParallelArrayClass<string, ItemsChoiceType5>(period.ItemsElementName, ItemsChoiceType5.otherPeriodText);
             }
 
             гарантииКачестваТРУ.ТребуетсяОбеспечениеИсполненияОбязательств = null;
@@ -1354,7 +1354,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             {
                 if (ensuringWay.Item is zfcs_contract2015TypeQualityGuaranteeInfoExecObligationsGuaranteeInfoEnsuringWayBankGuarantee bankGuarantee)  
                 {
-                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.РеквизитыГарантийногоПисьма;
+                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.БанковскаяГарантия;
 
                     // A bank guarantee sets the kind even without a registry number. The number is
                     // stored only when it is a non-empty string.
@@ -1367,7 +1367,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                             && TryParseDecimal(cashAccount.amount, out var guaranteeAmount)
                             && guaranteeAmount > 0)
                 {
-                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.ВнесениеСуммыОбеспечения;
+                    гарантииКачестваТРУ.ВидОбеспечения = ВидОбеспеченияГарантии.ВнесениеДенежныхСредств;
                     гарантииКачестваТРУ.СуммаОбеспечения = guaranteeAmount;
                 }
             }
@@ -1405,7 +1405,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
         private void ReadCashAccount(Контракт контракт, zfcs_contract2015EnforcementTypeCashAccount cashAccount)
         {
-            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.ВнесениеСуммыОбеспечения;
+            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.ВнесениеСредств;
 
             // For a non-ruble currency the security kind is still set to a deposit, but no amount
             // is stored.
@@ -1434,7 +1434,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 bankguarantee = (string)bankGuarantee.Item;
             }
 
-            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.РеквизитыБанковскойГарантии;
+            контракт.ВидОбеспеченияКонтракта = ВидОбеспеченияКонтракта.БанковскаяГарантия;
             контракт.РеестровыйНомерБанковскойГарантии = bankguarantee;
             // The guarantee amount may be null when it cannot be parsed.
             контракт.СуммаОбеспеченияБанковскойГарантии = TryParseAmount(bankGuarantee.guaranteeAmount);
@@ -1597,12 +1597,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 return;
             }
 
-            контракт.СуммыБудутУменьшеныНаРазмерНалогов = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.SumWillBeDecreased).GetValueOrDefault();
-            контракт.УдержаниеНеустоек = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PenaltyWillBeDeducted).GetValueOrDefault();
+            контракт.СуммыБудутУменьшеныНаРазмерНалогов = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.amountsReducedByTaxes).GetValueOrDefault();
+            контракт.УдержаниеНеустоек = priceInfo.Items.ParseParallelArrayStruct<bool, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.isWithHoldingUnfulfilledClaimsPenalties).GetValueOrDefault();
             // The price without VAT is preferred over the plain price. If neither parses, the
             // contract price becomes 0.
             var sum = TryParseAmount(priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PriceWithoutVAT))
-                      ?? TryParseAmount(priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.Price));
+                      ?? TryParseAmount(priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.price));
             var optionalPriceType = priceInfo.Items.ParseParallelArrayStruct<electronicContractPriceType, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PriceType);
             // If the price type is absent or not one of these two values, ТипЦены keeps its
             // current value.
@@ -1616,7 +1616,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             }
 
             контракт.ЦенаКонтракта = sum ?? 0m;
-            контракт.ФормулаЦеныКонтракта = priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.PriceFormulaBasedPriceX5FPriceFormula);
+            контракт.ФормулаЦеныКонтракта = priceInfo.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(priceInfo.ItemsElementName, ItemsChoiceType4.priceFormula);
         }
 
         /// <summary>
@@ -1631,7 +1631,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             var priceInfoPriceWithVATSum = TryParseAmount(
                 priceInfo?.Items.ParseParallelArrayClass<string, ItemsChoiceType4>(
-                    priceInfo?.ItemsElementName, ItemsChoiceType4.PriceWithVATSum));
+                    priceInfo?.ItemsElementName, ItemsChoiceType4.priceVAT));
             // Payment plans are matched to specifications first. Only the plans left unmatched
             // take part in the contract-level split below, and the VAT already assigned by
             // matching is subtracted from the contract VAT total.
@@ -1732,7 +1732,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
         private void УстановитьНДС(ПланОплатыКонтракта планОплаты, decimal значениеНДС)
         {
             планОплаты.НДС.ЗначениеНДС = значениеНДС;
-            планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.ВРублях;
+            планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.Рубли;
         }
 
         private bool СуммыРавны(decimal x, decimal y)
@@ -1755,7 +1755,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             if (планыОплаты.Count() == 1)
             {
                 планыОплаты.First().НДС.ЗначениеНДС = ндсДляКонтракта.Value;
-                планыОплаты.First().НДС.СпособРасчетаНДС = СпособРасчетаНДС.ВРублях;
+                планыОплаты.First().НДС.СпособРасчетаНДС = СпособРасчетаНДС.Рубли;
                 return;
             }
 
@@ -1766,7 +1766,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
             foreach (var планОплаты in планыОплаты)
             {
                 планОплаты.НДС.ЗначениеНДС = РасчетНДСHelper.ИзПроцентовВРубли(планОплаты.СуммаВРублях, ставкаНДСВПроцентах, 9);
-                планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.ВРублях;
+                планОплаты.НДС.СпособРасчетаНДС = СпособРасчетаНДС.Рубли;
             }
         }
 
@@ -1906,7 +1906,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
 
             // The single-customer method is looked up by this fixed pattern. It is null when the
             // provider has no equal entry.
-            var placing = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
+            var placing = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НеУказан, false, true);
             контракт.SingleCustomerPlacing = _всеСпособыЗакупкиProvider().FirstOrDefault(x => placing.EqualsБезНаименования(x));
 
             контракт.РеквизитыОтчета = fcsOrderSingleCustomer.reportBase;
@@ -1926,7 +1926,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 return;
             }
 
-            var способ = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НетСлучая, false, true);
+            var способ = new СпособЗакупки(Закон.КоммерческаяЗакупка, ТипРазмещения.ЗакупкаДляЦелейКапитальногоСтроительства, СлучайРазмещения.НеУказан, false, true);
             контракт.SingleCustomerPlacing = _всеСпособыЗакупкиProvider().FirstOrDefault(x => способ.EqualsБезНаименования(x));
 
 
@@ -2352,17 +2352,17 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                     switch (payment.ItemElementName)
                     {
                         case ItemChoiceType16.KBKTo2016:
-                            типКбк = ТипКБК.Планирования2016Года;
+                            типКбк = ТипКБК.После2016;
                             // For this element kind no code is taken from the document, and the
                             // fixed code shown here is used instead.
                             код = "000";
                             break;
                         case ItemChoiceType16.KBKTo2016First3Number:
-                            типКбк = ТипКБК.Планирования2016Года;
+                            типКбк = ТипКБК.После2016;
                             код = payment.Item as string;
                             break;
                         case ItemChoiceType16.KBKToDate2016:
-                            типКбк = ТипКБК.ДоПланированияНаТриГодаВперёд;
+                            типКбк = ТипКБК.До2016;
                             код = payment.Item as string;
                             break;
                         default:
@@ -2452,8 +2452,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 УточнениеОКПД2 = УточнениеОКПД2,
                 МедИзделие = contract2015TypeProductsProduct.isMedicalProductSpecified &&
                              contract2015TypeProductsProduct.isMedicalProduct
-                    ? МедИзделиеEnum.ДаСГосРег
-                    : МедИзделиеEnum.НетСГосРег,
+                    ? МедИзделиеEnum.МедИзделие
+                    : МедИзделиеEnum.НеМедИзделие,
                 НКМИ = contract2015TypeProductsProduct.medicalProductInfo?.medicalProductCode,
                 КлассификаторКода = GetКлассификаторКода(contract2015TypeProductsProduct.ItemElementName),
                 ЕдиницаИзмерения = GetЕдиницаИзмеренияContractOkei(contract2015TypeProductsProduct.OKEI),
@@ -2464,7 +2464,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 СтавкаНДС = value,
                 ТипОбъектаЗакупки = contract2015TypeProductsProduct.typeSpecified
                     ? ParseТипОбъектаЗакупки(contract2015TypeProductsProduct.type)
-                    : ТипОбъектаЗакупки.Null,
+                    : ТипОбъектаЗакупки.НеВыбрано,
                 PurchaseObjectSid = contract2015TypeProductsProduct.purchaseObjectSidSpecified
                     ? contract2015TypeProductsProduct.purchaseObjectSid
                     : new long?()
@@ -2561,7 +2561,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 case productTypeEnumType.Uslug:
                     return ТипОбъектаЗакупки.Услуга;
                 default:
-                    return ТипОбъектаЗакупки.Null;
+                    return ТипОбъектаЗакупки.НеВыбрано;
             }
         }
 
@@ -2569,19 +2569,19 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
         {
             switch (vatRate)
             {
-                case VATRateEnum.НДС10:
-                    return Domain.Контракты.СтавкиНДС.НДС10;
-                case VATRateEnum.НДС20:
-                    return Domain.Контракты.СтавкиНДС.НДС20;
-                case VATRateEnum.НеОблагаетсяНДС:
-                    return Domain.Контракты.СтавкиНДС.НеОблагаетсяНДС;
+                case VATRateEnum.Item10:
+                    return Domain.Контракты.СтавкиНДС._10;
+                case VATRateEnum.Item20:
+                    return Domain.Контракты.СтавкиНДС._20;
+                case VATRateEnum.n:
+                    return Domain.Контракты.СтавкиНДС.БезНДС;
                 case VATRateEnum.Расчетная:
                     return Domain.Контракты.СтавкиНДС.Расчетная0;
-                case VATRateEnum.БезНДС0:
-                    return Domain.Контракты.СтавкиНДС.БезНДС0;
+                case VATRateEnum.Item0:
+                    return Domain.Контракты.СтавкиНДС._0;
                 default:
                     // Unlisted rates are treated as zero VAT, the same as БезНДС0.
-                    return Domain.Контракты.СтавкиНДС.БезНДС0;
+                    return Domain.Контракты.СтавкиНДС._0;
             }
         }
 
@@ -2597,7 +2597,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 }
             }
 
-            return Domain.Контракты.СтавкиНДС.БезНДС0;
+            return Domain.Контракты.СтавкиНДС._0;
         }
 
         private void ReadProductsChange(Контракт контракт, zfcs_contract2015TypeProductsProductsChange productsChange)
