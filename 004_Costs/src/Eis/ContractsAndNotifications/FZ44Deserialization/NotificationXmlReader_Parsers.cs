@@ -356,7 +356,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // budget financing block supplies the budget name and mapped level; with neither, the
             // source is null.
             var источникФинансирования = !string.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource)
-                ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) {ВидБюджета = BudgetLevelCode._0}
+                ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) {ВидБюджета = BudgetLevelCode.НеУказан}
                 : contractExecutionPaymentPlan.financingSourcesInfo?.budgetFinancingsInfo != null
                     ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetInfo?.name)
                     {

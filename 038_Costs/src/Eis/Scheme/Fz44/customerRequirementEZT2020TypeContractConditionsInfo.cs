@@ -17,17 +17,17 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private customerRequirementEZT2020TypeContractConditionsInfoContractExecutionPaymentPlan contractExecutionPaymentPlanField;
 
-        private string BOInfoField;
+        private BO2020InfoType BOInfoField;
 
         private customerRequirementEZT2020TypeContractConditionsInfoIKZInfo IKZInfoField;
 
-        private string tenderPlan2020InfoField;
+        private tenderPlan2020InfoType tenderPlan2020InfoField;
 
         private string oneSideRejectionField;
 
         private bool isOneSideRejectionSt95SpecifiedField;
 
-        private string isOneSideRejectionSt95Field;
+        private bool isOneSideRejectionSt95Field;
 
         /// <remarks/>
         public customerRequirementEZT2020TypeContractConditionsInfoMaxPriceInfo maxPriceInfo {
@@ -70,7 +70,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string BOInfo {
+        public BO2020InfoType BOInfo {
             get {
                 return this.BOInfoField;
             }
@@ -90,7 +90,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tenderPlan2020Info {
+        public tenderPlan2020InfoType tenderPlan2020Info {
             get {
                 return this.tenderPlan2020InfoField;
             }
@@ -120,7 +120,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isOneSideRejectionSt95 {
+        public bool isOneSideRejectionSt95 {
             get {
                 return this.isOneSideRejectionSt95Field;
             }

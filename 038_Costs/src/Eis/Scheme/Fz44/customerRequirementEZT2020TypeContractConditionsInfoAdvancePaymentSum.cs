@@ -9,10 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public partial class customerRequirementEZT2020TypeContractConditionsInfoAdvancePaymentSum {
-        private string sumInPercentsField;
+        private decimal sumInPercentsField;
 
         /// <remarks/>
-        public string sumInPercents {
+        public decimal sumInPercents {
             get {
                 return this.sumInPercentsField;
             }

@@ -9,18 +9,18 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class drugInterchangeReferenceInfoEZTTypeDrugInfo {
-        private string drugInfoUsingReferenceInfoField;
+        private drugInfoType drugInfoUsingReferenceInfoField;
 
         private bool drugQuantitySpecifiedField;
 
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         private bool quantityMultiplierSpecifiedField;
 
-        private string quantityMultiplierField;
+        private decimal quantityMultiplierField;
 
         /// <remarks/>
-        public string drugInfoUsingReferenceInfo {
+        public drugInfoType drugInfoUsingReferenceInfo {
             get {
                 return this.drugInfoUsingReferenceInfoField;
             }
@@ -40,7 +40,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
@@ -60,7 +60,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string quantityMultiplier {
+        public decimal quantityMultiplier {
             get {
                 return this.quantityMultiplierField;
             }

@@ -9,13 +9,13 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfo {
-        private string isNarcoticField;
+        private bool isNarcoticField;
 
         private purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfo objectInfoUsingReferenceInfoField;
 
         private bool isZNVLPSpecifiedField;
 
-        private string isZNVLPField;
+        private bool isZNVLPField;
 
         private bool isNarcoticSpecifiedField;
 
@@ -34,7 +34,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         private restrictionsInfoType restrictionsInfoField;
 
         /// <remarks/>
-        public string isNarcotic {
+        public bool isNarcotic {
             get {
                 return this.isNarcoticField;
             }
@@ -64,7 +64,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isZNVLP {
+        public bool isZNVLP {
             get {
                 return this.isZNVLPField;
             }

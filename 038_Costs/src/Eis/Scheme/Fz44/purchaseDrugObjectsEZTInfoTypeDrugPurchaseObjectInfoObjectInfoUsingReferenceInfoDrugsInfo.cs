@@ -13,6 +13,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("drugInfo", typeof(purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo))]
+        [System.Xml.Serialization.XmlElementAttribute("drugInterchangeInfo", typeof(purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInterchangeInfo))]
         public object Item {
             get {
                 return this.ItemField;

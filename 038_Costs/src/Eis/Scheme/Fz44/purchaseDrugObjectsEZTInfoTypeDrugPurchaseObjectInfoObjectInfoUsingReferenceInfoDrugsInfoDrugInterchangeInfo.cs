@@ -1,0 +1,25 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInterchangeInfo {
+        private drugInterchangeReferenceInfoEZTType drugInterchangeReferenceInfoField;
+
+        /// <remarks/>
+        public drugInterchangeReferenceInfoEZTType drugInterchangeReferenceInfo {
+            get {
+                return this.drugInterchangeReferenceInfoField;
+            }
+            set {
+                this.drugInterchangeReferenceInfoField = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,25 @@
+namespace Costs.Eis.Scheme.Fz44 {
+
+    using System.Xml.Serialization;
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.8.3928.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
+    public partial class purchaseDrugObjectsEZTInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoMustSpecifyDrugPackage {
+        private string specifyDrugPackageReasonField;
+
+        /// <remarks/>
+        public string specifyDrugPackageReason {
+            get {
+                return this.specifyDrugPackageReasonField;
+            }
+            set {
+                this.specifyDrugPackageReasonField = value;
+            }
+        }
+
+    }
+}
