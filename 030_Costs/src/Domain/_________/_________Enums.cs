@@ -134,6 +134,9 @@ namespace Costs.Domain.Контракты
         [Description("22%")]
         [EisCode("R22")]
         _22 = 7,
+        [Description("Расчетная")]
+        [EisCode("Расчетная")]
+        Расчетная0 = 8,
     }
 
     public enum СторонаКонтракта
@@ -218,6 +221,8 @@ namespace Costs.Domain.Контракты
         ОриентировочнаяЦена = 1,
         [Description("Цена контракта известна")]
         Известная = 2,
+        [Description("Единичная расценка")]
+        ЕдиничнаяРасценка = 3,
     }
 
     /// <summary>

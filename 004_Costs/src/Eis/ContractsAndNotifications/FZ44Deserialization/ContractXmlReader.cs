@@ -18,6 +18,7 @@ using Costs.Eis.ContractsAndNotifications.Допсоглашения;
 using Costs.Eis.Scheme;
 using Costs.Eis.Scheme.Fz44;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
+using CodesMapping = Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping;
 using Costs.Infrastructure.ИнтеграцияООС.FZ44.XMLImport;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
 using Costs.Tools.Core;

@@ -44,5 +44,11 @@ public enum ItemsChoiceType4 {
     
     /// <remarks/>
     rightToConcludeContractPriceInfo,
+    
+    /// <remarks/>
+    PriceType,
+    
+    /// <remarks/>
+    PriceWithoutVAT,
 }
 }

@@ -27,5 +27,8 @@ public enum VATRateEnum {
     
     /// <remarks/>
     n,
+    
+    /// <remarks/>
+    Расчетная,
 }
 }

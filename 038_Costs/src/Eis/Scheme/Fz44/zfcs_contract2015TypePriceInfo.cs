@@ -37,6 +37,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         [System.Xml.Serialization.XmlElementAttribute("priceType", typeof(string))]
         [System.Xml.Serialization.XmlElementAttribute("priceVAT", typeof(string))]
         [System.Xml.Serialization.XmlElementAttribute("priceVATRUR", typeof(string))]
+        [System.Xml.Serialization.XmlElementAttribute("PriceType", typeof(electronicContractPriceType))]
+        [System.Xml.Serialization.XmlElementAttribute("PriceWithoutVAT", typeof(string))]
         [System.Xml.Serialization.XmlChoiceIdentifierAttribute("ItemsElementName")]
         public object[] Items {
             get {

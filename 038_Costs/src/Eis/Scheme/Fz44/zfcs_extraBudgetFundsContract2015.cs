@@ -9,12 +9,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_extraBudgetFundsContract2015 {
-        private zfcs_extraBudgetFundsContract2015Code codeField;
+        private string codeField;
 
         private string nameField;
 
         /// <remarks/>
-        public zfcs_extraBudgetFundsContract2015Code code {
+        public string code {
             get {
                 return this.codeField;
             }
