@@ -78,7 +78,7 @@ namespace Costs.NetUtils
     /// <typeparam name="T"></typeparam>
     /// <param name="entity"></param>
     /// <returns></returns>
-    public static T SerializeAndDeserialize<T>(T entity)
+    public static T SerializeAndDeserialize<T>(this T entity)
     {
       // One serializer instance is used for both directions so the copy is written and read with
       // the same settings.

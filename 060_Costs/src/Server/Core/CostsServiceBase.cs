@@ -54,6 +54,7 @@ using Costs.Server.Repositories.EisUploads;
 using Costs.Server.Repositories.ЕжемесячныйОтчет223ФЗ;
 using Costs.Server.Security;
 using Costs.Server.Services;
+using Costs.Server.Services.Imports;
 using Costs.Server.SidFix;
 using Costs.Server.SpecificationChecker;
 using Costs.Server.Tasks;

@@ -85,8 +85,9 @@ namespace Costs.Server.SidFix
                     new XDocumentParser44(),
                     new ImportDocumentWrapper44Creator(),
                     purchaseXmlForProcess?.xdoc,
-                    logHeaderGetter: () => "",
-                    xDocumentCorrector: XDocumentCorrector44.ModifyXml);
+                    xdocHash: null,
+                    getErrorDocDescription: () => "",
+                    xmlCorrector: XDocumentCorrector44.ModifyXml);
 
                 // Exactly one purchase is expected from one registry number; SingleOrDefault
                 // throws if the import yields several.

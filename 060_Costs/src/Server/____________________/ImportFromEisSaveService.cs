@@ -147,7 +147,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                             // and the stored record was last changed by the registry integration
                             // or by manual purchase editing; any other modification source forces
                             // a fresh merge.
-                            bool isEquivalent = importInfo.IsEquivalent(existingInfo) && closed.ModificationSource is ModificationSource.IntegrationEis or ModificationSource.PurchaseManual;
+                            bool isEquivalent = importInfo.IsEquivalent(existingInfo) && closed.ModificationSource is ModificationSource.EisIntegration_MonitoringGZ or ModificationSource.EisIntegration_FillingApi or ModificationSource.ФормаЗакупки;
                             if (isEquivalent)
                             {
                                 log.Info("Закупка уже загружена в БД, пропускаем сохранение: закупка {0}, контракт {1}", 

@@ -94,8 +94,8 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
             PurchaseImport.JobDiscarded discardEvent = null;
             lock (_state)
             {
-                if (_state.Stage != JobStages.NoJob
-                    && _state.Stage != JobStages.Completed
+                if (_state.Stage != JobStages.Initial
+                    && _state.Stage != JobStages.SavingCompleted
                     && _state.Stage != JobStages.Failed)
                 {
                     discardEvent = new PurchaseImport.JobDiscarded { job = JobId, stage = _state.Stage.ToString() };
@@ -166,7 +166,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 
             // Searching by notice publication date is rejected when 223-FZ is among the laws, even
             // if other laws are also selected.
-            if ((pars.ДатаПубликацииИзвещения?.IsNotEmpty() == true) && pars.Законы.Contains(Закон.фз223))
+            if ((pars.ДатаПубликацииИзвещения?.IsNotEmpty() == true) && pars.Законы.Contains(Закон.ФЗ_223))
             {
                 throw new NotImplementedException(
                     "Поиск по дате публикации извещения для 223-ФЗ не поддерживается");
@@ -179,7 +179,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
             lock (_state)
             {
                 _state.SearchParams = pars;
-                ChangeStage(JobStages.NoJob, JobStages.SearchingЗакупки);
+                ChangeStage(JobStages.Initial, JobStages.ReceivingIds);
             }
 
             StartBackgroundTask(() => SearchЗакупкиByParamsTask(pars, заказчикId));
@@ -218,7 +218,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                 return;
             }
 
-            ChangeStage(JobStages.SearchingЗакупки, JobStages.ReceivingЗакупки);
+            ChangeStage(JobStages.ReceivingIds, JobStages.ReceivingЗакупки);
             Task<DbSearchResult> загруженныеЗакупки;
             // The projection filter is narrowed to a law only when exactly one law is selected.
             // With several laws, null is passed, meaning no single law.
@@ -273,7 +273,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                 return;
             }
 
-            ChangeStage(JobStages.Association, JobStages.SearchCompleted);
+            ChangeStage(JobStages.Association, JobStages.ReadyToSave);
             Statistics.Event(new PurchaseImport.SearchCompleted { job = JobId, searchDurationSec = (int)(DateTime.UtcNow - statS).TotalSeconds, foundCount = correspondeces.Count });
         }
         public ПоискЗакупокResult GetSearchResult()
@@ -292,11 +292,11 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                         JobId = JobId
                     };
                 }
-                if (_state.Stage == JobStages.NoJob)
+                if (_state.Stage == JobStages.Initial)
                 {
                     throw new InvalidOperationException("search not started");
                 }
-                if (_state.Stage == JobStages.SearchingЗакупки)
+                if (_state.Stage == JobStages.ReceivingIds)
                 {
                     // Progress is mapped onto one overall scale: searching covers 0–10%, receiving
                     // 10–90% and association 90–100%. PercentCompleted is reset to 0 on every
@@ -335,7 +335,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                 }
                 // ЗакупкаCorrespondences and ЗакупкиЕис are populated only in completed runs, so
                 // they are read only in this stage.
-                if (_state.Stage == JobStages.SearchCompleted)
+                if (_state.Stage == JobStages.ReadyToSave)
                 {
                     return new ПоискЗакупокResult
                     {
@@ -443,7 +443,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
             int zakId;
             lock (_state)
             {
-                ChangeStage(JobStages.SearchCompleted, JobStages.SavingЗакупки);
+                ChangeStage(JobStages.ReadyToSave, JobStages.LoadingAndSaving);
                 zakId = _state.ЗаказчикId;
                 cancellationToken = _state.cancelationTokenSource.Token;
                 закупки = _state.ЗакупкиЕис;
@@ -467,13 +467,13 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 
             // проверяем закон который используется именно для оносртимого заказчика 
 
-            options.Sids44 = _moduleSettings.ИспользуемыйЗакон == Закон.фз44 || _moduleSettings.ИспользуемыйЗакон == Закон.Любой;
+            options.Sids44 = _moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_44 || _moduleSettings.ИспользуемыйЗакон == Закон.НеУказан;
             // Which laws get identifiers comes from module settings, not from the search
             // parameters. Both flags are set when the setting is Любой.
-            options.Sids223 = _moduleSettings.ИспользуемыйЗакон == Закон.фз223 || _moduleSettings.ИспользуемыйЗакон == Закон.Любой;
+            options.Sids223 = _moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_223 || _moduleSettings.ИспользуемыйЗакон == Закон.НеУказан;
 
             var result = закупкаSaveService.MergeWithDbAndSaveЗакупки(
-                corNotMatched, SetProgressPercent, закупки, options, cancellationToken, user, withLkInfo, ModificationSource.EisExact);
+                corNotMatched, SetProgressPercent, закупки, options, cancellationToken, user, withLkInfo, ModificationSource.EisImportФормаЗагрузкиСписком);
             result.Results.AddRange(corMatched.Select(x => new ЗакупкиImportSaveResultItem
             {
                 ImportResultGuid = x.ЗакупкаИзЕисProjection.ImportResultItemGuid,
@@ -499,7 +499,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                 failCnt = jobReport.RequestedCount - jobReport.SuccessfullySavedCount,
                 successCnt = jobReport.SuccessfullySavedCount, partsToImport = partsToImport, gridFilter = gridFilter
             });
-            ChangeStage(JobStages.SavingЗакупки, JobStages.Completed);
+            ChangeStage(JobStages.LoadingAndSaving, JobStages.SavingCompleted);
         }
 
         internal ЗагрузкаЗакупокJobReport GetLoadResult()
@@ -525,7 +525,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                 }
                 // While saving, only the raw percent from the save service is reported, with no
                 // stage scaling.
-                if (_state.Stage == JobStages.SavingЗакупки)
+                if (_state.Stage == JobStages.LoadingAndSaving)
                 {
                     return new ЗагрузкаЗакупокJobReport
                     {
@@ -534,7 +534,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
                         RequestedCount = _state.ЗакупкаCorrespondences.Count
                     };
                 }
-                if (_state.Stage == JobStages.Completed)
+                if (_state.Stage == JobStages.SavingCompleted)
                 {
                     return _state.JobReport;
                 }
@@ -652,7 +652,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
             public ЗагрузкаЗакупокJobReport JobReport;
             public CancellationTokenSource cancelationTokenSource = new CancellationTokenSource();
             public bool Faulted { get { return Stage == JobStages.Failed; } }
-            public bool Completed { get { return Stage == JobStages.Completed; } }
+            public bool Completed { get { return Stage == JobStages.SavingCompleted; } }
             public IList<string> CorrespondenceWarnings { get; private set; }
             public int ЗаказчикId { get; internal set; }
             public ЗакупкаSearchParams SearchParams { get; internal set; }

@@ -168,11 +168,11 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			// A job is dropped if it is older than 2 hours and idle, finished or failed, or older
 			// than 24 hours whatever its stage. For example, a job still loading after 25 hours is
 			// discarded.
-			var discardableIdleJobs = jobPool.Where(x => (x.JobCreationTimestamp < DateTime.UtcNow.AddHours(-2) && (x.Stage == JobStages.idle || x.Stage == JobStages.loaddone || x.Stage == JobStages.loaderror)) || x.JobCreationTimestamp < DateTime.UtcNow.AddHours(-24)).ToArray();
+			var discardableIdleJobs = jobPool.Where(x => (x.JobCreationTimestamp < DateTime.UtcNow.AddHours(-2) && (x.Stage == JobStages.ReadyToSave || x.Stage == JobStages.SavingCompleted || x.Stage == JobStages.Failed)) || x.JobCreationTimestamp < DateTime.UtcNow.AddHours(-24)).ToArray();
 			jobPool.DiscardJobs(discardableIdleJobs);
 			// Only stages where work is queued or running count as active; idle, loaddone and
 			// loaderror do not.
-			return jobPool.Where(x => x.Stage == JobStages.searchwaiting || x.Stage == JobStages.search || x.Stage == JobStages.loadwaiting || x.Stage == JobStages.load || x.Stage == JobStages.loading).Any();
+			return jobPool.Where(x => x.Stage == JobStages.ReceivingIds || x.Stage == JobStages.ReceivingЗакупки || x.Stage == JobStages.Association || x.Stage == JobStages.LoadingAndSaving || x.Stage == JobStages.LoadingAndSaving).Any();
 		}
 
 		private ЗагрузкаЗакупокИзЕисJob StartJob(string clientSessionId)

@@ -56,14 +56,14 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			// With no procurement method, the law is treated as unknown, so both the 44-FZ and
 			// 223-FZ lookups below run.
 			Mirivex.Domain.Standard_1_2.Закон закон = pars.ЗакупкаToMergeTo.СпособЗакупки?.Закон ??
-			                                         Mirivex.Domain.Standard_1_2.Закон.Неизвестный;
+			                                         Mirivex.Domain.Standard_1_2.Закон.НеУказан;
 
 			if (string.IsNullOrWhiteSpace(cn) && string.IsNullOrWhiteSpace(pn))
 				return ErrorResult("Нужно задать реестровый номер закупки или контракта");
 
 
 			//поиск недостающего регномера для поиска источника данных по закупке
-			if (закон == Mirivex.Domain.Standard_1_2.Закон._44_ФЗ || закон == Mirivex.Domain.Standard_1_2.Закон.Неизвестный)
+			if (закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 || закон == Mirivex.Domain.Standard_1_2.Закон.НеУказан)
 			{
 				// The 44-FZ lookup needs the customer's registry number; without it, the missing
 				// number stays unfilled and the load runs with what is given.
@@ -98,7 +98,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 
 			// For an unknown law, this runs after the 44-FZ step, so a number found there is kept,
 			// because only a still-empty number is looked up.
-			if (закон == Mirivex.Domain.Standard_1_2.Закон._223_ФЗ || закон == Mirivex.Domain.Standard_1_2.Закон.Неизвестный)
+			if (закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223 || закон == Mirivex.Domain.Standard_1_2.Закон.НеУказан)
 			{
 				if (string.IsNullOrWhiteSpace(cn))
 				{
@@ -137,7 +137,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			// exactly one, and an unknown law is always ambiguous.
 			if (importRes.ImportResultItems.Count > 1)
 			{
-				if (закон != Mirivex.Domain.Standard_1_2.Закон.Неизвестный)
+				if (закон != Mirivex.Domain.Standard_1_2.Закон.НеУказан)
 				{
 					var scopedByChosenLaw = importRes.ImportResultItems.Values.Where(x => x.ImportedЗакупка.СпособЗакупки.Закон == закон).ToList();
 					if (scopedByChosenLaw.Count > 1)
@@ -178,10 +178,10 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			var digest_до_мержа = digser.MakeDigest(pars.ЗакупкаToMergeTo, true);
 
 			new PurchaseDataMerger(log).PerformMerge(pars.ЗакупкаToMergeTo, 
-				импортЗакупки: закупка, 
-				partsToImport: pars.PartsToImport,
-				onlyCns_And_Id_AreImported: pars.ТолькоРеестровыеНомераИИдентификаторы,
-				мы_загрузили_деньги: мы_загрузили_исполнения || мы_загрузили_контракт_с_поставщиком);
+				src: закупка, 
+				partsToOverwrite: pars.PartsToImport,
+				толькоРеестровыеНомера: pars.ТолькоРеестровыеНомераИИдентификаторы,
+				withLKInfo: мы_загрузили_исполнения || мы_загрузили_контракт_с_поставщиком);
 
 			var digest_после_мержа = digser.MakeDigest(pars.ЗакупкаToMergeTo, true);
 

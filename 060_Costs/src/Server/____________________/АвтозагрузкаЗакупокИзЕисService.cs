@@ -9,9 +9,12 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Infrastructure.Настройки;
 using Costs.Server.BackendServices;
+using Costs.Server.BackendServices.ЗагрузкаЗакупокИзЕис;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Закон = Mirivex.Domain.Standard_1_2.Закон;
+using SimpleDate = Costs.ClientApi.Interfaces.SimpleDate;
+using SimpleDateInterval = Costs.ClientApi.Interfaces.SimpleDateInterval;
 
 namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 {

@@ -34,7 +34,7 @@ namespace Costs.Server.Services.Imports
 
 		public void Merge(Закупка закупка, XDocument контракт)
 		{
-			var contractData = fz223ContractParser.ParseDocument(контракт);
+			var contractData = fz223ContractParser.ParseDocument(контракт, null);
 
 			var res = fz223ContractWrapperCreator.CreateWrappers(contractData.Item1, contractData.Item2);
 
