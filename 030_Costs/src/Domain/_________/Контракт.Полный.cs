@@ -177,6 +177,25 @@ namespace Costs.Domain.Контракты
 		/// </summary>
 		public virtual КонтрактModification Modification { get; set; }
 
+		/// <summary>
+		/// Read with the contract from the EIS and copied into the purchase after import (not
+		/// stored): the customer's registry number, the purchase code (ИКЗ), the plan-schedule
+		/// reference, the single-supplier method and its basis.
+		/// </summary>
+		public virtual string CustomerRegnum { get; set; }
+
+		public virtual string FoundationPurchaseCode { get; set; }
+
+		public virtual ТипПланаГрафика? ТипПланаГрафика { get; set; }
+
+		public virtual string РеестровыйНомерПланаГрафикаЯвный { get; set; }
+
+		public virtual string НомерПозицииВПланеГрафике { get; set; }
+
+		public virtual СпособЗакупки SingleCustomerPlacing { get; set; }
+
+		public virtual ОснованиеЗаключенияКонтрактаЕП? ОснованиеЗаключенияКонтрактаЕП { get; set; }
+
 		#endregion
 
 		#region Other names of stored fields
@@ -237,6 +256,23 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// The part of the contract sum given to subcontractors: ПроцентРаботПоСубподряду percent of
+		/// the contract sum, 0 when no percent is set.
+		/// </summary>
+		public virtual decimal GetСуммаРаботПоСубподряду()
+		{
+			return GetСуммаКонтракта() * (ПроцентРаботПоСубподряду ?? 0) / 100;
+		}
+
+		/// <summary>
+		/// Whether any specification of the contract is a drug's.
+		/// </summary>
+		public virtual bool GetСодержитЛП()
+		{
+			return Спецификации.WithEnumerable().Any(x => x.СпецификацияСЛекарственнымПрепаратом());
+		}
+
+		/// <summary>
 		/// The sum before the supplementary agreements: the one given by hand, else the current sum.
 		/// </summary>
 		public virtual decimal GetНачальнаяСуммаКонтракта()
@@ -270,6 +306,38 @@ namespace Costs.Domain.Контракты
 			Спецификации.Add(спецификация);
 			return this;
 		}
+
+		/// <summary>
+		/// Replaces the specifications read from the EIS: null counts as empty and null items are
+		/// dropped; an existing collection is cleared and refilled rather than replaced.
+		/// </summary>
+		public virtual void SetСпецификации(IEnumerable<СпецификацияКонтракта> specs)
+		{
+			var list = (specs ?? Enumerable.Empty<СпецификацияКонтракта>()).Where(x => x != null).ToList();
+			if (Спецификации == null)
+			{
+				Спецификации = list;
+				return;
+			}
+			Спецификации.Clear();
+			foreach (var item in list)
+			{
+				Спецификации.Add(item);
+			}
+		}
+
+		/// <summary>
+		/// The explicit payment plans, created empty when missing.
+		/// </summary>
+		public virtual ICollection<ПланОплатыКонтракта> EnsureExplicitSpecifiedПланОплаты()
+		{
+			return ExplicitSpecifiedПланОплаты ?? (ExplicitSpecifiedПланОплаты = new List<ПланОплатыКонтракта>());
+		}
+
+		/// <summary>
+		/// The single-supplier reason code read from the EIS foundation (not stored).
+		/// </summary>
+		public virtual string SingleCustomerReasonCode { get; set; }
 
 		public virtual decimal? CalcЗначениеНДСВРубляхПоСпецификациям()
 		{
@@ -421,7 +489,7 @@ namespace Costs.Domain.Контракты
 
 		public virtual DateTime? GetДатаРасторжения() => GetРасторжение()?.ДатаРасторженияКонтракта;
 
-		public virtual bool? GetИсполнениеЗавершено()
+		public virtual bool GetИсполнениеЗавершено()
 		{
 			return ИнформацияОбИсполнении.WithEnumerable().Any(x => x.ИсполнениеЗавершено && !x.Canceled);
 		}
@@ -489,6 +557,14 @@ namespace Costs.Domain.Контракты
 		public virtual decimal GetПланОплатыСумма()
 		{
 			return ExplicitSpecifiedПланОплаты.WithEnumerable().Sum(x => x.СуммаВРублях);
+		}
+
+		/// <summary>
+		/// The payment plan rows to be paid from the given year's budget.
+		/// </summary>
+		public virtual decimal GetПланОплатыСумма(int год)
+		{
+			return ExplicitSpecifiedПланОплаты.WithEnumerable().Where(x => x.БудетОплаченоИзБюджета == год).Sum(x => x.СуммаВРублях);
 		}
 
 		/// <summary>

@@ -62,8 +62,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // characteristics come from zfcsPo1 and extra OKPD2 characteristics from zfcsPo0; both
             // become null when the other variant is present.
             return CreateСпецификацияFromZfcs(
-            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, result: isMultipleLot, okeiXml: po.OKEI, priceXml: po.price, sumXml: po.sum,
-            zfcsPo0, zfcsPo1, isMedicalProduct: po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
+            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, isMultipleLot, po.OKEI, po.price, po.sum,
+            zfcsPo0, zfcsPo1, po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
             zfcsPo1?.characteristics?.characteristicsUsingReferenceInfo, zfcsPo1?.characteristics?.characteristicsUsingTextForm, zfcsPo1?.characteristics?.addCharacteristicInfoReason, zfcsPo0?.addCharacteristics);
         }
         /// <summary>
@@ -273,7 +273,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.advancePaymentSum?.sumInPercents != null)
             {
                 mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.advancePaymentSum.sumInPercents;
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Процент;
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
             // The delivery term is always overwritten, even with null.
             mergeIn.ExplicitSpecifiedПланированиеЗакупки.СрокиПоставки = customerRequirement.deliveryTerm;
@@ -401,7 +401,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             if (customerRequirement.advancePaymentSum?.sumInPercents != null)
             {
                 mergeIn.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.advancePaymentSum.sumInPercents;
-                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Процент;
+                mergeIn.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = ЕдиницаИзмеренияРазмераАванса.Проценты;
             }
         }
 
@@ -429,8 +429,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             var zfcsPo1 = po.Item as zfcs_lotZKTypePurchaseObjectsPurchaseObjectKTRU;
 
             return CreateСпецификацияFromZfcs(
-            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, result: isMultipleLot, okeiXml: po.OKEI, priceXml: po.price, sumXml: po.sum,
-            zfcsPo0, zfcsPo1, isMedicalProduct: po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
+            po, lot, реестровыйНомерВСПЗ, вСпецификацииКоличество, isMultipleLot, po.OKEI, po.price, po.sum,
+            zfcsPo0, zfcsPo1, po.isMedicalProductSpecified ? po.isMedicalProduct : default(bool?), po.name,
             zfcsPo1?.characteristics?.characteristicsUsingReferenceInfo, zfcsPo1?.characteristics?.characteristicsUsingTextForm, zfcsPo1?.characteristics?.addCharacteristicInfoReason, zfcsPo0?.addCharacteristics);
         }
 

@@ -298,7 +298,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 			if (customerRequirement.contractConditionsInfo?.advancePaymentSum?.sumInPercents > 0)
             {
 	            закупка.ExplicitSpecifiedПланированиеЗакупки.РазмерАванса = (decimal)customerRequirement.contractConditionsInfo.advancePaymentSum.sumInPercents;
-	            закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Процент;
+	            закупка.ExplicitSpecifiedПланированиеЗакупки.ЕдиницаИзмеренияРазмераАванса = Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты;
 			}
         }
 
@@ -356,7 +356,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // budget financing block supplies the budget name and mapped level; with neither, the
             // source is null.
             var источникФинансирования = !string.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource)
-                ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) {ВидБюджета = BudgetLevelCode._0}
+                ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) {ВидБюджета = BudgetLevelCode.НеУказан}
                 : contractExecutionPaymentPlan.financingSourcesInfo?.budgetFinancingsInfo != null
                     ? new ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetInfo?.name)
                     {

@@ -9,6 +9,10 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_contract2015SupplierTypeIndividualPersonRF {
+        private zfcs_participantStatusContract2015Type statusField;
+
+        private bool statusFieldSpecified;
+
         private string lastNameField;
 
         private string firstNameField;
@@ -23,9 +27,9 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private zfcs_contract2015SupplierTypeIndividualPersonRFPostAddressInfo postAddressInfoField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonRFContactPhone contactPhoneField;
+        private string contactPhoneField;
 
-        private zfcs_contract2015SupplierTypeIndividualPersonRFContactEMail contactEMailField;
+        private string contactEMailField;
 
         private zfcs_contract2015SupplierTypeIndividualPersonRFOKTMO OKTMOField;
 
@@ -33,7 +37,7 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool isIPSpecifiedField;
 
-        private string isIPField;
+        private bool isIPField;
 
         /// <remarks/>
         public string lastName {
@@ -106,7 +110,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonRFContactPhone contactPhone {
+        public string contactPhone {
             get {
                 return this.contactPhoneField;
             }
@@ -116,7 +120,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public zfcs_contract2015SupplierTypeIndividualPersonRFContactEMail contactEMail {
+        public string contactEMail {
             get {
                 return this.contactEMailField;
             }
@@ -156,7 +160,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string isIP {
+        public bool isIP {
             get {
                 return this.isIPField;
             }
@@ -165,5 +169,25 @@ namespace Costs.Eis.Scheme.Fz44 {
             }
         }
 
+        /// <remarks/>
+        public zfcs_participantStatusContract2015Type status {
+            get {
+                return this.statusField;
+            }
+            set {
+                this.statusField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool statusSpecified {
+            get {
+                return this.statusFieldSpecified;
+            }
+            set {
+                this.statusFieldSpecified = value;
+            }
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfo {
-        private string drugQuantityField;
+        private decimal drugQuantityField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoManualUserOKEI manualUserOKEIField;
 
@@ -19,16 +19,16 @@ namespace Costs.Eis.Scheme.Fz44 {
 
         private bool basicUnitSpecifiedField;
 
-        private string basicUnitField;
+        private bool basicUnitField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoMedicamentalFormInfo medicamentalFormInfoField;
 
         private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoPackagingInfo packagingInfoField;
 
-        private string tradeInfoField;
+        private zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoTradeInfo[] tradeInfoField;
 
         /// <remarks/>
-        public string drugQuantity {
+        public decimal drugQuantity {
             get {
                 return this.drugQuantityField;
             }
@@ -78,7 +78,7 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string basicUnit {
+        public bool basicUnit {
             get {
                 return this.basicUnitField;
             }
@@ -108,7 +108,8 @@ namespace Costs.Eis.Scheme.Fz44 {
         }
 
         /// <remarks/>
-        public string tradeInfo {
+        [System.Xml.Serialization.XmlElementAttribute("tradeInfo")]
+        public zfcs_purchaseDrugPurchaseObjectsInfoTypeDrugPurchaseObjectInfoObjectInfoUsingReferenceInfoDrugsInfoDrugInfoTradeInfo[] tradeInfo {
             get {
                 return this.tradeInfoField;
             }
