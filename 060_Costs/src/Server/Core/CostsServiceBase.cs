@@ -486,6 +486,8 @@ namespace Costs.Server.Core
 			diContainer.RegisterSingleton<IАналитикаПоПоставкамService, АналитикаПоПоставкамService>();
 			diContainer.RegisterSingleton<IАналитикаПоПоставкамИОплатамService, АналитикаПоПоставкамИОплатамService>();
 			diContainer.RegisterSingleton<IЗаконValidator_44ФЗ_Закупка, ЗаконValidator_44ФЗ_Закупка>();
+			// the indicators calculator ЗаконValidator_44ФЗ_Закупка (and so ЗакупкаValidator) takes
+			diContainer.RegisterSingleton<IПоказателиCalculatorService, Показатели44ФЗCalculatorService>();
 
 			diContainer.RegisterSingleton<IRepository<РасчетНмцкЛпPersistent>, РасчетНмцкЛпNHRepository>();
 			diContainer.RegisterSingleton<Costs.Server.BackendServices.НмцкЛп.РасчетНМЦКConverter>();
