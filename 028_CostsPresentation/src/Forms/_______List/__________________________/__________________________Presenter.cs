@@ -11,8 +11,6 @@ using Costs.Domain.ПГ20;
 using Mirivex.Domain;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
-using static Costs.Domain.Заказчики.Logic.ЗаказчикHelper;
-using SelectTenderPGForm = Costs.Domain.Forms.Закупки.TenderPlan20.SelectTenderPGForm;
 
 namespace Costs.Presentation.Forms.ЗакупкаList.ВыборППГдляСозданияЗакупки
 {
@@ -30,7 +28,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList.ВыборППГдляСо
 
 	public enum ВыборПпгДляСозданияЗакупкиMode
 	{
-		НеВажно, ТолькоКонтракты, ТолькоИзвещения
+		НеВажно, ТолькоКонтракты, ТолькоИзвещения, Закупки615, Непутверждённые
 	}
 
 	/// <summary>
