@@ -191,7 +191,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
             get { return спецификацияЗакупкаTabPageControl1.ОриентировочнаяНМЦК; }
         }
 
-        internal IDataSource<ICollection<СпецификацияЗакупки>> СпецификацииDataSource
+        internal IDataSource<ICollection<Costs.Domain.Закупки.СпецификацияЗакупки>> СпецификацииDataSource
         {
             get { return спецификацияЗакупкаTabPageControl1.СпецификацииDataSource; }
         }

@@ -55,7 +55,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
             FireValueChanged();
         }
 
-        private void СинхронизироватьСпецификацииЗакупки(ЗапросЦен запросЦен, ICollection<СпецификацияЗакупки> спецификацииЗакупки)
+        private void СинхронизироватьСпецификацииЗакупки(ЗапросЦен запросЦен, ICollection<Costs.Domain.Закупки.СпецификацияЗакупки> спецификацииЗакупки)
         {
             // A null or empty specification list leaves the new notice with no purchase objects,
             // yet it still replaces the current one.
