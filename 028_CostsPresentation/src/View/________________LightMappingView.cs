@@ -1,4 +1,5 @@
 using Costs.Domain;
+using Costs.Presentation.View.ВводИсполнения.Альтернативный;
 using Costs.Presentation.View.ВводИсполненияLight;
 
 namespace Costs.Presentation.View

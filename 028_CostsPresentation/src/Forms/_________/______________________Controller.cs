@@ -1,4 +1,5 @@
 using System;
+using Costs.Presentation.View;
 using Costs.Controls;
 using Costs.Domain;
 using Costs.Domain.Закупки;

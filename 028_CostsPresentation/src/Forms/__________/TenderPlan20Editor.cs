@@ -25,7 +25,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using TenderPlan2020Statistic;
+using static Costs.Presentation.Forms.ПланГрафик.TenderPlan2020Statistic;
 
 namespace Costs.Presentation.Forms.ПланГрафик
 {

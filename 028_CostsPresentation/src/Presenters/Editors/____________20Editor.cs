@@ -7,7 +7,7 @@ namespace Costs.Presentation.Presenters.Editors
     using Domain.ПГ;
     using FormsCommonControls.ОшибкиИПредупреждения;
     using Infrastructure.Настройки;
-    using Presenters.Providers;
+    using global::Costs.Presentation.Presenters.Providers;
 
     public class ПланОплатыПГ20Editor : ModalEditorPresenter<ПланОплатыПГ>
     {

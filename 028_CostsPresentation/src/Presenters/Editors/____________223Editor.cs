@@ -7,7 +7,7 @@ namespace Costs.Presentation.Presenters.Editors
     using Domain.ПЗ223;
     using FormsCommonControls.ОшибкиИПредупреждения;
     using Infrastructure.Настройки;
-    using Presenters.Providers;
+    using global::Costs.Presentation.Presenters.Providers;
 
     public class ПланОплатыПЗ223Editor : ModalEditorPresenter<ПланОплатыПЗ223>
     {

@@ -8,7 +8,7 @@ namespace Costs.Presentation.Presenters.Editors
     using System.Collections.Generic;
     using Domain.ПГ;
     using FormsCommonControls.ОшибкиИПредупреждения;
-    using Presenters.Providers;
+    using global::Costs.Presentation.Presenters.Providers;
     using Presentation.UIMappings;
 
     public class ПланОплатыПГEditor : ModalEditorPresenter<ПланОплатыПГ>

@@ -1,4 +1,5 @@
 using System;
+using Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Контракт.ОтправкаПредставителем;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;

@@ -1,4 +1,5 @@
 using System;
+using Costs.Presentation.View.Controls;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

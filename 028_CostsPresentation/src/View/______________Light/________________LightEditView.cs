@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Costs.Presentation.View.ВводИсполнения.Альтернативный;
 
 namespace Costs.Presentation.View.ВводИсполненияLight
 {

@@ -1,6 +1,7 @@
 namespace Costs.Presentation.Forms.Закупки.Контракты.Исполнение
 {
     using System;
+    using Mirivex.Controls;
     using System.Collections.Generic;
     using System.ComponentModel;
     using Costs.Domain.Контракты;

@@ -1,4 +1,5 @@
 using System;
+using Costs.Presentation.Presenters.ОтправкаНаООС;
 using System.Collections.Generic;
 using System.Linq;
 using Costs.Domain;

@@ -1,4 +1,5 @@
 using Costs.Domain;
+using Costs.Presentation.Presenters.ОтправкаНаООС;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
 using Costs.Presentation.UIMappings;
