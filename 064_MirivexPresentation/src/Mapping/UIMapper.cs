@@ -75,6 +75,15 @@ namespace Mirivex.Presentation.Mapping
 			_propertyBindingInfos.Add(new PropertyBindingInfo {Binding = binding, dataSource = dataSource});
 		}
 
+		/// <summary>
+		/// Binds with options; a read-only binding shows the member but never writes it back to the object.
+		/// </summary>
+		public void Bind<TMember>([NotNull] Expression<Func<TEntity, TMember>> member, [NotNull] IDataSource<TMember> dataSource, Func<DataBindingOptions, DataBindingOptions> options)
+		{
+			Bind(member, dataSource);
+			_propertyBindingInfos[_propertyBindingInfos.Count - 1].ReadOnly = options(new DataBindingOptions()).IsReadOnly;
+		}
+
 		public void ConstBind<TMember>(Expression<Func<TEntity, TMember>> member, TMember value)
 		{
 			var binding = new ConstDataBinding(member.GetMemberInfo().Name, value);
@@ -123,7 +132,7 @@ namespace Mirivex.Presentation.Mapping
 			}
 
 			InitBindings();
-			foreach (var bindingInfo in _propertyBindingInfos)
+			foreach (var bindingInfo in _propertyBindingInfos.Where(x => !x.ReadOnly))
 			{
 				var objectValue = GetHiddenValue(bindingInfo);
 				bindingInfo.Binding.SetObjectPropertyValue(obj, objectValue);
@@ -179,6 +188,7 @@ namespace Mirivex.Presentation.Mapping
 		{
 			public IDataBinding Binding;
 			public IDataSource dataSource;
+			public bool ReadOnly;
 		}
 	}
 
