@@ -15,6 +15,17 @@ namespace Mirivex.Controls.ControlWrappers
     /// Запись значения в счётчик; наследники решают, какое значение писать, и пишут его через SetNewValue.
     /// </summary>
     protected readonly CounterAccess innerDataSource;
+    private readonly Func<decimal> getMinimum;
+    private readonly Action<decimal> setMinimum;
+    private readonly Func<decimal> getMaximum;
+    private readonly Action<decimal> setMaximum;
+
+    /// <summary>
+    /// Границы счётчика: задаются самому счётчику.
+    /// </summary>
+    public int Min { get => (int)getMinimum(); set => setMinimum(value); }
+
+    public int Max { get => (int)getMaximum(); set => setMaximum(value); }
 
     public IntDataSource(NumericUpDown numberUpDown, int? defaultValue = null)
       : base(numberUpDown)
@@ -22,6 +33,10 @@ namespace Mirivex.Controls.ControlWrappers
       innerDataSource = new CounterAccess(() => numberUpDown.Value, v => numberUpDown.Value = v,
         () => numberUpDown.Minimum, () => numberUpDown.Maximum, defaultValue);
       numberUpDown.ValueChanged += OnValueChanged;
+      getMinimum = () => numberUpDown.Minimum;
+      setMinimum = v => numberUpDown.Minimum = v;
+      getMaximum = () => numberUpDown.Maximum;
+      setMaximum = v => numberUpDown.Maximum = v;
     }
 
     public IntDataSource(SpinEdit spinEdit, int? defaultValue = null)
@@ -30,6 +45,10 @@ namespace Mirivex.Controls.ControlWrappers
       innerDataSource = new CounterAccess(() => spinEdit.Value, v => spinEdit.Value = v,
         () => spinEdit.Properties.MinValue, () => spinEdit.Properties.MaxValue, defaultValue);
       spinEdit.ValueChanged += OnValueChanged;
+      getMinimum = () => spinEdit.Properties.MinValue;
+      setMinimum = v => spinEdit.Properties.MinValue = v;
+      getMaximum = () => spinEdit.Properties.MaxValue;
+      setMaximum = v => spinEdit.Properties.MaxValue = v;
     }
 
     protected override void SetValue(int value)
