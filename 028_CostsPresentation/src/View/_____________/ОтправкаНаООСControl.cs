@@ -4,48 +4,46 @@ using System.Linq;
 using System.Windows.Forms;
 using Costs.Controls;
 using Costs.Domain.Контракты;
-using Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common;
 using Costs.Presentation.Licensing;
 using DevExpress.XtraEditors;
 
 namespace Costs.Presentation.View.ОтправкаНаООС
 {
     /// <summary>
-    /// The "send to EIS" panel of a purchase: one choice among the upload actions, the execution information to send
-    /// (for the execution action), the option to resend a version that failed the format check under a given id, and
-    /// the "check for errors" and "send" buttons, which raise their events with the chosen action.
+    /// The purchase card's "upload to EIS" panel: the document to upload is chosen among the actions (notice, its
+    /// change or cancellation, contract, its change or correction, execution, price request and its change); for an
+    /// execution the execution document is picked from the contract's list. "Проверить на ошибки" and "Выгрузить в
+    /// ЕИС" raise their events with the chosen action and execution. A notice version that failed the format check
+    /// can be chosen by its EIS id.
     /// </summary>
     public class ОтправкаНаООСControl : XtraUserControl, IОтправкаНаООСControl
     {
-        private static readonly (ВыгрузитьВЕисAction action, string caption)[] Actions =
+        private static readonly (ВыгрузитьВЕисAction Action, string Caption)[] Actions =
         {
             (ВыгрузитьВЕисAction.Извещение, "Извещение"),
             (ВыгрузитьВЕисAction.ИзменениеИзвещения, "Изменение извещения"),
             (ВыгрузитьВЕисAction.ОтменаОпределенияПоставщика, "Отмена определения поставщика"),
-            (ВыгрузитьВЕисAction.Контракт, "Контракт"),
-            (ВыгрузитьВЕисAction.ОтправкаИзмененияИнформацииОКонтракте, "Изменение информации о контракте"),
-            (ВыгрузитьВЕисAction.ОтправкаИсправленияСведенийОКонтракте, "Исправление сведений о контракте"),
-            (ВыгрузитьВЕисAction.Исполнение, "Исполнение"),
             (ВыгрузитьВЕисAction.ЗапросЦен, "С запросом ценовых предложений"),
             (ВыгрузитьВЕисAction.ИзменениеЗапросаЦен, "Изменение запроса ценовых предложений"),
+            (ВыгрузитьВЕисAction.Контракт, "Информация о контракте"),
+            (ВыгрузитьВЕисAction.ОтправкаИзмененияИнформацииОКонтракте, "Изменение информации о контракте"),
+            (ВыгрузитьВЕисAction.ОтправкаИсправленияСведенийОКонтракте, "Исправление сведений о контракте"),
+            (ВыгрузитьВЕисAction.Исполнение, "Информация об исполнении контракта"),
         };
 
         private readonly Dictionary<ВыгрузитьВЕисAction, RadioButton> actionButtons = new Dictionary<ВыгрузитьВЕисAction, RadioButton>();
-        private readonly GroupControl actionsGroup = new GroupControl { Text = "Что отправить в ЕИС", Dock = DockStyle.Top, Height = 250 };
-        private readonly Label информацияОбИсполненииLabel = new Label { Text = "Информация об исполнении:", AutoSize = true };
-        private readonly ComboBox информацияОбИсполненииComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 500 };
-        private readonly CheckBox версияНеПрошедшаяКонтрольCheckBox = new CheckBox { Text = "Версия, не прошедшая форматно-логический контроль", AutoSize = true };
-        private readonly Label idLabel = new Label { Text = "ID:", AutoSize = true };
-        private readonly TextBox idTextBox = new TextBox { Width = 200 };
+        private readonly ComboBoxEdit исполнениеComboBox = new ComboBoxEdit { Dock = DockStyle.Top };
+        private readonly LabelControl исполнениеLabel = new LabelControl { Text = "Документ об исполнении", Dock = DockStyle.Top };
+        private readonly CheckEdit версияНеПрошедшаяКонтрольCheckEdit = new CheckEdit { Dock = DockStyle.Top };
+        private readonly TextEdit idИзвещенияTextEdit = new TextEdit { Dock = DockStyle.Top };
         private readonly SimpleButton проверитьButton = new SimpleButton { Text = "Проверить на ошибки", Width = 160 };
-        private readonly SimpleButton выгрузитьButton = new SimpleButton { Text = "Отправить в ЕИС", Width = 160 };
+        private readonly SimpleButton выгрузитьButton = new SimpleButton { Text = "Выгрузить в ЕИС", Width = 160 };
         private readonly ToolTip toolTip = new ToolTip();
-
-        private Func<ICollection<ИнформацияОбИсполнении>> getИнформацияОбИсполнении = () => null;
-        private Func<int> getЭтапыCount = () => 0;
-        private Func<ICollection<ЭтапИсполненияВКонтракте>> getЭтапы = () => null;
-        private IMessageView messageView;
         private ВыгрузитьВЕисAction? checkedAction;
+        private Func<ICollection<ИнформацияОбИсполнении>> getИсполнения = () => new List<ИнформацияОбИсполнении>();
+        private Func<int> getЭтапыCount = () => 0;
+        private Func<ICollection<ЭтапИсполненияВКонтракте>> getЭтапы = () => new List<ЭтапИсполненияВКонтракте>();
+        private IMessageView messageView;
 
         public event ВыгрузитьВЕисEventHandler ПроверитьНаОшибкиClicked;
         public event ВыгрузитьВЕисEventHandler ВыгрузитьВЕисClicked;
@@ -54,50 +52,45 @@ namespace Costs.Presentation.View.ОтправкаНаООС
 
         public ОтправкаНаООСControl()
         {
-            var actionsPanel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
-            foreach (var (action, caption) in Actions)
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
+            buttons.Controls.Add(проверитьButton);
+            buttons.Controls.Add(выгрузитьButton);
+
+            версияНеПрошедшаяКонтрольCheckEdit.Properties.Caption = "Выгрузить версию, не прошедшую форматно-логический контроль";
+            исполнениеComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+
+            Controls.Add(buttons);
+            Controls.Add(idИзвещенияTextEdit);
+            Controls.Add(new LabelControl { Text = "ID извещения в ЕИС", Dock = DockStyle.Top });
+            Controls.Add(версияНеПрошедшаяКонтрольCheckEdit);
+            Controls.Add(исполнениеComboBox);
+            Controls.Add(исполнениеLabel);
+            foreach (var (action, caption) in Enumerable.Reverse(Actions))
             {
-                var button = new RadioButton { Text = caption, AutoSize = true, Tag = action };
-                button.CheckedChanged += ActionButton_CheckedChanged;
-                actionButtons.Add(action, button);
-                actionsPanel.Controls.Add(button);
+                var button = new RadioButton { Text = caption, Dock = DockStyle.Top, Tag = action };
+                button.CheckedChanged += ActionButtonCheckedChanged;
+                actionButtons[action] = button;
+                Controls.Add(button);
             }
-            actionsGroup.Controls.Add(actionsPanel);
+            SetИнформацияОбИсполненииLookupVisible(false);
 
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true };
-            panel.Controls.Add(информацияОбИсполненииLabel);
-            panel.Controls.Add(информацияОбИсполненииComboBox);
-            panel.Controls.Add(версияНеПрошедшаяКонтрольCheckBox);
-            var idPanel = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
-            idPanel.Controls.Add(idLabel);
-            idPanel.Controls.Add(idTextBox);
-            panel.Controls.Add(idPanel);
-            var buttonsPanel = new FlowLayoutPanel { AutoSize = true, WrapContents = false };
-            buttonsPanel.Controls.Add(проверитьButton);
-            buttonsPanel.Controls.Add(выгрузитьButton);
-            panel.Controls.Add(buttonsPanel);
-
-            Controls.Add(panel);
-            Controls.Add(actionsGroup);
-
-            версияНеПрошедшаяКонтрольCheckBox.CheckedChanged += (s, e) =>
+            версияНеПрошедшаяКонтрольCheckEdit.CheckedChanged += (s, e) =>
             {
-                UpdateIdEnabled();
+                idИзвещенияTextEdit.Enabled = версияНеПрошедшаяКонтрольCheckEdit.Checked;
                 ВерсияНеПрошедшаяКонтрольChanged?.Invoke(this, EventArgs.Empty);
             };
+            idИзвещенияTextEdit.Enabled = false;
             проверитьButton.Click += (s, e) => Raise(ПроверитьНаОшибкиClicked);
             выгрузитьButton.Click += (s, e) => Raise(ВыгрузитьВЕисClicked);
-            UpdateIdEnabled();
         }
 
         /// <summary>
-        /// The execution information of the contract, and its stages (a stage is named in an entry's title only when
-        /// the contract has more than one), are read when the list is refreshed.
+        /// The executions of the contract, the number and the list of its stages are read when they are needed.
         /// </summary>
-        public void Init(Func<ICollection<ИнформацияОбИсполнении>> getИнформацияОбИсполнении, Func<int> getЭтапыCount,
-            IMessageView messageView, Func<ICollection<ЭтапИсполненияВКонтракте>> getЭтапы)
+        public void Init(Func<ICollection<ИнформацияОбИсполнении>> getИсполнения, Func<int> getЭтапыCount, IMessageView messageView,
+            Func<ICollection<ЭтапИсполненияВКонтракте>> getЭтапы)
         {
-            this.getИнформацияОбИсполнении = getИнформацияОбИсполнении;
+            this.getИсполнения = getИсполнения;
             this.getЭтапыCount = getЭтапыCount;
             this.messageView = messageView;
             this.getЭтапы = getЭтапы;
@@ -105,123 +98,97 @@ namespace Costs.Presentation.View.ОтправкаНаООС
         }
 
         /// <summary>
-        /// Refills the execution information list; the chosen entry stays chosen while it is still in the list.
+        /// Refills the execution documents offered for upload, keeping the chosen one when it is still there.
         /// </summary>
         public void UpdateИнформацияОбИсполнении()
         {
-            var selected = GetSelectedИнформацияОбИсполнении();
-            var showЭтап = getЭтапыCount() > 1;
-            var этапы = getЭтапы() ?? new List<ЭтапИсполненияВКонтракте>();
-            var items = (getИнформацияОбИсполнении() ?? new List<ИнформацияОбИсполнении>())
-                .Select(ии => new Item(ии, new ИИComboItem(ии, showЭтап, этапы.FirstOrDefault(ии.IsSameЭтап)?.ToString())))
-                .OrderBy(x => x.ComboItem)
-                .ToArray();
+            var selected = исполнениеComboBox.SelectedItem;
+            var исполнения = getИсполнения() ?? new List<ИнформацияОбИсполнении>();
+            исполнениеComboBox.Properties.Items.Clear();
+            исполнениеComboBox.Properties.Items.AddRange(исполнения.Cast<object>().ToArray());
+            if (selected != null && исполнения.Contains(selected))
+            {
+                исполнениеComboBox.SelectedItem = selected;
+            }
+            else if (исполнения.Count > 0)
+            {
+                исполнениеComboBox.SelectedIndex = исполнения.Count - 1;
+            }
+        }
 
-            информацияОбИсполненииComboBox.BeginUpdate();
-            информацияОбИсполненииComboBox.Items.Clear();
-            информацияОбИсполненииComboBox.Items.AddRange(items);
-            информацияОбИсполненииComboBox.SelectedItem = items.FirstOrDefault(x => ReferenceEquals(x.ИнформацияОбИсполнении, selected));
-            информацияОбИсполненииComboBox.EndUpdate();
+        public void SetИнформацияОбИсполненииLookupVisible(bool visible)
+        {
+            исполнениеComboBox.Visible = visible;
+            исполнениеLabel.Visible = visible;
+        }
+
+        public void SetВерсияНеПрошедшаяКонтрольEnabled(bool enabled)
+        {
+            версияНеПрошедшаяКонтрольCheckEdit.Enabled = enabled;
+        }
+
+        public string IDИзвещения => idИзвещенияTextEdit.Text;
+
+        public bool ВерсияНеПрошедшаяКонтроль
+        {
+            get => версияНеПрошедшаяКонтрольCheckEdit.Checked;
+            set => версияНеПрошедшаяКонтрольCheckEdit.Checked = value;
+        }
+
+        public void SetВерсияНеПрошедшаяКонтрольToolTip(string title, string text)
+        {
+            toolTip.ToolTipTitle = title ?? "";
+            toolTip.SetToolTip(версияНеПрошедшаяКонтрольCheckEdit, text);
+        }
+
+        public void SetВерсияНеПрошедшаяКонтрольId(long? value)
+        {
+            idИзвещенияTextEdit.Text = value?.ToString() ?? "";
         }
 
         public void SetActionEnabled(ВыгрузитьВЕисAction action, bool enabled)
         {
-            actionButtons[action].Enabled = enabled;
+            if (actionButtons.TryGetValue(action, out var button))
+            {
+                button.Enabled = enabled;
+            }
         }
 
-        /// <summary>
-        /// Shows or hides the price-request actions (sending the request and its change).
-        /// </summary>
+        public ВыгрузитьВЕисAction? GetCheckedAction() => checkedAction;
+
         public void SetЗапросЦенVisible(bool visible)
         {
             actionButtons[ВыгрузитьВЕисAction.ЗапросЦен].Visible = visible;
             actionButtons[ВыгрузитьВЕисAction.ИзменениеЗапросаЦен].Visible = visible;
         }
 
-        public void SetИнформацияОбИсполненииLookupVisible(bool visible)
-        {
-            информацияОбИсполненииLabel.Visible = visible;
-            информацияОбИсполненииComboBox.Visible = visible;
-        }
-
-        public void SetВерсияНеПрошедшаяКонтрольEnabled(bool enabled)
-        {
-            версияНеПрошедшаяКонтрольCheckBox.Enabled = enabled;
-            UpdateIdEnabled();
-        }
-
-        public string IDИзвещения => idTextBox.Text;
-
-        public bool ВерсияНеПрошедшаяКонтроль
-        {
-            get => версияНеПрошедшаяКонтрольCheckBox.Checked;
-            set => версияНеПрошедшаяКонтрольCheckBox.Checked = value;
-        }
-
-        public void SetВерсияНеПрошедшаяКонтрольToolTip(string title, string text)
-        {
-            toolTip.ToolTipTitle = title;
-            toolTip.SetToolTip(версияНеПрошедшаяКонтрольCheckBox, text);
-        }
-
-        public void SetВерсияНеПрошедшаяКонтрольId(long? value)
-        {
-            idTextBox.Text = value?.ToString();
-        }
-
-        public ВыгрузитьВЕисAction? GetCheckedAction() => checkedAction;
-
-        private ИнформацияОбИсполнении GetSelectedИнформацияОбИсполнении()
-        {
-            return (информацияОбИсполненииComboBox.SelectedItem as Item)?.ИнформацияОбИсполнении;
-        }
-
-        private void UpdateIdEnabled()
-        {
-            idTextBox.Enabled = версияНеПрошедшаяКонтрольCheckBox.Enabled && версияНеПрошедшаяКонтрольCheckBox.Checked;
-        }
-
-        private void ActionButton_CheckedChanged(object sender, EventArgs e)
+        private void ActionButtonCheckedChanged(object sender, EventArgs e)
         {
             var button = (RadioButton)sender;
             if (!button.Checked)
             {
                 return;
             }
-
+            var prev = checkedAction;
             var action = (ВыгрузитьВЕисAction)button.Tag;
-            var prev = checkedAction ?? action;
             checkedAction = action;
-            ВыбранноеДействиеChanged?.Invoke(this, new ВыгрузитьВЕисActionChangedEventArgs(prev, action));
+            SetИнформацияОбИсполненииLookupVisible(action == ВыгрузитьВЕисAction.Исполнение);
+            ВыбранноеДействиеChanged?.Invoke(this, new ВыгрузитьВЕисActionChangedEventArgs(prev ?? action, action));
         }
 
         private void Raise(ВыгрузитьВЕисEventHandler handler)
         {
             if (checkedAction == null)
             {
-                messageView?.Warning("Выберите, что отправить в ЕИС", "Отправка в ЕИС");
+                messageView?.Warning("Выберите, что выгрузить в ЕИС");
                 return;
             }
-
             handler?.Invoke(this, new ВыгрузитьВЕисEventArgs(checkedAction.Value)
             {
-                SelectedИнформацияОбИсполнении = checkedAction == ВыгрузитьВЕисAction.Исполнение ? GetSelectedИнформацияОбИсполнении() : null
+                SelectedИнформацияОбИсполнении = checkedAction == ВыгрузитьВЕисAction.Исполнение
+                    ? исполнениеComboBox.SelectedItem as ИнформацияОбИсполнении
+                    : null
             });
-        }
-
-        private sealed class Item
-        {
-            public Item(ИнформацияОбИсполнении информацияОбИсполнении, ИИComboItem comboItem)
-            {
-                ИнформацияОбИсполнении = информацияОбИсполнении;
-                ComboItem = comboItem;
-            }
-
-            public ИнформацияОбИсполнении ИнформацияОбИсполнении { get; }
-
-            public ИИComboItem ComboItem { get; }
-
-            public override string ToString() => ComboItem.ToString();
         }
     }
 }

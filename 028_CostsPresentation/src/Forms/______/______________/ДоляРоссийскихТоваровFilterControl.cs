@@ -1,112 +1,113 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Costs.ClientApi.Interfaces;
 using Costs.Domain;
-using Costs.Presentation.View;
+using DevExpress.XtraEditors;
 using Mirivex.Clr.Standard;
+using Mirivex.Controls.DXLookupControls;
+using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
 {
     /// <summary>
-    /// Filter panel of the share-of-Russian-goods report: customer and reporting year (the common year/customer
-    /// filter), the law the report follows, "по спецификациям" (one row per specification instead of one per
-    /// appendix code) and "нуждаются в уточнении" (only rows whose appendix code or name is blank), shown only
-    /// when the rows are by specification. A change of the year raises SelectedYearChanged, any other change
-    /// FilterChanged; neither is raised before Shown, so the values set while the report opens do not reload it.
+    /// The filter strip of the share-of-Russian-goods report: customer, reporting year, the report mode (law and
+    /// appendix), "по спецификациям" and, in that mode, "только нуждающиеся в уточнении". Any change of the customer,
+    /// mode or flags raises FilterChanged; a change of the year raises SelectedYearChanged.
     /// </summary>
-    public class ДоляРоссийскихТоваровFilterControl : UserControl
+    public class ДоляРоссийскихТоваровFilterControl : XtraUserControl
     {
-        private static readonly ДоляРосТоваровРежим[] Режимы =
-        {
-            ДоляРосТоваровРежим.ФЗ44,
-            ДоляРосТоваровРежим.ФЗ223_12,
-            ДоляРосТоваровРежим.ФЗ223_3,
-        };
-
-        private readonly ГодЗаказчикFilterControl годЗаказчикFilterControl = new ГодЗаказчикFilterControl { Dock = DockStyle.Left, Width = 520 };
-        private readonly ComboBox режимComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 260 };
-        private readonly CheckBox поСпецификациямCheckBox = new CheckBox { Text = "По спецификациям", AutoSize = true };
-        private readonly CheckBox нуждаютсяВУточненииCheckBox = new CheckBox { Text = "Нуждаются в уточнении", AutoSize = true, Visible = false };
-        private bool нуждаютсяВУточненииVisible;
-        private bool shown;
+        private readonly DXLookupControlЗаказчик заказчикLookup = new DXLookupControlЗаказчик { Width = 300 };
+        private readonly SpinEdit годSpinEdit = new SpinEdit { Width = 70 };
+        private readonly ComboBoxEdit режимComboBox = new ComboBoxEdit { Width = 260 };
+        private readonly CheckEdit поСпецификациямCheckEdit = new CheckEdit { Width = 140 };
+        private readonly CheckEdit нуждаютсяВУточненииCheckEdit = new CheckEdit { Width = 200, Visible = false };
+        private IDataSource<Заказчик> заказчик;
 
         public event EventHandler FilterChanged;
         public event EventHandler SelectedYearChanged;
 
         public ДоляРоссийскихТоваровFilterControl()
         {
-            foreach (var режим in Режимы)
+            годSpinEdit.Properties.MinValue = 2000;
+            годSpinEdit.Properties.MaxValue = 2100;
+            годSpinEdit.Value = DateTime.Today.Year;
+            режимComboBox.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            foreach (var режим in Enum.GetValues(typeof(ДоляРосТоваровРежим)).Cast<ДоляРосТоваровРежим>()
+                         .Where(x => x != ДоляРосТоваровРежим.NotSpecified))
             {
-                режимComboBox.Items.Add(new РежимItem(режим));
+                режимComboBox.Properties.Items.Add(new РежимItem(режим));
             }
             режимComboBox.SelectedIndex = 0;
+            поСпецификациямCheckEdit.Properties.Caption = "По спецификациям";
+            нуждаютсяВУточненииCheckEdit.Properties.Caption = "Нуждаются в уточнении";
 
-            var panel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
-            panel.Controls.Add(new Label { Text = "Закон:", AutoSize = true, Anchor = AnchorStyles.Left });
-            panel.Controls.Add(режимComboBox);
-            panel.Controls.Add(поСпецификациямCheckBox);
-            panel.Controls.Add(нуждаютсяВУточненииCheckBox);
-            Controls.Add(panel);
-            Controls.Add(годЗаказчикFilterControl);
+            var row1 = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            row1.Controls.Add(new LabelControl { Text = "Заказчик" });
+            row1.Controls.Add(заказчикLookup);
+            row1.Controls.Add(new LabelControl { Text = "Отчетный год" });
+            row1.Controls.Add(годSpinEdit);
+            var row2 = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
+            row2.Controls.Add(new LabelControl { Text = "Режим" });
+            row2.Controls.Add(режимComboBox);
+            row2.Controls.Add(поСпецификациямCheckEdit);
+            row2.Controls.Add(нуждаютсяВУточненииCheckEdit);
+            Controls.Add(row2);
+            Controls.Add(row1);
 
-            годЗаказчикFilterControl.Год.ValueChanged += (s, e) => Raise(SelectedYearChanged);
-            режимComboBox.SelectedIndexChanged += (s, e) => Raise(FilterChanged);
-            поСпецификациямCheckBox.CheckedChanged += (s, e) => Raise(FilterChanged);
-            нуждаютсяВУточненииCheckBox.CheckedChanged += (s, e) => Raise(FilterChanged);
-        }
-
-        public void Init(IUIFactory ui)
-        {
-            годЗаказчикFilterControl.Init(ui);
-            годЗаказчикFilterControl.Заказчик.ValueChanged += (s, e) => Raise(FilterChanged);
+            годSpinEdit.EditValueChanged += (s, e) => SelectedYearChanged?.Invoke(this, EventArgs.Empty);
+            режимComboBox.SelectedIndexChanged += (s, e) => FilterChanged?.Invoke(this, EventArgs.Empty);
+            поСпецификациямCheckEdit.CheckedChanged += (s, e) => FilterChanged?.Invoke(this, EventArgs.Empty);
+            нуждаютсяВУточненииCheckEdit.CheckedChanged += (s, e) => FilterChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
-        /// From now on the changes raise their events.
+        /// Connects the customer list (the form the strip stands on is the lookup's owner).
         /// </summary>
-        public void Shown()
+        internal void Init(IUIFactory ui)
         {
-            shown = true;
+            заказчик = ui.CreateЗаказчикLookupController(заказчикLookup, FindForm() as IView);
+            заказчик.ValueChanged += (s, e) => FilterChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        public Заказчик SelectedЗаказчик => годЗаказчикFilterControl.Заказчик?.Value;
+        /// <summary>
+        /// Called when the report window is first shown: the customer is set to its default.
+        /// </summary>
+        internal void Shown()
+        {
+            if (заказчик != null && заказчик.Value == null)
+            {
+                заказчик.ResetToDefault();
+            }
+        }
+
+        public Заказчик SelectedЗаказчик => заказчик?.Value;
 
         public int ОтчетныйГод
         {
-            get => годЗаказчикFilterControl.Год.Value;
-            set => годЗаказчикFilterControl.Год.Value = value;
+            get => (int)годSpinEdit.Value;
+            set => годSpinEdit.Value = value;
         }
 
-        public ДоляРосТоваровРежим ДоляРосТоваровРежим => ((РежимItem)режимComboBox.SelectedItem).Режим;
+        public ДоляРосТоваровРежим ДоляРосТоваровРежим =>
+            (режимComboBox.SelectedItem as РежимItem)?.Режим ?? ДоляРосТоваровРежим.NotSpecified;
 
-        public bool ПоСпецификациям => поСпецификациямCheckBox.Checked;
+        public bool ПоСпецификациям => поСпецификациямCheckEdit.Checked;
 
         public bool ПоСпецификациямEnabled
         {
-            get => поСпецификациямCheckBox.Enabled;
-            set => поСпецификациямCheckBox.Enabled = value;
+            get => поСпецификациямCheckEdit.Enabled;
+            set => поСпецификациямCheckEdit.Enabled = value;
         }
 
-        /// <summary>
-        /// Counts only while the box is shown.
-        /// </summary>
-        public bool НуждаютсяВУточнении => нуждаютсяВУточненииVisible && нуждаютсяВУточненииCheckBox.Checked;
+        public bool НуждаютсяВУточнении => нуждаютсяВУточненииCheckEdit.Visible && нуждаютсяВУточненииCheckEdit.Checked;
 
         public void SetНуждаютсяВУточненииVisible(bool visible)
         {
-            нуждаютсяВУточненииVisible = visible;
-            нуждаютсяВУточненииCheckBox.Visible = visible;
+            нуждаютсяВУточненииCheckEdit.Visible = visible;
         }
 
-        private void Raise(EventHandler handler)
-        {
-            if (shown)
-            {
-                handler?.Invoke(this, EventArgs.Empty);
-            }
-        }
-
-        private sealed class РежимItem
+        private class РежимItem
         {
             public РежимItem(ДоляРосТоваровРежим режим)
             {

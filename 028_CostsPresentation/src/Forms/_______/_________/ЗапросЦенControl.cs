@@ -7,98 +7,136 @@ using Costs.Controls;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
-using Costs.Statistic;
 using DevExpress.XtraEditors;
 using Mirivex.Controls.ControlWrappers;
-using Mirivex.Controls.ControlWrappers.DateTimeWrappers;
 using Mirivex.Controls.DXLookupControls;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.Закупки.Извещения
 {
     /// <summary>
-    /// The price request page of a purchase (44-FZ request for price information): its dates, the place and terms of
-    /// giving price information, the contract terms and the purchase objects. "Синхронизировать с закупкой" rebuilds
-    /// the request from the purchase's planned specifications; it is open only while the purchase has some.
+    /// The purchase card's price request tab: the request's dates, place and conditions, the responsible person and
+    /// the purchase objects. The request itself is edited through ЗапросЦенEditor (bound to this view by
+    /// ЗапросЦенUIMapper); "Синхронизировать с закупкой" rebuilds it from the purchase's planned specifications and is
+    /// enabled only while the purchase has any.
     /// </summary>
     public class ЗапросЦенControl : XtraUserControl, IЗапросЦенMappingView, IAutoCompleteDataSourceContainer
     {
-        private readonly TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-        private readonly SimpleButton синхронизироватьСЗакупкойButton = new SimpleButton { Text = "Синхронизировать с закупкой", Width = 220 };
-        private readonly DateEdit датаСозданияDateEdit = new DateEdit();
-        private readonly TextEdit registryNumTextEdit = new TextEdit { Name = "registryNumTextEdit" };
-        private readonly TextEdit наименованиеОбъектаЗакупкиTextEdit = new TextEdit { Name = "наименованиеОбъектаЗакупкиTextEdit" };
+        private readonly DateEdit датаСозданияEdit = new DateEdit();
+        private readonly TextEdit registryNumEdit = new TextEdit();
+        private readonly MemoEdit наименованиеEdit = new MemoEdit { Height = 40 };
         private readonly DateEdit requestStartDateEdit = new DateEdit();
         private readonly DateEdit requestEndDateEdit = new DateEdit();
         private readonly DateEdit purchaseStartDateEdit = new DateEdit();
         private readonly DateEdit purchaseEndDateEdit = new DateEdit();
-        private readonly MemoEdit местоПредоставленияЦеновойИнформацииMemoEdit = new MemoEdit { Name = "местоПредоставленияЦеновойИнформацииMemoEdit" };
-        private readonly DXLookupControlОтветственноеЛицо ответственноеЛицоLookupControl = new DXLookupControlОтветственноеЛицо();
-        private readonly MemoEdit местоПредоставленияЦеновойИнформацииДопИнфоMemoEdit = new MemoEdit { Name = "местоПредоставленияЦеновойИнформацииДопИнфоMemoEdit" };
-        private readonly MemoEdit основныеУсловияИсполненияКонтрактаMemoEdit = new MemoEdit { Name = "основныеУсловияИсполненияКонтрактаMemoEdit" };
-        private readonly MemoEdit порядокОплатыMemoEdit = new MemoEdit { Name = "порядокОплатыMemoEdit" };
-        private readonly MemoEdit размерОбеспеченияИсполненияКонтрактаMemoEdit = new MemoEdit { Name = "размерОбеспеченияИсполненияКонтрактаMemoEdit" };
-        private readonly MemoEdit требованияКГарантийномуСрокуТРУMemoEdit = new MemoEdit { Name = "требованияКГарантийномуСрокуТРУMemoEdit" };
-        private readonly MemoEdit требованияКПорядкуПоставкиТРУMemoEdit = new MemoEdit { Name = "требованияКПорядкуПоставкиТРУMemoEdit" };
-        private readonly MemoEdit требованияКУсловиямИсполненияКонтрактаДопИнфоMemoEdit = new MemoEdit { Name = "требованияКУсловиямИсполненияКонтрактаДопИнфоMemoEdit" };
-        private readonly MemoEdit описаниеОбъектаЗакупкиMemoEdit = new MemoEdit { Name = "описаниеОбъектаЗакупкиMemoEdit" };
-        private readonly MemoEdit сведенияОпределяющиеИдентичностьMemoEdit = new MemoEdit { Name = "сведенияОпределяющиеИдентичностьMemoEdit" };
-        private readonly ОбъектЗакупкиListControl объектЗакупкиListControl = new ОбъектЗакупкиListControl { Dock = DockStyle.Fill, Height = 250 };
-
-        private readonly List<AutoCompleteStringDataSource> autoCompleteDataSources = new List<AutoCompleteStringDataSource>();
-        private IDataSource<ОтветственноеЛицо> ответственноеЛицоDataSource;
-        private ЗапросЦенEditor запросЦенEditor;
-        private Func<Закупка> getЗакупка = () => null;
+        private readonly TextEdit местоEdit = new TextEdit { Name = "ЗапросЦенМестоПредоставления" };
+        private readonly DXLookupControlОтветственноеЛицо ответственноеЛицоLookup = new DXLookupControlОтветственноеЛицо();
+        private readonly MemoEdit местоДопИнфоEdit = new MemoEdit { Height = 40 };
+        private readonly MemoEdit основныеУсловияEdit = new MemoEdit { Height = 40, Name = "ЗапросЦенОсновныеУсловия" };
+        private readonly MemoEdit порядокОплатыEdit = new MemoEdit { Height = 40, Name = "ЗапросЦенПорядокОплаты" };
+        private readonly MemoEdit размерОбеспеченияEdit = new MemoEdit { Height = 40 };
+        private readonly MemoEdit гарантийныйСрокEdit = new MemoEdit { Height = 40 };
+        private readonly MemoEdit порядокПоставкиEdit = new MemoEdit { Height = 40 };
+        private readonly MemoEdit условияДопИнфоEdit = new MemoEdit { Height = 40 };
+        private readonly MemoEdit описаниеОбъектаEdit = new MemoEdit { Height = 40 };
+        private readonly MemoEdit идентичностьEdit = new MemoEdit { Height = 40 };
+        private readonly ListBox объектыЗакупкиList = new ListBox { Height = 100 };
+        private readonly SimpleButton синхронизироватьButton = new SimpleButton { Text = "Синхронизировать с закупкой", Width = 200 };
+        private readonly AutoCompleteStringDataSource место;
+        private readonly AutoCompleteStringDataSource основныеУсловия;
+        private readonly AutoCompleteStringDataSource порядокОплаты;
+        private ICollection<ОбъектЗакупки> объектыЗакупки = new List<ОбъектЗакупки>();
+        private ЗапросЦенEditor editor;
+        private Func<Закупка> закупкаProvider = () => null;
 
         public ЗапросЦенControl()
         {
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 330));
-            table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            var panel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+            panel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 300));
+            panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            void Row(string caption, Control editor)
+            {
+                editor.Dock = DockStyle.Fill;
+                panel.Controls.Add(new LabelControl { Text = caption, Dock = DockStyle.Fill });
+                panel.Controls.Add(editor);
+            }
+            Row("Дата создания", датаСозданияEdit);
+            Row("Реестровый номер", registryNumEdit);
+            Row("Наименование объекта закупки", наименованиеEdit);
+            Row("Начало подачи ценовой информации", requestStartDateEdit);
+            Row("Окончание подачи ценовой информации", requestEndDateEdit);
+            Row("Планируемое начало закупки", purchaseStartDateEdit);
+            Row("Планируемое окончание закупки", purchaseEndDateEdit);
+            Row("Место предоставления ценовой информации", местоEdit);
+            Row("Дополнительная информация о месте", местоДопИнфоEdit);
+            Row("Ответственное лицо", ответственноеЛицоLookup);
+            Row("Основные условия исполнения контракта", основныеУсловияEdit);
+            Row("Порядок оплаты", порядокОплатыEdit);
+            Row("Размер обеспечения исполнения контракта", размерОбеспеченияEdit);
+            Row("Требования к гарантийному сроку", гарантийныйСрокEdit);
+            Row("Требования к порядку поставки", порядокПоставкиEdit);
+            Row("Дополнительные требования к исполнению", условияДопИнфоEdit);
+            Row("Описание объекта закупки", описаниеОбъектаEdit);
+            Row("Сведения об идентичности или однородности", идентичностьEdit);
+            Row("Объекты закупки", объектыЗакупкиList);
 
-            AddRow(null, синхронизироватьСЗакупкойButton);
-            ДатаСоздания = AddDate("Дата создания", датаСозданияDateEdit);
-            RegistryNum = AddText("Реестровый номер", registryNumTextEdit);
-            НаименованиеОбъектаЗакупки = AddText("Наименование объекта закупки", наименованиеОбъектаЗакупкиTextEdit);
-            RequestStartDate = AddDate("Дата начала подачи ценовой информации", requestStartDateEdit);
-            RequestEndDate = AddDate("Дата окончания подачи ценовой информации", requestEndDateEdit);
-            PurchaseStartDate = AddDate("Планируемая дата начала закупки", purchaseStartDateEdit);
-            PurchaseEndDate = AddDate("Планируемая дата окончания закупки", purchaseEndDateEdit);
-            МестоПредоставленияЦеновойИнформации = AddText("Место предоставления ценовой информации", местоПредоставленияЦеновойИнформацииMemoEdit);
-            AddRow("Ответственное лицо", ответственноеЛицоLookupControl);
-            МестоПредоставленияЦеновойИнформацииДопИнфо = AddText("Дополнительная информация о месте предоставления", местоПредоставленияЦеновойИнформацииДопИнфоMemoEdit);
-            ОсновныеУсловияИсполненияКонтракта = AddText("Основные условия исполнения контракта", основныеУсловияИсполненияКонтрактаMemoEdit);
-            ПорядокОплаты = AddText("Порядок оплаты", порядокОплатыMemoEdit);
-            РазмерОбеспеченияИсполненияКонтракта = AddText("Размер обеспечения исполнения контракта", размерОбеспеченияИсполненияКонтрактаMemoEdit);
-            ТребованияКГарантийномуСрокуТРУ = AddText("Требования к гарантийному сроку товара, работы, услуги", требованияКГарантийномуСрокуТРУMemoEdit);
-            ТребованияКПорядкуПоставкиТРУ = AddText("Требования к порядку поставки товара, работы, услуги", требованияКПорядкуПоставкиТРУMemoEdit);
-            ТребованияКУсловиямИсполненияКонтрактаДопИнфо = AddText("Дополнительные требования к условиям исполнения контракта", требованияКУсловиямИсполненияКонтрактаДопИнфоMemoEdit);
-            ОписаниеОбъектаЗакупки = AddText("Описание объекта закупки", описаниеОбъектаЗакупкиMemoEdit);
-            СведенияОпределяющиеИдентичностьИлиОднородностьТРУ = AddText("Сведения, определяющие идентичность или однородность товаров, работ, услуг", сведенияОпределяющиеИдентичностьMemoEdit);
-            AddRow("Объекты закупки", объектЗакупкиListControl);
+            Controls.Add(panel);
+            Controls.Add(new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36, Controls = { синхронизироватьButton } });
 
-            Controls.Add(table);
+            ДатаСоздания = new DateTimeDataSource(датаСозданияEdit, null);
+            RegistryNum = new StringDataSourceEx(registryNumEdit);
+            НаименованиеОбъектаЗакупки = new StringDataSourceEx(наименованиеEdit);
+            RequestStartDate = new DateTimeDataSource(requestStartDateEdit, null);
+            RequestEndDate = new DateTimeDataSource(requestEndDateEdit, null);
+            PurchaseStartDate = new DateTimeDataSource(purchaseStartDateEdit, null);
+            PurchaseEndDate = new DateTimeDataSource(purchaseEndDateEdit, null);
+            место = new AutoCompleteStringDataSource(местоEdit);
+            МестоПредоставленияЦеновойИнформации = место;
+            МестоПредоставленияЦеновойИнформацииДопИнфо = new StringDataSourceEx(местоДопИнфоEdit);
+            основныеУсловия = new AutoCompleteStringDataSource(основныеУсловияEdit);
+            ОсновныеУсловияИсполненияКонтракта = основныеУсловия;
+            порядокОплаты = new AutoCompleteStringDataSource(порядокОплатыEdit);
+            ПорядокОплаты = порядокОплаты;
+            РазмерОбеспеченияИсполненияКонтракта = new StringDataSourceEx(размерОбеспеченияEdit);
+            ТребованияКГарантийномуСрокуТРУ = new StringDataSourceEx(гарантийныйСрокEdit);
+            ТребованияКПорядкуПоставкиТРУ = new StringDataSourceEx(порядокПоставкиEdit);
+            ТребованияКУсловиямИсполненияКонтрактаДопИнфо = new StringDataSourceEx(условияДопИнфоEdit);
+            ОписаниеОбъектаЗакупки = new StringDataSourceEx(описаниеОбъектаEdit);
+            СведенияОпределяющиеИдентичностьИлиОднородностьТРУ = new StringDataSourceEx(идентичностьEdit);
+            ОбъектыЗакупки = new LambdaDataSource<ICollection<ОбъектЗакупки>>(() => объектыЗакупки, SetОбъектыЗакупки);
 
-            синхронизироватьСЗакупкойButton.Click += СинхронизироватьСЗакупкойButton_Click;
-        }
-
-        public void Init(IUIFactory ui, IDataSource<СпособЗакупки> способЗакупки, Func<Закупка> getЗакупка, IView view,
-            IObservableValueProvider<bool> запросЦенActivator)
-        {
-            this.getЗакупка = getЗакупка;
-            ответственноеЛицоDataSource = ui.CreateОтветственноеЛицоLookupController(ответственноеЛицоLookupControl, view).AllowNull();
-            объектЗакупкиListControl.Init(ui, способЗакупки);
-            запросЦенEditor = new ЗапросЦенEditor(this, ui.GetMessageView(), getЗакупка, запросЦенActivator);
+            синхронизироватьButton.Click += (s, e) =>
+            {
+                editor?.СинхронизироватьСЗакупкой();
+                UpdateСинхронизироватьСЗакупкойButtonState();
+            };
         }
 
         /// <summary>
-        /// The request being edited; it exists from Init on.
+        /// Binds the tab: the request is edited while activator is on; the purchase is read for synchronisation.
         /// </summary>
-        public IActivableDataSource<ЗапросЦен> ЗапросЦен => запросЦенEditor;
+        public void Init(IUIFactory ui, IDataSource<СпособЗакупки> способЗакупки, Func<Закупка> закупкаProvider, IView view,
+            IObservableValueProvider<bool> activator)
+        {
+            this.закупкаProvider = закупкаProvider;
+            ОтветственноеЛицо = ui.CreateОтветственноеЛицоLookupController(ответственноеЛицоLookup, view).AllowNull();
+            editor = new ЗапросЦенEditor(this, ui.GetMessageView(), закупкаProvider, activator);
+        }
+
+        /// <summary>The price request edited on the tab.</summary>
+        public IDataSource<ЗапросЦен> ЗапросЦен => editor;
 
         public void UpdateСинхронизироватьСЗакупкойButtonState()
         {
-            var спецификации = getЗакупка()?.ExplicitSpecifiedПланированиеЗакупки?.Спецификации;
-            синхронизироватьСЗакупкойButton.Enabled = спецификации != null && спецификации.Any();
+            var спецификации = закупкаProvider()?.ExplicitSpecifiedПланированиеЗакупки?.Спецификации;
+            синхронизироватьButton.Enabled = спецификации != null && спецификации.Any();
+        }
+
+        private void SetОбъектыЗакупки(ICollection<ОбъектЗакупки> value)
+        {
+            объектыЗакупки = value ?? new List<ОбъектЗакупки>();
+            объектыЗакупкиList.Items.Clear();
+            объектыЗакупкиList.Items.AddRange(объектыЗакупки.Cast<object>().ToArray());
         }
 
         public IDataSource<DateTime?> ДатаСоздания { get; }
@@ -109,7 +147,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
         public IDataSource<DateTime?> PurchaseStartDate { get; }
         public IDataSource<DateTime?> PurchaseEndDate { get; }
         public IDataSource<string> МестоПредоставленияЦеновойИнформации { get; }
-        public IDataSource<ОтветственноеЛицо> ОтветственноеЛицо => ответственноеЛицоDataSource;
+        public IDataSource<ОтветственноеЛицо> ОтветственноеЛицо { get; private set; }
         public IDataSource<string> МестоПредоставленияЦеновойИнформацииДопИнфо { get; }
         public IDataSource<string> ОсновныеУсловияИсполненияКонтракта { get; }
         public IDataSource<string> ПорядокОплаты { get; }
@@ -119,48 +157,18 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
         public IDataSource<string> ТребованияКУсловиямИсполненияКонтрактаДопИнфо { get; }
         public IDataSource<string> ОписаниеОбъектаЗакупки { get; }
         public IDataSource<string> СведенияОпределяющиеИдентичностьИлиОднородностьТРУ { get; }
-        public IDataSource<ICollection<ОбъектЗакупки>> ОбъектыЗакупки => объектЗакупкиListControl.ОбъектыЗакупкиDataSource;
+        public IDataSource<ICollection<ОбъектЗакупки>> ОбъектыЗакупки { get; }
 
-        public IEnumerator<IAutoCompleteDataSource> GetEnumerator() => autoCompleteDataSources.Cast<IAutoCompleteDataSource>().GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-
-        private void СинхронизироватьСЗакупкойButton_Click(object sender, EventArgs e)
+        public IEnumerator<IAutoCompleteDataSource> GetEnumerator()
         {
-            Statistics.Event(new ЗапросЦенControlStatistic.SyncButtonClick());
-            запросЦенEditor.СинхронизироватьСЗакупкой();
+            yield return место;
+            yield return основныеУсловия;
+            yield return порядокОплаты;
         }
 
-        private IDataSource<string> AddText(string caption, TextEdit edit)
+        IEnumerator IEnumerable.GetEnumerator()
         {
-            if (edit is MemoEdit)
-            {
-                edit.Height = 60;
-            }
-
-            AddRow(caption, edit);
-            var dataSource = new AutoCompleteStringDataSource(edit);
-            autoCompleteDataSources.Add(dataSource);
-            return dataSource;
-        }
-
-        private IDataSource<DateTime?> AddDate(string caption, DateEdit edit)
-        {
-            AddRow(caption, edit);
-            return new DateTimeDataSource(edit);
-        }
-
-        private void AddRow(string caption, Control control)
-        {
-            control.Dock = DockStyle.Fill;
-            var row = table.RowCount++;
-            table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            if (caption != null)
-            {
-                table.Controls.Add(new Label { Text = caption + ":", AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            }
-
-            table.Controls.Add(control, 1, row);
+            return GetEnumerator();
         }
     }
 }
