@@ -6,7 +6,6 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
     using System.Linq;
     using System.Windows.Forms;
     using Mirivex.Clr;
-    using Common;
     using Models;
     using Domain.ReadonlyСправочники;
     using Mirivex.Controls;

@@ -13,7 +13,7 @@ using DevExpress.XtraTreeList.Menu;
 using Mirivex.Clr;
 using Mirivex.Controls;
 using Mirivex.Presentation;
-using Mirivex.Presentation.КлассификаторPresenter;
+using static Mirivex.Presentation.КлассификаторPresenter;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -457,7 +457,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 			}
 		}
 
-		public (System.Windows.Forms.Control tab, bool Exist) GetNewTab(string title)
+		public (System.Windows.Forms.Control, bool) GetNewTab(string title)
 		{
 			// Tabs are matched by title. An existing tab is returned without being selected, while
 			// a newly added one is selected at once.

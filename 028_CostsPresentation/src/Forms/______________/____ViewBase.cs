@@ -1,4 +1,4 @@
-using Costs.Controls.GlobalFormObjects;
+using static Costs.Controls.GlobalFormObjects;
 using Costs.Decree.Dictionary.Interfaces;
 using Costs.NetUtils;
 using DevExpress.Utils;

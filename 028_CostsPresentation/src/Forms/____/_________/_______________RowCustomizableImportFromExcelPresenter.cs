@@ -2,7 +2,7 @@ using Costs.Controls;
 using Costs.Domain.РасчетНМЦК.Лекарства;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Statistic;
-using Costs.Statistic.Статистика.СкачатьШаблон;
+using static Costs.Statistic.Статистика.СкачатьШаблон;
 using Costs.Tools;
 using Costs.Tools.CustomizableImportFromExcel;
 using Mirivex.Clr.Standard;

@@ -1,3 +1,4 @@
+using Costs.ClientApi.Interfaces;
 using Costs.Controls;
 using Costs.Domain;
 using Costs.Domain.Extensions;
@@ -18,7 +19,7 @@ using Costs.Presentation.FormsCommonControls.ReportsUi;
 using Costs.Presentation.Presenters;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Statistic;
-using Costs.Statistic.Статистика.НмцкЛпStatistic;
+using static Costs.Statistic.Статистика.НмцкЛпStatistic;
 using DevExpress.XtraEditors;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

@@ -9,7 +9,7 @@ using Costs.Presentation.Forms.НМЦК.Лекарства.ПовторныйР�
 using Costs.ClientApi.Interfaces;
 using System.Linq;
 using Costs.Statistic;
-using Costs.Statistic.Статистика.НмцкЛпStatistic;
+using static Costs.Statistic.Статистика.НмцкЛпStatistic;
 
 namespace Costs.Presentation.Forms.НМЦК.Лекарства
 {

@@ -45,7 +45,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Закупк�
             _способЗакупкиService = способЗакупкиService;
         }
 
-        public (Закупка Закупка, РезультатСозданияЗакупки результат) CreateЗакупку() {
+        public (Закупка закупка, РезультатСозданияЗакупки результат) CreateЗакупку() {
             Statistics.Event("Tools", "NMCK create zakupka");
             var закупкаВыборППГ = ВыбратьИСформироватьЗакупкуИзППГ();
             // A cancelled choice is returned untouched. Nothing is filled and no justification
