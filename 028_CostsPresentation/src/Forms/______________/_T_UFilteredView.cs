@@ -109,7 +109,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
                 .Add("Описание", x => x.ПодробноеОписание)
                 .Width(250)
                 .Multiline()
-                .AddHypertextLabel("ОКПД2", x => x.LinkToOkpd2, hyperLinkValue => OnOpenКлассификаторClicked(КлассификаторTypeEnum.OKPD2, hyperLinkValue))
+                .AddHypertextLabel("ОКПД2", x => x.LinkToOkpd2, hyperLinkValue => OnOpenКлассификаторClicked(КлассификаторTypeEnum.Окпд2, hyperLinkValue))
                 .Width(100)
                 .Aligment(DevExpress.Utils.HorzAlignment.Center);
 

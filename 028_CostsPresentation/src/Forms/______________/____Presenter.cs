@@ -296,7 +296,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
                 var result = string.Empty;
                 foreach (var окпдCode in hierarchy)
                 {
-                    var ktru = поискКТРУ.Search(окпдCode, true, true)
+                    var ktru = поискКТРУ.Search(окпдCode, true, true, false, null, 1, 1)
                         .ToList();
 
                     // Assigned before the check: if no level has entries, the last level tried is

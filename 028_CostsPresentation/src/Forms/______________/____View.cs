@@ -238,7 +238,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 				.AddHypertextLabel("Описание", x => x.ЗатравочкаПодробногоОписания, OnУточнитьИлиПоказатьХарактеристики)
 				.Width(300)
 				.Aligment(HorzAlignment.Near)
-				.AddHypertextLabel("ОКПД2", x => x.LinkToOkpd2, hyperLinkValue => OnOpenКлассификаторClicked(КлассификаторTypeEnum.ОКПД2, hyperLinkValue))
+				.AddHypertextLabel("ОКПД2", x => x.LinkToOkpd2, hyperLinkValue => OnOpenКлассификаторClicked(КлассификаторTypeEnum.Окпд2, hyperLinkValue))
 				.Width(limit)
 				.Aligment(HorzAlignment.Center);
 			// The first column is given its width again and pinned to the left, so it stays
@@ -384,7 +384,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 			// Duplicates are grouped by code and only the highest Версия is kept. The service caps
 			// results at limit before grouping, so fewer than limit rows can come back even when
 			// more entries match.
-			return поискКТРУService.Search(searchText, точноеСовпадение, отфильтроватьСтарыеРедакции: true, temporal: false, template: isTemplate ? true : (bool?)null, top: limit, versionGroup: 1).GroupBy(x => x.Код).Select(x => x.MaxBy(xx => xx.Версия)).ToList();
+			return поискКТРУService.Search(searchText, точноеСовпадение, includeChars: true, sortByCode: false, isTemplate: isTemplate ? true : (bool?)null, limit: limit, page: 1).GroupBy(x => x.Код).Select(x => x.MaxBy(xx => xx.Версия)).ToList();
 		}
 
 		/// <summary>
@@ -455,6 +455,13 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 			{
 				ProgressForm.Hide();
 			}
+		}
+
+		private void xtraTabControl1_CloseButtonClick(object sender, EventArgs e)
+		{
+			// Only the added tabs close; the search results page stays.
+			if (e is DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs args && args.Page != null && args.Page != xtraTabPageMain)
+				xtraTabControl.TabPages.Remove(args.Page);
 		}
 
 		public (System.Windows.Forms.Control, bool) GetNewTab(string title)

@@ -1,4 +1,4 @@
-using static Costs.Controls.GlobalFormObjects;
+using Costs.Controls;
 using Costs.Decree.Dictionary.Interfaces;
 using Costs.NetUtils;
 using DevExpress.Utils;
