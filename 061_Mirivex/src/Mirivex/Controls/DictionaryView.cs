@@ -207,6 +207,8 @@ namespace Mirivex.Controls
 
         public void SetDeleteSeveralButtonVisibility(bool visible) => buttonDeleteSeveral.Visibility = Visibility(visible);
 
+        protected void SetDependenciesButtonVisible(bool visible) => buttonDependencies.Visibility = Visibility(visible);
+
         public void SetAddButtonsEnabling(bool enabled)
         {
             buttonAdd.Enabled = enabled;

@@ -62,7 +62,7 @@ namespace Costs.Presentation.Forms.Отчеты.ОтчетРеестрЗакуп
             {
                 return false;
             }
-            if (закупка.СпособЗакупки.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщикСОбщ)
+            if (закупка.СпособЗакупки.ТипРазмещения != Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик)
             {
                 return true;
             }
