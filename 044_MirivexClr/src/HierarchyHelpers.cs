@@ -185,7 +185,7 @@ namespace Mirivex.Clr
         /// forever.
         /// </summary>
         private const int MaxLevel = 255;
-        public static int GetLevel(IHierarchyItem item)
+        public static int GetLevel(this IHierarchyItem item)
         {
             var level = 0;
             var current = item;

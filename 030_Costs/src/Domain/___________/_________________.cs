@@ -31,6 +31,14 @@ namespace Costs.Domain.Справочники
             return Наименование;
         }
 
+        /// <summary>
+        /// Title of the category in the reference tree: its name, with its OKPD2 code when one is set.
+        /// </summary>
+        public static string FormatForTree(КатегорияРасходов категория)
+        {
+            return string.IsNullOrEmpty(категория.ОКПД2) ? категория.Наименование : $"{категория.Наименование} ({категория.ОКПД2})";
+        }
+
         public virtual КатегорияРасходов CreateCopy()
         {
             // The copy has no Id, so it is stored as a new category.

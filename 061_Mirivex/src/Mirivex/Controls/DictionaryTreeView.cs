@@ -42,12 +42,19 @@ namespace Mirivex.Controls
             {
                 // A null parent, or a parent with no node, puts the entity at the top level.
                 var parent = GetNodeByEntity(((IHierarchyItem)entity).Parent as IEntity)?.Nodes ?? treeView.Nodes;
-                var node = parent.Add(GetEntityKey(entity), entity.ToString());
+                var node = parent.Add(GetEntityKey(entity), GetNodeTitle(entity));
                 node.ToolTipText = entity.ToString();
                 node.Tag = entity;
             }
             treeView.ExpandAll();
         }
+
+        /// <summary>
+        /// Order in which entities are added; parents must come before their children.
+        /// </summary>
+        protected virtual IEnumerable<IEntity> SortEntities(IEnumerable<IEntity> entities) => entities;
+
+        protected virtual string GetNodeTitle(IEntity entity) => entity.ToString();
 
         /// <summary>
         /// Only top-level nodes are counted, not nested ones.
