@@ -265,6 +265,14 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// Whether any specification of the contract is a drug's.
+		/// </summary>
+		public virtual bool GetСодержитЛП()
+		{
+			return Спецификации.WithEnumerable().Any(x => x.СпецификацияСЛекарственнымПрепаратом());
+		}
+
+		/// <summary>
 		/// The sum before the supplementary agreements: the one given by hand, else the current sum.
 		/// </summary>
 		public virtual decimal GetНачальнаяСуммаКонтракта()
@@ -485,6 +493,11 @@ namespace Costs.Domain.Контракты
 		{
 			return ИнформацияОбИсполнении.WithEnumerable().Any(x => x.ИсполнениеЗавершено && !x.Canceled);
 		}
+
+		/// <summary>
+		/// Все сведения об исполнении контракта; без них — пустая последовательность.
+		/// </summary>
+		public virtual IEnumerable<ИнформацияОбИсполнении> ВсеИсполнения => ИнформацияОбИсполнении.WithEnumerable();
 
 		public virtual ЭтапИсполненияВКонтракте FindЭтап(ИнформацияОбИсполнении информация)
 		{
@@ -732,6 +745,22 @@ namespace Costs.Domain.Контракты
 			copy.УниверсальныеПлатежныеРеквизитыВКонтракте = new List<УниверсальныеПлатежныеРеквизитыВКонтракте>(УниверсальныеПлатежныеРеквизитыВКонтракте.WithEnumerable());
 			copy.МестаПоставкиИКодыКладр = new List<МестоПоставкиИКодКладр>(МестаПоставкиИКодыКладр.WithEnumerable().Select(x => x.CreateCopy()));
 			return copy;
+		}
+
+		/// <summary>
+		/// Проверка этапов исполнения контракта: ошибки каждого этапа; с требованием дат этап без
+		/// даты начала или окончания тоже ошибка.
+		/// </summary>
+		public virtual ValidationResult ValidateЭтапы(bool требоватьДатыЭтапов)
+		{
+			var result = new ValidationResult();
+			foreach (var этап in ЭтапыИсполнения.WithEnumerable())
+			{
+				result.AddFromAnotherValidationResult(этап.Validate());
+				if (требоватьДатыЭтапов && !этап.IsValid() && !(этап.StartDate.HasValue && этап.EndDate.HasValue))
+					result.AddError($"Этап исполнения \"{этап}\": укажите даты начала и окончания");
+			}
+			return result;
 		}
 
 		public virtual ValidationResult Validate() => Validate(ValidationPurpose.FormValidation, null);
