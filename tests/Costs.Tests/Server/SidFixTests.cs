@@ -59,7 +59,8 @@ namespace Costs.Tests.Server
 
                 var result = await service.Проверить("3771451032126001000", местные);
 
-                Assert.Equal("/api/Contract/GetContract?contractRegNum=3771451032126001000", await served);
+                Assert.True(served.Wait(TimeSpan.FromSeconds(30)));
+                Assert.Equal("/api/Contract/GetContract?contractRegNum=3771451032126001000", served.Result);
                 Assert.Null(result.Exception);
                 Assert.False(result.Актуальны);
                 Assert.Equal(new long?[] { 101, 102 }, result.АктуальныеЭтапыИсполнения.Select(x => x.SID).ToArray());
