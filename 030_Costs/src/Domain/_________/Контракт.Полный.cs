@@ -22,7 +22,7 @@ namespace Costs.Domain.Контракты
 	/// sums, periods and lists below are derived from the contract's own collections.
 	/// </summary>
 	[Description("Контракт")]
-	public class Контракт : VersionedEntityImpl, ICopyFactory<Контракт>, IAggregateRoot, IValidable, IКонтрактДляПостановлений
+	public class Контракт : VersionedEntityImpl, ICopyFactory<Контракт>, IAggregateRoot, IValidable, IКонтрактДляПостановлений, IНесколькоМестПоставокСКодамиКладр
 	{
 		private Закупка parentЗакупка;
 
@@ -137,6 +137,15 @@ namespace Costs.Domain.Контракты
 
 		public virtual ICollection<СпецификацияКонтракта> Спецификации { get; set; } = new List<СпецификацияКонтракта>();
 
+		/// <summary>
+		/// Контракт на поставку лекарственных препаратов: есть спецификация с препаратом. Без
+		/// спецификаций признак не определен.
+		/// </summary>
+		public virtual bool? СЛекарственнымПрепаратом =>
+			Спецификации == null || Спецификации.Count == 0
+				? (bool?)null
+				: Спецификации.Any(x => x != null && x.СпецификацияСЛекарственнымПрепаратом());
+
 		public virtual ICollection<ПланОплатыКонтракта> ExplicitSpecifiedПланОплаты { get; set; } = new List<ПланОплатыКонтракта>();
 
 		public virtual ICollection<ДопСоглашение> ДопСоглашения { get; set; } = new List<ДопСоглашение>();
@@ -167,6 +176,25 @@ namespace Costs.Domain.Контракты
 		/// Изменение контракта, read with the contract from the EIS (not stored).
 		/// </summary>
 		public virtual КонтрактModification Modification { get; set; }
+
+		/// <summary>
+		/// Read with the contract from the EIS and copied into the purchase after import (not
+		/// stored): the customer's registry number, the purchase code (ИКЗ), the plan-schedule
+		/// reference, the single-supplier method and its basis.
+		/// </summary>
+		public virtual string CustomerRegnum { get; set; }
+
+		public virtual string FoundationPurchaseCode { get; set; }
+
+		public virtual ТипПланаГрафика? ТипПланаГрафика { get; set; }
+
+		public virtual string РеестровыйНомерПланаГрафикаЯвный { get; set; }
+
+		public virtual string НомерПозицииВПланеГрафике { get; set; }
+
+		public virtual СпособЗакупки SingleCustomerPlacing { get; set; }
+
+		public virtual ОснованиеЗаключенияКонтрактаЕП? ОснованиеЗаключенияКонтрактаЕП { get; set; }
 
 		#endregion
 
@@ -278,6 +306,38 @@ namespace Costs.Domain.Контракты
 			Спецификации.Add(спецификация);
 			return this;
 		}
+
+		/// <summary>
+		/// Replaces the specifications read from the EIS: null counts as empty and null items are
+		/// dropped; an existing collection is cleared and refilled rather than replaced.
+		/// </summary>
+		public virtual void SetСпецификации(IEnumerable<СпецификацияКонтракта> specs)
+		{
+			var list = (specs ?? Enumerable.Empty<СпецификацияКонтракта>()).Where(x => x != null).ToList();
+			if (Спецификации == null)
+			{
+				Спецификации = list;
+				return;
+			}
+			Спецификации.Clear();
+			foreach (var item in list)
+			{
+				Спецификации.Add(item);
+			}
+		}
+
+		/// <summary>
+		/// The explicit payment plans, created empty when missing.
+		/// </summary>
+		public virtual ICollection<ПланОплатыКонтракта> EnsureExplicitSpecifiedПланОплаты()
+		{
+			return ExplicitSpecifiedПланОплаты ?? (ExplicitSpecifiedПланОплаты = new List<ПланОплатыКонтракта>());
+		}
+
+		/// <summary>
+		/// The single-supplier reason code read from the EIS foundation (not stored).
+		/// </summary>
+		public virtual string SingleCustomerReasonCode { get; set; }
 
 		public virtual decimal? CalcЗначениеНДСВРубляхПоСпецификациям()
 		{

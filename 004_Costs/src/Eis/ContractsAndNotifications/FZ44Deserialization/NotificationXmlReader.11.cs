@@ -275,12 +275,12 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             // null.
             if (!String.IsNullOrEmpty(contractExecutionPaymentPlan.financingSourcesInfo?.financingSource))
             {
-                источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = Mirivex.Domain.Standard_1_2.ВидБюджета.Федеральный };
+                источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.financingSource) { ВидБюджета = Mirivex.Domain.Standard_1_2.ВидБюджета.ФедеральныйБюджет };
             }
             else if (contractExecutionPaymentPlan.financingSourcesInfo?.budgetFinancingsInfo != null)
             {
                 источникФинансирования = new Domain.ИсточникФинансирования(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetInfo?.name)
-                { ВидБюджета = CodesMapping.ВидБюджетаКодMapper.Get(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetLevel) };
+                { ВидБюджета = Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping.ВидБюджетаКодMapper.Get(contractExecutionPaymentPlan.financingSourcesInfo.budgetFinancingsInfo.budgetLevel) };
             }
             else
             {

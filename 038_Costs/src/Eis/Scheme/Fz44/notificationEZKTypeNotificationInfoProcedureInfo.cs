@@ -7,12 +7,12 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://zakupki.gov.ru/oos/EPtypes/1")]
     public partial class notificationEZKTypeNotificationInfoProcedureInfo {
-        private string collectingInfoField;
+        private procedureCollectingType collectingInfoField;
 
         /// <remarks/>
-        public string collectingInfo {
+        public procedureCollectingType collectingInfo {
             get {
                 return this.collectingInfoField;
             }

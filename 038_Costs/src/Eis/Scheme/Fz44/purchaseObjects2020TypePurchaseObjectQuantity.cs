@@ -7,12 +7,14 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/common/1")]
     public partial class purchaseObjects2020TypePurchaseObjectQuantity {
-        private string ItemField;
+        private object ItemField;
 
         /// <remarks/>
-        public string Item {
+        [System.Xml.Serialization.XmlElementAttribute("undefined", typeof(bool))]
+        [System.Xml.Serialization.XmlElementAttribute("value", typeof(decimal))]
+        public object Item {
             get {
                 return this.ItemField;
             }

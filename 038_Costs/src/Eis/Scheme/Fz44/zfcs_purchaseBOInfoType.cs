@@ -9,6 +9,55 @@ namespace Costs.Eis.Scheme.Fz44 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://zakupki.gov.ru/oos/types/1")]
     public partial class zfcs_purchaseBOInfoType {
+        private System.Nullable<System.DateTime> BODateField;
 
+        private string BONumberField;
+
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", IsNullable=true)]
+        public System.Nullable<System.DateTime> BODate {
+            get {
+                return this.BODateField;
+            }
+            set {
+                this.BODateField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string BONumber {
+            get {
+                return this.BONumberField;
+            }
+            set {
+                this.BONumberField = value;
+            }
+        }
+
+
+        private zfcs_purchaseBOBudgetFinancingsType budgetFinancingsField;
+
+        /// <remarks/>
+        public zfcs_purchaseBOBudgetFinancingsType budgetFinancings {
+            get {
+                return this.budgetFinancingsField;
+            }
+            set {
+                this.budgetFinancingsField = value;
+            }
+        }
+
+        private zfcs_purchaseBOInfoTypeNonbudgetFinancings nonbudgetFinancingsField;
+
+        /// <remarks/>
+        public zfcs_purchaseBOInfoTypeNonbudgetFinancings nonbudgetFinancings {
+            get {
+                return this.nonbudgetFinancingsField;
+            }
+            set {
+                this.nonbudgetFinancingsField = value;
+            }
+        }
     }
 }

@@ -6,6 +6,7 @@ using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Contract;
 using Costs.Eis.ContractsAndNotifications.FZ223Merge;
 using Costs.Presentation.ИмпортИзЕис.FZ223.Contract;
 using Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИКонтракты;
+using Costs.Server.ЗагрузкаЗакупокИзЕис;
 using Mirivex.Clr;
 using Mirivex.Domain;
 
@@ -33,7 +34,7 @@ namespace Costs.Server.Services.Imports
 
 		public void Merge(Закупка закупка, XDocument контракт)
 		{
-			var contractData = fz223ContractParser.ParseDocument(контракт);
+			var contractData = fz223ContractParser.ParseDocument(контракт, null);
 
 			var res = fz223ContractWrapperCreator.CreateWrappers(contractData.Item1, contractData.Item2);
 
