@@ -7,9 +7,9 @@ namespace Costs.Domain
     /// </summary>
     public interface IEntityService<T> : IEntityDictionaryService<T> where T : class, IEntity
     {
-        EntityActionResult Add(T entity, bool ignoreWarnings);
+        EntityActionResult Add(T entity, bool ignoreWarnings = false);
 
-        EntityActionResult Update(T entity, bool ignoreWarnings);
+        EntityActionResult Update(T entity, bool ignoreWarnings = false);
 
         EntityActionResult Validate(T entity);
     }

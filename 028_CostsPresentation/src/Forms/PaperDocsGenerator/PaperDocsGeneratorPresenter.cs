@@ -111,7 +111,7 @@ namespace Costs.Presentation.Forms.PaperDocsGenerator
                     _view.SetLicenseDefaults(
                         inn: license.ИНН,
                         kpp: license.КПП,
-                        fullName: license.Name
+                        customer: license.Name
                     );
                 }
             }

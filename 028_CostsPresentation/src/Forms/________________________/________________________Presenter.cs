@@ -97,8 +97,8 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
         private void EnableАвтозагрузки()
         {
             var законValue = view.ИспользуемыйЗакон.Value;
-            var enable44 = законValue == Закон.Закон44 || законValue == Закон.Оба;
-            var enable223 = законValue == Закон.Закон223 || законValue == Закон.Оба;
+            var enable44 = законValue == Закон.ФЗ_44 || законValue == Закон.Оба;
+            var enable223 = законValue == Закон.ФЗ_223 || законValue == Закон.Оба;
             view.EnableАвтозагрузка(enable44, enable223);
         }
 
@@ -192,7 +192,7 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
             for (var i = 0; i < Application.OpenForms.Count; i++)
             {
                 var form = Application.OpenForms[i];
-                if (form != view && !(form is MainForm))
+                if (form != view && !(form is global::Costs.Presentation.MainForm))
                 {
                     form.Close();
                     if (!form.IsDisposed)
@@ -344,9 +344,9 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
         private bool ПодтвердитьНесохранениеИзменений()
         {
             return messageView.Question(
-                Message: "Вами были внесены изменения. Нажмите 'OK' чтобы выйти без сохранения изменений.",
-                Title: "Отмена изменений",
-                DefaultNo: false);
+                text: "Вами были внесены изменения. Нажмите 'OK' чтобы выйти без сохранения изменений.",
+                caption: "Отмена изменений",
+                defaultOk: true);
         }
     }
 }

@@ -301,9 +301,9 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
         {
             switch (законOnView)
             {
-                case ЗаконOnView.ФЗ_223: return Закон._223_ФЗ;
-                case ЗаконOnView.ФЗ_44: return Закон._44_ФЗ;
-                default: return Закон.Неизвестный;
+                case ЗаконOnView.ФЗ_223: return Закон.ФЗ_223;
+                case ЗаконOnView.ФЗ_44: return Закон.ФЗ_44;
+                default: return Закон.НеУказан;
             }
         }
 
@@ -311,8 +311,8 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
         {
             switch (закон)
             {
-                case Закон._44_ФЗ: return ЗаконOnView.ФЗ_44;
-                case Закон._223_ФЗ: return ЗаконOnView.ФЗ_223;
+                case Закон.ФЗ_44: return ЗаконOnView.ФЗ_44;
+                case Закон.ФЗ_223: return ЗаконOnView.ФЗ_223;
                 default: return ЗаконOnView.НеУказан;
             }
         }

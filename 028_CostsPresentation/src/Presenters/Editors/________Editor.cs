@@ -166,7 +166,7 @@ namespace Costs.Presentation.Presenters.Editors
             var value = (РольОрганизации)_заказчикEditView.УполномоченныйОрганMappingView.Роль.Value!;
             // Any role other than Customer counts as an authorised body: it may reference an
             // organisation but keeps no portal logins of its own.
-            var isУполномоченный = value != РольОрганизации.Customer;
+            var isУполномоченный = value != РольОрганизации.Заказчик;
 
             _заказчикEditView.SetОрганизацияEnabled(isУполномоченный);
             _заказчикEditView.SetLoginsEnabled(!isУполномоченный);
@@ -207,7 +207,7 @@ namespace Costs.Presentation.Presenters.Editors
                 var объемыЗакупокНаГод = ((IObservableValueSource<IList<ОбъемЗакупокНаГод>?>)_заказчикEditView.ОбъемыЗакупокПоГодам).Value?
                     .Where(x => x != null)
                     .ToList() ?? new List<ОбъемЗакупокНаГод>();
-                Заказчик.SetОбъемЗакупокЗаГод(год, объемСгоз.Value, updateОбъемСГОЗ: true, объемыЗакупокНаГод);
+                Заказчик.SetОбъемЗакупокЗаГод(год, объемСгоз.Value, ifEmptyOnly: false, объемыЗакупокНаГод);
                 ((IObservableValueSource<IList<ОбъемЗакупокНаГод>?>)_заказчикEditView.ОбъемыЗакупокПоГодам).Value = объемыЗакупокНаГод;
             }
         }
@@ -270,7 +270,7 @@ namespace Costs.Presentation.Presenters.Editors
                 if (string.IsNullOrEmpty(inn))
                     throw new System.Exception("Заполните поле ИНН");
                 
-                ИННHelper.ПроверитьИНН(inn, выдатьИсключение: true);
+                ИННHelper.ПроверитьИНН(inn, throwOnError: true);
             }
             catch (System.Exception ex)
             {
@@ -327,7 +327,7 @@ namespace Costs.Presentation.Presenters.Editors
                 if (объем1 is not null)
                 {
                     var объемыЗакупокНаГод1 = entity.ОбъемыЗакупокНаГод ?? new List<ОбъемЗакупокНаГод>();
-                    Заказчик.SetОбъемЗакупокЗаГод(год1, объем1.Value, updateОбъемСГОЗ: true, объемыЗакупокНаГод1);
+                    Заказчик.SetОбъемЗакупокЗаГод(год1, объем1.Value, ifEmptyOnly: false, объемыЗакупокНаГод1);
                     entity.ОбъемыЗакупокНаГод = объемыЗакупокНаГод1;
                 }
                 if (объем2 is not null)
@@ -335,7 +335,7 @@ namespace Costs.Presentation.Presenters.Editors
                     // Re-reads the list set by the previous step, so both years land in the same
                     // collection.
                     var объемыЗакупокНаГод2 = entity.ОбъемыЗакупокНаГод ?? new List<ОбъемЗакупокНаГод>();
-                    Заказчик.SetОбъемЗакупокЗаГод(год2, объем2.Value, updateОбъемСГОЗ: true, объемыЗакупокНаГод2);
+                    Заказчик.SetОбъемЗакупокЗаГод(год2, объем2.Value, ifEmptyOnly: false, объемыЗакупокНаГод2);
                     entity.ОбъемыЗакупокНаГод = объемыЗакупокНаГод2;
                 }
 
@@ -350,7 +350,7 @@ namespace Costs.Presentation.Presenters.Editors
                     {
                         // FillFrom does not carry the volumes over here, so each year is applied
                         // separately, updating the stored annual volume too.
-                        viewModel.SetОбъемЗакупокЗаГод(объемГода.Год, объемГода.Объем, updateОбъемСГОЗ: true);
+                        viewModel.SetОбъемЗакупокЗаГод(объемГода.Год, объемГода.Объем, ifEmptyOnly: false);
                     }
                 }
 
@@ -378,7 +378,7 @@ namespace Costs.Presentation.Presenters.Editors
             
             var viewModel = new ЗаказчикViewModel() { Заказчик = заказчик, Credentials = entityCredentials};
             _заказчикEditView.ActivateTab(tab);
-            if (Mode == EditorMode.New)
+            if (Mode == EditorMode.Add)
                 _заказчикEditView.Title = $"Заказчик (добавление)";
             else
                 _заказчикEditView.Title = $"Заказчик \"{ShortNameForTitle(заказчик?.ToString())}\"";

@@ -47,16 +47,16 @@ namespace Costs.Tools.Калькуляторы
    return new List<IКонкурентныеПроцедурыCalculatorProvider>
    {
     new DefaultКонкурентныеПроцедурыCalculatorProvider<ЭлектронныйАукционДо300МлнV2>(
-     new ЭлектронныйАукционДо300МлнV2(calculationDate: () => new DateTime(2022, 1, 1)
+     new ЭлектронныйАукционДо300МлнV2(датаПубликацииProvider: () => new DateTime(2022, 1, 1)
      )),
     new DefaultКонкурентныеПроцедурыCalculatorProvider<ЭлектронныйАукционОт300МлнV2>(
-     new ЭлектронныйАукционОт300МлнV2(calculationDate: () => new DateTime(2022, 1, 1)
+     new ЭлектронныйАукционОт300МлнV2(датаПубликацииProvider: () => new DateTime(2022, 1, 1)
      )),
     new DefaultКонкурентныеПроцедурыCalculatorProvider<ЭлектронныйАукционПоСтроительствуV2>(
-     new ЭлектронныйАукционПоСтроительствуV2(calculationDate: () => new DateTime(2022, 1, 1)
+     new ЭлектронныйАукционПоСтроительствуV2(датаПубликацииProvider: () => new DateTime(2022, 1, 1)
      )),
     new DefaultКонкурентныеПроцедурыCalculatorProvider<ЗапросКотировокВЭлектроннойФормеV2>(
-     new ЗапросКотировокВЭлектроннойФормеV2(calculationDate: () => new DateTime(2022, 1, 1)
+     new ЗапросКотировокВЭлектроннойФормеV2(датаПубликацииProvider: () => new DateTime(2022, 1, 1)
      )),
    };
   }

@@ -49,7 +49,7 @@ namespace Costs.Tools.СправочноПравоваяСистема
    catch (Exception exception)
    {
     messageView.Error($"Не удалось открыть ссылку в вашем браузере Интернет. Ссылка скопирована в буфер обмена. (адрес: {currentUri.ToString()}))", "Браузер не открывается");
-    Statistics.Event(Статистика.StatisticActions.UserOperationFailure.OpenUrlFailed, new { Exception = exception });
+    Statistics.Event(Costs.Statistic.Статистика.StatisticActions.UserOperationFailure.OpenUrlFailed, new { Exception = exception });
     return;
    }
    Statistics.Event("Tools", "Run audar");

@@ -259,21 +259,21 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
         /// </summary>
         static readonly Dictionary<string, СтавкиНДС> СтавкиНдсПоТексту = new Dictionary<string, СтавкиНДС>()
         {
-            { "0", СтавкиНДС.НДС0 },
-            { "5", СтавкиНДС.НДС5 },
-            { "0.05", СтавкиНДС.НДС5 },
-            { "7", СтавкиНДС.НДС7 },
-            { "0.07", СтавкиНДС.НДС7 },
-            { "10", СтавкиНДС.НДС10},
-            { "0.1", СтавкиНДС.НДС10},
-            { "18", СтавкиНДС.НДС18 },
-            { "0.18", СтавкиНДС.НДС18 },
-            { "20", СтавкиНДС.НДС20 },
-            { "0.2", СтавкиНДС.НДС20 },
-            { "22", СтавкиНДС.НДС22 },
-            { "0.22", СтавкиНДС.НДС22 },
-            { "-", СтавкиНДС.Без_НДС },
-            { "безндс", СтавкиНДС.Без_НДС },
+            { "0", СтавкиНДС._0 },
+            { "5", СтавкиНДС._5 },
+            { "0.05", СтавкиНДС._5 },
+            { "7", СтавкиНДС._7 },
+            { "0.07", СтавкиНДС._7 },
+            { "10", СтавкиНДС._10},
+            { "0.1", СтавкиНДС._10},
+            { "18", СтавкиНДС._18 },
+            { "0.18", СтавкиНДС._18 },
+            { "20", СтавкиНДС._20 },
+            { "0.2", СтавкиНДС._20 },
+            { "22", СтавкиНДС._22 },
+            { "0.22", СтавкиНДС._22 },
+            { "-", СтавкиНДС.БезНДС },
+            { "безндс", СтавкиНДС.БезНДС },
         };
 
         ConvertResult ConvertНДС(object obj)
@@ -283,7 +283,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
             if (str.IsNullOrEmpty())
             {
                 // An empty VAT cell means no VAT, not a failure.
-                return ConvertResult.Success(СтавкиНДС.Без_НДС, obj);
+                return ConvertResult.Success(СтавкиНДС.БезНДС, obj);
             }
 
             // Spaces are removed, the decimal comma becomes a dot and the trailing percent is
@@ -294,7 +294,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
             // the same as an empty cell.
             if (str.IsNullOrEmpty())
             {
-                return ConvertResult.Success(СтавкиНДС.Без_НДС, obj);
+                return ConvertResult.Success(СтавкиНДС.БезНДС, obj);
             }
 
             if (!СтавкиНдсПоТексту.TryGetValue(str, out СтавкиНДС ставкиНДС))
@@ -368,7 +368,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
                 СтавкаНДС = СтавкаНДС,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки,
                 НевозможноОпределитьКоличество = неколичество,
-                КлассификаторКода = Окпд2ИлиКтру?.UseКТРУ ?? false ? КлассификаторКода.Ктру : КлассификаторКода.Окпд2,
+                КлассификаторКода = Окпд2ИлиКтру?.UseКТРУ ?? false ? КлассификаторКода.КТРУ : КлассификаторКода.ОКПД2,
                 КТРУ = Окпд2ИлиКтру?.UseКТРУ ?? false ? Окпд2ИлиКтру.КТРУ : null,
                 ОКПД = Окпд2ИлиКтру?.UseКТРУ == false ? Окпд2ИлиКтру.ОКПД2 : null,
                 PurchaseObjectSid = PurchaseObjectSid,
@@ -432,10 +432,10 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
                 ЕдиницаИзмерения = ЕдиницаИзмерения,
                 Описание = Описание,
                 Сумма = Сумма,
-                КлассификаторКода = Окпд2ИлиКтру?.UseКТРУ ?? false ? КлассификаторКода.Ктру : КлассификаторКода.Окпд2,
+                КлассификаторКода = Окпд2ИлиКтру?.UseКТРУ ?? false ? КлассификаторКода.КТРУ : КлассификаторКода.ОКПД2,
                 КТРУ = Окпд2ИлиКтру?.UseКТРУ ?? false ? Окпд2ИлиКтру.КТРУ : null,
                 ОКПД = Окпд2ИлиКтру?.UseКТРУ == false ? Окпд2ИлиКтру.ОКПД2 : null,
-                МедИзделие = Okpd2Helper.IsKtru(Окпд2ИлиКтру?.КТРУ) ? МедИзделиеEnum.Да : МедИзделиеEnum.Нет
+                МедИзделие = Okpd2Helper.IsKtru(Окпд2ИлиКтру?.КТРУ) ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие
             };
         }
         /// <summary>
