@@ -126,7 +126,7 @@ namespace Costs.Presentation.Forms
                 if (checkEditИзвещение.Checked)
                     res |= PurchasePart.Извещение;
                 if (checkEditРезультатПроведения.Checked)
-                    res |= PurchasePart.Протокол;
+                    res |= PurchasePart.Проведение;
                 if (checkEditКонтракт.Checked)
                     res |= PurchasePart.Контракт;
                 if (checkEditПоставки.Checked)
@@ -956,9 +956,9 @@ namespace Costs.Presentation.Forms
                         break;
                 }
                 if (checkEdit44Фз.Checked)
-                    param.Законы.Add(Закон._44);
+                    param.Законы.Add(Закон.ФЗ_44);
                 if (checkEdit223Фз.Checked)
-                    param.Законы.Add(Закон._223);
+                    param.Законы.Add(Закон.ФЗ_223);
 
                 return param;
             }

@@ -12,7 +12,8 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
 		FoundNone=4,
 		Saving = 5,
 		SavingSuccess=6,
-		SavingFaulted=7
+		SavingFaulted=7,
+		Undefined=8
 
 		
 	}

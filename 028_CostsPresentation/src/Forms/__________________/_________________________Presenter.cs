@@ -272,7 +272,7 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
             // Only 223-law purchases with a non-empty contract registry number are passed to the
             // 223 service.
             var contractRIs = cors.Select(x => x.ЗакупкаИзЕисProjection)
-                .Where(x => x?.СпособЗакупки?.Закон == Закон.Fz223)
+                .Where(x => x?.СпособЗакупки?.Закон == Закон.ФЗ_223)
                 .Select(x => x?.Контракт?.РеестровыйНомерКонтракта)
                 .Where(x => !string.IsNullOrEmpty(x))
                 .ToList();
@@ -338,7 +338,7 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
             загрузкаЗакупокИзЕисПоискControl.Set223Checked(config.Fz223);
             // FirstDate was saved with ToString; if it does not parse, the control keeps its
             // current date.
-            var firstDate = SimpleDate.TryParse(config.FirstDate);
+            var firstDate = Mirivex.Clr.SimpleDate.TryParse(config.FirstDate);
             if (firstDate != null)
                 загрузкаЗакупокИзЕисПоискControl.SetFirstDate(firstDate.Value);
 

@@ -217,7 +217,7 @@ namespace Costs.Presentation.Forms.ВыборИспользуемыхФункц�
             АвтоматическиГенерироватьРегНомер = new CheckEditDataSource(генерироватьАвтоматическиCheckEdit);
             ШаблонГенерации = new StringDataSourceEx(шаблонГенерацииTextEdit);
             СледующийНомерГенерации = new IntDataSource(следующийНомерNumericUpDown);
-            СпособРаспределенияЛимитов = new EnumDataSource<СпособРаспределенияЛимитов>(распределениеЛимитовComboBoxEdit, СпособРаспределенияЛимитов.По2018Году).NotNull();
+            СпособРаспределенияЛимитов = new EnumDataSource<СпособРаспределенияЛимитов>(распределениеЛимитовComboBoxEdit, global::Costs.Domain.Лимиты.СпособРаспределенияЛимитов.По2018Году).NotNull();
             УдалятьПохожиеДокументыОбИсполнении = new CheckEditDataSource(удалятьПохожиеДокументыОбИсполненииCheckEdit);
             ИмпортироватьДанныеЛК223 = new CheckEditDataSource(checkEditImport223LKInfo);
             ИмпортироватьДанныеЛК223ИзЛогов = new CheckEditDataSource(checkEditИмпортИзЛогов223);
