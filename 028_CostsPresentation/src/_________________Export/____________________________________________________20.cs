@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Costs.Controls;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
+using ПричинаВнесенияИзменений = Costs.Domain.ПГ20.ПричинаВнесенияИзменений;
 using JetBrains.Annotations;
 using Mirivex.Presentation.Mapping;
 

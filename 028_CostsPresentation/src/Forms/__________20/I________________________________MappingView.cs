@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
+using ПричинаВнесенияИзменений = Costs.Domain.ПГ20.ПричинаВнесенияИзменений;
 using Mirivex.UICommon;
 
 namespace Costs.Presentation.Forms.ПланГрафик20

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Costs.Domain.Services.Interfaces;
 using Mirivex.Domain;
-using Decree.DataContracts;
 
 namespace Costs.Presentation.Forms.СправочникКТРУ
 {

@@ -3,7 +3,6 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
     using System;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using Common;
     using Domain.ReadonlyСправочники;
     using Models;
     using Mirivex.Presentation;

@@ -7,7 +7,7 @@ namespace Costs.Presentation.Forms.Закупки.Лп
 	/// Same editing contract as the contract medicine view, but the fields come from the shared
 	/// medicine mapping view.
 	/// </summary>
-	public interface IЛекарственныйПрепаратEditView : IEditorView, UIMappings.IЛекарственныйПрепаратMappingView
+	public interface IЛекарственныйПрепаратEditView : IEditorView, global::Costs.Presentation.UIMappings.IЛекарственныйПрепаратMappingView
 	{
 		/// <summary>
 		/// Switches the form for a medicine loaded from the procurement portal.

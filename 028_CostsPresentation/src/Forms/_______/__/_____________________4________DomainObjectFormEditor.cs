@@ -5,6 +5,7 @@ using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Presentation.UIMappings;
 using Costs.Statistic;
+using static Costs.Statistic.StatisticEvents.UIUsage;
 using Mirivex.Clr;
 using Mirivex.Domain;
 using Mirivex.Presentation;
