@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Mirivex.UICommon;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
+using ПричинаВнесенияИзменений = Costs.Domain.ПГ20.ПричинаВнесенияИзменений;
 
 namespace Costs.Presentation.ПланГрафикЗакупокExport
 {

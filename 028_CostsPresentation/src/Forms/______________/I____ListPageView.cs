@@ -1,4 +1,3 @@
-using Decree.DataContracts;
 using System;
 using Mirivex.Domain;
 
