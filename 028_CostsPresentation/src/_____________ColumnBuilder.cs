@@ -46,7 +46,7 @@ namespace Costs.Presentation
 			// A year total column is added only when there is more than one period, e.g. four
 			// quarters give a total plus four columns.
 			if (элементыЛимита.Count() > 1)
-				this.columnBuilder.DecimalSumm("За год", x => valueAccessor(x, ЧастьГода.За_год));
+				this.columnBuilder.DecimalSumm("За год", x => valueAccessor(x, ЧастьГода.ВесьГод));
 
 			// The loop variable is captured per iteration, so each column reads its own period.
 			foreach(var лимит in элементыЛимита)
@@ -132,7 +132,7 @@ namespace Costs.Presentation
 		private string GetColumnNameЭлементЛимита(ЭлементЛимита элементЛимита)
 		{
 			// A whole-year element gets the same caption as the total column added above.
-			if (элементЛимита.ЧастьГода != ЧастьГода.За_год)
+			if (элементЛимита.ЧастьГода != ЧастьГода.ВесьГод)
 				return элементЛимита.ЧастьГода.GetDescription().UpperFirstChar();
 
 			return "За год";
