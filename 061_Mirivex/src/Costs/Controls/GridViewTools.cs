@@ -63,7 +63,7 @@ namespace Costs.Controls {
 			gridView.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
 		}
 
-		public static void OnDoubleClickRow(GridView gridView, Action action) {
+		public static void OnDoubleClickRow(this GridView gridView, Action action) {
 			gridView.DoubleClick += (sender, e)=> {
 				var mouseEventArgs = e as DXMouseEventArgs;
 				var gView = (sender as GridView);

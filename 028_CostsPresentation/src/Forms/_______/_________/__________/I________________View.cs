@@ -12,7 +12,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 	/// <summary>
 	/// интерфейс формы для ввода документа об оплате
 	/// </summary>
-	public interface IДокументОбОплатеView : IEditorView, UIMappings.IДокументОбОплатеMappingView
+	public interface IДокументОбОплатеView : IEditorView, Costs.Presentation.UIMappings.IДокументОбОплатеMappingView
 	{
 		/// <summary>
 		/// Returns the VAT calculation method field to its initial state.

@@ -70,7 +70,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             // The cast reaches the explicitly implemented member, which the view exposes only
             // through that interface.
             Bind(x => x.ИнформацияОбИсполненииComboItem, ((IИИДокументViewModelView)_view).ИнформацияОбИсполнении);
-            ComponentBind(x => x.Entity, new UIMappings.РасторжениеUIMapper(_view.РасторжениеMappingView));
+            ComponentBind(x => x.Entity, new Costs.Presentation.UIMappings.РасторжениеUIMapper(_view.РасторжениеMappingView));
         }
     }
 
@@ -209,7 +209,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
         protected override string EntityName => "Расторжение";
 
-        public UIMappings.IРасторжениеMappingView РасторжениеMappingView =>
+        public Costs.Presentation.UIMappings.IРасторжениеMappingView РасторжениеMappingView =>
             расторжениеControl;
     }
 }
