@@ -9,5 +9,10 @@ namespace Costs.ClientApi.Interfaces.WebViews.NmckDrugs
     {
         public NMCKDrugsCalculation Calculation { get; set; }
         public int Accuracy { get; set; }
+
+        /// <summary>
+        /// Address of the calculation's justification report.
+        /// </summary>
+        public string ReportUrl { get; set; }
     }
 }

@@ -113,7 +113,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
             return this;
         }
 
-        public PropertyInfoListBuilder<T> RegexGuessRule(string pattern, SearchLocation location)
+        public PropertyInfoListBuilder<T> RegexGuessRule(string pattern, SearchLocation location = SearchLocation.Header)
         {
             (location == SearchLocation.Header ? last.HeaderRules : last.DataRules).Add(GuessRuleFactory.CreateRegexRule(pattern));
             return this;

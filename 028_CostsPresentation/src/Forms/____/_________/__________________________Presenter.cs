@@ -92,7 +92,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
             // Barcodes take precedence: if either list holds a non-blank entry, the code-based
             // search is used even for the registry price source.
             bool hasBarcodes = HasBarcodes(args.Barcodes) || HasBarcodes(args.InterchangeableBarcodes);
-            if (args.PriceSource == ИсточникПредельнойЦены.РеестрПредельныхЦен && !hasBarcodes)
+            if (args.PriceSource == ИсточникПредельнойЦены.Grpoz && !hasBarcodes)
             {
                 // The remote call runs on a pool thread under ProgressForm.Wait, and the awaiting
                 // handler resumes afterwards to fill the view.
@@ -177,7 +177,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
                 selectedRow.ЛекарственныйПрепарат?.ЛекарственнаяФорма,
                 selectedRow.ЛекарственныйПрепарат?.НомерРегУдостоверения,
                 null,
-                ИсточникПредельнойЦены.РеестрПредельныхЦен,
+                ИсточникПредельнойЦены.Grpoz,
                 selectedRow.ЛекарственныйПрепарат?.ВзаимозаменяемыеЛекарстваСмннКоды,
                 selectedRow.ЛекарственныйПрепарат?.КодМНН,
                 selectedRow.ЛекарственныйПрепарат?.ШтрихкодAggregated,

@@ -55,7 +55,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
                 // kind and leaves every other source as it was.
                 view.Цены.Value = GetОчищенныеЦены(
                     стараяСтрока.GetValuableЦены()
-                                .Where(x => x.Источник == ИсточникЦены.Реестр)
+                                .Where(x => x.Источник == ИсточникЦены.РеестровыйНомер)
                                 .ToList());
             }
 
@@ -100,7 +100,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
                 // still holds five price entries.
                 работаемSтрокой.LoadЦены(
                     стараяСтрока.GetAllЦены()
-                        .Select(x => x?.Источник == ИсточникЦены.Реестр ? null : x)
+                        .Select(x => x?.Источник == ИсточникЦены.РеестровыйНомер ? null : x)
                         .FillGapsAndConcat(реестровыеЦены, null).ToList());
             }
             else
@@ -120,7 +120,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
         {
             // An empty calculation price is stored as 0 instead of null.
             return введенныеЦены.Select(
-                x => new ЦенаЛекарства(ИсточникЦены.Реестр)
+                x => new ЦенаЛекарства(ИсточникЦены.РеестровыйНомер)
                          {
                              Цена = x.ЦенаДляРасчета ?? 0,
                              КоммерческоеПредложение = x.Наименование,

@@ -190,7 +190,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 if (сумма > максимальнаяСуммаБезПредупрежденияПоПп620
                     && строки.Count(x => !string.IsNullOrEmpty(x.Код)) >= 2)
                 {
-                    isShow = строки.Any(x => !string.IsNullOrEmpty(x.Код) && x.КлассификаторКода == КлассификаторКода.Окпд2);
+                    isShow = строки.Any(x => !string.IsNullOrEmpty(x.Код) && x.КлассификаторКода == КлассификаторКода.ОКПД2);
                     if (!isShow)
                     {
                         // Failing the OKPD2 test, the warning still shows when the KTRU codes map

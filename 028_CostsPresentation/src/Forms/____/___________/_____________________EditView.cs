@@ -81,11 +81,11 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
             // already on.
             СпособРасчетаЦены.ValueSet += (s, e) =>
             {
-                if (!radioButtonAggTypeMin.Checked && СпособРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.РасчетМинимальнойЦены)
+                if (!radioButtonAggTypeMin.Checked && СпособРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.Минимум)
                 {
                     radioButtonAggTypeMin.Checked = true;
                 }
-                else if (!radioButtonPriceAggTypeAvg.Checked && СпособРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.РасчетСреднейЦены)
+                else if (!radioButtonPriceAggTypeAvg.Checked && СпособРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.Среднее)
                 {
                     radioButtonPriceAggTypeAvg.Checked = true;
                 }
@@ -100,16 +100,16 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
             // the two-way sync from looping.
             radioButtonAggTypeMin.CheckedChanged += (s, a) =>
             {
-                if (radioButtonAggTypeMin.Checked && СпособРасчетаЦены.Value != НМЦКАнализРынкаСпособРасчетаЦены.РасчетМинимальнойЦены)
+                if (radioButtonAggTypeMin.Checked && СпособРасчетаЦены.Value != НМЦКАнализРынкаСпособРасчетаЦены.Минимум)
                 {
-                    СпособРасчетаЦены.Value = НМЦКАнализРынкаСпособРасчетаЦены.РасчетМинимальнойЦены;
+                    СпособРасчетаЦены.Value = НМЦКАнализРынкаСпособРасчетаЦены.Минимум;
                 }
             };
             radioButtonPriceAggTypeAvg.CheckedChanged += (s, b) =>
             {
-                if (radioButtonPriceAggTypeAvg.Checked && СпособРасчетаЦены.Value != НМЦКАнализРынкаСпособРасчетаЦены.РасчетСреднейЦены)
+                if (radioButtonPriceAggTypeAvg.Checked && СпособРасчетаЦены.Value != НМЦКАнализРынкаСпособРасчетаЦены.Среднее)
                 {
-                    СпособРасчетаЦены.Value = НМЦКАнализРынкаСпособРасчетаЦены.РасчетСреднейЦены;
+                    СпособРасчетаЦены.Value = НМЦКАнализРынкаСпособРасчетаЦены.Среднее;
                 }
             };
         }

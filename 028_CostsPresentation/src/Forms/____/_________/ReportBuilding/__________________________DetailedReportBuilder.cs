@@ -163,7 +163,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ReportBuilding
             // Prices from contracts show their own trade name, form and dosage, or else the
             // contract's description. If both are empty, and for every other source, the name is
             // built from the position.
-            if (цена.Источник == ИсточникЦены.Контракт)
+            if (цена.Источник == ИсточникЦены.ИзКонтрактов)
             {
                 if(!string.IsNullOrEmpty(цена.ТорговоеНаименование))
                     return цена.ТорговоеНаименование + ", " + цена.DrugForm + ", "

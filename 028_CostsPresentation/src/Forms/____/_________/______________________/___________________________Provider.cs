@@ -9,6 +9,7 @@ using NMCKDrugInfoDto = Costs.ClientApi.Interfaces.WebViews.NmckDrugs.NMCKDrugIn
 using NMCKDrugsPropositionDto = Costs.ClientApi.Interfaces.WebViews.NmckDrugs.NMCKDrugsPropositionDto;
 using NMCKDrugsSpecificationDto = Costs.ClientApi.Interfaces.WebViews.NmckDrugs.NMCKDrugsSpecificationDto;
 using NMCKDrugsSupplyDto = Costs.ClientApi.Interfaces.WebViews.NmckDrugs.NMCKDrugsSupplyDto;
+using NMCKDrugsPackageConstants = Costs.ClientApi.Interfaces.WebViews.NmckDrugs.NMCKDrugsPackageConstants;
 using Costs.Presentation.Forms.НМЦК.Лекарства.Models;
 using Mirivex.Clr.Standard_1_2;
 using System;
@@ -76,7 +77,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИ�
 				// The minimum or mean of already rounded offer prices is rounded again to the same
 				// accuracy; an unknown aggregation type throws and aborts the whole calculation.
 				var value = drugItem.MarketAnalysisAggregationFunc switch {
-					AggregationFunc.Minimum => ценыПоаналогам.Min(x => x.Цена).RoundAwayFromZero(accuracy),
+					AggregationFunc.Min => ценыПоаналогам.Min(x => x.Цена).RoundAwayFromZero(accuracy),
 					AggregationFunc.Mean => ценыПоаналогам.Average(x => x.Цена).RoundAwayFromZero(accuracy),
 					_ => throw new Exception($"Тип {drugItem.MarketAnalysisAggregationFunc} не поддерживается")
 				};
@@ -104,7 +105,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИ�
 				// registrations.
 				var ценаПредельнаяПолучение = ценыПредельныеПолучение.OrderBy(ob => ob.РассчитаннаяЦенаЗаЕдиницу).First();
 				ценаПредельнаяПолучение.РассчитаннаяЦенаЗаЕдиницу = drugItem.CeilingPricesAggregationFunc switch {
-					AggregationFunc.Minimum => ценыПредельныеПолучение.Min(x => x.РассчитаннаяЦенаЗаЕдиницу.Truncate(accuracy)),
+					AggregationFunc.Min => ценыПредельныеПолучение.Min(x => x.РассчитаннаяЦенаЗаЕдиницу.Truncate(accuracy)),
 					AggregationFunc.Mean => ценыПредельныеПолучение.Average(x => x.РассчитаннаяЦенаЗаЕдиницу.Truncate(accuracy)),
 					_ => throw new Exception($"Тип {drugItem.CeilingPricesAggregationFunc} не поддерживается")
 				};
@@ -137,7 +138,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИ�
 			if (marketAnalysis.DrugsSupply == null) return null;
 			var ценаПоаналогу = marketAnalysis.DrugsSupply;
 			return new ЦенаЛекарства {
-				Источник = string.IsNullOrEmpty(ценаПоаналогу.SupplyId) ? ИсточникЦены.КоммерческоеПредложение : ИсточникЦены.КонтрактИзРеест,
+				Источник = string.IsNullOrEmpty(ценаПоаналогу.SupplyId) ? ИсточникЦены.ИзКП : ИсточникЦены.ИзЕИС,
 				Ндс = ценаПоаналогу.ValueAddedTax ?? 0,
 				Цена = GetDrugsSupplyUnitPrice(ценаПоаналогу, accuracy) ?? 0,
 				DrugForm = ценаПоаналогу.DrugForm,
@@ -224,9 +225,9 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИ�
 		/// </summary>
 		private КонтрактДляСредневзвешенной ParseWeighted(NMCKDrugsSpecificationDto weighted) {
 			switch (weighted.SpecificationSource) {
-				case NMCKDrugsSpecificationSourceEnum.Eis:
+				case NMCKDrugsSpecificationSourceEnum.FromEis:
 					return ParseEisContractWeighted(weighted);
-				case NMCKDrugsSpecificationSourceEnum.ContractRegistry:
+				case NMCKDrugsSpecificationSourceEnum.FromContractsRegistry:
 					return ParseDirectContractWeighted(weighted);
 				default:
 					throw new ArgumentOutOfRangeException();
@@ -262,8 +263,8 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИ�
 		private decimal? GetSpecificationSum(NMCKDrugsSpecificationDto specification) {
 			return GetUnitPrice(specification.ContractPrice(), specification.OkeiCode(),
 				specification.PackageQuantity(), specification.ValueAddedTax, specification.WholesaleAddition, specification.DosageUnitAmount,
-				specification.SpecificationSource == NMCKDrugsSpecificationSourceEnum.Eis && specification.EisSpec.IsPriceFromExecution,
-				specification.SpecificationSource == NMCKDrugsSpecificationSourceEnum.ContractRegistry);
+				specification.SpecificationSource == NMCKDrugsSpecificationSourceEnum.FromEis && specification.EisSpec.IsPriceFromExecution,
+				specification.SpecificationSource == NMCKDrugsSpecificationSourceEnum.FromContractsRegistry);
 		}
 
 		private ЛекарственныйПрепаратНмцкЛп ParseDrugInfo(NMCKDrugInfoDto drugInfo) {

@@ -158,7 +158,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
             var ценыРеестровые = row.РеестровыеЦены
                 .Where(x => x != null);
 
-            return ценыРеестровые.Any(x => !string.IsNullOrEmpty(x.РеестровыйНомерЦеныМедИзделия) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
+            return ценыРеестровые.Any(x => !string.IsNullOrEmpty(x.РеестровыйНомер) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
         }
     }
 
@@ -184,9 +184,9 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
             // A Kontur-sourced price is labelled with its EIS contract number, or empty when it
             // has none; any other source shows its commercial offer text, which may itself be
             // null.
-            if (price.Источник == ИсточникЦены.IsKontur)
+            if (price.Источник == ИсточникЦены.ИзЕИС)
             {
-                string registryNumberOrKpName = price.РеестровыйНомерЦеныМедИзделия;
+                string registryNumberOrKpName = price.РеестровыйНомер;
                 if (registryNumberOrKpName.IsNullOrEmpty())
                 {
                     return string.Empty;

@@ -58,11 +58,11 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Закупка�
       return positions.Select(s => new РеестроваяЦенаМедИзделия
       {
         Количество = s.MedSupply?.Quantity ?? 0,
-        РеестровыйНомерЦеныМедИзделия = s.MedSupply?.RegNumber,
+        РеестровыйНомер = s.MedSupply?.RegNumber,
         ЦенаИзКонтракта = s.MedSupply?.Price ?? 0,
         ЦенаБезНдс = s.MedSupply?.PriceWithoutVAT ?? 0,
         СтавкаНдс = РасчетНДСHelper.ЧислоСтавкойНдс(s.MedSupply?.VATRate),
-        Источник = string.IsNullOrEmpty(s.MedSupply?.SupplyId) ? ИсточникЦены.Внешний : ИсточникЦены.Гос,
+        Источник = string.IsNullOrEmpty(s.MedSupply?.SupplyId) ? ИсточникЦены.ИзКП : ИсточникЦены.ИзЕИС,
         КоммерческоеПредложение = string.IsNullOrEmpty(s.MedSupply?.SupplyId) ? columnInfos.Count >= s.ColumnNumber && s.ColumnNumber >= 1 ? columnInfos[s.ColumnNumber - 1].Name : string.Empty : string.Empty,
 
       }).ToList();
@@ -91,7 +91,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Закупка�
         case AggregationFunc.Max:
           return НМЦКМедИзделияСпособРасчетаЦены.Максимальное;
         case AggregationFunc.Min:
-          return НМЦКМедИзделияСпособРасчетаЦены.Минимальное;
+          return НМЦКМедИзделияСпособРасчетаЦены.Минимум;
         default:
           return НМЦКМедИзделияСпособРасчетаЦены.СПЗ;
       }
@@ -107,7 +107,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Закупка�
       {
         case НМЦКМедИзделияСпособРасчетаЦены.Максимальное: return AggregationFunc.Max;
         case НМЦКМедИзделияСпособРасчетаЦены.СПЗ: return AggregationFunc.Avg;
-        case НМЦКМедИзделияСпособРасчетаЦены.Минимальное: return AggregationFunc.Min;
+        case НМЦКМедИзделияСпособРасчетаЦены.Минимум: return AggregationFunc.Min;
         default: return AggregationFunc.Avg;
 
       }

@@ -23,10 +23,10 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
             // For an ЕИС contract, or any price with a registry number, the contract number is
             // shown, or empty text if there is none. The commercial offer is shown only when
             // neither holds.
-            if (price.Источник == Domain.РасчетНМЦК.ИсточникЦены.КонтрактЕИС ||
-                !string.IsNullOrEmpty(price.РеестровыйНомерКонтракта))
+            if (price.Источник == Domain.РасчетНМЦК.ИсточникЦены.ИзЕИС ||
+                !string.IsNullOrEmpty(price.РеестровыйНомер))
             {
-                string номерКонтракта = price.РеестровыйНомерКонтракта;
+                string номерКонтракта = price.РеестровыйНомер;
                 if (!номерКонтракта.IsNullOrEmpty())
                     return $"Контракт в ЕИС \r\n{номерКонтракта}";
                 else

@@ -51,9 +51,9 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
                 Дата = дата.ToStringRuFormat(),
                 НазваниеЗакупки = названиеЗакупки,
                 ХарактеристикиОбъектовЗакупки = характеристикиОбъектовЗакупки,
-                СредняяЦенаЗаголовок = способРасчетаЦены == НМЦКАнализРынкаСпособРасчетаЦены.СреднееАрифметическое ? "Средняя цена (руб.)" : "Минимальная цена (руб.)",
+                СредняяЦенаЗаголовок = способРасчетаЦены == НМЦКАнализРынкаСпособРасчетаЦены.Среднее ? "Средняя цена (руб.)" : "Минимальная цена (руб.)",
                 НМЦКЗакупки = Math.Round(rows.Sum(x => x.GetНМЦК(СпособРасчетаЦены).GetValueOrDefault()), 2, MidpointRounding.AwayFromZero),
-                РасчетВыполненВСоответствииСРекомендациями = СпособРасчетаЦены == НМЦКАнализРынкаСпособРасчетаЦены.СреднееАрифметическое
+                РасчетВыполненВСоответствииСРекомендациями = СпособРасчетаЦены == НМЦКАнализРынкаСпособРасчетаЦены.Среднее
                     ? "Расчет выполнен в соответствии с Методическими рекомендациями, утвержденными приказом МЭР РФ от 02.10.2013 №567"
                     : ""
             };
@@ -99,8 +99,8 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
             var columnCostDetail2 = ОбоснованиеНМЦКАнализРынкаReportSettings.GetRegistryNumberOrKpNameInReport(row.РеестровыеЦены.ElementAtOrDefault(1));
             var columnCostDetail3 = ОбоснованиеНМЦКАнализРынкаReportSettings.GetRegistryNumberOrKpNameInReport(row.РеестровыеЦены.ElementAtOrDefault(2));
             var columnDopCostDeatil = row.РеестровыеЦены.Skip(3).Select(x => ОбоснованиеНМЦКАнализРынкаReportSettings.GetRegistryNumberOrKpNameInReport(x));
-            var columnCoeficientVar = row.GetКоэффициентВариации().GetValueOrDefault();
-            var columnDeviationRule = row.GetСреднееКвадратичноеОтклонение().GetValueOrDefault();
+            var columnCoeficientVar = row.КоэффициентВариации.GetValueOrDefault();
+            var columnDeviationRule = row.СреднееКвадратичноеОтклонение.GetValueOrDefault();
             var columnAggregatedCost = row.GetAggregatedPrice(СпособРасчетаЦены).GetValueOrDefault();
             var columnCode = row.Код;
             var columnNMCK = row.GetНМЦК(СпособРасчетаЦены).GetValueOrDefault();
@@ -139,7 +139,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
         }
         private bool HasРеестровыеНомераИлиРеквизитыКП(СтрокаРасчетаНМЦКАнализРынка row)
         {
-            return row.РеестровыеЦены.Where(x => x != null).Any(x => !string.IsNullOrEmpty(x.РеестровыйНомерКонтракта) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
+            return row.РеестровыеЦены.Where(x => x != null).Any(x => !string.IsNullOrEmpty(x.РеестровыйНомер) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
         }
     }
 }

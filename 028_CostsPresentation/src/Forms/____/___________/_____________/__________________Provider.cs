@@ -27,9 +27,9 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Закупк�
                                       НаименованиеТРУ   = x.Name,
                                       ЕдиницаИзмерения  = new ЕдиницаИзмерения(x.Okei?.Code, x.Okei?.Name),
                                       РеестровыеЦены    = x.Propositions.Where(e => e != null).Select(p => new РеестроваяЦенаАнализРынка {
-                                          Источник                = string.IsNullOrEmpty(p.Supply?.SupplyId) ? ИсточникЦены.ВнутреннийИсточник : ИсточникЦены.ВнешнийИсточник,
+                                          Источник                = string.IsNullOrEmpty(p.Supply?.SupplyId) ? ИсточникЦены.ИзКП : ИсточникЦены.ИзЕИС,
                                           Цена                    = CalcedPrice(p.Supply),
-                                          РеестровыйНомерКонтракта = p.Supply?.RegNumber
+                                          РеестровыйНомер = p.Supply?.RegNumber
                                       }).ToList(),
                                       ProcurementPreparationPositionId = x.ProcurementPreparationPositionId
                                   }).ToList();
@@ -74,12 +74,12 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Закупк�
         public НМЦКАнализРынкаСпособРасчетаЦены GetСпособРасчетаЦены() {
             // With no calculation, and for any aggregation other than median, the price method
             // falls back to the arithmetic mean.
-            if (_nmckStoreModel?.Calculation == null) return НМЦКАнализРынкаСпособРасчетаЦены.СредняяАрифметическаяЦена;
+            if (_nmckStoreModel?.Calculation == null) return НМЦКАнализРынкаСпособРасчетаЦены.Среднее;
 
             return _nmckStoreModel.Calculation.AggregationFunc switch {
-                AggregationFunc.Average => НМЦКАнализРынкаСпособРасчетаЦены.СредняяАрифметическаяЦена,
+                AggregationFunc.Avg => НМЦКАнализРынкаСпособРасчетаЦены.Среднее,
                 AggregationFunc.Median => НМЦКАнализРынкаСпособРасчетаЦены.МедианнаяЦена,
-                _ => НМЦКАнализРынкаСпособРасчетаЦены.СредняяАрифметическаяЦена,
+                _ => НМЦКАнализРынкаСпособРасчетаЦены.Среднее,
             };
         }
 
