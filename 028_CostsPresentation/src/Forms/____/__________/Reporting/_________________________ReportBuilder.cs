@@ -21,6 +21,10 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
         private НМЦКМедИзделияСпособРасчетаЦены СпособРасчетаЦены { get; }
 
         private string названиеЗакупкиДляОтчета;
+        /// <summary>
+        /// The minimum-price method, the one the recommendations line of the report refers to.
+        /// </summary>
+        private readonly НМЦКМедИзделияСпособРасчетаЦены methodOfMinPrice = НМЦКМедИзделияСпособРасчетаЦены.Минимум;
 
         public ОбоснованиеНМЦКМедИзделияReportBuilder(DateTime дата, string названиеЗакупки, string характеристикиОбъектовЗакупки,
             ICollection<СтрокаРасчетаНМЦКМедИзделия> rows, НМЦКМедИзделияСпособРасчетаЦены способРасчетаЦены,
