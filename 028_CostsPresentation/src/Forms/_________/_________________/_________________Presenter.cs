@@ -15,7 +15,7 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
         public static PresenterId PresenterIdConstant { get; internal set; } = new StringPresenterId(nameof(РасшифровкаЛимитаPresenter));
 
         private readonly IView _view;
-        private readonly Func<ИЗакупкаEditor> _закупкаEditorProvider;
+        private readonly Func<IЗакупкаEditor> _закупкаEditorProvider;
         private АналитикаЭкономияRecordDto _record;
 
         public bool UseDeferredLoad { get; set; }
@@ -29,7 +29,7 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
         /// <summary>
         /// Each purchase opened asks the provider for a new editor instance.
         /// </summary>
-        public РасшифровкаЛимитаPresenter(IView view, Func<ИЗакупкаEditor> закупкаEditorProvider)
+        public РасшифровкаЛимитаPresenter(IView view, Func<IЗакупкаEditor> закупкаEditorProvider)
         {
             _view = view;
             _закупкаEditorProvider = закупкаEditorProvider;
