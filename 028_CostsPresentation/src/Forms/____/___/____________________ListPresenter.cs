@@ -67,6 +67,19 @@ namespace Costs.Presentation.Forms.НМЦК.ПВХ
         }
 
         /// <summary>
+        /// A chosen kind fills the row's weighted price and its localization and inflation
+        /// coefficients from the kind.
+        /// </summary>
+        private void ВидМедИзделияChoosed(object row, ВидМедИзделия вид)
+        {
+            if (!(row is DomainObjectRow<СтрокаРасчетаНМЦКПвх> constructor) || вид == null)
+                return;
+            constructor.SetCellValueState("Средневзвешенная цена", new ColumnValueState<decimal?>(вид.СредневзвешеннаяЦена));
+            constructor.SetCellValueState("Коэф. локализации", new ColumnValueState<decimal?>(вид.КоэффициентЛокализации));
+            constructor.SetCellValueState("Коэф. инфляции", new ColumnValueState<decimal?>(вид.КоэффициентИнфляции));
+        }
+
+        /// <summary>
         /// A copied row gets its inflation coefficient set to 1.04.
         /// </summary>
         protected override void SetupCopyRow(IObjectConstructor<СтрокаРасчетаНМЦКПвх> constructor)
