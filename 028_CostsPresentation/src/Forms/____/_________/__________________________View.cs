@@ -77,6 +77,43 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
             this.неподходящиеКонтрактыGridView.DoubleClicked += НеподходящиеКонтрактыGridView_DoubleClick;
         }
 
+        /// <summary>
+        /// Columns of the suitable contracts: the contract, the drug and its price (in the
+        /// calculation's precision); rows are checked to take part in the calculation.
+        /// </summary>
+        private void InitColumnsПодходящие(Costs.Domain.РасчетНМЦК.Лекарства.IТочностьРасчетаНМЦК точность)
+        {
+            подходящиеКонтрактыGridView.Init(CreateContractColumns(точность), x => x.Index, true);
+        }
+
+        /// <summary>
+        /// The unsuitable contracts show the same columns plus the reason they do not fit.
+        /// </summary>
+        private void InitColumnsНеПодходящие(Costs.Domain.РасчетНМЦК.Лекарства.IТочностьРасчетаНМЦК точность)
+        {
+            неподходящиеКонтрактыGridView.Init(CreateContractColumns(точность)
+                .String("Причина", x => x.Element.ПричинаПочемуНеПодходит).Width(250), x => x.Index, true);
+        }
+
+        private static Mirivex.Controls.GroupList.ColumnBuilder<ListElement<СпецификацияКонтрактаДляНМЦК>> CreateContractColumns(Costs.Domain.РасчетНМЦК.Лекарства.IТочностьРасчетаНМЦК точность)
+        {
+            return new Mirivex.Controls.GroupList.ColumnBuilder<ListElement<СпецификацияКонтрактаДляНМЦК>>()
+                .String("Реестровый номер контракта", x => x.Element.РеестровыйНомерКонтракта).Width(170)
+                .Date("Дата заключения", x => x.Element.ДатаЗаключенияКонтракта)
+                .String("Лекарственный препарат", x => x.Element.ЛекарственныйПрепарат).Width(250)
+                .String("МНН", x => x.Element.НаименованиеМНН).Width(150)
+                .String("Торговое наименование", x => x.Element.ТН).Width(150)
+                .String("Дозировка", x => x.Element.Дозировка)
+                .String("Лекарственная форма", x => x.Element.ЛекФорма)
+                .String("Упаковка", x => x.Element.Упаковка)
+                .Decimal("Количество в упаковке", x => x.Element.КоличествоВУпаковке)
+                .Decimal("Количество", x => x.Element.Количество)
+                .Object("Единица измерения", x => x.Element.ЕдиницаИзмерения)
+                .Decimal("Цена за единицу", x => x.Element.ЦенаЗаЕдиницу, Costs.Domain.РасчетНМЦК.Лекарства.IТочностьРасчетаНМЦКExtension.GetFormatPlaceholder(точность))
+                .Decimal("Ставка НДС", x => x.Element.СтавкаНДС)
+                .Decimal("Оптовая надбавка", x => x.Element.ОптоваяНадбавка);
+        }
+
         public IDataSource<string> НаименованиеТРУ { get; private set; }
 
         public DataSourceWrapperBad<string, Mirivex.Controls.КлассификаторSelectSingleControl> ОКПД2Wrapper { get; private set; }
