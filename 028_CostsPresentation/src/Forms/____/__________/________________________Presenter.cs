@@ -65,7 +65,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             {
                 // With no existing price, the dialog starts a new one sourced from entered
                 // details, so closing it yields a new price rather than null.
-                startValue = new РеестроваяЦенаМедИзделия {Источник = ИсточникЦены.Реквизиты};
+                startValue = new РеестроваяЦенаМедИзделия {Источник = ИсточникЦены.вручную};
             }
             view.SetValue(startValue);
 
@@ -80,7 +80,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             {
                 result = null;
             }
-            else if (startValue.Источник == ИсточникЦены.ИзФайлаРеестровойЦены)
+            else if (startValue.Источник == ИсточникЦены.ИзExcel)
             {
                 result = startValue;
             }
@@ -92,7 +92,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 // VAT or an empty string.
                 startValue.ЦенаИзКонтракта = view.ЦенаЗаЕдиницу.IsValid ? view.ЦенаЗаЕдиницу.Value.GetValueOrDefault() : 0;
                 startValue.ЦенаБезНдс = view.ЦенаДляРасчета.IsValid ? view.ЦенаДляРасчета.Value : null;
-                startValue.СтавкаНдс = view.СтавкиНдс.IsValid ? view.СтавкиНдс.Value : СтавкиНДС.Ставки0Процентов;
+                startValue.СтавкаНдс = view.СтавкиНдс.IsValid ? view.СтавкиНдс.Value : СтавкиНДС._0;
                 startValue.КоммерческоеПредложение = view.КоммерческоеПредложение.IsValid ? view.КоммерческоеПредложение.Value : string.Empty;
                 startValue.Количество = view.Количество.IsValid ? view.Количество.Value : 0;
                 result = startValue;
