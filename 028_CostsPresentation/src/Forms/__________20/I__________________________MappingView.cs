@@ -19,7 +19,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20
         IDataSource<int> Номер { get; }
         IDataSource<ISet<ПланОплатыПГ>> ПланОплаты { get; }
         IDataSource<ISet<ОКПД2ППГ20>> ОКПД2 { get; }
-        IDataSource<ПричинаВнесенияИзменений?> ПричинаВнесенияИзменений { get; }
+        IDataSource<Costs.Domain.ПГ20.ПричинаВнесенияИзменений?> ПричинаВнесенияИзменений { get; }
         IDataSource<ТипИзмененияПпг?> ТипИзменения { get; }
         /// <summary>
         /// These three flags are nullable bool, so "not set" is kept apart from false;

@@ -20,7 +20,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20
         IDataSource<ISet<ПланОплатыОсобойППГ>> ПланОплаты { get; }
         IDataSource<ТипИзмененияПпг?> ТипИзменения { get; }
 
-        IDataSource<ПричинаВнесенияИзменений?> ПричинаВнесенияИзменений { get; }
+        IDataSource<Costs.Domain.ПГ20.ПричинаВнесенияИзменений?> ПричинаВнесенияИзменений { get; }
 
         IDataSource<bool> ЦентрализованнаяЗакупка { get; }
 

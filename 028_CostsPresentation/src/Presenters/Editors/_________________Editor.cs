@@ -11,7 +11,6 @@ using Costs.Domain;
 using Costs.Domain.ПланыОплат;
 using Costs.Presentation.Forms.Закупки.Извещения;
 using Costs.Presentation.UIMappings;
-using Utils;
 
 namespace Costs.Presentation.Presenters.Editors
 {

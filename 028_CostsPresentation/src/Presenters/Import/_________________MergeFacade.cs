@@ -2,12 +2,9 @@ namespace Costs.Presentation.Presenters.Import
 {
     using System;
     using ClientApi;
-    using Decrees;
     using Domain.Interfaces;
-    using Infrastructure.Интерфейсы;
     using Mirivex.Controls;
     using Presentation.Forms.ПланГрафик20.ЗагрузкаИзЕис;
-    using Utility;
 
     /// <summary>
     /// Asks the user how to merge an ЕИС schedule into the local one, then runs the chosen merger

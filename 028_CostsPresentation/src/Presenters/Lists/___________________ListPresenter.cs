@@ -467,7 +467,7 @@ namespace Costs.Presentation.Presenters.Lists
 		/// incoming order is kept and isChanged is true. An empty sequence matches the first
 		/// branch, so it returns an empty list with false.
 		/// </summary>
-		protected override (IList<СпецификацияЗакупки> spec, bool isChanged) SortItemsBeforeSet(IEnumerable<СпецификацияЗакупки> спецификации)
+		protected override (IList<СпецификацияЗакупки> items, bool sortByComparer) SortItemsBeforeSet(IEnumerable<СпецификацияЗакупки> спецификации)
 		{
 			//Если у всех спецификаций равен нулю порядок сортировки, устанавливем сортировку по сиду
 			if (спецификации.All(c => c.Order == 0))

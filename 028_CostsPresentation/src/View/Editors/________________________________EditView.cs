@@ -89,7 +89,7 @@ namespace Costs.Presentation.View.Editors
       };
 
       ТипИзменения = new EnumDataSource<ТипИзмененияПпг>(comboBoxEditТипИзменения, true);
-      ПричинаВнесенияИзменений = new EnumDataSource<ПричинаВнесенияИзменений>(comboBoxEditПричинаИзменений, true);
+      ПричинаВнесенияИзменений = new EnumDataSource<Costs.Domain.ПГ20.ПричинаВнесенияИзменений>(comboBoxEditПричинаИзменений, true);
       ЦентрализованнаяЗакупка = new CheckEditDataSource(централизованнаяЗакупкаcheckEdit);
       УполномоченнаяОрганизацияЦентрализованнойЗакупкиWrapper = new DataSourceWrapperBad<ОрганизаторТоргов, DXLookupControlОрганизаторТоргов>(
           уполномоченнаяОрганизацияЦентрализованнойЗакупкиLookup
@@ -115,7 +115,7 @@ namespace Costs.Presentation.View.Editors
 
     public IDataSource<ТипИзмененияПпг?> ТипИзменения { get; private set; }
 
-    public IDataSource<ПричинаВнесенияИзменений?> ПричинаВнесенияИзменений { get; private set; }
+    public IDataSource<Costs.Domain.ПГ20.ПричинаВнесенияИзменений?> ПричинаВнесенияИзменений { get; private set; }
 
     public IDataSource<bool> ЦентрализованнаяЗакупка { get; private set; }
 

@@ -2,7 +2,6 @@ using Costs.Domain.ПГ20;
 using Mirivex.Controls.DXGrid;
 using Mirivex.Controls.GroupList;
 using Mirivex.UICommon;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Costs.Presentation.View.ListControls
@@ -14,37 +13,19 @@ namespace Costs.Presentation.View.ListControls
     {
     }
 
-    public class ОсобыеЗакупкиListControl : DXValueObjectListControl<ОсобаяЗакупкаПланаГрафикаЗакупок>, IОсобыеЗакупкиListControl
+    public partial class ОсобыеЗакупкиListControl
     {
-        private IContainer components;
-
-        public ОсобыеЗакупкиListControl()
+        /// <summary>
+        /// Колонки списка; Init строит их до того, как у сетки появятся колонки.
+        /// </summary>
+        private ColumnBuilder<ListElement<ОсобаяЗакупкаПланаГрафикаЗакупок>> GetColumnBuilder(IDataSource<int> год, Infrastructure.Настройки.IModuleSettings settings)
         {
-            InitializeComponent();
-
-            var builder = new ColumnBuilder<ListElement<ОсобаяЗакупкаПланаГрафикаЗакупок>>()
+            return new ColumnBuilder<ListElement<ОсобаяЗакупкаПланаГрафикаЗакупок>>()
                 .Int("Номер", x => x.Element.Номер).SortByDefault(SortOrder.Ascending)
                 .String("Реестровый номер", x => x.Element.РеестровыйНомер)
                 .String("ИКЗ", x => x.Element.Икз)
                 .String("Наименование объекта закупки", x => x.Element.НаименованиеОбъектаЗакупки).Width(400)
                 .Int("Год размещения извещения", x => x.Element.ГодРазмещенияИзвещения);
-
-            InitGrid(builder, true);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        private void InitializeComponent()
-        {
-            components = new Container();
-            AutoScaleMode = AutoScaleMode.Font;
         }
     }
 }
