@@ -29,7 +29,7 @@ namespace Costs.Presentation.ColumnBuilders
                     .Place(ColumnPlacement.Left)
                 .Int("Идентификатор позиции", x => x.ПозицияЭЭ.Id).Width(140).Place(ColumnPlacement.Left)
                 .String("Название", x => x.ПозицияЭЭ.НаименованиеОбъектаЗакупки).Width(300)
-                .String("Уникальный номер позиции в плане-графике", x => x.ПозицияЭЭ.РеестровыйНомерППГ).HideByDefault()
+                .String("Уникальный номер позиции в плане-графике", x => x.ПозицияЭЭ.РеестровыйНомер).HideByDefault()
                 .String("Сравнение с ЕИС", x => x.СравнениеСЕИС).SortByDefault(System.Windows.Forms.SortOrder.Descending)
                 .Enum("Тип изменения", x => x.ТипИзменения)
                 .StringFunc("Причина изменений", x => x.ПричинаИзменений?.GetDescription())
@@ -94,7 +94,7 @@ namespace Costs.Presentation.ColumnBuilders
                 Object("Единица измерения", x => x.Element.ЕдиницаИзмерения).
                 Object("Категория расходов", x => x.Element.КатегорияРасходов).ShowIf(moduleSettings.КатегорииРасходов).HideByDefault().
                 String("ОКПД2/КТРУ", x => x.Element.ИспользуетсяОКПД2 ? x.Element.ОКПД  : (x.Element.ИспользуетсяКТРУ ? $"{x.Element.КТРУ}" : null)).
-                Bool("Мед. изд.", x => (int)x.Element.МедИзделие == (int)ПодвидЛекарственногоСредства.МедицинскоеИзделие).
+                Bool("Мед. изд.", x => x.Element.МедИзделие == МедИзделиеEnum.МедИзделие).
                     HideByDefault().
                 StringFunc("ОКПД2 (Описание)", x => x.Element.ИспользуетсяОКПД2 ? getОкпд2Описание(x.Element.ОКПД) : null).
                     HideByDefault().

@@ -27,7 +27,7 @@ namespace Costs.Presentation.EntityUrlHelper
         {
             // For 223-FZ, a blank contract number gives the contract search link rather than the
             // contract card, which would be empty.
-            if (dto.Закон == Закон.Закон223ФЗ)
+            if (dto.Закон == Закон.ФЗ_223)
             {
                 return !string.IsNullOrWhiteSpace(dto.Реестровый_номер_контракта)
                     ? GetКонтракт223Url(dto.Реестровый_номер_контракта)
@@ -59,7 +59,7 @@ namespace Costs.Presentation.EntityUrlHelper
         /// </summary>
         public static string GetИзвещениеUrl(string реестровый_номер_закупки_на_ООС, СпособЗакупки способ_закупки)
         {
-            if (способ_закупки?.Закон == Закон.Закон44)
+            if (способ_закупки?.Закон == Закон.ФЗ_44)
             {
                 // When the method has no portal codes, the path segment is empty and the link
                 // contains a double slash.
@@ -67,7 +67,7 @@ namespace Costs.Presentation.EntityUrlHelper
                        + реестровый_номер_закупки_на_ООС;
             }
 
-            if (способ_закупки?.Закон == Закон.Закон223ФЗ)
+            if (способ_закупки?.Закон == Закон.ФЗ_223)
             {
                 return "https://zakupki.gov.ru/223/purchase/public/purchase/info/common-info.html?regNumber=" + реестровый_номер_закупки_на_ООС;
             }
@@ -80,11 +80,11 @@ namespace Costs.Presentation.EntityUrlHelper
         /// </summary>
         public static string GetCostsServiceSearchUrl(string реестровый_номер_закупки_на_ООС, Закон закон)
         {
-            if (закон == Закон.Закон44)
+            if (закон == Закон.ФЗ_44)
             {
                 return "http://orgsearch.example/Organizations?SearchString=" + реестровый_номер_закупки_на_ООС;
             }
-            if (закон == Закон.Закон223ФЗ)
+            if (закон == Закон.ФЗ_223)
             {
                 return "http://orgsearch.example/Organizations223?SearchString=" + реестровый_номер_закупки_на_ООС;
             }

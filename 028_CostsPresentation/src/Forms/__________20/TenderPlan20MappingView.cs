@@ -27,7 +27,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20
                 Bind(x => x.ДатаУтвержденияБазовойВерсии, view.ДатаУтвержденияБазовойВерсии);
                 Bind(x => x.Заказчик, view.Заказчик);
 				Bind(x => x.НормативноПравовойАкт, view.НормативноПравовойАктПланаГрафика);
-				Bind(x => x.РеестровыйНомерПГ, view.РеестровыйНомерПГ);
+				Bind(x => x.РеестровыйНомер, view.РеестровыйНомерПГ);
 				Bind(x => x.Утвердил, view.Утвердил);
 				Bind(x => x.Позиции, view.Позиции);
 				Bind(x => x.ОсобыеЗакупки, view.ОсобыеЗакупки);
@@ -51,7 +51,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20
         {
             Bind(x => x.ГодРазмещенияИзвещения, view.ГодРазмещенияИзвещения);
             Bind(x => x.Номер, view.Номер);
-            Bind(x => x.РеестровыйНомерППГ, view.НомерППГ);
+            Bind(x => x.РеестровыйНомер, view.НомерППГ);
             Bind(x => x.Икз, view.Икз);
             Bind(x => x.ПланыОплаты, view.ПланОплаты);
             // ConstBind writes this type into every mapped special purchase, so one mapper serves
@@ -60,7 +60,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20
             // Only the reason and type of change come from the view; version and comment are bound
             // to dummy sources holding null, and the include flag to a bool default (false), so
             // the form never sets them.
-            ComponentBind(x => x.ИнформацияОбИзменении, z =>
+            this.ComponentBind(x => x.ИнформацияОбИзменении, z =>
             {
                 z.Bind(x => x.ВерсияПланГрафика, new DummyDataSource<int?>(null));
                 z.Bind(x => x.КомментарийКИзменению, new DummyDataSource<string>(null));
@@ -91,8 +91,8 @@ namespace Costs.Presentation.Forms.ПланГрафик20
             Bind(x => x.ГодРазмещенияИзвещения, view.ГодРазмещенияИзвещения);
             // The view's number field feeds the position's ordinal within the schedule, not the
             // registry number bound next.
-            Bind(x => x.ПорядковыйНомерВПГ, view.Номер);
-            Bind(x => x.РеестровыйНомерППГ, view.РеестровыйНомерППГ);
+            Bind(x => x.Номер, view.Номер);
+            Bind(x => x.РеестровыйНомер, view.РеестровыйНомерППГ);
             Bind(x => x.Икз, view.Икз);
             Bind(x => x.ПланыОплаты, view.ПланОплаты);
             Bind(x => x.ОКПД2, view.ОКПД2);
@@ -105,7 +105,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20
             Bind(x => x.УполномоченнаяОрганизацияЦентрализованнойЗакупки, view.УполномоченнаяОрганизацияЦентрализованнойЗакупки);
             // Same change-info binding as for special purchases: version and comment stay null and
             // the include flag false.
-            ComponentBind(x => x.ИнформацияОбИзменении, z =>
+            this.ComponentBind(x => x.ИнформацияОбИзменении, z =>
             {
                 z.Bind(x => x.ВерсияПланГрафика, new DummyDataSource<int?>(null));
                 z.Bind(x => x.КомментарийКИзменению, new DummyDataSource<string>(null));

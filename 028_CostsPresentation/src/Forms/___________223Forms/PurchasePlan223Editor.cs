@@ -212,7 +212,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
 		protected override void CorrectNewEntity(ПланЗакупок223 entity)
 		{
 			entity.ОтчетныйГод++;
-			entity.РеестровыйНомерПЗ223 = null;
+			entity.РеестровыйНомер = null;
 			foreach (var позицияПланаЗакупок223 in entity.Позиции)
 			{
 				foreach (var планОплаты in позицияПланаЗакупок223.ПланыОплат)
@@ -254,7 +254,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
 		{
 
 			var dictionarySpoosbies =
-				_cпособЗакупкиService.GetAll().Where(c => c.Закон == Mirivex.Domain.Standard_1_2.Закон.Закон223).Select(c => c.Наименование).ToList();
+				_cпособЗакупкиService.GetAll().Where(c => c.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223).Select(c => c.Наименование).ToList();
 
 			foreach (var спосоЗакупкиUI in allLots
 				.Select(c => c.СпособРазмещения)
@@ -266,7 +266,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
 				{
 					var spoccby = new СпособЗакупки();
 					spoccby.Наименование = спосоЗакупкиUI;
-					spoccby.Закон = Mirivex.Domain.Standard_1_2.Закон.Закон223;
+					spoccby.Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_223;
 					spoccby.Перманентный = false;
 					_cпособЗакупкиService.Add(spoccby);
 

@@ -46,7 +46,7 @@ namespace Costs.Presentation.Presenters.Editors
         {
             // Only a brand new plan gets defaults; edited or copied plans keep their year and
             // period amounts.
-            if (Mode == EditorMode.Add && AddMode == EditorAddMode.Create)
+            if (Mode == EditorMode.Add && AddMode == EditorAddMode.Add)
             {
                 view.Год.Value = DateTime.Today.Year;
                 view.СуммыПоПериодам.Value = new List<ЭлементЛимита>();
@@ -102,7 +102,7 @@ namespace Costs.Presentation.Presenters.Editors
         {
             var validationResult = base.ExtraValidation(entity);
             // A missing code only adds a warning, so saving is not blocked by it.
-            if (законProvider() == Закон.Закон44ФЗ && entity.КБК == null)
+            if (законProvider() == Закон.ФЗ_44 && entity.КБК == null)
             {
                 validationResult.AddWarning("КБК должен быть указан");
             }

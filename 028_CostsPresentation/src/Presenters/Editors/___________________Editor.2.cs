@@ -133,7 +133,7 @@ namespace Costs.Presentation.Presenters.Editors
         {
             var validationResult = base.ExtraValidation(entity);
             // Under law F94 a missing budget code is only a warning, so saving is not blocked.
-            if (законProvider() == Закон.F94 && entity.КБК == null)
+            if (законProvider() == Закон.ФЗ_94 && entity.КБК == null)
                 validationResult.AddWarning("КБК должен быть указан");
             return validationResult;
         }

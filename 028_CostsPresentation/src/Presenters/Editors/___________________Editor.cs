@@ -206,7 +206,7 @@ namespace Costs.Presentation.Presenters.Editors
 			}
 
 			var isПрямойДоговор = ЕдинственныйПоставщикHelper.IsПрямойДоговор(закупкаProvider());
-			if (способЗакупки?.Закон == Закон.Фз223 && !isПрямойДоговор)
+			if (способЗакупки?.Закон == Закон.ФЗ_223 && !isПрямойДоговор)
 			{
 				return false;
 			}
@@ -245,7 +245,7 @@ namespace Costs.Presentation.Presenters.Editors
 			{
 				// Quantity as text is offered only outside Фз44, and only for works or services.
 				view.SetПереключательКоличествоТекстомVisible(
-					способЗакупки?.Закон != Закон.Фз44 &&
+					способЗакупки?.Закон != Закон.ФЗ_44 &&
 					view.ТипОбъектаЗакупки.IsValid && (
 						view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Работа
 						|| view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Услуга)

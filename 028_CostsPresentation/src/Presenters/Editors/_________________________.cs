@@ -52,8 +52,8 @@ namespace Costs.Presentation.Presenters.Editors
         /// </summary>
         public static IList<ЗаказчикInfoAggregated> AggregateЗаказчикиСОднимиИннКпп(IEnumerable<ЗаказчикInfo> заказчикиСОднимиИннКпп)
         {
-            var все44 = заказчикиСОднимиИннКпп.Where(x => x.Закон == Закон.Fz44).Distinct().ToSet();
-            var все223 = заказчикиСОднимиИннКпп.Where(x => x.Закон == Закон.Fz223).ToSet();
+            var все44 = заказчикиСОднимиИннКпп.Where(x => x.Закон == Закон.ФЗ_44).Distinct().ToSet();
+            var все223 = заказчикиСОднимиИннКпп.Where(x => x.Закон == Закон.ФЗ_223).ToSet();
 
 
             var list = new List<ЗаказчикInfoAggregated>();
@@ -68,7 +68,7 @@ namespace Costs.Presentation.Presenters.Editors
         {
             var list = new List<ЗаказчикInfoAggregated>();
             var key = new { заказчикInfo.Заказчик.ИНН, заказчикInfo.Заказчик.КПП };
-            if (заказчикInfo.Закон == Закон.Fz44)
+            if (заказчикInfo.Закон == Закон.ФЗ_44)
             {
                 // Inside a group every entry already shares the pair, so this filter matters only
                 // when the method is called directly.
@@ -84,7 +84,7 @@ namespace Costs.Presentation.Presenters.Editors
                     list.Add(new ЗаказчикInfoAggregated(заказчикInfo.CreateCopy()));
                 }
             }
-            else if (заказчикInfo.Закон == Закон.Fz223)
+            else if (заказчикInfo.Закон == Закон.ФЗ_223)
             {
                 if (!всеПо44.Any(x => x.Заказчик.ИНН == key.ИНН && x.Заказчик.КПП == key.КПП))
                     list.Add(new ЗаказчикInfoAggregated(заказчикInfo.CreateCopy()));
@@ -100,7 +100,7 @@ namespace Costs.Presentation.Presenters.Editors
                 // Each merged row takes the ИКО of its law-223 match, which is what tells the
                 // duplicated rows apart.
                 copy.Заказчик.ИКО = з223.Заказчик.ИКО;
-                yield return new ЗаказчикInfoAggregated(copy, new[] { Закон.Fz44, Закон.Fz223 });
+                yield return new ЗаказчикInfoAggregated(copy, new[] { Закон.ФЗ_44, Закон.ФЗ_223 });
             }
         }
 

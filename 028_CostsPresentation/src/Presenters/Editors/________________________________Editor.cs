@@ -52,7 +52,7 @@ namespace Costs.Presentation.Presenters.Editors
 			var результат = икзGenerator.Generate(editedEntity);
 			if (!ИКЗ.IsParsableИКЗ(результат) || !ИКЗ.IsParsableИКЗ(editedEntity.Икз)) return;
 			// The comparison also depends on whether a schedule registry number is set.
-			var result = ИКЗППГ20.Parse(результат).НадоМенятьИКЗ(ИКЗППГ20.Parse(editedEntity.Икз), !string.IsNullOrEmpty(editedEntity.РеестровыйНомерППГ));
+			var result = ИКЗППГ20.Parse(результат).НадоМенятьИКЗ(ИКЗППГ20.Parse(editedEntity.Икз), !string.IsNullOrEmpty(editedEntity.РеестровыйНомер));
 			if (result.Equal) return;
 			// The stored code is replaced only when the user chooses to change it.
 			if (messageView.Question(result.Message, "", "Изменить", "Продолжить без изменения"))
@@ -117,7 +117,7 @@ namespace Costs.Presentation.Presenters.Editors
 				initialYearNumber = (view.ГодРазмещенияИзвещения.Value, view.Номер.Value);
 				ПересчитатьИКЗИОтправитьВоView();
 			}
-			if (Mode == EditorMode.AddNew) ПересчитатьНомерПозицииСУчетомГода();
+			if (Mode == EditorMode.Add) ПересчитатьНомерПозицииСУчетомГода();
 
 			// This handler is added after the one above, so the number is recalculated after the
 			// code is, and it recalculates the code again itself.

@@ -17,7 +17,7 @@ namespace Costs.Presentation.Presenters.Import
         public ОсобаяПозицияKey(ОсобаяЗакупкаПланаГрафикаЗакупок x)
         {
             ИКЗ = x.Икз;
-            НомерППГ = x.РеестровыйНомерППГ;
+            НомерППГ = x.РеестровыйНомер;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 namespace Costs.Presentation.Presenters.Import
 {
     using System;
+    using System.Linq;
     using ClientApi;
     using Domain.Interfaces;
     using Mirivex.Controls;
