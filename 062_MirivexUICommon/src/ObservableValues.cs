@@ -7,7 +7,8 @@ namespace Mirivex.UICommon
   public enum DictionaryMode
   {
     Dictionary,
-    Lookup
+    Lookup,
+    SingleEntity
   }
 
   /// <summary>

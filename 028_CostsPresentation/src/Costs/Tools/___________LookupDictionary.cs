@@ -91,10 +91,10 @@ namespace Costs.Tools
         {
             switch (args.КлассификаторType)
             {
-                case КлассификаторTypeEnum.КТРУ:
+                case КлассификаторTypeEnum.ПоискКтру:
                     StartLookup(ктруPresenterProvider, new List<IЭлементСправочника>(), args.Code);
                     break;
-                case КлассификаторTypeEnum.ОКПД2:
+                case КлассификаторTypeEnum.Окпд2:
                     StartLookup(окпдPresenterProvider, 
                         new List<IЭлементСправочника> { _окпд2Service.Actual.GetЭлемент(args.Code) }, 
                         "");

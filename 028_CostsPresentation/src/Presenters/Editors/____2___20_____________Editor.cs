@@ -36,7 +36,7 @@ namespace Costs.Presentation.Presenters.Editors
         /// </summary>
         private void View_OpenКлассификаторClicked(object sender, OpenКлассификаторEventArgs e)
         {
-            if (e.КлассификаторType == КлассификаторTypeEnum.КТРУ)
+            if (e.КлассификаторType == КлассификаторTypeEnum.ПоискКтру)
             {
                 messageView.Info("Выбор КТРУ не поддерживается данной сущностью");
             }
@@ -64,7 +64,7 @@ namespace Costs.Presentation.Presenters.Editors
         public ОКПД2ППГ20 StartAdd()
         {
             Mode = EditorMode.Add;
-            AddMode = EditorAddMode.Default;
+            AddMode = EditorAddMode.Add;
 
             view.PrepareView();
             view.ShowModal();
@@ -99,7 +99,7 @@ namespace Costs.Presentation.Presenters.Editors
         public ОКПД2ППГ20 StartAddOnBase(ОКПД2ППГ20 entity)
         {
             Mode = EditorMode.Add;
-            AddMode = EditorAddMode.AddOnBase;
+            AddMode = EditorAddMode.Copy;
 
             SelectElementAndStart(entity);
 

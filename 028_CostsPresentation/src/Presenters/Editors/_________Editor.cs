@@ -84,9 +84,9 @@ namespace Costs.Presentation.Presenters.Editors
             // else gets the 10 versus 12 digit hint.
             switch (args.GuessSupplierType())
             {
-                case SupplierType.Ип:
+                case SupplierType.IndividualPersonRF:
                     break;
-                case SupplierType.Юл:
+                case SupplierType.LegalEntityRF:
                     if (!view.КПП.IsValid)
                     {
                         view.КПП.ShowUserValidationResult();
@@ -232,17 +232,17 @@ namespace Costs.Presentation.Presenters.Editors
 
         private bool IsРФ(IDataSource<ГосударствоПоставщика> государство)
         {
-            return государство.IsValid && государство.Value == ГосударствоПоставщика.РФ;
+            return государство.IsValid && государство.Value == ГосударствоПоставщика.РоссийскаяФедерация;
         }
 
         private bool IsБеларусь(IDataSource<ГосударствоПоставщика> государство)
         {
-            return государство.IsValid && государство.Value == ГосударствоПоставщика.Беларусь;
+            return государство.IsValid && государство.Value == ГосударствоПоставщика.РеспубликаБеларусь;
         }
 
         private bool IsКазахстан(IDataSource<ГосударствоПоставщика> государство)
         {
-            return государство.IsValid && государство.Value == ГосударствоПоставщика.Казахстан;
+            return государство.IsValid && государство.Value == ГосударствоПоставщика.РеспубликаКазахстан;
         }
     }
 }

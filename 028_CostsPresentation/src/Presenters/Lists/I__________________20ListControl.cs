@@ -14,7 +14,8 @@ namespace Costs.Presentation.Presenters.Lists
     public interface IПозицииПланГрафика20ListControl :
         IValidableListControl<ПозицияПланаГрафикаЗакупок>,
         IValueObjectListView<ПозицияПланаГрафикаЗакупок>,
-        IValidableListControlBehavior
+        IValidableListControlBehavior,
+        System.ComponentModel.ISynchronizeInvoke
     {
         event EventHandler RefreshClick;
         event EventHandler РедактироватьНесколькоClick;

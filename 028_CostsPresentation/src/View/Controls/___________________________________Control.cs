@@ -3,6 +3,7 @@ using System.Linq.Expressions;
 using DevExpress.XtraTab;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls.ControlWrappers;
+using DateTimeWrappers = Mirivex.Controls.ControlWrappers.DateTimeWrappers;
 using Mirivex.Presentation.DataSources;
 using Costs.Domain.Изменения;
 using Mirivex.UICommon;

@@ -36,7 +36,7 @@ namespace Costs.Presentation.View.Editors
 			InitializeComponent();
 			// This must follow InitializeComponent, because the text box is created there and is
 			// null before it.
-			Название = new StringDataSource((Control)(object)названиеTextBox, false);
+			Название = new StringDataSource(названиеTextBox, false);
 		}
 
 		protected override string EntityName => "Подразделение";

@@ -30,7 +30,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
             {
                 // Each set flag is expanded and NoError is dropped. The remaining descriptions are
                 // joined, so two flags give "first<separator>second".
-                var errors = EnumHelper<Errors>.EnumerateFlags(_rowErrorsDictionary[rowIndex]).Except(Errors.NoError.AsEnumerable())
+                var errors = EnumHelper<Errors>.EnumerateFlags(_rowErrorsDictionary[rowIndex]).Except(Errors.Нет.AsEnumerable())
                     .Select(e => e.GetDescription());
 
                 return string.Join(_separator, errors);

@@ -68,7 +68,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
     private void ПозицияПланаЗакупок223EditViewShown(object sender, EventArgs e)
     {
       // Only new positions get a number here. Edited positions keep theirs.
-      if (Mode != EditorMode.AddNew)
+      if (Mode != EditorMode.Add)
       {
         return;
       }
