@@ -134,6 +134,9 @@ namespace Costs.Domain.Контракты
         [Description("22%")]
         [EisCode("R22")]
         _22 = 7,
+        [Description("Расчетная")]
+        [EisCode("Расчетная")]
+        Расчетная0 = 8,
     }
 
     public enum СторонаКонтракта
@@ -180,6 +183,8 @@ namespace Costs.Domain.Контракты
         Услуга = 3,
         [Description("Набор товаров")]
         НаборТоваров = 4,
+        [Description("Научное исследование")]
+        НаучноеИсследование = 5,
     }
 
     /// <summary>
@@ -204,6 +209,8 @@ namespace Costs.Domain.Контракты
         [Description("Результат экспертизы")]
         [Mirivex.Clr.Standard_1_2.ElementOrder(Order = 5)]
         РезультатЭкпертизы = 3,
+        [Description("Служебный файл")]
+        Служебный = 4,
     }
 
     public enum ТипЦеныКонтракта
@@ -212,6 +219,10 @@ namespace Costs.Domain.Контракты
         МаксимальнаяЦена = 0,
         [Description("Ориентировочная цена контракта")]
         ОриентировочнаяЦена = 1,
+        [Description("Цена контракта известна")]
+        Известная = 2,
+        [Description("Единичная расценка")]
+        ЕдиничнаяРасценка = 3,
     }
 
     /// <summary>

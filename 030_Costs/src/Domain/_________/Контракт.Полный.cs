@@ -137,6 +137,15 @@ namespace Costs.Domain.Контракты
 
 		public virtual ICollection<СпецификацияКонтракта> Спецификации { get; set; } = new List<СпецификацияКонтракта>();
 
+		/// <summary>
+		/// Контракт на поставку лекарственных препаратов: есть спецификация с препаратом. Без
+		/// спецификаций признак не определен.
+		/// </summary>
+		public virtual bool? СЛекарственнымПрепаратом =>
+			Спецификации == null || Спецификации.Count == 0
+				? (bool?)null
+				: Спецификации.Any(x => x != null && x.СпецификацияСЛекарственнымПрепаратом());
+
 		public virtual ICollection<ПланОплатыКонтракта> ExplicitSpecifiedПланОплаты { get; set; } = new List<ПланОплатыКонтракта>();
 
 		public virtual ICollection<ДопСоглашение> ДопСоглашения { get; set; } = new List<ДопСоглашение>();
@@ -256,6 +265,14 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
+		/// Whether any specification of the contract is a drug's.
+		/// </summary>
+		public virtual bool GetСодержитЛП()
+		{
+			return Спецификации.WithEnumerable().Any(x => x.СпецификацияСЛекарственнымПрепаратом());
+		}
+
+		/// <summary>
 		/// The sum before the supplementary agreements: the one given by hand, else the current sum.
 		/// </summary>
 		public virtual decimal GetНачальнаяСуммаКонтракта()
@@ -289,6 +306,38 @@ namespace Costs.Domain.Контракты
 			Спецификации.Add(спецификация);
 			return this;
 		}
+
+		/// <summary>
+		/// Replaces the specifications read from the EIS: null counts as empty and null items are
+		/// dropped; an existing collection is cleared and refilled rather than replaced.
+		/// </summary>
+		public virtual void SetСпецификации(IEnumerable<СпецификацияКонтракта> specs)
+		{
+			var list = (specs ?? Enumerable.Empty<СпецификацияКонтракта>()).Where(x => x != null).ToList();
+			if (Спецификации == null)
+			{
+				Спецификации = list;
+				return;
+			}
+			Спецификации.Clear();
+			foreach (var item in list)
+			{
+				Спецификации.Add(item);
+			}
+		}
+
+		/// <summary>
+		/// The explicit payment plans, created empty when missing.
+		/// </summary>
+		public virtual ICollection<ПланОплатыКонтракта> EnsureExplicitSpecifiedПланОплаты()
+		{
+			return ExplicitSpecifiedПланОплаты ?? (ExplicitSpecifiedПланОплаты = new List<ПланОплатыКонтракта>());
+		}
+
+		/// <summary>
+		/// The single-supplier reason code read from the EIS foundation (not stored).
+		/// </summary>
+		public virtual string SingleCustomerReasonCode { get; set; }
 
 		public virtual decimal? CalcЗначениеНДСВРубляхПоСпецификациям()
 		{
