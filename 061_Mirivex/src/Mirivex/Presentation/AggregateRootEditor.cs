@@ -312,6 +312,26 @@ namespace Mirivex.Presentation
             return true;
         }
 
+        /// <summary>
+        /// As AutoSave, and hands out what the service said about the entity when it refused it.
+        /// </summary>
+        protected bool AutoSave(out ValidationResult validationResult)
+        {
+            _log.Debug("AutoSave of {0}", _viewName);
+
+            T entity = GetEntityFromUI();
+            var result = SaveEntityToService(entity, true);
+            validationResult = result.GetValidationResult();
+            if (result.IsFail)
+            {
+                return false;
+            }
+
+            ReloadEntity();
+
+            return true;
+        }
+
         private bool EntityWasNotChanged()
         {
             _log.Debug("        private bool EntityWasNotChanged()\r\n of {0}", _viewName);

@@ -214,6 +214,18 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
         }
 
         /// <summary>
+        /// Rows match when all but their prices match (the searched row is a copy, so the
+        /// reference differs): number, name, quantity, codes and unit.
+        /// </summary>
+        private static bool EqualsБезЦен(СтрокаРасчетаНМЦКАнализРынка x, СтрокаРасчетаНМЦКАнализРынка y)
+        {
+            if (x == null || y == null)
+                return ReferenceEquals(x, y);
+            return x.ПорядковыйНомер == y.ПорядковыйНомер && x.НаименованиеТРУ == y.НаименованиеТРУ && x.Количество == y.Количество
+                   && x.ОКПД2 == y.ОКПД2 && x.КТРУ == y.КТРУ && Equals(x.ЕдиницаИзмерения, y.ЕдиницаИзмерения);
+        }
+
+        /// <summary>
         /// Callback from the registry supplier search. It replaces the row that matches
         /// стараяСтрока, ignoring prices, at the same position; otherwise it appends. A non-empty
         /// name and the quantity are taken from the old row, so the search result does not
@@ -364,7 +376,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
             var result = ValidateRowBase(row);
 
             // Нужно выводить предупреждение, если коэффициент вариации превышает 33%.
-            var коэффициентВариации = row.GetКоэффициентВариации();
+            var коэффициентВариации = row.КоэффициентВариации;
             if (коэффициентВариации > коэффициентВариациипоСТ31446)
                 result.AddWarning("Коэффициент вариации превышает 33%. \nРекомендуем использовать цены, более близкие по значению (приказ МЭР РФ от 2.10.2013 N 567)");
 

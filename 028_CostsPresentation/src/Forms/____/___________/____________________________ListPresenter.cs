@@ -126,33 +126,33 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
                     .WidthByDefault(200)
                 .CalcDecimal(
                     "Средняя цена", 
-                    x => x.GetСредняяЦена())
+                    x => x.СредняяЦена)
                         .Bold()
-                        .VisibleIf(() => способРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.StatGkf)
+                        .VisibleIf(() => способРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.Среднее)
                         .WidthByDefault(105)
                 .CalcDecimal(
                     "Минимальная цена",
-                    x => x.GetМинимальнаяЦена())
+                    x => x.МинимальнаяЦена)
                         .Bold()
-                        .VisibleIf(() => способРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.StatMin)
+                        .VisibleIf(() => способРасчетаЦены.Value == НМЦКАнализРынкаСпособРасчетаЦены.Минимум)
                         .WidthByDefault(105)
                 .CalcDecimal(
                     "Среднее квадратичное отклонение",
                     x =>
                     {
-                        var value = x.GetСреднееКвадратичноеОтклонение();
+                        var value = x.СреднееКвадратичноеОтклонение;
                         if (value == null)
                             return null;
                         // Rounds to two places away from zero, so 2.345 becomes 2.35. A null is
                         // returned before this so the cell stays empty instead of showing 0.
-                        return Math.Round(x.GetСреднееКвадратичноеОтклонение() ?? 0, 2, MidpointRounding.AwayFromZero);
+                        return Math.Round(x.СреднееКвадратичноеОтклонение ?? 0, 2, MidpointRounding.AwayFromZero);
                     })
                         .Bold()
                 .CalcDecimal(
                     "Коэффициент вариации",
-                    x => x.GetКоэффициентВариации())
+                    x => x.КоэффициентВариации)
                         .Bold()
-                        .CellBackColorIf(Color.Orange, x => x.GetКоэффициентВариации() > 33)
+                        .CellBackColorIf(Color.Orange, x => x.КоэффициентВариации > 33)
                 .CalcDecimal(
                     "НМЦК",
                     x =>
