@@ -147,6 +147,19 @@ namespace Costs.Domain.РасчетНМЦК.Лекарства
 		}
 		public bool? ЯвляетсяЖНВЛП { get; set; }
 
+		public СтрокаРасчетаНМЦКДляЛекарств()
+		{
+		}
+
+		/// <summary>
+		/// A row of the given calculation that rounds with the given precision.
+		/// </summary>
+		public СтрокаРасчетаНМЦКДляЛекарств(РасчетНМЦКДляЛекарств parent, IТочностьРасчетаНМЦК точность)
+		{
+			Parent = parent;
+			SetТочность(точность);
+		}
+
 		public void SetТочность(IТочностьРасчетаНМЦК точностьProvider)
 		{
 			_точностьРасчетаНМЦКForced = точностьProvider;
