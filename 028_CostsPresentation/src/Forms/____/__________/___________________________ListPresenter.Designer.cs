@@ -147,7 +147,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                     return $"{реестроваяЦена.ЦенаБезНдс:#0.00}";
                 }, реестроваяЦенаEditorProvider)
                 .Decimal("Количество", x => x.Количество, 11)
-                .Enum(NdsColumnCaption, x => x.Ндс, x => x == СтавкиНДС.БезНДС, null, false, () => СтавкиНДС._20)
+                .Enum<СтавкиНДС>(NdsColumnCaption, x => x.Ндс, x => x == СтавкиНДС.БезНДС, null, false, () => СтавкиНДС._20)
                 .Lookup("Единица измерения", x => x.ЕдиницаИзмерения, 
                   () => new SimpleItemsOrganizer<ЕдиницаИзмерения>().Sort(okeiService.GetЕдиницаИзмеренияList()), 
                   единицаИзмеренияLookupDictionaryProvider,true)
@@ -156,7 +156,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                     .VisibleIf(() => способРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.Среднее)
                     .WidthByDefault(105)
                 .CalcDecimal("Минимальная цена", x => x.МинимальнаяЦенаБезНдсОкругленная).Bold()
-                    .VisibleIf(() => способРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.СчитатьКакМинимальнуюСРаспределением)
+                    .VisibleIf(() => способРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.Минимум)
                     .WidthByDefault(105)
                 .CalcDecimal("Средневзвешенная цена", x => x.СредневзвешеннаяЦенаБезНдсОгругленная).Bold()
                     .VisibleIf(() => способРасчетаЦены.Value == НМЦКМедИзделияСпособРасчетаЦены.Средневзвешенная)
@@ -167,7 +167,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 .Bold()
                 .CalcDecimal("Коэффициент вариации", x => x.КоэффициентВариации).Bold()
                 .CellBackColorIf(Color.Orange, x => x.КоэффициентВариации > 33)
-                .CalcDecimal("НМЦК", x => x.GetНМЦК(способРасчетаЦены.Value) != null ? x.GetНМЦК(способРасчетаЦены.Value).Value : (decimal?)null, "{0:#0.00}").Summary().Bold();
+                .CalcDecimal("НМЦК", x => x.GetНМЦК(способРасчетаЦены.Value) != null ? x.GetНМЦК(способРасчетаЦены.Value).Value : (decimal?)null, format: "{0:#0.00}").Summary().Bold();
 
 
             способРасчетаЦены.ValueChanged += (s, e) =>
