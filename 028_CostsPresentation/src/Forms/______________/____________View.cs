@@ -123,6 +123,24 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 				спрокОкпдList.OrderBy(x => x.Код).Select(x => $"{x.Код} - {x.Значение}").ToArray();
 		}
 
+		/// <summary>
+		/// Characteristics of the entry, one row each: name, values, unit and whether it must be applied.
+		/// With none the grid is hidden and the empty item shows in its place.
+		/// </summary>
+		private void InitХарактеристики(Costs.Domain.ReadonlyСправочники.КТРУ parentKtru)
+		{
+			var характеристики = (parentKtru.Характеристики ?? new List<ХарактеристикаКТРУЭлементСправочника>()).ToList();
+			ControlHelper.SetVisible(layoutControlItemКтруGrid, характеристики.Any());
+			ControlHelper.SetVisible(layoutControlItemХарактеристикНет, !характеристики.Any());
+			характеристикиGridView.Init(new Mirivex.Controls.GroupList.ColumnBuilder<ХарактеристикаКТРУЭлементСправочника>()
+				.String("Наименование характеристики", x => x.Наименование).Width(250)
+				.String("Значение характеристики", x => string.Join("; ", (x.Значения ?? new List<ЗначениеХарактеристикиКТРУЭлементСправочника>()).Select(v => v.ЗначениеБезЕдиницИзмерения()))).Width(250)
+				.String("Единица измерения", x => ЕдиницыИзмеренияИзЗначений(x))
+				.String("Обязательна к применению", x => x.ОбязательнаКПрименению ? "Да" : "Нет"),
+				x => x.Код);
+			характеристикиGridView.AddItems(характеристики);
+		}
+
 		private string ЕдиницыИзмеренияИзЗначений(ХарактеристикаКТРУЭлементСправочника x)
 		{
 			return x?.Значения?.FirstOrDefault()?.ЕдиницаИзмерения?.Наименование ?? "";
