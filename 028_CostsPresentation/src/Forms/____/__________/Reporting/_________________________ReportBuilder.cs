@@ -21,6 +21,10 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
         private НМЦКМедИзделияСпособРасчетаЦены СпособРасчетаЦены { get; }
 
         private string названиеЗакупкиДляОтчета;
+        /// <summary>
+        /// The minimum-price method, the one the recommendations line of the report refers to.
+        /// </summary>
+        private readonly НМЦКМедИзделияСпособРасчетаЦены methodOfMinPrice = НМЦКМедИзделияСпособРасчетаЦены.Минимум;
 
         public ОбоснованиеНМЦКМедИзделияReportBuilder(DateTime дата, string названиеЗакупки, string характеристикиОбъектовЗакупки,
             ICollection<СтрокаРасчетаНМЦКМедИзделия> rows, НМЦКМедИзделияСпособРасчетаЦены способРасчетаЦены,
@@ -158,7 +162,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
             var ценыРеестровые = row.РеестровыеЦены
                 .Where(x => x != null);
 
-            return ценыРеестровые.Any(x => !string.IsNullOrEmpty(x.РеестровыйНомерЦеныМедИзделия) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
+            return ценыРеестровые.Any(x => !string.IsNullOrEmpty(x.РеестровыйНомер) || !string.IsNullOrEmpty(x.КоммерческоеПредложение));
         }
     }
 
@@ -184,9 +188,9 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
             // A Kontur-sourced price is labelled with its EIS contract number, or empty when it
             // has none; any other source shows its commercial offer text, which may itself be
             // null.
-            if (price.Источник == ИсточникЦены.IsKontur)
+            if (price.Источник == ИсточникЦены.ИзЕИС)
             {
-                string registryNumberOrKpName = price.РеестровыйНомерЦеныМедИзделия;
+                string registryNumberOrKpName = price.РеестровыйНомер;
                 if (registryNumberOrKpName.IsNullOrEmpty())
                 {
                     return string.Empty;
