@@ -81,7 +81,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
 		{
 			switch (e.Next)
 			{
-				case TabOnEditorEnum.DescriptiveData:
+				case PurchasePlan223ViewTabs.Общее:
 					UpdateИтоговыеПоказатели();
 					break;
 			}
@@ -268,7 +268,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
 					spoccby.Наименование = спосоЗакупкиUI;
 					spoccby.Закон = Mirivex.Domain.Standard_1_2.Закон.ФЗ_223;
 					spoccby.Перманентный = false;
-					_cпособЗакупкиService.Add(spoccby);
+					_cпособЗакупкиService.Add(spoccby, true);
 
 					dictionarySpoosbies.Add(спосоЗакупкиUI);
 				}
