@@ -61,7 +61,7 @@ namespace Costs.Presentation.Presenters.Editors
                 if (string.IsNullOrEmpty(inn))
                     throw new Exception("Заполните поле ИНН");
                 
-                ИННHelper.ПроверитьИНН(inn, выдатьИсключение: true);
+                ИННHelper.ПроверитьИНН(inn, throwOnError: true);
             }
             catch (Exception ex)
             {
