@@ -16,7 +16,6 @@ using Costs.Tools.CustomizableImportFromExcel;
 using Costs.Statistic;
 
 namespace Costs.Presentation.View.Dictionary {
-    using Domain.Settings;
 
     public class ПоставщикDictionaryPresenter : ModalItemEditorDictionaryPresenter<Поставщик> 
     {
