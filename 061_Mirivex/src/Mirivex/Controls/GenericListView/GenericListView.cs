@@ -54,12 +54,25 @@ namespace Mirivex.Controls.GenericListView
             Height = 520;
         }
 
-        public void Setup(ColumnBuilder<T> columnBuilder, Func<T, object> idAccessor, bool multiselect)
+        public void Setup(ColumnBuilder<T> columnBuilder, Func<T, object> idAccessor, bool multiselect = false)
         {
             this.idAccessor = idAccessor ?? (x => x);
             multiSelect = multiselect;
             gridView.Init(columnBuilder, this.idAccessor, multiselect, true);
         }
+
+        /// <summary>
+        /// The columns are added to a new builder by the given function.
+        /// </summary>
+        public void Setup(Func<ColumnBuilder<T>, ColumnBuilder<T>> columns, Func<T, object> idAccessor, bool multiselect = false)
+        {
+            Setup(columns(new ColumnBuilder<T>()), idAccessor, multiselect);
+        }
+
+        /// <summary>
+        /// This dialog has no separate list of the chosen rows, so the value is only kept.
+        /// </summary>
+        public bool ShowSelection { get; set; }
 
         public string Caption
         {
