@@ -45,7 +45,7 @@ namespace Costs.Presentation.View.ListControls
 
             // Ordinary positions and total positions are combined before aggregation, so each
             // budget-code row sums both kinds.
-            var all = пг.GetВсегоПоКБК_Позиции().Concat(пг.GetВсегоПоКБК_ИтоговыеПозиции());
+            var all = АгрегатПланаГрафикаЗакупокCalculator.GetВсегоПоКБК_Позиции(пг).Concat(АгрегатПланаГрафикаЗакупокCalculator.GetВсегоПоКБК_ИтоговыеПозиции(пг));
             // The running index from Select becomes the row key given to Init (x => x.Index), so
             // keys follow the order of the aggregated result.
             var res = АгрегатПланаГрафикаЗакупокCalculator
