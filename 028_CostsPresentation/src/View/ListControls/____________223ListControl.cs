@@ -11,6 +11,7 @@ using Mirivex.UICommon;
 using DevExpress.Utils.Extensions;
 using Costs.Infrastructure.Настройки;
 using Mirivex.Controls.GroupList;
+using Mirivex.Clr;
 
 namespace Costs.Presentation.View.ListControls
 {
