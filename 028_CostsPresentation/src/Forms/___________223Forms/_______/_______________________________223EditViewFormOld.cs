@@ -179,7 +179,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
 
         public СпецификацииПозицииПланаЗакупок223ListPresenter(IСпецификацииПозицииПланаЗакупок223ListControl listView,
             System.Func<IModalExtendedEditor<СпецификацияПозицииПланаЗакупок223>> editorProvider) :
-            base(listView, () => editorProvider(), allowAddNew: true)
+            base(listView, () => editorProvider(), allowUpdate: true)
         {
             this.listView = listView;
             // The control's refresh is forwarded through RefreshClicked so that subscribers to the
