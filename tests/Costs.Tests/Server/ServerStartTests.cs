@@ -27,6 +27,10 @@ namespace Costs.Tests.Server
         public readonly string DbName = "costs_test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         public readonly string BaseUrl;
         public readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromMinutes(2) };
+        /// <summary>The server's container (what its controllers and background tasks resolve).</summary>
+        public readonly UnityContainer Container = new UnityContainer();
+        /// <summary>The outside-services stand-in the server's service addresses point at.</summary>
+        public readonly ExternalServices.ExternalServicesHost Outside;
         private readonly CostsService service;
 
         public ServerFixture()
@@ -46,6 +50,8 @@ namespace Costs.Tests.Server
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             BaseUrl = $"http://localhost:{port}/";
+            Http.BaseAddress = new Uri(BaseUrl);
+            Outside = ExternalServices.ExternalServicesHost.Start(FreePort());
 
             var log = new Costs.Infrastructure.NLogLogger("server-tests");
             // the server's own NH configuration, pointed at the test database
@@ -53,10 +59,28 @@ namespace Costs.Tests.Server
             builder.ConnectionString = Socket + "Database=" + DbName;
             var uowFactory = new Costs.NH.NHUnitOfWorkFactory(builder.Build(), log);
 
-            var container = new UnityContainer();
-            service = new CostsService(port, uowFactory, log, container, new UnityCostsDiContainer(container),
+            service = new CostsService(port, uowFactory, log, Container, new UnityCostsDiContainer(Container),
                 new ServiceStarterParameters(5, 60, 10, 60) { NotStart = true }, null, dontRunBackgroundTasks: true);
+            // the test host has no app.config: the outside-service addresses go to the stand-in, as the shipped config has them
+            var options = (Costs.Server.Core.CostsServerOptions)Container.Resolve<Costs.Server.ICostsServerOptions>();
+            var outside = Outside.BaseUrl + "/";
+            options.ImportersServiceUrl = options.KtruUrl = options.DrugsUrl = options.DrugsPricesUrl = options.DrugsSupplierServiceUrl =
+                options.OKPDSuppliersServiceUrl = options.OKPDSearchServiceUrl = options.SuppliersSearchServiceUrl =
+                options.TZSearchServiceUrl = options.StandartContractsUrl = options.LeadsServicesUrl =
+                options.PaperDocsGeneratorServiceUrl = options.ScanRecognitionServiceUrl = options.LicenseCheckerUrl =
+                options.CostsAuthServiceUrl = options.BackupStorageServiceUrl = options.ExternalConfigsUrl = outside;
+            options.UpdateInfoServerURLCosts = outside + "updates/updateinfo.xml";
+            options.EEOnlineBaseUrl = options.EEOnlineRusBaseUrl = outside + "eeo/";
             service.Start();
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public JToken Get(string path)
@@ -80,6 +104,7 @@ namespace Costs.Tests.Server
         public void Dispose()
         {
             service.Dispose();
+            Outside.Dispose();
             using (var conn = new MySqlConnection(Socket))
             {
                 conn.Open();

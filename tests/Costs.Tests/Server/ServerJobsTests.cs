@@ -1,0 +1,172 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using Costs.ClientApi.ServerInteraction.Services;
+using Costs.ClientApi.ServerInteraction.Services.Interfaces;
+using Costs.Domain;
+using Costs.Domain.ПГ20;
+using Costs.Domain.Закупки;
+using Costs.Domain.ИнтеграцияООС;
+using Costs.NetUtils;
+using Mirivex.Excel;
+using Xunit;
+
+namespace Costs.Tests.Server
+{
+    /// <summary>
+    /// The server's jobs S05-S13 through its HTTP API, each called the way the client's remote services call it,
+    /// over the in-process server of <see cref="ServerFixture"/> (its outside-service addresses point at the stand-in).
+    /// </summary>
+    public class ServerJobsTests : IClassFixture<ServerFixture>
+    {
+        private readonly ServerFixture server;
+
+        public ServerJobsTests(ServerFixture server) => this.server = server;
+
+        private Заказчик AddCustomer(string инн)
+        {
+            var заказчик = new Заказчик("ГБУЗ «Больница " + инн + "»") { ИНН = инн, КПП = "770101001" };
+            var added = new ЗаказчикRemoteService(server.Http).Add(заказчик, true);
+            Assert.False(added.IsFail, ((global::Mirivex.Clr.Standard.ValidationResult)added.GetValidationResults()).ErrorsToString());
+            return заказчик;
+        }
+
+        [Fact]
+        public void S05_funding_source_added_through_the_api_reads_back_and_a_second_of_the_same_name_is_refused()
+        {
+            var service = new ИсточникФинансированияRemoteService(server.Http);
+            var источник = new ИсточникФинансирования("Бюджет города (тест)");
+
+            var added = service.Add(источник, true);
+
+            Assert.False(added.IsFail);
+            Assert.Equal("Бюджет города (тест)", service.Get(источник.Id).Наименование);
+            Assert.Contains(service.GetAll(), x => x.Id == источник.Id);
+            Assert.True(service.Add(new ИсточникФинансирования("Бюджет города (тест)"), true).IsFail);
+        }
+
+        [Fact]
+        public void S06_purchase_saved_through_the_api_reads_back_by_its_new_id()
+        {
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First();
+            var service = new ЗакупкаRemoteService(server.Http);
+            var закупка = new Закупка(способ, AddCustomer("7714000006"));
+            закупка.SetРеестровыйНомерЗакупки("0773300002026000999");
+
+            var saved = service.Save(закупка, true);
+
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            Assert.True(saved.Закупка.Id > 0);
+            Assert.Equal("0773300002026000999", service.Get(saved.Закупка.Id).GetРеестровыйНомерЗакупки());
+        }
+
+        [Fact]
+        public void S07_plan_schedule_added_through_the_api_reads_back()
+        {
+            var service = new TenderPlan20RemoteService(server.Http);
+            var план = new ПланГрафикЗакупок { Год = 2026, РеестровыйНомер = "202603731000000001", Заказчик = AddCustomer("7714000007") };
+
+            Assert.False(service.Add(план, true).IsFail);
+
+            var прочитан = service.Get(план.Id);
+            Assert.Equal(2026, прочитан.Год);
+            Assert.Equal("202603731000000001", прочитан.РеестровыйНомер);
+        }
+
+        [Fact]
+        public void S08_customer_card_is_loaded_from_eis_data_by_its_registry_number()
+        {
+            var заказчик = new ЗагрузкаЗаказчикаService(server.Http).SearchByRegNum("07731000000").Result;
+
+            Assert.Equal("7714510321", заказчик.ИНН);
+            Assert.Equal("770101001", заказчик.КПП);
+        }
+
+        [Fact]
+        public void S09_upload_task_written_through_the_api_is_among_the_users_recent_and_unsent_tasks()
+        {
+            var task = new UploadTask
+            {
+                UserId = "s09-user",
+                RequestDocumentInfo = new AttachedFileInfo("notice.xml", "d41d8cd98f00b204e9800998ecf8427e", 0),
+                Created = DateTime.Now,
+                Modified = DateTime.Now,
+            };
+
+            // what UploadTaskRemoteService.PostToQueue sends once the client's licence check lets it
+            var written = server.Http.Post("api/uploadtask/write", task);
+            Assert.True(written.IsSuccessStatusCode, written.Content.ReadAsStringAsync().Result);
+            var id = written.GetContent<UploadTask>().Id;
+
+            var service = new UploadTaskRemoteService(server.Http, new DummyUploadService(), new UtilityRemoteService(server.Http),
+                new Costs.Infrastructure.NLogLogger("server-tests"));
+            Assert.Contains(service.GetRecent("s09-user"), x => x.Id == id);
+            Assert.Contains(service.GetUnsent("s09-user"), x => x.Id == id && x.UploadState == UploadTaskState.WaitToRun);
+        }
+
+        [Fact]
+        public void S10_ktru_position_is_found_by_its_code_through_the_catalogue_service()
+        {
+            var ктру = new ПоискКТРУRemoteService(server.Http).FindFullКтру("17.12.14.129-00000001");
+
+            Assert.Equal("17.12.14.129-00000001", ктру.Код);
+            Assert.Equal("Бумага для офисной техники", ктру.НаименованиеОКПД);
+        }
+
+        [Fact]
+        public void S11_simple_report_comes_back_as_a_workbook_with_the_given_sheet()
+        {
+            var отчет = new УпрощенныйОтчет("Отчёт (тест)");
+            var лист = отчет.ДобавитьЛист("Закупки", 2);
+            лист.ДобавитьЗаголовок();
+            var строка = лист.ДобавитьСтроку();
+            строка[0] = "Бумага";
+            строка[1] = 1250.5m;
+
+            var книга = new УпрощенныйОтчетRemoteService(server.Http).GenerateAsync(new УпрощенныйОтчетSerializer().Serialize(отчет)).Result;
+
+            using (var workbook = NPOI.SS.UserModel.WorkbookFactory.Create(new System.IO.MemoryStream(книга)))
+            {
+                var sheet = workbook.GetSheet("Закупки");
+                Assert.NotNull(sheet);
+                Assert.Contains(Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Where(r => r != null),
+                    r => r.Cells.Any(c => c.ToString() == "Бумага"));
+            }
+        }
+
+        [Fact]
+        public void S12_web_frame_script_is_served_and_its_page_is_refused_without_a_licence()
+        {
+            var script = server.Http.GetAsync("eed/app.js?view=1").Result;
+            Assert.Equal(HttpStatusCode.OK, script.StatusCode);
+            Assert.Equal("application/javascript", script.Content.Headers.ContentType.MediaType);
+            Assert.False(string.IsNullOrWhiteSpace(script.Content.ReadAsStringAsync().Result));
+
+            // the page carries the licence's user id into its sign-in address: a fresh install has none
+            Assert.False(server.Http.GetAsync("eed?view=1").Result.IsSuccessStatusCode);
+        }
+
+        [Fact]
+        public void S13_file_storage_cleaning_task_deletes_upload_tasks_older_than_100_days_and_keeps_new_ones()
+        {
+            UploadTask Write(DateTime created) => server.Http.Post("api/uploadtask/write", new UploadTask
+            {
+                UserId = "s13-user",
+                RequestDocumentInfo = new AttachedFileInfo("notice.xml", "d41d8cd98f00b204e9800998ecf8427e", 0),
+                Created = created,
+                Modified = created,
+            }).GetContent<UploadTask>();
+            var old = Write(DateTime.Now.AddDays(-150));
+            var fresh = Write(DateTime.Now);
+
+            var taskType = typeof(Costs.Server.CostsService).Assembly.GetType("FileStorageCleaningTask", true);
+            taskType.GetMethod("DoWork").Invoke(Unity.UnityContainerExtensions.Resolve(server.Container, taskType), null);
+
+            var recent = new UploadTaskRemoteService(server.Http, new DummyUploadService(), new UtilityRemoteService(server.Http),
+                new Costs.Infrastructure.NLogLogger("server-tests")).GetRecent("s13-user");
+            Assert.DoesNotContain(recent, x => x.Id == old.Id);
+            Assert.Contains(recent, x => x.Id == fresh.Id);
+        }
+    }
+}
