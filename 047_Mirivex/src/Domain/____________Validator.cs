@@ -40,7 +40,7 @@ namespace Mirivex.Domain
         {
             var result = new ValidationResult();
             var bodies = _uniqueMembers.Select(m => StripConvert(m.Body)).ToArray();
-            var values = _uniqueMembers.Select(m => m.Compile()(obj)).ToArray();
+            var values = _uniqueMembers.Select(m => ValueOf(m, obj)).ToArray();
 
             if (_allNullsAllowed && values.All(IsEmpty))
                 return result;
@@ -68,6 +68,19 @@ namespace Mirivex.Domain
             var names = _uniqueMembers.Select(m => StripConvert(m.Body) is MemberExpression me ? me.Member.Name : m.Body.ToString());
             return string.Format("Нарушена уникальность: запись с такими значениями полей ({0}) уже существует",
                 string.Join(", ", names));
+        }
+
+        // A member reached through an unset reference (x => x.Контракт.ИКЗ with no contract) has no value.
+        private static object ValueOf(Expression<Func<T, object>> member, T obj)
+        {
+            try
+            {
+                return member.Compile()(obj);
+            }
+            catch (NullReferenceException)
+            {
+                return null;
+            }
         }
 
         private static bool IsEmpty(object value)
