@@ -1,9 +1,12 @@
+using Mirivex.UICommon;
+
 namespace Costs.Presentation.Presenters.Lists
 {
     /// <summary>
-    /// A list of T rows that shows the validation failures of its rows (through the behaviour's members).
+    /// A value-object list that can show validation failures on its rows (ValidableListPresenter
+    /// drives it; the list presenters fill it).
     /// </summary>
-    public interface IValidableListControl<T> : IValidableListControlBehavior
+    public interface IValidableListControl<T> : IValueObjectListView<T>, IValidableListControlBehavior
     {
     }
 }
