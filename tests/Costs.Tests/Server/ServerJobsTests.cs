@@ -47,7 +47,7 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
-        public void S06_purchase_saved_through_the_api_reads_back_by_its_new_id()
+        public void S06_purchase_saved_through_the_api_reads_back_by_its_new_id_and_is_in_the_register()
         {
             var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First();
             var service = new ЗакупкаRemoteService(server.Http);
@@ -59,6 +59,10 @@ namespace Costs.Tests.Server
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             Assert.True(saved.Закупка.Id > 0);
             Assert.Equal("0773300002026000999", service.Get(saved.Закупка.Id).GetРеестровыйНомерЗакупки());
+            // the register's rows (api/purchasesDto/GetAll) list it
+            var rows = new ЗакупкаDtoRemoteService(server.Http).GetDtoAll(
+                new ЗакупкаDtoFilter { ЗакупкаIds = new System.Collections.Generic.List<int> { saved.Закупка.Id } }, ЗакупкаDtoProperties.All, 2026);
+            Assert.Contains(rows, x => x.Id == saved.Закупка.Id);
         }
 
         [Fact]
