@@ -81,7 +81,11 @@ namespace Costs.Tests.Tools
                 try
                 {
                     using (var form = new DownloadForm("aeroadmin", siteInfo))
+                    using (var watchdog = new System.Windows.Forms.Timer { Interval = 60000 })
                     {
+                        // a download that never ends would keep the window open: fail instead of hanging
+                        watchdog.Tick += (s, e) => form.Close();
+                        watchdog.Start();
                         Application.Run(form);
                         Assert.True(form.DownloadSucceeded);
                     }
