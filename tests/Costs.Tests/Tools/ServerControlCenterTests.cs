@@ -12,6 +12,7 @@ using Xunit;
 
 namespace Costs.Tests.Tools
 {
+    [Collection("service manager")] // SERVICE_MANAGER_CONFIG is one per process
     public class ServerControlCenterTests
     {
         [Fact]
@@ -56,6 +57,39 @@ namespace Costs.Tests.Tools
 
             Assert.Equal(WindowsServiceState.Running, services.QueryServiceState(CostsServiceName.MirivexMySQL).GetAwaiter().GetResult());
             Assert.True(services.StartService(CostsServiceName.MirivexMySQL).GetAwaiter().GetResult());
+        }
+
+        [Fact]
+        public void RestartOfTheAppServiceStopsTheRunningServerAndStartsANewOne()
+        {
+            // the app service stands for a process of its own here, known by its pid file beside the test's services.cfg
+            var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "scc-restart-" + Guid.NewGuid().ToString("N"))).FullName;
+            var config = System.IO.Path.Combine(folder, "services.cfg");
+            System.IO.File.WriteAllText(config, "[Mirivex CostsService]\n" +
+                "start = (nohup sleep 301 </dev/null >/dev/null 2>&1 & echo $! >server.pid)\n" +
+                "stop = kill $(cat server.pid); rm -f server.pid\n" +
+                "status = ps -o args= -p \"$(cat server.pid 2>/dev/null)\" 2>/dev/null | grep -q 'sleep 301'\n");
+            Environment.SetEnvironmentVariable("SERVICE_MANAGER_CONFIG", config);
+            var services = new WindowsServiceControlService(new DummyLogger());
+            try
+            {
+                Assert.Equal(WindowsServiceState.Stopped, services.QueryServiceState(CostsServiceName.MirivexCostsServer).GetAwaiter().GetResult());
+                Assert.True(services.StartService(CostsServiceName.MirivexCostsServer).GetAwaiter().GetResult());
+                var first = System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "server.pid")).Trim();
+
+                Assert.True(services.RestartService(CostsServiceName.MirivexCostsServer).GetAwaiter().GetResult());
+
+                var second = System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "server.pid")).Trim();
+                Assert.NotEqual(first, second);
+                Assert.DoesNotContain("sleep", System.IO.File.Exists($"/proc/{first}/cmdline") ? System.IO.File.ReadAllText($"/proc/{first}/cmdline") : "");
+                Assert.Equal(WindowsServiceState.Running, services.QueryServiceState(CostsServiceName.MirivexCostsServer).GetAwaiter().GetResult());
+            }
+            finally
+            {
+                Costs.ServiceControl.WinServiceUtils.StopService("Mirivex CostsService");
+                Environment.SetEnvironmentVariable("SERVICE_MANAGER_CONFIG", null);
+                System.IO.Directory.Delete(folder, true);
+            }
         }
     }
 }
