@@ -96,6 +96,7 @@ namespace Costs.Tests.Backup
         }
     }
 
+    [Collection("service manager")] // SERVICE_MANAGER_CONFIG is one per process
     public class BackupTests : IClassFixture<BackupDatabaseFixture>
     {
         private readonly BackupDatabaseFixture db;
@@ -206,6 +207,40 @@ namespace Costs.Tests.Backup
             finally
             {
                 File.Delete(doc);
+            }
+        }
+
+        [Fact]
+        public void Restore_stops_the_app_service_and_starts_it_again_on_the_restored_database()
+        {
+            var archive = CreateBackuper(Backuper.Mode.Manual, Path.Combine(db.Folder, "service")).CreateBackup(false, "", null, CancellationToken.None);
+            BackupDatabaseFixture.Execute($"drop database if exists `{db.Db("dst")}`");
+            // the app service stands for a process that reads the database when it starts, as the server does
+            var config = Path.Combine(db.Folder, "services.cfg");
+            File.WriteAllText(config, "[Mirivex CostsService]\n" +
+                $"start = mysql -N -e 'select count(*) from `{db.Db("dst")}`.Kontragent' >>seen 2>&1; (nohup sleep 302 </dev/null >/dev/null 2>&1 & echo $! >server.pid)\n" +
+                "stop = kill $(cat server.pid); rm -f server.pid\n" +
+                "status = ps -o args= -p \"$(cat server.pid 2>/dev/null)\" 2>/dev/null | grep -q 'sleep 302'\n");
+            Environment.SetEnvironmentVariable("SERVICE_MANAGER_CONFIG", config);
+            try
+            {
+                Costs.ServiceControl.WinServiceUtils.StartService("Mirivex CostsService");
+                var before = File.ReadAllText(Path.Combine(db.Folder, "server.pid"));
+
+                // what the window's restore does around the database: stop the app service, restore, start it again
+                Assert.True(Costs.ServiceControl.WinServiceUtils.ServiceExists("Mirivex CostsService"));
+                Costs.ServiceControl.WinServiceUtils.StopService("Mirivex CostsService");
+                Assert.False(File.Exists(Path.Combine(db.Folder, "server.pid")));
+                new BackupDbRestorer(CostsDbConnectivityConfiguration.MysqlToolsSettings, db.ConnectionString("dst")).Restore(archive);
+                Costs.ServiceControl.WinServiceUtils.StartService("Mirivex CostsService");
+
+                Assert.NotEqual(before, File.ReadAllText(Path.Combine(db.Folder, "server.pid")));
+                Assert.Equal("3", File.ReadAllLines(Path.Combine(db.Folder, "seen")).Last());
+            }
+            finally
+            {
+                Costs.ServiceControl.WinServiceUtils.StopService("Mirivex CostsService");
+                Environment.SetEnvironmentVariable("SERVICE_MANAGER_CONFIG", null);
             }
         }
 
