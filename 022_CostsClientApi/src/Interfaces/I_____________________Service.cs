@@ -38,7 +38,9 @@ namespace Costs.ClientApi.Interfaces
         /// the monthly 223-ФЗ report's modes (ЕжемесячныйОтчетПо223ФЗ.ДоляРосТоваровРежим), passed on by name
         /// </summary>
         ФЗ223_6,
-        ФЗ223_20
+        ФЗ223_20,
+
+        ГражданскоПравовойДоговор
     }
 
     /// <summary>

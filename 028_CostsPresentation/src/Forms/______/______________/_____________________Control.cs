@@ -95,7 +95,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
                 /// <summary>
                 /// Every mode other than Закон44 is reported under the 223 category.
                 /// </summary>
-                public override string GetCategory() => _режим != ДоляРосТоваровРежим.Закон44 ? "ДоляРоссийскихТоваров223View" : "ДоляРоссийскихТоваров44View";
+                public override string GetCategory() => _режим != ДоляРосТоваровРежим.ФЗ44 ? "ДоляРоссийскихТоваров223View" : "ДоляРоссийскихТоваров44View";
             }
 
             public static void PrintFormCkick(ДоляРосТоваровРежим режим) => SendEvent(режим, "Печатная форма");
