@@ -535,5 +535,15 @@ namespace Costs.Tools
 		{
 			get;
 		} = new KnownPresenter { Id = "ДоляРоссийскихТоваров", Title = "ДоляРоссийскихТоваров" };
+
+        public static KnownPresenter ДоляРоссийскихТоваров44
+		{
+			get;
+		} = new KnownPresenter { Id = "ДоляРоссийскихТоваров44", Title = "Доля закупок российских товаров (ПП 2014 для 44-ФЗ)" };
+
+        public static KnownPresenter ДоляРоссийскихТоваров223
+		{
+			get;
+		} = new KnownPresenter { Id = "ДоляРоссийскихТоваров223", Title = "Доля закупок российских товаров (ПП 2013 для 223-ФЗ)" };
     }
 }

@@ -27,7 +27,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
             presenter = new ДоляРоссийскихТоваровPresenter(this);
             // The 223 service only throws NotSupportedException on export; the designer hides the
             // print button to match.
-            доляРоссийскихТоваровControl.Init(ui, ui.ServiceFactory.GetДоляРосТоваровService(),  ДоляРосТоваровЗакон.Пп2013, new ДоляРосТоваровReporting223Service());
+            доляРоссийскихТоваровControl.Init(ui, ui.ServiceFactory.GetДоляРосТоваровService(), ui.ServiceFactory.GetДоляРосТоваровExcelService());
         }
 
         public void ShowFormInTab()
@@ -47,7 +47,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
         private class ДоляРоссийскихТоваровPresenter : BasePresenter
         {
             public ДоляРоссийскихТоваровPresenter(ДоляРоссийскихТоваров223Form form)
-                : base(KnownPresenters.ДоляРоссийскихТоваров223, form)
+                : base(KnownPresenters.ДоляРоссийскихТоваров223.Id, form)
             {
 
             }
