@@ -6,7 +6,7 @@ namespace Costs.Presentation.UIMappings
     /// A charge names the contract party it falls on and links to its penalty document. Payments
     /// and refunds bind the same document type.
     /// </summary>
-    public class НачислениеНеустойкиUIMapper : UIMapper<global::Costs.Domain.Контракты.НачислениеНеустойки>
+    public class НачислениеНеустойкиUIMapper : UIMapper<global::Costs.Domain.Контракты.Исполнение.НачислениеНеустойки>
     {
         public НачислениеНеустойкиUIMapper(IНачислениеНеустойкиMappingView view)
         {
