@@ -327,7 +327,59 @@ namespace Costs.Decree
         /// <summary>
         /// Проверка национального режима (квоты) по сведениям Минфина РФ
         /// </summary>
-        МинфинРФ
+        МинфинРФ,
+        /// <summary>
+        /// КРСУ №5
+        /// </summary>
+        Крсу5,
+        /// <summary>
+        /// КРСУ №6
+        /// </summary>
+        Крсу6,
+        /// <summary>
+        /// КРСУ №11
+        /// </summary>
+        Крсу11,
+        /// <summary>
+        /// КРСУ №13
+        /// </summary>
+        Крсу13,
+        /// <summary>
+        /// КРСУ №14
+        /// </summary>
+        Крсу14,
+        /// <summary>
+        /// КРСУ №15
+        /// </summary>
+        Крсу15,
+        /// <summary>
+        /// КРСУ №18
+        /// </summary>
+        Крсу18,
+        /// <summary>
+        /// КРСУ №20
+        /// </summary>
+        Крсу20,
+        /// <summary>
+        /// КРСУ №22
+        /// </summary>
+        Крсу22,
+        /// <summary>
+        /// КРСУ №24
+        /// </summary>
+        Крсу24,
+        /// <summary>
+        /// КРСУ №25
+        /// </summary>
+        Крсу25,
+        /// <summary>
+        /// КРСУ №26
+        /// </summary>
+        Крсу26,
+        /// <summary>
+        /// КРСУ №27
+        /// </summary>
+        Крсу27
 #pragma warning restore 1591
     }
 

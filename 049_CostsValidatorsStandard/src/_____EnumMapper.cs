@@ -9,7 +9,7 @@ namespace Costs.ПостановленияValidators.Standard
     /// </summary>
     public static class ЗаконEnumMapper
     {
-        public static ЗаконEnum Map(Закон закон)
+        public static ЗаконEnum Map(this Закон закон)
         {
             switch (закон)
             {

@@ -18,6 +18,8 @@ namespace Mirivex.Domain.Standard_1_2
         [Description("Коммерческая закупка")]
         КоммерческаяЗакупка = 4,
         ЗаконДВФ = 5,
-        Zakon_152 = 6
+        Zakon_152 = 6,
+        [Description("44-ФЗ и 223-ФЗ")]
+        Выбраны_оба_закона = 7
     }
 }

@@ -81,15 +81,15 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
             // inactive-decree list are kept.
             var decrees =
                  
-                _decreeCheckerService.CheckDecrees(ktru, ktru.OriginalCode)
+                _decreeCheckerService.CheckDecrees(ktru, ktru.OriginalCode, System.Threading.CancellationToken.None)
                 .Result.ToList()
                 .Where(x => x.CheckResult.UnderDecree)
                 .Where(x => !НеактуальныеПостановленияHelper.НеактуальныеПостановленияC01012025List.Contains(x.CheckResult.DecreeInfo.УсловныйКод))
-                .Select(x => x.CheckResult.Map())
+                .Select(x => КодСПостановлениемMapper.Map(x.CheckResult))
                 .ToList();
 
             var используемыйЗакон = moduleSettings.ИспользуемыйЗакон;
-            if (используемыйЗакон != Закон.Никакой)
+            if (используемыйЗакон != Закон.НеУказан)
             {
                 // Keeps decrees bound to no specific law plus those of the law chosen in the
                 // settings; with no law chosen, every decree is kept.
@@ -98,7 +98,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
                     // First throws if a decree's Guid has no matching checker in the collection,
                     // so every mapped decree must come from a checker registered there.
                     return checker.Items.First(y => y.DecreeChecker.Guid == x.Guid).DecreeChecker.Закон ==
-                           Закон.Никакой.Map() || checker.Items.First(y => y.DecreeChecker.Guid == x.Guid).DecreeChecker.Закон == используемыйЗакон.Map();
+                           Закон.НеУказан.Map() || checker.Items.First(y => y.DecreeChecker.Guid == x.Guid).DecreeChecker.Закон == используемыйЗакон.Map();
                 }).ToList();
             }
 
