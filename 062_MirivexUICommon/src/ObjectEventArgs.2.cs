@@ -2,13 +2,12 @@ using System;
 
 namespace Mirivex.UICommon
 {
-#if REPEAT // fuller copies: ObjectEventArgs.cs, ValueEventArgs.cs
-    public class ObjectEventArgs<T> : EventArgs
+    public partial class ObjectEventArgs<T> : EventArgs
     {
         public T Object { get; set; }
     }
 
-    public class ValueEventArgs<T> : EventArgs
+    public partial class ValueEventArgs<T> : EventArgs
     {
         public T Value { get; set; }
 
@@ -18,7 +17,6 @@ namespace Mirivex.UICommon
         public T OldValue { get; set; }
     }
 
-#endif
     public delegate void ObjectHandler<T>(object sender, ObjectEventArgs<T> e);
     public delegate void ValueActionHandler<T>(object sender, ValueEventArgs<T> e);
 }

@@ -5,7 +5,7 @@ namespace Mirivex.UICommon
   /// <summary>
   /// Carries a single value. A T converts implicitly into this type.
   /// </summary>
-  public class ObjectEventArgs<T> : EventArgs
+  public partial class ObjectEventArgs<T> : EventArgs
   {
     public T Value { get; private set; }
 

@@ -5,7 +5,7 @@ namespace Mirivex.UICommon
   /// <summary>
   /// Wraps a ValueState. A plain T converts implicitly into a valid state.
   /// </summary>
-  public class ValueEventArgs<T> : EventArgs
+  public partial class ValueEventArgs<T> : EventArgs
   {
     public ValueState<T> ValueState { get; private set; }
 
