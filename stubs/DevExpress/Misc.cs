@@ -332,6 +332,8 @@ namespace DevExpress.XtraScheduler
         public DateTime DateTime { get => SelectionStart; set => SetDate(value); }
         public DateTime EditValue { get => SelectionStart; set => SetDate(value); }
         public bool ShowWeekNumbers2 { get; set; }
+        /// <summary>The first weekday as System.DayOfWeek, kept on the calendar as its Day.</summary>
+        public new DayOfWeek FirstDayOfWeek { get => base.FirstDayOfWeek == Day.Default ? DayOfWeek.Monday : (DayOfWeek)(((int)base.FirstDayOfWeek + 1) % 7); set => base.FirstDayOfWeek = (Day)(((int)value + 6) % 7); }
         public Utils.DefaultBoolean HighlightHolidays { get; set; }
         public XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public event XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler CustomDrawDayNumberCell;

@@ -539,6 +539,7 @@ namespace DevExpress.Utils.Drawing
         public void FillRectangle(Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.FillRectangle(b, r); }
         public void DrawRectangle(Pen p, Rectangle r) => Graphics.DrawRectangle(p, r);
         public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
+        public void DrawString(string s, Font f, Brush b, Rectangle r) => Graphics.DrawString(s, f, b, r);
         public void DrawString(string s, Font f, Brush b, RectangleF r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
         public void DrawString(string s, Font f, Color c, Rectangle r, StringFormat sf) { using (var b = new SolidBrush(c)) Graphics.DrawString(s, f, b, r, sf); }
         public void DrawLine(Pen p, Point a, Point b) => Graphics.DrawLine(p, a, b);

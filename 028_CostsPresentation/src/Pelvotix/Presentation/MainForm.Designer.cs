@@ -23,8 +23,8 @@ namespace Costs.Presentation {
             // 
             this.barButtonItemПланированиеЗакупок.Caption = "Формирование закупок";
             this.barButtonItemПланированиеЗакупок.Id = 65;
-            this.barButtonItemПланированиеЗакупок.ImageOptions.Image = global::Pelvotix.Presentation.Properties.Resources.report_16x16;
-            this.barButtonItemПланированиеЗакупок.ImageOptions.LargeImage = global::Pelvotix.Presentation.Properties.Resources.report_32x32;
+            this.barButtonItemПланированиеЗакупок.ImageOptions.Image = global::Costs.Presentation.Properties.Resources.report_16x16;
+            this.barButtonItemПланированиеЗакупок.ImageOptions.LargeImage = global::Costs.Presentation.Properties.Resources.report_32x32;
             this.barButtonItemПланированиеЗакупок.Name = "barButtonItemПланированиеЗакупок";
             this.barButtonItemПланированиеЗакупок.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemПланированиеЗакупки_ItemClick);
             // 
@@ -42,8 +42,8 @@ namespace Costs.Presentation {
             // 
             this.barButtonСуммаПрописьюИндс.Caption = "Сумма прописью и НДС";
             this.barButtonСуммаПрописьюИндс.Id = 78;
-            this.barButtonСуммаПрописьюИндс.ImageOptions.Image = global::Pelvotix.Presentation.Properties.Resources.event_calculator_16x16;
-            this.barButtonСуммаПрописьюИндс.ImageOptions.LargeImage = global::Pelvotix.Presentation.Properties.Resources.event_calculator_32x32;
+            this.barButtonСуммаПрописьюИндс.ImageOptions.Image = global::Costs.Presentation.Properties.Resources.event_calculator_16x16;
+            this.barButtonСуммаПрописьюИндс.ImageOptions.LargeImage = global::Costs.Presentation.Properties.Resources.event_calculator_32x32;
             this.barButtonСуммаПрописьюИндс.Name = "barButtonСуммаПрописьюИндс";
             this.barButtonСуммаПрописьюИндс.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithText)));
             this.barButtonСуммаПрописьюИндс.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonСуммаПрописьюИндс_ItemClick);
@@ -101,7 +101,7 @@ namespace Costs.Presentation {
             // 
             this.barButtonItemИИЭкспертПоЗакону.Caption = "ИИ Эксперт по закону";
             this.barButtonItemИИЭкспертПоЗакону.Id = 73;
-            this.barButtonItemИИЭкспертПоЗакону.ImageOptions.Image = global::Pelvotix.Presentation.Properties.Resources.ИИЭкспертПоЗакону;
+            this.barButtonItemИИЭкспертПоЗакону.ImageOptions.Image = global::Costs.Presentation.Properties.Resources.ИИЭкспертПоЗакону;
             this.barButtonItemИИЭкспертПоЗакону.Name = "barButtonItemИИЭкспертПоЗакону";
             this.barButtonItemИИЭкспертПоЗакону.RibbonStyle = ((DevExpress.XtraBars.Ribbon.RibbonItemStyles)((DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large | DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText)));
             this.barButtonItemИИЭкспертПоЗакону.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemИИЭкспертПоЗакону_ItemClick);
@@ -110,8 +110,8 @@ namespace Costs.Presentation {
             // 
             this.barButtonItemЗапросЦен.Caption = "Запрос цен";
             this.barButtonItemЗапросЦен.Id = 74;
-            this.barButtonItemЗапросЦен.ImageOptions.Image = global::Pelvotix.Presentation.Properties.Resources.boreport2_16x16;
-            this.barButtonItemЗапросЦен.ImageOptions.LargeImage = global::Pelvotix.Presentation.Properties.Resources.boreport2_32x32;
+            this.barButtonItemЗапросЦен.ImageOptions.Image = global::Costs.Presentation.Properties.Resources.boreport2_16x16;
+            this.barButtonItemЗапросЦен.ImageOptions.LargeImage = global::Costs.Presentation.Properties.Resources.boreport2_32x32;
             this.barButtonItemЗапросЦен.Name = "barButtonItemЗапросЦен";
             // 
             // ribbonPageПланирование
@@ -552,8 +552,8 @@ namespace Costs.Presentation {
             // 
             this.barButtonItem13.Caption = "План-график 2020";
             this.barButtonItem13.Id = 8;
-            this.barButtonItem13.ImageOptions.Image = global::Pelvotix.Presentation.Properties.Resources.calendar_32x32;
-            this.barButtonItem13.ImageOptions.LargeImage = global::Pelvotix.Presentation.Properties.Resources.calendar_32x32;
+            this.barButtonItem13.ImageOptions.Image = global::Costs.Presentation.Properties.Resources.calendar_32x32;
+            this.barButtonItem13.ImageOptions.LargeImage = global::Costs.Presentation.Properties.Resources.calendar_32x32;
             this.barButtonItem13.Name = "barButtonItem13";
             DevExpress.Utils.SuperToolTip superToolTip4 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipItem toolTipItem4 = new DevExpress.Utils.ToolTipItem();
@@ -565,8 +565,8 @@ namespace Costs.Presentation {
             // 
             this.barButtonItem16.Caption = "План-график 2020";
             this.barButtonItem16.Id = 8;
-            this.barButtonItem16.ImageOptions.Image = global::Pelvotix.Presentation.Properties.Resources.calendar_32x32;
-            this.barButtonItem16.ImageOptions.LargeImage = global::Pelvotix.Presentation.Properties.Resources.calendar_32x32;
+            this.barButtonItem16.ImageOptions.Image = global::Costs.Presentation.Properties.Resources.calendar_32x32;
+            this.barButtonItem16.ImageOptions.LargeImage = global::Costs.Presentation.Properties.Resources.calendar_32x32;
             this.barButtonItem16.Name = "barButtonItem16";
             DevExpress.Utils.SuperToolTip superToolTip5 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipItem toolTipItem5 = new DevExpress.Utils.ToolTipItem();

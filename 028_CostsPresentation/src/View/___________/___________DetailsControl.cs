@@ -56,13 +56,13 @@ namespace Costs.Presentation.View.Уведомления
 			// members must tolerate the nulls it leaves.
 			_pages.Add(new Page
 			{
-				NotificationType = NotificationType.Лицензия,
+				NotificationType = NotificationType.ОкончаниеЛицензии,
 				TabPage = layoutControlGroupЛицензия,
 			});
 
 			_pages.Add(new Page
 			{
-				NotificationType = NotificationType.ПовесткаПоЗакупке,
+				NotificationType = NotificationType.Пользовательское,
 				TabPage = layoutControlGroupПользовательские,
 				Label = labelControlПользовательскоеУведомление,
 				LabelLayoutControlItem = layoutControlItemПользовательскоеУведомлениеLabel,
@@ -78,7 +78,7 @@ namespace Costs.Presentation.View.Уведомления
 
 			_pages.Add(new Page
 			{
-				NotificationType = NotificationType.НужноЗакрытьЭтапПоЗакупке,
+				NotificationType = NotificationType.СрокЗавершенияКонтракта,
 				TabPage = layoutControlGroupНужноЗакрытьКонтракт,
 				Label = labelControlНужноЗакрытьЭтап,
 				LabelLayoutControlItem = layoutControlItemЗакрытьЭтапLabel,
@@ -86,7 +86,7 @@ namespace Costs.Presentation.View.Уведомления
 
 			_pages.Add(new Page
 			{
-				NotificationType = NotificationType.ЭтапПроведенияЗакупки,
+				NotificationType = NotificationType.ЭтапПроведения,
 				TabPage = layoutControlGroupЭтапПроведения,
 				Label = labelControlЭтапПроведения,
 				LabelLayoutControlItem = layoutControlItemЭтапПроведенияLabel,
@@ -94,7 +94,7 @@ namespace Costs.Presentation.View.Уведомления
 
 			_pages.Add(new Page
 			{
-				NotificationType = NotificationType.СрокиОтчетности,
+				NotificationType = NotificationType.СрокОтчетности,
 				TabPage = layoutControlGroupСрокиОтчетности,
 				Label = labelControlСрокОтчетности,
 				LabelLayoutControlItem = layoutControlItemСрокОтчетностиLabel,
@@ -236,13 +236,13 @@ namespace Costs.Presentation.View.Уведомления
 			{
 				dxGridViewПользовательские.ClearItems();
 
-				var contains = notificationTypesDictionary.ContainsKey(NotificationType.ПовесткаПоЗакупке);
+				var contains = notificationTypesDictionary.ContainsKey(NotificationType.Пользовательское);
 				// The tab is hidden whenever the day has no items of that type; a grid is still
 				// cleared first so rows from the previous day never linger.
 				layoutControlGroupПользовательские.SetVisible(contains);
 
 				if (contains)
-					dxGridViewПользовательские.AddItems(notificationTypesDictionary[NotificationType.ПовесткаПоЗакупке]);
+					dxGridViewПользовательские.AddItems(notificationTypesDictionary[NotificationType.Пользовательское]);
 			}
 			finally
 			{
@@ -251,7 +251,7 @@ namespace Costs.Presentation.View.Уведомления
 
 			// Лицензия
 
-			layoutControlGroupЛицензия.SetVisible(notificationTypesDictionary.ContainsKey(NotificationType.Лицензия));
+			layoutControlGroupЛицензия.SetVisible(notificationTypesDictionary.ContainsKey(NotificationType.ОкончаниеЛицензии));
 
 			// Разместить извещение
 
@@ -280,11 +280,11 @@ namespace Costs.Presentation.View.Уведомления
 			{
 				dxGridViewНужноЗакрытьЭтап.ClearItems();
 
-				var contains = notificationTypesDictionary.ContainsKey(NotificationType.НужноЗакрытьЭтапПоЗакупке);
+				var contains = notificationTypesDictionary.ContainsKey(NotificationType.СрокЗавершенияКонтракта);
 				layoutControlGroupНужноЗакрытьКонтракт.SetVisible(contains);
 
 				if (contains)
-					dxGridViewНужноЗакрытьЭтап.AddItems(notificationTypesDictionary[NotificationType.НужноЗакрытьЭтапПоЗакупке]);
+					dxGridViewНужноЗакрытьЭтап.AddItems(notificationTypesDictionary[NotificationType.СрокЗавершенияКонтракта]);
 			}
 			finally
 			{
@@ -299,11 +299,11 @@ namespace Costs.Presentation.View.Уведомления
 			{
 				dxGridViewЭтапПроведения.ClearItems();
 
-				var contains = notificationTypesDictionary.ContainsKey(NotificationType.ЭтапПроведенияЗакупки);
+				var contains = notificationTypesDictionary.ContainsKey(NotificationType.ЭтапПроведения);
 				layoutControlGroupЭтапПроведения.SetVisible(contains);
 
 				if (contains)
-					dxGridViewЭтапПроведения.AddItems(notificationTypesDictionary[NotificationType.ЭтапПроведенияЗакупки]);
+					dxGridViewЭтапПроведения.AddItems(notificationTypesDictionary[NotificationType.ЭтапПроведения]);
 			}
 			finally
 			{
@@ -318,11 +318,11 @@ namespace Costs.Presentation.View.Уведомления
 			{
 				dxGridViewСрокОтчетности.ClearItems();
 
-				var contains = notificationTypesDictionary.ContainsKey(NotificationType.СрокиОтчетности);
+				var contains = notificationTypesDictionary.ContainsKey(NotificationType.СрокОтчетности);
 				layoutControlGroupСрокиОтчетности.SetVisible(contains);
 
 				if (contains)
-					dxGridViewСрокОтчетности.AddItems(notificationTypesDictionary[NotificationType.СрокиОтчетности]);
+					dxGridViewСрокОтчетности.AddItems(notificationTypesDictionary[NotificationType.СрокОтчетности]);
 			}
 			finally
 			{

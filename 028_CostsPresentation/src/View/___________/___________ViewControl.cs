@@ -12,8 +12,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
+using Mirivex.Clr;
 using Mirivex.Clr.Standard;
 using Mirivex.Controls.ControlWrappers;
+using Mirivex.Controls.Utility;
 using Mirivex.Domain;
 using Mirivex.UICommon;
 

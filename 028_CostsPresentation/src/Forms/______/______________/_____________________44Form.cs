@@ -26,9 +26,9 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
             Text = " Доля закупок российских товаров (ПП 2014 для 44-ФЗ)";
             IsModal = false;
             presenter = new ДоляРоссийскихТоваровPresenter(this);
-            // The 44 reporting service throws if the legal-form lookup service is null, so the
-            // form fails here.
-            доляРоссийскихТоваровControl.Init(ui, ui.ServiceFactory.GetДоляРосТоваровService(), ДоляРосТоваровЗакон.Пп2014, new ДоляРосТоваровReporting44Service(ui.GetLogger(), ui.GetОргПравоваяФормаСправочникLookupService(), ui.GetОтчетыNpoiService()));
+            // The printable form comes from the server's Excel service; the law is picked in the
+            // control's filter.
+            доляРоссийскихТоваровControl.Init(ui, ui.ServiceFactory.GetДоляРосТоваровService(), ui.ServiceFactory.GetДоляРосТоваровExcelService());
         }
 
         public void ShowFormInTab()
@@ -47,7 +47,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
         private class ДоляРоссийскихТоваровPresenter : BasePresenter
         {
             public ДоляРоссийскихТоваровPresenter(ДоляРоссийскихТоваров44Form form)
-                : base(KnownPresenters.ДоляРоссийскихТоваров44, form)
+                : base(KnownPresenters.ДоляРоссийскихТоваров.Id, form)
             {
             }
         }

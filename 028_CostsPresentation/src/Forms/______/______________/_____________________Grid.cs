@@ -51,22 +51,22 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
 			this.dxGridView.SetCaptionToExportToExcelButton("Выгрузить в Excel");
 			this.dxGridView.SetCaptionToColumnsCustimizationShowItemButton("Показать/скрыть столбцы");
 
-			this.dxGridView.AddAction(caption: "Обновить", handler: delegate
+			this.dxGridView.AddAction(caption: "Обновить", action: delegate
 			{
 				this.RefreshClick.InvokeHandler(this);
-			}, commandIcon: Resources.refresh_16_1);
-			this.expandAllGroupsButton = this.dxGridView.AddAction(caption: "Раскрыть все группы", handler: delegate
+			}, glyph: Resources.refresh_16_1);
+			this.expandAllGroupsButton = this.dxGridView.AddAction(caption: "Раскрыть все группы", action: delegate
 			{
 				this.ExpandGroups();
-			}, commandIcon: Resources.Group_16x16);
-			this.печатнаяФормаButton = this.dxGridView.AddAction(caption: "Печатная форма", handler: delegate
+			}, glyph: Resources.Group_16x16);
+			this.печатнаяФормаButton = this.dxGridView.AddAction(caption: "Печатная форма", action: delegate
 			{
 				this.ПечатнаяФормаClick.InvokeHandler(this);
-			}, commandIcon: Resources.print_form_16x16);
-			this.openОбъектЗакупкиButton = this.dxGridView.AddAction(caption: "Открыть объект закупки", handler: delegate
+			}, glyph: Resources.print_form_16x16);
+			this.openОбъектЗакупкиButton = this.dxGridView.AddAction(caption: "Открыть объект закупки", action: delegate
 			{
 				this.OpenКонтракт();
-			}, commandIcon: Resources.open_16);
+			}, glyph: Resources.open_16);
 			this.dxGridView.ExportClicked += delegate(object _, ObjectEventArgs<string> e)
 			{
 				StatExportClicked?.Invoke(this, e.Value);
@@ -85,7 +85,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
 
 			// Hidden until SetupMode switches to the per purchase object mode, the only one that
 			// groups.
-			this.expandAllGroupsButton.SetVisible(value: false);
+			this.expandAllGroupsButton.SetVisible(visible: false);
 
 			// When the last filter is cleared, groups hidden by the filter come back collapsed.
 			// AutoExpandAllGroups is forced on only for this expand, then set back so a user's
@@ -294,7 +294,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
 				this.AddGroupSummariesWithDetails(withДоля);
 			}
 
-			this.expandAllGroupsButton.SetVisible(value: поСпецификациям);
+			this.expandAllGroupsButton.SetVisible(visible: поСпецификациям);
 		}
 
 		private ColumnBuilder<ДоляРосRowModel> CreateGridWithDetailsColumnBuilder(bool withДоля)
