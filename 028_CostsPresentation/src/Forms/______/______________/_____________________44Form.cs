@@ -47,7 +47,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
         private class ДоляРоссийскихТоваровPresenter : BasePresenter
         {
             public ДоляРоссийскихТоваровPresenter(ДоляРоссийскихТоваров44Form form)
-                : base(KnownPresenters.ДоляРоссийскихТоваров.Id, form)
+                : base(KnownPresenters.ДоляРоссийскихТоваров44.Id, form)
             {
             }
         }
