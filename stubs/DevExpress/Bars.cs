@@ -744,4 +744,9 @@ namespace DevExpress.XtraBars.Helpers
 {
     public static class SkinHelper { public static void InitSkinGallery(object gallery) { } public static void InitSkinGallery(object gallery, bool a) { } public static void InitSkinPopupMenu(object menu) { } }
 }
-namespace DevExpress.XtraBars.ViewInfo { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.XtraBars.ViewInfo
+{
+    public static class DxNamespacePlaceholder { }
+    /// <summary>The states a bar or gallery link is drawn in.</summary>
+    public enum BarLinkState { Normal, Highlighted, Pressed, Checked, Disabled }
+}

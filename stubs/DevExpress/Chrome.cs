@@ -165,7 +165,10 @@ namespace DevExpress.XtraBars.Ribbon
     }
     public class GalleryItem { public GalleryItem() { } public GalleryItem(Image image, string caption, string description) { Image = image; Caption = caption; Description = description; } public Image Image { get; set; } public string Caption { get; set; } public string Description { get; set; } public object Tag { get; set; } public bool Checked { get; set; } public string Hint { get; set; } public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions(); public event EventHandler<Gallery.GalleryItemClickEventArgs> ItemClick; }
     public class GalleryItemImageOptions { public Image Image { get; set; } }
-    public class GalleryItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); }
+    public class GalleryItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject();
+        /// <summary>The appearance of a link state: pressed and hovered have their own, the rest use Normal.</summary>
+        public AppearanceObject GetAppearance(DevExpress.XtraBars.ViewInfo.BarLinkState state) => state == DevExpress.XtraBars.ViewInfo.BarLinkState.Pressed ? Pressed : state == DevExpress.XtraBars.ViewInfo.BarLinkState.Highlighted ? Hovered : Normal;
+    }
     public class GalleryItemCollection : List<GalleryItem> { public void AddRange(GalleryItem[] i) => base.AddRange(i); }
     public class GalleryItemGroup { public string Caption { get; set; } public GalleryItemCollection Items { get; } = new GalleryItemCollection(); public bool Visible { get; set; } = true; }
     public class GalleryItemGroupCollection : List<GalleryItemGroup> { public void AddRange(GalleryItemGroup[] g) => base.AddRange(g); }

@@ -26,7 +26,7 @@ namespace Costs.Presentation.ОценкаЭЭ
 				{3, ratingButton_3},
 				{4, ratingButton_4},
 				{5, ratingButton_5}
-			});
+			}, null);
 			Предложение = new StringDataSourceEx(предложениеMemoEdit);
 			if (!visibleQuestion)
 			{

@@ -6,7 +6,7 @@ namespace Mirivex.Clr.Collections
     /// <summary>
     /// Словарь, индексатор которого по отсутствующему ключу отдаёт значение по умолчанию, а не исключение.
     /// </summary>
-    public class AutoDictionary<TKey, TValue> : Dictionary<TKey, TValue>
+    public class AutoDictionary<TKey, TValue> : Dictionary<TKey, TValue>, IDictionary<TKey, TValue>
     {
         public AutoDictionary()
         {
@@ -16,12 +16,24 @@ namespace Mirivex.Clr.Collections
         {
         }
 
+        /// <summary>
+        /// A missing key reads as the factory's value for it (not stored).
+        /// </summary>
+        public AutoDictionary(Func<TKey, TValue> defaultValueFactory)
+        {
+            this.defaultValueFactory = defaultValueFactory;
+        }
+
+        private readonly Func<TKey, TValue> defaultValueFactory;
+
         public new TValue this[TKey key]
         {
             get
             {
                 TValue value;
-                return key != null && TryGetValue(key, out value) ? value : default(TValue);
+                if (key != null && TryGetValue(key, out value))
+                    return value;
+                return defaultValueFactory != null ? defaultValueFactory(key) : default(TValue);
             }
             set { base[key] = value; }
         }
@@ -34,6 +46,17 @@ namespace Mirivex.Clr.Collections
             var result = new AutoDictionary<TKey, TValue>();
             foreach (var item in source)
                 result.Add(keySelector(item), item);
+            return result;
+        }
+
+        /// <summary>
+        /// Keys and values from the selectors; a missing key reads as defaultValueFactory's value.
+        /// </summary>
+        public static AutoDictionary<TKey, TValue> ToAutoDictionary<TSource, TKey, TValue>(this IEnumerable<TSource> source, Func<TSource, TKey> keySelector, Func<TSource, TValue> valueSelector, Func<TKey, TValue> defaultValueFactory)
+        {
+            var result = new AutoDictionary<TKey, TValue>(defaultValueFactory);
+            foreach (var item in source)
+                result.Add(keySelector(item), valueSelector(item));
             return result;
         }
     }

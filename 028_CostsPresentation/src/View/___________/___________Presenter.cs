@@ -107,11 +107,11 @@ namespace Costs.Presentation.View.Уведомления
             // Report types with no case here are ignored.
             switch (value.ТипОтчета)
             {
-                case ОтчетВУведомлениях.Ежемесячный223:
+                case ОтчетВУведомлениях.ЕжемесячныйПо223:
                     ProgressForm.Wait(() => _ежемесячныйОтчетПо223RunProvider().Run());
                     break;
 
-                case ОтчетВУведомлениях.ЕдиныйСМП:
+                case ОтчетВУведомлениях.ЕжегодныйПоСМППо44:
                     ProgressForm.Wait(() => _отчетПоСмпRunProvider().Run());
                     break;
             }
