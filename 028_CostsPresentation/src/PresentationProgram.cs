@@ -506,7 +506,7 @@ namespace Costs.Presentation
                 {
                     var logger = CreateLogger();
 
-                    var info = "\r\ncommit:" + ApplicationsConstants.GitVersion + " time:" + DateTime.Now.ToString("O") +
+                    var info = "\r\ncommit:" + ApplicationsConstants.CostsApp.GitVersion + " time:" + DateTime.Now.ToString("O") +
                                " session:" + (GlobalFormObjects.SessionId ?? "-");
                     
                     logger.Error("Application.ThreadException {0}\r\n{1}", e.Exception, info);
@@ -766,7 +766,7 @@ namespace Costs.Presentation
             var linux = false;
             log.Debug("AutoUpdater linux={0}", linux);
             var autoUpdater = new AutoUpdater(clientInstallerService, serverCommit,
-                ApplicationsConstants.GitVersion, linux, log);
+                ApplicationsConstants.CostsApp.GitVersion, linux, log);
             
             
             if (!autoUpdater.NeedUpdate()) return false;

@@ -52,7 +52,7 @@ namespace Costs.Presentation.Отчеты
 
                         var token = parser.Parse(cell);
 
-                        if (token.Type == TokenParsedType.Токен)
+                        if (token.Type == TokenParsedType.String)
                         {
                             // Cells that are already strings are kept as they are; other cells
                             // recognized as a token are replaced by the token value, which becomes
@@ -60,7 +60,7 @@ namespace Costs.Presentation.Отчеты
                             if (!(cell is string))
                                 line[i] = token.Value as string;
                         }
-                        else if (token.Type == TokenParsedType.Null)
+                        else if (token.Type == TokenParsedType.Blank)
                         {
                             // Cells parsed as a null token are cleared so they serialize as empty.
                             line[i] = null;
