@@ -1604,7 +1604,7 @@ namespace Costs.Presentation.Presenters
 					case PredefinedЗакупкаDtoFilterType.Черновик:
 						a.Out = Resources.edittask_16x16;
 						break;
-					case PredefinedЗакупкаDtoFilterType.Контракты:
+					case PredefinedЗакупкаDtoFilterType.ЗаключеныКонтракты:
 						a.Out = Resources.report_16x16;
 						break;
 					case PredefinedЗакупкаDtoFilterType.ЗакупкиБО:

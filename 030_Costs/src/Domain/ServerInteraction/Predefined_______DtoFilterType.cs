@@ -23,6 +23,14 @@ namespace Costs.Domain.ServerInteraction
         [Description("План закупок по 223-ФЗ")]
         ПланированиеПо223,
         [Description("Запрос цен")]
-        ЗапросЦен
+        ЗапросЦен,
+        [Description("Архив")]
+        Архив,
+        [Description("Черновик")]
+        Черновик,
+        [Description("Закупки БО")]
+        ЗакупкиБО,
+        [Description("Отчеты БО")]
+        ОтчетыБО
     }
 }
