@@ -28,6 +28,10 @@ namespace Mirivex.Controls
             /// Целое, ввод окном на позиции курсора
             /// </summary>
             Int,
+            /// <summary>
+            /// Индекс
+            /// </summary>
+            Индекс,
         }
         #region ---------------- Functions from Win APIm -------------
 

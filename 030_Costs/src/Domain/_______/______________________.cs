@@ -7,7 +7,7 @@ namespace Costs.Domain.Закупки {
     /// <summary>
     /// Место поставки и код кладр
     /// </summary>
-    public class МестоПоставкиИКодКладр : VersionedEntityImpl, ICopyFactory<МестоПоставкиИКодКладр> {
+    public class МестоПоставкиИКодКладр : VersionedEntityImpl, ICopyFactory<МестоПоставкиИКодКладр>, IValidable {
 
         /// <summary>
         /// Место поставки
@@ -113,6 +113,10 @@ namespace Costs.Domain.Закупки {
                 return false;
             }
             return false;
+        }
+
+        public virtual Mirivex.Clr.Standard.ValidationResult Validate() {
+            return new Mirivex.Clr.Standard.ValidationResult();
         }
     }
 }

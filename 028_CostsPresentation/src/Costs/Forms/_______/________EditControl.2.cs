@@ -54,7 +54,7 @@ namespace Costs.Forms.Закупки
 
             // The payment plan reads the law lazily. It falls back to 44-FZ when the procurement
             // method is invalid or has no value.
-            планОплатыКонтрактаListControl.Init(ui, () => способЗакупки.IsValid ? способЗакупки.Value?.Закон ?? Закон.Закон44ФЗ : Закон.Закон44ФЗ, периодИсполненияPresenter, () => кодПоступленияVisibleProvider?.Invoke() ?? false, НужноЗапланировать, ВНацПроект);
+            планОплатыКонтрактаListControl.Init(ui, () => способЗакупки.IsValid ? способЗакупки.Value?.Закон ?? Закон.ФЗ_44 : Закон.ФЗ_44, периодИсполненияPresenter, () => кодПоступленияVisibleProvider?.Invoke() ?? false, НужноЗапланировать, ВНацПроект);
             универсальныеПлатежныеРеквизитыВКонтрактеListControl.Init(() => ValueDataSource.Value, () => заказчик.Value, () => ui.CreateПлатежныеРеквизитыЗаказчикаDictionary(закупкаEditView.Presenter), ui.GetMessageView());
             УниверсальныеПлатежныеРеквизитыВКонтрактеWrapper = new DataSourceWrapper<ICollection<УниверсальныеПлатежныеРеквизитыВКонтракте>>(универсальныеПлатежныеРеквизитыВКонтрактеListControl.ValueDataSource);
 
@@ -194,7 +194,7 @@ namespace Costs.Forms.Закупки
             ВНацПроект = вНацПроектDataSource;
             РеквизитыОтчета = new StringDataSourceEx(textEditРеквизитыОтчета, null);
 
-            РазмерАванса = new DecimalDataSource(textEditРазмерАванса, 0M).OnlyPositive();
+            РазмерАванса = new DecimalDataSource(textEditРазмерАванса, (decimal?)0M).OnlyPositive();
 
             // The advance unit may not be empty and starts at the enum default.
             ЕдиницаИзмеренияРазмераАвансаКонтракт = new EnumDataSource<ЕдиницаИзмеренияРазмераАванса>(comboBoxEditЕдиницаИзмеренияРазмераАвансаКонтракт, default(ЕдиницаИзмеренияРазмераАванса), false).NotNull();
@@ -203,7 +203,7 @@ namespace Costs.Forms.Закупки
             ФормулаЦеныКонтракта = new StringDataSourceEx(формулаЦеныКонтрактаTextEdit, null);
             // The combo offers only Максимальная and Ориентировочная. The full price type is read
             // and written through GetТипЦены and SetТипЦены.
-            типЦеныForComboBox = new EnumDataSource<ТипЦеныКонтракта>(максимальнаяИлиОриентировочнаяComboBox, false, x => x == ТипЦеныКонтракта.Максимальная || x == ТипЦеныКонтракта.Ориентировочная);
+            типЦеныForComboBox = new EnumDataSource<ТипЦеныКонтракта>(максимальнаяИлиОриентировочнаяComboBox, false, x => x == Costs.Domain.Контракты.ТипЦеныКонтракта.МаксимальнаяЦена || x == Costs.Domain.Контракты.ТипЦеныКонтракта.ОриентировочнаяЦена);
             типЦеныForComboBox.SetVisibilityInfo(() => layoutControlItemТипЦены.GetVisible());
             типЦены = new LambdaDataSource<ТипЦеныКонтракта?>(GetТипЦены, SetТипЦены);
             

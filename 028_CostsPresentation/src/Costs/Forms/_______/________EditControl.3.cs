@@ -234,7 +234,7 @@ namespace Costs.Forms.Закупки {
 
                 this.layoutControlItemРеестровыйНомерГарантии.Enabled = false;
             } else {
-                if (this.ВидОбеспеченияКонтракта.Value == Costs.Domain.Контракты.ВидОбеспеченияКонтракта.ДенежныеСредства) {
+                if (this.ВидОбеспеченияКонтракта.Value == Costs.Domain.Контракты.ВидОбеспеченияКонтракта.ВнесениеСредств) {
                     this.layoutControlItemСуммаОбеспечения.Visibility = LayoutVisibility.Never;
                     this.СуммаОбеспеченияКонтракта.ValidateNotNull = false;
                     this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Visibility = LayoutVisibility.Always;
@@ -354,11 +354,11 @@ namespace Costs.Forms.Закупки {
         /// holds a null.
         /// </summary>
         private void SetТипЦены(ТипЦеныКонтракта? тип) {
-            типЦеныForComboBox.Value = тип ?? Costs.Domain.Контракты.ТипЦеныКонтракта.ЦенаНоменклатуры;
+            типЦеныForComboBox.Value = тип ?? Costs.Domain.Контракты.ТипЦеныКонтракта.Известная;
         }
 
         private ТипЦеныКонтракта? GetТипЦены() {
-            return типЦеныForComboBox.Value ?? Costs.Domain.Контракты.ТипЦеныКонтракта.ЦенаНоменклатуры;
+            return типЦеныForComboBox.Value ?? Costs.Domain.Контракты.ТипЦеныКонтракта.Известная;
         }
 
         /// <summary>

@@ -378,7 +378,7 @@ namespace Costs.Forms.Закупки
 			this.заключеноНаСуммуTextBox.Size = new System.Drawing.Size(120, 20);
 			this.заключеноНаСуммуTextBox.TabIndex = 22;
 			this.заключеноНаСуммуTextBox.TabStop = false;
-			this.заключеноНаСуммуTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Текст;
+			this.заключеноНаСуммуTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			// 
 			// оплаченоНаСуммуTextBox
 			// 
@@ -393,7 +393,7 @@ namespace Costs.Forms.Закупки
 			this.оплаченоНаСуммуTextBox.Size = new System.Drawing.Size(120, 20);
 			this.оплаченоНаСуммуTextBox.TabIndex = 23;
 			this.оплаченоНаСуммуTextBox.TabStop = false;
-			this.оплаченоНаСуммуTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Текст;
+			this.оплаченоНаСуммуTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			// 
 			// поставленоНаСуммуTextBox
 			// 
@@ -408,7 +408,7 @@ namespace Costs.Forms.Закупки
 			this.поставленоНаСуммуTextBox.Size = new System.Drawing.Size(120, 20);
 			this.поставленоНаСуммуTextBox.TabIndex = 24;
 			this.поставленоНаСуммуTextBox.TabStop = false;
-			this.поставленоНаСуммуTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Текст;
+			this.поставленоНаСуммуTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			// 
 			// xtraTabControl
 			// 
@@ -546,7 +546,7 @@ namespace Costs.Forms.Закупки
 			this.ценаКонтрактаDecimalTextBox.Name = "ценаКонтрактаDecimalTextBox";
 			this.ценаКонтрактаDecimalTextBox.Size = new System.Drawing.Size(150, 20);
 			this.ценаКонтрактаDecimalTextBox.TabIndex = 2;
-			this.ценаКонтрактаDecimalTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Текст;
+			this.ценаКонтрактаDecimalTextBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			this.ценаКонтрактаDecimalTextBox.РазмерДробнойЧасти = 2;
 			// 
 			// layoutControlGroup7

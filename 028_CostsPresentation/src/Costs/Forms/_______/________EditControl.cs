@@ -404,6 +404,6 @@ namespace Costs.Forms.Закупки
         /// read. A null source, an invalid one or a null Value all yield false, so only a valid
         /// 44-FZ procurement method makes this true.
         /// </summary>
-        private bool IsFz44 => способЗакупки != null && способЗакупки.IsValid && способЗакупки.Value?.Закон == Закон.Фз44;
+        private bool IsFz44 => способЗакупки != null && способЗакупки.IsValid && способЗакупки.Value?.Закон == Закон.ФЗ_44;
     } 
 }

@@ -75,7 +75,7 @@ namespace Costs.Forms.Закупки
             var способЗакупки = способЗакупкиProvider.Value;
             // A null purchase method gives false; the tab shows only for 44-FZ contracts that are
             // not direct contracts.
-            return способЗакупки?.Закон == Закон.Закон44Фз && !isПрямойДоговор();
+            return способЗакупки?.Закон == Закон.ФЗ_44 && !isПрямойДоговор();
         }
 
         /// <summary>
@@ -106,8 +106,8 @@ namespace Costs.Forms.Закупки
             view.SetПроцентПривлеченияVisible(
                 view.СтатусПоставщика.IsValid
                 && (
-                view.СтатусПоставщика.Value == СтатусПоставщика.МСП
-                || view.СтатусПоставщика.Value == СтатусПоставщика.СоцОриентированнаяНКО
+                view.СтатусПоставщика.Value == СтатусПоставщика.СМП
+                || view.СтатусПоставщика.Value == СтатусПоставщика.СОНО
                 ));
         }
 
