@@ -228,7 +228,7 @@ namespace Costs.Forms.Закупки {
             }
             if (this.ВидОбеспеченияКонтракта.Value == null) {
                 this.layoutControlItemСуммаОбеспечения.Visibility = LayoutVisibility.Never;
-                this.СуммаОбеспеченияКонтракта.ValidateNotNull = false;
+                ((DecimalDataSource)this.СуммаОбеспеченияКонтракта).ValidateNotNull = false;
                 this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Visibility = LayoutVisibility.Always;
                 this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Enabled = false;
 
@@ -236,7 +236,7 @@ namespace Costs.Forms.Закупки {
             } else {
                 if (this.ВидОбеспеченияКонтракта.Value == Costs.Domain.Контракты.ВидОбеспеченияКонтракта.ВнесениеСредств) {
                     this.layoutControlItemСуммаОбеспечения.Visibility = LayoutVisibility.Never;
-                    this.СуммаОбеспеченияКонтракта.ValidateNotNull = false;
+                    ((DecimalDataSource)this.СуммаОбеспеченияКонтракта).ValidateNotNull = false;
                     this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Visibility = LayoutVisibility.Always;
                     this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Enabled = true;
 
@@ -244,7 +244,7 @@ namespace Costs.Forms.Закупки {
                 }
                 else {
                     this.layoutControlItemСуммаОбеспечения.Visibility = LayoutVisibility.Always;
-                    this.СуммаОбеспеченияКонтракта.ValidateNotNull = true;
+                    ((DecimalDataSource)this.СуммаОбеспеченияКонтракта).ValidateNotNull = true;
                     this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Visibility = LayoutVisibility.Never;
                     this.layoutControlItemСуммаОбеспеченияБанковскойГарантии.Enabled = false;
 
@@ -260,19 +260,19 @@ namespace Costs.Forms.Закупки {
         private void DisplayОбеспечениеГарантии() {
             if (this.ВидОбеспеченияГарантии.Value == null) {
                 this.layoutСуммаОбеспеченияГарантии.Visibility = LayoutVisibility.Never;
-                this.СуммаОбеспеченияБанковскойГарантииТРУ.ValidateNotNull = false;
+                ((DecimalDataSource)this.СуммаОбеспеченияБанковскойГарантииТРУ).ValidateNotNull = false;
 
                 this.layoutРеестровыйНомерБГДляОбеспеченияГарантии.Visibility = LayoutVisibility.Never;
             } else {
                 if (this.ВидОбеспеченияГарантии.Value == Costs.Domain.Контракты.ВидОбеспеченияГарантии.БанковскаяГарантия) {
                     this.layoutСуммаОбеспеченияГарантии.Visibility = LayoutVisibility.Never;
-                    this.СуммаОбеспеченияБанковскойГарантииТРУ.ValidateNotNull = false;
+                    ((DecimalDataSource)this.СуммаОбеспеченияБанковскойГарантииТРУ).ValidateNotNull = false;
 
                     this.layoutРеестровыйНомерБГДляОбеспеченияГарантии.Visibility = LayoutVisibility.Always;
                 }
                 else {
                     this.layoutСуммаОбеспеченияГарантии.Visibility = LayoutVisibility.Always;
-                    this.СуммаОбеспеченияБанковскойГарантииТРУ.ValidateNotNull = true;
+                    ((DecimalDataSource)this.СуммаОбеспеченияБанковскойГарантииТРУ).ValidateNotNull = true;
 
                     this.layoutРеестровыйНомерБГДляОбеспеченияГарантии.Visibility = LayoutVisibility.Never;
                 }
