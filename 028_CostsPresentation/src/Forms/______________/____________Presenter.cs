@@ -105,7 +105,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
             List<ТиповойКонтракт> базы;
             // With both laws selected no standard contracts are shown or exported, so the list
             // stays empty instead of being looked up.
-            if (используемыйЗакон == Закон.Выбраны_оба_закона)
+            if (используемыйЗакон == Закон.Оба)
             {
                 базы = new List<ТиповойКонтракт>();
             }

@@ -26,8 +26,8 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
             Text = " Доля закупок российских товаров (ПП 2014 для 44-ФЗ)";
             IsModal = false;
             presenter = new ДоляРоссийскихТоваровPresenter(this);
-            // The 44 reporting service throws if the legal-form lookup service is null, so the
-            // form fails here.
+            // The printable form comes from the server's Excel service; the law is picked in the
+            // control's filter.
             доляРоссийскихТоваровControl.Init(ui, ui.ServiceFactory.GetДоляРосТоваровService(), ui.ServiceFactory.GetДоляРосТоваровExcelService());
         }
 
