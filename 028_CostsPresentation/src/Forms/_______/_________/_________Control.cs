@@ -111,7 +111,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
             get { return процедураЗакупкиTabPageControl.ПроцедураControl; }
         }
 
-        internal void AddMoreПланированиеЗакупкиТребования223Bindings(UIMapper<Требования223> mapperТребования223)
+        internal void AddMoreПланированиеЗакупкиТребования223Bindings(UIMapper<Costs.Domain.Закупки.Требования223> mapperТребования223)
         {
             требования223TabPageControl.AddBindings(mapperТребования223);
         }
