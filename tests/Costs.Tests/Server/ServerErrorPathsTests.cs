@@ -16,7 +16,8 @@ namespace Costs.Tests.Server
     /// The error paths the server's jobs rest on, through the HTTP API as the client's remote services call it:
     /// a validation refusal, an id that does not exist, and a purchase held open in an editor by another session.
     /// </summary>
-    public class ServerErrorPathsTests : IClassFixture<ServerFixture>
+    [Collection(ServerCollection.Name)]
+    public class ServerErrorPathsTests
     {
         private readonly ServerFixture server;
 
@@ -55,8 +56,11 @@ namespace Costs.Tests.Server
                 new ConnectionsRemoteService(http).Add(new ЗапущенныйЭкзмеплярInfo { SessionId = id, UserName = id });
                 return http;
             }
-            var first = new ЗакупкаEditorCoordinationRemoteService(Session("session-a"));
-            var second = new ЗакупкаEditorCoordinationRemoteService(Session("session-b"));
+            using (var httpA = Session("session-a"))
+            using (var httpB = Session("session-b"))
+            {
+            var first = new ЗакупкаEditorCoordinationRemoteService(httpA);
+            var second = new ЗакупкаEditorCoordinationRemoteService(httpB);
 
             first.ЗакупкаOpened(закупкаId);
             // the coordinator keeps no exclusive lock: a second editor is listed beside the first
@@ -70,6 +74,7 @@ namespace Costs.Tests.Server
 
             first.ЗакупкаClosed(закупкаId);
             Assert.Empty(coordinator.GetEditorSessions(закупкаId));
+            }
         }
     }
 }

@@ -18,7 +18,8 @@ namespace Costs.Tests.Server
     /// The server's jobs S05-S13 through its HTTP API, each called the way the client's remote services call it,
     /// over the in-process server of <see cref="ServerFixture"/> (its outside-service addresses point at the stand-in).
     /// </summary>
-    public class ServerJobsTests : IClassFixture<ServerFixture>
+    [Collection(ServerCollection.Name)]
+    public class ServerJobsTests
     {
         private readonly ServerFixture server;
 

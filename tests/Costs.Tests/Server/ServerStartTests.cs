@@ -103,6 +103,7 @@ namespace Costs.Tests.Server
 
         public void Dispose()
         {
+            Http.Dispose();
             service.Dispose();
             Outside.Dispose();
             using (var conn = new MySqlConnection(Socket))
@@ -117,7 +118,16 @@ namespace Costs.Tests.Server
         }
     }
 
-    public class ServerStartTests : IClassFixture<ServerFixture>
+    /// <summary>One server for the classes that drive it over HTTP: each started server keeps Mono thread-pool
+    /// threads for its listener, and a third one starved the later tests' own HTTP downloads.</summary>
+    [CollectionDefinition(Name)]
+    public class ServerCollection : ICollectionFixture<ServerFixture>
+    {
+        public const string Name = "server over HTTP";
+    }
+
+    [Collection(ServerCollection.Name)]
+    public class ServerStartTests
     {
         private readonly ServerFixture server;
 
