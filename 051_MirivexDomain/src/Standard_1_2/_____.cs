@@ -25,8 +25,6 @@ namespace Mirivex.Domain.Standard_1_2
         VO44_РеестрВыбранныйУчастник = 9,
         VO44_РеестрБезТребованиИЗаявок = 10,
         VO223 = 11,
-        ЭП = 12,
-        // the same value under the name other screens use
-        Выбраны_оба_закона = Оба
+        ЭП = 12
     }
 }
