@@ -131,43 +131,43 @@ public class СозданиеКонтракта
     private ИнформацияОЗаявках НайтиНужнуюИнформациюОЗаявках(ПроведениеЗакупки проведениеЗакупки)
     {
       //1. Выполняем выбор информации о заявке для контракта.
-      var информация = проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.Победитель);
+      var информация = проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.ПризнанаПобедившей);
 
       if (информация == null)
       {
-        информация = проведениеЗакупки.Заявки.Where(x => x.Сумма.HasValue).OrderBy(x => x.Сумма).FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущен);
+        информация = проведениеЗакупки.Заявки.Where(x => x.Сумма.HasValue).OrderBy(x => x.Сумма).FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущена);
       }
 
       //2. Если проведение закончилось, выполняем дополнительное уточнение заявки.
-      if (проведениеЗакупки.РезультатПроведения == РезультатПроведения.Проведена)
+      if (проведениеЗакупки.РезультатПроведения == РезультатПроведения.ЗакупкаСостоялась)
       {
         // For a completed procurement the step 1 pick is replaced. When a winner exists, the
         // cheapest admitted bid with a sum is taken, not the winner itself.
-        if (проведениеЗакупки.Заявки.Any(x => x.Статус == СтатусЗаявки.Победитель))
+        if (проведениеЗакупки.Заявки.Any(x => x.Статус == СтатусЗаявки.ПризнанаПобедившей))
         {
           // Bids without a sum never take part in price ordering. Equal sums keep list order
           // because OrderBy is stable.
-          информация = проведениеЗакупки.Заявки.Where(x => x.Сумма.HasValue).OrderBy(x => x.Сумма).FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущен);
+          информация = проведениеЗакупки.Заявки.Where(x => x.Сумма.HasValue).OrderBy(x => x.Сумма).FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущена);
         }
         else
         {
           // Without a winner, Skip(1) drops the cheapest priced bid of any status before the
           // admitted filter runs. The result is the cheapest admitted bid among the rest.
-          информация = проведениеЗакупки.Заявки.Where(x => x.Сумма.HasValue).OrderBy(x => x.Сумма).Skip(1).FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущен);
+          информация = проведениеЗакупки.Заявки.Where(x => x.Сумма.HasValue).OrderBy(x => x.Сумма).Skip(1).FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущена);
         }
 
         //2.1. Если ничего не выбрано, выбираем первую допущенную заявку.
         if (информация == null)
         {
           // This fallback ignores price and takes the first admitted bid in list order.
-          информация = проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущен);
+          информация = проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущена);
         }
         //2.2. Уточняем по сумме.
         else
         {
           // The list includes the selected bid itself, so more than one entry means a real tie on
           // price.
-          var подходящие = проведениеЗакупки.Заявки.Where(x => x.Статус == СтатусЗаявки.Допущен
+          var подходящие = проведениеЗакупки.Заявки.Where(x => x.Статус == СтатусЗаявки.Допущена
                                                                && x.Сумма == информация.Сумма).ToList();
 
           if (подходящие.Count > 1)
@@ -196,9 +196,9 @@ public class СозданиеКонтракта
       {
         // For a procurement not marked completed, the winner is preferred, then the first admitted
         // bid in list order.
-        информация = проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.Победитель);
+        информация = проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.ПризнанаПобедившей);
 
-        информация ??= проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущен);
+        информация ??= проведениеЗакупки.Заявки.FirstOrDefault(x => x.Статус == СтатусЗаявки.Допущена);
       }
 
       return информация;
@@ -411,7 +411,7 @@ public class СозданиеКонтракта
 
         if (erudProvider.СубъектМалогоПредпринимательства)
         {
-          return СтатусПоставщика.СубъектМалогоПредпринимательства;
+          return СтатусПоставщика.СМП;
         }
 
         return null;
@@ -420,7 +420,7 @@ public class СозданиеКонтракта
       if (preferences.ПриоритетУчреждениямУголовнойСистемы
           && erudProvider != null && erudProvider.УчреждениеУИС)
       {
-        return СтатусПоставщика.УчреждениеУИС;
+        return СтатусПоставщика.УчреждениеИсправительнойСистемы;
       }
 
       if (preferences.ПриоритетОрганизациямИнвалидов

@@ -121,7 +121,7 @@ namespace Costs.Presentation.Forms.Закупки
             }
             switch (supplierType.Value)
             {
-                case SupplierType.ЮридическоеЛицо:
+                case SupplierType.LegalEntityRF:
                     if (!view.КПП.IsValid)
                     {
                         view.КПП.ShowUserValidationResult();
@@ -160,7 +160,7 @@ namespace Costs.Presentation.Forms.Закупки
                         args.Kpp = view.КПП.Value;
                     }
                     break;
-                case SupplierType.ИП:
+                case SupplierType.IndividualPersonRF:
                     break;
                 default:
                     messageView.Info("Проверьте ИНН: ИНН физ. лиц состоит из 12 цифр, юр. лиц - из 10");
@@ -270,12 +270,12 @@ namespace Costs.Presentation.Forms.Закупки
             => типОрганизации.IsValid && типОрганизации.Value == ТипОрганизацииПоставщика.ФизическоеЛицо;
 
         private bool IsРФ(IDataSource<ГосударствоПоставщика> государство)
-            => государство.IsValid && государство.Value == ГосударствоПоставщика.РФ;
+            => государство.IsValid && государство.Value == ГосударствоПоставщика.РоссийскаяФедерация;
 
         private bool IsБеларусь(IDataSource<ГосударствоПоставщика> государство)
-            => государство.IsValid && государство.Value == ГосударствоПоставщика.Беларусь;
+            => государство.IsValid && государство.Value == ГосударствоПоставщика.РеспубликаБеларусь;
 
         private bool IsКазахстан(IDataSource<ГосударствоПоставщика> государство)
-           => государство.IsValid && государство.Value == ГосударствоПоставщика.Казахстан;
+           => государство.IsValid && государство.Value == ГосударствоПоставщика.РеспубликаКазахстан;
     }
 }

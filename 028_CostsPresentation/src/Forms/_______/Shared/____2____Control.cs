@@ -188,10 +188,10 @@ namespace Costs.Presentation.Forms.Закупки.Shared
         {
             switch (e.КлассификаторType)
             {
-                case КлассификаторTypeEnum.ОКПД2:
+                case КлассификаторTypeEnum.Окпд2:
                     КлассификаторКодаDataSource.Value = КлассификаторКода.КТРУ;
                     break;
-                case КлассификаторTypeEnum.КТРУ:
+                case КлассификаторTypeEnum.ПоискКтру:
                     КлассификаторКодаDataSource.Value = КлассификаторКода.ОКПД2;
                     break;
             }

@@ -46,7 +46,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
             // optional in the constructor, so this path expects it to have been supplied.
             if (ktru == null)
             {
-                _медИзделие.Value = МедИзделиеEnum.НеотноситсяКМедИзделию;
+                _медИзделие.Value = МедИзделиеEnum.НеМедИзделие;
                 _нкми.Value = null;
 
                 return;
@@ -55,7 +55,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
             // The device category is set only when the looked-up code equals the code still in the
             // field and it carries an NKMI classification. A stale lookup for an older code leaves
             // it as not a medical device.
-            _медИзделие.Value = ktru.Код == _ктру.Value && ktru.Классификации.Any(x => x.IsНКМИ()) ? МедИзделиеEnum.МедицинскоеИзделиеСРегистрационнымУдостоверением : МедИзделиеEnum.НеотноситсяКМедИзделию;
+            _медИзделие.Value = ktru.Код == _ктру.Value && ktru.Классификации.Any(x => x.IsНКМИ()) ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие;
             // The first NKMI classification is taken even when the category was reset above. With
             // no NKMI classification the field becomes null.
             _нкми.Value = ktru.Классификации.FirstOrDefault(x => x.IsНКМИ())?.Код;
@@ -68,7 +68,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
         {
             if (okpd2 == null)
             {
-                _медИзделие.Value = МедИзделиеEnum.НеотноситсяКМедИзделию;
+                _медИзделие.Value = МедИзделиеEnum.НеМедИзделие;
 
                 return;
             }
@@ -91,13 +91,13 @@ namespace Costs.Presentation.Forms.Закупки.Shared
             // "not a device" is recalculated.
             if (_классификаторКода.Value == КлассификаторКода.КТРУ)
             {
-                if (_медИзделие.Value == МедИзделиеEnum.НеотноситсяКМедИзделию
-                    || _медИзделие.Value == МедИзделиеEnum.МедицинскоеИзделиеСРегистрационнымУдостоверением && !string.IsNullOrEmpty(_нкми.Value))
+                if (_медИзделие.Value == МедИзделиеEnum.НеМедИзделие
+                    || _медИзделие.Value == МедИзделиеEnum.МедИзделие && !string.IsNullOrEmpty(_нкми.Value))
                 {
                     return;
                 }
             }
-            else if (_классификаторКода.Value == КлассификаторКода.ОКПД2 && _медИзделие.Value == МедИзделиеEnum.МедицинскоеИзделиеСРегистрационнымУдостоверением)
+            else if (_классификаторКода.Value == КлассификаторКода.ОКПД2 && _медИзделие.Value == МедИзделиеEnum.МедИзделие)
             {
                 return;
             }
@@ -113,7 +113,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
                     }
                     else
                     {
-                        _медИзделие.Value = МедИзделиеEnum.НеотноситсяКМедИзделию;
+                        _медИзделие.Value = МедИзделиеEnum.НеМедИзделие;
                     }
 
                     break;
@@ -128,14 +128,14 @@ namespace Costs.Presentation.Forms.Закупки.Shared
                     }
                     else
                     {
-                        _медИзделие.Value = МедИзделиеEnum.НеотноситсяКМедИзделию;
+                        _медИзделие.Value = МедИзделиеEnum.НеМедИзделие;
                     }
 
                     break;
 
                 // Any other classifier value, including unset, means not a medical device.
                 default:
-                    _медИзделие.Value = МедИзделиеEnum.НеотноситсяКМедИзделию;
+                    _медИзделие.Value = МедИзделиеEnum.НеМедИзделие;
                     break;
             }
         }

@@ -429,7 +429,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
         internal void SetVisibleОбеспечения(ОбеспечениеVisibility visibility)
         {
             обеспечениеTabPageVisible = visibility;
-            ОбеспечениеИГарантииXtraTabPage.PageVisible = visibility != ОбеспечениеVisibility.Hidden;
+            ОбеспечениеИГарантииXtraTabPage.PageVisible = visibility != ОбеспечениеVisibility.НеПоказывать;
             обеспечениеTabPageControl.SetVisibleОбеспечения(visibility);
         }
 

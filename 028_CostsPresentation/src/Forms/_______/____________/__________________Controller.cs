@@ -76,7 +76,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис
                     DocumentId = UploadTaskIdGenerator.GetИзвещениеDocumentTaskId(отправкаЗапросаЦенInfo.Закупка),
                     RequestDocumentName = GetRequestDocumentName(отправкаЗапросаЦенInfo),
                     Xml = xml,
-                    ТипЗагрузки = ТипЗагрузки.ЗапросЦен,
+                    ТипЗагрузки = ТипЗагрузки.ЗапросЦенНаПоставкуТоваровВыполнениеРаботОказаниеУслуг,
                     Закон = отправкаЗапросаЦенInfo.Закупка.СпособЗакупки.Закон,
                     ЗаказчикId = отправкаЗапросаЦенInfo.Закупка.Заказчик.Id,
                     ЗакупкаId = отправкаЗапросаЦенInfo.Закупка.Id
@@ -250,7 +250,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис
         {
             // Only files of the notification type are offered in the dialog; the files the user
             // picks there are then added to the request's list.
-            return закупка.ПрикрепленныеФайлы.Where(c => c.Тип == ТипПрикрепленногоФайла.Уведомление);
+            return закупка.ПрикрепленныеФайлы.Where(c => global::Costs.Domain.ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.ТипДляИзвещения(c.Тип));
         }
     }
 

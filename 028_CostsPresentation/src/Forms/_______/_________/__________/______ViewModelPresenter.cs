@@ -114,7 +114,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
 		    // The form is prefilled from the payment plan only for an ordinary new document, not
 		    // when editing or adding in another add mode.
-		    if (Mode == EditorMode.AddNew && AddMode == EditorAddMode.Normal)
+		    if (Mode == EditorMode.Add && AddMode == EditorAddMode.Add)
 		    {
                 view.ЗаполнитьДокументОбОплатеИзПланаОплаты();	        
 		    }
@@ -214,7 +214,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
                     var оплачено = new НДС
                     {
                         ЗначениеНДС = исполнениеИзФайла.РаспознанноеИсполнение.Nds.Value,
-                        СпособРасчетаНДС = Domain.Контракты.СпособРасчетаНДС.ВСтоимостиУказано
+                        СпособРасчетаНДС = Domain.Контракты.СпособРасчетаНДС.Рубли
                     };
                     view.НДС.Value = оплачено;
                 }
@@ -247,7 +247,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
         private void ДобавитьФайлВИсполнение(string fileName)
         {
-            view.AddФайлIfNew(fileName, ТипПрикрепленногоДокументаОбИсполнении.Файл);
+            view.AddФайлIfNew(fileName, ТипПрикрепленногоДокументаОбИсполнении.Прочее);
 		}
 	}
 

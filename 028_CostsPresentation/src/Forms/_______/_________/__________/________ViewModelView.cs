@@ -363,7 +363,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
             // The identifier row shows only when a SID is loaded and the purchase method's law is
             // Закон94_ФЗ; a null law hides it.
-            layoutControlItemSID.SetVisible(SID.Value.HasValue && _currentЗакон == Закон.Закон94_ФЗ);
+            layoutControlItemSID.SetVisible(SID.Value.HasValue && _currentЗакон == Закон.ФЗ_94);
         }
 
         private void InitНалогиTitle()

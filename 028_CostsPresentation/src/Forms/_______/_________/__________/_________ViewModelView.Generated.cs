@@ -44,7 +44,7 @@ public НеустойкаViewModelView(
 	InitializeComponent();
 
 	// Заголовок кнопки подтверждения
-	OkCaption = OkButtonCaption.Принять;
+	OkCaption = OkButtonCaption.OK;
 	
 	// Настройки отображения представления при сохранении формы/завершении работы 
 	ConfigurationRegistry.RegisterContainer(this.неустойкаControl1);

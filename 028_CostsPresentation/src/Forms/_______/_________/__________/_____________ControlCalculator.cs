@@ -126,7 +126,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             decimal? цена = CalcПоставкаЦена();
             decimal? значениеНдс = mapper.GetЗначениеНдс();
             string ndsText;
-            if(mapper.GetСпособРасчетаНдс() == СпособРасчетаНДС.ВПроцентах) {
+            if(mapper.GetСпособРасчетаНдс() == СпособРасчетаНДС.Проценты) {
                 decimal? ндсВРублях = РасчетНДСHelper.ИзПроцентовВРубли(цена, значениеНдс, 2);
                 ndsText = ндсВРублях == null ? null : string.Format("({0:N2} руб.)", ндсВРублях.Value);
             } else {
@@ -204,7 +204,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         private decimal? CalcНдсВРублях(decimal? цена, СпособРасчетаНДС способРасчетаНдс) {
             decimal? процент = mapper.GetЗначениеНдс();
             // In ruble mode the entered VAT value already is the amount, so it is returned as is.
-            if(способРасчетаНдс == СпособРасчетаНДС.ВРублях) {
+            if(способРасчетаНдс == СпособРасчетаНДС.Рубли) {
                 return процент;
             }
 

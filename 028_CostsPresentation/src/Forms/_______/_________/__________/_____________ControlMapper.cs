@@ -231,9 +231,9 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             // Must match the string FillPresentation writes for РубКуб, or rubles would turn into
             // percent on a round trip.
             if (elements.НдсСпособ == "руб.")
-                return СпособРасчетаНДС.РубКуб;
+                return СпособРасчетаНДС.Рубли;
 
-            return СпособРасчетаНДС.ПроцентыКуб;
+            return СпособРасчетаНДС.Проценты;
         }
 
         internal bool GetКоличествоУказаноВУпаковкахChecked()
@@ -289,7 +289,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             }
             else
             {
-                elements.НдсСпособ = editedObject.НДС.СпособРасчетаНДС == СпособРасчетаНДС.РубКуб ? "руб." : "%";
+                elements.НдсСпособ = editedObject.НДС.СпособРасчетаНДС == СпособРасчетаНДС.Рубли ? "руб." : "%";
             }
 
             elements.НдсЧисло = NullableDecimalToString(editedObject.НДС.ЗначениеНДС, 2);

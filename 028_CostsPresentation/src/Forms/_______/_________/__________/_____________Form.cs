@@ -155,7 +155,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         public Contract.ОбъемПоставленногоТовара StartAdd()
         {
             Mode = EditorMode.Add;
-            AddMode = EditorAddMode.Manual;
+            AddMode = EditorAddMode.Add;
             editedObject = new Contract.ОбъемПоставленногоТовара();
             StartEditor();
             // Returns the new object only when the user saved; a cancel, or an early stop in
@@ -166,7 +166,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         public Contract.ОбъемПоставленногоТовара StartAddOnBase(Domain.Контракты.ОбъемПоставленногоТовара entity)
         {
             Mode = EditorMode.Add;
-            AddMode = EditorAddMode.OnBase;
+            AddMode = EditorAddMode.Copy;
             // Work on a copy, so a cancelled edit leaves the base entity untouched.
             editedObject = entity.CreateCopy();
             StartEditor();
@@ -568,7 +568,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             // for direct contracts with a single supplier. A null procurement method hides it.
             return !лп
                    && способЗакупки != null
-                   && способЗакупки.Закон == Закон._223ФЗ
+                   && способЗакупки.Закон == Закон.ФЗ_223
                    && !ЕдинственныйПоставщикHelper.IsПрямойДоговор(основаниеЗаключенияКонтракта);
         }
 

@@ -160,7 +160,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Допол�
         private void InitBindingSources()
         {
             НомерЗакупки = new StringDataSourceEx(this.номерЗакупкиTextBox);
-            СовместныеТорги = new EnumDataSource<СовместныеТорги>(this.совместностьComboBox, Domain.Закупки.СовместныеТорги.ШтампОргСовместДвухЭтапТорги).NotNull();
+            СовместныеТорги = new EnumDataSource<СовместныеТорги>(this.совместностьComboBox, Domain.Закупки.СовместныеТорги.Организатор).NotNull();
             // The pattern accepts any characters, line breaks included, and requires between 1 and
             // 19 of them. For example, a 20-character number fails with the message below.
             НомерБюджетногоОбязательства = new StringDataSourceEx(textEditНомерБО).ValidateByRegex(@"^[\s\S]{1,19}$",
@@ -169,7 +169,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Допол�
             НомерТиповогоКонтракта = new StringDataSourceEx(this.textEditНомерТиповогоКонтракта).Trim();
             // Zero is the default value; only positive amounts are accepted.
             РазмерАванса = new DecimalDataSource(this.textEditРазмерАванса, 0m).OnlyPositive();
-            ЕдиницаИзмеренияРазмераАванса = new EnumDataSource<ЕдиницаИзмеренияРазмераАванса>(this.comboBoxEditЕдиницаИзмеренияАванса, Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Процент).NotNull();
+            ЕдиницаИзмеренияРазмераАванса = new EnumDataSource<ЕдиницаИзмеренияРазмераАванса>(this.comboBoxEditЕдиницаИзмеренияАванса, Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты).NotNull();
             // Trim runs before the length check, so surrounding spaces do not count toward the 18
             // characters; an empty code is allowed. The editor's MaxLength is also 18.
             КодОКСОНИ = new StringDataSourceEx(this.textEditКодОКСОНИ).Trim().ValidateByRegex(@"^[\s\S]{0,18}$",
@@ -254,7 +254,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Допол�
         /// </summary>
         internal void RefreshОрганизаторТорговState()
         {
-            this.организаторDxLookupControl.Enabled = СовместныеТорги.Value == Costs.Domain.Закупки.СовместныеТорги.СовместныйДвухЭтапныйЗапросПредложений;
+            this.организаторDxLookupControl.Enabled = СовместныеТорги.Value == Costs.Domain.Закупки.СовместныеТорги.Участник;
             if (!this.организаторDxLookupControl.Enabled)
                 this.ОрганизаторТоргов.ResetToDefault();
         }

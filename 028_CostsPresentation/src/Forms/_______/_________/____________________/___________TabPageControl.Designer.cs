@@ -188,7 +188,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеОбслуживанияControl.TabIndex = 11;
             this.обеспечениеОбслуживанияControl.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.НеВыбран;
             this.обеспечениеОбслуживанияControl.ДатаПубликацииЗаявки = null;
-            this.обеспечениеОбслуживанияControl.Закон = Mirivex.Domain.Standard_1_2.Закон.Nn97НеВыбран;
+            this.обеспечениеОбслуживанияControl.Закон = Mirivex.Domain.Standard_1_2.Закон.НеУказан;
             this.обеспечениеОбслуживанияControl.ПлатежныеРеквизитыVisible = false;
             this.обеспечениеОбслуживанияControl.ПорядокВнесенияДенежныхСредствVisible = false;
             this.обеспечениеОбслуживанияControl.Преференции = null;
@@ -196,7 +196,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеОбслуживанияControl.РазмерНмцк = null;
             this.обеспечениеОбслуживанияControl.РеквизитыHintText = "Платежные реквизиты";
             this.обеспечениеОбслуживанияControl.СуммаПоСпецификациям = null;
-            this.обеспечениеОбслуживанияControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеВыбран;
+            this.обеспечениеОбслуживанияControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеУказан;
             // 
             // обеспечениеПоставкиControl
             // 
@@ -207,7 +207,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеПоставкиControl.TabIndex = 10;
             this.обеспечениеПоставкиControl.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.НеВыбран;
             this.обеспечениеПоставкиControl.ДатаПубликацииЗаявки = null;
-            this.обеспечениеПоставкиControl.Закон = Mirivex.Domain.Standard_1_2.Закон.Nn97НеВыбран;
+            this.обеспечениеПоставкиControl.Закон = Mirivex.Domain.Standard_1_2.Закон.НеУказан;
             this.обеспечениеПоставкиControl.ПлатежныеРеквизитыVisible = false;
             this.обеспечениеПоставкиControl.ПорядокВнесенияДенежныхСредствVisible = false;
             this.обеспечениеПоставкиControl.Преференции = null;
@@ -215,7 +215,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеПоставкиControl.РазмерНмцк = null;
             this.обеспечениеПоставкиControl.РеквизитыHintText = "Платежные реквизиты";
             this.обеспечениеПоставкиControl.СуммаПоСпецификациям = null;
-            this.обеспечениеПоставкиControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеВыбран;
+            this.обеспечениеПоставкиControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеУказан;
             // 
             // checkEditИсполнения
             // 
@@ -262,13 +262,13 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеГарантииControl.TabIndex = 6;
             this.обеспечениеГарантииControl.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.НеВыбран;
             this.обеспечениеГарантииControl.ДатаПубликацииЗаявки = null;
-            this.обеспечениеГарантииControl.Закон = Mirivex.Domain.Standard_1_2.Закон.Nn97НеВыбран;
+            this.обеспечениеГарантииControl.Закон = Mirivex.Domain.Standard_1_2.Закон.НеУказан;
             this.обеспечениеГарантииControl.Преференции = null;
             this.обеспечениеГарантииControl.РазмерАвансаВПроцентах = null;
             this.обеспечениеГарантииControl.РазмерНмцк = null;
             this.обеспечениеГарантииControl.РеквизитыHintText = "Платежные реквизиты";
             this.обеспечениеГарантииControl.СуммаПоСпецификациям = null;
-            this.обеспечениеГарантииControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеВыбран;
+            this.обеспечениеГарантииControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеУказан;
             // 
             // обеспечениеКонтрактаControl
             // 
@@ -279,13 +279,13 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеКонтрактаControl.TabIndex = 5;
             this.обеспечениеКонтрактаControl.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.НеВыбран;
             this.обеспечениеКонтрактаControl.ДатаПубликацииЗаявки = null;
-            this.обеспечениеКонтрактаControl.Закон = Mirivex.Domain.Standard_1_2.Закон.Nn97НеВыбран;
+            this.обеспечениеКонтрактаControl.Закон = Mirivex.Domain.Standard_1_2.Закон.НеУказан;
             this.обеспечениеКонтрактаControl.Преференции = null;
             this.обеспечениеКонтрактаControl.РазмерАвансаВПроцентах = null;
             this.обеспечениеКонтрактаControl.РазмерНмцк = null;
             this.обеспечениеКонтрактаControl.РеквизитыHintText = "Платежные реквизиты";
             this.обеспечениеКонтрактаControl.СуммаПоСпецификациям = null;
-            this.обеспечениеКонтрактаControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеВыбран;
+            this.обеспечениеКонтрактаControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеУказан;
             // 
             // обеспечениеЗаявокControl
             // 
@@ -296,13 +296,13 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             this.обеспечениеЗаявокControl.TabIndex = 4;
             this.обеспечениеЗаявокControl.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.НеВыбран;
             this.обеспечениеЗаявокControl.ДатаПубликацииЗаявки = null;
-            this.обеспечениеЗаявокControl.Закон = Mirivex.Domain.Standard_1_2.Закон.Nn97НеВыбран;
+            this.обеспечениеЗаявокControl.Закон = Mirivex.Domain.Standard_1_2.Закон.НеУказан;
             this.обеспечениеЗаявокControl.Преференции = null;
             this.обеспечениеЗаявокControl.РазмерАвансаВПроцентах = null;
             this.обеспечениеЗаявокControl.РазмерНмцк = null;
             this.обеспечениеЗаявокControl.РеквизитыHintText = "Платежные реквизиты";
             this.обеспечениеЗаявокControl.СуммаПоСпецификациям = null;
-            this.обеспечениеЗаявокControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеВыбран;
+            this.обеспечениеЗаявокControl.ТипРазмещенияЗаявки = Mirivex.Domain.Standard_1_2.ТипРазмещения.НеУказан;
             // 
             // checkEditПоставки
             // 

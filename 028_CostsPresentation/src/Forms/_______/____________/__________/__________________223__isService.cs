@@ -56,7 +56,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Ис�
             if (purchase.Заказчик?.Id <= 0)
                 throw new InvalidOperationException("Для отправки в ЕИС должен быть сохранен заказчик.");
 
-            if (purchase.СпособЗакупки == null || purchase.СпособЗакупки.Закон != Закон.ФЗ223)
+            if (purchase.СпособЗакупки == null || purchase.СпособЗакупки.Закон != Закон.ФЗ_223)
                 throw new InvalidOperationException("Отправка исполнения 223-ФЗ доступна только для закупки по 223-ФЗ.");
 
             // The document id depends only on the purchase id, so one purchase can have at most
@@ -83,9 +83,9 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Ис�
                 RequestDocumentName = $"Исполнение договора 223-ФЗ ({purchase.Контракт}/{execution})",
                 Xml = xml,
                 ЗаказчикId = purchase.Заказчик.Id,
-                Закон = Закон.ФЗ223,
+                Закон = Закон.ФЗ_223,
                 ИсполнениеId = execution.Id,
-                ТипЗагрузки = ТипЗагрузки.ОтправкаКонтракта,
+                ТипЗагрузки = ТипЗагрузки.Контракт,
                 ЗакупкаId = purchase.Id,
             };
 
