@@ -71,7 +71,7 @@ namespace Costs.Presentation.Forms.Закупки
                    .CollectionDataSource;
             // NotNull(0) means an empty field is read as 0, never as null, so the starting price
             // is always a decimal.
-            this.НачальнаяЦена = new DecimalDataSource(this.textEditНачальнаяЦена, 0).NotNull(0);
+            this.НачальнаяЦена = new DecimalDataSource(this.textEditНачальнаяЦена, defaultValue: 0).NotNull(0);
 
 
             this.антидемпинговыеМерыLabel.HyperlinkClick += (s, e) =>

@@ -95,6 +95,24 @@ namespace Mirivex.Controls
 
         public bool NotResizeFromConfig { get; set; }
 
+        /// <summary>
+        /// The smallest client area the form can be sized to; an empty size means no limit.
+        /// </summary>
+        public Size MinimumClientSize
+        {
+            get { return MinimumSize.IsEmpty ? Size.Empty : MinimumSize - (Size - ClientSize); }
+            set { MinimumSize = value.IsEmpty ? Size.Empty : SizeFromClientSize(value); }
+        }
+
+        /// <summary>
+        /// The largest client area the form can be sized to; an empty size means no limit.
+        /// </summary>
+        public Size MaximumClientSize
+        {
+            get { return MaximumSize.IsEmpty ? Size.Empty : MaximumSize - (Size - ClientSize); }
+            set { MaximumSize = value.IsEmpty ? Size.Empty : SizeFromClientSize(value); }
+        }
+
         public void ShowInTab()
         {
             // Null when no MDI container form is open, in which case the form is shown as an

@@ -82,7 +82,7 @@ namespace Costs.Presentation.Forms.Закупки.Лп
             ТорговоеНаименование = new StringDataSourceEx(textEditТорговоеНаименование);
             ЛекарственнаяФорма = new StringDataSourceEx(textEditЛекарственнаяФорма);
             // An empty dosage reads as 0 rather than null.
-            ЗначениеДозировки = new DecimalDataSource(textEditЗначениеДозировки, 0).NotNull(0);;
+            ЗначениеДозировки = new DecimalDataSource(textEditЗначениеДозировки, defaultValue: 0).NotNull(0);;
             НомерРегУдостоверения = new StringDataSourceEx(textEditНомерРегУдостоверения);
             ВладелецРегУдостоверения = new StringDataSourceEx(textEditВладелецРегУдостоверения);
             Производитель = new StringDataSourceEx(textEditПроизводитель);
@@ -96,11 +96,11 @@ namespace Costs.Presentation.Forms.Закупки.Лп
 
             ПервичнаяУпаповка = new StringDataSourceEx(textEditПервичнаяУпаковка);
             // The value must be positive, with precision 11, and empty reads as 0.
-            КолвоВПервичнойУпаковке = new DecimalDataSource(textEditКолвоВПервичнойУпаковке, 0).OnlyPositive().Precision(11).NotNull(0);
+            КолвоВПервичнойУпаковке = new DecimalDataSource(textEditКолвоВПервичнойУпаковке, defaultValue: 0).OnlyPositive().Precision(11).NotNull(0);
             // The user cannot type in this box; its value is only set through the data source.
             textEditSumaryPQ.Properties.ReadOnly = true;
             DecimalDataSource sumaryPackagingQuantityDataSource;
-            SumaryPackagingQuantity = sumaryPackagingQuantityDataSource = new DecimalDataSource(textEditSumaryPQ,0).OnlyPositive().Precision(11);
+            SumaryPackagingQuantity = sumaryPackagingQuantityDataSource = new DecimalDataSource(textEditSumaryPQ,defaultValue: 0).OnlyPositive().Precision(11);
             // The data source's visibility follows the layout item that SetSumaryPQVisibility
             // toggles.
             sumaryPackagingQuantityDataSource.SetVisibilityInfo(()=> layoutControlItemSummaryPackageQuantity.GetVisible());
@@ -121,8 +121,8 @@ namespace Costs.Presentation.Forms.Закупки.Лп
 
             // Unlike the packaging count, there is no NotNull here, so an empty quantity stays
             // null. The same holds for the factor below.
-            Количество = new DecimalDataSource(textEditКоличество, 0).OnlyPositive().Precision(11);
-            КоэффициентКратности = new DecimalDataSource(textEditКоэффициентКратности, 0).OnlyPositive().Precision(11);
+            Количество = new DecimalDataSource(textEditКоличество, defaultValue: 0).OnlyPositive().Precision(11);
+            КоэффициентКратности = new DecimalDataSource(textEditКоэффициентКратности, defaultValue: 0).OnlyPositive().Precision(11);
 
             simpleButtonОбновитьИнформациюИзСправочника.Click += (s, a) => ОбновитьИнформациюИзСправочника(this, EventArgs.Empty);
 

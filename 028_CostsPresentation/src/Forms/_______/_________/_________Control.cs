@@ -106,7 +106,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
             get { return извещениеДополнительноTabPageControl.КодОКСОНИDataSource; }
         }
 
-        public ИнформацияОПроцедуреЗакупкиViewControl ПроцедураControl
+        public ПроцедураЗакупки.ИнформацияОПроцедуреЗакупкиViewControl ПроцедураControl
         {
             get { return процедураЗакупкиTabPageControl.ПроцедураControl; }
         }

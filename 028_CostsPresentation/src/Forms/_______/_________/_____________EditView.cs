@@ -43,7 +43,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
                 .CanBeEmpty()
                 .ValidateMaxLength(4000, "Максимальное количество знаков 4000.");
             // Zero decimals by default, positive values only, up to 11 digits of precision.
-            Количество = new DecimalDataSource(textEditКоличество, 0)
+            Количество = new DecimalDataSource(textEditКоличество, defaultValue: 0)
                 .OnlyPositive()
                 .Precision(11);
             ЕдиницаИзмерения = uiFactory.CreateЕдиницаИзмеренияController(единицаИзмеренияLookupControl, true);

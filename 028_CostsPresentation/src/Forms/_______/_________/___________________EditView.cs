@@ -210,7 +210,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
 			ExternalSid = new DummyDataSource<string>();
 			// Quantity accepts only positive values with up to 11 decimal places; its default is
 			// 0.
-			Количество = new DecimalDataSource(textEditКоличествоЧислом, 0m).OnlyPositive().Precision(11);
+			Количество = new DecimalDataSource(textEditКоличествоЧислом, defaultValue: 0m).OnlyPositive().Precision(11);
 			КоличествоТекстом = new StringDataSourceEx(textEditКоличествоТекстом);
 			var ТоварныйЗнак_ТоварныйЗнакDataSource = new StringDataSourceEx(textEditТоварныйЗнак);
             ТоварныйЗнак_ТоварныйЗнакDataSource.SetVisibilityInfo(() => layoutControlGroupТоварныйЗнак.GetVisible());
@@ -229,7 +229,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
 			ИспользоватьКоличествоТекстом = new CheckEditDataSource(checkEditКоличествоТекстом);
 			ИспользоватьКоличествоТекстом.ValueChanged += ИспользоватьКоличествоТекстом_ValueChanged;
 
-		    var сумма = new DecimalDataSource(textEditСтоимостьПозиции, 0.0M).OnlyPositive().Precision(2);
+		    var сумма = new DecimalDataSource(textEditСтоимостьПозиции, defaultValue: 0.0M).OnlyPositive().Precision(2);
 			// Сумма never reports null; an empty field reads as 0.
 			Сумма = сумма.NotNull(0.0M);
 			

@@ -9,6 +9,7 @@ using Costs.Domain.Закупки;
 using Costs.Domain.Справочники;
 using DevExpress.XtraEditors;
 using Mirivex.Controls.ControlWrappers;
+using Mirivex.Controls.ControlWrappers.DateTimeWrappers;
 using Mirivex.Controls.DXLookupControls;
 using Mirivex.UICommon;
 

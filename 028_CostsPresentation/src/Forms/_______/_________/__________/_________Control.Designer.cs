@@ -31,7 +31,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             this.ppcReturn = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ВозвратИзлишнеУплаченнойНеустойкиControl();
             this.cbУказатьВозврат = new System.Windows.Forms.CheckBox();
             this.ppcAccrual = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.НачислениеНеустойкиControl();
-            this.оплатаНеустойкиListControl1 = new Costs.Presentation.Forms.Закупки.Контракты.ОплатаНеустойкиListControl();
+            this.оплатаНеустойкиListControl1 = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаНеустойкиListControl();
             this.xtraTabControl1 = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPage1 = new DevExpress.XtraTab.XtraTabPage();
             this.xtraTabPage2 = new DevExpress.XtraTab.XtraTabPage();

@@ -25,7 +25,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         /// </summary>
         protected override Неустойка CreateEntityEntityOnAddNew()
         {
-            return new Неустойка { Начисление = new НачислениеНеустойки { ДокументОНеустойке = new ДокументОНеустойке { DocumentDate = DateTime.Today } } };
+            return new Неустойка { Начисление = new НачислениеНеустойки { ДокументОНеустойке = new Domain.Контракты.Исполнение.ДокументОНеустойке { DocumentDate = DateTime.Today } } };
         }
     }
 }

@@ -106,7 +106,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         private void InitializeComponent()
         {
             this.расторжениеControl = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.РасторжениеControl();
-            this.информацияОбИсполненииLookupControl = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common.ИИLookupControl();
+            this.информацияОбИсполненииLookupControl = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ИИLookupControl();
             ((System.ComponentModel.ISupportInitialize)(this.buttonPanel)).BeginInit();
             this.buttonPanel.SuspendLayout();
             this.SuspendLayout();

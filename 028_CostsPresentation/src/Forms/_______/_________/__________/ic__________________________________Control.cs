@@ -91,7 +91,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             this.dtbAmount.Name = "dtbAmount";
             this.dtbAmount.Size = new System.Drawing.Size(100, 20);
             this.dtbAmount.TabIndex = 1;
-            this.dtbAmount.TextBoxType = MirivexTextBox.MirivexTextBoxType.Default;
+            this.dtbAmount.TextBoxType = MirivexTextBox.MirivexTextBoxType.Decimal;
             this.dtbAmount.РазмерДробнойЧасти = 2;
             // 
             // labelControl1

@@ -45,7 +45,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             Controls.Add(table);
             table.BringToFront();
 
-            Сумма = new DecimalDataSource(суммаTextEdit, 0).NotNull(0);
+            Сумма = new DecimalDataSource(суммаTextEdit, defaultValue: 0).NotNull(0);
             ДатаДокумента = new DateTimeDataSource(датаДокументаDateEdit).OnlyDate();
             НомерДокумента = new StringDataSourceEx(номерДокументаTextEdit);
             ДатаСписания = new DateTimeDataSource(датаСписанияDateEdit).OnlyDate();

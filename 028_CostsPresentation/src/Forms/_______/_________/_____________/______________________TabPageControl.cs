@@ -168,7 +168,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Допол�
             ДатаБюджетногоОбязательства = new DateTimeDataSource(dateEditДатаБО);
             НомерТиповогоКонтракта = new StringDataSourceEx(this.textEditНомерТиповогоКонтракта).Trim();
             // Zero is the default value; only positive amounts are accepted.
-            РазмерАванса = new DecimalDataSource(this.textEditРазмерАванса, 0m).OnlyPositive();
+            РазмерАванса = new DecimalDataSource(this.textEditРазмерАванса, defaultValue: 0m).OnlyPositive();
             ЕдиницаИзмеренияРазмераАванса = new EnumDataSource<ЕдиницаИзмеренияРазмераАванса>(this.comboBoxEditЕдиницаИзмеренияАванса, Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты).NotNull();
             // Trim runs before the length check, so surrounding spaces do not count toward the 18
             // characters; an empty code is allowed. The editor's MaxLength is also 18.

@@ -73,7 +73,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
 
             // An empty box reads as 0 rather than null, and OnlyPositive restricts entry to
             // positive amounts, so the model always receives a decimal.
-            ОриентировочнаяНМЦК = new DecimalDataSource(ориентировочнаяНМЦКdecimalTextBox, 0m).OnlyPositive().NotNull(0m);
+            ОриентировочнаяНМЦК = new DecimalDataSource(ориентировочнаяНМЦКdecimalTextBox, defaultValue: 0m).OnlyPositive().NotNull(0m);
 
             ОписаниеТРУ = new StringDataSourceEx(textBoxTruDescription);
         }

@@ -70,11 +70,10 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
 
             // Empty codes are left out, so a catalogue characteristic with an empty code is always
             // appended.
-            var existingCodes = vm.Характеристики
+            var existingCodes = Enumerable.ToHashSet(vm.Характеристики
                 .Select(x => x.Code)
                 .Where(e => !string.IsNullOrEmpty(e))
-                .Distinct()
-                .ToHashSet();
+                .Distinct());
 
             foreach (var newXar in tempXars.Where(x=> !existingCodes.Contains(x.Code)))
             {

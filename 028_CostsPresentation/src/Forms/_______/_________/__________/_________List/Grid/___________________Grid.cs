@@ -84,7 +84,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
       {
         gridControl.DataSource = new List<ДокументИсполненияRowViewModel>
         {
-          new Неустойки.НеустойкаRowViewModel(new Domain.Контракты.ИнформацияОбИсполнении(), new Domain.Контракты.Неустойка(), true, "этап")
+          new Неустойки.НеустойкаRowViewModel(new Domain.Контракты.ИнформацияОбИсполнении(), new Domain.Контракты.Исполнение.Неустойка(), true, "этап")
         };
       }
 
