@@ -59,7 +59,7 @@ namespace Costs.Statistic
 		/// </summary>
 		public static void Event(StatisticsEventBase statisticsEvent)
 		{
-			Event(statisticsEvent.GetCategory(), statisticsEvent.GetAction(), ToLabel(statisticsEvent));
+			Event(statisticsEvent.GetCategory(), statisticsEvent.GetAction(), ToLabel(statisticsEvent.GetLabel()));
 		}
 
 		private static string ToLabel(object label)
