@@ -165,6 +165,9 @@ namespace Costs.Domain
                 // Group data carries no СМП flag, so groups never match СМП.
                 case ФильтрПоставщиков.СМП:
                     return false;
+                // Group data carries no legal form either.
+                case ФильтрПоставщиков.Физлица:
+                    return false;
                 default:
                     throw new ArgumentException("Не предусмотренный фильтр поставщиков");
             }

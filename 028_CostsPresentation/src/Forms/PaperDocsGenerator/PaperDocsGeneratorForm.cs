@@ -109,7 +109,7 @@ namespace Costs.Presentation.Forms.PaperDocsGenerator
             _licenseDurationMonthsNullIntDataSource = new NullIntDataSource(licenseDurationTextEdit, true);
             // Unlike the other numeric fields, Amount is built with a 0m argument instead of a
             // flag, although it is exposed as decimal?.
-            _amountDecimalDataSource = new DecimalDataSource(amountTextEdit, 0m);
+            _amountDecimalDataSource = new DecimalDataSource(amountTextEdit, (decimal?)0m);
             _customerStringDataSource = new StringDataSourceEx(customerTextBox, null);
             _confidantStringDataSource = new StringDataSourceEx(payerConfidantTextBox, null);
             _actsBasedStringDataSource = new StringDataSourceEx(payerActsBasedTextBox, null);
@@ -215,11 +215,11 @@ namespace Costs.Presentation.Forms.PaperDocsGenerator
         /// </summary>
         private void SimpleButtonDefaultsClick(object sender, EventArgs e)
         {
-            _paperDocsGeneratorRequest.Counterparty = CounterpartyOption.BudgetOrganization;
-            _paperDocsGeneratorRequest.Product = ProductOption.UntenseWorker_7;
-            _paperDocsGeneratorRequest.Law = LawOption.FZ44;
-            _paperDocsGeneratorRequest.PaymentTerms = PaymentTermsOption.PrepaymentAndFinalpayment;
-            _paperDocsGeneratorRequest.Signatory = SignatoryOption.Chairman;
+            _paperDocsGeneratorRequest.Counterparty = CounterpartyOption.Gov;
+            _paperDocsGeneratorRequest.Product = ProductOption.EeoWithLp;
+            _paperDocsGeneratorRequest.Law = LawOption.Fz44;
+            _paperDocsGeneratorRequest.PaymentTerms = PaymentTermsOption.OneTime;
+            _paperDocsGeneratorRequest.Signatory = SignatoryOption.Mihail;
             // With these defaults, the request asks for 1 workplace for 12 months.
             _paperDocsGeneratorRequest.WorkplaceCount = 1;
             _paperDocsGeneratorRequest.LicenseDurationMonths = 12;

@@ -111,7 +111,7 @@ namespace Costs.Presentation.Отчеты.СмпОтчет
         private bool ВсеАвтоПлюсРучные(CustomРасшифровкаПоказателяОтчетаСМП223 customРасшифровкаПоказателяОтчетаСМП223)
         {
             // The comparison uses the enum's numeric order, and the bound itself is included.
-            return customРасшифровкаПоказателяОтчетаСМП223.ПоказательОтчетаСМП223 <= ПоказательОтчетаСМП223.ИнформацияОДоговорахЗаключенныхПутемЗакрытогоСпособаЗакупкиСРодственнойСтроки2;
+            return customРасшифровкаПоказателяОтчетаСМП223.ПоказательОтчетаСМП223 <= ПоказательОтчетаСМП223.ВсеДоговорыБезИсключений;
         }
 
         private string DecToStr(decimal value)

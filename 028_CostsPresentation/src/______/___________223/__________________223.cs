@@ -51,9 +51,9 @@ namespace Costs.Presentation.Отчеты.ПланЗакупок223
 
 			var idx = 0;
 			// Row numbers count only included purchases, so skipped ones leave no gaps.
-			foreach (var закупка in dataSource.Закупки.Where(x => x.СпособЗакупки?.Закон == Закон.КЗ223))
+			foreach (var закупка in dataSource.Закупки.Where(x => x.СпособЗакупки?.Закон == Закон.ФЗ_223))
 			{
-				if (!включатьМалыйОбъем && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.ЗакупкаМалогоОбъёма)
+				if (!включатьМалыйОбъем && закупка.СпособЗакупки.ТипРазмещения == ТипРазмещения.МалыйОбъем)
 				{
 					continue;
 				}
