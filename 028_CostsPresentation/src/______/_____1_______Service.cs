@@ -187,7 +187,7 @@ namespace Costs.Presentation.Отчеты
 
         private decimal GetОбщаяСтоимостьРасторгнутыхДоговоров(Domain.IItemFilter<Domain.Закупки.Закупка> filter)
         {
-            return итогиCalculator223.GetРасторгнутаяСуммаДоговоровРасторгнутыхЗаПериодВТысячах(filter);
+            return итогиCalculator223.GetРасторгнутаяСуммаДоговоровРасторгнутыхЗаПериодВТысячах(filter, null);
         }
 
         private decimal GetСуммаИзмененияСтоимостиЗаключенныхДоговоров(Domain.IItemFilter<Domain.Закупки.Закупка> filter)
@@ -325,7 +325,7 @@ namespace Costs.Presentation.Отчеты
         private decimal GetВсегоРасторгнутоДоговоров(Domain.IItemFilter<Domain.Закупки.Закупка> arg)
         {
             return итогиCalculator223.
-                GetКоличествоДоговоровРасторгнутыхВ0ВОтчетномПериоде(arg);
+                GetКоличествоДоговоровРасторгнутыхВ0ВОтчетномПериоде(arg, null);
         }
 
         private decimal GetВсегоВнесеноИзмененийВДоговоры(Domain.IItemFilter<Domain.Закупки.Закупка> filter)
@@ -624,7 +624,7 @@ namespace Costs.Presentation.Отчеты
 
         private decimal GetОбщаяСтоимостьЗаключенныхДоговоровНаПоставкуРоссийскихТоваровИУслуг(Domain.IItemFilter<Domain.Закупки.Закупка> filter)
         {
-            return итогиCalculator223.GetСуммаНачальныхЦенКонтрактовЗаключенныхНаПоставкуРоссийскихТоваровИУслугВОтчетномПериоде(
+            return итогиCalculator223.GetСуммаНачальныхЦенКонтрактовЗаключенныхНаПоставкиРоссийскихТоваровИУслугВОтчетномПериоде(
                     filter,
                     ОсобенностьЗакупки.СПриоритетомТоварамРоссийскогоПроисхождения
                     );
