@@ -11,10 +11,8 @@ using Mirivex.Controls;
 using Costs.ClientApi.Interfaces.АналитикаЭкономия;
 using Costs.Presentation.View;
 using Mirivex.Controls.GroupList;
-using Mirivex.Controls.GroupList.Sections;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
-using View = Mirivex.Presentation.View;
 
 
 namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкономия
@@ -37,6 +35,43 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
       // Called with null so that the charts and the dock panel start hidden until a record is
       // selected.
       FillChart(null);
+    }
+
+    private void InitMirivexGroupList(IModuleSettings moduleSettings)
+    {
+      mirivexGroupList1.OlapMode = true;
+      mirivexGroupList1.ShowColumnsSection = true;
+      // One row per limit line (customer, year, KBK, article, source); the sums add up in the
+      // group rows, and a row over its limit is tinted by GetAlternatingRowColor.
+      var columns = new ColumnBuilder<АналитикаЭкономияRecordDto>()
+        .Object("Заказчик", x => x.Заказчик).HideByDefault()
+        .Int("Год", x => x.Год).HideByDefault()
+        .Object("КБК", x => x.КБК)
+        .Object("Статья", x => x.Статья)
+        .Object("Источник финансирования", x => x.ИсточникФинансирования)
+        .Object("Подразделение", x => x.Подразделение).HideByDefault().ShowIf(moduleSettings.Подразделения)
+        .DecimalSumm("Лимит", x => x.Лимит)
+        .DecimalSumm("План оплаты по плану-графику", x => x.ПланОплатыВПГ)
+        .DecimalSumm("План оплаты по извещениям", x => x.ПланОплатыВсехИзвещений)
+        .DecimalSumm("План оплаты по контрактам", x => x.ПланОплатыПоКонтрактам)
+        .DecimalSumm("Фактически оплачено", x => x.ФактическиОплачено)
+        .DecimalSumm("Расторжение", x => x.Расторжение).HideByDefault()
+        .DecimalSumm("Запланировано в плане-графике", x => x.ЗапланированоВПланеГрафике).HideByDefault()
+        .DecimalSumm("Запланировано в закупках", x => x.ЗапланированоВЗакупках).HideByDefault()
+        .DecimalSumm("Осталось выплатить по контракту", x => x.ОсталосьВыплатитьПоКонтракту).HideByDefault()
+        .DecimalSumm("Использовано в закупках", x => x.ИспользованоВЗакупках)
+        .DecimalSumm("Плановый остаток лимита по плану-графику", x => x.ПлановыйОстатокЛимитаПоПГ).HideByDefault()
+        .DecimalSumm("Плановый остаток лимита по извещениям", x => x.ПлановыйОстатокЛимитаПоИзвещениям).HideByDefault()
+        .DecimalSumm("Плановый остаток лимита по контрактам", x => x.ПлановыйОстатокЛимитаПоКонтрактам).HideByDefault()
+        .DecimalSumm("Фактический остаток лимита по контрактам", x => x.ФактическийОстатокЛимитаПоКонтрактам).HideByDefault()
+        .DecimalSumm("Экономия по отмененным закупкам", x => x.ЭкономияПоОтмененнымЗакупкам).HideByDefault()
+        .DecimalSumm("Экономия по несостоявшимся закупкам", x => x.ЭкономияПоНесостояшимсяЗакупкам).HideByDefault()
+        .DecimalSumm("Экономия при понижении цены закупки", x => x.ЭкономияПриПониженииЦеныЗакупки).HideByDefault()
+        .DecimalSumm("Общая экономия", x => x.ЭкономияОбщая)
+        .DecimalSumm("Остаток лимита с учетом экономии", x => x.ОстатокЛимитаСУчетомЭкономии);
+      // Rows keep the order they come in (larger limits first); the record itself is the id.
+      mirivexGroupList1.Init(columns, (x, y) => y.Лимит.CompareTo(x.Лимит), x => x, true);
+      mirivexGroupList1.AlternatingRowColor += GetAlternatingRowColor;
     }
 
     private Color GetAlternatingRowColor(object o)
@@ -75,9 +110,7 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
       {
         // Only data rows count. Group header rows are not DataRowIdentifier, so selecting a header
         // yields null, which disables the open button and hides the charts.
-        return mirivexGroupList1.GridViewControl.SelectedItems.Where(x => x is DataRowIdentifier)
-          .Select(x => ((DataRowIdentifier) x).Items[0])
-          .FirstOrDefault() as АналитикаЭкономияRecordDto;
+        return mirivexGroupList1.SelectedObjects.FirstOrDefault() as АналитикаЭкономияRecordDto;
       }
     }
 
