@@ -973,6 +973,7 @@ namespace DevExpress.XtraCharts
     public class XYDiagram : Diagram { public AxisX AxisX { get; } = new AxisX(); public AxisY AxisY { get; } = new AxisY(); public bool Rotated { get; set; } public bool EnableAxisXScrolling { get; set; } public bool EnableAxisXZooming { get; set; } public bool EnableAxisYScrolling { get; set; } public bool EnableAxisYZooming { get; set; } }
     public class SimpleDiagram : Diagram { public bool EqualPieSize { get; set; } = true; public int Dimension { get; set; } public object LayoutDirection { get; set; } }
     public class Legend { public bool Visible { get; set; } = true; public LegendAlignmentHorizontal AlignmentHorizontal { get; set; } public LegendAlignmentVertical AlignmentVertical { get; set; } public LegendDirection Direction { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } public BorderShim Border { get; } = new BorderShim(); public int MaxHorizontalPercentage { get; set; } public Color BackColor { get; set; } public DefaultBoolean MarkerVisible { get; set; } public bool EquallySpacedItems { get; set; } = true; }
+    public class CrosshairOptions { public bool ShowCrosshairLabels { get; set; } = true; }
     /// <summary>Chart stand-in: a panel that lists its series' points as text.</summary>
     public class ChartControl : Control, ISupportInitialize
     {
@@ -988,7 +989,7 @@ namespace DevExpress.XtraCharts
         public BorderShim BorderOptions { get; } = new BorderShim();
         public object AppearanceNameSerializable { get; set; }
         public object PaletteName { get; set; }
-        public object CrosshairOptions { get; set; }
+        public CrosshairOptions CrosshairOptions { get; } = new CrosshairOptions();
         public DefaultBoolean CrosshairEnabled { get; set; }
         public DefaultBoolean ToolTipEnabled { get; set; }
         public bool RuntimeHitTesting { get; set; }

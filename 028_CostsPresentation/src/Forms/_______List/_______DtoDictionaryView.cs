@@ -150,7 +150,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
 
             // The monthly 223-ФЗ report is offered when 223-ФЗ is in use alone or together with
             // 44-ФЗ.
-            ежемесячныйОтчет223ФЗButton.SetVisible(moduleSettings.ИспользуемыйЗакон == Закон.Закон_223_ФЗ || moduleSettings.ИспользуемыйЗакон == Закон.ОбаЗакона);
+            ежемесячныйОтчет223ФЗButton.SetVisible(moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_223 || moduleSettings.ИспользуемыйЗакон == Закон.Оба);
 
             постОтчетМалыйОбъемButton.SetVisible(НадоПоказыватьПостОтчетМалыйОбъем(moduleSettings.ИспользуемыйЗакон));
 
@@ -184,7 +184,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         /// </summary>
         public static bool НадоПоказыватьПостОтчетМалыйОбъем(Закон закон)
         {
-            return закон == Закон.Закон_44_ФЗ || закон == Закон.ОбаЗакона;
+            return закон == Закон.ФЗ_44 || закон == Закон.Оба;
         }
 
         public void SetCustomRowFilter(Func<ЗакупкаDto, bool?> filter)
@@ -533,10 +533,10 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         public void InitButtonsДляФормыПрямыхДоговоров(bool enabled, Закон закон)
         {
             addНаОсновеППГButton.SetVisible(!enabled);
-            загрузитьПрямыеИзФайлаButton.SetVisible(закон == Закон.ОбаЗакона);
-            загрузитьПрямыеИзФайла44ФЗButton.SetVisible(закон == Закон.ОбаЗакона || закон == Закон.Закон_44_ФЗ);
-            загрузитьПрямыеИзФайла223ФЗButton.SetVisible(закон == Закон.ОбаЗакона || закон == Закон.Закон_223_ФЗ);
-            загрузитьПрямыеИзПечатнойФормыPdfButton.SetVisible(закон == Закон.ОбаЗакона || закон == Закон.Закон_44_ФЗ);
+            загрузитьПрямыеИзФайлаButton.SetVisible(закон == Закон.Оба);
+            загрузитьПрямыеИзФайла44ФЗButton.SetVisible(закон == Закон.Оба || закон == Закон.ФЗ_44);
+            загрузитьПрямыеИзФайла223ФЗButton.SetVisible(закон == Закон.Оба || закон == Закон.ФЗ_223);
+            загрузитьПрямыеИзПечатнойФормыPdfButton.SetVisible(закон == Закон.Оба || закон == Закон.ФЗ_44);
         }
 
         public void SetОблегченныйВводИсполненияHint(string hint)
@@ -673,7 +673,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
             // 223-ФЗ and PDF import.
             switch (moduleSettings.ИспользуемыйЗакон)
             {
-                case Закон.Закон_44_ФЗ:
+                case Закон.ФЗ_44:
                     загрузитьПрямыеИзФайла44ФЗButton.Caption = parentCaption;
                     загрузитьПрямыеИзФайла44ФЗButton.Glyph = excel_download_16x16;
                     загрузитьПрямыеИзФайла44ФЗButton.SuperTip = superTip;
@@ -694,7 +694,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
                     });
                     break;
 
-                case Закон.Закон_223_ФЗ:
+                case Закон.ФЗ_223:
                     загрузитьПрямыеИзФайла223ФЗButton.Caption = parentCaption;
                     загрузитьПрямыеИзФайла223ФЗButton.Glyph = excel_download_16x16;
                     загрузитьПрямыеИзФайла223ФЗButton.SuperTip = superTip;
@@ -851,7 +851,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             // Separate 44-ФЗ and 223-ФЗ add entries are created only when both laws are in use.
             // Otherwise these fields stay null.
-            if (moduleSettings.ИспользуемыйЗакон == Закон.ОбаЗакона)
+            if (moduleSettings.ИспользуемыйЗакон == Закон.Оба)
             {
                 addПрямойПо44Button = ExtendAddButton("44-ФЗ", AddПрямойДоговорПо44Click);
                 addПрямойПо223Button = ExtendAddButton("223-ФЗ", AddПрямойДоговорПо223Click);

@@ -66,7 +66,7 @@ namespace Costs.Presentation.Forms.Контракты
             var закон = закупка.СпособЗакупки.Закон;
 
             // Only 44-FZ procurements are exported here; any other law returns false.
-            if (закон != Закон.ФедеральныйЗакон44)
+            if (закон != Закон.ФЗ_44)
             {
                 return false;
             }

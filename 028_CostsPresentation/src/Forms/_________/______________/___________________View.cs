@@ -85,7 +85,7 @@ namespace Costs.Presentation.Forms.Аналитики.АнализПоставо
 				.Bool("Без бумажного договора", x => x.БезБумажногоДоговора).HideByDefault()
 				.Hierarchical("ОКПД2/КТРУ", x => x.ОкпдИлиКтру, x => x.ОкпдИлиКтруСОписанием).Width(500)
 				.Object("Способ закупки", x => x.СпособЗакупки).HideByDefault()
-				.Enum("Закон", x => x.СпособЗакупки == null ? Закон.Фз94_44 : x.СпособЗакупки.Закон).HideByDefault()
+				.Enum("Закон", x => x.СпособЗакупки == null ? Закон.ФЗ_44 : x.СпособЗакупки.Закон).HideByDefault()
 				.Object("Единица измерения", x => x.ЕдиницаИзмерения).HideByDefault()
 				.Date("Дата заключения", x => x.ДатаЗаключения).HideByDefault()
 				.Bool("Заключен контракт", x => x.ЗаключенКонтракт).HideByDefault()

@@ -17,7 +17,7 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
         /// <summary>
         /// The array order is the tab order, and it decides which non-empty tab is selected first.
         /// </summary>
-        private readonly Fact[] tabTypes = { Fact.НмцкПо44ФЗ, Fact.НмцкПо223ФЗ, Fact.НмцкПоПланамГрафикам, Fact.НмцкПо615ПП, Fact.ФактПо44ФЗ, Fact.ФактПо223ФЗ, Fact.ФактПо615ПП, Fact.ФактПоИнымЗакупкам, Fact.ФактКонтракт_44ФЗ_223ФЗ, Fact.ФактКонтракт_ИнымЗакупкам };
+        private readonly Fact[] tabTypes = (Fact[])Enum.GetValues(typeof(Fact));
 
         public РасшифровкаЛимитаView()
         {
@@ -46,7 +46,7 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
                 // Adding to components makes the form's Dispose release the tab controls as well.
                 components.Add(tab.Control);
                 tabs.Add(type, tab);
-                ConfigurationRegistry.RegisterContainer(tab.Control);
+                ConfigurationRegistry.Register(tab.Control);
             }
         }
 
