@@ -404,6 +404,7 @@ namespace DevExpress.XtraBars
         public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
         public int Add(BarItem item) { item.Manager = manager; return List.Contains(item) ? List.IndexOf(item) : List.Add(item); }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
+        public BarButtonItem CreateButton(string caption) => new BarButtonItem(manager, caption);
         public void Remove(BarItem item) => List.Remove(item);
         public bool Contains(BarItem item) => List.Contains(item);
         public BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);

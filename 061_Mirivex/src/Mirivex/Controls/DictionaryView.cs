@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Mirivex.Clr;
+using Mirivex.Controls.Perspectives;
 using Mirivex.Domain;
 using Mirivex.UICommon;
 
@@ -16,7 +17,7 @@ namespace Mirivex.Controls
     /// commands in the row context menu, and the keys Enter / Insert / Delete / F5.
     /// The derived view supplies the rows (AddEntities, GetFocusedEntity, ...).
     /// </summary>
-    public abstract class DictionaryView : BaseView, IDictionaryView
+    public abstract class DictionaryView : BaseView, IDictionaryView, IPerspectivesForm
     {
         protected BarManager barManager;
         protected Bar bar1;
@@ -76,6 +77,35 @@ namespace Mirivex.Controls
                 OnAfterInit();
             };
             Shown += (s, e) => SetFocusToGrid();
+        }
+
+        /// <summary>
+        /// The toolbar (the perspectives menu is added to it too).
+        /// </summary>
+        public Bar ToolStrip => bar1;
+
+        /// <summary>
+        /// Counts the use of a toolbar button added by a derived view.
+        /// </summary>
+        protected void OnToolbarButtonClicked(string caption) => Costs.Statistic.Statistics.Event(Name, "ButtonClick", caption);
+
+        protected void SetAddButtonVisible(bool visible) => buttonAdd.Visibility = Visibility(visible);
+
+        /// <summary>
+        /// Adds an entry to the drop-down of "Добавить" (the button itself still adds the plain way).
+        /// </summary>
+        protected BarButtonItem ExtendAddButton(string caption, EventHandler click)
+        {
+            if (!(buttonAdd.DropDownControl is PopupMenu addMenu))
+            {
+                addMenu = new PopupMenu(barManager);
+                buttonAdd.DropDownControl = addMenu;
+                buttonAdd.ButtonStyle = BarButtonStyle.DropDown;
+            }
+            var item = Button(caption, (s, e) => click(s, e));
+            item.ItemClick += (s, e) => OnToolbarButtonClicked(caption);
+            addMenu.ItemLinks.Add(item);
+            return item;
         }
 
         private BarButtonItem Button(string caption, ItemClickEventHandler click)

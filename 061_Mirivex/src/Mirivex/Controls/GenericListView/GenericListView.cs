@@ -100,6 +100,14 @@ namespace Mirivex.Controls.GenericListView
 
         public bool EnableEmptySelection { get; set; }
 
+        /// <summary>
+        /// Whether the grid layout is kept between openings; this dialog keeps none, so the value
+        /// is only kept.
+        /// </summary>
+        public bool SaveGridConfiguration { get; set; } = true;
+
+        public void ShowColumnsPanel(bool visible) => gridView.ShowColumnsPanel(visible);
+
         public void Fill(IEnumerable<T> items)
         {
             gridView.SetItems(items.ToList());
