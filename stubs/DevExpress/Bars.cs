@@ -557,6 +557,7 @@ namespace DevExpress.XtraBars
         public BarItems Items { get; }
         public Bars Bars { get; }
         public BarDockControls DockControls { get; } = new BarDockControls();
+        public bool ShowScreenTipsInMenus { get; set; }
         public Control Form { get => form; set { form = value; if (form != null) form.HandleCreated += (s, e) => Rebuild(); RequestRebuild(); } }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; }

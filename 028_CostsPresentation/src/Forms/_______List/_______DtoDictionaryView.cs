@@ -170,11 +170,11 @@ namespace Costs.Presentation.Forms.ЗакупкаList
                     break;
             }
 
-            печатнаяФормаButton.SetVisible(filter.Тип == PredefinedЗакупкаDtoFilterType.ПланируемыеПо223);
+            печатнаяФормаButton.SetVisible(filter.Тип == PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
 
-            отчетыButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланируемыеПо223);
+            отчетыButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
 
-            вводИсполненияButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланируемыеПо223);
+            вводИсполненияButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
 
             InitButtonsInView();
         }
@@ -295,20 +295,20 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             switch (PredefinedЗакупкаDtoFilter.Тип)
             {
-                case PredefinedЗакупкаDtoFilterType.НаОсновеППГ:
-                case PredefinedЗакупкаDtoFilterType.Планируемые:
+                case PredefinedЗакупкаDtoFilterType.ЗаключеныКонтракты:
+                case PredefinedЗакупкаDtoFilterType.НаИсполнении:
                     return ЗакупкаColumnBuilderFactory.CreateЗакупкаDtoColumnBuilderForDXСКонтрактами(moduleSettings);
 
                 case PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры:
                     return ЗакупкаColumnBuilderFactory.CreateЗакупкаDtoColumnBuilderForDXПрямыеДоговоры(moduleSettings);
 
-                case PredefinedЗакупкаDtoFilterType.План:
+                case PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению:
                     return ЗакупкаColumnBuilderFactory.CreateЗакупкаDtoColumnBuilderForDXПланируемые(moduleSettings);
 
-                case PredefinedЗакупкаDtoFilterType.ПланФакт:
+                case PredefinedЗакупкаDtoFilterType.Проведены:
                     return ЗакупкаColumnBuilderFactory.CreateЗакупкаDtoColumnBuilderForDXПроведенные(moduleSettings);
 
-                case PredefinedЗакупкаDtoFilterType.ПланируемыеПо223:
+                case PredefinedЗакупкаDtoFilterType.ПланированиеПо223:
                     return ЗакупкаColumnBuilderFactory.CreateЗакупкаDtoColumnBuilderForDXПланируемыеПо223(moduleSettings);
 
                 case PredefinedЗакупкаDtoFilterType.ЗапросЦен:
@@ -363,7 +363,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
 
         private bool IsПланированиеПо223()
         {
-            return PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.ПланируемыеПо223;
+            return PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.ПланированиеПо223;
         }
 
         private bool IsПрямыеДоговоры()
@@ -384,8 +384,8 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             return (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Все) &&
                    (!IsПланированиеПо223()) && 
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.План) && 
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ПланФакт);
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению) && 
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Проведены);
         }
 
         /// <summary>
@@ -396,8 +396,8 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             return (!IsПрямыеДоговоры()) &&
                    (!IsПланированиеПо223()) &&
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.План) &&
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ПланФакт) &&
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению) &&
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Проведены) &&
                    (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Все) &&
                    (!IsЗапросЦен());
         }
@@ -406,8 +406,8 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             return (!IsПрямыеДоговоры()) &&
                    (!IsПланированиеПо223()) &&
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.План) &&
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ПланФакт) &&
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению) &&
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Проведены) &&
                    (!IsЗапросЦен());
         }
 
@@ -415,9 +415,9 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             return (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Все) &&
                    (!IsПланированиеПо223()) &&
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.План) &&
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению) &&
                    (!IsЗапросЦен()) &&
-                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.ПланФакт);
+                   (PredefinedЗакупкаDtoFilter.Тип != PredefinedЗакупкаDtoFilterType.Проведены);
         }
 
         /// <summary>
@@ -428,9 +428,9 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         {
             return (PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.Все) ||
                    (IsПланированиеПо223()) || (PredefinedЗакупкаDtoFilter.Тип ==
-                                               PredefinedЗакупкаDtoFilterType.План) ||
+                                               PredefinedЗакупкаDtoFilterType.ЗапланированыКПроведению) ||
                                                (PredefinedЗакупкаDtoFilter.Тип ==
-                                                PredefinedЗакупкаDtoFilterType.ПланФакт);
+                                                PredefinedЗакупкаDtoFilterType.Проведены);
         }
 
         private void CreateПечатнаяФормаButton()

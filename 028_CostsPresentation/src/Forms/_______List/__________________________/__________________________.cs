@@ -4,7 +4,6 @@ using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain.Закупки;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
-using SelectTenderPGForm = Costs.Domain.Forms.Закупки.TenderPlan20.SelectTenderPGForm;
 
 namespace Costs.Presentation.Forms.ЗакупкаList.ВыборППГдляСозданияЗакупки
 {

@@ -69,7 +69,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList.ВыборППГдляСо
 					.String("ИКЗ", x => x.ИКЗ)
 					.String("ОКПД2", x => x.ОКПД2ЧерезЗапятую)							
 					;
-				view.Setup(columns, x => x.Id, readOnly: false);
+				view.Setup(columns, x => x.Id);
     			view.SetMode(Mode);
 				// Both the schedule year and the notice placement year use the local clock, so
 				// only current-year, non-cancelled positions are listed.

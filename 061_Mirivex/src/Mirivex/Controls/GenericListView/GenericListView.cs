@@ -108,6 +108,25 @@ namespace Mirivex.Controls.GenericListView
 
         public void ShowColumnsPanel(bool visible) => gridView.ShowColumnsPanel(visible);
 
+        public void ShowFindPanel(string nullPrompt) => gridView.ShowFindPanel(nullPrompt);
+
+        /// <summary>
+        /// Collapses every group except those holding a row that matches.
+        /// </summary>
+        public void CollapseBut(Func<T, bool> but) => gridView.CollapseBut(but);
+
+        public string Title
+        {
+            get => Text;
+            set => Text = value;
+        }
+
+        /// <summary>
+        /// How a chosen object is named where the choice is shown; this dialog shows it nowhere
+        /// else than in the grid, so the value is only kept.
+        /// </summary>
+        public Func<T, string> SelectedObjectFormatter { get; set; }
+
         public void Fill(IEnumerable<T> items)
         {
             gridView.SetItems(items.ToList());
