@@ -58,7 +58,7 @@ namespace Mirivex.Controls
             if (_grid.ColumnsCount > 0)
             {
                 var стр = ДобавитьСтроку(row, 1);
-                стр.ТипСтроки = ТипСтрокиУпрощенногоОтчета.Итого;
+                стр.ТипСтроки = ТипСтрокиУпрощенногоОтчета.Итоги;
                 // Labels are written only when no total row has a value in its first cell, so a
                 // label never replaces data.
                 if (_addSummaryPrefix)
@@ -90,16 +90,16 @@ namespace Mirivex.Controls
                 switch (_grid.Columns[col].Format)
                 {
                     case GridColumnFormat.Integer:
-                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.Целый);
+                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.Integer);
                         break;
                     case GridColumnFormat.SpaceSeparatedDecimal2:
-                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.Вещественный);
+                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.SpaceSeparatedDecimal2);
                         break;
                     case GridColumnFormat.Custom:
-                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.КакЕсть);
+                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.Custom);
                         break;
                     case GridColumnFormat.ShortDate:
-                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.Дата);
+                        заголовок.SetFormat(shift + col, ТипСтолбцаУпрощенногоОтчета.ShortDate);
                         break;
                     // Any format without a mapping aborts the whole build, so each new
                     // GridColumnFormat needs a case here.

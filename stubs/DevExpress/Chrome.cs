@@ -1068,34 +1068,96 @@ namespace DevExpress.XtraRichEdit
         public void ShowPrintPreview() { }
         public void Print() { }
         public object GetService(Type t) => null;
+        public float DpiX { get { using (var g = CreateGraphics()) return g.DpiX; } }
+        public float DpiY { get { using (var g = CreateGraphics()) return g.DpiY; } }
+        /// <summary>The box of the character at the position, in documents (1/300 inch), as Office.Utils.Units converts.</summary>
+        public Rectangle GetBoundsFromPosition(API.Native.DocumentPosition pos)
+        {
+            var p = GetPositionFromCharIndex(Math.Min(pos.Pos, Math.Max(0, TextLength)));
+            float dx = DpiX, dy = DpiY;
+            return new Rectangle((int)(p.X * 300f / dx), (int)(p.Y * 300f / dy), 0, (int)(Font.Height * 300f / dy));
+        }
+        protected override void OnTextChanged(EventArgs e) { if (!document.Replacing) document.Hyperlinks.Clear(); base.OnTextChanged(e); }
+        /// <summary>A click with the hyperlink modifier keys (Ctrl unless set) on a link raises HyperlinkClick, then opens the link unless handled.</summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            var mods = Options.Hyperlinks.ModifierKeys == Keys.None ? Keys.Control : Options.Hyperlinks.ModifierKeys;
+            if (e.Button != MouseButtons.Left || Control.ModifierKeys != mods) return;
+            int i = GetCharIndexFromPosition(e.Location);
+            var h = document.Hyperlinks.FirstOrDefault(x => x.Range != null && x.Range.Start.Pos <= i && i < x.Range.Start.Pos + x.Range.Length);
+            if (h == null) return;
+            var a = new HyperlinkClickEventArgs { Hyperlink = h, ModifierKeys = mods };
+            HyperlinkClick?.Invoke(this, a);
+            if (!a.Handled && !string.IsNullOrEmpty(h.NavigateUri)) try { System.Diagnostics.Process.Start(h.NavigateUri); } catch (Exception) { }
+        }
     }
 }
 namespace DevExpress.XtraRichEdit.API.Native
 {
     public class Hyperlink { public string NavigateUri { get; set; } public string Anchor { get; set; } public string ToolTip { get; set; } public DocumentRange Range { get; set; } }
     public class DocumentRange { public DocumentPosition Start { get; set; } = new DocumentPosition(); public DocumentPosition End { get; set; } = new DocumentPosition(); public int Length { get; set; } }
-    public class DocumentPosition { public int ToInt() => 0; }
-    public class HyperlinkCollection : List<Hyperlink> { public Hyperlink Create(DocumentRange range) { var h = new Hyperlink { Range = range }; Add(h); return h; } }
+    /// <summary>A character offset in the text; the document moves the positions it handed out when text is replaced before them.</summary>
+    public class DocumentPosition { internal int Pos; public DocumentPosition() { } internal DocumentPosition(int pos) { Pos = pos; } public int ToInt() => Pos; }
+    /// <summary>Links of the document; a new link is shown blue and underlined.</summary>
+    public class HyperlinkCollection : List<Hyperlink>
+    {
+        private readonly XtraRichEdit.RichEditControl owner;
+        public HyperlinkCollection() { }
+        internal HyperlinkCollection(XtraRichEdit.RichEditControl owner) { this.owner = owner; }
+        public Hyperlink Create(DocumentRange range)
+        {
+            var h = new Hyperlink { Range = range }; Add(h);
+            if (owner != null && range.Length > 0 && range.Start.Pos + range.Length <= owner.TextLength)
+            {
+                int ss = owner.SelectionStart, sl = owner.SelectionLength;
+                owner.Document.Replacing = true;
+                try { owner.Select(range.Start.Pos, range.Length); owner.SelectionColor = Color.Blue; owner.SelectionFont = new Font(owner.Font, FontStyle.Underline); owner.Select(ss, sl); }
+                finally { owner.Document.Replacing = false; }
+            }
+            return h;
+        }
+    }
     /// <summary>The document of a RichEditControl: its text.</summary>
     public class Document
     {
         private readonly XtraRichEdit.RichEditControl owner;
-        internal Document(XtraRichEdit.RichEditControl owner) { this.owner = owner; }
+        private readonly List<DocumentPosition> positions = new List<DocumentPosition>();
+        internal bool Replacing;
+        internal Document(XtraRichEdit.RichEditControl owner) { this.owner = owner; Hyperlinks = new HyperlinkCollection(owner); }
         public string Text { get => owner.Text; set => owner.Text = value; }
         public string RtfText { get => owner.RtfText; set => owner.RtfText = value; }
         public string HtmlText { get => owner.HtmlText; set => owner.HtmlText = value; }
-        public HyperlinkCollection Hyperlinks { get; } = new HyperlinkCollection();
+        public HyperlinkCollection Hyperlinks { get; }
         public DocumentRange Range => new DocumentRange { Length = owner.TextLength };
         public bool IsEmpty => owner.TextLength == 0;
         public DocumentRange AppendText(string text) { owner.AppendText(text); return new DocumentRange(); }
         public DocumentRange InsertText(DocumentPosition pos, string text) { owner.AppendText(text); return new DocumentRange(); }
-        public string GetText(DocumentRange range) => owner.Text;
+        public string GetText(DocumentRange range) => range.Length > 0 && range.Start.Pos + range.Length <= owner.TextLength ? owner.Text.Substring(range.Start.Pos, range.Length) : owner.Text;
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void Delete(DocumentRange range) => owner.Clear();
-        public DocumentPosition CreatePosition(int pos) => new DocumentPosition();
-        public DocumentRange CreateRange(int start, int length) => new DocumentRange { Length = length };
+        public DocumentPosition CreatePosition(int pos) => Track(pos);
+        public DocumentRange CreateRange(int start, int length) => new DocumentRange { Start = Track(start), End = Track(start + length), Length = length };
         public DocumentRange[] FindAll(string text, object options) => new DocumentRange[0];
+        /// <summary>Every match of the pattern in the text, in order.</summary>
+        public DocumentRange[] FindAll(System.Text.RegularExpressions.Regex regex)
+        {
+            positions.Clear();
+            return regex.Matches(owner.Text).Cast<System.Text.RegularExpressions.Match>().Select(m => CreateRange(m.Index, m.Length)).ToArray();
+        }
+        /// <summary>Puts the text in place of the range; the range then covers the new text and later positions move with it.</summary>
+        public void Replace(DocumentRange range, string text)
+        {
+            int start = range.Start.Pos, oldEnd = start + range.Length, delta = (text ?? "").Length - range.Length;
+            Replacing = true;
+            try { owner.Select(start, range.Length); owner.SelectedText = text ?? ""; }
+            finally { Replacing = false; }
+            foreach (var p in positions) if (p != range.Start && p.Pos >= oldEnd) p.Pos += delta;
+            if (!positions.Contains(range.End)) range.End.Pos = oldEnd + delta;
+            range.Length = (text ?? "").Length;
+        }
+        private DocumentPosition Track(int pos) { var p = new DocumentPosition(pos); positions.Add(p); return p; }
         public object DefaultCharacterProperties { get; } = new object();
         public object DefaultParagraphProperties { get; } = new object();
     }

@@ -415,7 +415,16 @@ namespace DevExpress.XtraReports.UI { public static class DxNamespacePlaceholder
 namespace DevExpress.Xpo { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Xpo.DB { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Xpo.Helpers { public static class DxNamespacePlaceholder { } }
-namespace DevExpress.Office.Utils { public static class DxNamespacePlaceholder { } }
+namespace DevExpress.Office.Utils
+{
+    public static class DxNamespacePlaceholder { }
+    /// <summary>Unit conversion: a document unit is 1/300 inch.</summary>
+    public static class Units
+    {
+        public static System.Drawing.Rectangle DocumentsToPixels(System.Drawing.Rectangle r, float dpiX, float dpiY)
+            => System.Drawing.Rectangle.FromLTRB((int)(r.Left * dpiX / 300f), (int)(r.Top * dpiY / 300f), (int)(r.Right * dpiX / 300f), (int)(r.Bottom * dpiY / 300f));
+    }
+}
 namespace DevExpress.Charts.Native { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Spreadsheet { public static class DxNamespacePlaceholder { } }
 namespace DevExpress.Spreadsheet.Export { public static class DxNamespacePlaceholder { } }

@@ -362,6 +362,16 @@ namespace DevExpress.Utils
         public void ShowHint(string text) { }
         public void ShowHint(string text, Point location) { }
         public void ShowHint(string text, string title, Control control, ToolTipLocation loc) { if (control != null) tip.Show(text, control, 0, control.Height, 4000); }
+        private string lastHint;
+        /// <summary>Shows the hint beside the mouse in the active window (once per text while it stays shown).</summary>
+        public void ShowHint(string text, string title, ToolTipLocation loc)
+        {
+            var f = Form.ActiveForm; var hint = string.IsNullOrEmpty(title) ? text : title + Environment.NewLine + text;
+            if (f == null || hint == lastHint) return;
+            lastHint = hint; var p = f.PointToClient(Cursor.Position);
+            tip.Show(hint, f, p.X + 12, p.Y + 16, 4000);
+            var t = new Timer { Interval = 4000 }; t.Tick += (s, e) => { t.Dispose(); lastHint = null; }; t.Start();
+        }
         public void ShowHint(ToolTipControlInfo info) { }
         public void ShowHint(ToolTipControllerShowEventArgs args) { }
         public void ShowHint(ToolTipControllerShowEventArgs args, Point location) { }
