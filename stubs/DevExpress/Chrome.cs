@@ -1036,13 +1036,16 @@ namespace DevExpress.XtraRichEdit
     public class BehaviorOptionsShim { public RichEditBaseValueSource FontSource { get; set; } public RichEditBaseValueSource ForeColorSource { get; set; } public bool ShowPopupMenu { get; set; } public DefaultBoolean Drag { get; set; } public DefaultBoolean Drop { get; set; } public DefaultBoolean Printing { get; set; } public DefaultBoolean Zooming { get; set; } }
     public class HyperlinksOptionsShim { public Keys ModifierKeys { get; set; } public bool ShowToolTip { get; set; } }
     public class RichEditViews { public SimpleViewShim SimpleView { get; } = new SimpleViewShim(); public SimpleViewShim DraftView { get; } = new SimpleViewShim(); }
+    public class RichEditAppearance { public AppearanceObject Text { get; } = new AppearanceObject(); }
     public class SimpleViewShim { public System.Windows.Forms.Padding Padding { get; set; } public bool AllowDisplayLineNumbers { get; set; } public Color BackColor { get; set; } }
     /// <summary>Rich text editor stand-in on RichTextBox.</summary>
     public class RichEditControl : RichTextBox
     {
         private readonly API.Native.Document document;
-        public RichEditControl() { document = new API.Native.Document(this); base.BorderStyle = System.Windows.Forms.BorderStyle.None; LinkClicked += (s, e) => HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Hyperlink = new API.Native.Hyperlink { NavigateUri = e.LinkText } }); }
+        public RichEditControl() { document = new API.Native.Document(this); Appearance.Text.Changed += (s, e) => { if (Appearance.Text.IsFontSet) Font = Appearance.Text.Font; if (Appearance.Text.Options.UseForeColor) ForeColor = Appearance.Text.ForeColor; }; base.BorderStyle = System.Windows.Forms.BorderStyle.None; LinkClicked += (s, e) => HyperlinkClick?.Invoke(this, new HyperlinkClickEventArgs { Hyperlink = new API.Native.Hyperlink { NavigateUri = e.LinkText } }); }
         public API.Native.Document Document => document;
+        /// <summary>Text appearance: its font and fore colour apply to the whole text.</summary>
+        public RichEditAppearance Appearance { get; } = new RichEditAppearance();
         public RichEditViewType ActiveViewType { get; set; }
         public RichEditControlOptions Options { get; } = new RichEditControlOptions();
         public RichEditViews Views { get; } = new RichEditViews();

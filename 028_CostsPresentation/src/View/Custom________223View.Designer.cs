@@ -84,12 +84,12 @@ namespace Costs.Presentation.View
 			{
 				var tab = new Tab
 				{
-					TabPage = tabControl.TabPages.Add(показательОтчетаСМП.GetShortDescription()),
+					TabPage = tabControl.TabPages.Add(ПоказательОтчетаСМП223ТекстMapping.GetShortDescription(показательОтчетаСМП)),
 					Control = new CustomОтчетСМП223ListControl()
 					{
 						Name = показательОтчетаСМП.ToString(),
-						Description = показательОтчетаСМП.GetLongDescription(),
-						Caption = показательОтчетаСМП.GetShortDescription().Replace("\n", " "),
+						Description = ПоказательОтчетаСМП223ТекстMapping.GetLongDescription(показательОтчетаСМП),
+						Caption = ПоказательОтчетаСМП223ТекстMapping.GetShortDescription(показательОтчетаСМП).Replace("\n", " "),
 						Padding = new Padding(30, 35, 30, 10) // отступ снизу 10
 					}
 				};
@@ -434,7 +434,7 @@ namespace Costs.Presentation.View
 				NavBarGroup = new NavBarGroup();
 				NavBarGroup.GroupStyle = NavBarGroupStyle.ControlContainer;
 				NavBarGroup.ControlContainer = new NavBarGroupControlContainer();
-				NavBarGroup.Caption = показательОтчетаСМП.GetNumberedShortDescription();
+				NavBarGroup.Caption = ПоказательОтчетаСМП223ТекстMapping.GetNumberedShortDescription(показательОтчетаСМП);
 				NavBarGroup.GroupClientHeight = 400;
 				NavBarGroup.Name = $"navBarGroup{показательОтчетаСМП.ToString()}";
 				NavBarGroup.Tag = CheckState.Unchecked;
@@ -450,8 +450,8 @@ namespace Costs.Presentation.View
 				Control = new CustomОтчетСМП223ListControl()
 				{
 					Name = показательОтчетаСМП.ToString(),
-					Description = показательОтчетаСМП.GetLongDescription(),
-					Caption = показательОтчетаСМП.GetShortDescription().Replace("\n", " "),
+					Description = ПоказательОтчетаСМП223ТекстMapping.GetLongDescription(показательОтчетаСМП),
+					Caption = ПоказательОтчетаСМП223ТекстMapping.GetShortDescription(показательОтчетаСМП).Replace("\n", " "),
 					Padding = new Padding(30, 35, 30, 10), // отступ снизу 10
 					Dock = DockStyle.Fill,
 					ShowDescription = false,

@@ -505,7 +505,7 @@ namespace Costs.Presentation.View
             this.decimalTextBoxАвтоСуммаМалыйОбъем.ReadOnly = true;
             this.decimalTextBoxАвтоСуммаМалыйОбъем.Size = new System.Drawing.Size(100, 21);
             this.decimalTextBoxАвтоСуммаМалыйОбъем.TabIndex = 23;
-            this.decimalTextBoxАвтоСуммаМалыйОбъем.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.ЗначенияПоУмолчанию;
+            this.decimalTextBoxАвтоСуммаМалыйОбъем.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
             this.decimalTextBoxАвтоСуммаМалыйОбъем.РазмерДробнойЧасти = 2;
             // 
             // labelControl3

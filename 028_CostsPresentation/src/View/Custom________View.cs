@@ -77,7 +77,7 @@ namespace Costs.Presentation.View
             
             // Малый объем закупок
             DecimalDataSource ручнаяСуммаDataSource;
-            МалыйОбъемВручнуюValue = ручнаяСуммаDataSource = new DecimalDataSource(decimalTextBoxРучнаяСуммаМалыйОбъем, 0m);
+            МалыйОбъемВручнуюValue = ручнаяСуммаDataSource = new DecimalDataSource(decimalTextBoxРучнаяСуммаМалыйОбъем, (decimal?)0m);
             // The typed sum counts as visible only while the manual box is checked.
             ручнаяСуммаDataSource.SetVisibilityInfo(() => МалыйОбъемВручнуюOn.Value);
             МалыйОбъемАвтоValue = new DecimalDataSource(decimalTextBoxАвтоСуммаМалыйОбъем, true, 0m);
@@ -179,22 +179,22 @@ namespace Costs.Presentation.View
             // Manual indicators reuse the designer list controls on the manual-entry page. These
             // entries replace any generated tab for the same key, so GetПоказательControl returns
             // the nav bar control for them.
-            controlMapping[ПоказательОтчетаСМП.атомнаяЭнергетика_кол_Итого] = new Tab()
+            controlMapping[ПоказательОтчетаСМП.АтомнаяЭнергия_2_4] = new Tab()
             {
                 Control = customОтчетСМПListControlАтомнаяЭнергия,
                 TabPage = xtraTabPageExtraParams
             };
-            controlMapping[ПоказательОтчетаСМП.кредиты_всего_количество] = new Tab()
+            controlMapping[ПоказательОтчетаСМП.Кредиты_2_2] = new Tab()
             {
                 Control = customОтчетСМПListControlКредиты,
                 TabPage = xtraTabPageExtraParams
             };
-            controlMapping[ПоказательОтчетаСМП.оборонаИБезопасность_кол_Итого] = new Tab()
+            controlMapping[ПоказательОтчетаСМП.Оборона_2_1] = new Tab()
             {
                 Control = customОтчетСМПListControlОборона,
                 TabPage = xtraTabPageExtraParams
             };
-            controlMapping[ПоказательОтчетаСМП.космическаяДеятельность_кол_Итого] = new Tab()
+            controlMapping[ПоказательОтчетаСМП.КосмическаяДеятельность_2_6_2025] = new Tab()
             {
                 Control = customОтчетСМПListControlКосмическаяДеятельность,
                 TabPage = xtraTabPageExtraParams
@@ -212,19 +212,19 @@ namespace Costs.Presentation.View
             ручныеПоказателиNavBarGroups = new Dictionary<ПоказательОтчетаСМП, NavBarGroup>()
             {
                 {
-                    ПоказательОтчетаСМП.атомнаяЭнергетика_кол_Итого,
+                    ПоказательОтчетаСМП.АтомнаяЭнергия_2_4,
                     navBarGroupАтомнаяЭнергия
                 },
                 {
-                    ПоказательОтчетаСМП.кредиты_всего_количество,
+                    ПоказательОтчетаСМП.Кредиты_2_2,
                     navBarGroupКредиты
                 },
                 {
-                    ПоказательОтчетаСМП.оборонаИБезопасность_кол_Итого,
+                    ПоказательОтчетаСМП.Оборона_2_1,
                     navBarGroupОборона
                 },
                 {
-                    ПоказательОтчетаСМП.космическаяДеятельность_кол_Итого,
+                    ПоказательОтчетаСМП.КосмическаяДеятельность_2_6_2025,
                     navBarGroupКосмическаяДеятельность
                 },
             };

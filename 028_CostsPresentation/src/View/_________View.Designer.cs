@@ -230,7 +230,7 @@ namespace Costs.Presentation.View
 			this.addressBox.Name = "addressBox";
 			this.addressBox.Size = new System.Drawing.Size(348, 21);
 			this.addressBox.TabIndex = 1;
-			this.addressBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Standard;
+			this.addressBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			// 
 			// loginBox
 			// 
@@ -241,7 +241,7 @@ namespace Costs.Presentation.View
 			this.loginBox.Name = "loginBox";
 			this.loginBox.Size = new System.Drawing.Size(348, 21);
 			this.loginBox.TabIndex = 4;
-			this.loginBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Standard;
+			this.loginBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			// 
 			// passwordBox
 			// 
@@ -253,7 +253,7 @@ namespace Costs.Presentation.View
 			this.passwordBox.PasswordChar = '*';
 			this.passwordBox.Size = new System.Drawing.Size(348, 21);
 			this.passwordBox.TabIndex = 5;
-			this.passwordBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Standard;
+			this.passwordBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.Text;
 			// 
 			// portBox
 			// 
@@ -264,7 +264,7 @@ namespace Costs.Presentation.View
 			this.portBox.Size = new System.Drawing.Size(137, 21);
 			this.portBox.TabIndex = 2;
 			this.portBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.portBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.IntegerGreaterOrEqualsZero;
+			this.portBox.TextBoxType = Mirivex.Controls.MirivexTextBox.MirivexTextBoxType.UnsignedInt;
 			// 
 			// needAuthorizationBox
 			// 
