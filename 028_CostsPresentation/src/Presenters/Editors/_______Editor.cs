@@ -292,7 +292,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             var платежныеРеквизиты =
                 закупка.Контракт?.УниверсальныеПлатежныеРеквизитыВКонтракте?
-                    .Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Обеспечение_исполнения_контракта)
+                    .Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Оплата)
                     .ToArray();
 
             // Proceeds only when exactly one requisite is for contract performance security. No
@@ -595,7 +595,7 @@ namespace Costs.Presentation.Presenters.Editors
             // the regular portal page.
             if ((Control.ModifierKeys & (Keys.Shift | Keys.Control | Keys.Alt)) == (Keys.Control | Keys.Alt))
             {
-                UrlHelper.OpenUrl(EntityUrlCreator.GetCostsServiceSearchUrl(view.ИнформацияОбИнтеграцииСОСС.Value.РеестровыйНомерЗакупки, view.СпособЗакупки.Value?.Закон ?? Закон.ЗакупкаНеПроводится));
+                UrlHelper.OpenUrl(EntityUrlCreator.GetCostsServiceSearchUrl(view.ИнформацияОбИнтеграцииСОСС.Value.РеестровыйНомерЗакупки, view.СпособЗакупки.Value?.Закон ?? Закон.НеУказан));
             }
             else
             {
@@ -713,7 +713,7 @@ namespace Costs.Presentation.Presenters.Editors
                     // A new purchase's contract tick follows the filter: only the
                     // extended-contract filter sets it. An already ticked box is left as is.
                     view.ЗаключенКонтракт.Value = filter.Тип ==
-                                                  PredefinedЗакупкаDtoFilterType.ЗакупкиСРасширеннойФормойКонтракта;
+                                                  PredefinedЗакупкаDtoFilterType.ЗаключеныКонтракты;
                 }
             }
 
@@ -789,26 +789,26 @@ namespace Costs.Presentation.Presenters.Editors
             var HasNotification = e.HasNotification;
 
             if (
-                (PrevState & PurchasePart.Notification) == PurchasePart.Notification &&
-                (NewState & PurchasePart.Notification) != PurchasePart.Notification
+                (PrevState & PurchasePart.Извещение) == PurchasePart.Извещение &&
+                (NewState & PurchasePart.Извещение) != PurchasePart.Извещение
                 && !HasNotification)
             {
                 // Unchecking the notice when no notice exists also unchecks the procedure part.
                 // For example, Notification|Proc|Contract becomes Contract.
-                PrevState = NewState & (~PurchasePart.Proc);
+                PrevState = NewState & (~PurchasePart.Проведение);
                 view.SetCheckedPurchasePartForLoad(PrevState);
                 return;
             }
 
             if (
-                (PrevState & PurchasePart.Proc) != PurchasePart.Proc &&
-                (NewState & PurchasePart.Proc) == PurchasePart.Proc
+                (PrevState & PurchasePart.Проведение) != PurchasePart.Проведение &&
+                (NewState & PurchasePart.Проведение) == PurchasePart.Проведение
                 && !HasNotification)
             {
                 // Checking the procedure part when no notice exists forces the notice on too. A
                 // procedure cannot be loaded without a notice, and ЗагрузитьИзЕис rejects that
                 // case.
-                PrevState = NewState | PurchasePart.Notification;
+                PrevState = NewState | PurchasePart.Извещение;
                 view.SetCheckedPurchasePartForLoad(PrevState);
             }
         }
@@ -1087,26 +1087,26 @@ namespace Costs.Presentation.Presenters.Editors
 
             // A simplified-form purchase starts with a contract dated now. Under 44-FZ, its
             // single-supplier basis is preset.
-            if (filter.Тип == PredefinedЗакупкаDtoFilterType.ЗакупкиСУпрощеннойФормойКонтракта)
+            if (filter.Тип == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры)
             {
                 закупка.Контракт = new Контракт(null, DateTime.Now);
-                if (moduleSettings.ИспользуемыйЗакон!=Закон.Закон223ФЗ)
-                    закупка.ОснованиеЗаключенияКонтрактаЕП=ОснованиеЗаключенияКонтрактаЕП.ЕП_пункт_4_части_1_статьи_93_44ФЗ;
+                if (moduleSettings.ИспользуемыйЗакон!=Закон.ФЗ_223)
+                    закупка.ОснованиеЗаключенияКонтрактаЕП=ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600;
             }
         }
 
         private СпособЗакупки GetСпособЗакупкиДляНовогоОбъекта()
         {
-            if (filter.Тип == PredefinedЗакупкаDtoFilterType.ЗакупкиСУпрощеннойФормойКонтракта)
+            if (filter.Тип == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры)
             {
-                if (moduleSettings.ИспользуемыйЗакон == Закон.Закон223ФЗ)
+                if (moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_223)
                 {
                     // Under 223-FZ the simplified form uses a direct contract; otherwise a 44-FZ
                     // single supplier.
-                    return способЗакупкиService.Find(Закон.Закон223ФЗ, ТипРазмещения.ПрямойДоговор, ПодтипРазмещения.Не_указано);
+                    return способЗакупкиService.Find(Закон.ФЗ_223, ТипРазмещения.ВнутреннийЗакупка, ПодтипРазмещения.НеУказан);
                 }
                 else
-                    return способЗакупкиService.Find(Закон.Закон44ФЗ, ТипРазмещения.ЕдПоставщик, ПодтипРазмещения.Не_указано);
+                    return способЗакупкиService.Find(Закон.ФЗ_44, ТипРазмещения.ЕдинственныйПоставщик, ПодтипРазмещения.НеУказан);
             }
 
             // Picks the first current, permanent method of the "not an application" type. If none
@@ -1146,11 +1146,11 @@ namespace Costs.Presentation.Presenters.Editors
 
             if (Mode == EditorMode.Add)
             {
-                if (filter.Тип == PredefinedЗакупкаDtoFilterType.ЗакупкиСУпрощеннойФормойКонтракта)
+                if (filter.Тип == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры)
                 {
                     // 44-FZ simplified forms are limited to direct-contract bases. This is skipped
                     // when either the method or the module is 223-FZ.
-                    if (закупка?.СпособЗакупки?.Закон != Закон.Закон223ФЗ && moduleSettings.ИспользуемыйЗакон != Закон.Закон223ФЗ)
+                    if (закупка?.СпособЗакупки?.Закон != Закон.ФЗ_223 && moduleSettings.ИспользуемыйЗакон != Закон.ФЗ_223)
                         view.SetСписокДоступныхОснованийЗаключенияКонтракта(
                              ЕдинственныйПоставщикHelper.ОснованияЗаключенияКонтрактаПрямойДоговор().ToList());
                     view.ЗаключенКонтракт.Value = true;
@@ -1181,7 +1181,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             if (закупка == null)
             {
-                view.UpdateСпособыЗакупки(СпособыЗакупкиTreeMode.АктуальныеИИсторические);
+                view.UpdateСпособыЗакупки(СпособыЗакупкиTreeMode.РедактированиеЗакупки);
             }
 
             view.InitОбеспечение(закупка);
@@ -1243,15 +1243,15 @@ namespace Costs.Presentation.Presenters.Editors
         private static bool IsОтправкаНаООСActionEnabled(Закон закон, ВыгрузитьВЕисAction action)
         {
             // Under 223-FZ no action is enabled; every action is available only under 44-FZ.
-            if (закон == Закон.Закон223ФЗ)
+            if (закон == Закон.ФЗ_223)
                 return false;
 
-            return закон == Закон.Закон44ФЗ;
+            return закон == Закон.ФЗ_44;
         }
 
         private static bool IsИсполнениеЕисВыгрузитьVisible(Закон? закон)
         {
-            return закон.GetValueOrDefault() == Закон.Закон44ФЗ || закон.GetValueOrDefault() == Закон.Закон223ФЗ;
+            return закон.GetValueOrDefault() == Закон.ФЗ_44 || закон.GetValueOrDefault() == Закон.ФЗ_223;
         }
 
         private void НастроитьВидПоСпособуЗакупки(Domain.СпособЗакупки способЗакупки, DateTime? датаПубликации, 
@@ -1264,16 +1264,16 @@ namespace Costs.Presentation.Presenters.Editors
             view.SetИсполнениеЕисЗагрузитьVisible(IsЗагружаемИсполнения(закон));
             view.SetИсполнениеЕисВыгрузитьVisible(IsИсполнениеЕисВыгрузитьVisible(закон));
 
-            view.SetБюджетноеОбязательствоVisible(закон == Закон.Закон44ФЗ);
-            view.SetОтправкаВЕисVisible(закон == Закон.Закон44ФЗ);
+            view.SetБюджетноеОбязательствоVisible(закон == Закон.ФЗ_44);
+            view.SetОтправкаВЕисVisible(закон == Закон.ФЗ_44);
 
-            view.SetОтправкаЗапросаЦенВЕисVisible(закон == Закон.Закон44ФЗ &&
+            view.SetОтправкаЗапросаЦенВЕисVisible(закон == Закон.ФЗ_44 &&
                 способЗакупки.IsЗапросЦен());
-            view.SetVisibleЗапросЦенTabPage(закон == Закон.Закон44ФЗ
+            view.SetVisibleЗапросЦенTabPage(закон == Закон.ФЗ_44
                 && способЗакупки.IsЗапросЦен());
 
-            view.SetСвязьСПгVisible(закон == Закон.Закон44ФЗ);
-            view.SetСвязьСПзVisible(закон == Закон.Закон223ФЗ);
+            view.SetСвязьСПгVisible(закон == Закон.ФЗ_44);
+            view.SetСвязьСПзVisible(закон == Закон.ФЗ_223);
 
 
             // Every upload action is enabled only under 44-FZ. The action itself is not looked at.
@@ -1283,13 +1283,13 @@ namespace Costs.Presentation.Presenters.Editors
                     IsОтправкаНаООСActionEnabled(закон, action));
             }
 
-            view.SetОквэдVisible(закон == Закон.Закон223ФЗ);
-            view.СкрытьНекоторыеЭлементыПо44Фз(закон == Закон.Закон223ФЗ);
-            view.SetБюджетVisible(закон == Закон.Закон44ФЗ);
-            view.SetГарантииКачестваТРУVisible(закон == Закон.Закон44ФЗ);
+            view.SetОквэдVisible(закон == Закон.ФЗ_223);
+            view.СкрытьНекоторыеЭлементыПо44Фз(закон == Закон.ФЗ_223);
+            view.SetБюджетVisible(закон == Закон.ФЗ_44);
+            view.SetГарантииКачестваТРУVisible(закон == Закон.ФЗ_44);
 
             view.SetКнопкиПереходаПоРеестровымНомерамVisible(true, true);
-            if (закон == Закон.Закон44ФЗ && способЗакупки?.ТипРазмещения == ТипРазмещения.ЗапросКотировок && способЗакупки?.ВЭлектроннойФорме == true)
+            if (закон == Закон.ФЗ_44 && способЗакупки?.ТипРазмещения == ТипРазмещения.ЗапросКотировок && способЗакупки?.ВЭлектроннойФорме == true)
             {
                 view.SetДатаПроведенияText("Дата размещения в ЕИС протокола рассмотрения заявок:");
             }
@@ -1315,8 +1315,8 @@ namespace Costs.Presentation.Presenters.Editors
             var заказчик = view.Заказчик.Value;
             var visibilities = GetVisibilities(способЗакупки, датаПубликации, датаЗаключенияКонтракта, основаниеЗаключенияКонтрактаЕП, заказчик);
 
-            var обсуждается = способЗакупки?.ТипРазмещения == ТипРазмещения.ЕдПоставщик
-                    && способЗакупки?.СлучайРазмещения != СлучайРазмещения.ЗакупкаВСоответствииС44п6ч1
+            var обсуждается = способЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик
+                    && способЗакупки?.СлучайРазмещения != СлучайРазмещения.ЗакупкаТоваровПоСт93
                 ;
 
             // Parsed as: not discussed, or (contract state check and the basis helper). The
@@ -1336,7 +1336,7 @@ namespace Costs.Presentation.Presenters.Editors
             var неВыгружаетсяВЦентрЗакупокПотомуЧтоЭтоКарточка =
                 ЕдинственныйПоставщикHelper.КонтрактВыгружаетсяНаООС(основаниеЗаключенияКонтрактаЕП) || !обсуждается;
             // & on two bools gives the same result as &&, with both sides always evaluated.
-            view.SetНеВыгружаетсяВЕисMessageVisible(закон == Закон.Закон44ФЗ & неВыгружаетсяВЦентрЗакупокПотомуЧтоЭтоКарточка);
+            view.SetНеВыгружаетсяВЕисMessageVisible(закон == Закон.ФЗ_44 & неВыгружаетсяВЦентрЗакупокПотомуЧтоЭтоКарточка);
 
             view.SetЗакрытВЕИСMessageVisible(неВыгружаетсяВЦентрЗакупокПотомуЧтоЭтоКарточка);
 
@@ -1468,7 +1468,7 @@ namespace Costs.Presentation.Presenters.Editors
             if (способЗакупки == null)
                 return visibilities;
 
-            visibilities.Статья15 = способЗакупки.Закон == Закон.Закон44ФЗ;
+            visibilities.Статья15 = способЗакупки.Закон == Закон.ФЗ_44;
 
             visibilities.КодПоступленияПланОплатыКонтракта = Domain.Закупки.Закупка
                 .IsКодПоступленияПланОплатыКонтрактаAllowed(заказчик, способЗакупки, основаниеЗаключенияКонтрактаЕП);
@@ -1477,19 +1477,19 @@ namespace Costs.Presentation.Presenters.Editors
             // time a method is chosen.
             visibilities.КодОКСОНИ = заказчик.IsКодОКСОНИAllowed(IsConstructionWorks);
             visibilities.ОснованиеЗаключенияКонтрактаЕп = способЗакупки != null &&
-                                                          способЗакупки.Закон == Закон.Закон44ФЗ &&
-                                                          способЗакупки.ТипРазмещения == ТипРазмещения.ЕдПоставщик &&
+                                                          способЗакупки.Закон == Закон.ФЗ_44 &&
+                                                          способЗакупки.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
                                                           способЗакупки.СлучайРазмещения !=
-                                                          СлучайРазмещения.ЗакупкаВСоответствииС44п6ч1;
+                                                          СлучайРазмещения.ЗакупкаТоваровПоСт93;
 
-            visibilities.ТребованияПреимущества44 = способЗакупки is { Закон: Закон.Закон44ФЗ }
+            visibilities.ТребованияПреимущества44 = способЗакупки is { Закон: Закон.ФЗ_44 }
                                             && (способЗакупки.ТипРазмещения == ТипРазмещения.Конкурс ||
                                                 способЗакупки.ТипРазмещения == ТипРазмещения.Аукцион ||
                                                 способЗакупки.ТипРазмещения == ТипРазмещения.ЗапросКотировок ||
                                                 способЗакупки.ТипРазмещения == ТипРазмещения.ЗапросПредложений) ||
                                                 способЗакупки.IsЕПЗакупкаТоваровПоЧ12Ст93();
 
-            visibilities.ТребованияПреимущества223 = способЗакупки is { Закон: Закон.Закон223ФЗ }
+            visibilities.ТребованияПреимущества223 = способЗакупки is { Закон: Закон.ФЗ_223 }
                                                      && (способЗакупки.ТипРазмещения == ТипРазмещения.Конкурс
                                                          || способЗакупки.ТипРазмещения == ТипРазмещения.Аукцион
                                                          || способЗакупки.ТипРазмещения == ТипРазмещения.ЗапросКотировок
@@ -1515,8 +1515,8 @@ namespace Costs.Presentation.Presenters.Editors
 
             visibilities.ИсполнениеFieldsVisibility.РеестровыйНомерИсполнения =
                 !(
-                    (способЗакупки.Закон == Закон.Закон44ФЗ && ЕдинственныйПоставщикHelper.IsПрямойДоговор(способЗакупки, основаниеЗаключенияКонтрактаЕП)) ||
-                    (способЗакупки.Закон == Закон.Закон223ФЗ && способЗакупки.ТипРазмещения == ТипРазмещения.ПрямойДоговор)
+                    (способЗакупки.Закон == Закон.ФЗ_44 && ЕдинственныйПоставщикHelper.IsПрямойДоговор(способЗакупки, основаниеЗаключенияКонтрактаЕП)) ||
+                    (способЗакупки.Закон == Закон.ФЗ_223 && способЗакупки.ТипРазмещения == ТипРазмещения.ВнутреннийЗакупка)
                 );
 
             var датаПубликации2 = датаПубликации?.Date;
@@ -1525,13 +1525,13 @@ namespace Costs.Presentation.Presenters.Editors
             // A null date makes this lifted comparison false, so notice stages stay hidden when
             // there is no publication date.
             var ЗакупкаС1Июля2022 = датаПубликации2 >= дата2022;
-            var закон44АукционИлиЕдинственныйПоставщик = способЗакупки.Закон == Закон.Закон44ФЗ && !способЗакупки.ЕдинственныйПоставщикБезИзвещения();
-            var закон223 = способЗакупки.Закон == Закон.Закон223ФЗ;
+            var закон44АукционИлиЕдинственныйПоставщик = способЗакупки.Закон == Закон.ФЗ_44 && !способЗакупки.ЕдинственныйПоставщикБезИзвещения();
+            var закон223 = способЗакупки.Закон == Закон.ФЗ_223;
             
             visibilities.ЭтапыИзвещения = ЗакупкаС1Июля2022 && (закон44АукционИлиЕдинственныйПоставщик || закон223);
 
-            visibilities.СуммыБудутУменьшеныНаРазмерНалогов = способЗакупки.Закон == Закон.Закон44ФЗ;
-            visibilities.УдержаниеНеустоек = способЗакупки.Закон == Закон.Закон44ФЗ;
+            visibilities.СуммыБудутУменьшеныНаРазмерНалогов = способЗакупки.Закон == Закон.ФЗ_44;
+            visibilities.УдержаниеНеустоек = способЗакупки.Закон == Закон.ФЗ_44;
             // A missing date is passed as DateTime.MaxValue, so it counts as the latest possible
             // date.
             visibilities.ИзвещениеКритерииОценки = способЗакупки.IsEOK2020(датаПубликации?.Date ?? DateTime.MaxValue);
@@ -1545,11 +1545,11 @@ namespace Costs.Presentation.Presenters.Editors
             // True only for a known date before 1 July 2022. A null date gives false.
             bool дата2022_2 = датаПубликации < new DateTime(2022, 7, 1);
 
-            visibilities.ОбязательноеОбсуждение = закон != Закон.Закон223ФЗ;
+            visibilities.ОбязательноеОбсуждение = закон != Закон.ФЗ_223;
 
             visibility.БанковскоеИКазначейскоеСопровождениеВКонтракте =
-                способЗакупки is { Закон: Закон.Закон44ФЗ, ТипРазмещения: ТипРазмещения.ЕдПоставщик }
-                && способЗакупки.СлучайРазмещения != СлучайРазмещения.ЗакупкаВСоответствииС44п6ч1
+                способЗакупки is { Закон: Закон.ФЗ_44, ТипРазмещения: ТипРазмещения.ЕдинственныйПоставщик }
+                && способЗакупки.СлучайРазмещения != СлучайРазмещения.ЗакупкаТоваровПоСт93
                 && ЕдинственныйПоставщикHelper.КонтрактВыгружаетсяНаООС(основаниеЗаключенияКонтрактаЕП);
 
             switch (способЗакупки.ТипРазмещения)
@@ -1615,7 +1615,7 @@ namespace Costs.Presentation.Presenters.Editors
                             visibility.КнопкаФормированияДокументации = true;
                             visibility.ПроцедураЗакупки = true;
                             visibility.ОбеспечениеVisibility |= ОбеспечениеVisibility.ОбеспечениеГарантии;
-                            if (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Открытый_конкурс)
+                            if (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Открытый)
                                 visibility.ОбеспечениеVisibility |= ОбеспечениеVisibility.AccountBudget;
                             visibility.ИнформацияОПредоставленииДокументации = false;
                             visibility.ЭТП = true;
@@ -1636,23 +1636,23 @@ namespace Costs.Presentation.Presenters.Editors
                             visibility.ПроцедураЗакупки = true;
                         }
 
-                        if (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Открытый_двухэтапный_конкурс ||
-                            способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Закрытый_двухэтапный_конкурс)
+                        if (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Двухэтапный ||
+                            способЗакупки.ПодтипРазмещения == ПодтипРазмещения.ЗакрытыйДвухэтапный)
                             visibility.ПредквалификационныйОтбор = true;
 
-                        if (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Запрос_предложений)
+                        if (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Запрос)
                         {
                             visibility.ФинальноеВскрытие = true;
                         }
                     }
                     break;
 
-                case ТипРазмещения.ЕдПоставщик:
-                case ТипРазмещения.ПрямойДоговор:
-                    if (способЗакупки.СлучайРазмещения != СлучайРазмещения.ЗакупкаВСоответствииС44п6ч1)
+                case ТипРазмещения.ЕдинственныйПоставщик:
+                case ТипРазмещения.ВнутреннийЗакупка:
+                    if (способЗакупки.СлучайРазмещения != СлучайРазмещения.ЗакупкаТоваровПоСт93)
                     {
                         var гарантияВыгружаетсяНаООС = ЕдинственныйПоставщикHelper.КонтрактВыгружаетсяНаООС(основаниеЗаключенияКонтрактаЕП);
-                        visibility.ОбеспечениеVisibility = гарантияВыгружаетсяНаООС ? ОбеспечениеVisibility.ОбеспечениеИсполненияКонтракта : ОбеспечениеVisibility.None;
+                        visibility.ОбеспечениеVisibility = гарантияВыгружаетсяНаООС ? ОбеспечениеVisibility.ОбеспечениеИсполненияКонтракта : ОбеспечениеVisibility.НеПоказывать;
                         visibility.ПроцедураЗакупки = false;
                     }
 
@@ -1709,7 +1709,7 @@ namespace Costs.Presentation.Presenters.Editors
             // Under 44-FZ, any visible security section also gets quality guarantee (unless the
             // date is before July 2022) and bank/treasury support (unless it is a direct
             // contract).
-            if (visibility.ОбеспечениеVisibility != ОбеспечениеVisibility.None && способЗакупки.Закон == Закон.Закон44ФЗ)
+            if (visibility.ОбеспечениеVisibility != ОбеспечениеVisibility.НеПоказывать && способЗакупки.Закон == Закон.ФЗ_44)
             {
                 if (!дата2022_2)
                 {
@@ -1724,7 +1724,7 @@ namespace Costs.Presentation.Presenters.Editors
             bool типРазмещенияАукционИлиЗапросКотировок = способЗакупки.ТипРазмещения == ТипРазмещения.Аукцион
                                                            || способЗакупки.ТипРазмещения == ТипРазмещения.ЗапросКотировок;
             bool типРазмещенияОткрытыйКонкурсИлиЗаПределамиРФ = способЗакупки.ТипРазмещения == ТипРазмещения.Конкурс &&
-                                                    (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Открытый_конкурс
+                                                    (способЗакупки.ПодтипРазмещения == ПодтипРазмещения.Открытый
                                                      || способЗакупки.ПодтипРазмещения == ПодтипРазмещения.В_этп_закупки_за_пределами_РФ_перечень_стран);
             // For electronic auctions, quotations and open or abroad contests, the Xsd 12.1
             // publication date picks the old or the new unilateral refusal field. Exactly one of
@@ -1740,22 +1740,22 @@ namespace Costs.Presentation.Presenters.Editors
             }
 
             // 223-FZ never shows the procedure section, whatever the method branch above set.
-            if (закон == Закон.Закон223ФЗ)
+            if (закон == Закон.ФЗ_223)
             {
                 visibility.ПроцедураЗакупки = false;
             }
 
-            visibility.ВНацПроект = закон == Закон.Закон44ФЗ;
+            visibility.ВНацПроект = закон == Закон.ФЗ_44;
             // Reads the contract basis from the view again rather than using the parameter.
             var отсутствуетКонтракт = IsПрямойДоговор(способЗакупки, ОснованиеЗаключенияКонтрактаЕПFromView());
-            visibility.ОдностороннийОтказ = закон == Закон.Закон44ФЗ && !отсутствуетКонтракт;
+            visibility.ОдностороннийОтказ = закон == Закон.ФЗ_44 && !отсутствуетКонтракт;
 
             visibility.ЕПЗакупкаТоваровПоЧ12Ст93 = способЗакупки.IsЕПЗакупкаТоваровПоЧ12Ст93();
             visibility.МестоПоставкиОктмо = способЗакупки.IsЕПЗакупкаТоваровПоЧ12Ст93();
 
-            visibilities.УчастникиЗакупкиВСоответствииСч16с4Для223ФЗ = закон == Закон.Закон223ФЗ;
+            visibilities.УчастникиЗакупкиВСоответствииСч16с4Для223ФЗ = закон == Закон.ФЗ_223;
 
-            visibilities.СубподрядчикиСМСП223ФЗ = закон == Закон.Закон223ФЗ;
+            visibilities.СубподрядчикиСМСП223ФЗ = закон == Закон.ФЗ_223;
 
             return visibilities;
         }
@@ -1807,11 +1807,11 @@ namespace Costs.Presentation.Presenters.Editors
                 : false);
 
             var outrageousReturnEis = false;
-            if (способЗакупки != null && способЗакупки.Закон == Закон.Закон44ФЗ)
+            if (способЗакупки != null && способЗакупки.Закон == Закон.ФЗ_44)
             {
                 outrageousReturnEis = способЗакупки?.ЕдинственныйПоставщикБезИзвещения() == true;
             }
-            else if (способЗакупки != null && способЗакупки.Закон == Закон.Закон223ФЗ)
+            else if (способЗакупки != null && способЗакупки.Закон == Закон.ФЗ_223)
             {
                 outrageousReturnEis = true;
             }
@@ -1819,8 +1819,8 @@ namespace Costs.Presentation.Presenters.Editors
             // without notice, and for every 223-FZ method.
             view.SetНевозможноОпределитьКоличество(outrageousReturnEis);
 
-            view.SetИКЗVisibleУпрощенный(IsПрямойДоговор(способЗакупки, основаниеЗаключенияКонтрактаЕП) && способЗакупки?.Закон != Закон.Закон223ФЗ);
-            view.SetИКЗVisibleНеупрощенный(IsПрямойДоговор(способЗакупки, основаниеЗаключенияКонтрактаЕП) && способЗакупки?.Закон != Закон.Закон223ФЗ);
+            view.SetИКЗVisibleУпрощенный(IsПрямойДоговор(способЗакупки, основаниеЗаключенияКонтрактаЕП) && способЗакупки?.Закон != Закон.ФЗ_223);
+            view.SetИКЗVisibleНеупрощенный(IsПрямойДоговор(способЗакупки, основаниеЗаключенияКонтрактаЕП) && способЗакупки?.Закон != Закон.ФЗ_223);
             if (UseЗакупкаДоговорПрямойДоговор)
             {
                 view.ResetToDefaultFieldsПрямойДоговор();
@@ -1838,16 +1838,16 @@ namespace Costs.Presentation.Presenters.Editors
                 return false;
             // && binds tighter than ||: a single supplier with a direct-contract basis, or any
             // method of type ПрямойДоговор.
-            return способЗакупки.ТипРазмещения == ТипРазмещения.ЕдПоставщик &&
+            return способЗакупки.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
                    ЕдинственныйПоставщикHelper.IsПрямойДоговор(основаниеЗаключенияКонтрактаЕП)
-                   || способЗакупки.ТипРазмещения == ТипРазмещения.ПрямойДоговор;
+                   || способЗакупки.ТипРазмещения == ТипРазмещения.ВнутреннийЗакупка;
         }
 
         private void SetКонтрактFieldsVisibility(Domain.СпособЗакупки способЗакупки,
             bool размещаетсяВЕис)
         {
-            bool визибилитиДоговорпо44Федеральному34НужногоотЧета = способЗакупки?.Закон == Закон.Закон44ФЗ;
-            bool Единственныйпоставщик = способЗакупки?.ТипРазмещения == ТипРазмещения.ЕдПоставщик;
+            bool визибилитиДоговорпо44Федеральному34НужногоотЧета = способЗакупки?.Закон == Закон.ФЗ_44;
+            bool Единственныйпоставщик = способЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик;
             // Manual entry only makes sense for a basis that needs a justification report and a
             // contract concluded before 1 Jan 2020.
             var имеетСмыслРучнойВвод = ЕдинственныйПоставщикHelper.НуженОтчетОбоснованиеЗакупкиУЕП(ОснованиеЗаключенияКонтрактаЕПFromView())
@@ -1942,7 +1942,7 @@ namespace Costs.Presentation.Presenters.Editors
 
         private void ViewЗагрузитьИсполнениеСООСClicked(object sender, EventArgs args)
         {
-            ЗагрузитьИзЕис(PurchasePart.Execution, false);
+            ЗагрузитьИзЕис(PurchasePart.Исполнение, false);
         }
 
         private void ReplaceInstanceAndAdjustControls(Domain.Закупки.Закупка закупка)
@@ -2018,7 +2018,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             // Nothing to load unless some part is checked or the "numbers and ids only" option is
             // on.
-            if (neededPart == PurchasePart.None && !toLoadOnlyRegistrationNumberAndId)
+            if (neededPart == PurchasePart.Ничего && !toLoadOnlyRegistrationNumberAndId)
             {
                 new MessageView().Warning("Пожалуйста, отметьте галочками, какие части закупок требуется загрузить. Или выберите опцию 'Только реестровые номера и идентификаторы'.",
                         "Не выбраны данные для загрузки");
@@ -2113,7 +2113,7 @@ namespace Costs.Presentation.Presenters.Editors
             XDocument поставщик223 = null;
             bool withLkInfo = false;
 
-            if (закупка.СпособЗакупки.Закон == Закон.Закон223ФЗ)
+            if (закупка.СпособЗакупки.Закон == Закон.ФЗ_223)
             {
                 if (neededPart.ВыбраноИсполнение() || neededPart.ВыбранКонтракт())
                 {
@@ -2256,7 +2256,7 @@ namespace Costs.Presentation.Presenters.Editors
                 return;
             }
 
-            if (view.СпособЗакупки.Value.Закон == Закон.Закон223ФЗ)
+            if (view.СпособЗакупки.Value.Закон == Закон.ФЗ_223)
             {
                 var url = EntityUrlCreator.GetКонтракт223Url(view.Контракт.Value.РеестровыйНомерКонтракта);
                 // An empty URL means nothing is opened.
@@ -2269,7 +2269,7 @@ namespace Costs.Presentation.Presenters.Editors
                 // Same modifier rule as for the notice link: Ctrl+Alt only.
                 if ((Control.ModifierKeys & (Keys.Shift | Keys.Control | Keys.Alt)) == (Keys.Control | Keys.Alt))
                 {
-                    UrlHelper.OpenUrl(EntityUrlCreator.GetCostsServiceSearchUrl(view.Контракт.Value.РеестровыйНомерКонтракта, view.СпособЗакупки.Value?.Закон ?? Закон.ЗакупкаНеПроводится));
+                    UrlHelper.OpenUrl(EntityUrlCreator.GetCostsServiceSearchUrl(view.Контракт.Value.РеестровыйНомерКонтракта, view.СпособЗакупки.Value?.Закон ?? Закон.НеУказан));
                 }
                 else
                 {
@@ -2309,7 +2309,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             var закупка = GetEntityFromUI();
 
-            if (закупка?.СпособЗакупки?.Закон == Закон.Закон223ФЗ)
+            if (закупка?.СпособЗакупки?.Закон == Закон.ФЗ_223)
             {
                 ПоставитьИсполнение223ВОчередь(закупка, selectedИИ);
             }
@@ -2330,7 +2330,7 @@ namespace Costs.Presentation.Presenters.Editors
             if (!ВыгрузитьВЕисValidate(закупка, выгрузитьВЕисArgs))
                 return;
 
-            if (!CheckEisParams(закупка.Заказчик, Закон.Закон44ФЗ))
+            if (!CheckEisParams(закупка.Заказчик, Закон.ФЗ_44))
                 return;
 
             if ((ВыбраннаяОтправка == ВыгрузитьВЕисAction.ИзменениеИзвещения ||
@@ -2346,7 +2346,7 @@ namespace Costs.Presentation.Presenters.Editors
                 ВыбраннаяОтправка == ВыгрузитьВЕисAction.ОтправкаИсправленияСведенийОКонтракте)
             {
                 // обновляем лекарственные препараты в контракте, только для 44ФЗ
-                if (закупка.Контракт != null && закупка.СпособЗакупки.Закон == Закон.Закон44ФЗ)
+                if (закупка.Контракт != null && закупка.СпособЗакупки.Закон == Закон.ФЗ_44)
                 {
                     // Medicines are refreshed in the UI entity and pushed back to the view, so the
                     // save below stores them.
@@ -2433,7 +2433,7 @@ namespace Costs.Presentation.Presenters.Editors
         {
             try
             {
-                if (!CheckEisParams(закупка.Заказчик, Закон.Закон223ФЗ))
+                if (!CheckEisParams(закупка.Заказчик, Закон.ФЗ_223))
                     return;
                 var fzService = new ОтправкаИсполнения223ВЕисService(fileService, uploadTaskService,
                     new UploadTaskCreator(fileService, GlobalFormObjects.UserName));
@@ -2458,7 +2458,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             // Non-44-FZ sends throw. OnВкладкаЕисВыгрузитьClicked catches only ExporterException,
             // so this one is not caught there.
-            if (закупка.СпособЗакупки.Закон != Закон.Закон44ФЗ)
+            if (закупка.СпособЗакупки.Закон != Закон.ФЗ_44)
                 throw new InvalidOperationException(
                     "Отправка информации в ЕИС поддерживается только для 44 - ФЗ");
 
@@ -2763,7 +2763,7 @@ namespace Costs.Presentation.Presenters.Editors
         /// </summary>
         private void заполнитьНомерПг()
         {
-            if (!view.СпособЗакупки.IsValid || view.СпособЗакупки.Value == null || view.СпособЗакупки.Value.Закон != Закон.Закон44ФЗ) 
+            if (!view.СпособЗакупки.IsValid || view.СпособЗакупки.Value == null || view.СпособЗакупки.Value.Закон != Закон.ФЗ_44) 
             {
                 return;      
             }
@@ -2883,10 +2883,10 @@ namespace Costs.Presentation.Presenters.Editors
         private bool КонтрактНеБудетЗаключен(РезультатПроведения результатПроведения)
         {
             // These results mean no contract, so the contract tick is refused.
-            return результатПроведения == РезультатПроведения.НеСостоялась ||
-                   результатПроведения == РезультатПроведения.АукционНеСостоялся ||
+            return результатПроведения == РезультатПроведения.ЗакупкаНеСостоялась ||
+                   результатПроведения == РезультатПроведения.Электронный_аукцион_не_состоялся ||
                    результатПроведения == РезультатПроведения.ВызовСыгран ||
-                   результатПроведения == РезультатПроведения.ЗаявкаПризнанаНесоответствующей;
+                   результатПроведения == РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок;
         }
 
         #endregion
@@ -2930,20 +2930,20 @@ namespace Costs.Presentation.Presenters.Editors
         {
             switch (способЗакупки.Закон)
             {
-                case Закон.Закон223ФЗ:
-                    view.SetEnabledPurchasePartForLoad(PurchasePart.Notification | PurchasePart.Contract | PurchasePart.Execution);
+                case Закон.ФЗ_223:
+                    view.SetEnabledPurchasePartForLoad(PurchasePart.Извещение | PurchasePart.Контракт | PurchasePart.Исполнение);
                     return;
-                case Закон.Закон44ФЗ:
-                    view.SetEnabledPurchasePartForLoad(PurchasePart.Notification | PurchasePart.Proc | PurchasePart.Contract | PurchasePart.Execution);
+                case Закон.ФЗ_44:
+                    view.SetEnabledPurchasePartForLoad(PurchasePart.Извещение | PurchasePart.Проведение | PurchasePart.Контракт | PurchasePart.Исполнение);
                     return;
-                case Закон.ЗакупкаНеПроводится:
+                case Закон.НеУказан:
                     // A purchase that is not being conducted gets every part enabled and checked.
-                    view.SetEnabledPurchasePartForLoad(PurchasePart.Notification | PurchasePart.Proc | PurchasePart.Contract | PurchasePart.Execution);
-                    view.SetCheckedPurchasePartForLoad(PurchasePart.Notification | PurchasePart.Proc | PurchasePart.Contract | PurchasePart.Execution);
+                    view.SetEnabledPurchasePartForLoad(PurchasePart.Извещение | PurchasePart.Проведение | PurchasePart.Контракт | PurchasePart.Исполнение);
+                    view.SetCheckedPurchasePartForLoad(PurchasePart.Извещение | PurchasePart.Проведение | PurchasePart.Контракт | PurchasePart.Исполнение);
                     return;
                 default:
-                    view.SetEnabledPurchasePartForLoad(PurchasePart.None);
-                    view.SetCheckedPurchasePartForLoad(PurchasePart.None);
+                    view.SetEnabledPurchasePartForLoad(PurchasePart.Ничего);
+                    view.SetCheckedPurchasePartForLoad(PurchasePart.Ничего);
                     return;
             }
         }
@@ -2954,7 +2954,7 @@ namespace Costs.Presentation.Presenters.Editors
             // Only the 2020 plan type has this number inside the ИКЗ. The code is parsed, patched
             // and written back as text.
             if (интеграцияView.ИКЗ.IsValid && !string.IsNullOrEmpty(интеграцияView.ИКЗ.Value) &&
-                интеграцияView.ТипПланаГрафика.IsValid && интеграцияView.ТипПланаГрафика.Value == ТипПланаГрафика.ПланГрафик2020 &&
+                интеграцияView.ТипПланаГрафика.IsValid && интеграцияView.ТипПланаГрафика.Value == ТипПланаГрафика.С2020года &&
                 интеграцияView.НомерЗакупкиВРамкахППГ.IsValid)
             {
                 var икз = ИКЗППГ20.Parse(интеграцияView.ИКЗ.Value);
@@ -2982,27 +2982,27 @@ namespace Costs.Presentation.Presenters.Editors
             // Years before 2017 map to the oldest plan type, and 2017–2019 map to ПланГрафик2017.
             if (годИкз < 2017)
             {
-                интеграцияView.ТипПланаГрафика.Value = ТипПланаГрафика.ПланГрафикДо2017;
+                интеграцияView.ТипПланаГрафика.Value = ТипПланаГрафика.До2017года;
                 return;
             }
 
             if (годИкз < 2020)
             {
-                интеграцияView.ТипПланаГрафика.Value = ТипПланаГрафика.ПланГрафик2017;
+                интеграцияView.ТипПланаГрафика.Value = ТипПланаГрафика.С2017года;
                 return;
             }
 
-            интеграцияView.ТипПланаГрафика.Value = ТипПланаГрафика.ПланГрафик2020;
+            интеграцияView.ТипПланаГрафика.Value = ТипПланаГрафика.С2020года;
         }
 
         private bool ПоказыватьРеквизитыДокументаДляОснованияКонтракта(СпособЗакупки способЗакупки)
         {
-            return способЗакупки?.Закон == Закон.Закон44ФЗ;
+            return способЗакупки?.Закон == Закон.ФЗ_44;
         }
 
         private bool IsЗагружаемИсполнения(Закон закон)
         {
-            return закон == Закон.Закон44ФЗ || закон == Закон.Закон223ФЗ;
+            return закон == Закон.ФЗ_44 || закон == Закон.ФЗ_223;
         }
 
         private static bool IsПоказываемЭтапПроведение(СпособЗакупки способЗакупки)
@@ -3017,7 +3017,7 @@ namespace Costs.Presentation.Presenters.Editors
 
         private ОснованиеЗаключенияКонтрактаЕП ОснованиеЗаключенияКонтрактаЕПFromView()
         {
-            return view.ОснованиеЗаключенияКонтрактаЕПValueSource.IsValid ? view.ОснованиеЗаключенияКонтрактаЕПValueSource.Value : ОснованиеЗаключенияКонтрактаЕП.None;
+            return view.ОснованиеЗаключенияКонтрактаЕПValueSource.IsValid ? view.ОснованиеЗаключенияКонтрактаЕПValueSource.Value : ОснованиеЗаключенияКонтрактаЕП.НеУказано;
         }
 
         [CanBeNull]
@@ -3079,7 +3079,7 @@ namespace Costs.Presentation.Presenters.Editors
             if (view.СпособЗакупки.Value == null)
                 return false;
 
-            if (view.СпособЗакупки.Value.Закон != Закон.Закон44ФЗ)
+            if (view.СпособЗакупки.Value.Закон != Закон.ФЗ_44)
                 return false;
 
             if (!view.СпособЗакупки.Value.IsОдинИзЗакрытыхСпособов())
@@ -3104,10 +3104,10 @@ namespace Costs.Presentation.Presenters.Editors
             {
                 // Single suppliers (other than the 44 п6 ч1 case) and direct contracts have no
                 // procedure stage. The planning tab must also be visible.
-                if ((view.СпособЗакупки.Value.ТипРазмещения == ТипРазмещения.ЕдПоставщик &&
+                if ((view.СпособЗакупки.Value.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик &&
                         view.СпособЗакупки.Value.СлучайРазмещения !=
-                        СлучайРазмещения.ЗакупкаВСоответствииС44п6ч1) ||
-                    view.СпособЗакупки.Value.ТипРазмещения == ТипРазмещения.ПрямойДоговор)
+                        СлучайРазмещения.ЗакупкаТоваровПоСт93) ||
+                    view.СпособЗакупки.Value.ТипРазмещения == ТипРазмещения.ВнутреннийЗакупка)
                     return false;
             }
 
@@ -3125,7 +3125,7 @@ namespace Costs.Presentation.Presenters.Editors
             if (view.СпособЗакупки.Value == null)
                 return false;
 
-            if (view.СпособЗакупки.Value.Закон != Закон.Закон44ФЗ)
+            if (view.СпособЗакупки.Value.Закон != Закон.ФЗ_44)
                 return false;
 
             return true;

@@ -187,7 +187,7 @@ namespace Costs.Presentation.Presenters.Editors
             }
 
             view.SetПереключательКоличествоТекстомVisible(
-                способЗакупки?.Закон == Закон.Закон44ФЗ &&
+                способЗакупки?.Закон == Закон.ФЗ_44 &&
                 view.ТипОбъектаЗакупки.IsValid &&
                 (view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Товар
                 || view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Доставка));
@@ -476,7 +476,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             // Both checks apply only to 44-ФЗ contracts concluded on or after 1 January 2020, and
             // never to direct contracts.
-            if (способЗакупки?.Закон == Закон.Закон44ФЗ && датаЗаключенияProvider() >= new DateTime(2020, 1, 1))
+            if (способЗакупки?.Закон == Закон.ФЗ_44 && датаЗаключенияProvider() >= new DateTime(2020, 1, 1))
             {
                 if (!ЕдинственныйПоставщикHelper.IsПрямойДоговор(основаниеЗаключенияКонтрактаЕПProvider.Value))
                 {

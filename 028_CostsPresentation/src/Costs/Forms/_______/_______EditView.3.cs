@@ -62,7 +62,7 @@ namespace Costs.Forms.Закупки
                 () => контрактEditControl.ЭтапыИсполненияВКонтракте.Value, ui.FormManager, ui.GetOkeiService(), 
                 () => контрактEditControl.Спецификации.Value.WithEnumerable(), () => контрактEditControl.СуммыБудутУменьшеныНаРазмерНалогов.Value, 
                 () => контрактEditControl.УдержаниеНеустоек.Value, 
-                () => контрактEditControl.УниверсальныеПлатежныеРеквизитыВКонтракте.Value.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ЕпоГосконтракту),
+                () => контрактEditControl.УниверсальныеПлатежныеРеквизитыВКонтракте.Value.Where(x => x.НазначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Оплата),
                 ui.GetТипДокументаИсполненияКонтрактаService(), () => ui.GetВсеСтраны(), ui.GetLogger(), ui.GetClientConfig().ОплатаPreviewOff);
             // Configure runs after Init, once both controls are set up.
             контрактEditControl.Configure(ui.ModuleSettings, ConfigurationRegistry, ui.ServiceFactory.GetОкпд2Service(), СпособЗакупки,
@@ -371,7 +371,7 @@ namespace Costs.Forms.Закупки
         /// </summary>
         public PurchasePart GetNeededPurchasePart()
         {
-            var result = PurchasePart.None;
+            var result = PurchasePart.Ничего;
             if (checkBoxЗагрузитьИзвещение.Checked)
                 result = result | PurchasePart.Извещение;
             if (checkBoxЗагрузитьПроведение.Checked)
