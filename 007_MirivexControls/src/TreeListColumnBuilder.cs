@@ -108,6 +108,12 @@ namespace Mirivex.Controls {
             return this;
         }
         /// <summary>
+        /// Adds a column captioned with the name of the field it shows.
+        /// </summary>
+        public TreeListColumnBuilder<T> Add<TField>(Expression<Func<T, TField>> valueAccessor) {
+            return Add(Field.GetName(valueAccessor), valueAccessor);
+        }
+        /// <summary>
         /// This and the other modifiers act on the most recently added column, so they must follow
         /// an Add call.
         /// </summary>

@@ -379,7 +379,11 @@ namespace Costs.Decree
         /// <summary>
         /// КРСУ №27
         /// </summary>
-        Крсу27
+        Крсу27,
+        /// <summary>
+        /// Постановление №2563 (ОДО №5)
+        /// </summary>
+        _2563
 #pragma warning restore 1591
     }
 

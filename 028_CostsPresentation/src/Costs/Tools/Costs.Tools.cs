@@ -27,6 +27,7 @@ namespace Costs.Tools
         public string ПопадаетПодРаспоряжение471АукционныйПеречень { get; private set; }
         public string ПопадаетПод21рЗапретАвансовыхПлатежей { get; private set; }
         public string ПопадаетПодПостановление1292 { get; private set; }
+        public string ПопадаетПодPostanovlenie2563odso5 { get; private set; }
         public string ТиповойКонтрактURL { get; private set; }
         public string ПопадаетПодПостановление616эл { get; private set; }
         public string ПопадаетПодПостановление1221 { get; private set; }
@@ -94,14 +95,15 @@ namespace Costs.Tools
             {
                 comments = GetCommentsForOkpd2(окпдИлиКтру);
             }
-            ПопадаетПодПоставновление3500ОИ = ПопадаетЛиString(comments, Decree.КодПостановления.Постановление3500);
-            ПопадаетПодПоставновление3500УИС = ПопадаетЛиString(comments, Decree.КодПостановления.Постановление3500_УИС);
-            ПопадаетПодРаспоряжение471АукционныйПеречень = ПопадаетЛиString(comments, Decree.КодПостановления.Распоряжение471АукционныйПеречень);
-            ПопадаетПод21рЗапретАвансовыхПлатежей = ПопадаетЛиString(comments, Decree.КодПостановления.Постановление23_21р_ЗапретПредоплат);
-            ПопадаетПодПостановление1292 = ПопадаетЛиString(comments, Costs.Decree.КодПостановления.Постановление1292);
-            ПопадаетПодПостановление616эл = ПопадаетЛиString(comments, Costs.Decree.КодПостановления.Постановление616эл);
-            ПопадаетПодПостановление1221 = ПопадаетЛиString1221(comments, окпд, Costs.Decree.КодПостановления.Постановление1221);
-            ПопадаетПодПостановление1875Квотирование = ПопадаетЛиString(comments, Costs.Decree.КодПостановления.Постановление1875_нацРежимКвотирование);
+            ПопадаетПодПоставновление3500ОИ = ПопадаетЛиString(comments, Decree.КодПостановления._3500ОИ);
+            ПопадаетПодПоставновление3500УИС = ПопадаетЛиString(comments, Decree.КодПостановления._3500УИС);
+            ПопадаетПодРаспоряжение471АукционныйПеречень = ПопадаетЛиString(comments, Decree.КодПостановления._471);
+            ПопадаетПод21рЗапретАвансовыхПлатежей = ПопадаетЛиString(comments, Decree.КодПостановления._21);
+            ПопадаетПодПостановление1292 = ПопадаетЛиString(comments, Costs.Decree.КодПостановления._1292);
+            ПопадаетПодPostanovlenie2563odso5 = ПопадаетЛиString(comments, Costs.Decree.КодПостановления._2563);
+            ПопадаетПодПостановление616эл = ПопадаетЛиString(comments, Costs.Decree.КодПостановления._616эл);
+            ПопадаетПодПостановление1221 = ПопадаетЛиString1221(comments, окпд, Costs.Decree.КодПостановления._1221);
+            ПопадаетПодПостановление1875Квотирование = ПопадаетЛиString(comments, Costs.Decree.КодПостановления._1875Квотирование);
             // Templates are collected for both the row code and its OKPD2 code and deduplicated by
             // number, so a template matched by both appears once in the link list.
             var типовойКонтракт = типовойКонтрактAggregator.FindItems(окпдИлиКтру).Concat(типовойКонтрактAggregator.FindItems(окпд)).Distinct(x=>x.Number);
@@ -160,7 +162,7 @@ namespace Costs.Tools
             var result4 = _decreeCheckerService.CheckNationalDecreeQuota((string)new Decree.Постановления.КодОкпд2(окпдИлиКтру), false, CancellationToken.None).Result;
             if (result4.UnderDecree)
             {
-                coms.Add(Costs.Decree.КодПостановления.Постановление1875_нацРежимКвотирование, Costs.Tools.Mappers.КодСПостановлениемMapper.Map(result4));
+                coms.Add(Costs.Decree.КодПостановления._1875Квотирование, Costs.Tools.Mappers.КодСПостановлениемMapper.Map(result4));
             }
 
             return coms;
@@ -324,7 +326,7 @@ namespace Costs.Tools
             {
                 columnsBuilder
                     .AddHypertextLabel(КТРУColumnName, x => x.LinkedWithKtru,
-                        hyperLinkValue => OnOpenКлассификаторClicked(КлассификаторTypeEnum.КТРУ, hyperLinkValue))
+                        hyperLinkValue => OnOpenКлассификаторClicked(КлассификаторTypeEnum.ПоискКтру, hyperLinkValue))
                     .Width(70);
             }
             ОКПД2LawColumnBuilderHelper.SetupColumnBuilder(columnsBuilder, this._viewOptions.Okpd2LawMode, рекомендацияPresenterProvider);

@@ -102,27 +102,27 @@ namespace Costs.Tools
                 {
                     // Each header link passes its decree code to the callback, which runs the
                     // recommendation for that code.
-                    headerLinkClicked(КодПостановления.ПП3500Инвалиды);
+                    headerLinkClicked(КодПостановления._3500ОИ);
                 })
                 .Width(70)
                 .ToolTip("Необходимо предоставлять преимущества для организаций инвалидов, согласно РП РФ №3500-р от 08.12.2021")
                 .NoFiltering()
                 .NoSorting()
                 .Add(x => x.ПопадаетПодПоставновление3500УИС)
-                .HeaderLink(c => headerLinkClicked(КодПостановления.ПП3500УИС))
+                .HeaderLink(c => headerLinkClicked(КодПостановления._3500УИС))
                 .Width(70)
                 .ToolTip("Необходимо предоставить преимущества для организаций уголовно-исполнительной системы, согласно РП РФ №3500-р от 08.12.2021")
                 .NoFiltering()
                 .NoSorting()
                 .NewBand("Другое (44-ФЗ)")
                 .Add(x => x.ПопадаетПодРаспоряжение471АукционныйПеречень)
-                .HeaderLink(c => headerLinkClicked(КодПостановления.Распоряжение471))
+                .HeaderLink(c => headerLinkClicked(КодПостановления._471))
                 .Width(70)
                 .ToolTip("Попадает в аукционный Перечень согласно РП РФ N 471-р от 21.03.2016")
                 .NoFiltering()
                 .NoSorting()
                 .Add(z => z.ПопадаетПодПостановление1221)
-                .HeaderLink(c => headerLinkClicked(КодПостановления.ПП1221))
+                .HeaderLink(c => headerLinkClicked(КодПостановления._1221))
                 .Width(70)
                 .ToolTip("Требование энергетической эффективности к ТРУ, согласно ПП РФ №1221 от 31.12.2009")
                 .NoFiltering()
@@ -130,20 +130,20 @@ namespace Costs.Tools
                 .Add(x => x.ПопадаетПодPostanovlenie2563odso5)
                 .HeaderLink(c =>
                     {
-                        headerLinkClicked(КодПостановления.ПП2563odso5);
+                        headerLinkClicked(КодПостановления._2563);
                     })
                 .Width(70)
                 .ToolTip("ОДО №5. Запрет на закупку иностранных легковых автомобилей и больших пассажирских автобусов, а также закупку запасных частей к ним, согласно ПП РФ №2563 от 23.12.2023. (для УИС)")
                 .NoFiltering()
                 .NoSorting()
                 .Add(x => x.ПопадаетПод21рЗапретАвансовыхПлатежей)
-                .HeaderLink(c => headerLinkClicked(КодПостановления.РЗП21))
+                .HeaderLink(c => headerLinkClicked(КодПостановления._21))
                 .Width(70)
                 .ToolTip("Получателям средств федерального бюджета нельзя делать авансовые платежи, согласно распоряжению Правительства РФ от 16.01.2018 №21-р")
                 .NoFiltering()
                 .NoSorting()
                 .Add(x => x.ПопадаетПодПостановление1292)
-                .HeaderLink(c => headerLinkClicked(КодПостановления.ПП1292))
+                .HeaderLink(c => headerLinkClicked(КодПостановления._1292))
                 .Width(70)
                 .ToolTip("Закупка данных ТРУ, производимых УИС, может осуществляться у единственного поставщика, согласно ПП РФ №1292")
                 .NoFiltering()
@@ -161,7 +161,7 @@ namespace Costs.Tools
                 .Add(x => x.ПопадаетПодПостановление616эл)
                 .HeaderLink(c =>
                 {
-                    headerLinkClicked(КодПостановления.ПП616эл);
+                    headerLinkClicked(КодПостановления._616эл);
                 })
                 .Width(70)
                 .ToolTip("Необходимо проводить закупку в электронной форме, согласно ПП РФ № 616 от 21.06.2012")

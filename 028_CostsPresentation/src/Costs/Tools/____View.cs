@@ -107,7 +107,7 @@ namespace Costs.Tools
                     Запрет656 = new Постановление656ОЗапретеЗарубежныхТоваровМашиностроения();
                 // This is the local clock, not UTC, and not IDecreeClock.
                 var date = DateTime.Now;
-                var zakon = ЗаконEnum.Закон44;
+                var zakon = ЗаконEnum.ФЗ_44;
                 
                 // Checked with the 3500 disabled-organisations rule, whatever the property name
                 // says.
@@ -116,10 +116,10 @@ namespace Costs.Tools
                         new КодОкпд2(окпд.Код), date, zakon) 
                         ? "Да" : null; 
 
-                // Passes ЗаконEnum.Закон44 directly, the same value held in zakon.
+                // Passes ЗаконEnum.ФЗ_44 directly, the same value held in zakon.
                 ПопадаетПодПостановление656ОЗапретеТоваровМашиностроения = 
                     Запрет656.КодПодпадаетПодПостановление(
-                        new КодОкпд2(окпд.Код), date, ЗаконEnum.Закон44) 
+                        new КодОкпд2(окпд.Код), date, ЗаконEnum.ФЗ_44) 
                     ? "Да" : null;
 
                 ПопадаетПодПостановление649ОУголовных 

@@ -151,8 +151,8 @@ namespace Costs.Tools
             // Code-like text at the ОКПД2 or ОКПД3 level gets a message saying the code is missing
             // from the current classifier.
             if (Окпд2илиКтруFormat.ЯвляетсяКодомОкпд(SearchText) &&
-                (Окпд2илиКтруFormat.GetОкпдLevel(SearchText) == ОКПДLevel.ОКПД2 ||
-                Окпд2илиКтруFormat.GetОкпдLevel(SearchText) == ОКПДLevel.ОКПД3))
+                (Окпд2илиКтруFormat.GetОкпдLevel(SearchText) == ОКПДLevel.Подкласс ||
+                Окпд2илиКтруFormat.GetОкпдLevel(SearchText) == ОКПДLevel.Группа))
             {
                 notFoundLabel.Text = "Код не найден в актуальном справочнике ОКПД2";
             }

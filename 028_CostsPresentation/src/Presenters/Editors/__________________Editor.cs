@@ -104,7 +104,7 @@ namespace Costs.Presentation.Presenters.Editors
 
         private bool IsЭлектронныйАукцион()
         {
-            return способЗакупкиDataSource.IsValid && способЗакупкиDataSource.Value?.ТипРазмещения == ТипРазмещения.PurchasesPlacingTypes2007_II && способЗакупкиDataSource.Value?.ВЭлектроннойФорме == true;
+            return способЗакупкиDataSource.IsValid && способЗакупкиDataSource.Value?.ТипРазмещения == ТипРазмещения.Аукцион && способЗакупкиDataSource.Value?.ВЭлектроннойФорме == true;
         }
 
         private void RefreshАнтидемпинговыеМеры()

@@ -6,6 +6,7 @@ using Costs.Domain;
 using Costs.Domain.Контракты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Validators;
+using Costs.Eis.FZ44;
 using Costs.Infrastructure.Настройки;
 using Costs.Presentation.UIMappings;
 using Mirivex.Clr;
@@ -369,10 +370,10 @@ namespace Costs.Presentation.Presenters.Editors
 			view.ЕдиницаИзмерения.ValueChanged += (s, a) => UpdateLayout();
 			view.ЛекарственныйПрепаратContainer.ValueChanged += (s, a) => UpdateLayout();
 
-			view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.Есть);
+			view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.МедИзделие);
 
-			view.МедИзделие.ValueSet += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.Есть);
-			view.МедИзделие.ValueChanged += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.Есть);
+			view.МедИзделие.ValueSet += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.МедИзделие);
+			view.МедИзделие.ValueChanged += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.МедИзделие);
 
 			view.КТРУ.ValueChanged += (a, b) => ОкпдOrКтруValueChanged();
 			// Called with true so that a description loaded from the entity is kept.
@@ -619,7 +620,7 @@ namespace Costs.Presentation.Presenters.Editors
 
 		private IEnumerable<ValidationResult.ValidationResultItem> ValidateХарактеристики(СпецификацияЗакупки спецификацияЗакупки)
 		{
-			return new ХарактеристикиТруValidator(ValidationPurpose.SetData, false)
+			return new ХарактеристикиТруValidator(ValidationPurpose.FormValidation, false)
 				.Validate(спецификацияЗакупки, _спецификацияЗакупкиValidationContextProvider())
 				.EntitiesValidationResults
 				.SelectMany(x => x.ValidationResult.Items);

@@ -190,7 +190,7 @@ namespace Costs.Presentation.Presenters.Editors
                 способЗакупки?.Закон == Закон.ФЗ_44 &&
                 view.ТипОбъектаЗакупки.IsValid &&
                 (view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Товар
-                || view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Доставка));
+                || view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.НаборТоваров));
         }
 
         private void ОбновитьСуммуИЦенуБезНДС()
@@ -240,12 +240,12 @@ namespace Costs.Presentation.Presenters.Editors
             view.КТРУ.ValueChanged += КтруOnValueChanged;
             view.ОКПД2.ValueChanged += (s, a) => _медИзделиеFiller.UpdateМедИзделиеByOkpd2(view.ОКПД2.Value);
 
-            view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.Да);
+            view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.МедИзделие);
 
             // Both ValueSet and ValueChanged update the icon, so it follows the flag whether it
             // was set from code or changed by the user.
-            view.МедИзделие.ValueSet += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.Да);
-            view.МедИзделие.ValueChanged += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.Да);
+            view.МедИзделие.ValueSet += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.МедИзделие);
+            view.МедИзделие.ValueChanged += (s, e) => view.SetМедИзделиеIcon(view.МедИзделие.Value == МедИзделиеEnum.МедИзделие);
             view.ПричинаИзмененияЕдизм.ValueChanged += ПричинаИзмененияЕдизм_ValueChanged;
 
             UpdateЛекарстваVisibility();
@@ -376,7 +376,7 @@ namespace Costs.Presentation.Presenters.Editors
             switch (view.КлассификаторКода.Value)
             {
                 case КлассификаторКода.ОКПД2:
-                case КлассификаторКода.ОКПДТовар:
+                case КлассификаторКода.ОКПД:
                     view.ОКПД2.Value = e.ValueState.Value.ОКПД2;
                     break;
             }
@@ -480,7 +480,7 @@ namespace Costs.Presentation.Presenters.Editors
             {
                 if (!ЕдинственныйПоставщикHelper.IsПрямойДоговор(основаниеЗаключенияКонтрактаЕПProvider.Value))
                 {
-                    if (!view.ТипОбъектаЗакупки.IsValid || view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.НеПриоритетные)
+                    if (!view.ТипОбъектаЗакупки.IsValid || view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.НеВыбрано)
                     {
                         result.AddWarning("Укажите тип объекта закупки");
                     } else if (view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Работа

@@ -140,6 +140,8 @@ namespace Costs.Domain.Закупки
 
         [Description("Изменение торгов")]
         ChangeТорги = 29,
+
+        ВызовСыгран = 30,
     }
 
     /// <summary>

@@ -305,7 +305,7 @@ namespace Costs.Forms.Закупки
                     }
                 }
                 var service = _uiProvider().ServiceFactory.GetКБКService();
-                return service.GetAll().Where(x => x.ТипКБК == ТипКБК.ПоступленияИВыплат).ToList();
+                return service.GetAll().Where(x => x.ТипКБК == ТипКБК.Операция).ToList();
             };
 
             извещениеControl1.ПланОплатыЗакупкиControl.Init(() => 
