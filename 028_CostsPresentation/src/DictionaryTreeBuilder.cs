@@ -26,7 +26,7 @@ namespace Costs.Presentation
             return entityHiearchy.Roots.Select(entity => Node(entity, entityHiearchy)).ToList();
         }
 
-        public List<TreeNode<T>> GetTreeNodes(IСправочник справочник)
+        public List<TreeNode<T>> GetTreeNodes(IПростойСправочник справочник)
         {
             return GetTreeNodes(((IПростойСправочник) справочник).GetList().OfType<T>());
         }

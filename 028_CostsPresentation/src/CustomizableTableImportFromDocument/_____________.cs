@@ -13,13 +13,13 @@ using Costs.Presentation.Controls.ИдизмLookupRepos;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using Mirivex.Clr.Standard;
-using ТипОбъектаЗакупкиDescription = Costs.Presentation.Описание.Контракты.ТипОбъектаЗакупкиDescription;
+using ТипОбъектаЗакупкиDescription = Costs.Domain.Контракты.ТипОбъектаЗакупки;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraTreeList;
-using StringExtension = Costs.Decree.StringExtension;
+using StringExtension = Mirivex.Clr.StringExtensions;
 using System.Text.RegularExpressions;
 using Unity;
-using IUnboundGridRowObject = Costs.Presentation.Controls.IUnboundGridRowObject;
+using IUnboundGridRowObject = Costs.Presentation.CustomizableTableImportFromDocument.IUnboundGridRowObject;
 
 namespace Costs.Presentation.CustomizableTableImportFromDocument
 {
@@ -387,16 +387,16 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 			// KTRU-based logic.
 			if(string.IsNullOrWhiteSpace(изValidation))
 			{
-				КлассификаторКода = Costs.Domain.КлассификаторКода.Окпд2;
+				КлассификаторКода = Costs.Domain.КлассификаторКода.ОКПД2;
 				КТРУ = null;
 				return;
 			}
 
 			КлассификаторКода = Okpd2Helper.IsKtru(изValidation)
-				? Costs.Domain.КлассификаторКода.Ктру
-				: Costs.Domain.КлассификаторКода.Окпд2;
+				? Costs.Domain.КлассификаторКода.КТРУ
+				: Costs.Domain.КлассификаторКода.ОКПД2;
 
-			if(КлассификаторКода == Costs.Domain.КлассификаторКода.Ктру)
+			if(КлассификаторКода == Costs.Domain.КлассификаторКода.КТРУ)
 			{
 				КТРУ = _поискКТРУService.FindFullКтру(изValidation);
 			}
@@ -431,7 +431,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 
 			// For a KTRU code the restriction lists are keyed by the OKPD2 code it carries; if the
 			// KTRU was not found, КТРУ is null and the step is skipped.
-			var окпд2 = КлассификаторКода == Costs.Domain.КлассификаторКода.Ктру
+			var окпд2 = КлассификаторКода == Costs.Domain.КлассификаторКода.КТРУ
 				? КТРУ?.КодОКПД
 				: ОКПД2_КТРУ;
 			if(string.IsNullOrWhiteSpace(окпд2))
@@ -560,7 +560,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 				return Array.Empty<string>();
 			}
 
-			var окпд2 = КлассификаторКода == Costs.Domain.КлассификаторКода.Ктру
+			var окпд2 = КлассификаторКода == Costs.Domain.КлассификаторКода.КТРУ
 				? КТРУ?.КодОКПД
 				: ОКПД2_КТРУ;
 			if(string.IsNullOrWhiteSpace(окпд2))
