@@ -230,7 +230,7 @@ namespace Costs.Presentation
         private View.IОтправкаИсполненияВЕисController CreateОтправкаИсполненияPresenter(System.Windows.Forms.IWin32Window owner = null)
         {
             // With owner null, error messages from sending performance data have no parent window.
-            return new View.ОтправкаИсполненияВЕисController(
+            return new Forms.Контракты.ОтправкаИсполненияВЕисController(
                  настройкиЕИС,
                 CreateЗаказчикEditor,
                 new Tools.MessageView(owner),

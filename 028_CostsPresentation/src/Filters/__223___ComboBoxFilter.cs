@@ -16,8 +16,8 @@ namespace Costs.Presentation.Filters
 
         public IList<КБК> GetItemsList()
         {
-            // Loads every budget code and keeps only those of type ККБ2020, filtering in memory.
-            var itemsList = entityService.GetAll().Where(x => x.ТипКБК == ТипКБК.ККБ2020).ToList();
+            // Loads every budget code and keeps only those of type Бюджет, filtering in memory.
+            var itemsList = entityService.GetAll().Where(x => x.ТипКБК == ТипКБК.Бюджет).ToList();
             return itemsList;
         }
     }

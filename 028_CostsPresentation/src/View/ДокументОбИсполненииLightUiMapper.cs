@@ -10,9 +10,9 @@ namespace Costs.Presentation.View
 	{
 		public ДокументОбИсполненииLightUiMapper(IДокументОбИсполненииLightMappingView view) : base(null)
 		{
-			Bind(x => x.НомерДокумента, view.НомерДокумента);
-			Bind(x => x.Дата, view.Дата);
-			Bind(x => x.ЗакрытьВЕис, view.ЗакрытьВЕис);
+			Bind<string>(x => x.НомерДокумента, view.НомерДокумента);
+			Bind<System.DateTime?>(x => x.Дата, view.Дата);
+			Bind<bool>(x => x.ЗакрытьВЕис, view.ЗакрытьВЕис);
 		}
 	}
 }
