@@ -25,6 +25,8 @@ using Mirivex.Presentation.DataSources;
 using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
 using Mirivex.Clr.Standard_1_2;
+using Mirivex.Controls.Config;
+using ПланОплатыКонтрактаЭтапKey = Costs.Domain.ПланыОплат.ПланОплатыКонтракта.ПланОплатыКонтрактаЭтапKey;
 
 
 namespace Costs.Presentation.View.Editors {

@@ -8,7 +8,6 @@ namespace Costs.Presentation.View.Editors
 
   using Mirivex.Controls;
   using Mirivex.Controls.ControlWrappers;
-  using static Mirivex.Controls.ControlWrappers.DataSourceHelper;
   using static Mirivex.Controls.Utility.ControlHelper;
 
   using Costs.Domain.ИКЗInfo;
@@ -149,7 +148,7 @@ namespace Costs.Presentation.View.Editors
     public void UpdateУполномоченнаяEnabled(
       bool enabled)
     {
-      SetVisible(layoutControlItemУполномоченнаяОрганизация, enabled);
+      layoutControlItemУполномоченнаяОрганизация.SetVisible(enabled);
 
       if (!enabled)
         УполномоченнаяОрганизацияЦентрализованнойЗакупки.ResetToDefault();

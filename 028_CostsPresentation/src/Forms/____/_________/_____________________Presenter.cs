@@ -20,6 +20,7 @@ using Costs.Presentation.Presenters;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Statistic;
 using static Costs.Statistic.Статистика.НмцкЛпStatistic;
+using static Costs.Statistic.StatisticEvents.UIUsage;
 using DevExpress.XtraEditors;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;

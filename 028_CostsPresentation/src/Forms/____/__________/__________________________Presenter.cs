@@ -260,7 +260,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 success = false;
             }
 
-            Statistics.Event(Statistic.Category.PricesSearch, "GoToWebSite", success);
+            Statistics.Event("PricesSearch", "GoToWebSite", success);
         }
 
         private void View_ЦеныSelectionChanged(object sender, EntityIdSelectedEventArgs e)
@@ -296,7 +296,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                         // Statistics are logged only for searches that actually ran with valid
                         // arguments.
                         if (searchArgs.IsValid())
-                            Statistics.Event(Category.PricesSearch, "Search", new { searchArgs, результат.Count, success });
+                            Statistics.Event("PricesSearch", "Search", new { searchArgs, результат.Count, success });
                         return результат;
                     }
                     tokenSource.Cancel();
