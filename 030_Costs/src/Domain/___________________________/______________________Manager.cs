@@ -74,6 +74,17 @@ namespace Costs.Domain.ТипыПрикрепленныхДокументов
         }
 
         /// <summary>
+        /// Type of the NMCK justification file attached to a new purchase: an EZT2020 method takes
+        /// the contract price justification instead, since its notice list has no NMCK type.
+        /// </summary>
+        public static ТипПрикрепленногоФайла ТипДляНМЦК(СпособЗакупки способЗакупки)
+        {
+            return способЗакупки != null && способЗакупки.IsEZT2020()
+                ? ТипПрикрепленногоФайла.ОбоснованиеЦеныКонтракта
+                : ТипПрикрепленногоФайла.ОбоснованиеНМЦК;
+        }
+
+        /// <summary>
         /// This set still lists the types that IsAvailableForЗакупка always rejects, so
         /// ТипДляИзвещения reports them as notice types.
         /// </summary>

@@ -74,7 +74,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
             if (result != РезультатСозданияЗакупки.СозданаИзПГ)
             {
                 новаяЗакупка.СпособЗакупки =
-                    _способЗакупкиService.Find(Закон.ФЗ, ТипРазмещения.ФЦ, ПодтипРазмещения.ЭБ);
+                    _способЗакупкиService.Find(Закон.НеУказан, ТипРазмещения.НеУказан, ПодтипРазмещения.НеУказан);
                 новаяЗакупка.Заказчик =
                     _заказчикService.GetAll()
                         .OrderBy(x => x.Id)
@@ -141,8 +141,8 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
                 // Only an Avg aggregation selects the arithmetic mean. Any other function, or a
                 // missing calculation, falls back to the comparable-market-prices method.
                 var способРасчетаЦены = _calculation?.AggregationFunc == AggregationFunc.Avg
-                    ? НМЦКАнализРынкаСпособРасчетаЦены.СредняяАрифметическая
-                    : НМЦКАнализРынкаСпособРасчетаЦены.МетодСопоставимыхРыночныхЦен;
+                    ? НМЦКАнализРынкаСпособРасчетаЦены.Среднее
+                    : НМЦКАнализРынкаСпособРасчетаЦены.Минимум;
 
                 // With no matching calculation row, ЦенаЗаЕдиницу stays null.
                 var спецификация = new СпецификацияЗакупки
@@ -299,24 +299,24 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
                         // a sign for that same side. A sign for the other side, or one that cannot
                         // be parsed, leaves the bound unset.
                         if (value.Min != null
-                            && TryParseДиапазонЗначений(value.MinInequalitySign, Costs.Domain.Характеристики.Side.Min, out var contains))
+                            && TryParseДиапазонЗначений(value.MinInequalitySign, Costs.Domain.Характеристики.Side.Left, out var contains))
                         {
                             количественнаяХарактеристика.ДиапазонЗначений.Min = value.Min;
                             // An inclusive sign maps to GreaterOrEqual and an exclusive one to
                             // Greater. For example, a sign like ">=" with Min 5 gives a range
                             // starting at 5 inclusive.
                             количественнаяХарактеристика.ДиапазонЗначений.MinLimit = contains
-                                ? МинимальнаяГраница.GreaterOrEqual
-                                : МинимальнаяГраница.Greater;
+                                ? МинимальнаяГраница.БольшеИлиРавно
+                                : МинимальнаяГраница.Больше;
                         }
 
                         if (value.Max != null
-                            && TryParseДиапазонЗначений(value.MaxInequalitySign, Costs.Domain.Характеристики.Side.Max, out contains))
+                            && TryParseДиапазонЗначений(value.MaxInequalitySign, Costs.Domain.Характеристики.Side.Right, out contains))
                         {
                             количественнаяХарактеристика.ДиапазонЗначений.Max = value.Max;
                             количественнаяХарактеристика.ДиапазонЗначений.MaxLimit = contains
-                                ? МаксимальнаяГраница.LessOrEqual
-                                : МаксимальнаяГраница.Less;
+                                ? МаксимальнаяГраница.МеньшеИлиРавно
+                                : МаксимальнаяГраница.Меньше;
                         }
                     }
 
@@ -413,18 +413,18 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
             {
                 switch (characteristicInstruction)
                 {
-                    case CharacteristicInstruction.ТолькоНеобходимое:
-                        return ИнструкцияХарактеристики.ТолькоНеобходимое;
-                    case CharacteristicInstruction.ТолькоЭквивалент:
-                        return ИнструкцияХарактеристики.ТолькоЭквивалент;
-                    case CharacteristicInstruction.ВсеЭквивалентны:
-                        return ИнструкцияХарактеристики.ВсеЭквивалентны;
-                    case CharacteristicInstruction.НеприменимоПоТехническимПричинам:
-                        return ИнструкцияХарактеристики.НеПрименимоПоТехническимПричинам;
-                    case CharacteristicInstruction.НеприменимоИняя:
-                        return ИнструкцияХарактеристики.НеПрименимоИная;
-                    case CharacteristicInstruction.НеобходимоИлиЭквивалент:
-                        return ИнструкцияХарактеристики.НеобходимоИлиЭквивалент;
+                    case CharacteristicInstruction.CharacteristicValuesRange:
+                        return ИнструкцияХарактеристики.Диапазон;
+                    case CharacteristicInstruction.SpecificCharacteristicValue:
+                        return ИнструкцияХарактеристики.КонкретноеЗначение;
+                    case CharacteristicInstruction.CannotBeChangedByParticipant:
+                        return ИнструкцияХарактеристики.НеИзменяется;
+                    case CharacteristicInstruction.OneOrMoreCharacteristicValues:
+                        return ИнструкцияХарактеристики.НесколькоЗначений;
+                    case CharacteristicInstruction.AllCharacteristicValues:
+                        return ИнструкцияХарактеристики.ВсеЗначения;
+                    case CharacteristicInstruction.OnlyOneCharacteristicValue:
+                        return ИнструкцияХарактеристики.ОдноЗначение;
                 }
             }
 
@@ -437,8 +437,8 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
             // An unknown or null type defaults to qualitative.
             return ktruCharacteristicType switch
             {
-                KTRUCharacteristicType.Качественная => ТипХарактеристикиКачественнаяКоличественная.Качественная,
-                KTRUCharacteristicType.Количественная => ТипХарактеристикиКачественнаяКоличественная.Количественная,
+                KTRUCharacteristicType.Qualitative => ТипХарактеристикиКачественнаяКоличественная.Качественная,
+                KTRUCharacteristicType.Quantitative => ТипХарактеристикиКачественнаяКоличественная.Количественная,
                 _ => ТипХарактеристикиКачественнаяКоличественная.Качественная
             };
         }
@@ -448,11 +448,11 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
         {
             return procurementPreparationPositionCustomCharacteristicType switch
             {
-                ProcurementPreparationPositionCustomCharacteristicType.Качественная =>
+                ProcurementPreparationPositionCustomCharacteristicType.PlainText =>
                 ТипХарактеристикиКачественнаяКоличественная.Качественная,
-                ProcurementPreparationPositionCustomCharacteristicType.Количественная =>
+                ProcurementPreparationPositionCustomCharacteristicType.Range =>
                 ТипХарактеристикиКачественнаяКоличественная.Количественная,
-                ProcurementPreparationPositionCustomCharacteristicType.КоличественнаяБезЗначений =>
+                ProcurementPreparationPositionCustomCharacteristicType.SpecificValue =>
                 ТипХарактеристикиКачественнаяКоличественная.Количественная,
                 _ => ТипХарактеристикиКачественнаяКоличественная.Качественная
             };
@@ -463,9 +463,9 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
         {
             return ktruCharacteristicKind switch
             {
-                KTRUCharacteristicKind.НеИзменяемая => ВидИзмененияХарактеристики.НеИзменяемая,
-                KTRUCharacteristicKind.Изменяемая => ВидИзмененияХарактеристики.Изменяемая,
-                KTRUCharacteristicKind.ПриходитсяНаЕдиницуИзмерения => ВидИзмененияХарактеристики.ПриходитсяНаЕдиницуИзмерения,
+                KTRUCharacteristicKind.Unchangeable => ВидИзмененияХарактеристики.Неизменяемая,
+                KTRUCharacteristicKind.ChangeableWithOneValue => ВидИзмененияХарактеристики.ИзменяемаяСОднимЗначением,
+                KTRUCharacteristicKind.ChangeableWithMultipleValues => ВидИзмененияХарактеристики.ИзменяемаяСНесколькимиЗначениями,
                 _ => (ВидИзмененияХарактеристики?)null,
             };
         }
@@ -475,9 +475,9 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
         {
             return ktruCharacteristicChoiceTypee switch
             {
-                KTRUCharacteristicChoiceType.Любая => ТипВыбораЗначенийХарактеристики.Любая,
-                KTRUCharacteristicChoiceType.Выбор => ТипВыбораЗначенийХарактеристики.Выбор,
-                KTRUCharacteristicChoiceType.Заполнение => ТипВыбораЗначенийХарактеристики.Заполнение,
+                KTRUCharacteristicChoiceType.Unchangeable => ТипВыбораЗначенийХарактеристики.НетВыбора,
+                KTRUCharacteristicChoiceType.Single => ТипВыбораЗначенийХарактеристики.ВыборОдногоЗначения,
+                KTRUCharacteristicChoiceType.Multi => ТипВыбораЗначенийХарактеристики.МножественныйВыбор,
                 _ => (ТипВыбораЗначенийХарактеристики?)null,
             };
         }
@@ -491,10 +491,10 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
             {
                 switch (equalitySign)
                 {
-                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.GreaterOrEqual:
-                        return МинимальнаяГраница.GreaterOrEqual;
-                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.Greater:
-                        return МинимальнаяГраница.Greater;
+                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.GreaterThanOrEquals:
+                        return МинимальнаяГраница.БольшеИлиРавно;
+                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.GreaterThan:
+                        return МинимальнаяГраница.Больше;
                 }
             }
 
@@ -510,10 +510,10 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
             {
                 switch (equalitySign)
                 {
-                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.LessOrEqual:
-                        return МаксимальнаяГраница.LessOrEqual;
-                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.Less:
-                        return МаксимальнаяГраница.Less;
+                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.LessThanOrEquals:
+                        return МаксимальнаяГраница.МеньшеИлиРавно;
+                    case ProcurementPreparationPositionCustomCharacteristicEqualitySign.LessThan:
+                        return МаксимальнаяГраница.Меньше;
                 }
             }
 
@@ -529,16 +529,16 @@ namespace Costs.Presentation.Forms.WebInstruments.WebФормированиеЗ�
             {
                 switch (purchaseType)
                 {
-                    case PurchaseType.Товар:
+                    case PurchaseType.Goods:
                         return ТипОбъектаЗакупки.Товар;
-                    case PurchaseType.Работа:
+                    case PurchaseType.Work:
                         return ТипОбъектаЗакупки.Работа;
-                    case PurchaseType.Услуга:
+                    case PurchaseType.Service:
                         return ТипОбъектаЗакупки.Услуга;
                 }
             }
 
-            return ТипОбъектаЗакупки.НеЗадан;
+            return ТипОбъектаЗакупки.НеВыбрано;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
                 .String("МНН", x => x.ЛекарственныйПрепарат.НаименованиеМНН).WidthByDefault(200)
                 .String("Лек. форма", x => x.ЛекарственныйПрепарат.ЛекарственнаяФорма).WidthByDefault(200)
                 .String("Дозировка", x => x.ЛекарственныйПрепарат.ПолнаяФормаДозировки).WidthByDefault(200)
-                .Bool("ЖНВЛП", x => x.ЯвляетсяЖНВЛП, false)
+                .Check("ЖНВЛП", x => x.ЯвляетсяЖНВЛП, false)
                 .String("код ЕСКЛП", z => z.Код)
                 .Class("Предельная цена", x => x.ПредельнаяЦена,
                     value => value == null
@@ -145,12 +145,12 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
             // The unit price is calculated and not editable; its caption is kept in a constant
             // because UpdateТочность finds the column by that caption.
-            CalcDecimal(ЦенаЗаЕдиницуCaption, x => x.ЦенаЗаЕдиницуДляРасчета, c: точностьProvider().GetFormatPlaceholder()).Hint("без НДС и оптовой надбавки").Bold();
+            CalcDecimal(ЦенаЗаЕдиницуCaption, x => x.ЦенаЗаЕдиницуДляРасчета, format: точностьProvider().GetFormatPlaceholder()).Hint("без НДС и оптовой надбавки").Bold();
 
             // New rows start with VAT at 10 %, and the wholesale markup starts empty.
             Decimal("НДС, %", x => x.НДС, 10)
                 .Decimal("Оптовая надбавка, %", x => x.ОптоваяНадбавка, null)
-                .CalcDecimal("Цена с НДС и надбавкой", x => x.ИтоговаяЦена, c: точностьProvider.Invoke().GetFormatPlaceholder()).Bold()
+                .CalcDecimal("Цена с НДС и надбавкой", x => x.ИтоговаяЦена, format: точностьProvider.Invoke().GetFormatPlaceholder()).Bold()
                 .Decimal("Количество", x => x.Количество)
                 .Lookup("Единица измерения", 
                     x => x.ЕдиницаИзмерения, 
@@ -161,7 +161,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
                 },
                     единицаИзмеренияLookupDictionaryProvider)
                 .WidthByDefault(200)
-                .CalcDecimal("НМЦК", x => x.НМЦК, c: "{0:#,0.00}")
+                .CalcDecimal("НМЦК", x => x.НМЦК, format: "{0:#,0.00}")
                 .Summary()
                 .Bold();
         }

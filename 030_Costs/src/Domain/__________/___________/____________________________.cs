@@ -27,6 +27,12 @@ namespace Costs.Domain.РасчетНМЦК.АнализРынка
 
         public virtual ReadonlyСправочники.ЕдиницаИзмерения ЕдиницаИзмерения { get; set; }
 
+        /// <summary>
+        /// Id of the purchase-planning position the row was calculated for (web calculation only);
+        /// not stored.
+        /// </summary>
+        public virtual long? ProcurementPreparationPositionId { get; set; }
+
 
         /// <summary>
         /// Null and default values are left out when writing, and missing ones are filled from

@@ -66,7 +66,7 @@ public class ЗакупкаИзНМЦКМедCreator : IЗакупкаИзНМЦ
         {
             // Only purchases not created from the schedule get a default method under 44-FZ with
             // no placement type or subtype.
-            res.Item1.СпособЗакупки = _способЗакупкиService.Find(Закон.ФЗ_44, ТипРазмещения.None, ПодтипРазмещения.None);
+            res.Item1.СпособЗакупки = _способЗакупкиService.Find(Закон.ФЗ_44, ТипРазмещения.НеУказан, ПодтипРазмещения.НеУказан);
         }
 
         if (res.Item1.ExplicitSpecifiedПланированиеЗакупки != null) ЗаполнитьПланированиеИзРасчета(ref res.Item1);
@@ -100,7 +100,7 @@ public class ЗакупкаИзНМЦКМедCreator : IЗакупкаИзНМЦ
         {
             new ПрикрепленныйФайлВЗакупке(new AttachedFileInfo(fileName, fileHash, fileLength))
             {
-                Тип = закупка.Контракт == null ? ТипДляНМЦК(закупка.СпособЗакупки) : ТипПрикрепленногоФайла.Нет
+                Тип = закупка.Контракт == null ? ТипДляНМЦК(закупка.СпособЗакупки) : ТипПрикрепленногоФайла.НеУказан
             }
         };
     }

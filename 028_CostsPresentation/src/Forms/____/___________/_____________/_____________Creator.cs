@@ -139,7 +139,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Закупк�
                     // Without a contract, the type is chosen for the procurement method. With a
                     // contract, it is left at the enum default.
                     Тип = закупка.Контракт == null
-                              ? ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.ТипДляНМЦК(закупка.СпособЗакупки)
+                              ? Costs.Domain.ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.ТипДляНМЦК(закупка.СпособЗакупки)
                               : default(ТипПрикрепленногоФайла),
                 },
             };

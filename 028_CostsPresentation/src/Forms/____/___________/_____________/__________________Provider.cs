@@ -78,7 +78,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Закупк�
 
             return _nmckStoreModel.Calculation.AggregationFunc switch {
                 AggregationFunc.Avg => НМЦКАнализРынкаСпособРасчетаЦены.Среднее,
-                AggregationFunc.Median => НМЦКАнализРынкаСпособРасчетаЦены.МедианнаяЦена,
+                AggregationFunc.Mean => НМЦКАнализРынкаСпособРасчетаЦены.Среднее,
                 _ => НМЦКАнализРынкаСпособРасчетаЦены.Среднее,
             };
         }
