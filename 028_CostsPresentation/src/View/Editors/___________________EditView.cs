@@ -213,7 +213,7 @@ namespace Costs.Presentation.View.Editors {
 
             // Only КБК of type СубсидииНаЭкологию are offered. The list is fetched from the
             // service through this lambda rather than cached here. The value may be left empty.
-            КБКDataSource = new LookupEditDataSource<Domain.КБК>(() => _кбкService.GetAll().Where(x => x.ТипКБК == ТипКБК.СубсидииНаЭкологию).ToList(), кбкLookupControl, ui.CreateКБКDictionary).AllowNull(); 
+            КБКDataSource = new LookupEditDataSource<Domain.КБК>(() => _кбкService.GetAll().Where(x => x.ТипКБК == ТипКБК.После2016).ToList(), кбкLookupControl, ui.CreateКБКDictionary).AllowNull(); 
             ПодразделениеDataSourceWrapper.InnerDataSource = new TreeComboLookupDataSource<Подразделение>(ПодразделениеDataSourceWrapper.View, ui.GetПодразделениеDictionaryTree, ui.CreateПодразделениеDictionary, true);    
             ui.SetupNullableСтатьяDataSourceWrapper(_статьяDataSourceWrapper, статьяLookupControl);     
             // The editor is created last, since it takes this view and its mapper and expects

@@ -231,11 +231,11 @@ namespace Costs.Presentation.View.Editors
         {
             switch (e.КлассификаторType)
             {
-                case КлассификаторTypeEnum.КТРУ:
+                case КлассификаторTypeEnum.ПоискКтру:
                     ктруEnabledCheckBox.Checked = true;
                     ктруControl.StartLookup(e.Code);
                     break;
-                case КлассификаторTypeEnum.ОКПД2:
+                case КлассификаторTypeEnum.Окпд2:
                     окпд2EnabledCheckBox.Checked = true;
                     окдп2Control.StartLookup(e.Code);
                     break;

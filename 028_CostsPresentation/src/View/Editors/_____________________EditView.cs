@@ -246,12 +246,12 @@ namespace Costs.Presentation.View.Editors
             // Quantity is positive only, with 11 decimals, and may be null. The sum is positive
             // only, with 2 decimals, and never null: an empty sum reads as 0, and zero is what
             // lets an unchanged quantity or price still trigger recalculation.
-            Количество = new DecimalDataSource(textEditКоличествоЧислом, 0).OnlyPositive().Precision(11);
+            Количество = new DecimalDataSource(textEditКоличествоЧислом, 0m).OnlyPositive().Precision(11);
             КоличествоТекстом = new StringDataSourceEx(textEditКоличествоТекстом);
             ИспользоватьКоличествоТекстом = new CheckEditDataSource(checkEditКоличествоТекстом);
             ИспользоватьКоличествоТекстом.ValueChanged += ИспользоватьКоличествоТекстом_ValueChanged;
             Сумма = new DecimalDataSource(textEditСтоимостьПозиции, 0.0M).OnlyPositive().Precision(2).NotNull(0);
-            ЦенаЗаЕдиницу = new DecimalDataSource(textEditЦенаЗаЕдиницу, null).OnlyPositive().Precision(11);
+            ЦенаЗаЕдиницу = new DecimalDataSource(textEditЦенаЗаЕдиницу, (decimal?)null).OnlyPositive().Precision(11);
             Описание = new StringDataSourceEx(названиеTextBox).NotNull();
             ПричинаИзмененияЕдизм = new EnumDataSource<ПричинаИзмененияЕдиницыИзмерения>(comboBoxEditПричинаИзмененияЕдИзм, true);
             ИнаяПричинаИзмененияЕдизм = new StringDataSourceEx(textEditИнаяПричинаИзмененияЕдИзм);
@@ -297,8 +297,8 @@ namespace Costs.Presentation.View.Editors
             // МедИзделие is a view over the medical-device checkbox: checked maps to Медизделие
             // and unchecked to ЛекарственныйПрепарат.
             МедИзделие = new DataSourceAdapter<bool, МедИзделиеEnum>(_медИзд,
-                boolValue => boolValue ? МедИзделиеEnum.Медизделие : МедИзделиеEnum.ЛекарственныйПрепарат,
-                медИзделиеEnumValue => медИзделиеEnumValue == МедИзделиеEnum.Медизделие);
+                boolValue => boolValue ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие,
+                медИзделиеEnumValue => медИзделиеEnumValue == МедИзделиеEnum.МедИзделие);
 
             SetМедИздVisible(false);
 
@@ -344,7 +344,7 @@ namespace Costs.Presentation.View.Editors
         {
             if (_этоЛп.Value && _медИзд.Value)
             {
-                if (МедИзделие.Value == МедИзделиеEnum.Медизделие)
+                if (МедИзделие.Value == МедИзделиеEnum.МедИзделие)
                 {
                     checkEditМедИзд.Enabled = true;
                     checkEditЛп.Enabled = false;

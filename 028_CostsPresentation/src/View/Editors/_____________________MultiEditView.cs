@@ -183,11 +183,11 @@ namespace Costs.Presentation.View.Editors
       comboBoxEditСтавкаНДС.Properties.DropDownRows = Enum.GetValues(typeof(СтавкиНДС)).Length + 1;
       // Rates are ordered with РасчетНДСHelper.CompareСтавкиНДС rather than by enum order. NotNull
       // wraps the source, with Нет as the fallback rate.
-      СтавкаНДС = new EnumDataSource<СтавкиНДС>(comboBoxEditСтавкаНДС, СтавкиНДС.Нет, true,
+      СтавкаНДС = new EnumDataSource<СтавкиНДС>(comboBoxEditСтавкаНДС, СтавкиНДС.БезНДС, true,
         Comparer<СтавкиНДС?>.Create(РасчетНДСHelper.CompareСтавкиНДС)).NotNull();
 
       // Purchase object type with Равно0 as the default. NotNull wraps the source.
-      ТипОбъектаЗакупки = new EnumDataSource<ТипОбъектаЗакупки>(comboBoxEditТипОбъектаЗакупки, Costs.Domain.Контракты.ТипОбъектаЗакупки.Равно0, false).NotNull();
+      ТипОбъектаЗакупки = new EnumDataSource<ТипОбъектаЗакупки>(comboBoxEditТипОбъектаЗакупки, Costs.Domain.Контракты.ТипОбъектаЗакупки.НеВыбрано, false).NotNull();
 
       // The country list is read once, sorted by name and converted to СтранаПроизводителяТовара.
       // LocateFieldName must name a property of those items, here Наименование.
@@ -252,13 +252,13 @@ namespace Costs.Presentation.View.Editors
     {
       switch (e.КлассификаторType)
       {
-        case Mirivex.Presentation.КлассификаторTypeEnum.КТРУ:
+        case Mirivex.Presentation.КлассификаторTypeEnum.ПоискКтру:
           {
             ктруEnabledCheckBox.Checked = true;
             ктруControl.StartLookup(e.Code);
           }
           break;
-        case Mirivex.Presentation.КлассификаторTypeEnum.ОКПД2:
+        case Mirivex.Presentation.КлассификаторTypeEnum.Окпд2:
           {
             окпд2EnabledCheckBox.Checked = true;
             окдп2Control.StartLookup(e.Code);

@@ -194,10 +194,10 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
             // contract registry number to fill trade name, dosage and form; with no match those
             // stay null.
             return listPresenter.Value.Select(x => 
-            new ЦенаЛекарства(ИсточникЦены.Контракт)
+            new ЦенаЛекарства(ИсточникЦены.ИзКонтрактов)
             {
                 Цена = x.ЦенаДляРасчета ?? 0,
-                ContractRegNum = x.РеестровыйНомерКонтракта,
+                ContractRegNum = x.РеестровыйНомер,
                 ЦенаИзКонтракта = x.ЦенаЗаЕдиницуИзмерения,
                 КоличествоВУпаковке = x.КоличествоЕдиницВУпаковке,
                 ОптоваяНадбавка = x.ОптоваяНадбавка,
@@ -211,7 +211,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
         private SupplyDrugsRecord GetSupplyDrugsRecord(ОчисткаЦенДляНМЦК x, List<SupplyRecordBase> выбранныеПоставщики)
         {
-            SupplyRecordBase первыйВыбранныйПоставщик = выбранныеПоставщики.FirstOrDefault(y => y.ContractRegNum == x.РеестровыйНомерКонтракта);
+            SupplyRecordBase первыйВыбранныйПоставщик = выбранныеПоставщики.FirstOrDefault(y => y.ContractRegNum == x.РеестровыйНомер);
             
             if (первыйВыбранныйПоставщик == null)
                 return null;

@@ -174,7 +174,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
 		protected override void OnViewShown()
 		{
-			расчетНмцкView.СформироватьИзвещениеVisible(settings.ИспользуемыйЗакон == Закон.ФЗ98 || settings.ИспользуемыйЗакон == Закон.ФЗ94);
+			расчетНмцкView.СформироватьИзвещениеVisible(settings.ИспользуемыйЗакон == Закон.ФЗ_44 || settings.ИспользуемыйЗакон == Закон.ФЗ_94);
 			base.OnViewShown();
 			расчетНмцкView.ТочностьChanged += View_ТочностьChanged;
 			if (расчетНмцкView.Строки.IsValid)

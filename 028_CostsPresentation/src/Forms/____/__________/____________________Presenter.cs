@@ -154,7 +154,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             // The plan position button is shown only for calculation dates before 2020 and when
             // the 44-FZ law, alone or with the other law, is in use.
             view.SetСоздатьПозициюПГVisible(ДатаРасчета.Year < 2020
-                && (settings.ИспользуемыйЗакон == Закон.Закон44ФЗ || settings.ИспользуемыйЗакон == Закон.Оба));
+                && (settings.ИспользуемыйЗакон == Закон.ФЗ_44 || settings.ИспользуемыйЗакон == Закон.Оба));
         }
 
         private void View_GridCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)

@@ -100,8 +100,8 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 // Collects distinct non-empty registry numbers of prices already in the row, so
                 // the grid can mark those contracts.
                 var real = editedRow.РеестровыеЦены
-                     .Where(x => !string.IsNullOrEmpty(x?.РеестровыйНомерЦеныМедИзделия))
-                     .Select(x => x.РеестровыйНомерЦеныМедИзделия)
+                     .Where(x => !string.IsNullOrEmpty(x?.РеестровыйНомер))
+                     .Select(x => x.РеестровыйНомер)
                      .Distinct()
                      .ToList();
                 control.SetРанееВыбранныеКонтракты(real);
@@ -119,10 +119,10 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                  {
                      ЦенаИзКонтракта = x.Price ?? 0,
                      ЦенаБезНдс = x.PriceWithoutVAT ?? 0,
-                     Источник = ИсточникЦены.РеестрКонтрактов,
+                     Источник = ИсточникЦены.ИзКонтрактов,
                      СтавкаНдс = РасчетНДСHelper.ЧислоСтавкойНдс(x.VatRate),
                      Количество = x.Quantity ?? 0,
-                     РеестровыйНомерЦеныМедИзделия = x.ContractRegNum
+                     РеестровыйНомер = x.ContractRegNum
                  });
         }
 
@@ -156,7 +156,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             {
                 Offset = 0,
                 Limit = 100,
-                ContractStage = ContractStage.Execution,
+                ContractStage = ContractStage.Исполнение,
                 ProductName = control.Наименование.With(x => x.Value),
                 Okpd = control.ОКПД.With(x => x.Value),
                 SupplyDateOriginTicks = DateTime.Now.Ticks,
@@ -218,7 +218,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 едИзм: выбранныеПоставщики.GroupBy(x => x.OKEI).Several() ? null : едИзм,
                 окпд2: стараяСтрока?.Код ?? control.ОКПД.Value);
             // Keeps the edited row's VAT rate. A brand-new row defaults to 20%.
-            новаяСтрока.Ндс = стараяСтрока?.Ндс ?? СтавкиНДС.НДС20;
+            новаяСтрока.Ндс = стараяСтрока?.Ндс ?? СтавкиНДС._20;
             var цены = GetЦены(выбранныеПоставщики).ToList();
             if (стараяСтрока != null)
             {

@@ -53,9 +53,9 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             table.Controls.Add(buttons, 1, 6);
             Controls.Add(table);
 
-            ЦенаЗаЕдиницу = new DecimalDataSource(ценаЗаЕдиницуTextEdit, null);
+            ЦенаЗаЕдиницу = new DecimalDataSource(ценаЗаЕдиницуTextEdit, (decimal?)null);
             СтавкиНдс = new EnumDataSource<СтавкиНДС>(ставкаНдсComboBoxEdit, СтавкиНДС._0).NotNull();
-            ЦенаДляРасчета = new DecimalDataSource(ценаДляРасчетаTextEdit, null);
+            ЦенаДляРасчета = new DecimalDataSource(ценаДляРасчетаTextEdit, (decimal?)null);
             Количество = new DecimalDataSource(количествоTextEdit, 0).NotNull(0);
             КоммерческоеПредложение = new StringDataSourceEx(коммерческоеПредложениеTextEdit);
 
@@ -84,7 +84,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             var editable = value.Источник != ИсточникЦены.ИзExcel;
             ценаЗаЕдиницуTextEdit.Enabled = ставкаНдсComboBoxEdit.Enabled = ценаДляРасчетаTextEdit.Enabled =
                 количествоTextEdit.Enabled = коммерческоеПредложениеTextEdit.Enabled = editable;
-            контрактLink.Visible = value.Источник == ИсточникЦены.ИзЕИС && !string.IsNullOrEmpty(value.РеестровыйНомер);
+            контрактLink.Visible = (value.Источник == ИсточникЦены.ИзЕИС || value.Источник == ИсточникЦены.ИзКонтрактов) && !string.IsNullOrEmpty(value.РеестровыйНомер);
             контрактLink.Text = "Контракт " + value.РеестровыйНомер;
         }
 

@@ -111,8 +111,8 @@ public class ПоискПоставщиковPresenter : BasePresenter, IRunable
         // Previously chosen contracts are passed once each. Empty or null registry numbers are
         // skipped.
         List<string> ранееВыбранныеРеестровыеНомераКонтрактов = editedRow.РеестровыеЦены
-                                                               .Where(x => !string.IsNullOrEmpty(x?.РеестровыйНомерКонтракта))
-                                                               .Select(x => x.РеестровыйНомерКонтракта)
+                                                               .Where(x => !string.IsNullOrEmpty(x?.РеестровыйНомер))
+                                                               .Select(x => x.РеестровыйНомер)
                                                                .Distinct()
                                                                .ToList();
 
@@ -125,7 +125,7 @@ public class ПоискПоставщиковPresenter : BasePresenter, IRunable
         {
             Цена = x.Price ?? 0,
             Количество = x.Quantity,
-            РеестровыйНомерКонтракта = x.ContractRegNum
+            РеестровыйНомер = x.ContractRegNum
         });
     }
 
@@ -155,7 +155,7 @@ public class ПоискПоставщиковPresenter : BasePresenter, IRunable
         {
             Limit = 100,
             Offset = 0,
-            ContractStage = ContractStage.EXEC
+            ContractStage = ContractStage.Исполнение
         };
 
         поисковыеПараметры.Okpd = Maybe.With(control.ОКПД, x => x.Value);

@@ -260,10 +260,10 @@ namespace Costs.Presentation.Forms.Отчеты.СМП
             _dataManager.SetAllDtos(
                 allData.AllDetailDtos,
                 dto => dto.ФактическиОплаченоВГоду > 0
-                       || dto.РезультатПроведения is РезультатПроведения.Удачное
-                                                     or РезультатПроведения.УдачноеПодГод
-                                                     or РезультатПроведения.Несостоявшееся
-                                                     or РезультатПроведения.ОтменаРеализацииПослеЗавершенияОтбора);
+                       || dto.РезультатПроведения is РезультатПроведения.КонтрактБудетЗаключенСПобедителем
+                                                     or РезультатПроведения.КонтрактБудетЗаключенСоВторымУчастником
+                                                     or РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок
+                                                     or РезультатПроведения.КонтрактНеБудетЗаключенЗаказчикОтказался);
             _dataManager.SetOriginalРасшифровка(allData.Расшифровка);
         }
 
@@ -406,29 +406,29 @@ namespace Costs.Presentation.Forms.Отчеты.СМП
         {
             var settings = new ОтчетСМП.ОтчетСмпSettings();
 
-            settings.Стр_2_1 = ComposeCorrection(ПоказательОтчетаСМП._2_1_выраженные_в_валюте_Закупки);
-            settings.Стр_2_2 = ComposeCorrection(ПоказательОтчетаСМП._2_2_номинированные_в_валюте_Закупки);
-            settings.Стр_2_3 = ComposeCorrection(ПоказательОтчетаСМП._2_3_МалыйОбъем);
-            settings.Стр_2_4 = ComposeCorrection(ПоказательОтчетаСМП._2_4_другие);
-            settings.Стр_2_5 = ComposeCorrection(ПоказательОтчетаСМП._2_5_Для_субъектов_оборонно_промышленного_комплекса);
-            settings.Стр_2_6 = ComposeCorrection(ПоказательОтчетаСМП._2_6_Закупок_из_научно_исследовательских_работ);
+            settings.Стр_2_1 = ComposeCorrection(ПоказательОтчетаСМП.Оборона_2_1);
+            settings.Стр_2_2 = ComposeCorrection(ПоказательОтчетаСМП.Кредиты_2_2);
+            settings.Стр_2_3 = ComposeCorrection(ПоказательОтчетаСМП.ЕП_выгружаемый_2_3);
+            settings.Стр_2_4 = ComposeCorrection(ПоказательОтчетаСМП.АтомнаяЭнергия_2_4);
+            settings.Стр_2_5 = ComposeCorrection(ПоказательОтчетаСМП.ЗакрытыйСпособ_2_5);
+            settings.Стр_2_6 = ComposeCorrection(ПоказательОтчетаСМП.ЛпИМедизделия_2_6);
 
-            settings.Стр_5 = ComposeCorrection(ПоказательОтчетаСМП._5_Выраженные_в_инновац_и_высокотехнолог_продукции);
-            settings.Стр_6 = ComposeCorrection(ПоказательОтчетаСМП._6_Слуги_и_бюджетные_инвестиции_в_объекты_кап_строительства);
+            settings.Стр_5 = ComposeCorrection(ПоказательОтчетаСМП.СМП_5);
+            settings.Стр_6 = ComposeCorrection(ПоказательОтчетаСМП.ПривлечениеСМП_6);
 
-            settings.Стр_9 = ComposeCorrection(ПоказательОтчетаСМП._9_Для_СМП_и_СОНКО);
+            settings.Стр_9 = ComposeCorrection(ПоказательОтчетаСМП.Несостоявшиеся_Совсем_9);
 
-            settings.Сумма_2_1 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._2_1_выраженные_в_валюте_Закупки);
-            settings.Сумма_2_2 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._2_2_номинированные_в_валюте_Закупки);
-            settings.Сумма_2_3 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._2_3_МалыйОбъем);
-            settings.Сумма_2_4 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._2_4_другие);
-            settings.Сумма_2_5 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._2_5_Для_субъектов_оборонно_промышленного_комплекса);
-            settings.Сумма_2_6 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._2_6_Закупок_из_научно_исследовательских_работ);
+            settings.Сумма_2_1 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.Оборона_2_1);
+            settings.Сумма_2_2 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.Кредиты_2_2);
+            settings.Сумма_2_3 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.ЕП_выгружаемый_2_3);
+            settings.Сумма_2_4 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.АтомнаяЭнергия_2_4);
+            settings.Сумма_2_5 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.ЗакрытыйСпособ_2_5);
+            settings.Сумма_2_6 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.ЛпИМедизделия_2_6);
 
-            settings.Сумма_5 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._5_Выраженные_в_инновац_и_высокотехнолог_продукции);
-            settings.Сумма_6 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._6_Слуги_и_бюджетные_инвестиции_в_объекты_кап_строительства);
+            settings.Сумма_5 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.СМП_5);
+            settings.Сумма_6 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.ПривлечениеСМП_6);
 
-            settings.Сумма_9 = _dataManager.GetManualSumm(ПоказательОтчетаСМП._9_Для_СМП_и_СОНКО);
+            settings.Сумма_9 = _dataManager.GetManualSumm(ПоказательОтчетаСМП.Несостоявшиеся_Совсем_9);
 
             return settings;
         }
@@ -441,29 +441,29 @@ namespace Costs.Presentation.Forms.Отчеты.СМП
                 return;
             }
 
-            CorrectData(settings.Стр_2_1, ПоказательОтчетаСМП._2_1_выраженные_в_валюте_Закупки);
-            CorrectData(settings.Стр_2_2, ПоказательОтчетаСМП._2_2_номинированные_в_валюте_Закупки);
-            CorrectData(settings.Стр_2_3, ПоказательОтчетаСМП._2_3_МалыйОбъем);
-            CorrectData(settings.Стр_2_4, ПоказательОтчетаСМП._2_4_другие);
-            CorrectData(settings.Стр_2_5, ПоказательОтчетаСМП._2_5_Для_субъектов_оборонно_промышленного_комплекса);
-            CorrectData(settings.Стр_2_6, ПоказательОтчетаСМП._2_6_Закупок_из_научно_исследовательских_работ);
+            CorrectData(settings.Стр_2_1, ПоказательОтчетаСМП.Оборона_2_1);
+            CorrectData(settings.Стр_2_2, ПоказательОтчетаСМП.Кредиты_2_2);
+            CorrectData(settings.Стр_2_3, ПоказательОтчетаСМП.ЕП_выгружаемый_2_3);
+            CorrectData(settings.Стр_2_4, ПоказательОтчетаСМП.АтомнаяЭнергия_2_4);
+            CorrectData(settings.Стр_2_5, ПоказательОтчетаСМП.ЗакрытыйСпособ_2_5);
+            CorrectData(settings.Стр_2_6, ПоказательОтчетаСМП.ЛпИМедизделия_2_6);
 
-            CorrectData(settings.Стр_5, ПоказательОтчетаСМП._5_Выраженные_в_инновац_и_высокотехнолог_продукции);
-            CorrectData(settings.Стр_6, ПоказательОтчетаСМП._6_Слуги_и_бюджетные_инвестиции_в_объекты_кап_строительства);
+            CorrectData(settings.Стр_5, ПоказательОтчетаСМП.СМП_5);
+            CorrectData(settings.Стр_6, ПоказательОтчетаСМП.ПривлечениеСМП_6);
 
-            CorrectData(settings.Стр_9, ПоказательОтчетаСМП._9_Для_СМП_и_СОНКО);
+            CorrectData(settings.Стр_9, ПоказательОтчетаСМП.Несостоявшиеся_Совсем_9);
 
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._2_1_выраженные_в_валюте_Закупки, settings.Сумма_2_1);
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._2_2_номинированные_в_валюте_Закупки, settings.Сумма_2_2);
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._2_3_МалыйОбъем, settings.Сумма_2_3);
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._2_4_другие, settings.Сумма_2_4);
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._2_5_Для_субъектов_оборонно_промышленного_комплекса, settings.Сумма_2_5);
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._2_6_Закупок_из_научно_исследовательских_работ, settings.Сумма_2_6);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.Оборона_2_1, settings.Сумма_2_1);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.Кредиты_2_2, settings.Сумма_2_2);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.ЕП_выгружаемый_2_3, settings.Сумма_2_3);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.АтомнаяЭнергия_2_4, settings.Сумма_2_4);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.ЗакрытыйСпособ_2_5, settings.Сумма_2_5);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.ЛпИМедизделия_2_6, settings.Сумма_2_6);
 
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._5_Выраженные_в_инновац_и_высокотехнолог_продукции, settings.Сумма_5);
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._6_Слуги_и_бюджетные_инвестиции_в_объекты_кап_строительства, settings.Сумма_6);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.СМП_5, settings.Сумма_5);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.ПривлечениеСМП_6, settings.Сумма_6);
 
-            _dataManager.SetManualSumm(ПоказательОтчетаСМП._9_Для_СМП_и_СОНКО, settings.Сумма_9);
+            _dataManager.SetManualSumm(ПоказательОтчетаСМП.Несостоявшиеся_Совсем_9, settings.Сумма_9);
         }
 
         private void CorrectData(ОтчетСМП.ОтчетСмпSettings.РазделCorrection c, ПоказательОтчетаСМП п)
@@ -545,7 +545,7 @@ namespace Costs.Presentation.Forms.Отчеты.СМП
 
         private bool CheckEisParams(Заказчик заказчик)
         {
-            var result = _eisAuthenticationParamsValidatorPresenter.CheckEisParams(заказчик, Закон.Федеральный44);
+            var result = _eisAuthenticationParamsValidatorPresenter.CheckEisParams(заказчик, Закон.ФЗ_44);
             if (!result)
             {
                 _messageView.Warning("Логин или пароль в настройках не указаны. Отправка невозможна",

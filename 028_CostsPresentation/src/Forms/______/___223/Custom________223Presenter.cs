@@ -203,7 +203,7 @@ namespace Costs.Presentation.Forms.Отчеты.СМП223
             _dataManager.SetOriginalРасшифровка(allData.Расшифровка);
             // N0031 gets an extra filter that drops procurements whose ids the view provider
             // supplies. It is applied after the DTOs and breakdown are set.
-            _dataManager.SetCustomFilter(ПоказательОтчетаСМП223.N0031, new ExcludeFilterDetailsПоПоказателям(new РучныеЗакупкаIdsFromViewProvider(_view)));
+            _dataManager.SetCustomFilter(ПоказательОтчетаСМП223.ВсеДоговорыБезИсключений, new ExcludeFilterDetailsПоПоказателям(new РучныеЗакупкаIdsFromViewProvider(_view)));
         }
 
         public void ВывестиДанныеНаВкладкиПоказателей()
@@ -354,14 +354,14 @@ namespace Costs.Presentation.Forms.Отчеты.СМП223
             // procurement ids read from the view, so its list depends on those tabs. Corrections
             // are kept here; only an explicit Refresh click clears them.
             if (показательОтчетаСМП.НетИнформацииЭЭ() && refreshВсеДоговорыБезИсключений)
-                ПоказательControlOnRefreshClicked(ПоказательОтчетаСМП223.N0031, clearCorrections: false);
+                ПоказательControlOnRefreshClicked(ПоказательОтчетаСМП223.ВсеДоговорыБезИсключений, clearCorrections: false);
 
             // Tabs N0038 and N0039 are visible only while at least one row is selected in N0027.
-            if (показательОтчетаСМП == ПоказательОтчетаСМП223.N0027)
+            if (показательОтчетаСМП == ПоказательОтчетаСМП223.ОпасныеПроизводственныеОбъекты400млн)
             {
                 var faded = count <= 0;
-                _view.SetTabVisible(ПоказательОтчетаСМП223.N0038, !faded);
-                _view.SetTabVisible(ПоказательОтчетаСМП223.N0039, !faded);
+                _view.SetTabVisible(ПоказательОтчетаСМП223.ДоговорыСмспПункт27Свыше400, !faded);
+                _view.SetTabVisible(ПоказательОтчетаСМП223.ДоговорыМикроПункт27Свыше400, !faded);
             }
         }
 

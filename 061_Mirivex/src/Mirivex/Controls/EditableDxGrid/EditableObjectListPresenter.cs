@@ -253,6 +253,20 @@ namespace Mirivex.Controls.EditableDxGrid
             return this;
         }
 
+        /// <summary>
+        /// A nullable yes/no column; new rows take the given default.
+        /// </summary>
+        public EditableObjectListPresenter<T> Bool(string caption, Expression<Func<T, bool?>> valueAccessor, bool? defaultValue = null)
+        {
+            IPropertyColumnMap<T> columnMap = new PropertyColumnMap<T, bool?>(caption, valueAccessor, () => defaultValue);
+            BindAdapter(grid.AddBoolColumn(columnMap.ColumnCaption));
+            AddColumn(columnMap);
+
+            var func = valueAccessor.Compile().WrapAsListElementFunc();
+            columnBuilder.Bool(caption, x => func(x));
+            return this;
+        }
+
         public EditableObjectListPresenter<T> Enum<TEnum>(string caption, Expression<Func<T, TEnum?>> valueAccessor,
             Func<TEnum?, String> valueToStringConverter = null) where TEnum : struct, IComparable
         {

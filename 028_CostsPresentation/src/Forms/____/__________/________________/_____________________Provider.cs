@@ -82,18 +82,18 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Закупка�
     {
       if (_nmckMedStoreModel?.Calculation == null)
       {
-        return НМЦКМедИзделияСпособРасчетаЦены.СПЗ;
+        return НМЦКМедИзделияСпособРасчетаЦены.Среднее;
       }
       switch (_nmckMedStoreModel.Calculation.AggregationFunc)
       {
         case AggregationFunc.Avg:
-          return НМЦКМедИзделияСпособРасчетаЦены.СПЗ;
-        case AggregationFunc.Max:
-          return НМЦКМедИзделияСпособРасчетаЦены.Максимальное;
+          return НМЦКМедИзделияСпособРасчетаЦены.Среднее;
+        case AggregationFunc.Mean:
+          return НМЦКМедИзделияСпособРасчетаЦены.Средневзвешенная;
         case AggregationFunc.Min:
           return НМЦКМедИзделияСпособРасчетаЦены.Минимум;
         default:
-          return НМЦКМедИзделияСпособРасчетаЦены.СПЗ;
+          return НМЦКМедИзделияСпособРасчетаЦены.Среднее;
       }
     }
 
@@ -105,8 +105,8 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Закупка�
     {
       switch (способРасчетаЦены)
       {
-        case НМЦКМедИзделияСпособРасчетаЦены.Максимальное: return AggregationFunc.Max;
-        case НМЦКМедИзделияСпособРасчетаЦены.СПЗ: return AggregationFunc.Avg;
+        case НМЦКМедИзделияСпособРасчетаЦены.Средневзвешенная: return AggregationFunc.Mean;
+        case НМЦКМедИзделияСпособРасчетаЦены.Среднее: return AggregationFunc.Avg;
         case НМЦКМедИзделияСпособРасчетаЦены.Минимум: return AggregationFunc.Min;
         default: return AggregationFunc.Avg;
 
