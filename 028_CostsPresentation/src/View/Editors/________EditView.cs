@@ -419,7 +419,7 @@ namespace Costs.Presentation.View.Editors {
             КонтактноеЛицо = new КонтактноеЛицоDataSource(this);
 
             // The small-volume purchase restriction is ticked by default for a new record.
-            УчитыватьОграничениеНаЗакупкиМалогоОбъема = new CheckEditDataSource(checkBox5PercentRestriction, DefaultCheckState: true);
+            УчитыватьОграничениеНаЗакупкиМалогоОбъема = new CheckEditDataSource(checkBox5PercentRestriction, defaultValue: true);
             ЕстьСчета80и90 = new CheckEditDataSource(checkEditЕстьСчета80и90);
             // OnlyDate keeps only the date part of the registration date.
             ДатаПостановкиНаУчет = new DateTimeDataSource(датаПостановкиНаУчетDate).OnlyDate();
@@ -429,7 +429,7 @@ namespace Costs.Presentation.View.Editors {
             УполномоченныйОрганЗаказчикDataSourceWrapper = new DataSourceWrapperBad<Заказчик, DXLookupControlЗаказчик>(lcОрганизация);
 
             // A new record defaults to the Заказчик role, and NotNull makes the role required.
-            Роль = new EnumDataSource<РольОрганизации>(cbРоль, РольОрганизации.Заказчик, DefaultValueIfNull: false).NotNull();
+            Роль = new EnumDataSource<РольОрганизации>(cbРоль, РольОрганизации.Заказчик, displayNullElement: false).NotNull();
 
             ConfigurationRegistry.Register(объемЗакупокПоГодамdxGridView);
             ConfigurationRegistry.Register(бюджетыЗаказчикаGridView);

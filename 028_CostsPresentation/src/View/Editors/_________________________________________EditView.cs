@@ -101,12 +101,12 @@ namespace Costs.Presentation.View.Editors
             // The second argument is passed with the purpose in the same way as with the account
             // type below.
             назначениеПлатежныхРеквизитовСчетаEnumDataSource = new EnumDataSource<НазначениеПлатежныхРеквизитов>(comboBoxEditНазначениеПлатежныхРеквизитов,
-                    НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм);
+                    НазначениеПлатежныхРеквизитов.Заказчик);
 
             назначениеПлатежныхРеквизитовСчетаEnumDataSource.FilterList(x => НазначениеПлатежныхРеквизитовFilter(x));
 
             типЛицевогоСчетаEnumDataSource = new EnumDataSource<ТипЛицевогоСчета>(comboBoxEditТипЛицевогоСчета,
-                    ТипЛицевогоСчета.ЛСПоставщика);
+                    ТипЛицевогоСчета.ЛицевойСчетВФК);
 
             var номерЛицевогоСчетаDataSource = new StringDataSourceEx(textEditНомерЛицевогоСчета);
             номерЛицевогоСчетаDataSource.Validate(s => НомерЛицевогоСчетаValid(s));
@@ -168,7 +168,7 @@ namespace Costs.Presentation.View.Editors
             string? спз = null;
             // The customer's registry number is copied into СПЗ only for the withheld-penalty
             // purpose. For other purposes СПЗ is cleared.
-            if (НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.ПеречислениеУдержанныхНеустоек)
+            if (НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.ШтрафыПени)
             {
                 спз = заказчик.РеестровыйНомерВСПЗ;
             }
@@ -225,8 +225,8 @@ namespace Costs.Presentation.View.Editors
 
         private bool ЛицевойСчетОбязателенКЗаполнению()
         {
-            return типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛСПоставщика
-                || типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛСПоставщикаОсобогоПорядкаЕД;
+            return типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛицевойСчетВФК
+                || типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛицевойСчетВФО;
         }
 
         /// <summary>
@@ -236,12 +236,12 @@ namespace Costs.Presentation.View.Editors
         /// </summary>
         private bool НазначениеПлатежныхРеквизитовFilter(НазначениеПлатежныхРеквизитов назначениеПлатежныхРеквизитов)
         {
-            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ПеречислениеНалоговСборов)
+            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.Налоги)
             {
                 return контрактProvider()?.СуммыБудутУменьшеныНаРазмерНалогов != false;
             }
 
-            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ПеречислениеУдержанныхНеустоек)
+            if (назначениеПлатежныхРеквизитов == НазначениеПлатежныхРеквизитов.ШтрафыПени)
             {
                 return контрактProvider()?.УдержаниеНеустоек != false;
             }
@@ -259,10 +259,10 @@ namespace Costs.Presentation.View.Editors
                 // Because && binds tighter than ||, the condition reads as two alternatives:
                 // refund with either of the two named types, or contract-price payment with the
                 // first named type.
-                if (НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм
-                    && (типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛСФилиалаПФРФ || типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛСОрганаФСС)
-                    || НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.УплатаЦеныКонтракта
-                    && типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛСФилиалаПФРФ)
+                if (НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.Заказчик
+                    && (типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.РасчетныйСчетВБанке || типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.СчетЭскроу)
+                    || НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.Поставщик
+                    && типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.РасчетныйСчетВБанке)
 
                 {
                     textEditНомерЛицевогоСчета.Enabled = false;
@@ -308,7 +308,7 @@ namespace Costs.Presentation.View.Editors
             {
                 switch (реквизиты)
                 {
-                    case НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм:
+                    case НазначениеПлатежныхРеквизитов.Заказчик:
                         типЛицевогоСчетаEnumDataSource.FilterList(x => x.ТипЛицевогоСчетаДляЗаказчика());
                         // Calling with no arguments sets ИНН and КПП to null and clears СПЗ. This
                         // wipes customer data carried over from a purpose whose group is now
@@ -316,16 +316,16 @@ namespace Costs.Presentation.View.Editors
                         ЗаполнитьИзЗаказчика();
                         SetИннКппVisible(false);
                         break;
-                    case НазначениеПлатежныхРеквизитов.УплатаЦеныКонтракта:
+                    case НазначениеПлатежныхРеквизитов.Поставщик:
                         типЛицевогоСчетаEnumDataSource.FilterList(x => x.ТипЛицевогоСчетаДляПоставщика());
                         ЗаполнитьИзЗаказчика();
                         SetИннКппVisible(false);
                         break;
-                    case НазначениеПлатежныхРеквизитов.ПеречислениеУдержанныхНеустоек:
+                    case НазначениеПлатежныхРеквизитов.ШтрафыПени:
                         типЛицевогоСчетаEnumDataSource.FilterList(x => x.ТипЛицевогоСчетаДляШтрафыПени());
                         SetИннКппVisible(true);
                         break;
-                    case НазначениеПлатежныхРеквизитов.ПеречислениеНалоговСборов:
+                    case НазначениеПлатежныхРеквизитов.Налоги:
                         типЛицевогоСчетаEnumDataSource.FilterList(x => x.ТипЛицевогоСчетаДляНалогов());
                         SetИннКппVisible(true);
                         break;
@@ -351,9 +351,9 @@ namespace Costs.Presentation.View.Editors
             // The visibility updates run after the type list is rebuilt, so they see the type that
             // survives filtering. That matters for the contractor-name and receipt-code rules,
             // which both read the type.
-            SetСсылкаНаОрганизациюVisible(НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.ПеречислениеУдержанныхНеустоек);
-            SetLayoutControlItemVisible(layoutControlItemОКТМО, ОКТМО, НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм);
-            SetLayoutControlItemVisible(layoutControlItemКБК, КБК, НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм);
+            SetСсылкаНаОрганизациюVisible(НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.ШтрафыПени);
+            SetLayoutControlItemVisible(layoutControlItemОКТМО, ОКТМО, НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.Заказчик);
+            SetLayoutControlItemVisible(layoutControlItemКБК, КБК, НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.Заказчик);
             SetLayoutControlItemVisible(layoutControlItemНаименованиеКонтрагента, НаименованиеКонтрагента, GetНаименованиеКонтрагентаVisibility());
             UpdateКодПоступленияVisibility();
             ControlHelper.SetVisible(layoutControlItemИзСправочника, GetЗаполнитьИзСправочникаVisibility());
@@ -371,10 +371,10 @@ namespace Costs.Presentation.View.Editors
         /// </summary>
         private bool GetКодПоступленияVisibility()
         {
-            if (НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.УплатаЦеныКонтракта)
+            if (НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.Поставщик)
                 return false;
 
-            if (ТипЛицевогоСчетаValueSource.Value != ТипЛицевогоСчета.ЛСПоставщика)
+            if (ТипЛицевогоСчетаValueSource.Value != ТипЛицевогоСчета.ЛицевойСчетВФК)
                 return false;
 
             string lsNumber = НомерЛицевогоСчета.Value ?? string.Empty;
@@ -402,13 +402,13 @@ namespace Costs.Presentation.View.Editors
 
         private bool GetНаименованиеКонтрагентаVisibility()
         {
-            return НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм
+            return НазначениеПлатежныхРеквизитовValueSource.Value != НазначениеПлатежныхРеквизитов.Заказчик
                 || !типЛицевогоСчетаEnumDataSource.Value.ОдинИзИгнорируемыхТиповЛицевогоСчетаЗаказчика();
         }
 
         private bool GetЗаполнитьИзСправочникаVisibility()
         {
-            return НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.ВозвратИзлишнеУплаченныхСумм;
+            return НазначениеПлатежныхРеквизитовValueSource.Value == НазначениеПлатежныхРеквизитов.Заказчик;
         }
 
         /// <summary>

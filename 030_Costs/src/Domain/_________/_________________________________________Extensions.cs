@@ -41,6 +41,46 @@ namespace Costs.Domain.Контракты
         }
 
         /// <summary>
+        /// Account types offered for the customer's details (refund of overpaid sums): a personal
+        /// account in the treasury or a financial body, or a bank settlement account.
+        /// </summary>
+        public static bool ТипЛицевогоСчетаДляЗаказчика(this ТипЛицевогоСчета типЛицевогоСчета)
+        {
+            return типЛицевогоСчета == ТипЛицевогоСчета.ЛицевойСчетВФК
+                   || типЛицевогоСчета == ТипЛицевогоСчета.ЛицевойСчетВФО
+                   || типЛицевогоСчета == ТипЛицевогоСчета.РасчетныйСчетВБанке;
+        }
+
+        /// <summary>
+        /// Account types offered for the supplier's details (payment of the contract price): every
+        /// type except the tax account.
+        /// </summary>
+        public static bool ТипЛицевогоСчетаДляПоставщика(this ТипЛицевогоСчета типЛицевогоСчета)
+        {
+            return типЛицевогоСчета != ТипЛицевогоСчета.СчетДляНалогов;
+        }
+
+        /// <summary>
+        /// Account types offered for transferring withheld penalties: the customer's types and the
+        /// account for transferring funds.
+        /// </summary>
+        public static bool ТипЛицевогоСчетаДляШтрафыПени(this ТипЛицевогоСчета типЛицевогоСчета)
+        {
+            return типЛицевогоСчета.ТипЛицевогоСчетаДляЗаказчика()
+                   || типЛицевогоСчета == ТипЛицевогоСчета.СчетДляДенежныхСредств;
+        }
+
+        /// <summary>
+        /// Account types offered for transferring taxes: the tax account and the account for
+        /// transferring funds.
+        /// </summary>
+        public static bool ТипЛицевогоСчетаДляНалогов(this ТипЛицевогоСчета типЛицевогоСчета)
+        {
+            return типЛицевогоСчета == ТипЛицевогоСчета.СчетДляНалогов
+                   || типЛицевогоСчета == ТипЛицевогоСчета.СчетДляДенежныхСредств;
+        }
+
+        /// <summary>
         /// A receipt code goes only with the supplier's own details held on a personal account in
         /// the treasury (ФК) or a financial body (ФО); callers check it after the type and purpose
         /// are set.

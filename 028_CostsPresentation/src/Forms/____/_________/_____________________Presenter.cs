@@ -202,7 +202,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 			var entity = GetEntityFromUI();
 			_editedТочность = entity;
 			entity.ЗнаковПослеЗапятойВЦене = расчетНмцкView.ЗнаковПослеЗапятойВЦене.Value;
-			ReplaceInstance(entity);
+			ReplaceInstance(entity, false);
 			расчетНмцкView.UpdateТочность();
 			ProgressForm.Wait(() => расчетНмцкView.RefreshData());
 		}
@@ -477,7 +477,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
 		private void View_ДобавитьСтрокуРасчетаClicked(object sender, EventArgs e)
 		{
-			var lpdtos = поискЛекарстваВЕИСPresenterProvider().RunDialog();
+			var lpdtos = поискЛекарстваВЕИСPresenterProvider().RunDialog(true, false);
 			if (!Maybe.WithEnumerable(lpdtos).Any())
 				return;
 
