@@ -170,7 +170,7 @@ namespace Costs.Presentation.Forms
 				view.Invoke(new Action(() =>
 				{
 					view.ShowLoadingPanel();
-				}));
+				}), null);
 			}
 		}
 
@@ -189,7 +189,7 @@ namespace Costs.Presentation.Forms
 					view.Invoke(new Action(() =>
 					{
 						view.HideLoadingPanel();
-					}));
+					}), null);
 				}
 			}
 			catch

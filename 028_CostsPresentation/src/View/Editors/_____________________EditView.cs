@@ -246,11 +246,11 @@ namespace Costs.Presentation.View.Editors
             // Quantity is positive only, with 11 decimals, and may be null. The sum is positive
             // only, with 2 decimals, and never null: an empty sum reads as 0, and zero is what
             // lets an unchanged quantity or price still trigger recalculation.
-            Количество = new DecimalDataSource(textEditКоличествоЧислом, 0m).OnlyPositive().Precision(11);
+            Количество = new DecimalDataSource(textEditКоличествоЧислом, (decimal?)0).OnlyPositive().Precision(11);
             КоличествоТекстом = new StringDataSourceEx(textEditКоличествоТекстом);
             ИспользоватьКоличествоТекстом = new CheckEditDataSource(checkEditКоличествоТекстом);
             ИспользоватьКоличествоТекстом.ValueChanged += ИспользоватьКоличествоТекстом_ValueChanged;
-            Сумма = new DecimalDataSource(textEditСтоимостьПозиции, 0.0M).OnlyPositive().Precision(2).NotNull(0);
+            Сумма = new DecimalDataSource(textEditСтоимостьПозиции, (decimal?)0.0M).OnlyPositive().Precision(2).NotNull(0);
             ЦенаЗаЕдиницу = new DecimalDataSource(textEditЦенаЗаЕдиницу, (decimal?)null).OnlyPositive().Precision(11);
             Описание = new StringDataSourceEx(названиеTextBox).NotNull();
             ПричинаИзмененияЕдизм = new EnumDataSource<ПричинаИзмененияЕдиницыИзмерения>(comboBoxEditПричинаИзмененияЕдИзм, true);
@@ -331,8 +331,8 @@ namespace Costs.Presentation.View.Editors
                 способЗакупки:способЗакупки,
                 основаниеЕп: основаниеЕп,
                 поискКтруService: _поискКтруService,
-                getКтру: () => КТРУ.Value,
-                getIsFirstFill:()=>Presenter.Mode==EditorMode.Insert);
+                getКтруCode: () => КТРУ.Value,
+                толькоАктуальныеОкпд2:()=>Presenter.Mode==EditorMode.Insert);
         }
 
         /// <summary>

@@ -266,7 +266,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 
             (Закупка закупка, var созданиеЗакупкиРезультат) = _закупкаИзНмцкМедCreator.CreateЗакупку();
             // A cancelled creation opens no editor, so nothing further happens.
-            if (созданиеЗакупкиРезультат == ВыборППГдляСозданияЗакупки.РезультатСозданияЗакупки.ОтмененоПользователем)
+            if (созданиеЗакупкиРезультат == ЗакупкаList.ВыборППГдляСозданияЗакупки.РезультатСозданияЗакупки.ОтмененоПользователем)
                 return;
 
             ОткрытьЗакупкуНаРедактирование(закупка);
@@ -330,6 +330,18 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 .Run();
 
             listPresenter.SelectRow(selectedRow);
+        }
+
+        /// <summary>
+        /// Rows match when all but their prices match (the searched row is a copy, so the
+        /// reference differs): number, name, quantity, codes, VAT rate and unit.
+        /// </summary>
+        private static bool EqualsБезЦен(СтрокаРасчетаНМЦКМедИзделия x, СтрокаРасчетаНМЦКМедИзделия y)
+        {
+            if (x == null || y == null)
+                return ReferenceEquals(x, y);
+            return x.ПорядковыйНомер == y.ПорядковыйНомер && x.НаименованиеТРУ == y.НаименованиеТРУ && x.Количество == y.Количество
+                   && x.ОКПД2 == y.ОКПД2 && x.КТРУ == y.КТРУ && x.Ндс == y.Ндс && Equals(x.ЕдиницаИзмерения, y.ЕдиницаИзмерения);
         }
 
         private void AddRowFromПоискПоставщиков(СтрокаРасчетаНМЦКМедИзделия стараяСтрока,

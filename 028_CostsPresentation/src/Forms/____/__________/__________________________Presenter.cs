@@ -252,7 +252,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             bool success = true;
             try
             {
-                UrlHelper.OpenUrl(LinkType.CONTRACT_EIS, new DummyValueProvider<object, string>("reestrNumber", args.Value.ContractRegNum).ToCollection());
+                UrlHelper.OpenUrl(LinkType.CONTRACT_EIS, new DummyValueProvider<object, string>("reestrNumber", args.Value.ContractRegNum));
             }
             catch
             {

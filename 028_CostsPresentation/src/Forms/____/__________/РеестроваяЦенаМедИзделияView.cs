@@ -56,7 +56,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             ЦенаЗаЕдиницу = new DecimalDataSource(ценаЗаЕдиницуTextEdit, (decimal?)null);
             СтавкиНдс = new EnumDataSource<СтавкиНДС>(ставкаНдсComboBoxEdit, СтавкиНДС._0).NotNull();
             ЦенаДляРасчета = new DecimalDataSource(ценаДляРасчетаTextEdit, (decimal?)null);
-            Количество = new DecimalDataSource(количествоTextEdit, 0).NotNull(0);
+            Количество = new DecimalDataSource(количествоTextEdit, (decimal?)0).NotNull(0);
             КоммерческоеПредложение = new StringDataSourceEx(коммерческоеПредложениеTextEdit);
 
             ЦенаЗаЕдиницу.ValueChanged += (s, e) => НадоОбновитьЦенуВРасчет?.Invoke(this, EventArgs.Empty);

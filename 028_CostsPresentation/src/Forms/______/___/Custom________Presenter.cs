@@ -600,7 +600,7 @@ namespace Costs.Presentation.Forms.Отчеты.СМП
                 ТипЗагрузки = ТипЗагрузки.ОтчетСМП,
                 ЗаказчикId = params1.Calculator.Заказчик.Id
             });
-            _taskService.PostToQueue(uploadTask, (license, типЗагрузка) => license.ВыгрузкаРазрешена(типЗагрузка));
+            _taskService.PostToQueue(uploadTask, (license, типЗагрузка) => LicenseHelper.ВыгрузкаРазрешена(license, типЗагрузка));
 
             _messageView.Info("Отчет СМП поставлен в очередь на отправку", "Отправка отчета СМП");
 

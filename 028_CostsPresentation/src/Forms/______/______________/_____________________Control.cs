@@ -50,6 +50,17 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
             доляРоссийскихТоваровGrid.ПечатнаяФормаClick += async (_, _) => await ExportПечатнаяФорма();
         }
 
+        /// <summary>
+        /// Shows or hides the grid's printable-form button (the 223 report has no printable form).
+        /// </summary>
+        [System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.DefaultValue(true)]
+        public bool ПечатнаяФормаButtonVisible
+        {
+            get { return доляРоссийскихТоваровGrid.ПечатнаяФормаButtonVisible; }
+            set { доляРоссийскихТоваровGrid.ПечатнаяФормаButtonVisible = value; }
+        }
+
 
         /// <summary>
         /// Builds the printable workbook from the current filter parameters. Nothing is exported
