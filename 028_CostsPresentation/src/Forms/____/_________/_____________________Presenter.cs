@@ -20,6 +20,7 @@ using Costs.Presentation.Presenters;
 using Costs.Presentation.Presenters.Editors;
 using Costs.Statistic;
 using static Costs.Statistic.Статистика.НмцкЛпStatistic;
+using static Costs.Statistic.StatisticEvents.UIUsage;
 using DevExpress.XtraEditors;
 using Mirivex.Clr;
 using Mirivex.Clr.Standard;
@@ -173,7 +174,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
 		protected override void OnViewShown()
 		{
-			расчетНмцкView.СформироватьИзвещениеVisible(settings.ИспользуемыйЗакон == Закон.ФЗ98 || settings.ИспользуемыйЗакон == Закон.ФЗ94);
+			расчетНмцкView.СформироватьИзвещениеVisible(settings.ИспользуемыйЗакон == Закон.ФЗ_44 || settings.ИспользуемыйЗакон == Закон.ФЗ_94);
 			base.OnViewShown();
 			расчетНмцкView.ТочностьChanged += View_ТочностьChanged;
 			if (расчетНмцкView.Строки.IsValid)
@@ -201,7 +202,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 			var entity = GetEntityFromUI();
 			_editedТочность = entity;
 			entity.ЗнаковПослеЗапятойВЦене = расчетНмцкView.ЗнаковПослеЗапятойВЦене.Value;
-			ReplaceInstance(entity);
+			ReplaceInstance(entity, false);
 			расчетНмцкView.UpdateТочность();
 			ProgressForm.Wait(() => расчетНмцкView.RefreshData());
 		}
@@ -476,7 +477,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
 		private void View_ДобавитьСтрокуРасчетаClicked(object sender, EventArgs e)
 		{
-			var lpdtos = поискЛекарстваВЕИСPresenterProvider().RunDialog();
+			var lpdtos = поискЛекарстваВЕИСPresenterProvider().RunDialog(true, false);
 			if (!Maybe.WithEnumerable(lpdtos).Any())
 				return;
 

@@ -154,7 +154,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             // The plan position button is shown only for calculation dates before 2020 and when
             // the 44-FZ law, alone or with the other law, is in use.
             view.SetСоздатьПозициюПГVisible(ДатаРасчета.Year < 2020
-                && (settings.ИспользуемыйЗакон == Закон.Закон44ФЗ || settings.ИспользуемыйЗакон == Закон.Оба));
+                && (settings.ИспользуемыйЗакон == Закон.ФЗ_44 || settings.ИспользуемыйЗакон == Закон.Оба));
         }
 
         private void View_GridCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -266,7 +266,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 
             (Закупка закупка, var созданиеЗакупкиРезультат) = _закупкаИзНмцкМедCreator.CreateЗакупку();
             // A cancelled creation opens no editor, so nothing further happens.
-            if (созданиеЗакупкиРезультат == ВыборППГдляСозданияЗакупки.РезультатСозданияЗакупки.ОтмененоПользователем)
+            if (созданиеЗакупкиРезультат == ЗакупкаList.ВыборППГдляСозданияЗакупки.РезультатСозданияЗакупки.ОтмененоПользователем)
                 return;
 
             ОткрытьЗакупкуНаРедактирование(закупка);
@@ -330,6 +330,18 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 .Run();
 
             listPresenter.SelectRow(selectedRow);
+        }
+
+        /// <summary>
+        /// Rows match when all but their prices match (the searched row is a copy, so the
+        /// reference differs): number, name, quantity, codes, VAT rate and unit.
+        /// </summary>
+        private static bool EqualsБезЦен(СтрокаРасчетаНМЦКМедИзделия x, СтрокаРасчетаНМЦКМедИзделия y)
+        {
+            if (x == null || y == null)
+                return ReferenceEquals(x, y);
+            return x.ПорядковыйНомер == y.ПорядковыйНомер && x.НаименованиеТРУ == y.НаименованиеТРУ && x.Количество == y.Количество
+                   && x.ОКПД2 == y.ОКПД2 && x.КТРУ == y.КТРУ && x.Ндс == y.Ндс && Equals(x.ЕдиницаИзмерения, y.ЕдиницаИзмерения);
         }
 
         private void AddRowFromПоискПоставщиков(СтрокаРасчетаНМЦКМедИзделия стараяСтрока,

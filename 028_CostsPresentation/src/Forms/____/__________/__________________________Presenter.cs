@@ -100,8 +100,8 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 // Collects distinct non-empty registry numbers of prices already in the row, so
                 // the grid can mark those contracts.
                 var real = editedRow.РеестровыеЦены
-                     .Where(x => !string.IsNullOrEmpty(x?.РеестровыйНомерЦеныМедИзделия))
-                     .Select(x => x.РеестровыйНомерЦеныМедИзделия)
+                     .Where(x => !string.IsNullOrEmpty(x?.РеестровыйНомер))
+                     .Select(x => x.РеестровыйНомер)
                      .Distinct()
                      .ToList();
                 control.SetРанееВыбранныеКонтракты(real);
@@ -119,10 +119,10 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                  {
                      ЦенаИзКонтракта = x.Price ?? 0,
                      ЦенаБезНдс = x.PriceWithoutVAT ?? 0,
-                     Источник = ИсточникЦены.РеестрКонтрактов,
+                     Источник = ИсточникЦены.ИзКонтрактов,
                      СтавкаНдс = РасчетНДСHelper.ЧислоСтавкойНдс(x.VatRate),
                      Количество = x.Quantity ?? 0,
-                     РеестровыйНомерЦеныМедИзделия = x.ContractRegNum
+                     РеестровыйНомер = x.ContractRegNum
                  });
         }
 
@@ -156,7 +156,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             {
                 Offset = 0,
                 Limit = 100,
-                ContractStage = ContractStage.Execution,
+                ContractStage = ContractStage.Исполнение,
                 ProductName = control.Наименование.With(x => x.Value),
                 Okpd = control.ОКПД.With(x => x.Value),
                 SupplyDateOriginTicks = DateTime.Now.Ticks,
@@ -218,7 +218,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 едИзм: выбранныеПоставщики.GroupBy(x => x.OKEI).Several() ? null : едИзм,
                 окпд2: стараяСтрока?.Код ?? control.ОКПД.Value);
             // Keeps the edited row's VAT rate. A brand-new row defaults to 20%.
-            новаяСтрока.Ндс = стараяСтрока?.Ндс ?? СтавкиНДС.НДС20;
+            новаяСтрока.Ндс = стараяСтрока?.Ндс ?? СтавкиНДС._20;
             var цены = GetЦены(выбранныеПоставщики).ToList();
             if (стараяСтрока != null)
             {
@@ -252,7 +252,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             bool success = true;
             try
             {
-                UrlHelper.OpenUrl(LinkType.CONTRACT_EIS, new DummyValueProvider<object, string>("reestrNumber", args.Value.ContractRegNum).ToCollection());
+                UrlHelper.OpenUrl(LinkType.CONTRACT_EIS, new DummyValueProvider<object, string>("reestrNumber", args.Value.ContractRegNum));
             }
             catch
             {
@@ -260,7 +260,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 success = false;
             }
 
-            Statistics.Event(Statistic.Category.PricesSearch, "GoToWebSite", success);
+            Statistics.Event("PricesSearch", "GoToWebSite", success);
         }
 
         private void View_ЦеныSelectionChanged(object sender, EntityIdSelectedEventArgs e)
@@ -296,7 +296,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                         // Statistics are logged only for searches that actually ran with valid
                         // arguments.
                         if (searchArgs.IsValid())
-                            Statistics.Event(Category.PricesSearch, "Search", new { searchArgs, результат.Count, success });
+                            Statistics.Event("PricesSearch", "Search", new { searchArgs, результат.Count, success });
                         return результат;
                     }
                     tokenSource.Cancel();
