@@ -4,6 +4,7 @@ namespace Costs.Presentation.Presenters
 
     using Costs.Domain.Caculators.КонкурентныеПроцедуры;
     using Costs.Presentation.UIMappings;
+    using Costs.Presentation.Presenters.КонкурентныеПроцедуры;
 
     /// <summary>
     /// Tender provider; the stage-to-field mapping uses numeric stage indexes rather than stage

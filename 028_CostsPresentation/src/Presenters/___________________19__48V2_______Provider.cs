@@ -4,6 +4,7 @@ namespace Costs.Presentation.Presenters
 
     using Costs.Domain.Caculators.КонкурентныеПроцедуры;
     using Costs.Presentation.UIMappings;
+    using Costs.Presentation.Presenters.КонкурентныеПроцедуры;
 
     /// <summary>
     /// Variant of the tender provider that has no separate application review date.

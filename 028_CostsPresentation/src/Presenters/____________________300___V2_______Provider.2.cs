@@ -2,6 +2,7 @@ namespace Costs.Presentation.Presenters
 {
     using Costs.Domain.Caculators.КонкурентныеПроцедуры;
     using Costs.Presentation.UIMappings;
+    using Costs.Presentation.Presenters.КонкурентныеПроцедуры;
 
     /// <summary>
     /// Same mapping as the auction provider below 300, but built on the calculator for auctions

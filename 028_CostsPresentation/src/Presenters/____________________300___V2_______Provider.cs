@@ -2,6 +2,7 @@ namespace Costs.Presentation.Presenters
 {
     using Costs.Domain.Caculators.КонкурентныеПроцедуры;
     using Costs.Presentation.UIMappings;
+    using Costs.Presentation.Presenters.КонкурентныеПроцедуры;
 
     /// <summary>
     /// Provider for the electronic auction calculator; the publication date is the only value read

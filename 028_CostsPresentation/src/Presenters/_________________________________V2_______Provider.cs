@@ -2,6 +2,7 @@ namespace Costs.Presentation.Presenters
 {
     using Costs.Domain.Caculators.КонкурентныеПроцедуры;
     using Costs.Presentation.UIMappings;
+    using Costs.Presentation.Presenters.КонкурентныеПроцедуры;
 
     /// <summary>
     /// Auction provider on the construction calculator; the field mapping matches the other auction

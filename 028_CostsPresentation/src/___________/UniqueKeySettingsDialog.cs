@@ -11,6 +11,7 @@ using Costs.Tools.Core.ИмпортОплат;
 using Costs.Domain.Services.Interfaces.ИмпортОплат;
 using Costs.Presentation.Properties;
 using Mirivex.Controls.ControlWrappers;
+using Mirivex.Controls.Config;
 
 namespace Costs.Presentation.ИмпортОплат
 {
@@ -137,6 +138,8 @@ namespace Costs.Presentation.ИмпортОплат
             /// The row is valid only when both the checkbox and the combo are valid.
             /// </summary>
             public bool IsValid => GetNestedDataSources().All(x => x.IsValid);
+
+            public void FireValueChanged() => RaiseValueChangedEvent();
         }
 
         private System.ComponentModel.IContainer components;

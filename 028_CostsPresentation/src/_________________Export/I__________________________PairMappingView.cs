@@ -1,6 +1,7 @@
 using Mirivex.UICommon;
 using Costs.Domain.ПГ;
 using Costs.Domain.ПГ20;
+using ПричинаВнесенияИзменений = Costs.Domain.ПГ20.ПричинаВнесенияИзменений;
 
 namespace Costs.Presentation.ПланГрафикЗакупокExport
 {

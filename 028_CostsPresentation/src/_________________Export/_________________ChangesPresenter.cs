@@ -11,6 +11,8 @@ using Mirivex.Controls.EditableDxGrid;
 using Mirivex.Domain;
 using Mirivex.UICommon;
 using Costs.Presentation.Presenters;
+using Costs.Presentation.Presenters.Каталоги;
+using ПричинаВнесенияИзменений = Costs.Domain.ПГ20.ПричинаВнесенияИзменений;
 
 namespace Costs.Presentation.ПланГрафикЗакупокExport
 {
@@ -105,7 +107,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 
 		public DialogResult RunDialog(ПозицииПГ20Pairs позиции, ПланГрафикЗакупок tenderPlan)
 		{
-			var extId = tenderPlan?.РеестровыйНомерПГ;
+			var extId = tenderPlan?.РеестровыйНомер;
 			FillView(позиции, tenderPlan);
 
 			var вДиалоге = !string.IsNullOrEmpty(extId);
@@ -154,15 +156,15 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 
 			var pgChangeRow = new МассовоеРедактированиеИнформацииОбИзмененииПозицииПГ20Params
 			{
-				ТипИзменения = ТипИзмененияПпг.Уточнение,
-				ПричинаИзменения = ПричинаВнесенияИзменений.ОшибкаПриПубликацииПланаГрафика,
+				ТипИзменения = ТипИзмененияПпг.Исправление,
+				ПричинаИзменения = ПричинаВнесенияИзменений.УточнениеИнформации,
 				ВключитьВИзменения = true
 			};
 
 			var pairs = позицииListPresenter.Value.ToList();
 			// The editor changes the pair objects in this list directly. When it returns null, the
 			// change is treated as cancelled and the grid is not refreshed.
-			var selectedRows = массовоеРедактированиеИнформацииОбИзмененииПозицииПГEditor.Edit(pgChangeRow, pairs, годDataSource.IsValid ? годDataSource.Value : DateTime.Now.Year, messageView: messageView);
+			var selectedRows = массовоеРедактированиеИнформацииОбИзмененииПозицииПГEditor.Edit(pgChangeRow, pairs, годDataSource.IsValid ? годDataSource.Value : DateTime.Now.Year, msgView: messageView);
 			if (selectedRows == null) return;
 			// Setting the list again makes the grid show the changed values.
 			позицииListPresenter.Value = pairs;
@@ -264,7 +266,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 			// exist on the portal yet.
 			var новыеВключенные =
 			(from p in Пары.WithEnumerable()
-				.Where(x => x.ВключитьВИзменения && x.НоваяПозиция && x.ТипИзменения != ТипИзмененияПпг.Отказ)
+				.Where(x => x.ВключитьВИзменения && x.НоваяПозиция && x.ТипИзменения != ТипИзмененияПпг.Отмена)
 				.SelectWith(x => x.ПозицияЭЭ)
 				.SelectWithMany(p => p.ПланыОплаты)
 				.GroupBy(p => p.КБК, new KBKEqualityComparer())
@@ -273,7 +275,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 
 			var новыеОсобыеВключенные =
 			(from p in ПарыОсобыеЗакупки.WithEnumerable()
-				.Where(x => x.ВключитьВИзменения && x.ТипИзменения != ТипИзмененияПпг.Отказ && x.НоваяПозиция)
+				.Where(x => x.ВключитьВИзменения && x.ТипИзменения != ТипИзмененияПпг.Отмена && x.НоваяПозиция)
 				.SelectWith(x => x.ОсобаяПозицияЭЭ)
 				.SelectWithMany(p => p.ПланыОплаты)
 				.GroupBy(p => p.КБК, new KBKEqualityComparer())
@@ -285,7 +287,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 			// marked as cancelled is left out either way.
 			var существующие =
 			(from p in Пары.WithEnumerable()
-				.Where(x => !x.НоваяПозиция && x.ТипИзменения != ТипИзмененияПпг.Отказ)
+				.Where(x => !x.НоваяПозиция && x.ТипИзменения != ТипИзмененияПпг.Отмена)
 				.SelectWith(x => x.ВключитьВИзменения ? x.ПозицияЭЭ : x.ПозицияЕИС)
 				.SelectWithMany(p => p.ПланыОплаты)
 				.GroupBy(p => p.КБК, new KBKEqualityComparer())
@@ -294,7 +296,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 
 			var особыеСуществующие =
 			(from p in ПарыОсобыеЗакупки.WithEnumerable()
-				.Where(x => x.ТипИзменения != ТипИзмененияПпг.Отказ && !x.НоваяПозиция)
+				.Where(x => x.ТипИзменения != ТипИзмененияПпг.Отмена && !x.НоваяПозиция)
 				.SelectWith(x => x.ВключитьВИзменения ? x.ОсобаяПозицияЭЭ : x.ОсобаяПозицияЕИС)
 				.SelectWithMany(p => p.ПланыОплаты)
 				.GroupBy(p => p.КБК, new KBKEqualityComparer())

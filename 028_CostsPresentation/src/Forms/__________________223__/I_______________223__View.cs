@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ;
+using ДоляРосТоваровРежим = Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.ДоляРосТоваровРежим;
 using Costs.Presentation.Forms.Отчеты.ЕжемесячныйОтчет223ФЗ;
 using JetBrains.Annotations;
 using Mirivex.UICommon;

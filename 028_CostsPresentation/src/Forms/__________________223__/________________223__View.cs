@@ -7,6 +7,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using Costs.ClientApi.Interfaces;
 using Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ;
+using ДоляРосТоваровРежим = Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.ДоляРосТоваровРежим;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Presentation.Forms.Отчеты.ЕжемесячныйОтчет223ФЗ;
@@ -120,7 +121,7 @@ namespace Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ {
 			Месяц = new DateTimeDataSource(dateEditПериод, startDate).NotNull();
 			// Only the two 223 modes are offered, with the extended mode preselected; the Режим223
 			// property falls back to the same mode when the combo holds no value.
-			_режим223DataSource = new EnumDataSource<ДоляРосТоваровРежим>(comboBoxEditРежим223, ДоляРосТоваровРежим.Режим223Расширенный, filter: x => x == ДоляРосТоваровРежим.Режим223Расширенный || x == ДоляРосТоваровРежим.Режим223);
+			_режим223DataSource = new EnumDataSource<ДоляРосТоваровРежим>(comboBoxEditРежим223, ДоляРосТоваровРежим.ФЗ223_12, filter: x => x == ДоляРосТоваровРежим.ФЗ223_12 || x == ДоляРосТоваровРежим.ФЗ223_6);
 			_режим223DataSource.ValueChanged += (s, a) => Режим223Changed.InvokeHandler(this);
 			var columnBuilder = new ColumnBuilder<Отчет223ЗакупкаDto>()
 				.String("Способ закупки", x => x.СпособЗакупки)
@@ -168,7 +169,7 @@ namespace Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ {
 		/// <summary>
 		/// A null combo value reads as the extended mode, so callers always get a defined mode.
 		/// </summary>
-		public ДоляРосТоваровРежим Режим223 => _режим223DataSource.Value ?? ДоляРосТоваровРежим.Режим223Расширенный;
+		public ДоляРосТоваровРежим Режим223 => _режим223DataSource.Value ?? ДоляРосТоваровРежим.ФЗ223_12;
 
 		public void SetРаздел2Суммы(ЕжемесячныйОтчет223ФЗРаздел2 раздел2) {
 			// Each figure is wrapped in href so the HTML-enabled label raises HyperlinkClick; a
