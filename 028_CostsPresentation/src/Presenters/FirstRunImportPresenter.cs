@@ -137,7 +137,7 @@ namespace Costs.Presentation.Presenters
         /// </summary>
         public bool NeedRun()
         {
-            if (serviceFactory.GetЗаказчикService().Exist())
+            if (serviceFactory.GetЗаказчикService().Exists())
                 return false;
 
             if (keyValueStorage.LoadBoolValue(DoneKey, false))
@@ -169,21 +169,21 @@ namespace Costs.Presentation.Presenters
         {
             if (license.Zakon != null)
             {
-                if (license.Zakon == LicenseZakon.LZSKZ)
+                if (license.Zakon == LicenseZakon.FZ44)
                 {
-                    moduleSettings.ИспользуемыйЗакон = Закон.ЗаконИПП;
+                    moduleSettings.ИспользуемыйЗакон = Закон.ФЗ_44;
                     moduleSettings.SaveTo(serviceFactory.GetKeyValueStorage());
                 }
                     
-                else if (license.Zakon == LicenseZakon.LSKZ)
+                else if (license.Zakon == LicenseZakon.FZ223)
                 {
-                    moduleSettings.ИспользуемыйЗакон = Закон.ЗаконИП;
+                    moduleSettings.ИспользуемыйЗакон = Закон.ФЗ_223;
                     moduleSettings.SaveTo(serviceFactory.GetKeyValueStorage());
                 }
                     
-                else if (license.Zakon == LicenseZakon.None)
+                else if (license.Zakon == LicenseZakon.All)
                 {
-                    moduleSettings.ИспользуемыйЗакон = Закон.Ничего;
+                    moduleSettings.ИспользуемыйЗакон = Закон.Оба;
                     moduleSettings.SaveTo(serviceFactory.GetKeyValueStorage());
                 }
             }
@@ -209,13 +209,13 @@ namespace Costs.Presentation.Presenters
             var analyzeResult = загрузкаЗакупокИзЕисService.StartЗакупкаSearch(
                 new ЗакупкаSearchParams()
                 {
-                    ДатаЛюбойАктивности = new SimpleDateInterval
+                    ДатаЛюбойАктивности = new Costs.ClientApi.Interfaces.SimpleDateInterval
                     {
-                        FirstDate = new SimpleDate { Day = 1, Month = 1, Year = 2016 },
-                        LastDate = new SimpleDate(DateTime.Now.Date)
+                        FirstDate = new Costs.ClientApi.Interfaces.SimpleDate { Day = 1, Month = 1, Year = 2016 },
+                        LastDate = new Costs.ClientApi.Interfaces.SimpleDate(DateTime.Now.Date)
                     },
                     ЗаказчикId= заказчик.Id,
-                    Законы = new List<Закон> {Закон.ЗаконИПП, Закон.ЗаконИП}
+                    Законы = new List<Закон> {Закон.ФЗ_44, Закон.ФЗ_223}
                 });
 
             // Polls the search job until it ends; the .Result wait is acceptable here because this
@@ -246,7 +246,7 @@ namespace Costs.Presentation.Presenters
                 (new ЗакупкаLoadParams
                 {
                     JobId = analyzeResult.JobId,
-                    PartsToImport = PurchasePart.ЗаявкаОтменена | PurchasePart.Общее | PurchasePart.Основное | PurchasePart.Финансирование,
+                    PartsToImport = PurchasePart.Все,
                     ImportGuids = analyzeResult.ЗакупкаCorrespondences.Where(x => !(x.ЗакупкаИзЕисProjection.Errors?.Count > 0)).Select(x => x.ЗакупкаИзЕисProjection.ImportResultItemGuid).ToList()
                 });
 

@@ -31,7 +31,7 @@ namespace Costs.Presentation.ИмпортОплат {
 					.AppendLine("или")
 					.Link(ChangeUniqueKeySettingsLink, "Изменить настройки сопоставления оплат...")
 					.ToString();
-			html.Add(Errors.ОплатаДублирует, link);
+			html.Add(Errors.ОплатаУжеСуществует, link);
 
 			link = new HtmlBuilder()
 					.AppendLine("Проверить правильность привязки столбцов")
@@ -41,7 +41,7 @@ namespace Costs.Presentation.ИмпортОплат {
 					.AppendLine("или")
 					.Link(UnselectDublicatesLink, "Снять отметку с остальных дубликатов")
 					.ToString();
-			html.Add(Errors.ДублирующиеЗаписиВФайле, link);
+			html.Add(Errors.ОплатаУжеСуществуетВФайле, link);
 
 			link = new HtmlBuilder()
 				.AppendLine("Убедитесь, что в базе Эконом-Эксперт есть контракт с таким номером, датой заключения и ИНН поставщика")
@@ -55,14 +55,14 @@ namespace Costs.Presentation.ИмпортОплат {
 				.Append("или")
 				.Link(ChooseContractLink, "Выберите контракт...")
 				.ToString();
-			html.Add(Errors.НайденоНесколькоКонтрактов, link);
+			html.Add(Errors.НайденоБольше1Контракта, link);
 
 			link = new HtmlBuilder()
 				.AppendLine("Проверьте, что все обязательные поля заданы")
 				.AppendLine("или")
 				.Link(ChangeUniqueKeySettingsLink, "Измените настройки сопоставления оплат...")
 				.ToString();
-			html.Add(Errors.НеВсеОбязательныеПоляЗаданы, link);
+			html.Add(Errors.ОбязательноеПолеКлючаПусто, link);
 
 		}
 

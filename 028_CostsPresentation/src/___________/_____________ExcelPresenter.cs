@@ -101,8 +101,8 @@ namespace Costs.Presentation.ИмпортОплат
         private static ОплатаDtoUniqueKeySettings CreateDefaultUniqueKeySettings()
         {
             return new ОплатаDtoUniqueKeySettingsBuilder()
-                .AddMember(x => x.Дата, NullTreatment.NullNotEqualValue)
-                .AddMember(x => x.Номер, NullTreatment.NullNotEqualValue)
+                .AddMember(x => x.Дата, NullTreatment.Valuable)
+                .AddMember(x => x.Номер, NullTreatment.Valuable)
                 .Build();
         }
 
@@ -224,7 +224,7 @@ namespace Costs.Presentation.ИмпортОплат
                     // and every other value gets 2.0.
                     var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
                         "Solteno\\Эконом Эксперт. Договоры\\Интеграция\\оплаты",
-                        args.Value == БГУ1С.Небюджет ? "ОплатыВыгрузкаNew 1.0.erf" : "ОплатыВыгрузкаNew 2.0.erf");
+                        args.Value == БГУ1С._1 ? "ОплатыВыгрузкаNew 1.0.erf" : "ОплатыВыгрузкаNew 2.0.erf");
                     // A missing template is reported as coming later rather than as an error.
                     if (!File.Exists(path))
                     {
@@ -367,10 +367,10 @@ namespace Costs.Presentation.ИмпортОплат
                 // Every other row with the same unique key as the focused row is unselected. A
                 // null value leaves a row's selection unchanged, and the focused row itself is
                 // always kept.
-                args.Selected = args.Record.RecordIndex != focusedRecord.RecordIndex &&
+                args.Selected = (args.Record.RecordIndex != focusedRecord.RecordIndex &&
                                 _оплатаDtoUniqueKeySettings.Equals(focusedRecordDto, new ОплатаDto(args.Record))
                                     ? (bool?)false
-                                    : null;
+                                    : null) ?? args.Selected;
             });
             UpdateFocusedRecordValidation();
         }
@@ -478,17 +478,17 @@ namespace Costs.Presentation.ИмпортОплат
 
         protected override void OnValidate(ДокументОбОплатеDto entity, ValidationResult validationResult)
         {
-            var errors = Errors.None;
-            if (entity.Дата == null) errors |= Errors.ДатаОтсутствует;
+            var errors = Errors.Нет;
+            if (entity.Дата == null) errors |= Errors.НетДатыОплаты;
             if (entity.ФактическиОплачено == null)
             {
-                errors |= Errors.ФактическиОплаченоОтсутствует;
+                errors |= Errors.НетСуммыОплаты;
             }
             else
             {
                 // Sums of 10^14 or more are flagged. For example, 100000000000000.00 is rejected
                 // and 99999999999999.99 passes.
-                if (entity.ФактическиОплачено.Value >= 100000000000000) errors |= Errors.БольшоеЗначениеДляФактическиОплачено;
+                if (entity.ФактическиОплачено.Value >= 100000000000000) errors |= Errors.СуммаОплатыПревышаетДопустимую;
             }
             var контрактDto = GetКонтрактDto(entity, ref errors);
             if (контрактDto != null)
@@ -500,7 +500,7 @@ namespace Costs.Presentation.ИмпортОплат
                 // date.
                 if (контрактDto.Оплаты.WithEnumerable().Contains(оплатаDto, _оплатаDtoUniqueKeySettings))
                 {
-                    errors |= Errors.ДублирующаяОплатаВБд;
+                    errors |= Errors.ОплатаУжеСуществует;
                 }
                 validationResult.AddFromAnotherValidationResult(_оплатаDtoUniqueKeySettings.Check(оплатаDto));
             }
@@ -508,7 +508,7 @@ namespace Costs.Presentation.ИмпортОплат
             // has to be rebuilt whenever the selection, the column binding or the key changes.
             if (_dublicatesCache.IsDuplicate(entity))
             {
-                errors |= Errors.ДубИмпорт;
+                errors |= Errors.ОплатаУжеСуществуетВФайле;
             }
             validationResult.AddFromAnotherValidationResult(ErrorsToValidationResult(errors));
             Errors existErrors;
@@ -574,18 +574,18 @@ namespace Costs.Presentation.ИмпортОплат
                 switch (list.Count)
                 {
                     case 0:
-                        errors |= Errors.Ненайден;
+                        errors |= Errors.КонтрактНеНайден;
                         break;
                     case 1:
                         return list[0];
                     default:
-                        errors |= Errors.НеУникальныйВБд;
+                        errors |= Errors.НайденоБольше1Контракта;
                         break;
                 }
             }
             else
             {
-                errors |= Errors.НедостаточноДанныхДляПоискаКонтракта;
+                errors |= Errors.НеЗаданаПривязкаДляПоискаКонтракта;
             }
             return null;
         }
@@ -607,7 +607,7 @@ namespace Costs.Presentation.ИмпортОплат
         /// </summary>
         private ДокументОбОплатеDto AssignКонтракт(ДокументОбОплатеDto item)
         {
-            Errors errors = Errors.None;
+            Errors errors = Errors.Нет;
             item.Контракт = GetКонтрактDto(item, ref errors);
             return item;
         }
@@ -782,7 +782,7 @@ namespace Costs.Presentation.ИмпортОплат
             {
                 return ConvertResult.Fail(obj, "Не КБК");
             }
-            var kbk = new КБК(value) {ТипКБК = ТипКБК.КБК};
+            var kbk = new КБК(value) {ТипКБК = ТипКБК.После2016};
             var validationResult = kbk.Validate();
             if (validationResult.HasErrors())
             {

@@ -153,6 +153,64 @@ namespace Costs.Presentation.ИмпортОплат
 			}
 		}
 
+		/// <summary>
+		/// One contract offered in the choice list, with how well it matches the payment.
+		/// </summary>
+		private class Строка
+		{
+			public КонтрактDto КонтрактDto { get; set; }
+			public Совпадения Совпадения { get; set; }
+			public string Спецификации { get; set; }
+			public decimal Процент => Совпадения.Процент * 100;
+			public string Совпали => string.Join(", ", Совпадения.Совпали.Select(x => x.GetDescription()));
+			public string Похожи => string.Join(", ", Совпадения.Похожи.Select(x => x.GetDescription()));
+			public string НеСовпали => string.Join(", ", Совпадения.НеСовпали.Select(x => x.GetDescription()));
+			public string ИннПоставщиков => string.Join(", ", КонтрактDto.ИннПоставщиков ?? new List<string>());
+		}
+
+		/// <summary>
+		/// Lets the user pick the contract of a payment from all contracts, the best matches first
+		/// (matched fields count fully, similar numbers a tenth). After a choice the user is asked
+		/// whether it applies to the similar rows too. A closed dialog gives НеВыбрано.
+		/// </summary>
+		public Result Выбрать(ДокументОбОплатеDto документОбОплатеDto, IEnumerable<КонтрактDto> контракты, System.Windows.Forms.IWin32Window owner)
+		{
+			var строки = (контракты ?? Enumerable.Empty<КонтрактDto>())
+				.Select(x => new Строка { КонтрактDto = x, Совпадения = GetСовпадения(x, документОбОплатеDto), Спецификации = СпецификацииToCompactString(x) })
+				.OrderByDescending(x => x.Совпадения)
+				.ToList();
+
+			using (var form = new Mirivex.Controls.GenericListView.GenericListView<Строка>())
+			{
+				form.ShowCaption = true;
+				form.Caption = "Выберите контракт для оплаты: " + документОбОплатеDto;
+				form.ViewTitle = "Выбор контракта";
+				form.OkButtonCaption = "Выбрать";
+				form.Setup(new Mirivex.Controls.GroupList.ColumnBuilder<Строка>()
+					.Decimal("Совпадение, %", x => x.Процент, "{0:0}")
+					.String("Номер контракта", x => x.КонтрактDto.НомерДоговора)
+					.String("Реестровый номер", x => x.КонтрактDto.РеестровыйНомерКонтракта)
+					.String("Дата заключения", x => x.КонтрактDto.ДатаЗаключения.ToShortDateString())
+					.String("ИНН поставщиков", x => x.ИннПоставщиков)
+					.String("Совпали", x => x.Совпали)
+					.String("Похожи", x => x.Похожи)
+					.String("Не совпали", x => x.НеСовпали)
+					.String("Спецификации", x => x.Спецификации), x => x.КонтрактDto.Id);
+				form.Fill(строки);
+
+				if (form.ShowDialog(owner) != System.Windows.Forms.DialogResult.OK || form.Result.Count == 0)
+				{
+					return Result.НеВыбрано;
+				}
+
+				var применитьКПохожим = DevExpress.XtraEditors.XtraMessageBox.Show(owner,
+					"Применить выбранный контракт ко всем похожим записям без выбранного контракта?",
+					"Выбор контракта", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question)
+					== System.Windows.Forms.DialogResult.Yes;
+				return new Result(form.Result[0].КонтрактDto, применитьКПохожим);
+			}
+		}
+
 		private Совпадения GetСовпадения(КонтрактDto контрактDto, ДокументОбОплатеDto документОбОплатеDto)
 		{
 			var совпадения = new Совпадения();
@@ -236,7 +294,7 @@ namespace Costs.Presentation.ИмпортОплат
 				i++;
 
 				// Numbering starts at 1 and each description is cut to 75 characters.
-				result.AppendFormat("{0}. {1}", i, спецификация.Описание.TrimTailByEllipsis1Char(75));
+				result.AppendFormat("{0}. {1}", i, TrimHelper.TrimTailByEllipsis1Char(спецификация.Описание, 75));
 			}
 
 			// The total is counted over all specifications, not only the ones printed above.

@@ -262,9 +262,9 @@ namespace Costs.Presentation.Presenters.Dictionary
             // under the ЗакупкиБезПпг filter. A null add counts as false. Callers that pass
             // addOnBase: true always get false here.
             return createЗакупкаEditorDelegate(
-                dictionaryMode == DictionaryMode.Selecting,
+                dictionaryMode == DictionaryMode.Lookup,
                 this.ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter,
-                addOnBase: !addOnBase && (add ?? false) && ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.ЗакупкиБезПпг,
+                addOnBase: !addOnBase && (add ?? false) && ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры,
                 this);
         }
 
@@ -374,7 +374,7 @@ namespace Costs.Presentation.Presenters.Dictionary
             IРасчетПенейRunable runable = this.расчетПенейProvider();
             var parameters = new РасчетПениViewParameters
                                  {
-                                     ЗаконType = ПениCalculationЗаконType.Fz44, ЦенаКонтракта = закупка?.Контракт?.СуммаКонтракта, ФактическиИсполнено = закупка?.Контракт?.ПоставленоНаСумму(),
+                                     ЗаконType = ПениCalculationЗаконType.Fz44, ЦенаКонтракта = закупка?.Контракт?.СуммаКонтракта, ФактическиИсполнено = закупка?.Контракт?.ПоставленоНаСумму,
                                  };
             runable.Run(parameters, закупка?.Id);
         }
@@ -574,7 +574,7 @@ namespace Costs.Presentation.Presenters.Dictionary
         // Обработчик события загрузки прямых договоров из файла 44 ФЗ
         private void View_ЗагрузитьПрямыеИзФайла44ФЗClicked(object sender, EventArgs e)
         {
-            ЗагрузитьПрямыеДоговоры(Закон.fз44);
+            ЗагрузитьПрямыеДоговоры(Закон.ФЗ_44);
         }
 
         private void View_ЗагрузитьПрямыеИзПечатнойФормыPdfClicked(object sender, EventArgs e)
@@ -589,9 +589,9 @@ namespace Costs.Presentation.Presenters.Dictionary
                 getAllЗаказчиks: () => this.заказчикRemoteService.GetAll(),
                 getAllПоставщики: () => _поставщикService.GetAll(),
                 getСпособЗаупки: () => способЗакупкиService.Find(
-                    Закон.fз44,
-                    ТипРазмещения.ЗакупкаУЕдинственногоПоставщика,
-                    ПодтипРазмещения.None),
+                    Закон.ФЗ_44,
+                    ТипРазмещения.ЕдинственныйПоставщик,
+                    ПодтипРазмещения.НеУказан),
                 startEditЗакупка: черновик => StartAddOnBase(черновик, null),
                 showErrorMessage: (error) => messageView.Info(error, "Ошибка"));
 
@@ -638,7 +638,7 @@ namespace Costs.Presentation.Presenters.Dictionary
             {
                 return;
             }
-            ЗагрузитьПрямыеДоговоры(Закон.fз223);
+            ЗагрузитьПрямыеДоговоры(Закон.ФЗ_223);
         }
 
         private void EnrichПоставщик(
@@ -727,7 +727,7 @@ namespace Costs.Presentation.Presenters.Dictionary
             // and with a customer chosen. The law setting decides which load variants the view
             // offers.
             var current = ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter.Тип
-                       == PredefinedЗакупкаDtoFilterType.ЗакупкиБезПпг;
+                       == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры;
             var заказчик = ЗакупкаDictionaryView.ГодЗаказчикFilter.Заказчик.HasValue();
             ЗакупкаDictionaryView.InitButtonsДляФормыПрямыхДоговоров(
                 current && заказчик,
@@ -960,9 +960,9 @@ namespace Costs.Presentation.Presenters.Dictionary
             // A direct 223-FZ purchase uses the 223-specific single-supplier type and no preset
             // basis.
             var закупка = new Закупка(способЗакупкиService.Find(
-                                          Закон.fз223,
-                                          ТипРазмещения.ЗакупкаУЕдинственногоПоставщика223,
-                                          ПодтипРазмещения.None));
+                                          Закон.ФЗ_223,
+                                          ТипРазмещения.ЕдинственныйПоставщик,
+                                          ПодтипРазмещения.НеУказан));
 
             CreateЗакупкаEditor(add: false).StartAddOnBase(закупка);
         }
@@ -973,10 +973,10 @@ namespace Costs.Presentation.Presenters.Dictionary
             // for the user to create.
             var закупка = new Закупка(
                 способЗакупкиService.Find(
-                    Закон.fз44,
-                    ТипРазмещения.ЗакупкаУЕдинственногоПоставщика,
-                    ПодтипРазмещения.None),
-                основаниеЗаключенияКонтракта: ОснованиеЗаключенияКонтрактаЕП.п4ч1ст93);
+                    Закон.ФЗ_44,
+                    ТипРазмещения.ЕдинственныйПоставщик,
+                    ПодтипРазмещения.НеУказан))
+            { ОснованиеЗаключенияКонтрактаЕП = ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600 };
 
             CreateЗакупкаEditor(add: false).StartAddOnBase(закупка);
         }
@@ -1039,7 +1039,7 @@ namespace Costs.Presentation.Presenters.Dictionary
         {
             // Only purchases from a ППГ20 schedule get a new link. For other schedule types, the
             // copy keeps whatever CreateCopy produced.
-            if (закупка is not null && закупка.ИнформацияОбИнтеграцииСООС?.ТипПланаГрафика == ТипПланаГрафика.ППГ20)
+            if (закупка is not null && закупка.ИнформацияОбИнтеграцииСООС?.ТипПланаГрафика == ТипПланаГрафика.С2020года)
             {
                 // The new number is one above the largest number already used under the same ИКЗ.
                 // For example, a maximum of 7 gives 8.
@@ -1058,7 +1058,7 @@ namespace Costs.Presentation.Presenters.Dictionary
                 // the new number and the rebuilt ИКЗ.
                 повторноеРазмещение.ИнформацияОбИнтеграцииСООС = new ИнформацияОбИнтеграцииСООС
                                                                       {
-                                                                          ТипПланаГрафика = ТипПланаГрафика.ППГ20,
+                                                                          ТипПланаГрафика = ТипПланаГрафика.С2020года,
                                                                           РеестровыйНомерПланаГрафикаЯвный = закупка
                                                                                                             .ИнформацияОбИнтеграцииСООС
                                                                                                             .РеестровыйНомерПланаГрафикаЯвный,
@@ -1078,11 +1078,11 @@ namespace Costs.Presentation.Presenters.Dictionary
             // п4ч1ст93. It has an empty contract dated now, so the editor opens with a contract
             // section already present.
             var закупка = new Закупка(способЗакупкиService.Find(
-                                          Закон.fз44,
-                                          ТипРазмещения.ЗакупкаУЕдинственногоПоставщика,
-                                          ПодтипРазмещения.None))
+                                          Закон.ФЗ_44,
+                                          ТипРазмещения.ЕдинственныйПоставщик,
+                                          ПодтипРазмещения.НеУказан))
                           {
-                              ОснованиеЗаключенияКонтрактаЕП = ОснованиеЗаключенияКонтрактаЕП.п4ч1ст93,
+                              ОснованиеЗаключенияКонтрактаЕП = ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600,
                               Контракт = new Контракт(null, DateTime.Now)
                           };
 

@@ -31,6 +31,8 @@ namespace Costs.Domain.ServerInteraction
         [Description("Закупки БО")]
         ЗакупкиБО,
         [Description("Отчеты БО")]
-        ОтчетыБО
+        ОтчетыБО,
+        [Description("Закупки по ПП 615")]
+        ЗакупкиПоПп615
     }
 }

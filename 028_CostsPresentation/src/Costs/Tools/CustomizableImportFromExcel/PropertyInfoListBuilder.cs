@@ -119,6 +119,15 @@ namespace Costs.Tools.CustomizableImportFromExcel
             return this;
         }
 
+        /// <summary>
+        /// A header rule whose match counts with the given relevance instead of 1, so a weaker hint loses to a stronger one.
+        /// </summary>
+        public PropertyInfoListBuilder<T> RegexGuessRule(string pattern, decimal relevance)
+        {
+            last.HeaderRules.Add(GuessRuleFactory.CreateRegexRule(pattern, relevance));
+            return this;
+        }
+
         public PropertyInfoListBuilder<T> ConvertFunc(Func<object, ConvertResult> convertFunc)
         {
             last.ConvertFunc = convertFunc;
