@@ -44,6 +44,10 @@ namespace Costs.Domain.Контракты
 
     public class ИзменениеУсловийКонтракта : IValidable
     {
+        /// <summary>
+        /// Номер версии изменения контракта, введённый в окне отправки.
+        /// </summary>
+        public Int32 ВерсияИзмененияКонтракта { get; set; }
         public ПричинаИзмененияУсловийКонтракта ПричинаИзмененияУсловий { get; set; }
         public String РеквизитыДокументаОбИзмененииКонтракта { get; set; }
         public DateTime ДатаДокумента { get; set; }
@@ -71,6 +75,10 @@ namespace Costs.Domain.Контракты
 
     public class ИсправлениеСведенийКонтракта : IValidable
     {
+        /// <summary>
+        /// Номер версии изменения контракта, введённый в окне отправки.
+        /// </summary>
+        public Int32 ВерсияИзмененияКонтракта { get; set; }
         public String ОснованиеДляИсправленияСведений { get; set; }
         
         public ValidationResult Validate()
