@@ -25,7 +25,7 @@ namespace Costs.Domain.Характеристики
 			return v.ConcreteValue.Value.ToString("0.###########", CultureInfo.InvariantCulture);
 		}
 		
-		public static string ToMultiEditString(IEnumerable<КоличественныеЗначенияParser.Result> parsed)
+		public static string ToMultiEditString(this IEnumerable<КоличественныеЗначенияParser.Result> parsed)
 		{
 			return string.Join("; ", parsed.Select(x => ToEditString(x)));
 		}

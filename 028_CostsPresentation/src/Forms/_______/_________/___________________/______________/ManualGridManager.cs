@@ -48,7 +48,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             _vmList.AllowRemove = true;
             _gridViewManual.GridControl.DataSource = _vmList;
             GridViewTools.AddУдалитьCommand(_gridViewManual, barButtonItemDelete);
-            GridViewTools.AddДобавитьКопиюCommand(_gridViewManual, barButtonItemДобавитьКопию, CopyVm);
+            GridViewTools.AddДобавитьКопиюCommand<ХарактеристикаОбъектаЗакупкиManualVM>(_gridViewManual, barButtonItemДобавитьКопию, CopyVm);
 
             _gridViewManual.RowUpdated += (s, e) =>
             {

@@ -29,7 +29,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             EnrichVm(value);
             _view.Set.Value = value;
 
-            var r = _view.ShowModal(modal: false) == DialogResult.OK;
+            var r = _view.ShowModal(false) == DialogResult.OK;
             // A result is handed back only on OK; otherwise it is null.
             @out = r ? _view.Set.Value : null;
 
@@ -52,7 +52,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
                 return;
 
             var tempXars = ктру.Характеристики
-                .Select(x=> x.ToХарактеристикаОбъектаЗакупки(ХарактеристикаКТРУЭлементСправочникаConverter.CopyValuesMode.NotAtAll))
+                .Select(x=> ХарактеристикаКТРУЭлементСправочникаConverter.ToХарактеристикаОбъектаЗакупки(x, ХарактеристикаКТРУЭлементСправочникаConverter.CopyValuesMode.NotAtAll))
                 .ToArray();
 
             // Matching is by Code; values the user already has are kept, only null attributes are

@@ -15,7 +15,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             return text.Replace(";", ";;");
         }
 
-        internal static bool HasEscapedSymbols(string text)
+        internal static bool HasEscapedSymbols(this string text)
         {
             return text?.Contains(";;") ?? false;
         }
@@ -32,7 +32,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
         /// Returns trimmed, distinct, non-blank values; "a;;b; c" gives ["a;b", "c"]. Null or blank
         /// input gives an empty sequence.
         /// </summary>
-        internal static IEnumerable<string> SplitAndUnescape(string text)
+        internal static IEnumerable<string> SplitAndUnescape(this string text)
         {
             if (string.IsNullOrWhiteSpace(text))
             {
@@ -79,7 +79,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
         /// Inverse of SplitAndUnescape for values without leading or trailing spaces; the space
         /// after each separator is removed again by Trim on the way back.
         /// </summary>
-        internal static string EscapeAndPrint(IEnumerable<string> качественныеЗначения)
+        internal static string EscapeAndPrint(this IEnumerable<string> качественныеЗначения)
         {
             return string.Join("; ", качественныеЗначения.Select(x => EscapeSymbols(x)));
         }
