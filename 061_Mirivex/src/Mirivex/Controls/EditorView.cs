@@ -128,6 +128,6 @@ namespace Mirivex.Controls
         event EventHandler Mirivex.UICommon.IView.Shown { add { Shown += value; } remove { Shown -= value; } }
         event System.Windows.Forms.FormClosingEventHandler Mirivex.UICommon.IView.FormClosing { add { FormClosing += value; } remove { FormClosing -= value; } }
 
-        private OkCancelControl okCancelControl;
+        protected OkCancelControl okCancelControl;
     }
 }

@@ -30,6 +30,12 @@ namespace Mirivex.Controls
             get { return okButton.Enabled; }
             set { okButton.Enabled = value; }
         }
+
+        public bool OkButtonVisible
+        {
+            get { return okButton.Visible; }
+            set { okButton.Visible = value; }
+        }
         #endregion
 
         #region Constructors
