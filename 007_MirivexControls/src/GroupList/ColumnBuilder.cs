@@ -385,6 +385,14 @@ namespace Mirivex.Controls.GroupList
 			return this;
 		}
 
+		/// <summary>
+		///     Shows or hides the last column by default.
+		/// </summary>
+		public ColumnBuilder<T> SetVisibility(bool visible) {
+			_lastColumn.IsVisible = visible;
+			return this;
+		}
+
 		public ColumnBuilder<T> UsedMemberName(string name) {
 			// The list is created on first use, and repeated calls append to it, duplicates
 			// included.

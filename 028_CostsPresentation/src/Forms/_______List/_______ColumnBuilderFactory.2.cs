@@ -122,7 +122,6 @@ namespace Costs.Presentation.Forms.ЗакупкаList
 				.Исполнение__ДатаПолнойОплаты().SetVisibility(false).HideByDefault()
 				.Исполнение__ПениИШтрафы().SetVisibility(false).HideByDefault()
 				.Исполнение__RemainsPayMent().SetVisibility(false).HideByDefault()
-				.SetCrossChildrenCheck()
 				.Bool("Контракт закрыт в ЕИС", x => x.Контракт_закрыт_на_сайте_госзакупок)
 				.Enum("Статус поставщика в контракте", x => x.СтатусПоставщика).HideByDefault()
 				);
