@@ -12,7 +12,6 @@ using Costs.Domain;
 using Costs.Domain.ПГ;
 using Mirivex.UICommon;
 using Costs.Presentation.UIMappings;
-using Class = Costs.Decree.Dictionary.Class;
 
 namespace Costs.Presentation.View.Controls
 {

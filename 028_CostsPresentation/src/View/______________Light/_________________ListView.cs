@@ -13,6 +13,7 @@ using Costs.Domain.Закупки;
 using Costs.Domain;
 using Mirivex.Clr;
 using Mirivex.UICommon;
+using Costs.Presentation.View.ВводИсполнения.Альтернативный;
 
 namespace Costs.Presentation.View.ВводИсполненияLight
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using JetBrains.Annotations;
 using Mirivex.Clr;
+using Costs.Presentation.View.ВводИсполненияLight;
 
 namespace Costs.Presentation.View.ВводИсполнения.Альтернативный
 {
