@@ -37,7 +37,7 @@ namespace Costs.Presentation.View
             mirivexGroupList1.ShowColumnsSection = true;
 
             // A missing supplier shows an empty manager name. A missing method shows
-            // Закон.Ни_один, and the cast gives both branches the type Enum. The bid count is
+            // Закон.НеУказан, and the cast gives both branches the type Enum. The bid count is
             // summed when rows are grouped and cannot be filtered on.
             var gridColumnBuilder =
             new ColumnBuilder<ЗаявкаDTO>()
@@ -57,7 +57,7 @@ namespace Costs.Presentation.View
                 .String("Примечание", x => x.Примечание)
                 .Enum("Статус заявки", x => x.СтатусЗаявки)
                 .Object("Способ закупки", x => x.СпособЗакупки)
-                .Enum("Закон", x => x.СпособЗакупки == null ? (Enum)Закон.Ни_один : x.СпособЗакупки.Закон).HideByDefault()
+                .Enum("Закон", x => x.СпособЗакупки == null ? (Enum)Закон.НеУказан : x.СпособЗакупки.Закон).HideByDefault()
                 .Int("Количество заявок", x => x.Количество).SumAggregator().NoFilter()
                 .Enum("Происхождение товаров и услуг", x => x.ПроисхождениеТоваровУслуг)
                 ;

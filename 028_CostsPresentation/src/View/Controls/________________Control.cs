@@ -47,7 +47,7 @@ namespace Costs.Presentation.View.Controls
 			                                              	}
 			                                              };
 
-			классификаторКодаSwitchControl1.КлассификаторКодаDataSource.Value = Costs.Domain.КлассификаторКода.Название100;
+			классификаторКодаSwitchControl1.КлассификаторКодаDataSource.Value = Costs.Domain.КлассификаторКода.Unknown;
 
 			Наименование = new StringDataSourceEx(textEditНаименование);
 			РегионыDataSource = new CheckedComboDataSource<РегионКЛАДР>(checkedComboBoxEditРегионы);

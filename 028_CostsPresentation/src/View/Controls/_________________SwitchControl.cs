@@ -94,15 +94,15 @@ namespace Costs.Presentation.View.Controls
         public КлассификаторКодаSwitchControl()
         {
             InitializeComponent();
-            // ОКПД2 is keyed by КлассификаторКода.Неизвестный, which is also the initial
+            // ОКПД2 is keyed by КлассификаторКода.ОКПД2, which is also the initial
             // selection, so a new control starts on the ОКПД2 row. Any other enum value, such as
             // ОДИОД, leaves no row active.
             _radioGroupsMappingDataSource = new RadioGroupsMappingDataSource<КлассификаторКода>(new Dictionary<КлассификаторКода, RadioButton>
             {
-                { КлассификаторКода.Неизвестный, rbOkpd2 },
+                { КлассификаторКода.ОКПД2, rbOkpd2 },
                 { КлассификаторКода.КТРУ, rbKtru },
 
-            }, КлассификаторКода.Неизвестный);
+            }, КлассификаторКода.ОКПД2);
 
             // This handler must run before the next one. It clears the inactive row first, so the
             // re-fired notifications below report the value after the switch.
@@ -150,12 +150,12 @@ namespace Costs.Presentation.View.Controls
         {
             switch(e.КлассификаторType)
             {
-                case КлассификаторTypeEnum.Ктру:
+                case КлассификаторTypeEnum.ПоискКтру:
                     КлассификаторКодаDataSource.Value = КлассификаторКода.КТРУ;
                     классификаторSelectSingleControlKtru.StartLookup(e.Code);
                     break;
                 case КлассификаторTypeEnum.Окпд2:
-                    КлассификаторКодаDataSource.Value = КлассификаторКода.Неизвестный;
+                    КлассификаторКодаDataSource.Value = КлассификаторКода.ОКПД2;
                     классификаторSelectSingleControlOkpd2.StartLookup(e.Code);
                     break;
             }
@@ -170,7 +170,7 @@ namespace Costs.Presentation.View.Controls
         {
             if (_radioGroupsMappingDataSource.Value == КлассификаторКода.КТРУ)
                 layoutControlItemKtruMedIconLabel.SetVisible(visible);
-            else if (_radioGroupsMappingDataSource.Value == КлассификаторКода.Неизвестный)
+            else if (_radioGroupsMappingDataSource.Value == КлассификаторКода.ОКПД2)
                 layoutControlItemOkpd2MedIconLabel.SetVisible(visible);
             else
             {
@@ -201,14 +201,14 @@ namespace Costs.Presentation.View.Controls
 
             switch (КлассификаторКодаDataSource.Value)
             {
-                case КлассификаторКода.Неизвестный:
+                case КлассификаторКода.ОКПД2:
                     return _окпд2Service.Actual.GetЭлемент(s);
                 case КлассификаторКода.КТРУ:
                     КТРУ ктру = FindКтру(s);
                     // A КТРУ that is not found, or found without a code, becomes an element
                     // carrying the typed code and an empty description, so the typed text is kept.
                     return ктру?.Код == null ? (IЭлементСправочника)new ЭлементКлассификатора(s, "") : ктру;
-                case КлассификаторКода.ОДИОД:
+                case КлассификаторКода.Unknown:
                 default:
                     return new ЭлементКлассификатора(s, @"???");
             }
@@ -231,7 +231,7 @@ namespace Costs.Presentation.View.Controls
                 return;
 
             var value = _radioGroupsMappingDataSource.Value;
-            var isOkpd2 = value == КлассификаторКода.Неизвестный;
+            var isOkpd2 = value == КлассификаторКода.ОКПД2;
             var isKtru = value == КлассификаторКода.КТРУ;
 
             // The group is forced visible on every valid switch.
@@ -343,7 +343,7 @@ namespace Costs.Presentation.View.Controls
 
             switch (КлассификаторКодаDataSource.Value)
             {
-                case КлассификаторКода.Неизвестный:
+                case КлассификаторКода.ОКПД2:
                     return классификаторSelectSingleControlOkpd2;
                 case КлассификаторКода.КТРУ:
                     return классификаторSelectSingleControlKtru;

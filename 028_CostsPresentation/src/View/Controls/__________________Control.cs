@@ -103,7 +103,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
             РазмерОбеспечения.BindVallueSetAndValueChange(ПересчитатьРасчетнуюСумму);
 
             ПорядокВнесенияДенежныхСредств = new AutoCompleteStringDataSource(порядокВнесенияСредствMemoEdit);
-            ТипРазмераОбеспечения = new EnumDataSource<Costs.Domain.Закупки.ТипРазмераОбеспечения>(типРазмераОбеспеченияCombo, Costs.Domain.Закупки.ТипРазмераОбеспечения.Процент)
+            ТипРазмераОбеспечения = new EnumDataSource<Costs.Domain.Закупки.ТипРазмераОбеспечения>(типРазмераОбеспеченияCombo, Costs.Domain.Закупки.ТипРазмераОбеспечения.Проценты)
                 .NotNull();
 
             // ValueChanged converts the value and recalculates the range. ValueSet only refreshes
@@ -331,7 +331,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
 
 			if (ВидОбеспеченияЗакупки == ВидОбеспечения.ОбеспечениеЗаявок)//применимо только для обеспечения заявок
 			{
-				if(ТипРазмещенияЗаявки == ТипРазмещения.НеопределенныйПорядок || ТипРазмещенияЗаявки == ТипРазмещения.ЭлектронныйАукцион)
+				if(ТипРазмещенияЗаявки == ТипРазмещения.НеУказан || ТипРазмещенияЗаявки == ТипРазмещения.Аукцион)
 				{
 					// A missing publication date is handled by the pre-July-2018 bid rules.
 					if (!ДатаПубликацииЗаявки.HasValue || ДатаПубликацииЗаявки.Value < new DateTime(2018, 7, 1))
@@ -346,7 +346,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
 			}
 			else if (ВидОбеспеченияЗакупки == ВидОбеспечения.ОбеспечениеИсполнения)//применимо только для обеспечения исполнения контракта
 			{
-				if (ТипРазмещенияЗаявки == ТипРазмещения.НеопределенныйПорядок || ТипРазмещенияЗаявки == ТипРазмещения.ЭлектронныйАукцион)
+				if (ТипРазмещенияЗаявки == ТипРазмещения.НеУказан || ТипРазмещенияЗаявки == ТипРазмещения.Аукцион)
 				{
 					// A missing publication date falls under the post-July-2020 performance rules,
 					// which is the opposite default from the bid branch above.
@@ -422,7 +422,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
 			if (!initialized) return;
 
             // A null СуммаПоСпецификациям makes this false, so the preference checks below decide.
-            if (СуммаПоСпецификациям <= miniumumSumma && ТипРазмещенияЗаявки == ТипРазмещения.НеопределенныйПорядок)
+            if (СуммаПоСпецификациям <= miniumumSumma && ТипРазмещенияЗаявки == ТипРазмещения.НеУказан)
             {
                 SetДопустимыйДиапазонLabel(true, 1, null, "(ч. 14 ст. 44 закона 44-ФЗ)", "ч.14 ст.44 44-ФЗ ДО Июля18");
 
@@ -493,7 +493,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
 			string ссылка = iнссpresenter.GetUrl(bookmark)?.ToString();
 
 			// The range is shown only under 44-ФЗ, whatever the branch requested.
-			bool visible = видимость && Закон == Закон._44_ФЗ;
+			bool visible = видимость && Закон == Закон.ФЗ_44;
 
 			layoutControlItemДопустимыйДиапазон.SetVisible(visible);
 			if (!visible)
@@ -569,14 +569,14 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
             if (размерОбеспечения != null && размерОбеспечения != 0 && размерНмцк != null)
             {
                 decimal result = размерОбеспечения.Value;
-                if (ТипРазмераОбеспечения.Value == Costs.Domain.Закупки.ТипРазмераОбеспечения.Процент)
+                if (ТипРазмераОбеспечения.Value == Costs.Domain.Закупки.ТипРазмераОбеспечения.Проценты)
                 {
                     if (размерНмцк != null && размерНмцк != 0 && предыдущийТипРазмераОбеспечения == Costs.Domain.Закупки.ТипРазмераОбеспечения.Рубли)
                     {
                         result = Math.Round(размерОбеспечения.Value * 100 / размерНмцк.Value, 2, MidpointRounding.AwayFromZero);
                     }
                 }
-                else if (ТипРазмераОбеспечения.Value == Costs.Domain.Закупки.ТипРазмераОбеспечения.Рубли && предыдущийТипРазмераОбеспечения == Costs.Domain.Закупки.ТипРазмераОбеспечения.Процент)
+                else if (ТипРазмераОбеспечения.Value == Costs.Domain.Закупки.ТипРазмераОбеспечения.Рубли && предыдущийТипРазмераОбеспечения == Costs.Domain.Закупки.ТипРазмераОбеспечения.Проценты)
                 {
                     result = Math.Round(размерНмцк.Value * размерОбеспечения.Value / 100, 2, MidpointRounding.AwayFromZero);
                 }
@@ -608,7 +608,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
         {
             // The computed amount is shown only for a positive percent value with a positive НМЦК.
             // In ruble mode the entered value already is the amount.
-            bool visible = (размерНмцк != null && размерНмцк > 0) && РазмерОбеспечения.IsValid && РазмерОбеспечения.Value > 0 && ТипРазмераОбеспечения.IsValid && ТипРазмераОбеспечения.Value == Costs.Domain.Закупки.ТипРазмераОбеспечения.Процент;
+            bool visible = (размерНмцк != null && размерНмцк > 0) && РазмерОбеспечения.IsValid && РазмерОбеспечения.Value > 0 && ТипРазмераОбеспечения.IsValid && ТипРазмераОбеспечения.Value == Costs.Domain.Закупки.ТипРазмераОбеспечения.Проценты;
 
             layoutControlItemРасчетнаяСумма.SetVisible(visible);
             if (!visible)

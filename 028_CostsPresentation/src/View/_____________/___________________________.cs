@@ -80,7 +80,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
             основаниеDataSource.SetVisibilityInfo(() => основаниеДляИсправленияСведенийControlItem.Visibility == LayoutVisibility.Always);
             ОснованиеДляИсправленияСведений = основаниеDataSource.NotNull();
             var причинаИзмененияDataSource = new EnumDataSource<Domain.Закупки.ПричинаИзмененияУсловийКонтракта>(причинаИзмененияComboBox,
-                    Domain.Закупки.ПричинаИзмененияУсловийКонтракта.ПривестиВСоответствиеПоСуду,
+                    Domain.Закупки.ПричинаИзмененияУсловийКонтракта.ИзменениеУсловийКонтрактаНаОснованииРешенияСуда,
                     false,
                     null,
                     КодПричиныИзмененияКонтрактаMapper.ContainsActual);
@@ -96,7 +96,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
             // after ОтправкаИсправленияСведенийКонтракта only ИсправлениеСведенийActivator is
             // true.
             ИзменениеУсловийКонтрактаActivator =
-                new DataSourceValueObserver<ТипИзмененияКонтракта>(ТипИзменений, ТипИзмененияКонтракта.ИзменениеКонтракта);
+                new DataSourceValueObserver<ТипИзмененияКонтракта>(ТипИзменений, ТипИзмененияКонтракта.ИзменениеУсловийКонтракта);
             ИсправлениеСведенийActivator =
                 new DataSourceValueObserver<ТипИзмененияКонтракта>(ТипИзменений, ТипИзмененияКонтракта.ИсправлениеСведений);
 
@@ -193,7 +193,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
                     // Swapping the two calls would leave both parts visible.
                     ShowChangesControl(true);
                     SetИзменениеКонтрактаView();
-                    ТипИзменений.Value = ТипИзмененияКонтракта.ИзменениеКонтракта;
+                    ТипИзменений.Value = ТипИзмененияКонтракта.ИзменениеУсловийКонтракта;
                     break;
                 case КонтрактSendTypeEnum.ОтправкаИсправленияСведенийКонтракта:
                     ShowChangesControl(true);

@@ -311,7 +311,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
 				})
 				.Where(x => x != null)
 				.ToList()
-				.Where(x => x.ТипОбъектаЗакупки == ТипОбъектаЗакупки.ТТ_РФ && x.Страны.Count == 1)
+				.Where(x => x.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар && x.Страны.Count == 1)
 				.Any();
 
 			if (closedImportedСпеки)

@@ -119,7 +119,7 @@ namespace Costs.Presentation.View.ВводИсполненияLight
             /// Same rule as ОстатокКоличества, applied to money: contract sum minus amount already
             /// delivered minus this entry.
             /// </summary>
-            public decimal? ОстатокСуммы => СпецификацияКонтракта.Сумма - Контракт.ПоставленоНаСумму(СпецификацияКонтракта, null) - (Сумма ?? 0);
+            public decimal? ОстатокСуммы => СпецификацияКонтракта.Сумма - Контракт.СуммаПоставленогоТовара(СпецификацияКонтракта, null) - (Сумма ?? 0);
         }
 
         private void repositoryItemCheckEdit_CheckedChanged(object sender, EventArgs e)

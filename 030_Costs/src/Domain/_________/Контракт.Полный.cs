@@ -475,6 +475,19 @@ namespace Costs.Domain.Контракты
 			return GetДокументыОПоставке().Where(x => x.ОбъемыПоСпецификациям != null).Sum(x => x.ПоставленоНаСумму(спецификация));
 		}
 
+		/// <summary>
+		/// As above, leaving out one delivery document (the one being entered); null leaves out none.
+		/// </summary>
+		public virtual decimal КоличествоПоставленогоТовара(СпецификацияКонтракта спецификация, ДокументОПоставке кромеДокумента)
+		{
+			return GetДокументыОПоставке().Where(x => x != кромеДокумента && x.ОбъемыПоСпецификациям != null).Sum(x => x.ПоставленоКоличество(спецификация));
+		}
+
+		public virtual decimal СуммаПоставленогоТовара(СпецификацияКонтракта спецификация, ДокументОПоставке кромеДокумента)
+		{
+			return GetДокументыОПоставке().Where(x => x != кромеДокумента && x.ОбъемыПоСпецификациям != null).Sum(x => x.ПоставленоНаСумму(спецификация));
+		}
+
 		public virtual decimal ПоставленоНаСумму
 		{
 			get { return GetДокументыОПоставке().Sum(x => x.RoundedПоставленоНаСумму() ?? decimal.Zero); }
