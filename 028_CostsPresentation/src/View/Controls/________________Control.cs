@@ -98,7 +98,7 @@ namespace Costs.Presentation.View.Controls
 			var selectedContracts = selectedReestrs.Select(x => x.ContractRegNum).ToList();
 			//Отключаем возможность выбора тех контрактов, которые уже выбраны
 			var forDisabled = allReestrs.Except(selectedReestrs).Where(x => selectedContracts.Contains(x.ContractRegNum)).Union(СписокИзРанееВыбранныхКонтрактов()).ToList();
-			gridView.SetDisabledItems(x => forDisabled.Contains(x));
+			gridView.SetDisabledItems<SupplyRecordBase>(x => forDisabled.Contains(x));
 		}
 
 		private List<string> ранееВыбранныеКонтракты = new List<string>();
@@ -112,7 +112,7 @@ namespace Costs.Presentation.View.Controls
 		private void DisableРанееВыбранныеКонтракты()
 		{
 			var rowsForDisabled = СписокИзРанееВыбранныхКонтрактов();
-			gridView.SetDisabledItems(x => rowsForDisabled.Contains(x));
+			gridView.SetDisabledItems<SupplyRecordBase>(x => rowsForDisabled.Contains(x));
 		}
 
 		private List<SupplyRecordBase> СписокИзРанееВыбранныхКонтрактов()

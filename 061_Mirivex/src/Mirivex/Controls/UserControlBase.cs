@@ -35,9 +35,16 @@ namespace Mirivex.Controls {
 			remove { IXtraResizableControlChanged -= value; }
 		}
 
-		Size IXtraResizableControl.MinSize => MinSizeForLayoutControl();
+		/// <summary>
+		/// When false the control reports no size limits to the layout control (it is sized like any
+		/// other control there); true by default.
+		/// </summary>
+		[DefaultValue(true)]
+		public bool EnableIXtraResizeableControlInterfaceProxy { get; set; } = true;
 
-		Size IXtraResizableControl.MaxSize => MaxSizeForLayoutControl();
+		Size IXtraResizableControl.MinSize => EnableIXtraResizeableControlInterfaceProxy ? MinSizeForLayoutControl() : Size.Empty;
+
+		Size IXtraResizableControl.MaxSize => EnableIXtraResizeableControlInterfaceProxy ? MaxSizeForLayoutControl() : Size.Empty;
 
 		bool IXtraResizableControl.IsCaptionVisible => IsCaptionVisibleInLayoutControl();
 
