@@ -181,7 +181,7 @@ namespace Costs.Presentation.View.ListControls
                 .Object("Единица измерения", x => x.Element.ЕдиницаИзмерения)
                 .Object("Категория расходов", x => x.Element.КатегорияРасходов).ShowIf(moduleSettings.КатегорииРасходов).HideByDefault()
                 .String("ОКПД2/КТРУ", x => x.Element.ИспользуетсяКТРУ ? $"{x.Element.КТРУ}" : x.Element.ОКПД)
-                .Bool("Мед. изд.", x => x.Element.МедИзделие == ПризнакиМедицинскогоИзделия.Медизделие).HideByDefault()
+                .Bool("Мед. изд.", x => x.Element.МедИзделие == Costs.Domain.Контракты.МедИзделиеEnum.МедИзделие).HideByDefault()
                 .StringFunc("ОКПД2 (Описание)", x =>
                 {
                     // The description is looked up only when OKPD2 is in use; a code unknown to
