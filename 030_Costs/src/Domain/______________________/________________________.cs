@@ -103,6 +103,12 @@ namespace Costs.Domain.ЛекарственныеПрепараты
 		/// </summary>
 		public virtual ICollection<ЛекарствоИзГруппыВзаимозаменяемости> ЛекарстваИзГруппыВзаимозаменяемости { get; set; }
 
+		/// <summary>
+		/// The МНН codes of the group's drugs the user ticked; null while nothing was ticked (then the
+		/// whole group counts). Not stored.
+		/// </summary>
+		public virtual IList<string> ВыбранныеЛекарстваКодыМНН { get; set; }
+
 		public ГруппаВзаимозаменяемостиСЛекарствами() { }
 
 		public ГруппаВзаимозаменяемостиСЛекарствами(InterchangeableDrugsGroup interchangeableDrugsGroup)

@@ -436,7 +436,7 @@ namespace Costs.Presentation.View.Dictionary.ЛекарственныйПреп�
             {
                 gridView.Init(CreateЛекарственныйПрепаратExternalDictionaryColumnBuilder(_okeiService), 
                     (препарат => препарат?.Id ?? 0),
-                    Multiselect, allowKeyExpressions:false, canLookupDisplayPriority:false);
+                    Multiselect);
 
             }
             else
@@ -444,7 +444,7 @@ namespace Costs.Presentation.View.Dictionary.ЛекарственныйПреп�
 
                 gridView.Init(CreateЛекарственныйПрепаратБезТнColumnBuilder(_okeiService), 
                     (препарат => препарат?.Id ?? 0),
-                    Multiselect, allowKeyExpressions:false, canLookupDisplayPriority:false);
+                    Multiselect);
                 // The expand column is added only to the view without trade names, matching the
                 // rule that equivalents and trade names are not shown together.
                 if (IsCheckEditВыводЭквивалентовVisible())
@@ -606,6 +606,25 @@ namespace Costs.Presentation.View.Dictionary.ЛекарственныйПреп�
         public bool ShowSelection
         {
             set { ControlHelper.SetVisible(selectionPanel, value); }
+        }
+
+        /// <summary>
+        /// The columns without trade names, then the trade name and its registration data (holder,
+        /// maker and country, packaging).
+        /// </summary>
+        static ColumnBuilder<ЛекарственныйПрепаратDto> CreateЛекарственныйПрепаратExternalDictionaryColumnBuilder(
+            OkeiService okeiService)
+        {
+            return CreateЛекарственныйПрепаратБезТнColumnBuilder(okeiService)
+                .String("Торговое наименование", x => x.ТорговоеНаименование).Width(235)
+                .String("Код ТН", x => x.КодТН).HideByDefault()
+                .String("Номер рег. удостоверения", x => x.НомерРегУдостоверения)
+                .Date("Дата обновления рег. удостоверения", x => x.ДатаОбновленияРегУдостоверения).HideByDefault()
+                .String("Владелец рег. удостоверения", x => x.ВладелецРегУдостоверения).HideByDefault()
+                .String("Производитель", x => x.Производитель)
+                .Object("Страна производителя", x => x.СтранаПроизводителя).HideByDefault()
+                .String("Упаковка", x => x.НазваниеУпаковки).HideByDefault()
+                .String("Комплектность упаковки", x => x.КомплектностьУпаковки).HideByDefault();
         }
 
         static ColumnBuilder<ЛекарственныйПрепаратDto> CreateЛекарственныйПрепаратБезТнColumnBuilder(
