@@ -9,6 +9,7 @@ using Costs.Presentation.Presenters.Аналитика;
 using Mirivex.Presentation;
 using Mirivex.Controls;
 using Mirivex.Controls.Perspectives;
+using Mirivex.Controls.GroupList;
 
 namespace Costs.Presentation.View
 {
@@ -45,6 +46,52 @@ namespace Costs.Presentation.View
         public void InitColumns() => InitMirivexGroupList(moduleSettings);
 
         public void AddОплатаDTO(RecordDto record) => mirivexGroupList1.AddItem(record);
+
+        /// <summary>
+        /// The payment analysis in the grouping list: the plan at each stage (plan-schedule position,
+        /// notice, contract), the payments made and what remains, summed when grouped, by budget
+        /// classification, purchase, period and contract; the department and responsible-person columns
+        /// follow the module settings. A row opens its purchase.
+        /// </summary>
+        private void InitMirivexGroupList(IModuleSettings settings)
+        {
+            mirivexGroupList1.OlapMode = true;
+            mirivexGroupList1.ShowColumnsSection = true;
+
+            var columns = new ColumnBuilder<RecordDto>()
+                .DecimalSumm("План оплат по позиции ПГ", x => x.ПланОплаты_ПозицияПГ, "{0:#,0.00}")
+                .DecimalSumm("План оплат по извещению", x => x.ПланОплаты_Извещение, "{0:#,0.00}")
+                .DecimalSumm("План оплат по контракту", x => x.ПланОплаты_Контракт, "{0:#,0.00}")
+                .DecimalSumm("Фактически оплачено", x => x.ФактОплаты, "{0:#,0.00}")
+                .DecimalSumm("Оплачено за предыдущие периоды", x => x.ВсегоОплаченоЗаПредыдущиеПериоды, "{0:#,0.00}").HideByDefault()
+                .DecimalSumm("Всего надо оплатить по контракту", x => x.ВсегоНадоОплатитьПоКонтракту, "{0:#,0.00}").HideByDefault()
+                .DecimalSumm("Осталось оплатить в текущем периоде", x => x.ОсталосьОплатитьВТекущемПериоде, "{0:#,0.00}")
+                .String("КБК", x => x.КБК != null ? x.КБК.Код : null)
+                .String("Вид расхода", x => x.КБК != null ? x.КБК.ВидРасхода : null).HideByDefault()
+                .Object("Статья", x => x.Статья).HideByDefault()
+                .Object("Источник финансирования", x => x.ИсточникФинансирования).HideByDefault()
+                .Object("Закупка", x => x.Закупка)
+                .Object("Позиция плана-графика", x => x.ПозицияПланГрафика).HideByDefault()
+                .Int("Год", x => x.Год)
+                .Object("Месяц", x => x.Месяц).HideByDefault()
+                .Int("Оплата из бюджета", x => x.ОплатаИзБюджета).HideByDefault()
+                .Object("Подразделение", x => x.Подразделение).ShowIf(settings.Подразделения).HideByDefault()
+                .Object("Заказчик", x => x.Заказчик).HideByDefault()
+                .Object("Способ закупки", x => x.СпособЗакупки).HideByDefault()
+                .Object("Поставщик", x => x.Поставщик)
+                .String("ИНН поставщика", x => x.ИННПоставщика).HideByDefault()
+                .String("Номер контракта", x => x.НомерДоговора).HideByDefault()
+                .Date("Дата заключения контракта", x => x.ДатаЗаключенияКонтракта).HideByDefault()
+                .String("Реестровый номер закупки", x => x.РеестровыйНомерЗакупки).HideByDefault()
+                .String("Реестровый номер контракта", x => x.РеестровыйНомерКонтракта).HideByDefault()
+                .Object("Ответственное лицо", x => x.ОтветственноеЛицо).ShowIf(settings.ОтветственноеЛицо).HideByDefault()
+                .String("Основание закупки у единственного поставщика", x => x.ОснованиеУЕП).HideByDefault()
+                .Date("Дата документа", x => x.ДатаДокумента).HideByDefault()
+                .String("Номер документа", x => x.НомерДокумента).HideByDefault()
+                .String("Примечание", x => x.Примечание).HideByDefault();
+
+            mirivexGroupList1.Init(columns, (x, y) => (x.Закупка?.Id ?? 0).CompareTo(y.Закупка?.Id ?? 0), item => item.Закупка?.Id ?? 0);
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -58,7 +58,7 @@ namespace Costs.Presentation.View
                 .Enum("Статус заявки", x => x.СтатусЗаявки)
                 .Object("Способ закупки", x => x.СпособЗакупки)
                 .Enum("Закон", x => x.СпособЗакупки == null ? (Enum)Закон.НеУказан : x.СпособЗакупки.Закон).HideByDefault()
-                .Int("Количество заявок", x => x.Количество).SumAggregator().NoFilter()
+                .Int("Количество заявок", x => x.Количество).SumAggregator().NoFilter
                 .Enum("Происхождение товаров и услуг", x => x.ПроисхождениеТоваровУслуг)
                 ;
 
