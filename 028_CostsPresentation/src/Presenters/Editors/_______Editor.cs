@@ -1114,7 +1114,7 @@ namespace Costs.Presentation.Presenters.Editors
             // Picks the first current, permanent method of the "not an application" type. If none
             // exists, the method stays null.
             return способЗакупкиService.GetAll()
-                .Where(x => x.ТипРазмещения == ТипРазмещения.НеЯвляетсяЗаявкой && x.Перманентный && x.Актуальный)
+                .Where(x => x.ТипРазмещения == ТипРазмещения.НеУказан && x.Перманентный && x.Актуальный)
                 .FirstOrDefault();
         }
 
@@ -1973,7 +1973,7 @@ namespace Costs.Presentation.Presenters.Editors
 
                     // refreshView is false because the view is rebuilt for the new method and date
                     // below, after the replace flags have been cleared.
-                    base.ReplaceInstance(закупка, refreshView: false);
+                    base.ReplaceInstance(закупка, isSaved: false);
                     // Raised by hand so the delivered/paid/refund totals are recalculated for the
                     // new execution data.
                     view.ИнформацияОбИсполнении.FireValueChanged();
@@ -2391,7 +2391,7 @@ namespace Costs.Presentation.Presenters.Editors
                 // version so the form matches what was stored.
                 if (exportParams.ИсполнениеInDbUpdated)
                 {
-                    ReplaceInstance(exportParams.Закупка, refreshView: true);
+                    ReplaceInstance(exportParams.Закупка, isSaved: true);
                 }
 
                 lastErrors = success ? Enumerable.Empty<string>() : new[] { "Не удалось выгрузить в ЕИС информацию об исполнении" };
@@ -2636,7 +2636,7 @@ namespace Costs.Presentation.Presenters.Editors
             {
                 case ВыгрузитьВЕисAction.Извещение:
                     var failsResult = отправкаИзвещенияController.ValidateОтправкаИзвещения(отправкаЗакупки.Закупка);
-                    var result = отправкаИзвещенияController.CheckResult(failsResult, checkResultOnly: false);
+                    var result = отправкаИзвещенияController.CheckResult(failsResult, showNoErrorInfo: false);
                     if (result)
                     {
                         отправкаИзвещенияController.PutUploadTaskToSendingQueue(отправкаЗакупки);
@@ -2688,7 +2688,7 @@ namespace Costs.Presentation.Presenters.Editors
 
             var failsResult = отправкаИзвещенияController.ValidateОтправкаИзмененияИзвещения(отправкаЗакупки.Закупка);
             var result =
-                отправкаИзвещенияController.CheckResult(failsResult, checkResultOnly: false);
+                отправкаИзвещенияController.CheckResult(failsResult, showNoErrorInfo: false);
             if (result)
             {
                 отправкаИзвещенияController.PutUploadTaskToSendingQueue(отправкаЗакупки);

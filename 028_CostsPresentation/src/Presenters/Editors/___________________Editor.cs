@@ -718,7 +718,7 @@ namespace Costs.Presentation.Presenters.Editors
 		{
 			if (!основаниеЗаключенияКонтрактаЕПProvider.IsValid)
 			{
-				return entity.ValidateForSave(способЗакупки);
+				return КлассификаторКодаValidationHelper.ValidateForSave(entity, способЗакупки);
 			}
 			return entity.Validate(способЗакупки, основаниеЗаключенияКонтрактаЕПProvider.Value);
 		}

@@ -456,7 +456,7 @@ namespace Costs.Presentation.Presenters.Editors
             // the general save rules apply.
             return основаниеЗаключенияКонтрактаЕПProvider.IsValid
                 ? entity.Validate(способЗакупки, основаниеЗаключенияКонтрактаЕПProvider.Value)
-                : entity.ValidateForSave(способЗакупки);
+                : КлассификаторКодаValidationHelper.ValidateForSave(entity, способЗакупки);
         }
 
         private ValidationResult ValidateОбъектЗакупки(СпецификацияКонтракта entity)

@@ -1670,6 +1670,11 @@ namespace Costs.Domain.Закупки
         public virtual bool ИсполнениеIsEmpty() => !(Контракт?.ИнформацияОбИсполнении?.Count > 0);
 
         /// <summary>
+        /// Отсутствует ли запрос цен у закупки
+        /// </summary>
+        public virtual bool ЗапросЦенIsEmpty() => ЗапросЦен == default(ЗапросЦен);
+
+        /// <summary>
         /// Проведена ли закупка
         /// </summary>
         /// <returns> </returns>

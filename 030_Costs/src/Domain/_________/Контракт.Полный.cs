@@ -703,6 +703,16 @@ namespace Costs.Domain.Контракты
 			}
 		}
 
+		/// <summary>
+		/// Execution status by the same rule as the cache: terminated, completed or in execution.
+		/// </summary>
+		public virtual СтатусИсполнения GetСтатусИсполнения()
+		{
+			return GetРасторжение() != null
+				? СтатусИсполнения.Прекращено
+				: GetИсполнениеЗавершено() == true ? СтатусИсполнения.Завершено : СтатусИсполнения.Исполнение;
+		}
+
 		public virtual void RecalculateCache()
 		{
 			var cache = КонтрактCache ?? (КонтрактCache = new КонтрактCache());

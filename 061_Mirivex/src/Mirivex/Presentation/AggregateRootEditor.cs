@@ -52,6 +52,14 @@ namespace Mirivex.Presentation
         public event EventHandler ViewShown;
         public event EventHandler ViewShownCanceled;
 
+        /// <summary>
+        /// With this set, OK saves and keeps the editor open on the stored entity instead of
+        /// closing it; NotifySaved is raised after such a save.
+        /// </summary>
+        protected bool DontCloseOnSave { get; set; }
+
+        protected event EventHandler NotifySaved;
+
         public AggregateRootEditor(
             IEditorView view,
             IUIMapper uiMapper,
@@ -76,6 +84,12 @@ namespace Mirivex.Presentation
                         }
                         if (TrySave(GetEntityFromUI()))
                         {
+                            if (DontCloseOnSave)
+                            {
+                                ReloadEntity();
+                                NotifySaved?.Invoke(this, EventArgs.Empty);
+                                return;
+                            }
                             // The flag tells the following FormClosing handler to let the form
                             // close without asking about unsaved changes.
                             savedAndExiting = true;

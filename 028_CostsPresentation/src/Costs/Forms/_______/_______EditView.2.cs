@@ -175,7 +175,7 @@ namespace Costs.Forms.Закупки {
 
 		static bool ContainsСпособЗакупки(IEnumerable<TreeNode<СпособЗакупки>> tree, СпособЗакупки способ) {
 			foreach (var node in tree) {
-				if (СпособЗакупки.AreEquivalent(node.Value, способ)) {
+				if (Costs.Domain.СпособЗакупки.AreEquivalent(node.Value, способ)) {
 					return true;
 				}
 				if (ContainsСпособЗакупки(node.Childs, способ)) {

@@ -54,7 +54,7 @@ namespace Costs.Forms.Закупки
         {
             // A set makes the per-value visibility check a hash lookup. Only current grounds for a
             // single-supplier contract are listed.
-            var основания = ЕдинственныйПоставщикHelper.АктуальныеОснованияЗаключенияКонтракта().ToHashSet();
+            var основания = Enumerable.ToHashSet(ЕдинственныйПоставщикHelper.АктуальныеОснованияЗаключенияКонтракта());
 
             основаниеЗаключенияКонтрактаЕПComboDataSourceEnum =
                 new EnumDataSource<ОснованиеЗаключенияКонтрактаЕП>(comboBoxEditОснование, false,
@@ -211,8 +211,8 @@ namespace Costs.Forms.Закупки
                     ui.GetOkeiService(),
                     ui.GetClassifikatorsRuOkeiService(),
                     ui.ServiceFactory.GetОкпд2Service(),
-                    () => ui.CreateОКПД2_КПЕС2008Presenter(filter: null),
-                    () => ui.CreateПоискКТРУPresenter(filter: null),
+                    () => ui.CreateОКПД2_КПЕС2008Presenter(),
+                    () => ui.CreateПоискКТРУPresenter(),
                     ui.ServiceFactory.GetПоискКТРУService(),
                     ui.GetMessageView(),
                     ui.ServiceFactory.GetКатегорияРасходовService(),
@@ -223,7 +223,7 @@ namespace Costs.Forms.Закупки
             
             извещениеControl1.GetСпецификацияЗакупкиListControl()
                 .Configure(_moduleSettings,
-                    this.НевозможноОпределитьКоличество.IsValValueObtainable,
+                    () => this.НевозможноОпределитьКоличество.IsValid && this.НевозможноОпределитьКоличество.Value,
                     СпособЗакупки,
                     ui.ServiceFactory.GetОкпд2Service());
 
@@ -495,7 +495,7 @@ namespace Costs.Forms.Закупки
                     // or the ground is not valid, CheckFileSize keeps the editor's own default.
                     if (способЗакупки.IsValid && способЗакупки.Value != null && основание.IsValid)
                     {
-                        uiEditor.CheckFileSize = !способЗакупки.Value.IsПрямойДоговор(основание.Value);
+                        uiEditor.CheckFileSize = !ЕдинственныйПоставщикHelper.IsПрямойДоговор(способЗакупки.Value, основание.Value);
                     }
                     uiEditor.FileControl.FileService = uIFactory.ServiceFactory.GetFileService();
                     return new ПрикрепленныйФайлModalEditorPresenter(uiEditor,

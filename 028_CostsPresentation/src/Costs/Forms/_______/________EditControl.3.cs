@@ -63,8 +63,8 @@ namespace Costs.Forms.Закупки {
             ДопСоглашенияWrapper.InnerDataSource = ui.GetДопСоглашениеPresenter(ДопСоглашенияWrapper.View);
 
             _спецификацииListPresenter = new СпецификацияКонтрактаListPresenter(спецификацияКонтрактаListControl1,
-                () => ui.CreateMultiСпецификацияКонтрактаPresenter(),
-                () => ui.CreateСпецификацияКонтрактаPresenter(),
+                () => ui.CreateСпецификацияКонтрактаMultiEditor(ui, закупкаProvider, this, способЗакупкиProvider, известнаТолькоМаксимальнаяЦенаКонтрактаValueProvider(), основаниеЗаключенияКонтрактаЕПProvider),
+                () => ui.CreateСпецификацияКонтрактаEditor(закупкаProvider, this, способЗакупкиProvider.Value, известнаТолькоМаксимальнаяЦенаКонтрактаValueProvider(), основаниеЗаключенияКонтрактаЕПProvider),
                 ui.CreateСпецификацияКонтрактаCustomizableImportFromExcelPresenter,
                 известнаТолькоМаксимальнаяЦенаКонтрактаValueProvider,
                 ui.GetПоискКТРУService(),
@@ -81,7 +81,7 @@ namespace Costs.Forms.Закупки {
             // value was null and the new one is not, the payment details go back to their
             // defaults.
             Спецификации.ValueChanged += (sender, args) => {
-                if (args.OldValue == null && args.NewValue != null)
+                if (args.OldValue == null && args.Value != null)
                     УниверсальныеПлатежныеРеквизитыВКонтракте.ResetToDefault();
 
                 // Before initialization the loaded price must not be overwritten by a sum of
@@ -92,7 +92,7 @@ namespace Costs.Forms.Закупки {
             // The payment-plan list enables its Mkp mode only when at least one item has
             // isИноеКоличство set. A null list turns the mode off.
             Спецификации.ValueChanged += (sender, args) => {
-                планОплатыКонтрактаListControl.IsMkpEnabled = args.NewValue != null && args.NewValue.Any(сп => сп.isИноеКоличство);
+                планОплатыКонтрактаListControl.IsMkpEnabled = args.Value != null && args.Value.Any(сп => сп.isИноеКоличство);
             };
             // Saving a payment plan resets the universal payment details to their defaults without
             // a full reset, passing false.
