@@ -115,6 +115,127 @@ namespace Costs.Forms.Закупки
         private bool _кодПоступленияПланОплатыКонтрактаAllowed;
 
         /// <summary>
+        /// Builds the form and the data sources over its controls. The presenter is attached later
+        /// by Init; the factory binds the remaining inner data sources after this constructor.
+        /// </summary>
+        public ЗакупкаEditView(IUIFactory ui, Costs.Infrastructure.Настройки.IModuleSettings moduleSettings,
+            Func<СпособыЗакупкиTreeMode, List<TreeNode<СпособЗакупки>>> способыЗакупкиTreeBuilder,
+            Func<ILookupView<Заказчик>, IView, ЗаказчикLookupEditDataSource> заказчикLookupControllerCreator,
+            IEventBus eventBus, Costs.Domain.ServerInteraction.PredefinedЗакупкаDtoFilter filter, bool упрощеннаяПанельКонтракта)
+        {
+            InitializeComponent();
+            _moduleSettings = moduleSettings;
+            this.способыЗакупкиTreeBuilder = способыЗакупкиTreeBuilder;
+            this.упрощеннаяПанельКонтракта = упрощеннаяПанельКонтракта;
+            fileService = ui.ServiceFactory.GetFileService();
+            filePresenterФайлы = new FilePresenter(new SaveFileDialog());
+            AutoCompleteControl = autoCompleteControl;
+
+            // Procurement method tree; a method missing from the current tree is embedded into it.
+            СпособЗакупки = new Costs.Presentation.Presenters.DataSources.СпособЗакупкиDataSource(способРазмещенияComboTreeBox, способыЗакупкиTreeBuilder(текущийСпособыЗакупкиTreeMode));
+            способРазмещенияComboTreeBox.TreeNodesEmbedder = GetСпособыЗакупкиTreeEmbedder;
+            СпособЗакупки.ValueChanged += СпособЗакупки_ValueChanged;
+
+            заказчикLookupDataSource = заказчикLookupControllerCreator(заказчикLookupControl, this);
+            ОтветственноеЛицо = new DataSourceWrapperBad<ОтветственноеЛицо, DXLookupControlОтветственноеЛицо>(ответственноеЛицоLookupControl);
+            InitОснованиеЗаключенияКонтрактаЕП();
+
+            _закупкаEntityOpenerProvider = new ЗакупкаEntityOpenerProvider(СпособЗакупки);
+            _извещениеViewNavigator = new LambdaViewNavigator(() => mainTabControl.SelectedTabPage = xtraTabPageИзвещение);
+            _контрактViewNavigator = new LambdaViewNavigator(() => mainTabControl.SelectedTabPage =
+                упрощеннаяПанельКонтракта ? контрактУпрощенныйTabPage : контрактTabPage);
+
+            // Stages of the purchase: each stage box shows its tab.
+            ЗакупкаПланируется = new CheckEditDataSource(этапЗакупкиControl.ПланируетсяCheckEdit);
+            ЗакупкаПроводится = new CheckEditDataSource(этапЗакупкиControl.ПроведенаCheckEdit);
+            ЗаключенКонтракт = new CheckEditDataSource(этапЗакупкиControl.КонтрактCheckEdit);
+            ЗакупкаОтменена = new CheckEditDataSource(этапЗакупкиControl.ОтменаCheckEdit);
+            ЭтапЗапросаЦен = new CheckEditDataSource(этапЗакупкиControl.ЗапросЦенCheckEdit);
+            ПланированиеTabVisibleValueSource = new PageVisibleDateSource(xtraTabPageИзвещение, этапЗакупкиControl.ПланируетсяCheckEdit);
+            ПроведениеTabVisibleValueSource = new PageVisibleDateSource(извещениеControl1.ПроведениеTabPage, этапЗакупкиControl.ПроведенаCheckEdit);
+            КонтрактTabVisibleValueSource = new PageVisibleDateSource(контрактTabPage, этапЗакупкиControl.КонтрактCheckEdit);
+            КонтрактУпрощенныйTabVisibleValueSource = new PageVisibleDateSource(контрактУпрощенныйTabPage, этапЗакупкиControl.КонтрактCheckEdit);
+            ЗапросЦенTabVisibleValueSource = new PageVisibleDateSource(запросЦенTabPage, этапЗакупкиControl.ЗапросЦенCheckEdit);
+            ((PageVisibleDateSource)(упрощеннаяПанельКонтракта ? КонтрактTabVisibleValueSource : КонтрактУпрощенныйTabVisibleValueSource)).Enabled = false;
+            ПланированиеTabVisibleValueSource.ValueChanged += PvdsПланирование_ValueChanged;
+            checkEdits = new[]
+            {
+                этапЗакупкиControl.ПланируетсяCheckEdit, этапЗакупкиControl.ПроведенаCheckEdit,
+                этапЗакупкиControl.КонтрактCheckEdit, этапЗакупкиControl.ЗапросЦенCheckEdit
+            };
+            AddCheckStateChanger();
+            этапЗакупкиControl.StateChanged += ЭтапЗакупкиControl_StateChanged;
+            этапЗакупкиControl.КонтрактCheckEdit.CheckStateChanged += (s, e) => UpdateИсполнениеTabVisibility();
+
+            ПланированиеЗакупкиWrapper = new DataSourceWrapper<ПланированиеЗакупки>();
+            ПроведениеЗакупкиWrapper = new DataSourceWrapper<ПроведениеЗакупки>();
+            ИнформацияОбИнтеграцииСОССWrapper = new DataSourceWrapperBad<ИнформацияОбИнтеграцииСООС, IИнформацияОбИнтеграцииСООСMappingView>(this);
+            ПользовательскиеУведомленияWrapper = new DataSourceWrapperBad<ICollection<ПользовательскоеУведомление>, IValueObjectListView<ПользовательскоеУведомление>>(пользовательскоеУведомлениеListControl);
+
+            // The notice control owns these fields.
+            ОКВЭДWrapper = извещениеControl1.ОКВЭДWrapper;
+            ЭлектронноТорговаяПлощадкаWrapper = извещениеControl1.ЭлектронноТорговаяПлощадкаWrapper;
+            Примечание = извещениеControl1.Примечание;
+            РазмещаетсяВЕдинойИнформационнойСистеме = извещениеControl1.РазмещаетсяВЕдинойИнформационнойСистеме;
+            СрокиПоставки = извещениеControl1.СрокиПоставки;
+            СрокИсполненияКонтракта = извещениеControl1.СрокИсполненияКонтракта;
+            ОбщественноеОбсуждениеОбязательно = извещениеControl1.ОбщественноеОбсуждениеОбязательно;
+            NewВозможностьОдностороннегоОтказа = извещениеControl1.NewВозможностьОдностороннегоОтказа;
+            НпаПоСтатье14Wrapper = new DataSourceWrapperBad<ICollection<НпаПоСтатье14ДляИзвещения>, IНпаПоСтатье14View>(извещениеControl1.ПреимуществаControl);
+            ПреимуществаТребованияЗапретыPresenter = new ПреимуществаТребованияЗапретыPresenter(извещениеControl1.ПреимуществаControl,
+                ui.CreateHccPresenter(), ui.ServiceFactory.GetСпособЗакупкиService(), new КодСпособаЗакупкиВЕисResolver(),
+                извещениеControl1.ДатаПубликации, СпособЗакупки);
+            преимуществаТребованияЗапретыWrapper = new DataSourceWrapper<ПреференцииИТребования>(ПреимуществаТребованияЗапретыPresenter);
+
+            // Values the form keeps without showing them.
+            ТипПланаГрафика = new DummyDataSource<ТипПланаГрафика>();
+            Статья15 = new DummyDataSource<ОссобенностиЗакупкиСтатья15?>();
+            СрокиПоставкиВДнях = new DummyDataSource<int?>();
+            ЦенаКонтрактаЭТП = new DummyDataSource<decimal?>();
+            ЦенаКонтрактаЭТПИзвещения = new DummyDataSource<decimal?>();
+            EisXmlId = new DummyDataSource<long?>();
+            EisContractGuid = new DummyDataSource<string>();
+            ПланированиеCache = new DummyDataSource<ПланированиеЗакупкиCache>();
+            ВремяПопыткиОтправкиВЕис = new DummyDataSource<DateTime?>();
+            ВремяПоследнегоСохраненияПриИмпортеИзЕисUtc = new DummyDataSource<DateTime?>();
+            ОтправлятьВнешнийНомерПозиции = new LambdaDataSource<bool>(() => barCheckItemОтправлятьВнешнийНомер.Checked,
+                v => barCheckItemОтправлятьВнешнийНомер.Checked = v);
+            ПриостановитьЗагрузку = new CheckEditDataSource(checkEditПриостановитьЗагрузку);
+
+            // Registry numbers on the EIS page, paired with the same fields of the info page.
+            _оЗакупкеMan = new ОЗакупкеDataSourceManager();
+            _оЗакупкеMan.SetЕисРеестровыйНомер(new StringDataSourceEx(реестровыйНомерTextBox));
+            _оЗакупкеMan.SetЕисРеестровыйНомерКонтракта(new StringDataSourceEx(реестровыйНомерКонтрактаTextEdit));
+            _оЗакупкеMan.SetЕисРеестровыйНомерПланаГрафикаЯвный(new StringDataSourceEx(textBoxНомерПГ), GetСвязьСПгVisible);
+            _оЗакупкеMan.SetЕисНомерПозицииВПланГрафике(new StringDataSourceEx(номерПозицииВПланГрафикеTextBox), GetСвязьСПгVisible);
+            _оЗакупкеMan.SetЕисНомерЗакупкиВРамкахППГ(new NullIntDataSource(номерВРамкахППГTextEdit), GetСвязьСПгVisible);
+            _оЗакупкеMan.SetЕисНомерЗакупкиВРамкахППЗ(new NullLongDataSource(textEditНомерВРамкахППЗ), GetСвязьСПзVisible);
+            _оЗакупкеMan.SetЕисИКЗ(new StringDataSourceEx(икзTextEdit), GetСвязьСПгVisible);
+            _оЗакупкеMan.SetЕисНомерПланаЗакупок(new StringDataSourceEx(textEditНомерПз), GetСвязьСПзVisible);
+
+            прикрепленныеФайлыPresenter = GetПрикрепленныеФайлыPresenter(ui, прикрепленныеФайлыListControl, СпособЗакупки, ОснованиеЗаключенияКонтрактаЕПValueSource);
+
+            if (упрощеннаяПанельКонтракта)
+                InitКонтрактУпрощенныйEditControl(ui);
+            else
+                InitКонтрактРасширенныйEditControl(ui);
+            SwitchсФормыПрямыхДоговоровMode(упрощеннаяПанельКонтракта);
+
+            отправкаНаООСControl.ВерсияНеПрошедшаяКонтрольChanged += ОтправкаНаООСControl_ВерсияНеПрошедшаяКонтрольChanged;
+            отправкаНаООСControl.ВыбранноеДействиеChanged += ОтправкаНаООСControl_ВыбранноеДействиеChanged;
+            PartsEventsBind();
+            Shown += ЗакупкаEditViewShown;
+
+            SetЗаказчикVisible(moduleSettings.Заказчики);
+            SetОтветственноеЛицоVisible(moduleSettings.ОтветственноеЛицо);
+
+            eventBus.SubscribeViewToEventBus<EntityChangedEventArgs<Заказчик>>(this, this);
+            eventBus.SubscribeViewToEventBus<SomeEntityDeletedEvent<ПлатежныеРеквизитыЗаказчика>>(this, this);
+            eventBus.SubscribeViewToEventBus<EntityChangedEventArgs<ПлатежныеРеквизитыЗаказчика>>(this, this);
+            eventBus.SubscribeViewToEventBus<ValidationInfoRowEvent>(this, this);
+        }
+
+        /// <summary>
         /// This is the designer's component container. Components added to it are disposed together
         /// with the form.
         /// </summary>
