@@ -156,7 +156,6 @@ namespace Costs.Forms.Закупки
             КонтрактTabVisibleValueSource = new PageVisibleDateSource(контрактTabPage, этапЗакупкиControl.КонтрактCheckEdit);
             КонтрактУпрощенныйTabVisibleValueSource = new PageVisibleDateSource(контрактУпрощенныйTabPage, этапЗакупкиControl.КонтрактCheckEdit);
             ЗапросЦенTabVisibleValueSource = new PageVisibleDateSource(запросЦенTabPage, этапЗакупкиControl.ЗапросЦенCheckEdit);
-            ((PageVisibleDateSource)(упрощеннаяПанельКонтракта ? КонтрактTabVisibleValueSource : КонтрактУпрощенныйTabVisibleValueSource)).Enabled = false;
             ПланированиеTabVisibleValueSource.ValueChanged += PvdsПланирование_ValueChanged;
             checkEdits = new[]
             {
@@ -225,6 +224,9 @@ namespace Costs.Forms.Закупки
             отправкаНаООСControl.ВыбранноеДействиеChanged += ОтправкаНаООСControl_ВыбранноеДействиеChanged;
             PartsEventsBind();
             Shown += ЗакупкаEditViewShown;
+            simpleButtonSaveЗакупка.Click += (s, e) => FireOkClicked();
+            simpleButtonЗакрыть.Click += (s, e) => FireCancelClicked();
+            simpleButtonПроверить.Click += validateButton_Click;
 
             SetЗаказчикVisible(moduleSettings.Заказчики);
             SetОтветственноеЛицоVisible(moduleSettings.ОтветственноеЛицо);
