@@ -232,6 +232,7 @@ namespace Costs.Forms.Закупки
             SetОтветственноеЛицоVisible(moduleSettings.ОтветственноеЛицо);
 
             eventBus.SubscribeViewToEventBus<EntityChangedEventArgs<Заказчик>>(this, this);
+            eventBus.SubscribeViewToEventBus<EntityChangedEventArgs<Поставщик>>(this, this);
             eventBus.SubscribeViewToEventBus<SomeEntityDeletedEvent<ПлатежныеРеквизитыЗаказчика>>(this, this);
             eventBus.SubscribeViewToEventBus<EntityChangedEventArgs<ПлатежныеРеквизитыЗаказчика>>(this, this);
             eventBus.SubscribeViewToEventBus<ValidationInfoRowEvent>(this, this);
