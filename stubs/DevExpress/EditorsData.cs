@@ -199,6 +199,7 @@ namespace DevExpress.XtraEditors
         public bool DoValidate(PopupCloseMode mode) => DoValidate();
         public void SendKey(object message, KeyPressEventArgs e) { OnKeyPress(e); }
         public void SendMouse(MouseEventArgs e) { }
+        public void SendMouse(Point p, MouseButtons button) => SendMouse(new MouseEventArgs(button, 1, p.X, p.Y, 0));
         public virtual void ClosePopup() { }
         public virtual void CancelPopup() { }
         public void RefreshEditValue() => UpdateInner();

@@ -504,7 +504,7 @@ namespace DevExpress.XtraEditors.Repository
         public override Drawing.BaseEditPainter CreatePainter() => new Drawing.CheckEditPainter();
         public override ViewInfo.BaseEditViewInfo CreateViewInfo() => new ViewInfo.CheckEditViewInfo(this);
     }
-    public class CheckEditImageOptions { public Image ImageChecked { get; set; } public Image ImageUnchecked { get; set; } public Image ImageGrayed { get; set; } public object SvgImageChecked { get; set; } public object SvgImageUnchecked { get; set; } public Size SvgImageSize { get; set; } }
+    public class CheckEditImageOptions { public Image ImageChecked { get; set; } public Image ImageUnchecked { get; set; } public Image ImageGrayed { get; set; } public Image GetImageChecked() => ImageChecked; public Image GetImageUnchecked() => ImageUnchecked; public Image GetImageGrayed() => ImageGrayed; public object SvgImageChecked { get; set; } public object SvgImageUnchecked { get; set; } public Size SvgImageSize { get; set; } }
     public class QueryCheckStateByValueEventArgs : EventArgs { public QueryCheckStateByValueEventArgs(object value) { Value = value; } public object Value { get; } public CheckState CheckState { get; set; } public bool Handled { get; set; } }
     public delegate void QueryCheckStateByValueEventHandler(object sender, QueryCheckStateByValueEventArgs e);
     public class QueryValueByCheckStateEventArgs : EventArgs { public QueryValueByCheckStateEventArgs(CheckState state) { CheckState = state; } public CheckState CheckState { get; } public object Value { get; set; } public bool Handled { get; set; } }

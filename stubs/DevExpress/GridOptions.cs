@@ -152,8 +152,9 @@ namespace DevExpress.XtraGrid
         public bool HasChildren => Nodes.Count > 0;
     }
     public class GridLevelTree : GridLevelNode { }
-    public class GridLevelNodeCollection : CollectionBase
+    public class GridLevelNodeCollection : CollectionBase, IEnumerable<GridLevelNode>
     {
+        IEnumerator<GridLevelNode> IEnumerable<GridLevelNode>.GetEnumerator() { foreach (GridLevelNode n in List) yield return n; }
         public GridLevelNode this[int i] => (GridLevelNode)List[i];
         public GridLevelNode this[string relationName] { get { foreach (GridLevelNode n in List) if (n.RelationName == relationName) return n; return null; } }
         public int Add(GridLevelNode n) => List.Add(n);

@@ -117,6 +117,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridState State => GridState.Normal;
         public bool CustomizationForm => false;
         protected GridViewInfo ViewInfo => viewInfo ?? (viewInfo = new GridViewInfo(this));
+        protected GridViewInfo fViewInfo { get => ViewInfo; set => viewInfo = value; }
         protected GridPainter Painter => painter ?? (painter = new GridPainter(this));
         public override Base.ViewInfo.BaseViewInfo GetViewInfo() => ViewInfo;
 
@@ -965,7 +966,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int ColumnRowHeight => View.ColumnPanelRowHeight > 0 ? View.ColumnPanelRowHeight : 20;
         public int MinRowHeight => 18;
         public int CalcRowHeight(Graphics g, int rowHandle, int min, int level, bool useCache, GridColumn column) => Math.Max(min, View.RowHeight > 0 ? View.RowHeight : 20);
-        public virtual int CalcGroupPanelHeight() => View.OptionsView.ShowGroupPanel ? 30 : 0;
+        protected virtual int CalcGroupPanelHeight() => View.OptionsView.ShowGroupPanel ? 30 : 0;
         protected virtual int CalcGroupPanelHeightCore() => CalcGroupPanelHeight();
         public GridRowInfo GetGridRowInfo(int rowHandle) => new GridRowInfo { RowHandle = rowHandle };
         public GridCellInfo GetGridCellInfo(int rowHandle, GridColumn column) => new GridCellInfo { RowHandle = rowHandle, Column = column };

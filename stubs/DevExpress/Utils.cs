@@ -542,11 +542,13 @@ namespace DevExpress.Utils.Drawing
         public void DrawString(string s, Font f, Brush b, Rectangle r) => Graphics.DrawString(s, f, b, r);
         public void DrawString(string s, Font f, Brush b, RectangleF r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
         public void DrawString(string s, Font f, Color c, Rectangle r, StringFormat sf) { using (var b = new SolidBrush(c)) Graphics.DrawString(s, f, b, r, sf); }
+        public void DrawString(string s, Font f, Color c, RectangleF r, StringFormat sf) { using (var b = new SolidBrush(c)) Graphics.DrawString(s, f, b, r, sf); }
         public void DrawLine(Pen p, Point a, Point b) => Graphics.DrawLine(p, a, b);
         public void DrawImage(Image i, Rectangle r) => Graphics.DrawImage(i, r);
         public void DrawImage(Image i, int x, int y) => Graphics.DrawImage(i, x, y);
         public void DrawImage(Image i, Point p) => Graphics.DrawImage(i, p);
         public SizeF CalcTextSize(string s, Font f, StringFormat sf, int width) => Graphics.MeasureString(s ?? "", f, width, sf);
+        public SizeF CalcTextSize(string s, Font f) => Graphics.MeasureString(s ?? "", f);
         public void Dispose() { }
     }
 

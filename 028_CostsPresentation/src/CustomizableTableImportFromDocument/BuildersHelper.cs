@@ -144,7 +144,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         /// </summary>
         public static ValuableColumnCaptionParseSettings[] BuildValuableColumnCaptionParseSettingsCollection()
         {
-            return new ValuableColumnCaptionParseSettingsBuilder(c => c.ТипЯчейки != ТипЯчейки.None)
+            return new ValuableColumnCaptionParseSettingsBuilder(c => c.ТипЯчейки != ТипЯчейки.Неизвестный)
                 .Add("Номер объекта закупки", ТипЯчейки.ОбъектЗакупки)
                 .Add("Наименование объекта закупки", ТипЯчейки.ОбъектЗакупки)
                 .Add("ОКПД2/КТРУ", ТипЯчейки.ОбъектЗакупки, new SequenceCellTextParser(new Func<char, bool>[]
@@ -300,7 +300,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                     {
                         Name = "Status",
                         Width = 20,
-                        FieldName = Object.NameOf((ОбъектЗакупки г) => г.Статус),
+                        FieldName = Mirivex.Clr.Field.GetName((ОбъектЗакупки г) => г.Статус),
                         Visible = true,
                         ColumnEdit = statusRepositoryItemCheckEdit,
                         OptionsColumn =
@@ -478,7 +478,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                             return new GridColumn
                             {
                                 Caption = valuableColumnCaptionParseSettings.Caption,
-                                FieldName = Object.NameOf((ОбъектЗакупки c) => c.ТипОбъектаЗакупки),
+                                FieldName = Mirivex.Clr.Field.GetName((ОбъектЗакупки c) => c.ТипОбъектаЗакупки),
                                 Visible = true,
                                 ColumnEdit = типОбъектаЗакупкиRepositoryItemComboBox,
                             };
@@ -499,7 +499,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                             return new GridColumn
                             {
                                 Caption = valuableColumnCaptionParseSettings.Caption,
-                                FieldName = Object.NameOf((ОбъектЗакупки c) => c.ОграниченияПоНацРежиму),
+                                FieldName = Mirivex.Clr.Field.GetName((ОбъектЗакупки c) => c.ОграниченияПоНацРежиму),
                                 Visible = true,
                                 ColumnEdit = нацРежимRepositoryItemComboBox,
                             };
@@ -764,7 +764,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                         gv?.LayoutChanged();
                         gv?.RefreshRow(e.RowHandle);
                     }
-                    else if (e.Column.FieldName == Object.NameOf((ОбъектЗакупки x) => x.ОграниченияПоНацРежиму))
+                    else if (e.Column.FieldName == Mirivex.Clr.Field.GetName((ОбъектЗакупки x) => x.ОграниченияПоНацРежиму))
                     {
                         // A change of national regime makes the chosen list name invalid, so it is
                         // cleared both in the entity and in the cell.
@@ -834,7 +834,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                     return new GridColumn
                     {
                         Width = 20,
-                        FieldName = Object.NameOf((ХарактеристикаОбъектаЗакупки г) => г.Статус),
+                        FieldName = Mirivex.Clr.Field.GetName((ХарактеристикаОбъектаЗакупки г) => г.Статус),
                         Visible = true,
                         ColumnEdit = statusRepositoryItemCheckEdit,
                         OptionsColumn =
@@ -867,7 +867,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                             return new GridColumn
                             {
                                 Caption = "Тип",
-                                FieldName = Object.NameOf((ХарактеристикаОбъектаЗакупки c) => c.ТипХарактеристикиКачественнаяКоличественная),
+                                FieldName = Mirivex.Clr.Field.GetName((ХарактеристикаОбъектаЗакупки c) => c.ТипХарактеристикиКачественнаяКоличественная),
                                 Visible = true,
                                 ColumnEdit = типComboBox
                             };
@@ -938,8 +938,8 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                 {
                     // Other characteristic captions become plain string columns, keyed by the
                     // caption.
-                    builder.AddUnboundColumn(valuableColumnCaptionParseSettings.Caption, width: 150,
-                        unboundType: UnboundColumnType.String);
+                    builder.AddUnboundColumn(valuableColumnCaptionParseSettings.Caption, columnWidth: 150,
+                        unboundColumnType: UnboundColumnType.String);
                 }
             }
 

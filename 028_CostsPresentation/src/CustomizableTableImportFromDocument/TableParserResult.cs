@@ -49,7 +49,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         }
 
         public ValuableColumnCaptionParseSettings ValuableColumnCaptionParseSettings { get; }
-        public string Value { get; private set; }
+        public string Value { get; set; }
         public string Error { get; private set; }
         public bool IsErrorValue => !string.IsNullOrEmpty(this.Error);
         public bool IsEmptyValue => string.IsNullOrEmpty(this.Value);

@@ -7,6 +7,7 @@ using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 using Mirivex.Clr.Standard;
+using Costs.Domain.Характеристики;
 
 namespace Costs.Presentation.CustomizableTableImportFromDocument
 {

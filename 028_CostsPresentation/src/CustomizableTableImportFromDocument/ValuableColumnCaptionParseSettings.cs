@@ -34,6 +34,9 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         [JsonIgnore]
         public ICellTextParser CellTextParser { get; }
 
+        [JsonIgnore]
+        public System.Collections.Generic.List<IPostProcessColumnAction> PostProcessColumnActions { get; } = new System.Collections.Generic.List<IPostProcessColumnAction>();
+
         public string Serialize()
         {
             return JsonConvert.SerializeObject(this);

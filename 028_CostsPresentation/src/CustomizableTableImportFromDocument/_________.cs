@@ -20,7 +20,8 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
     {
         Dropped,
         Dragging,
-        Hovered
+        Hovered,
+        None
     }
 
     /// <summary>

@@ -7,7 +7,7 @@ using Costs.Domain.Interfaces;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Справочники;
 using Costs.Domain.Характеристики;
-using Costs.Domain.Характеристики.КоличественныеЗначенияParser;
+using static Costs.Domain.Характеристики.КоличественныеЗначенияParser;
 using Costs.Domain.Закупки;
 using Costs.Infrastructure.Tools;
 using Costs.Presentation.Forms.Закупки.Извещения.СпецификацияЗакупки.Характеристики.Ручные;
@@ -186,7 +186,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                 характеристика.Наименование = характеристикаОбъектаЗакупки.GetValue("Наименование характеристики");
             }
 
-            if (характеристика.Тип == ТипХарактеристикиКачественнаяКоличественная.КоличественнаяХарактеристика)
+            if (характеристика.Тип == ТипХарактеристикиКачественнаяКоличественная.Количественная)
             {
                 Costs.Domain.ReadonlyСправочники.ЕдиницаИзмерения едизм = null;
                 if (характеристикаОбъектаЗакупки.ЕдиницаИзмерения != null)
@@ -293,8 +293,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 
             static HashSet<string> RootСлова(string фраза)
             {
-                return фраза.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.ToLower().Replace("ё", "е"))
-                    .ToHashSet();
+                return new HashSet<string>(фраза.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries).Select(c => c.ToLower().Replace("ё", "е")));
             }
         }
 
@@ -337,7 +336,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                 return;
             var НачальныеХарактеристикиКтру = ктру.Характеристики.Select(x => ХарактеристикаКТРУЭлементСправочникаConverter.ToХарактеристикаОбъектаЗакупки(x, ХарактеристикаКТРУЭлементСправочникаConverter.CopyValuesMode.NotAtAll)).ToArray();
 
-            var existingCodes = характеристики.Select(x => x.Code).Where(x => !string.IsNullOrEmpty(x)).ToHashSet();
+            var existingCodes = new HashSet<string>(характеристики.Select(x => x.Code).Where(x => !string.IsNullOrEmpty(x)));
             foreach (var недостающаяХарактристика in НачальныеХарактеристикиКтру.Where(x => !existingCodes.Contains(x.Code)))
             {
                 характеристики.Add(недостающаяХарактристика);

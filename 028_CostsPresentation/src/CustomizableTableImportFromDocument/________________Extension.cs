@@ -19,7 +19,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             {
                 if (диапазонЗначений.MinLimit.HasValue)
                 {
-                    string минимальноеЗначение = диапазонЗначений.MinLimit.Value == МинимальнаяГраница.Exclusive ? ">" : "≥";
+                    string минимальноеЗначение = диапазонЗначений.MinLimit.Value == МинимальнаяГраница.Больше ? ">" : "≥";
                     // Invariant culture keeps a dot decimal separator and at most four fractional
                     // digits, e.g. 2.123456 becomes "2.1235".
                     минимальноеЗначение += диапазонЗначений.Min.Value.ToString("0.####", CultureInfo.InvariantCulture);
@@ -30,7 +30,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             {
                 if (диапазонЗначений.MaxLimit.HasValue)
                 {
-                    string минимальноеЗначение = диапазонЗначений.MaxLimit.Value == МаксимальнаяГраница.Exclusive ? "<" : "≤";
+                    string минимальноеЗначение = диапазонЗначений.MaxLimit.Value == МаксимальнаяГраница.Меньше ? "<" : "≤";
                     минимальноеЗначение += диапазонЗначений.Max.Value.ToString("0.####", CultureInfo.InvariantCulture);
                     strings.Add(минимальноеЗначение);
                 }

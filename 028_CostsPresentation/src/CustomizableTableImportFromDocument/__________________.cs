@@ -22,7 +22,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         protected string ДиапазонЗначенийКоличественнойХарактеристики { get; private set; }
         protected string Инструкция { get; private set; }
 
-        protected ХарактеристикаВЕис(ХарактеристикаОбъектаЗакупки характеристикаОбъектаЗакупки)
+        protected ХарактеристикаВЕис(Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки характеристикаОбъектаЗакупки)
         {
             Наименование = характеристикаОбъектаЗакупки.Наименование;
             // "1" for qualitative; every other type gives "2".

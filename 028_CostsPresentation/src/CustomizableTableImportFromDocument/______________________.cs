@@ -28,7 +28,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         [EisCell(4)]
         public string _4 => Инструкция;
 
-        public ХарактеристикаКтруВЕис(ХарактеристикаОбъектаЗакупки характеристикаОбъектаЗакупки)
+        public ХарактеристикаКтруВЕис(Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки характеристикаОбъектаЗакупки)
             : base(характеристикаОбъектаЗакупки)
         {
         }

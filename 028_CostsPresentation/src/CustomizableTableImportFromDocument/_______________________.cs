@@ -223,7 +223,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             // The medical device flag is filled only when the classifier is OKPD2.
             if (спецификацияЗакупки.КлассификаторКода == КлассификаторКода.ОКПД2)
             {
-                МедицинскоеИзделие = спецификацияЗакупки.МедИзделие == МедИзделиеEnum.ЯвляетсяМедИзделием
+                МедицинскоеИзделие = спецификацияЗакупки.МедИзделие == МедИзделиеEnum.МедИзделие
                     ? "1"
                     : "0";
             }
@@ -266,7 +266,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             }
         }
 
-        private void SetНеизменяемыеХарактеристики(ХарактеристикаОбъектаЗакупки[] обязательныеХарактеристики)
+        private void SetНеизменяемыеХарактеристики(Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки[] обязательныеХарактеристики)
         {
             var неизменяемыеХарактеристики = обязательныеХарактеристики.Where(c => c.Вид == ВидИзмененияХарактеристики.Неизменяемая).ToArray();
             НеизменяемыеХарактеристикиКтруНаменование = string.Join(";", неизменяемыеХарактеристики.Select(c => c.Наименование));
@@ -274,7 +274,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             НеизменяемыеХарактеристикиКтруИнструкция = string.Join(";", неизменяемыеХарактеристики.Where(c => c.Инструкция.HasValue).Select(c => c.Инструкция.GetAttribute<EisCodeAttribute>().Code));
         }
 
-        private void SetХарактеристики(СпецификацияЗакупки спецификацияЗакупки, ХарактеристикаОбъектаЗакупки[] обязательныеХарактеристики)
+        private void SetХарактеристики(СпецификацияЗакупки спецификацияЗакупки, Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки[] обязательныеХарактеристики)
         {
             if (спецификацияЗакупки.ИспользуетсяОКПД2)
             {
@@ -308,7 +308,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             ОбоснованиеТекстовыхХарактеристик = спецификацияЗакупки.ОбоснованиеТекстовыхХарактеристик;
         }
 
-        private void SetХарактеристикиКтру(ХарактеристикаОбъектаЗакупки[] обязательныеХарактеристики, ХарактеристикаОбъектаЗакупки[] изменяемыеХарактеристики)
+        private void SetХарактеристикиКтру(Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки[] обязательныеХарактеристики, Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки[] изменяемыеХарактеристики)
         {
             var обязательные = обязательныеХарактеристики.Where(c => c.Вид != ВидИзмененияХарактеристики.Неизменяемая);
             // Optional means not required by the KTRU, matched by code.
@@ -327,7 +327,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 
             // A characteristic is chosen only if it has at least one non-empty value of its type
             // and an instruction.
-            bool ВыбраннаяХарактеристика(ХарактеристикаОбъектаЗакупки характеристикаОбъектаЗакупки)
+            bool ВыбраннаяХарактеристика(Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки характеристикаОбъектаЗакупки)
             {
                 bool значениеХарактеристрикиУказано;
                 if (характеристикаОбъектаЗакупки.Тип == ТипХарактеристикиКачественнаяКоличественная.Количественная)
@@ -343,12 +343,12 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             }
         }
 
-        private ХарактеристикаОбъектаЗакупки[] GetОбязательныеХарактеристики(СпецификацияЗакупки спецификацияЗакупки)
+        private Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки[] GetОбязательныеХарактеристики(СпецификацияЗакупки спецификацияЗакупки)
         {
             // Without a found KTRU nothing is required, so W and X are empty.
             if (_ктру == null)
             {
-                return new ХарактеристикаОбъектаЗакупки[0];
+                return new Costs.Domain.Характеристики.ХарактеристикаОбъектаЗакупки[0];
             }
 
             // A code absent from the KTRU's characteristics counts as not required.

@@ -45,6 +45,36 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 
         public event EventHandler StateChanged = (a, b) => { };
 
+        /// <summary>
+        /// Builds a characteristic row from the characteristic cells of one table row. The unit and the
+        /// instruction are recognised from their cell texts; matching against the catalogue uses the
+        /// item's КТРУ when there is one. A catalogue name or value counts as a probable typo when its
+        /// error percentage (100 minus the fuzzy similarity) is at most 10.
+        /// </summary>
+        public ХарактеристикаОбъектаЗакупки(TableCellParseResult[] tableCellParseResults, КТРУ ктру, ПоискЕдизм поискЕдизм, string едизмSeparators)
+            : base(tableCellParseResults)
+        {
+            _ктру = ктру;
+            _поискЕдизм = поискЕдизм;
+            _едизмSeparators = едизмSeparators;
+            _количественныеЗначенияParser = new КоличественныеЗначенияParser();
+            _smartWordComparer = new SmartWordComparer();
+            _инструкцииХарактеристики = Enum.GetValues(typeof(ИнструкцияХарактеристики)).Cast<ИнструкцияХарактеристики>().ToArray();
+            _единицыИзмеренияСправочнойХарактеристики = new ЕдиницаИзмерения[0];
+            _допустимыйПроцентОшибкиСправочнойХарактеристики = 10m;
+            _едизмWarningMessageInfo = new MessageInfo();
+            _едизмErrorMessageInfo = new MessageInfo();
+            _наименованиеХарактеристикиErrorMessageInfo = new MessageInfo();
+            _значениеХарактеристикиErrorMessageInfo = new MessageInfo();
+            _наименованиеХарактеристикиWarningMessageInfo = new MessageInfo();
+            _значениеХарактеристикиWarningMessageInfo = new MessageInfo();
+            _инструкцияWarningMessageInfo = new MessageInfo();
+
+            SetЕдизм();
+            SetИнструкцию();
+            Validate();
+        }
+
         public ХарактеристикаКТРУЭлементСправочника ХарактеристикаКТРУЭлементСправочника { get; private set; }
 
         public string КодИзСправочника { get; private set; }
@@ -683,7 +713,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             {
                 // The instruction text is compared as a set of lower-cased words using the smart
                 // comparer, so word order and repeated words do not matter.
-                return строка.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries).Select(i => i.ToLower()).ToHashSet(_smartWordComparer);
+                return new HashSet<string>(строка.Split(new[] { " " }, StringSplitOptions.RemoveEmptyEntries).Select(i => i.ToLower()), _smartWordComparer);
             }
 
             if (PropertyDictionary.TryGetValue("Инструкция по заполнению характеристик в заявке", out var значение))
@@ -760,7 +790,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                         // An inclusive lower bound has to meet a catalog "≥" and an exclusive one
                         // a catalog ">". The bound number must also be equal. For example, "≥ 10"
                         // matches only a catalog minimum of GreaterThanOrEqual with the value 10.
-                        var check = характеристикаValue.МинимальнаяГраница == (количественноеЗначениеХарактеристики.LeftIncluded ? МинимальнаяГраница.GreaterThanOrEqual : МинимальнаяГраница.GreaterThan)
+                        var check = характеристикаValue.МинимальнаяГраница == (количественноеЗначениеХарактеристики.LeftIncluded ? МинимальнаяГраница.БольшеИлиРавно : МинимальнаяГраница.Больше)
                             && характеристикаValue.МинимальноеЗначение == количественноеЗначениеХарактеристики.Left;
                         инфо.Left = new ЗначениеХарактеристикиInfo()
                         {
@@ -773,7 +803,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                     {
                         // This mirrors the lower-bound rule: an inclusive upper bound has to meet
                         // a catalog "≤", and an exclusive one a catalog "<".
-                        var check = характеристикаValue.МаксимальнаяГраница == (количественноеЗначениеХарактеристики.RightIncluded ? МаксимальнаяГраница.LessThanOrEqual : МаксимальнаяГраница.LessThan)
+                        var check = характеристикаValue.МаксимальнаяГраница == (количественноеЗначениеХарактеристики.RightIncluded ? МаксимальнаяГраница.МеньшеИлиРавно : МаксимальнаяГраница.Меньше)
                             && характеристикаValue.МаксимальноеЗначение == количественноеЗначениеХарактеристики.Right;
                         инфо.Right = new ЗначениеХарактеристикиInfo()
                         {
