@@ -47,7 +47,7 @@ namespace Costs.Presentation
                 if (_lastQueryCache.ContainsKey(код))
                     return _lastQueryCache[код];
 
-                var result = _service.FindByCode(код, true);
+                var result = _service.FindFullКтру(код);
 
                 _lastQueryCache.Add(код, result);
 
@@ -123,7 +123,7 @@ namespace Costs.Presentation
 
         private void SetListToCache(IEnumerable<string> коды)
         {
-            foreach (var x in _service.FindKtruListByCodesList(коды.ToList(), true).WithEnumerable())
+            foreach (var x in коды.ToList().Select(к => _service.FindFullКтру(к)).Where(к => к != null))
                 _lastQueryCache.Add(x.Код, x);
         }
     }

@@ -875,6 +875,7 @@ namespace DevExpress.XtraWizard
         public WizardControl Wizard { get; }
         public WizardAppearanceCollection PaintAppearance { get; } = new WizardAppearanceCollection();
         public WizardModelBase WizardModel => model ?? (model = CreateWizardModelCore(Wizard?.WizardStyle ?? WizardStyle.WizardAero));
+        protected string GetPageDescriptionText() => (Wizard?.SelectedPage as WizardPage)?.DescriptionText ?? "";
         private WizardModelBase model;
         protected virtual WizardModelBase CreateWizardModelCore(WizardStyle style) => style == WizardStyle.WizardAero ? new WizardAeroModel(this) : new WizardModelBase(this);
         public class WizardAeroModel : WizardModelBase

@@ -60,7 +60,7 @@ namespace Mirivex.Presentation.Mapping
 			return this;
 		}
 
-		public void Bind<TMember>([NotNull] Expression<Func<TEntity, TMember>> member, [NotNull] IDataSource<TMember> dataSource)
+		public UIMapper<TEntity> Bind<TMember>([NotNull] Expression<Func<TEntity, TMember>> member, [NotNull] IDataSource<TMember> dataSource)
 		{
 			if (member == null)
 				throw new ArgumentNullException("member");
@@ -73,6 +73,7 @@ namespace Mirivex.Presentation.Mapping
 			dataSource.ValueChanged += (_, _) => OnDataSourceValueChanged();
 			dataSource.ValueSet += (_, _) => OnDataSourceValueSet();
 			_propertyBindingInfos.Add(new PropertyBindingInfo {Binding = binding, dataSource = dataSource});
+			return this;
 		}
 
 		/// <summary>

@@ -77,8 +77,8 @@ namespace Costs.Presentation.Controls.ИдизмLookupRepos
         {
             // Ids use Guid "N" format, 32 hex digits without hyphens, which must match the tree's
             // RootValue format.
-            return _okeiService.GetList().Apply(x => new DictionaryTreeBuilder<ЕдиницаИзмеренияTreeElementBase>().GetTreeNodes(x))
-                .Apply(TreeNode<ЕдиницаИзмеренияTreeElementBase>.Flatten)
+            return _okeiService.GetList().With(x => new DictionaryTreeBuilder<ЕдиницаИзмеренияTreeElementBase>().GetTreeNodes(x))
+                .With(TreeNode<ЕдиницаИзмеренияTreeElementBase>.Flatten)
                 .Select(x => new ЕдиницаИзмеренияVm()
                 {
                     Id = x.ID.ToString("N"),
