@@ -170,7 +170,7 @@ namespace Costs.Presentation
             view.ЦеныWrapper.InnerDataSource = очисткаСредневзвешеннойЦеныList;
 
             view.ЕдиницаИзмеренияWrapper.InnerDataSource = CreateЕдиницаИзмеренияДозировкиController(
-                view.ЕдиницаИзмеренияWrapper.View, CreateЕдиницаИзмеренияДозировкиPresenter, anyChoose: true);
+                view.ЕдиницаИзмеренияWrapper.View, CreateЕдиницаИзмеренияДозировкиPresenter, allowNull: true);
 
             // The adapter stores only the ОКПД2 code and resolves it against the current (Actual)
             // classifier each time, so an element is looked up anew from its code.
@@ -192,7 +192,7 @@ namespace Costs.Presentation
                 new MessageView(),
                 moduleSettings,
                 serviceFactory.GetСпецификацииРасчетаНМЦКRemoteService(),
-                () => CreateЗакупкаEditor(economyNeeded: true, predefinedFilter: PredefinedЗакупкаDtoFilter.Все),
+                () => CreateЗакупкаEditor(filter: PredefinedЗакупкаDtoFilter.Все),
                 new СпецификацииРасчетаНМЦКFilterUIMapper(view));
 
             return presenter;

@@ -59,7 +59,7 @@ namespace Costs.Presentation
             // The editor factory is passed as a lambda, so the purchase editor is created only
             // when the handler asks for it, not when the handler is built.
             return new ЗакупкаИзНМЦКМедВебаHandler(
-                () => CreateЗакупкаЕditor(false, PredefinedЗакупкаDtoFilter.Все),
+                () => CreateЗакупкаEditor(false, PredefinedЗакупкаDtoFilter.Все),
                 GetЗакупкаИзНМЦКМедCreator(отчетОбоснованияCreator, закупкаИзНмцкМедProvider));
         }
         /// <summary>

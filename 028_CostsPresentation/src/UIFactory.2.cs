@@ -268,7 +268,7 @@ namespace Costs.Presentation
         private ОтправкаИнформацииОбИсполненииКонтрактаView CreateОтправкаИнформацииОбИсполненииКонтрактаView(Domain.Закупки.Закупка закупка)
         {
             return new ОтправкаИнформацииОбИсполненииКонтрактаView(CreateОтправкаИсполненияService(), new MessageView(), CreateИсторияВыгрузокPresenter,
-                исполнение => исполнение.GuessOrdinalNumber(закупка.With(x => x.Контракт).ВсеИсполнения), this.serviceFactory.GetИсполнениеModificationService(), GetТипДокументаИсполненияКонтрактаService(),
+                исполнение => ИсполнениеParamsGuess.GuessOrdinalNumber(исполнение, закупка.With(x => x.Контракт).ВсеИсполнения), this.serviceFactory.GetИсполнениеModificationService(), GetТипДокументаИсполненияКонтрактаService(),
                 x => закупка.Контракт?.ЭтапыИсполнения.FirstOrDefault(xx => x.IsSameЭтап(xx))?.ToString(), GetСтатьяCachedService());
         }
 
@@ -301,7 +301,7 @@ namespace Costs.Presentation
 
             var presenter = new Presenters.Dictionary.ЗаказчикDictionaryPresenter(KnownPresenters.ReadOnlyЗаказчикDictionary.Id,
                 dictionaryView, заказчикService, serviceFactory.GetUtilityService(),
-                () => null) { AllowEdit = false };
+                () => null, _ => { }) { AllowEdit = false };
 
             return RegisterInFormManager(presenter);
         }

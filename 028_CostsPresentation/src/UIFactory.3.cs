@@ -93,7 +93,7 @@ namespace Costs.Presentation
                 new[] { Закон.ФЗ_223, Закон.ФЗ_94 },
                 serviceFactory.GetЗакупкаService(),
                 GetВидРасходаService(),
-                GetОтчетыNpoiService());
+                GetОтчетыXlsService());
         }
 
         public virtual КвартальныйОтчетPresenter Create1ЗакупкиReportPresenter()
@@ -114,7 +114,7 @@ namespace Costs.Presentation
                 new[] { Закон.ФЗ_44, Закон.ФЗ_223 },
                 serviceFactory.GetЗакупкаService(),
                 GetВидРасходаService(),
-                GetОтчетыNpoiService());
+                GetОтчетыXlsService());
         }
 
         public virtual ИнформацияОПрограммеPresenter CreateИнформацияОПрограммеPresenter()
@@ -406,7 +406,7 @@ namespace Costs.Presentation
         {
             var dialog = new GenericListView<ПланЗакупок223>();
             dialog.Setup(new ColumnBuilder<ПланЗакупок223>()
-                .String("Реестровый номер ПЗ223", x => x.РеестровыйНомерПЗ223)
+                .String("Реестровый номер ПЗ223", x => x.РеестровыйНомер)
                 .String("Год", x => x.ОтчетныйГод.ToString())
                 .String("Версия", x => x.ВерсияЕИС.ToString()), x => x.Id);
             dialog.Caption = "Выберите необходимый ПЗ223 для загрузки";
@@ -429,7 +429,7 @@ namespace Costs.Presentation
         {
             var dialog = new GenericListView<ПланГрафикЗакупок>();
             dialog.Setup(new ColumnBuilder<ПланГрафикЗакупок>()
-                .String("Реестровый номер ПГ", x => x.РеестровыйНомерПГ)
+                .String("Реестровый номер ПГ", x => x.РеестровыйНомер)
                 .String("Год", x => x.Год.ToString())
                 .String("Версия", x => x.ВерсияЕИС.ToString()), x => x.Id);
             dialog.Caption = "Выберите необходимый ПГ для загрузки";

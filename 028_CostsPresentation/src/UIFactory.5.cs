@@ -229,7 +229,7 @@ namespace Costs.Presentation
             return new Costs.Domain.СпособЗакупкиTreeBuilder(new Costs.Infrastructure.Tools.СпособЗакупкиDescriptionProvider(this.moduleSettings.ИспользуемыйЗакон), this.moduleSettings.ИспользуемыйЗакон, this.serviceFactory.GetСпособЗакупкиService()).GetСпособЗакупкиTreeBuilder(mode);
         }
 
-        public Mirivex.UICommon.IDataSource<Costs.Domain.ReadonlyСправочники.ЕдиницаИзмерения> CreateЕдиницаИзмеренияController(Mirivex.Controls.TreeComboLookupControls.TreeComboLookupControl<Costs.Domain.ReadonlyСправочники.ЕдиницаИзмеренияTreeElementBase> lookupControl, bool allowNull)
+        public Mirivex.UICommon.IDataSource<Costs.Domain.ReadonlyСправочники.ЕдиницаИзмерения> CreateЕдиницаИзмеренияController(Mirivex.Controls.TreeComboLookupControls.TreeComboLookupControl<Costs.Domain.ReadonlyСправочники.ЕдиницаИзмеренияTreeElementBase> lookupControl, bool allowNull = true)
         {
             System.Func<Mirivex.Presentation.КлассификаторPresenter> func = () => this.CreateЕдиницаИзмеренияИГруппыPresenter();
             Costs.Domain.ReadonlyСправочники.OkeiService okeiService = this.GetOkeiService();

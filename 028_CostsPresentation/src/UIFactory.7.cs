@@ -234,7 +234,7 @@ namespace Costs.Presentation
 
 			// Unit of measure is optional on a 223-law specification, so the lookup allows null by
 			// default.
-			editView.ЕдиницаИзмеренияWrapper.InnerDataSource = CreateЕдиницаИзмеренияController(editView.ЕдиницаИзмеренияWrapper.View, allowNullByDefault: true);
+			editView.ЕдиницаИзмеренияWrapper.InnerDataSource = CreateЕдиницаИзмеренияController(editView.ЕдиницаИзмеренияWrapper.View, allowNull: true);
 
 			// The field stores only the ОКПД2 code string. A chosen element is reduced to its Код,
 			// and a stored code is turned back into an element through the actual ОКПД2 directory.

@@ -82,6 +82,7 @@ namespace Costs.Presentation
 		readonly IClientSettings _clientSettings;
 		public ClientApi.ServiceFactory ServiceFactory => serviceFactory;
 		ОтчетыNpoiService _отчетыNpoiService;
+		ОтчетыXlsService _отчетыXlsService;
 		public IНастройкиЕИС НастройкиЕИС => настройкиЕИС;
 		private Domain.Заказчик _defaultЗаказчик;
 		private bool _defaultЗаказчикInitialized;
@@ -188,6 +189,11 @@ public IMessageView GetMessageView() => new MessageView(formManager.GetMainFormW
 /// threads.
 /// </summary>
 public IОтчетыNpoiService GetОтчетыNpoiService() => this._отчетыNpoiService ?? (this._отчетыNpoiService = new ОтчетыNpoiService(GetLogger(), GlobalFormObjects.MainForm, GlobalFormObjects.ReportCreatorUi));
+
+/// <summary>
+/// The template-based (.xls) report service, built like the NPOI one and cached the same way.
+/// </summary>
+public IОтчетыXlsService GetОтчетыXlsService() => this._отчетыXlsService ?? (this._отчетыXlsService = new ОтчетыXlsService(GetLogger(), GlobalFormObjects.MainForm, GlobalFormObjects.ReportCreatorUi));
 		
 /// <summary>
 /// The validator gets today's date when the service is built, so a service kept past midnight still

@@ -59,6 +59,8 @@ namespace DevExpress.XtraEditors
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get => Text; set => Text = DxHtml.Strip(value); }
         public DefaultBoolean FormBorderEffect { get; set; }
+        /// <summary>Whether the caption shows a close button; the stand-in keeps the flag (ControlBox = false hides the buttons).</summary>
+        public bool CloseBox { get; set; } = true;
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
     }
