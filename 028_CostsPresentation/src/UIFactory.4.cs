@@ -105,7 +105,7 @@ namespace Costs.Presentation
             Func<int, int> максНомерПозиции =
                 год =>
                     editView.ПозицииWrapper.Value.ToList().Where(п => п.ГодРазмещенияИзвещения == год)
-                            .Select(п => п.ПорядковыйНомерВПГ)
+                            .Select(п => п.Номер)
                         .Concat(new int[1])
                         .Max();
 
@@ -331,7 +331,7 @@ namespace Costs.Presentation
         private IОсобаяЗакупкаПланаГрафикаЗакупокEditView CreateОсобаяЗакупкаПланаГрафикаЗакупокEditView(IDataSource<int> годПг)
         {
             var editView = new ОсобаяЗакупкаПланаГрафикаЗакупокEditView(годПг, GetВидРасходаService());
-            editView.ПланОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings);
+            editView.ПланОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings, false);
 
             var presenter = new SimpleFillValueObjectListPresenter<ПланОплатыОсобойППГ>(
                 editView.ПланОплатыWrapper.View,

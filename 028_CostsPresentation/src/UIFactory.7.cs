@@ -114,7 +114,7 @@ namespace Costs.Presentation
 			// this position.
 			var кбкComboBoxFilter = new ПГ20КБКComboBoxFilter(serviceFactory.GetКБКService());
 
-			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings);
+			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings, false);
 			var планыОплатыDataSourceWrapper = new DataSourceWrapper<ICollection<ПланОплатыПГ>>();
 
 			var планыОплатыPresenter = new SimpleFillValueObjectListPresenter<ПланОплатыПГ>(
@@ -191,7 +191,7 @@ namespace Costs.Presentation
 
 			editView.СпецификацииWrapper.InnerDataSource = спецификацииPresenter.DataSource.ToSetDataSource();
 
-			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings);
+			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings, false);
 			var планыОплатыDataSourceWrapper = new DataSourceWrapper<ICollection<ПланОплатыПЗ223>>();
 			var планыОплатыPresenter = new SimpleFillValueObjectListPresenter<ПланОплатыПЗ223>(
 				editView.ПланыОплатыWrapper.View,
