@@ -125,7 +125,7 @@ namespace Costs.Presentation
 			// inactive ones too. The provider is called once per entry, so its value is read at
 			// open time, not at creation.
 			return new Mirivex.Controls.EditableDxGrid.EditableObjectListPresenter<Costs.Domain.НпаПоСтатье14.НпаПоСтатье14Base>(gridView).Lookup("НПА по статье 14", x => x.НПАПоСтатье14, () => new SimpleItemsOrganizer<Costs.Decree.Dictionary.НПАПоСтатье14>().Sort(Costs.Decree.Dictionary.КлассификаторStandard.НПАПоСтатье14.GetList().OfType<Costs.Decree.Dictionary.НПАПоСтатье14>().Where(x => !string.IsNullOrEmpty(реестровыйНомерProvider()) || x.Актуален).ToList()), null).WidthByDefault(400)
-				.Bool("Присутствуют обстоятельства, допускающие исключение из установленных запретов или ограничений", x => x.ДопускаютсяИсключения).WidthByDefault(250)
+				.Check("Присутствуют обстоятельства, допускающие исключение из установленных запретов или ограничений", x => x.ДопускаютсяИсключения, false).WidthByDefault(250)
 				.MultilineString("Обоснование невозможности соблюдения запрета, ограничения допуска", x => x.ПричинаДопускаИсключений).WidthByDefault(300)
 				.MultilineString("Примечание", x => x.Примечание).WidthByDefault(300);
 		}
