@@ -51,10 +51,6 @@ namespace Costs.Domain.Контракты
         /// Изменен объект закупки: в документ изменения выгружаются изменения спецификаций.
         /// </summary>
         public bool ИзмененОбъектЗакупки { get; set; }
-        /// <summary>
-        /// Номер версии изменения контракта, указанный при отправке.
-        /// </summary>
-        public Int32 ВерсияИзмененияКонтракта { get; set; }
 
         public ValidationResult Validate()
         {
@@ -76,10 +72,6 @@ namespace Costs.Domain.Контракты
     public class ИсправлениеСведенийКонтракта : IValidable
     {
         public String ОснованиеДляИсправленияСведений { get; set; }
-        /// <summary>
-        /// Номер версии изменения контракта, указанный при отправке.
-        /// </summary>
-        public Int32 ВерсияИзмененияКонтракта { get; set; }
         
         public ValidationResult Validate()
         {
