@@ -114,7 +114,7 @@ namespace Costs.Presentation
 			// this position.
 			var кбкComboBoxFilter = new ПГ20КБКComboBoxFilter(serviceFactory.GetКБКService());
 
-			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings);
+			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings, false);
 			var планыОплатыDataSourceWrapper = new DataSourceWrapper<ICollection<ПланОплатыПГ>>();
 
 			var планыОплатыPresenter = new SimpleFillValueObjectListPresenter<ПланОплатыПГ>(
@@ -191,7 +191,7 @@ namespace Costs.Presentation
 
 			editView.СпецификацииWrapper.InnerDataSource = спецификацииPresenter.DataSource.ToSetDataSource();
 
-			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings);
+			editView.ПланыОплатыWrapper.View.InitColumns(элементЛимитаTransformerProvider, moduleSettings, false);
 			var планыОплатыDataSourceWrapper = new DataSourceWrapper<ICollection<ПланОплатыПЗ223>>();
 			var планыОплатыPresenter = new SimpleFillValueObjectListPresenter<ПланОплатыПЗ223>(
 				editView.ПланыОплатыWrapper.View,
@@ -234,7 +234,7 @@ namespace Costs.Presentation
 
 			// Unit of measure is optional on a 223-law specification, so the lookup allows null by
 			// default.
-			editView.ЕдиницаИзмеренияWrapper.InnerDataSource = CreateЕдиницаИзмеренияController(editView.ЕдиницаИзмеренияWrapper.View, allowNullByDefault: true);
+			editView.ЕдиницаИзмеренияWrapper.InnerDataSource = CreateЕдиницаИзмеренияController(editView.ЕдиницаИзмеренияWrapper.View, allowNull: true);
 
 			// The field stores only the ОКПД2 code string. A chosen element is reduced to its Код,
 			// and a stored code is turned back into an element through the actual ОКПД2 directory.
