@@ -332,7 +332,7 @@ namespace Costs.Presentation.View.Editors
                 основаниеЕп: основаниеЕп,
                 поискКтруService: _поискКтруService,
                 getКтруCode: () => КТРУ.Value,
-                толькоАктуальныеОкпд2:()=>Presenter.Mode==EditorMode.Insert);
+                толькоАктуальныеОкпд2:()=>Presenter.Mode==EditorMode.Add);
         }
 
         /// <summary>
