@@ -23,12 +23,6 @@ namespace Mirivex.Controls {
 
 		bool changeEventInRaise = false;
 
-		/// <summary>
-		/// Designer flag: whether the control reports its own min/max size to a layout control
-		/// through IXtraResizableControl.
-		/// </summary>
-		public bool EnableIXtraResizeableControlInterfaceProxy { get; set; } = true;
-
 		public UserControlBase()
 		{
 			InitializeComponent();
