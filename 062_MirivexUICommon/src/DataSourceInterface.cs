@@ -23,5 +23,11 @@ namespace Mirivex.UICommon
   public interface IEnableDataSource
   {
     bool Enabled { get; set; }
+
+    /// <summary>
+    /// Adds a condition to the source's visibility: it counts as visible only while every added
+    /// condition holds.
+    /// </summary>
+    void AddVisibilityInfo(System.Func<bool> isVisible);
   }
 }

@@ -55,7 +55,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
 
             // Defaults to КТРУ and admits only КТРУ and ОКПД2, so every other enum value is
             // filtered out of the combo.
-            КлассификаторКодаDataSource = new EnumDataSource<КлассификаторКода>(comboBoxEditСправочник, КлассификаторКода.КТРУ, false, ValuePredicateFunc: x => x == КлассификаторКода.КТРУ || x == КлассификаторКода.ОКПД2).NotNull();
+            КлассификаторКодаDataSource = new EnumDataSource<КлассификаторКода>(comboBoxEditСправочник, КлассификаторКода.КТРУ, false, null, x => x == КлассификаторКода.КТРУ || x == КлассификаторКода.ОКПД2).NotNull();
 
             // Switching classifier clears both codes, because a code from one classifier has no
             // meaning in the other.

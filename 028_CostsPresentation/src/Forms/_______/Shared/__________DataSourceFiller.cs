@@ -107,7 +107,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
                 case КлассификаторКода.ОКПД2:
                     // A value that fails the format check is treated as not a device and is not
                     // sent to the service.
-                    if (_окпд2.Value.IsOkpd2())
+                    if (Okpd2Helper.IsOkpd2(_окпд2.Value))
                     {
                         UpdateМедИзделиеByOkpd2(_окпд2.Value);
                     }
@@ -119,7 +119,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
                     break;
 
                 case КлассификаторКода.КТРУ:
-                    if (_ктру.Value.IsKtru())
+                    if (Okpd2Helper.IsKtru(_ктру.Value))
                     {
                         // The lookup may return null, and UpdateМедИзделиеByKtru handles that by
                         // resetting the fields.

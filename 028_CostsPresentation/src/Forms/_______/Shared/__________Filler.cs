@@ -70,7 +70,7 @@ namespace Costs.Presentation.Forms.Закупки.Shared
 
                 case КлассификаторКода.КТРУ:
                     // A malformed KTRU code is treated as not a device without a lookup.
-                    if (спецификация.КТРУ.IsKtru())
+                    if (Okpd2Helper.IsKtru(спецификация.КТРУ))
                     {
                         var lookup = _поискКтруService.LookupКтруWoChars(спецификация.КТРУ);
                         UpdateМедИзделиеByKtru(спецификация, lookup);

@@ -44,6 +44,12 @@ namespace Mirivex.Controls.ControlWrappers
             this.isVisible = isVisible;
         }
 
+        public void AddVisibilityInfo(Func<bool> isVisible)
+        {
+            var previous = this.isVisible;
+            this.isVisible = previous == null ? isVisible : () => previous() && isVisible();
+        }
+
         public bool? GetVisibilityInfo()
         {
             return this.isVisible?.Invoke();

@@ -46,7 +46,7 @@ using Task = System.Threading.Tasks.Task;
 
 namespace Costs.Presentation.Forms.Закупки.Контракты.Исполнение
 {
-    public class ОплатаViewModelView : EditorView, IОплатаViewModelView
+    public class ОплатаViewModelView : EditorView, IОплатаViewModelView, IДокументОбОплатеView
     {
         private readonly IUIFactory ui;
         private readonly IDataSource<ICollection<ПланОплатыКонтракта>> планыОплатыProvider;
@@ -273,8 +273,8 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
                 // during construction would hit a null field.
                 var r = прикрепленныйДокументFileLoader.LoadFile(pair.Item1.Path, pair.Item1.Description, pair.Item2);
                 return new ПрикрепленныйФайлВОплате(
-                        r.File,
-                        r.ВидСодержимого
+                        r.file,
+                        r.описание
                     );
             }
             , vm => (ПрикрепленныйФайлВОплате)vm.Tag
