@@ -361,6 +361,7 @@ namespace DevExpress.Utils
         public DefaultBoolean GetAllowHtmlText(Control control) => DefaultBoolean.Default;
         public void ShowHint(string text) { }
         public void ShowHint(string text, Point location) { }
+        public void ShowHint(string text, Control control, ToolTipLocation loc) => ShowHint(text, null, control, loc);
         public void ShowHint(string text, string title, Control control, ToolTipLocation loc) { if (control != null) tip.Show(text, control, 0, control.Height, 4000); }
         private string lastHint;
         /// <summary>Shows the hint beside the mouse in the active window (once per text while it stays shown).</summary>
