@@ -717,7 +717,6 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
-<<<<<<< HEAD
 		/// Execution status by the same rule as the cache: terminated, completed or in execution.
 		/// </summary>
 		public virtual СтатусИсполнения GetСтатусИсполнения()
@@ -725,7 +724,9 @@ namespace Costs.Domain.Контракты
 			return GetРасторжение() != null
 				? СтатусИсполнения.Прекращено
 				: GetИсполнениеЗавершено() == true ? СтатусИсполнения.Завершено : СтатусИсполнения.Исполнение;
-=======
+		}
+
+		/// <summary>
 		/// Статус исполнения по сведениям об исполнении, как в кэше контракта: прекращено при
 		/// расторжении, завершено при завершённом исполнении или закрытом на сайте контракте,
 		/// иначе исполнение.
@@ -747,7 +748,6 @@ namespace Costs.Domain.Контракты
 		public static bool ТребуетсяСвязьОплатСПоставками(Контракт контракт)
 		{
 			return контракт != null && контракт.GetДокументыОПоставке().Any();
->>>>>>> s6g1
 		}
 
 		public virtual void RecalculateCache()
