@@ -357,7 +357,7 @@ namespace Costs.Presentation
 	        // The same провайдер instance is given both to the report creator and to the purchase
 	        // creator. The justification report and the purchase are then built from one source.
 	        IЗакупкаИзНМЦКProvider закупкаИзНМЦКProvider = new ЗакупкаИзНМЦКНовыйProvider();
-	        IЗакупкаИзНМЦКMedProvider закупкаИзНМЦКMedProvider = new ЗакупкаИзНМЦКMedНовыйProvider();
+	        IЗакупкаИзНМЦКМедProvider закупкаИзНМЦКMedProvider = new ЗакупкаИзНМЦКМедНовыйProvider();
 	        // The report creator also needs the medical-device provider, even though the purchase
 	        // creator gets only the general one.
 	        IОтчетОбоснованияCreator отчетОбоснованияCreator = new ОтчетОбоснованияCreator(закупкаИзНМЦКProvider, закупкаИзНМЦКMedProvider);

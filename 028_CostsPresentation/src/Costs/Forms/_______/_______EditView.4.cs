@@ -489,8 +489,8 @@ namespace Costs.Forms.Закупки
                 () =>
                 {
                     var uiEditor = new ПрикрепленныйФайлEditView(
-                        тип => ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.IsAvailableForЗакупка(способЗакупки.Value, тип),
-                        () => ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.IsИзвещенияAvailableForЗакупка(способЗакупки.Value));
+                        тип => Costs.Domain.ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.IsAvailableForЗакупка(способЗакупки.Value, тип),
+                        () => Costs.Domain.ТипыПрикрепленныхДокументов.ТипПрикрепленногоФайлаManager.IsИзвещенияAvailableForЗакупка(способЗакупки.Value));
                     // File size checking is switched off only for a direct contract. If the method
                     // or the ground is not valid, CheckFileSize keeps the editor's own default.
                     if (способЗакупки.IsValid && способЗакупки.Value != null && основание.IsValid)

@@ -712,7 +712,7 @@ namespace Costs.Presentation.Forms.Отчеты.СМП
                     ViewTitle = "Выберите закупки"
                 };
 
-                view.Setup(CustomОтчетСМПColumnBuilderFactory.CreateColumnBuilder(g), x => x.ЗакупкаId, checkBoxes: true);
+                view.Setup(CustomОтчетСМПColumnBuilderFactory.CreateColumnBuilder(g), x => x.ЗакупкаId, multiselect: true);
                 return view;
             }
 
