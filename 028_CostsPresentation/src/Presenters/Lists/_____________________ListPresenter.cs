@@ -26,6 +26,11 @@ namespace Costs.Presentation.Presenters.Lists
         private readonly Func<bool> _неколичествоFunc;
         private readonly IПоискКТРУService _поискКтруService;
         private readonly IОкпд2Service _окпд2Service;
+
+        /// <summary>
+        /// Set by the contract card's navigator when its step for the items list runs (PendingActivation).
+        /// </summary>
+        public ActivityState EditsObjectActivity { get; set; }
         private readonly ISimpleFillValueObjectImportedListView<СпецификацияКонтракта> спецификацияListView;
         private Func<IModalExtendedEditor<MultiСпецификацияКонтракта>> multiEditorProvider;
         private readonly Func<ICustomizableImportFromExcelPresenter<СпецификацияКонтрактаLight>> _importFromExcelPresenterProvider;
@@ -176,5 +181,12 @@ namespace Costs.Presentation.Presenters.Lists
                 медИзделиеFiller.FillNkmiAndMedProduct(завкл);
             }
         }
+    }
+
+    public enum ActivityState
+    {
+        Inactive,
+        PendingActivation,
+        Active
     }
 }

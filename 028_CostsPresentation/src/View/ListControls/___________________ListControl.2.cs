@@ -26,6 +26,7 @@ namespace Costs.Presentation.View.ListControls
 
 		public IDataSource<ICollection<ПланОплатыКонтракта>> ValueDataSource { get { return планОплатыКонтрактаListPresenter.CollectionDataSource; } }
 		public event EventHandler ПланSaved;
+		public bool IsMkpEnabled { get; set; }
 
 		private readonly System.Globalization.CultureInfo _culture = System.Globalization.CultureInfo.GetCultureInfo("ru-Ru");
 

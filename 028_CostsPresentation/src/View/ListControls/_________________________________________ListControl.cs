@@ -18,6 +18,16 @@ namespace Costs.Presentation.View.ListControls
 
 		public event EventHandler РеквизитыSaved;
 
+		/// <summary>
+		/// Back to the default requisites: in full, or (full false) only while the list holds none, so rows the
+		/// user entered stay.
+		/// </summary>
+		public void ResetToDefault(bool full)
+		{
+			if (full || ValueDataSource.Value == null || ValueDataSource.Value.Count == 0)
+				ValueDataSource.ResetToDefault();
+		}
+
 
 		public УниверсальныеПлатежныеРеквизитыВКонтрактеListControl()
 		{

@@ -89,17 +89,17 @@ namespace Costs.Forms.Закупки {
                 if (Initialized)
                     RecalculateЦенаКонтракта();
             };
-            // The payment-plan list enables its Mkp mode only when at least one item has
-            // isИноеКоличство set. A null list turns the mode off.
+            // The payment-plan list enables its Mkp mode only when the volume of at least one item
+            // cannot be given as a quantity. A null list turns the mode off.
             Спецификации.ValueChanged += (sender, args) => {
-                планОплатыКонтрактаListControl.IsMkpEnabled = args.Value != null && args.Value.Any(сп => сп.isИноеКоличство);
+                планОплатыКонтрактаListControl.IsMkpEnabled = args.Value != null && args.Value.Any(сп => сп.ОбъемМожетБытьУказанВКоличественномВыражении == false);
             };
             // Saving a payment plan resets the universal payment details to their defaults without
             // a full reset, passing false.
             планОплатыКонтрактаListControl.ПланSaved += (sender, args) =>
-                УниверсальныеПлатежныеРеквизитыВКонтрактеListControl.ResetToDefault(false);
+                универсальныеПлатежныеРеквизитыВКонтрактеListControl.ResetToDefault(false);
             универсальныеПлатежныеРеквизитыВКонтрактеListControl.РеквизитыSaved += (sender, args) =>
-                УниверсальныеПлатежныеРеквизитыВКонтрактеListControl.ResetToDefault(false);
+                универсальныеПлатежныеРеквизитыВКонтрактеListControl.ResetToDefault(false);
 
             // The budget funding source depends on the customer list. OnЗаказчикChanged later
             // refreshes it, so it must exist before any customer change arrives.
