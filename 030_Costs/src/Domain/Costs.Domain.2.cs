@@ -327,6 +327,18 @@ namespace Costs.Domain
         ОУО_ОрганизацииИнвалидовСааннотацией3 = 157,
         [Mirivex.Clr.Standard.Description("Требование по стандартам ООС")]
         ТребованиеПоСтандартамООС = 158,
+        [Mirivex.Clr.Standard.Description("Невозможность исполнения ИП, СОНП")]
+        НевозможностьИсполнения_ИП_СОНП = 159,
+        [Mirivex.Clr.Standard.Description("Невозможность исполнения ИП, СОНП (устаревшее)")]
+        НевозможностьИсполнения_ИП_СОНП_Устаревшее = 160,
+        [Mirivex.Clr.Standard.Description("Невозможность исполнения ИП, СОНП по решению субъекта РФ")]
+        НевозможностьИсполнения_ИП_СОНП_По_Решению_Субъекта_РФ = 161,
+        [Mirivex.Clr.Standard.Description("Обеспечение")]
+        Обеспечение = 162,
+        [Mirivex.Clr.Standard.Description("Локализация")]
+        Локализация = 163,
+        [Mirivex.Clr.Standard.Description("Заочная закупка")]
+        Заочная_закупка = 164,
     }
     /// <summary>
     /// Numbering here starts at 0, so default(Требования223Enum) is НеВключениеВПланЗакупки, and an
