@@ -185,7 +185,7 @@ public class СозданиеКонтракта
               gl.Fill(подходящие);
               // If the dialog closes without a choice, no bid is chosen. The contract then gets no
               // supplier and keeps the planned sums.
-              gl.ShowModal(false);
+              gl.ShowDialog();
 
               информация = gl.Result?.FirstOrDefault();
             }

@@ -64,9 +64,19 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
         private MemoEdit местоПоставкиГарMemoEdit;
         private LayoutControlItem layoutControlItemГАРМестоПоставки;
 
+        private readonly SimpleButton deleteButton = new SimpleButton { Text = "Удалить", Dock = DockStyle.Right, Width = 70 };
+        private МестоПоставкиИКодКладр _местоПоставкиИКодКладр;
+
+        /// <summary>
+        /// Raised by the row's delete button; the list removes the row.
+        /// </summary>
+        public event EventHandler DeleteClicked;
+
         public МестоПоставкиControl()
         {
             InitializeComponent();
+            Controls.Add(deleteButton);
+            deleteButton.Click += (s, e) => DeleteClicked?.Invoke(this, EventArgs.Empty);
             // The free-text address may be empty but must be no longer than 2000 characters.
             _местоПоставкиStringDataSourceEx = new StringDataSourceEx(местоПоставкиMemoEdit)
                 .CanBeEmpty().ValidateMaxLength(2000, "Место поставки должно содержать не более 2000 символов");
@@ -145,7 +155,7 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
             SetLayoutControlItemКодКладрText(useОктмо);
         }
 
-        private void SetГарInsteadOfКладрVisible(bool visible)
+        public void SetГарInsteadOfКладрVisible(bool visible)
         {
             // While the non-RF checkbox is ticked, the КЛАДР and ГАР rows stay hidden, and this
             // call leaves them that way. Unticking the box runs SetСтранаInsteadOfГарКладрVisible,
@@ -170,9 +180,53 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
             SetГАРVisible(true);
         }
 
-        private void SetПоставкаНеВРФVisible(bool visible)
+        public void SetПоставкаНеВРФVisible(bool visible)
         {
             layoutControlItemПоставкаНеВРФ.SetVisible(visible);
+        }
+
+        public void SetDeleteButtonVisible(bool visible)
+        {
+            deleteButton.Visible = visible;
+        }
+
+        /// <summary>
+        /// True when any address field of the row is filled in.
+        /// </summary>
+        public bool IsNotEmpty =>
+            !string.IsNullOrWhiteSpace(МестоПоставки.Value)
+            || !string.IsNullOrWhiteSpace(КодКладр.Value)
+            || !string.IsNullOrWhiteSpace(GALLAVOGuid.Value)
+            || !string.IsNullOrWhiteSpace(GALLAVOAddress.Value)
+            || !string.IsNullOrWhiteSpace(КодСтраныНеРФ?.Value);
+
+        /// <summary>
+        /// Shows a place of delivery in the row; the object is kept, so reading the row back
+        /// returns the same object (with its Id) filled from the editors.
+        /// </summary>
+        public void SetМестоПоставкиИКодКладр(МестоПоставкиИКодКладр место)
+        {
+            _местоПоставкиИКодКладр = место;
+            МестоПоставки.Value = место?.МестоПоставки;
+            КодКладр.Value = место?.КодКладр;
+            GALLAVOGuid.Value = место?.GALLAVOGuid;
+            GALLAVOAddress.Value = место?.GALLAVOAddress;
+            if (КодСтраныНеРФ != null)
+                КодСтраныНеРФ.Value = место?.КодСтраныНеРФ;
+        }
+
+        public МестоПоставкиИКодКладр МестоПоставкиИКодКладр
+        {
+            get
+            {
+                var место = _местоПоставкиИКодКладр ?? (_местоПоставкиИКодКладр = new МестоПоставкиИКодКладр());
+                место.МестоПоставки = МестоПоставки.Value;
+                место.КодКладр = КодКладр.Value;
+                место.GALLAVOGuid = GALLAVOGuid.Value;
+                место.GALLAVOAddress = GALLAVOAddress.Value;
+                место.КодСтраныНеРФ = КодСтраныНеРФ?.Value;
+                return место;
+            }
         }
 
         private string GetКодСтраныНеРФ()
