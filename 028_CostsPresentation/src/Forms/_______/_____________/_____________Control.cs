@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Costs.Controls;
 using Costs.Domain;
+using Costs.Domain.Закупки;
 using Costs.KeyValueLib;
 using Costs.NetUtils;
 using Mirivex.Controls.ControlWrappers;
