@@ -12,5 +12,14 @@ namespace Mirivex.UICommon
 
       return s.Value != null;
     }
+
+    /// <summary>
+    /// Applies f to the source while it holds a valid value; an invalid source gives the default
+    /// of the result.
+    /// </summary>
+    public static TResult WithOrDefaultWhenNotValid<T, TResult>(this IDataSource<T> s, System.Func<IDataSource<T>, TResult> f)
+    {
+      return s.IsValid ? f(s) : default(TResult);
+    }
   }
 }

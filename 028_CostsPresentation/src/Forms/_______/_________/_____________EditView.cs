@@ -73,7 +73,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
                         isЕППростой = способЗакупки.Value?.IsЕППростой() ?? false
                     },
                     Editor.GetEditedObject().ToСпецификацияЗакупки()),
-                x => Presenters.Editors.СпецификацияЗакупкиEditor.GetОписаниеХарактеристик(x.Характеристики, true, КлассификаторКода.Value == КлассификаторКода.КТРУ));
+                x => Presenters.Editors.СпецификацияЗакупкиEditor.GetОписаниеХарактеристик(x.Характеристики, true, КлассификаторКода.Value == Domain.КлассификаторКода.КТРУ));
 
             // Reading returns the collection held by the current dialog value; writing replaces
             // that value with a fresh ХарактеристикиVm stamped with the catalogue and code
@@ -93,7 +93,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
             // it, but existing characteristics stay in the controller until overwritten.
             КлассификаторКода.ValueChanged += (s, e) =>
             {
-                dialogDataSourceViewХарактеристики.Enabled = КлассификаторКода.Value == КлассификаторКода.КТРУ;
+                dialogDataSourceViewХарактеристики.Enabled = КлассификаторКода.Value == Domain.КлассификаторКода.КТРУ;
             };
         }
 
@@ -113,7 +113,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
         /// </summary>
         private string GetОКПД2_КТРУ()
         {
-            if (КлассификаторКода.Value == КлассификаторКода.КТРУ)
+            if (КлассификаторКода.Value == Domain.КлассификаторКода.КТРУ)
             {
                 return классификаторКодаSwitchControl.КТРУ.Value;
             }
@@ -125,7 +125,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
 
         private void SetОКПД2_КТРУ(string value)
         {
-            if (КлассификаторКода.Value == КлассификаторКода.КТРУ)
+            if (КлассификаторКода.Value == Domain.КлассификаторКода.КТРУ)
             {
                 классификаторКодаSwitchControl.КТРУ.Value = value;
             }

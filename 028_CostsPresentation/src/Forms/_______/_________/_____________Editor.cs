@@ -36,7 +36,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
                 // Catalogue characteristics are converted copying values only for required ones.
                 var xars = ktru.With(x => x.Характеристики)
                     .WithEnumerable()
-                    .SelectWith(x => x.ToХарактеристикаОбъектаЗакупки(ХарактеристикаКТРУЭлементСправочникаConverter.CopyValuesMode.OnlyForRequired));
+                    .SelectWith(x => ХарактеристикаКТРУЭлементСправочникаConverter.ToХарактеристикаОбъектаЗакупки(x, ХарактеристикаКТРУЭлементСправочникаConverter.CopyValuesMode.OnlyForRequired));
 
                 // User-entered characteristics (not ИзСправочника) are kept and the catalogue set
                 // replaces any earlier catalogue ones, so repeated switches do not duplicate them.

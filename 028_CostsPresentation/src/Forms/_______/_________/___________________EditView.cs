@@ -482,7 +482,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения
 
 		public void ShowЕдиницаИзмеренияИзмененаMessage()
 		{
-			toolTipControllerBalloon.ShowHint("Мы изменили единицу измерения", единицаИзмеренияLookupControl, DevExpress.Utils.ToolTipLocation.BottomLeft);
+			toolTipControllerBalloon.ShowHint("Мы изменили единицу измерения", null, единицаИзмеренияLookupControl, DevExpress.Utils.ToolTipLocation.BottomLeft);
 		}
 
         public void UpdateLayout(

@@ -536,7 +536,7 @@ public class СпецификацияЗакупкиView : ValidatingViewBase, I�
 
 	public void ShowЕдиницаИзмеренияИзмененаMessage()
 	{
-		toolTipControllerBalloon.ShowHint("Мы изменили единицу измерения", единицаИзмеренияLookupControl, ToolTipLocation.BottomLeft);
+		toolTipControllerBalloon.ShowHint("Мы изменили единицу измерения", null, единицаИзмеренияLookupControl, ToolTipLocation.BottomLeft);
 	}
 
 	public void UpdateLayout(bool показыватьМинимальныеТребования, bool показыватьОбоснование, bool показыватьГалкуНеобходимыСведенияОбУпаковке, bool показыватьЛекарственныйПрепарат, bool невозможноОпределитьКоличество, bool показыватьТоварныйЗнак, Costs.Infrastructure.Настройки.IModuleSettings moduleSettings)
