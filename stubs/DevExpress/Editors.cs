@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
         public new BorderStyles BorderStyle { get; set; }
         public bool AlwaysScrollActiveControlIntoView { get; set; }
-        public bool ContentImageAlignment { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
         public Image ContentImage { get => BackgroundImage; set => BackgroundImage = value; }
         public bool AllowTouchScroll { get; set; }
         public IStyleController StyleController { get; set; }

@@ -1,4 +1,5 @@
 using System;
+using Mirivex.UICommon;
 using Costs.Presentation.Filters;
 using Costs.Statistic;
 using Costs.Domain.Закупки;
@@ -15,7 +16,7 @@ namespace Costs.Presentation.Presenters
         private readonly IEntityFilter<Закупка> закупкаFilter;
 
         public АналитикаПоЗаявкамPresenter(
-            object id,
+            PresenterId id,
             IАналитикаПоЗаявкамView view,
             IEntityFilter<Закупка> закупкаFilter,
             Action<int, bool> editor)

@@ -151,9 +151,9 @@ namespace Costs.Presentation.Presenters
             // преференцииСтроками.
             foreach (var x in new[]
             {
-                new { Преференции = Преференции.Учреждения_УИС_Вознаграждения, NeedValue = true as bool?, Range = null as int[] },
+                new { Преференции = Преференции.ИсправительнымКолониям, NeedValue = true as bool?, Range = null as int[] },
                 new { Преференции = Преференции.Автоматическое_приостановление_обжалования, NeedValue = true as bool?, Range = null as int[] },
-                new { Преференции = Преференции.Преференция_АЕЭС, NeedValue = true as bool?, Range = new[] { 20, 15 } as int[] },
+                new { Преференции = Преференции.ТоварамТаможенногоСоюза, NeedValue = true as bool?, Range = new[] { 20, 15 } as int[] },
                 new { Преференции = Преференции.Мультилот, NeedValue = false as bool?, Range = null as int[] },
                 new { Преференции = Преференции.Исключительность, NeedValue = false as bool?, Range = null as int[] },
             })
@@ -161,7 +161,7 @@ namespace Costs.Presentation.Presenters
                 var commonInfo = ПреференцииИТребованияEnumMapper.GetCommonInfo(x.Преференции);
                 view.Преференция(x.Преференции, commonInfo.CompactDescription, x.Range)
                     .LinkText(commonInfo.Link)
-                    .ValueInput(!x.NeedValue.GetValueOrDefault() ? ПреференцияControlValueInput.NoValue : преференцииСтроками ? ПреференцияControlValueInput.StringOnly : ПреференцияControlValueInput.NumericOnly);
+                    .ValueInput(!x.NeedValue.GetValueOrDefault() ? ПреференцияControlValueInput.None : преференцииСтроками ? ПреференцияControlValueInput.String : ПреференцияControlValueInput.Integer);
             }
 
             var example = Ограничения.Об_организации_производства_российской_группы_компаний;
@@ -170,7 +170,7 @@ namespace Costs.Presentation.Presenters
             view.Ограничение(example, example1.CompactDescription)
                 .LinkText(example1.Link);
 
-            var example2 = Ограничения.Запрет_на_допуск_иностранных_товаров;
+            var example2 = Ограничения.ЗапретНаИностранныеТовары;
             var example3 = ПреференцииИТребованияEnumMapper.GetCommonInfo(example2);
 
             view.Ограничение(example2, example3.CompactDescription)
@@ -309,7 +309,7 @@ namespace Costs.Presentation.Presenters
             allowedPreferenceTable
                 .ДопустимыеПреференции(способЗакупки.Value)
                 .Concat(view.GetПреференцииWithValue().Select(x => x.Преференция))
-                .Where(x => x != Преференции.Преференция_АЕЭС || visibility.ИзвещениеПреференцияАЕЭС)
+                .Where(x => x != Преференции.ТоварамТаможенногоСоюза || visibility.ИзвещениеПреференцияАЕЭС)
                 .ToList()
                 .ForEach(
                     x =>
@@ -334,7 +334,7 @@ namespace Costs.Presentation.Presenters
         {
             // Checking the АЕЭС preference also turns on the foreign goods ban and adds its
             // regulation with code "1".
-            if (e.Checked && e.Преференции == Преференции.Преференция_АЕЭС)
+            if (e.Checked && e.Преференции == Преференции.ТоварамТаможенногоСоюза)
             {
                 AddОграничениеПо126нНацРежим();
             }
@@ -356,7 +356,7 @@ namespace Costs.Presentation.Presenters
                 return;
             }
 
-            if (state.Ограничение != Ограничения.Запрет_на_допуск_иностранных_товаров)
+            if (state.Ограничение != Ограничения.ЗапретНаИностранныеТовары)
             {
                 return;
             }
@@ -375,7 +375,7 @@ namespace Costs.Presentation.Presenters
                     {
                         КодНПА = "1"
                     });
-                нпаView.SetНПА(state.StructuredContent);
+                нпаView.SetНПА(state.StructuredContent, state.Content);
             }
         }
 

@@ -29,7 +29,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 				.Enum<Domain.ПГ.ТипИзмененияПпг>("Тип изменений", x => x.ТипИзменения)
 				.Int("Идентификатор позиции", x => x.ПозицияЭЭ.Id).Fix().ReadOnly().WidthByDefault(140)
 				.String("Обоснование внесения изменений", x => x.КомментарийКИзменению).DisableIf(ПричинаИзмененийНеактивна)
-				.String("Уникальный номер позиции в плане-графике", x => x.ПозицияЭЭ.РеестровыйНомерППГ).ReadOnly().WidthByDefault(180)
+				.String("Уникальный номер позиции в плане-графике", x => x.ПозицияЭЭ.РеестровыйНомер).ReadOnly().WidthByDefault(180)
 				.RowBackColorIf(PlanChangesColors.НоваяПозицияColor, x => x.НоваяПозиция)
 				.RowBackColorIf(PlanChangesColors.ОтмененнаяПозицияColor, x => x.Отменена)
 				.RowBackColorIf(PlanChangesColors.ИзмененнаяПозицияColor, x => x.ПозицияИзменена)

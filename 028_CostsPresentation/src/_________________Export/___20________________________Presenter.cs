@@ -96,7 +96,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
             {
                 // Task.Run moves the service call off the UI thread before .Result blocks, so a
                 // continuation that needs the calling context cannot deadlock the wait.
-                планГрафикЕис = Task.Run(() => _планГрафикService.GetEISTenderPlan(tenderPlan.РеестровыйНомерПГ, tenderPlan.Год, tenderPlan.Заказчик)).Result;
+                планГрафикЕис = Task.Run(() => _планГрафикService.GetEISTenderPlan(tenderPlan.РеестровыйНомер, tenderPlan.Год, tenderPlan.Заказчик)).Result;
             }
 
             // With and WithEnumerable let a null registered plan or null position list yield an
@@ -104,19 +104,19 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
             var позицииЕисLookup = планГрафикЕис
                 .With(x => x.Позиции)
                 .WithEnumerable()
-                .ToLookup(x => x.РеестровыйНомерППГ);
+                .ToLookup(x => x.РеестровыйНомер);
 
             var особыеПозицииСЕИС = планГрафикЕис
                 .With(x => x.ОсобыеЗакупки)
                 .WithEnumerable()
-                .ToLookup(x => x.РеестровыйНомерППГ);
+                .ToLookup(x => x.РеестровыйНомер);
 
             // Pairs follow the local positions: a registered position whose number matches no
             // local one is dropped, and a local position with no match is paired with null.
             return new ПозицииПГ20Pairs
             {
-                ОбычныеПозицииPairs = tenderPlan.Позиции.Select(x => new ПозицияПланаГрафикаЗакупокPair(x, позицииЕисLookup[x.РеестровыйНомерППГ].SingleOrDefaultSafe())).ToList(),
-                ОсобыеПозицииPairs = tenderPlan.ОсобыеЗакупки.Select(x => new ОсобаяЗакупкаPair(x, особыеПозицииСЕИС[x.РеестровыйНомерППГ].SingleOrDefaultSafe())).ToList()
+                ОбычныеПозицииPairs = tenderPlan.Позиции.Select(x => new ПозицияПланаГрафикаЗакупокPair(x, позицииЕисLookup[x.РеестровыйНомер].SingleOrDefaultSafe())).ToList(),
+                ОсобыеПозицииPairs = tenderPlan.ОсобыеЗакупки.Select(x => new ОсобаяЗакупкаPair(x, особыеПозицииСЕИС[x.РеестровыйНомер].SingleOrDefaultSafe())).ToList()
             };
         }
 

@@ -160,9 +160,9 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 		{
 			// Whitespace around the registry number would otherwise make a sent plan look unsent
 			// to later checks.
-			if (!string.IsNullOrEmpty(tenderPlan?.РеестровыйНомерПГ))
+			if (!string.IsNullOrEmpty(tenderPlan?.РеестровыйНомер))
 			{
-				tenderPlan.РеестровыйНомерПГ = tenderPlan.РеестровыйНомерПГ.Trim();
+				tenderPlan.РеестровыйНомер = tenderPlan.РеестровыйНомер.Trim();
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 		{
 			// A plan without a registry number has never been registered, so it is sent as a new
 			// plan and no change selection is asked for.
-			if (string.IsNullOrEmpty(tenderPlan.РеестровыйНомерПГ))
+			if (string.IsNullOrEmpty(tenderPlan.РеестровыйНомер))
 			{
                 return выборПозицийДляИзмененияPresenter.GetПараметрыВыгрузкиНовогоПГ(tenderPlan);
             }
@@ -238,7 +238,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 				DocumentId = UploadTaskIdGenerator.GetПланГрафикTaskId(параметрыВыгрузки.ПланГрафик),
 				RequestDocumentName = string.Format("План-график ({0})", параметрыВыгрузки.ПланГрафик.Год),
 				Xml = document,
-				ТипЗагрузки = параметрыВыгрузки.ВыгружатьИзменения ? ТипЗагрузки.ПланГрафикИзменение : ТипЗагрузки.ПланГрафикНовый,
+				ТипЗагрузки = параметрыВыгрузки.ВыгружатьИзменения ? ТипЗагрузки.ИзменениеПланаГрафика : ТипЗагрузки.ПланГрафик,
 				ЗаказчикId = параметрыВыгрузки.ПланГрафик.Заказчик.Id,
 				ПланГрафикId = параметрыВыгрузки.ПланГрафик.Id
 			};
@@ -260,9 +260,9 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 		private void НазначитьВнешниеНомера(ПланГрафикЗакупок tenderPlan, ПланГрафикЗакупокExportMetadata sendingInfo)
 		{
 			foreach (var item in (tenderPlan.Позиции ?? Enumerable.Empty<ПозицияПланаГрафикаЗакупок>())
-				.Where(x => string.IsNullOrEmpty(x.РеестровыйНомерППГ) && string.IsNullOrEmpty(x.ВнешнийНомерППГ)))
+				.Where(x => string.IsNullOrEmpty(x.РеестровыйНомер) && string.IsNullOrEmpty(x.ВнешнийНомер)))
 			{
-				item.ВнешнийНомерППГ = ппгExternalNumberGenerator.Generate();
+				item.ВнешнийНомер = ппгExternalNumberGenerator.Generate();
 				sendingInfo.EditedPositions.Add(item);
 			}
 		}

@@ -127,15 +127,15 @@ namespace Costs.Presentation.Forms.ПланГрафик {
 			ПозицииWrapper = new DataSourceWrapper<ICollection<ПозицияПланаГрафикаЗакупок>>();
 			УтвердилWrapper = new DataSourceWrapperBad<ОтветственноеЛицо, Mirivex.Controls.DXLookupControls.DXLookupControlОтветственноеЛицо>(ответственныйЗаУтверждениеdxLookupControl);
 
-			МалыйОбъемДо600ЕПWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.РазмещениеЗакупкиМалыйОбъем300ТысРублей94_5, малыйОбъемДо300ListControl);
-			МалыйОбъемДо600Wrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗакупкаТоваровМалыйОбъем600ТысРублей94_5, малыйОбъемДо600ListControl);
-			УслугиПоРемонтуПомещенийWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗаключениеКонтрактаИпортнаяПродукция, услугиПоРемонтуПомещенийListControl);
-			СлужебнаяКомандировкаWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗаключениеКонтрактаИзНаучныхРабот, служебнаяКомандировкаListControl);
-			УслугиПреподавателяИЭкскурсоводаWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗаключениеКонтрактаОКазанииУслуг, преподавательскиеУслугиListControl);
-			ОбработкаСтатистическихДанныхWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗакупкаСПО, обработкаСтатистическихДанныхListControl);
-			ДоступКБазамWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ПолучениеДоступаКБазам, итоговыеПозицииListControlДоступКБазам);
-			ЛекарственныеСредства2022Wrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЛекарственныеСредства2022, лекарственныеСредства2022ListControl);
-		    ЕдинственныйПоставщикWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗакупкаЕдинственногоПоставщика, единственныйПоставщикListControl);
+			МалыйОбъемДо600ЕПWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗакупкиДо600, малыйОбъемДо300ListControl);
+			МалыйОбъемДо600Wrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЗакупкиУчрежденийКультурыДо600, малыйОбъемДо600ListControl);
+			УслугиПоРемонтуПомещенийWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.УслугиПоСодержаниюПомещений, услугиПоРемонтуПомещенийListControl);
+			СлужебнаяКомандировкаWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.СлужебнаяКомандировка, служебнаяКомандировкаListControl);
+			УслугиПреподавателяИЭкскурсоводаWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.УслугиПреподавателяИЭкскурсовода, преподавательскиеУслугиListControl);
+			ОбработкаСтатистическихДанныхWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ОбработкаСтатистическихДанных, обработкаСтатистическихДанныхListControl);
+			ДоступКБазамWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ДоступКСпециализированнымБазамДанных, итоговыеПозицииListControlДоступКБазам);
+			ЛекарственныеСредства2022Wrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЛекарстваПоМедицинскимПоказаниям2022, лекарственныеСредства2022ListControl);
+		    ЕдинственныйПоставщикWrapper = CreateИтоговыеПозицииListDataSource(ТипОсобойЗакупки.ЕдинственныйПоставщикЧ12Ст93, единственныйПоставщикListControl);
 
 			// This must come after all the Create calls above, because those calls fill
 			// суммыПоКБКDataSources with one entry per special-purchase type.
@@ -156,7 +156,7 @@ namespace Costs.Presentation.Forms.ПланГрафик {
 
 			// These registrations run after the data sources are built, so the registered controls
 			// already hold their bindings.
-			ConfigurationRegistry.RegisterContainer(_итоговыеПоказателиControl1);
+			ConfigurationRegistry.Register(_итоговыеПоказателиControl1);
 			ConfigurationRegistry.Register(позицииПланГрафика20ListControl1);
 		}
 

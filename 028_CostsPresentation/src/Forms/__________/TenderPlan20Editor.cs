@@ -191,7 +191,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
 
             if (hadPositions)
             {
-                max = view.Позиции.Value.Where(x => x.ГодРазмещенияИзвещения == годРазмещения).Max(x => x.ПорядковыйНомерВПГ);
+                max = view.Позиции.Value.Where(x => x.ГодРазмещенияИзвещения == годРазмещения).Max(x => x.Номер);
             }
 
             var hadОсобая = view.ОсобыеЗакупки.Value.Any(x => x.ГодРазмещенияИзвещения == годРазмещения);
@@ -288,7 +288,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
 
         private void View_SelectedTabChanged(object sender, TenderPlan20EditViewSelectedTabChangedEventArgs e)
         {
-            if (e.Next == TenderPlan20EditViewTabs.Позиции)
+            if (e.Next == TenderPlan20ViewTabs.Позиции)
             {
                 UpdateИтоговыеПоказатели();
             }

@@ -106,7 +106,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
             }
 
             var икзCompareResult = ИКЗППГ20.Parse(икзПересчитанный)
-                .НадоМенятьИКЗ(ИКЗППГ20.Parse(editedObject.Икз), !string.IsNullOrEmpty(editedObject.РеестровыйНомерППГ));
+                .НадоМенятьИКЗ(ИКЗППГ20.Parse(editedObject.Икз), !string.IsNullOrEmpty(editedObject.РеестровыйНомер));
             if (икзCompareResult.Equal)
             {
                 return;
@@ -138,13 +138,13 @@ namespace Costs.Presentation.Forms.ПланГрафик
             view.ЦентрализованнаяЗакупка.ValueChanged +=
                 (s, a) => view.UpdateУполномоченнаяEnabled(view.ЦентрализованнаяЗакупка.IsValid && view.ЦентрализованнаяЗакупка.Value);
 
-            if (Mode == EditorMode.New)
+            if (Mode == EditorMode.Add)
             {
                 // Совместные торги
-                view.СовместныеТорги.Value = СовместныеТорги.НеУчаствую;
+                view.СовместныеТорги.Value = СовместныеТорги.Нет;
                 // Only a plain new position defaults to the current year. The change is fired
                 // explicitly so the number and code are computed for that year.
-                if (AddMode == EditorAddMode.New)
+                if (AddMode == EditorAddMode.Add)
                 {
                     view.ГодРазмещенияИзвещения.Value = DateTime.Today.Year;
                     view.ГодРазмещенияИзвещения.FireValueChanged();
@@ -188,7 +188,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
 
         private void ПозицияПланаЗакупокEditViewShown(object sender, EventArgs e)
         {
-            if (Mode == EditorMode.New)
+            if (Mode == EditorMode.Add)
             {
                 ПересчитатьНомерПозицииСУчетомГода();
             }

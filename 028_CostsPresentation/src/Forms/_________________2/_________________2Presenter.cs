@@ -25,7 +25,7 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
         private bool inUpdateResultProcess = false;
 
         public СовместимостьОКПД2Presenter(
-            object id,
+            PresenterId id,
             СпецификацияПозицииНацРежимListPresenter listPresenter,
             IСовместимостьОКПД2View view,
             IСовместимостьFacade совместимость,
@@ -272,7 +272,7 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
             {
                 Название = $"Расчет от {DateTime.Today:dd.MM.yyyy} - {specsGroup.Specs.FirstOrDefault()?.Spec.Item.Описание}",
                 ДатаРасчета = DateTime.Today,
-                СпособРасчетаЦены = НМЦКАнализРынкаСпособРасчетаЦены.ПоСтраницеКоммерческихПредложений
+                СпособРасчетаЦены = НМЦКАнализРынкаСпособРасчетаЦены.Среднее
             };
             var СтрокаРасчетаНМЦКАнализРынкаs = new List<СтрокаРасчетаНМЦКАнализРынка>();
             var порядковыйНомер = 0;

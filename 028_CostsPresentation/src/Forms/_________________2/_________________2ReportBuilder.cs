@@ -75,13 +75,13 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
 				Spec = spec.Spec.Item,
 				КомментарииДляМедИзделий = string.Join(
 					";\r\n\r\n",
-					comDecreeCheckResults.Where(x => x.DecreeInfo.УсловныйКод == КодПостановления._14).GetComments()),
+					comDecreeCheckResults.Where(x => x.DecreeInfo.УсловныйКод == КодПостановления._102п1).GetComments()),
 				КомментарииДляГруппыМузИнструментов = string.Join(
 					";\r\n\r\n",
-					comDecreeCheckResults.Where(x => x.DecreeInfo.УсловныйКод == КодПостановления._25).GetComments()),
+					comDecreeCheckResults.Where(x => x.DecreeInfo.УсловныйКод == КодПостановления._617Группы).GetComments()),
 				КомментарииКромеМедИздИГруппыМузИнстр = string.Join(
 					";\r\n\r\n",
-					comDecreeCheckResults.Where(x => x.DecreeInfo.УсловныйКод != КодПостановления._14 && x.DecreeInfo.УсловныйКод != КодПостановления._25).GetComments() 
+					comDecreeCheckResults.Where(x => x.DecreeInfo.УсловныйКод != КодПостановления._102п1 && x.DecreeInfo.УсловныйКод != КодПостановления._617Группы).GetComments() 
 					)
 			};
 		}
@@ -97,7 +97,7 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
 				TrimTopRowsIgnore = 1
 			};
 
-			foreach (var specWithIndex in specs.Select(item => new { Индекс = specifications.FindIndex(x => x == item.Spec)+1, item }).OrderBy(x => x.Индекс))
+			foreach (var specWithIndex in specs.Select(item => new { Индекс = Array.FindIndex(specifications, x => x == item.Spec)+1, item }).OrderBy(x => x.Индекс))
 			{
 				var защитныйКолпачок = CreateSpecificationRow(specWithIndex.item, specWithIndex.Индекс);
 				sheet.AddLine(new ReflectionReportDataSource(защитныйКолпачок), _templateSheetSpecificationName);

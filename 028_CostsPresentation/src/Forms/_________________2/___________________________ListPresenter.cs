@@ -60,12 +60,10 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
                     x => x.Код,
                     () => new HierarchyItemsOrganizer<string>().Sort(Enumerable.Empty<string>()),
                     окпдLookupDictionaryProvider,
-                    allowNull: false,
-                    customButtonKind: ButtonPredefines.Redo,
-                    itemPath: "",
-                    canBeEdited: true,
+                    dictionaryButtonStyle: ButtonPredefines.Redo,
+                    textEdit: true,
                     popupFormSize: new Size(),
-                    itemProviderForTerm: (adapter, gridView) => {
+                    valueSelector: (adapter, gridView) => {
                         // The term comes from the focused row, read through the grid's data source
                         // because the adapter needs the bound row object.
                         var row = ((IBindingList)gridView.DataSource)[gridView.GetFocusedDataSourceRowIndex()];
@@ -80,7 +78,7 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
                         }
                         return код as string;
                     },
-                    itemInDataChanged: (o, s) => OkpdInRowChanged((DomainObjectRow<СпецификацияПозицииНацРежим>)o, s))
+                    OnRowEntityChoosed: (o, s) => OkpdInRowChanged((DomainObjectRow<СпецификацияПозицииНацРежим>)o, s))
                 .WidthByDefault(200)
                 .String("Результат проверки", x => x.РезультатПроверки)
                 .WidthByDefault(400)

@@ -121,7 +121,7 @@ namespace Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ {
 			Месяц = new DateTimeDataSource(dateEditПериод, startDate).NotNull();
 			// Only the two 223 modes are offered, with the extended mode preselected; the Режим223
 			// property falls back to the same mode when the combo holds no value.
-			_режим223DataSource = new EnumDataSource<ДоляРосТоваровРежим>(comboBoxEditРежим223, ДоляРосТоваровРежим.ФЗ223_12, filter: x => x == ДоляРосТоваровРежим.ФЗ223_12 || x == ДоляРосТоваровРежим.ФЗ223_6);
+			_режим223DataSource = new EnumDataSource<ДоляРосТоваровРежим>(comboBoxEditРежим223, ДоляРосТоваровРежим.ФЗ223_12, true, null, visibleItemFilter: x => x == ДоляРосТоваровРежим.ФЗ223_12 || x == ДоляРосТоваровРежим.ФЗ223_6);
 			_режим223DataSource.ValueChanged += (s, a) => Режим223Changed.InvokeHandler(this);
 			var columnBuilder = new ColumnBuilder<Отчет223ЗакупкаDto>()
 				.String("Способ закупки", x => x.СпособЗакупки)

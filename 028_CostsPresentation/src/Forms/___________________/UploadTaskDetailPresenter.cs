@@ -68,7 +68,7 @@ namespace Costs.Presentation.Forms.ИсторияВыгрузокВЕис
                     new DummyValueProvider<object, string>("utm_source", "572K"),
                     new DummyValueProvider<object, string>(name: "errMsg",
                         value: string.Join("&",
-                            validationErrors.Take(3).Select(x => x.Message.TrimLength(length: 100)))));
+                            validationErrors.Take(3).Select(x => x.Message.TrimLength(maxLen: 100)))));
             }
         }
 
@@ -225,7 +225,7 @@ namespace Costs.Presentation.Forms.ИсторияВыгрузокВЕис
             // Every upload type, listed or not, opens the purchase editor with the parsed key.
             switch (task.ТипЗагрузки)
             {
-                case ТипВыгрузки.ЗакупкаКонтрактПланГрафик:
+                case ТипЗагрузки.Извещение:
                     //нажатие - открывать закупку
                 default:
                     editorFactory.CreateЗакупкаEditor().StartEdit(id);

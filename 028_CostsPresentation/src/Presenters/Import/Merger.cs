@@ -60,7 +60,7 @@ namespace Costs.Presentation.Presenters.Import
 				case ПланГрафикЗакупокMergeType.Полный:
 					return new ПланГрафикЗакупокFullMerger(view, загружатьОсобые);
 				case ПланГрафикЗакупокMergeType.ТолькоНовыеПозиции:
-					return new ПланГрафикЗакупокOnlyNewPositionsMerger(view, загружатьОсобые);
+					return new ПланГрафикЗакупокOnlyNewPositionsMerger();
 				default:
 					throw new System.NotSupportedException("Неизвестный тип мержа");
 			}

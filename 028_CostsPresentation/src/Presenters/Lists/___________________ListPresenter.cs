@@ -416,7 +416,7 @@ namespace Costs.Presentation.Presenters.Lists
 							}
 						}
 					}
-					validationFailsResult.AddFromAnotherValidationResult(new ХарактеристикиТруValidator(ValidationPurpose.EntryForm, false).Validate(spec,
+					validationFailsResult.AddFromAnotherValidationResult(new ХарактеристикиТруValidator(ValidationPurpose.FormValidation, false).Validate(spec,
 						new СпецификацияЗакупкиValidationContext { isEzt = isEzt, isЕППростой = isEGUP }));
 				}
 			}
@@ -444,7 +444,7 @@ namespace Costs.Presentation.Presenters.Lists
 				var ктру = поискКТРУService.FindFullКтру(спец.КТРУ);
 				спец.Характеристики = ктру
 						.With(x => x.Характеристики).WithEnumerable()
-						.SelectWith(x => x.ToХарактеристикаОбъектаЗакупки(CopyValuesMode.OnlyForRequired))
+						.SelectWith(x => ToХарактеристикаОбъектаЗакупки(x, CopyValuesMode.OnlyForRequired))
 						.ToList();
 			}
 			catch(Exception)

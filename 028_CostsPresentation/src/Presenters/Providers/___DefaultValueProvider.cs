@@ -41,8 +41,8 @@ namespace Costs.Presentation.Presenters.Providers
                     var найденныеКбк = кбкEntityService.FindItemsByCode(кбк00.Код);
                     if (найденныеКбк != null)
                     {
-                        if (найденныеКбк.Any(x => x.ТипКБК == ТипКБК.НаНовыйПланГрафикСПериодомРегулирования))
-                            return найденныеКбк.First(x => x.ТипКБК == ТипКБК.НаНовыйПланГрафикСПериодомРегулирования);
+                        if (найденныеКбк.Any(x => x.ТипКБК == ТипКБК.После2016))
+                            return найденныеКбк.First(x => x.ТипКБК == ТипКБК.После2016);
                     }
 
                     // When no stored code of that type exists it is created; a failed add or one

@@ -10,6 +10,7 @@ using Mirivex.Domain.Standard_1_2;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Mirivex.UICommon;
 using System.Security.Principal;
 using Mirivex.Clr.Standard;
 using Costs.Domain.ИнтеграцияООС;
@@ -26,7 +27,7 @@ namespace Costs.Presentation.Presenters.Аналитика
         private readonly IВсеОплатыView _view;
         private readonly WorkingPeriod _period;
 
-        public ВсеОплатыPresenter(object id, IВсеОплатыView view, Action<int, bool> editor, IEntityFilter<Закупка> закупкаFilter, IUploadTaskService uploadTaskService) :
+        public ВсеОплатыPresenter(PresenterId id, IВсеОплатыView view, Action<int, bool> editor, IEntityFilter<Закупка> закупкаFilter, IUploadTaskService uploadTaskService) :
             base(id, view, editor)
         {
             _uploadTaskService = uploadTaskService;
@@ -54,7 +55,7 @@ namespace Costs.Presentation.Presenters.Аналитика
         private bool НеПодсвечиватьПоОснованиюЗаключения(ОснованиеЗаключенияКонтрактаЕП основаниеЗаключенияКонтрактаЕП)
         {
             // An unselected basis always counts as highlightable.
-            return основаниеЗаключенияКонтрактаЕП != ОснованиеЗаключенияКонтрактаЕП.НеВыбрано
+            return основаниеЗаключенияКонтрактаЕП != ОснованиеЗаключенияКонтрактаЕП.НеУказано
                    && ПопадаетПодИсключенияПостановлений1093и1084(основаниеЗаключенияКонтрактаЕП);
         }
 
@@ -123,7 +124,7 @@ namespace Costs.Presentation.Presenters.Аналитика
             // A procurement with no purchase method is treated as outside 44-FZ.
             if(закупка.СпособЗакупки is not { Закон: var закон })
                 return true;
-            return закон != Закон.Федеральный44;
+            return закон != Закон.ФЗ_44;
         }
     }
     

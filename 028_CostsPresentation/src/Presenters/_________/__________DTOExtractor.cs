@@ -29,7 +29,7 @@ namespace Costs.Presentation.Presenters.Аналитика
                 {
                     // Payments not listed in any execution record get a null id, so their last
                     // upload is null.
-                    var оплаты = FindUploadTask(историяВыгрузок, ТипЗагрузки.ОплатаКонтракта, информацияОбИсполнениях.FirstOrDefault(i => i.ДокументыОбОплате.WithEnumerable().Contains(документОбОплате))?.Id);
+                    var оплаты = FindUploadTask(историяВыгрузок, ТипЗагрузки.ИсполненииКонтракта, информацияОбИсполнениях.FirstOrDefault(i => i.ДокументыОбОплате.WithEnumerable().Contains(документОбОплате))?.Id);
                     yield return new ФактОплатыDTO { Оплата = документОбОплате, Закупка = закупка, ПоследняяВыгрузкаИсполнения = оплаты };
                 }
             }
@@ -44,7 +44,7 @@ namespace Costs.Presentation.Presenters.Аналитика
             if (!id.HasValue)
                 return null;
 
-            return историяВыгрузок.Where(x => x.UploadState == UploadTaskState.Complete && x.LastError == UploadTaskLastError.Empty)
+            return историяВыгрузок.Where(x => x.UploadState == UploadTaskState.ServerProcessed && x.LastError == UploadTaskLastError.NoErrors)
                 .Where(x => x.IdСущности == id && x.ТипЗагрузки == типЗагрузки)
                 .OrderByDescending(x => x.Created)
                 .FirstOrDefault();

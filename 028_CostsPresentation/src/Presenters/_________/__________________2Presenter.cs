@@ -1,4 +1,5 @@
 using System;
+using Mirivex.UICommon;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -39,7 +40,7 @@ namespace Costs.Presentation.Presenters.Аналитика
         private readonly IРасшифровкаЛимитаPresenterProvider _расшифровкаЛимитаPresenterProvider;
 
         public АналитикаПоЛимитам2Presenter(
-            object id,
+            PresenterId id,
             IView view,
             IАналитикаПоЛимитамRemoteService remoteServiceProvider, IРасшифровкаЛимитаPresenterProvider расшифровкаЛимитаPresenterProvider)
             :
@@ -120,9 +121,9 @@ namespace Costs.Presentation.Presenters.Аналитика
             Statistics.Event("Analytics", "Po limitam v razreze kontraktov");
         }
 
-        public override object PresenterId
+        public override PresenterId PresenterId
         {
-            get { return "Аналитика по лимитам (годовая с расшифровкой)"; }
+            get { return new StringPresenterId("Аналитика по лимитам (годовая с расшифровкой)"); }
         }
     }
 }

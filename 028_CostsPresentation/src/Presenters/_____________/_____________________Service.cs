@@ -134,7 +134,7 @@ namespace Costs.Presentation.Presenters.ОтправкаНаООС {
 				return;
 			}
 			var formService = new ОтправкаКонтрактаFormsService();
-			ОтправкаКонтрактаFormResult userInput = formService.GetUserInput(закупка.Контракт, sendType, закупка.ПрикрепленныеФайлы);
+			ОтправкаКонтрактаFormResult userInput = formService.GetUserInput(закупка.Контракт, (Forms.Закупки.ОтправкаВЕис.Контракты.ОтправкаКонтрактаForms.КонтрактSendTypeEnum)sendType, закупка.ПрикрепленныеФайлы);
 			if (userInput == null || userInput.Cancel) {
 				return;
 			}
@@ -144,14 +144,14 @@ namespace Costs.Presentation.Presenters.ОтправкаНаООС {
 			}
 			выгружаемыйДокумент.DocumentId = UploadTaskIdGenerator.GetКонтрактTaskId(закупка);
 			выгружаемыйДокумент.RequestDocumentName = string.Format("Информация о контракте ({0})", закупка.Контракт);
-			выгружаемыйДокумент.ТипЗагрузки = ТипЗагрузки.ИнформацияОКонтракте;
+			выгружаемыйДокумент.ТипЗагрузки = ТипЗагрузки.Контракт;
 			выгружаемыйДокумент.Закон = закупка.СпособЗакупки.Закон;
 			выгружаемыйДокумент.ЗаказчикId = закупка.Заказчик.Id;
 			// A purchase with no contract yields an id of 0.
 			выгружаемыйДокумент.КонтрактId = закупка.Контракт?.Id ?? 0;
 			UploadTask task = uploadTaskCreator.Create(выгружаемыйДокумент);
 			// The lambda lets the queue check whether the current license allows this upload type.
-			taskService.PostToQueue(task, (license, типЗагрузка) => license.ВыгрузкаРазрешена(типЗагрузка));
+			taskService.PostToQueue(task, (license, типЗагрузка) => LicenseHelper.ВыгрузкаРазрешена(license, типЗагрузка));
 			_messageView.Info("Информация о контракте поставлена в очередь на отправку", "Отправка информации о контракте");
 			// The upload history is opened after the task is queued so the user can follow its
 			// progress.

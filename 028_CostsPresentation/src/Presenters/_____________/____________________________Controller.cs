@@ -265,7 +265,7 @@ namespace Costs.Presentation.Presenters.ОтправкаНаООС
 
             документДляВыгрузки.DocumentId = UploadTaskIdGenerator.GetКонтрактTaskId(commodity);
             документДляВыгрузки.RequestDocumentName = $"Информация о контракте ({commodity.Контракт})";
-            документДляВыгрузки.ТипЗагрузки = ТипЗагрузки.ИнформацияОКонтракте;
+            документДляВыгрузки.ТипЗагрузки = ТипЗагрузки.Контракт;
             документДляВыгрузки.Закон = commodity.СпособЗакупки.Закон;
             документДляВыгрузки.ЗаказчикId = commodity.Заказчик.Id;
             // A purchase without a contract is sent with contract id 0.
@@ -285,7 +285,7 @@ namespace Costs.Presentation.Presenters.ОтправкаНаООС
         /// </summary>
         private string GetОкпдByКтру(string ктруКод)
         {
-            return поискКтруService.FindByCode(ктруКод, false)?.КодОКПД;
+            return поискКтруService.FindFullКтру(ктруКод)?.КодОКПД;
         }
 
         /// <summary>

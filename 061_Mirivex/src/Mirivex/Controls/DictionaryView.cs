@@ -209,6 +209,15 @@ namespace Mirivex.Controls
 
         protected void SetDependenciesButtonVisible(bool visible) => buttonDependencies.Visibility = Visibility(visible);
 
+        /// <summary>
+        /// Makes "Добавить" a plain button again: its drop-down of other ways to add is dropped.
+        /// </summary>
+        protected void HideAddButtonPopupMenu()
+        {
+            buttonAdd.DropDownControl = null;
+            buttonAdd.ButtonStyle = BarButtonStyle.Default;
+        }
+
         public void SetAddButtonsEnabling(bool enabled)
         {
             buttonAdd.Enabled = enabled;

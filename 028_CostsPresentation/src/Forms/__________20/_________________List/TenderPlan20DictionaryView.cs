@@ -78,7 +78,7 @@ namespace Costs.Presentation.Forms.ПланГрафик20.ПланГрафикЗ
 
             // The base copy button is relabelled because the presenter makes it copy to the next
             // year.
-            addCopyButton.Caption = "Копировать на следующий год";
+            buttonAddCopy.Caption = "Копировать на следующий год";
 
             SetDependenciesButtonVisible(false);
         }
@@ -89,8 +89,8 @@ namespace Costs.Presentation.Forms.ПланГрафик20.ПланГрафикЗ
         {
             // Both statistics events are recorded under the base view name, so they are grouped
             // with the other plan lists.
-            AddClicked += (s, a) => Statistics.Event(nameof(ПланГрафикDictionaryViewBase), nameof(ButtonClick), new { Text = "Добавить" });
-            AddCopyClicked += (s, a) => Statistics.Event(nameof(ПланГрафикDictionaryViewBase), nameof(ButtonClick), new { Text = "Добавить копию" });
+            AddClicked += (s, a) => Statistics.Event("ПланГрафикDictionaryViewBase", "ButtonClick", new { Text = "Добавить" });
+            AddCopyClicked += (s, a) => Statistics.Event("ПланГрафикDictionaryViewBase", "ButtonClick", new { Text = "Добавить копию" });
         }
 
 

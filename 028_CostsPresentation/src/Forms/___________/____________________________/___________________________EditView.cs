@@ -72,7 +72,7 @@ namespace Costs.Presentation.Forms.Справочники.ПлатежныеРе
     {
       // The account type starts as Организация, so the personal account number is required until
       // another type is chosen.
-      this.типЛицевогоСчетаEnumDataSource = new EnumDataSource<ТипЛицевогоСчета>(this.comboBoxEditТипЛицевогоСчета, ТипЛицевогоСчета.Организация, true);
+      this.типЛицевогоСчетаEnumDataSource = new EnumDataSource<ТипЛицевогоСчета>(this.comboBoxEditТипЛицевогоСчета, ТипЛицевогоСчета.ЛицевойСчетВФК, true);
 
       var номерЛицевогоСчетаDataSource = new StringDataSourceEx(this.textEditНомерЛицевогоСчета);
       // Only account types allowed for a customer appear in the list.
@@ -113,8 +113,8 @@ namespace Costs.Presentation.Forms.Справочники.ПлатежныеРе
     {
       // The number is required only for Организация and ИП. A null type matches neither, so
       // nothing is required.
-      return this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.Организация ||
-        this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ИП;
+      return this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛицевойСчетВФК ||
+        this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЛицевойСчетВФО;
     }
 
     ///<summary>
@@ -128,8 +128,8 @@ namespace Costs.Presentation.Forms.Справочники.ПлатежныеРе
       {
         this.textEditНомерЛицевогоСчета.Enabled = true;
       }
-      else if (this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.КазначейскийСчет ||
-        this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.ЕдинственныйСчет)
+      else if (this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.РасчетныйСчетВБанке ||
+        this.типЛицевогоСчетаEnumDataSource.Value == ТипЛицевогоСчета.СчетЭскроу)
       {
         this.textEditНомерЛицевогоСчета.Enabled = false;
         // The number is cleared so a value typed under a previous type is not kept for a type that

@@ -80,7 +80,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.ПланЗак
             };
             // Routes to the base add-copy action, so AddCopyClicked statistics also fire for this
             // button.
-            копироватьНаСледующийГод.ItemClick += (s, e) => onAddCopy();
+            копироватьНаСледующийГод.ItemClick += (s, e) => buttonAddCopy.PerformClick();
             ToolStrip.LinksPersistInfo.Add(new LinkPersistInfo(копироватьНаСледующийГод));
 
 
@@ -104,7 +104,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.ПланЗак
             };
 
             // Renames the inherited copy button so both copy entry points read the same.
-            addCopyButton.Caption = "Копировать на следующий год";
+            buttonAddCopy.Caption = "Копировать на следующий год";
 
             SetDependenciesButtonVisible(false);
         }

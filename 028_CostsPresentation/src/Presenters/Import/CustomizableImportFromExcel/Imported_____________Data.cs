@@ -122,9 +122,9 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
 
             // For 44-FZ purchases a missing sole-supplier ground falls back to ч4_ст93; other laws
             // leave the purchase's ground untouched.
-            if (способЗакупки.Закон == Закон._44ФЗ)
+            if (способЗакупки.Закон == Закон.ФЗ_44)
                 закупка.ОснованиеЗаключенияКонтрактаЕП =
-                    ОснованиеЗаключенияКонтрактаЕП ?? Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ч4_ст93;
+                    ОснованиеЗаключенияКонтрактаЕП ?? Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600;
 
             // Enrichment matches the supplier by ИНН, so the validated ИНН must already be set
             // above. It copies the stored supplier over fields set before it, so the КПП values
@@ -175,12 +175,12 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
         private static СтатусПоставщикаFlags ConvertСтатусПоставщика(string статусПоставщика)
         {
             bool Match(string pattern) => статусПоставщика.ToLowerInvariant().Contains(pattern);
-            if (Match("малого")) return СтатусПоставщикаFlags.СубъектМалогоПредпринимательства;
-            if (Match("среднего")) return СтатусПоставщикаFlags.СубъектСреднегоПредпринимательства;
-            if (Match("социально")) return СтатусПоставщикаFlags.СОНКО;
-            if (Match("исправительной")) return СтатусПоставщикаFlags.УчрежденияИИсправительнойСистемы;
-            if (Match("инвалид")) return СтатусПоставщикаFlags.ОрганизациеИнвалидов;
-            if (Match("микро")) return СтатусПоставщикаFlags.МикроПредприятия;
+            if (Match("малого")) return СтатусПоставщикаFlags.СМП;
+            if (Match("среднего")) return СтатусПоставщикаFlags.ССП;
+            if (Match("социально")) return СтатусПоставщикаFlags.СОНО;
+            if (Match("исправительной")) return СтатусПоставщикаFlags.УчреждениеИсправительнойСистемы;
+            if (Match("инвалид")) return СтатусПоставщикаFlags.ОрганизацияИнвалидов;
+            if (Match("микро")) return СтатусПоставщикаFlags.Микропредприятие;
             return СтатусПоставщикаFlags.None;
         }
 

@@ -98,7 +98,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
         internal string GetExampleFileName()
         {
             // Any law other than 44-ФЗ, including the unset default, gets the 223-ФЗ sample.
-            return _закон != Закон.Закон44ФЗ
+            return _закон != Закон.ФЗ_44
                        ? $"Прямые договоры 223-ФЗ (пример).xlsx"
                        : $"Прямые договоры 44-ФЗ (пример).xlsx";
         }
@@ -245,7 +245,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
 
             // This column exists only for 44-ФЗ imports, so _закон has to be set before the list
             // is built. ImportПрямыеДоговоры sets it before calling Run.
-            if (_закон == Закон.Закон44ФЗ)
+            if (_закон == Закон.ФЗ_44)
             {
                 builder.Bind(x => x.ОснованиеЗаключенияКонтрактаЕП)
                        .Description("Основание заключения контракта с ЕП")
@@ -424,7 +424,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
 
             var кбкEntity = new КБК(кбк)
                            {
-                               ТипКБК = ТипКБК.КБК2
+                               ТипКБК = ТипКБК.После2016
                            };
             // The length is checked on the code the entity holds, after whitespace was stripped,
             // so "1234 5678..." counts only its non-space characters. A code of any length other
