@@ -71,7 +71,7 @@ namespace Mirivex.Controls.ControlWrappers
       : base(label)
     {
       innerDataSource = new CounterAccess(() => int.TryParse(label.Text, out var v) ? v : 0, v => label.Text = ((int)v).ToString(),
-        () => 0, () => 0, defaultValue);
+        () => 0, () => 0, () => defaultValue);
       label.TextChanged += OnValueChanged;
       // no bounds: both 0, as for a SpinEdit without limits
       getMinimum = () => 0;
