@@ -264,7 +264,7 @@ namespace Costs.Presentation.Presenters.Dictionary
             return createЗакупкаEditorDelegate(
                 dictionaryMode == DictionaryMode.Lookup,
                 this.ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter,
-                addOnBase: !addOnBase && (add ?? false) && ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры,
+                упрощеннаяПанельКонтракта: !addOnBase && (add ?? false) && ЗакупкаDictionaryView.PredefinedЗакупкаDtoFilter.Тип == PredefinedЗакупкаDtoFilterType.ПрямыеДоговоры,
                 this);
         }
 
