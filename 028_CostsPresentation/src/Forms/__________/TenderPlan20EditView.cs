@@ -116,7 +116,7 @@ namespace Costs.Presentation.Forms.ПланГрафик {
 		    // special-purchase lists.
 		    Год = new DummyDataSource<int>();
 		    ExtId = new DummyDataSource<long>();
-		    ВерсияЕИС = new Mirivex.Controls.ControlWrappers.IntDataSource(labelВерсияЕИС);
+		    ВерсияЕИС = new DataSourceAdapter<string, int>(new Mirivex.Controls.ControlWrappers.StringDataSource(labelВерсияЕИС, true), s => int.TryParse(s, out var v) ? v : 0, v => v.ToString());
 		    НормативноПравовойАктПланаГрафика = new DummyDataSource<НормативноПравовойАктПланаГрафикаЗакупок>();
 
 

@@ -51,22 +51,6 @@ namespace Mirivex.Controls.ControlWrappers
       setMaximum = v => spinEdit.Properties.MaxValue = v;
     }
 
-    /// <summary>
-    /// Целое значение, показываемое надписью (только для показа); пустая или нечисловая надпись читается как 0.
-    /// </summary>
-    public IntDataSource(LabelControl label, int? defaultValue = null)
-      : base(label)
-    {
-      innerDataSource = new CounterAccess(() => int.TryParse(label.Text, out var v) ? v : 0, v => label.Text = ((int)v).ToString(),
-        () => 0, () => 0, defaultValue);
-      label.TextChanged += OnValueChanged;
-      // no bounds: both 0, as for a SpinEdit without limits
-      getMinimum = () => 0;
-      setMinimum = v => { };
-      getMaximum = () => 0;
-      setMaximum = v => { };
-    }
-
     protected override void SetValue(int value)
     {
       innerDataSource.SetNewValue(value);
