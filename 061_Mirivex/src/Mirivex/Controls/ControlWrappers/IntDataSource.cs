@@ -31,7 +31,7 @@ namespace Mirivex.Controls.ControlWrappers
       : base(numberUpDown)
     {
       innerDataSource = new CounterAccess(() => numberUpDown.Value, v => numberUpDown.Value = v,
-        () => numberUpDown.Minimum, () => numberUpDown.Maximum, () => defaultValue);
+        () => numberUpDown.Minimum, () => numberUpDown.Maximum, defaultValue);
       numberUpDown.ValueChanged += OnValueChanged;
       getMinimum = () => numberUpDown.Minimum;
       setMinimum = v => numberUpDown.Minimum = v;
@@ -40,19 +40,6 @@ namespace Mirivex.Controls.ControlWrappers
     }
 
     public IntDataSource(SpinEdit spinEdit, int? defaultValue = null)
-      : this(spinEdit, () => defaultValue)
-    {
-    }
-
-    /// <summary>
-    /// Значение по умолчанию берётся у поставщика в момент сброса.
-    /// </summary>
-    public IntDataSource(SpinEdit spinEdit, IValueProvider<int?> defaultValueProvider)
-      : this(spinEdit, () => defaultValueProvider.Value)
-    {
-    }
-
-    private IntDataSource(SpinEdit spinEdit, Func<int?> defaultValue)
       : base(spinEdit)
     {
       innerDataSource = new CounterAccess(() => spinEdit.Value, v => spinEdit.Value = v,
@@ -62,22 +49,6 @@ namespace Mirivex.Controls.ControlWrappers
       setMinimum = v => spinEdit.Properties.MinValue = v;
       getMaximum = () => spinEdit.Properties.MaxValue;
       setMaximum = v => spinEdit.Properties.MaxValue = v;
-    }
-
-    /// <summary>
-    /// Целое значение, показываемое надписью (только для показа); пустая или нечисловая надпись читается как 0.
-    /// </summary>
-    public IntDataSource(LabelControl label, int? defaultValue = null)
-      : base(label)
-    {
-      innerDataSource = new CounterAccess(() => int.TryParse(label.Text, out var v) ? v : 0, v => label.Text = ((int)v).ToString(),
-        () => 0, () => 0, () => defaultValue);
-      label.TextChanged += OnValueChanged;
-      // no bounds: both 0, as for a SpinEdit without limits
-      getMinimum = () => 0;
-      setMinimum = v => { };
-      getMaximum = () => 0;
-      setMaximum = v => { };
     }
 
     protected override void SetValue(int value)
@@ -98,9 +69,9 @@ namespace Mirivex.Controls.ControlWrappers
       private readonly Action<decimal> set;
       private readonly Func<decimal> min;
       private readonly Func<decimal> max;
-      private readonly Func<int?> defaultValue;
+      private readonly int? defaultValue;
 
-      public CounterAccess(Func<decimal> get, Action<decimal> set, Func<decimal> min, Func<decimal> max, Func<int?> defaultValue)
+      public CounterAccess(Func<decimal> get, Action<decimal> set, Func<decimal> min, Func<decimal> max, int? defaultValue)
       {
         this.get = get;
         this.set = set;
@@ -122,9 +93,8 @@ namespace Mirivex.Controls.ControlWrappers
 
       public void ResetToDefault()
       {
-        var value = defaultValue();
-        if (value.HasValue)
-          SetNewValue(value.Value);
+        if (defaultValue.HasValue)
+          SetNewValue(defaultValue.Value);
         else
           set(min() < max() ? min() : 0);
       }
