@@ -31,7 +31,7 @@ namespace Mirivex.Controls.ControlWrappers
       : base(numberUpDown)
     {
       innerDataSource = new CounterAccess(() => numberUpDown.Value, v => numberUpDown.Value = v,
-        () => numberUpDown.Minimum, () => numberUpDown.Maximum, defaultValue);
+        () => numberUpDown.Minimum, () => numberUpDown.Maximum, () => defaultValue);
       numberUpDown.ValueChanged += OnValueChanged;
       getMinimum = () => numberUpDown.Minimum;
       setMinimum = v => numberUpDown.Minimum = v;
@@ -40,6 +40,19 @@ namespace Mirivex.Controls.ControlWrappers
     }
 
     public IntDataSource(SpinEdit spinEdit, int? defaultValue = null)
+      : this(spinEdit, () => defaultValue)
+    {
+    }
+
+    /// <summary>
+    /// Значение по умолчанию берётся у поставщика в момент сброса.
+    /// </summary>
+    public IntDataSource(SpinEdit spinEdit, IValueProvider<int?> defaultValueProvider)
+      : this(spinEdit, () => defaultValueProvider.Value)
+    {
+    }
+
+    private IntDataSource(SpinEdit spinEdit, Func<int?> defaultValue)
       : base(spinEdit)
     {
       innerDataSource = new CounterAccess(() => spinEdit.Value, v => spinEdit.Value = v,
@@ -69,9 +82,9 @@ namespace Mirivex.Controls.ControlWrappers
       private readonly Action<decimal> set;
       private readonly Func<decimal> min;
       private readonly Func<decimal> max;
-      private readonly int? defaultValue;
+      private readonly Func<int?> defaultValue;
 
-      public CounterAccess(Func<decimal> get, Action<decimal> set, Func<decimal> min, Func<decimal> max, int? defaultValue)
+      public CounterAccess(Func<decimal> get, Action<decimal> set, Func<decimal> min, Func<decimal> max, Func<int?> defaultValue)
       {
         this.get = get;
         this.set = set;
@@ -93,8 +106,9 @@ namespace Mirivex.Controls.ControlWrappers
 
       public void ResetToDefault()
       {
-        if (defaultValue.HasValue)
-          SetNewValue(defaultValue.Value);
+        var value = defaultValue();
+        if (value.HasValue)
+          SetNewValue(value.Value);
         else
           set(min() < max() ? min() : 0);
       }
