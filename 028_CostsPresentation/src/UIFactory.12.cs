@@ -303,7 +303,7 @@ namespace Costs.Presentation
         /// </summary>
         public IRunable CreateПоискПоставщиковАнализРынкавЕИСPresenter(РасчетНМЦКАнализРынка существующийРасчет, СтрокаРасчетаНМЦКАнализРынка editedRow, НМЦКСтрокаРасчетаАнализРынкаEditHandler onEdited, int выбратьЦенНеБолее, bool isModal = false, bool showOkpd = false)
         {
-            var view = new ПоискПоставщиковView(serviceFactory.GetПоискКТРУService(), GetРегионыНсиService(), GetOkeiService(), ServiceFactory.GetОкпд2Service())
+            var view = new Forms.НМЦК.ПоискПоставщиковView(serviceFactory.GetПоискКТРУService(), GetРегионыНсиService(), GetOkeiService(), ServiceFactory.GetОкпд2Service())
             {
                 IsModal = isModal,
             };
@@ -342,7 +342,7 @@ namespace Costs.Presentation
 
         public IRunable CreateПоискПоставщиковМедИзделиявЕИСPresenter(РасчетНМЦКМедИзделия существующийРасчет, СтрокаРасчетаНМЦКМедИзделия editedRow, НМЦКСтрокаРасчетаМедИзделияEditHandler onEdited, int выбратьЦенНеБолее, bool isModal = false, bool showOkpd = false)
         {
-            var view = new ПоискПоставщиковView(serviceFactory.GetПоискКТРУService(), GetРегионыНсиService(), GetOkeiService(), ServiceFactory.GetОкпд2Service())
+            var view = new Forms.НМЦК.ПоискПоставщиковView(serviceFactory.GetПоискКТРУService(), GetРегионыНсиService(), GetOkeiService(), ServiceFactory.GetОкпд2Service())
             {
                 IsModal = isModal,
             };

@@ -56,6 +56,16 @@ namespace Costs.Presentation.View
             OkClicked += (s, e) => OnOk();
         }
 
+        /// <summary>
+        /// The client's services, handed over by the factory before the controller uses the dialog.
+        /// </summary>
+        public void Init(Costs.ClientApi.ServiceFactory serviceFactory)
+        {
+            ServiceFactory = serviceFactory;
+        }
+
+        public Costs.ClientApi.ServiceFactory ServiceFactory { get; private set; }
+
         public bool FilesRequired { get; set; }
 
         public IDataSource<string> Описание { get; }
