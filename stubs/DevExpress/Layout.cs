@@ -72,7 +72,7 @@ namespace DevExpress.XtraLayout
     public class ColumnDefinition { public ColumnDefinition() { } public ColumnDefinition(double width, SizeType type) { Width = width; SizeType = type; } public double Width { get; set; } public SizeType SizeType { get; set; } }
     public class RowDefinitions : List<RowDefinition> { public void AddRange(RowDefinition[] r) => base.AddRange(r); }
     public class ColumnDefinitions : List<ColumnDefinition> { public void AddRange(ColumnDefinition[] c) => base.AddRange(c); }
-    public class OptionsTableLayoutGroup { public RowDefinitions RowDefinitions { get; } = new RowDefinitions(); public ColumnDefinitions ColumnDefinitions { get; } = new ColumnDefinitions(); public bool AutoSizeDefaultDefinitionLength { get; set; } }
+    public class OptionsTableLayoutGroup { public RowDefinitions RowDefinitions { get; } = new RowDefinitions(); public ColumnDefinitions ColumnDefinitions { get; } = new ColumnDefinitions(); public int AutoSizeDefaultDefinitionLength { get; set; } }
     public class OptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } public ToolTipIconType ToolTipIconType { get; set; } public bool EnableIconToolTip { get; set; } public string IconToolTip { get; set; } public DefaultBoolean AllowHtmlString { get; set; } }
     public class OptionsPrintItem { public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public AppearanceObject AppearanceItem { get; } = new AppearanceObject(); public bool AllowPrint { get; set; } = true; }
     public class OptionsItemText { public int TextToControlDistance { get; set; } = 5; public TextAlignModeGroup TextAlignMode { get; set; } }

@@ -79,7 +79,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             Bind(x => x.ИнформацияОбИсполненииComboItem, _view.ИнформацияОбИсполнении);
             // Delivery document fields go through a nested mapper over Entity that shares this
             // mapper's DataSource.
-            ComponentBind(x => x.Entity, new ДокументОПоставкеUIMapper(_view.ДокументОПоставкеView), DataSource);
+            ComponentBind(x => x.Entity, new ДокументОПоставкеUIMapper(_view.ДокументОПоставкеView));
          }
     }
 }

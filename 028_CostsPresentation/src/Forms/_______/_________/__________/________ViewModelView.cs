@@ -138,9 +138,9 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             // Дата is exposed as non-nullable, but the handler subscribes on the nullable source
             // so that it also sees the cleared state.
             Дата = датаDs.NotNull();
-            НомерДокумента = new StringDataSource(номерДокументаTextEdit, allowEmptyValue: true);
+            НомерДокумента = new StringDataSource(номерДокументаTextEdit, allowNull: true);
             ОбъемПоставленногоТовара = new DummyDataSource<string>();
-            Примечание = new StringDataSource(примечаниеMemoEdit, allowEmptyValue: true);
+            Примечание = new StringDataSource(примечаниеMemoEdit, allowNull: true);
             ДатаПодписания = new DateTimeDataSource(dateEditДатаПодписания).Nullable();
             ИнформацияОНенадлежащемИсполнении = new StringDataSource(ИнформацияОНИMemoEdit, true);
             dateEditДатаПодписания.Leave += ДатаLeave;

@@ -47,7 +47,7 @@ public НеустойкаViewModelView(
 	OkCaption = OkButtonCaption.OK;
 	
 	// Настройки отображения представления при сохранении формы/завершении работы 
-	ConfigurationRegistry.RegisterContainer(this.неустойкаControl1);
+	ConfigurationRegistry.Register(this.неустойкаControl1);
 	
 	// The editor control must be initialised with the file service and size check before the
 	// presenter is created, since the presenter drives this control through НеустойкаView.

@@ -214,9 +214,9 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         private decimal? CalcОсталосьСумма(decimal? поставленоСумма, СпецификацияКонтракта спец) {
             var editedEntity = editedObjectFunc();
             return Arithmetic(() => автовычисляемыеПоляCalculator.CalculateОсталосьПоставитьНаСумму(
-                originalEditedEntity: editedEntity,
-                спец: спец,
-                поставленоСумма: поставленоСумма
+                editedObject: editedEntity,
+                выбранная: спец,
+                поставленоНаСумму: поставленоСумма
             ));
         }
 
@@ -289,7 +289,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
         private decimal? CalcОсталосьКоличество(decimal? количествоВЕд, СпецификацияКонтракта спец) {
             var notModifiedEdited = editedObjectFunc();
-            return Arithmetic(() => автовычисляемыеПоляCalculator.CalculateОсталосьПоставитьКоличество(originalEditedEntity: notModifiedEdited, спец: спец, количествоВсего: количествоВЕд));
+            return Arithmetic(() => автовычисляемыеПоляCalculator.CalculateОсталосьПоставитьКоличество(editedObject: notModifiedEdited, выбранная: спец, объемПоставки: количествоВЕд));
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             InitializeComponent();
             // Columns read the payment's document fields; the sum format shows 1234.5 as
             // "1,234.50" with the current culture's separators.
-            InitGrid<ОплатаНеустойки>(new ColumnBuilder<ListElement<ОплатаНеустойки>>()
+            InitGrid(new ColumnBuilder<ListElement<ОплатаНеустойки>>()
                 .DecimalSumm("Оплата", x => x.Element.Amount, "{0:#,0.00}")
                 .String("Название документа", x => x.Element.ДокументОНеустойке.DocumentName)
                 .String("Номер документа", x => x.Element.ДокументОНеустойке.DocumentNum)

@@ -37,7 +37,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             grid.OptionsView.ShowFooter                            = true;
             grid.OptionsMenu.EnableFooterMenu = false;
 
-            Grid.ДокументИсполненияVmColumnBuilder.SetupGridViewColumns(grid, buildHiddenColumns: true, buildAttachmentManagementColumns: true);
+            Grid.ДокументИсполненияVmColumnBuilder.SetupGridViewColumns(grid, showЭтапы: true);
             SetupGroupingAndSorting(grid);
             SetupSummaries(grid);
             SetupColumnHeaderMenu(grid);

@@ -50,7 +50,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         (_, e) => StatExportClicked.Invoke(this, e.Value);
 
       // Fills the export drop-down. isByIndeterminate is passed as it stands.
-      exportManager.FillExportMenu(isByIndeterminate: true);
+      exportManager.FillExportMenu(true);
 
       GridViewTools.SetupGoodClipboardOptions(gridView);
       GridViewTools.SetupCopyCellOnly(gridView);
