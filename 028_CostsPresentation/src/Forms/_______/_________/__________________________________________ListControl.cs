@@ -33,7 +33,8 @@ namespace Costs.Presentation.Forms.Закупки.Контракты
                 .String("РУ", x => x.Element.НомерРегУдостоверения)
                 .String("Производитель", x => x.Element.Производитель).Width(150)
                 .String("МНН", x => x.Element.НаименованиеМНН);
-            InitGrid(builder, deletable: true);
+            InitGrid(builder);
+            DeleteActionSupported = true;
         }
         /// <summary>
         /// Must be called before the control is used: it creates the presenter that holds the data
@@ -98,7 +99,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты
                 editView,
                 uiMapper,
                 поискЛекарственногоПрепаратаВЕИСPresenterProvider, поискЛекарственныхПрепаратовService,
-                readOnly: true,
+                initialShowТн: true,
                 callingForm: Statistic.StatisticEvents.UIUsage.CallingForm.грузополучатель_контракт);
         }
 

@@ -60,7 +60,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение
 
 			_файлListControlAdapter = new Costs.Presentation.FormsCommonControls.ФайлControls.ФайлListControlAdapter<
 				Costs.Domain.Контракты.ПрикрепленныйФайлВПрекращенииОбязательств>(файлListBarControl,
-				create:
+				createFileViewModel:
 				x => new Costs.Presentation.FormsCommonControls.ФайлControls.ФайлListControl.RowViewModel()
 				{
 					Description = x.Description,
@@ -68,7 +68,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение
 					SizeBytes = x.Size,
 					Tag = x,
 				},
-				update:
+				createFile:
 				x =>
 				{
 					var e = _прикрепленныйДокументFileLoader.LoadFile(
@@ -77,9 +77,9 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение
 					return
 						new Costs.Domain.Контракты.ПрикрепленныйФайлВПрекращенииОбязательств(e.Item1, e.Item2);
 				},
-				getInfo:
+				extractPersistentFile:
 				vm => (Costs.Domain.Контракты.ПрикрепленныйФайлВПрекращенииОбязательств)vm.Tag,
-				setDescriptionAction:
+				updateFileFromViewModel:
 				(f, vm) =>
 				{
 					f.Description = vm.Description;

@@ -14,7 +14,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение
     internal class ПереплатаИВозвратПереплатыRowViewModelEditor : ИИContainer
     {
         public ПереплатаИВозвратПереплатыRowViewModelEditor(Func<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common.ИИComboItem, ИнформацияОбИсполнении> информацияОбИсполненииFactory, bool многоЭтапов, ModalEditorPresenter<ПереплатаИВозвратПереплатыViewModel> modalEditorPresenter, Func<ИнформацияОбИсполнении, string> getЭтапCaption) 
-            : base(многоэтапов: многоЭтапов, modalEditorPresenter: modalEditorPresenter, информацияОбИсполненииFactory: информацияОбИсполненииFactory, getЭтапCaption: getЭтапCaption)
+            : base(многоЭтапов: многоЭтапов, modalEditorPresenter: modalEditorPresenter, информацияОбИсполненииFactory: информацияОбИсполненииFactory, getЭтапCaption: getЭтапCaption)
         {
         }
 
@@ -24,7 +24,7 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение
         /// </summary>
         protected override Закупки.Контракты.Исполнение.ДокументИсполненияRowViewModel CreateVmRow(ПереплатаИВозвратПереплатыViewModel vm, bool многоЭтапов, ИнформацияОбИсполнении ии)
         {
-            return new ПереплатаИВозвратПереплатыRowViewModel(информацияОбИсполнении: ии, многоэтапов: многоЭтапов, этапИсполненияCaption: GetЭтапCaptionByИИ(ии));
+            return new ПереплатаИВозвратПереплатыRowViewModel(информацияОбИсполнении: ии, многоЭтапов: многоЭтапов, этапCaption: GetЭтапCaptionByИИ(ии));
         }
     }
 }

@@ -65,7 +65,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Ис�
 
             // Only unsent tasks are checked, so a purchase can be queued again once its earlier
             // task has gone out.
-            var existsExportTask = taskService.GetUnsent().Any(task => task.RequestDocumentId == documentId);
+            var existsExportTask = taskService.GetUnsent(userId: null).Any(task => task.RequestDocumentId == documentId);
             if (existsExportTask)
                 throw new InvalidOperationException("Исполнение этой закупки уже находится в очереди отправки в ЕИС.");
 
