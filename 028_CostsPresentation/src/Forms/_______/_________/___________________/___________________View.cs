@@ -55,7 +55,7 @@ public class СпецификацияЗакупкиView : ValidatingViewBase, I�
 
 	private readonly IПП1875Service _пп1875Service;
 	
-	private readonly MultiselectSearchableLookupDataSource<Пп1875КодInfo> _наименованиеПеречняНацРежимDs = new MultiselectSearchableLookupDataSource<Пп1875КодInfo>();
+	private readonly MultiselectSearchableLookupDataSource<Пп1875КодInfo> _наименованиеПеречняНацРежимDs;
 
 	private readonly IПоискКТРУService _поискКтруService;
 
@@ -218,6 +218,177 @@ public class СпецификацияЗакупкиView : ValidatingViewBase, I�
 	private Характеристики.ХарактеристикиТруControl характеристикиТруControl;
 	private LayoutControlItem layoutControlItemХарактеристикиТру;
 	private LayoutControlGroup layoutControlGroupХарактеристики;
+
+	/// <summary>
+	/// Builds the editor of one purchase specification: the data sources over the editors, the
+	/// national-regime block (flags, exemptions, the ПП 1875 list), the medicine/medical-device
+	/// switch, the ОКПД2 refinement for a КТРУ code and the drug list. Init must follow before the
+	/// drug and characteristics buttons are used.
+	/// </summary>
+	public СпецификацияЗакупкиView(IПоискКТРУService поискКтруService, OkeiService okeiService, IОкпд2Service окпд2Service, IПП1875Service пп1875Service, СпособЗакупки способЗакупки, Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП? основаниеЕп)
+	{
+		InitializeComponent();
+		_поискКтруService = поискКтруService;
+		_окпд2Service = окпд2Service;
+		_пп1875Service = пп1875Service;
+		this.основаниеЕп = основаниеЕп;
+
+		// National regime: the flags live in the three check boxes; a change refreshes the
+		// exemption fields and the ПП 1875 list, which depend on the prohibition and restriction.
+		нацРежимDs = new LambdaDataSource<ОграниченияПоНацРежиму?>(GetНацРежим, SetНацРежим);
+		нацРежимDs.ValueChanged += (a, b) =>
+		{
+			AdjustНац();
+			UpdateНаименованиеПеречняНацРежимItems();
+		};
+		var исключенияDs = new CheckEditNullableDataSource(checkEditНацИскл);
+		исключенияDs.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlGroupНац) && ControlHelper.GetVisible(layoutControlItemНацИскл));
+		исключенияDs.ValueChanged += (a, b) => AdjustНац();
+		ИсключенияНацРежим = исключенияDs;
+		var обоснованиеИсклDs = new StringDataSourceEx(memoEditОбоснованиеИскл);
+		обоснованиеИсклDs.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlGroupНац) && ControlHelper.GetVisible(layoutControlItemОбоснованиеНацИскл) && ИсключенияНацРежим.Value == true);
+		memoEditОбоснованиеИскл.Properties.MaxLength = 2000;
+		ИсключенияНацРежимОбоснование = обоснованиеИсклDs;
+		var предустановленоПОDs = new CheckEditNullableDataSource(checkEditПредустановленоПО);
+		предустановленоПОDs.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlGroupНац) && ControlHelper.GetVisible(layoutControlItemПредустановленоПО));
+		ПредустановленоПО = предустановленоПОDs;
+		multiselectSearchableLookupНаименованиеПеречняНацРежим.MultiselectDisabled = true;
+		multiselectSearchableLookupНаименованиеПеречняНацРежим.SelectionChangedEventEnabled = true;
+		_наименованиеПеречняНацРежимDs = new MultiselectSearchableLookupDataSource<Пп1875КодInfo>(multiselectSearchableLookupНаименованиеПеречняНацРежим);
+		_нацРежимПереченьHelper = new НацРежимПереченьHelper(_наименованиеПеречняНацРежимDs);
+
+		// Medicine and medical device exclude each other: checking one clears the other.
+		_этоЛп = new CheckEditDataSource(checkEditЛп, false);
+		_этоЛп.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlItemCheckEditЛп));
+		_медИзд = new CheckEditDataSource(checkEditМедИзд, false);
+		_медИзд.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlItemCheckEditМедИзд));
+		МедИзделие = new DataSourceAdapter<bool, МедИзделиеEnum>(_медИзд,
+			медИзд => медИзд ? МедИзделиеEnum.МедИзделие : МедИзделиеEnum.НеМедИзделие,
+			медИзделие => медИзделие == МедИзделиеEnum.МедИзделие);
+		НКМИ = new DummyDataSource<string>();
+		_этоЛп.ValueChanged += (a, b) =>
+		{
+			if (b.ValueState.Value)
+				ПереключениеПользователемМедИздИлиЛп(включилМедИзд: false);
+			ВключитьМедИздИлиЛп();
+		};
+		_медИзд.ValueChanged += (a, b) =>
+		{
+			if (b.ValueState.Value)
+				ПереключениеПользователемМедИздИлиЛп(включилМедИзд: true);
+			ВключитьМедИздИлиЛп();
+		};
+		SetМедИздVisible(false);
+
+		окпд2ктруControl.Init(поискКтруService, окпд2Service);
+		окпд2ктруControl.OnGetSearchText += (sender, args) =>
+		{
+			// The classifier search starts from the position's name while the name is valid.
+			if (Описание.IsValid)
+				args.Entity = Описание.Value;
+		};
+		_медИзделиеFiller = new МедИзделиеDataSourceFiller(поискКтруService, окпд2Service, КТРУ, ОКПД2, МедИзделие, КлассификаторКода, НКМИ);
+		_уточнениеОкпд2Manager = new УточнениеОкпд2Manager(comboBoxEditУточнениеОКПД2,
+			() => ControlHelper.GetVisible(layoutControlItemУточнениеОКПД2),
+			v => ControlHelper.SetVisible(layoutControlItemУточнениеОКПД2, v),
+			окпд2Service,
+			способЗакупки,
+			основаниеЕп,
+			поискКтруService,
+			() => КТРУ.Value,
+			() => true);
+		// The code switches the refinement list, the ПП 1875 list and the characteristics button.
+		окпд2ктруControl.Changed += (a, b) =>
+		{
+			_уточнениеОкпд2Manager.Update();
+			UpdateНаименованиеПеречняНацРежимItems(true);
+			UpdateХарактеристикиControl();
+			AdjustFormSize();
+		};
+
+		// Drugs: the list's button picks a drug from the EIS catalogue, a row opens the drug editor.
+		лекарственныйПрепарат4ЗакупкаListControl.ИзменитьЛекарственныйПрепаратButtonClicked += (s, e) =>
+		{
+			var поискLp = _поискЛекарственногоПрепаратаPresenterProvider();
+			поискLp.НастроитьВыводЭквивалентов();
+			var lp = поискLp.RunDialog(false, false, null);
+			лекарственныйПрепарат4ЗакупкаListControl.Fill(lp);
+		};
+		лекарственныйПрепарат4ЗакупкаListControl.OpenForEdit += (s, index) =>
+		{
+			var lp = лекарственныйПрепарат4ЗакупкаListControl.GetЛекарственныйПрепарат4Закупка(index);
+			var edited = _лекарственныйПрепарат4ЗакупкаEditorProvider().StartEdit(lp);
+			// Cancel gives null and leaves the row as it was.
+			if (edited != null)
+				лекарственныйПрепарат4ЗакупкаListControl.SetЛекарственныйПрепарат4Закупка(index, edited);
+		};
+
+		SID = new DummyDataSource<long?>();
+		ExternalSid = new DummyDataSource<string>();
+		Количество = new DecimalDataSource(textEditКоличествоЧислом, defaultValue: 0m).OnlyPositive().Precision(11);
+		КоличествоТекстом = new StringDataSourceEx(textEditКоличествоТекстом);
+		ИспользоватьКоличествоТекстом = new CheckEditDataSource(checkEditКоличествоТекстом);
+		ИспользоватьКоличествоТекстом.ValueChanged += ИспользоватьКоличествоТекстом_ValueChanged;
+		// The sum never reads null: an empty field is 0.
+		Сумма = new DecimalDataSource(textEditСтоимостьПозиции, defaultValue: 0.0m).OnlyPositive().Precision(2).NotNull(0.0m);
+		ценаЗаЕдиницуDataSource = new DecimalDataSource(textEditЦенаЗаЕдиницу, defaultValue: null).OnlyPositive().Precision(11);
+		ЦенаЗаЕдиницу = ценаЗаЕдиницуDataSource;
+		НевозможноОпределитьКоличество = new DummyDataSource<bool>();
+		ТипОбъектаЗакупки = new EnumDataSource<ТипОбъектаЗакупки>(comboBoxEditТипОбъектаЗакупки, Costs.Domain.Контракты.ТипОбъектаЗакупки.Товар, false).NotNull();
+		Описание = new StringDataSourceEx(названиеTextBox);
+		ЕдиницаИзмеренияWrapper = new Mirivex.Presentation.DataSources.DataSourceWrapperBad<Costs.Domain.ReadonlyСправочники.ЕдиницаИзмерения, Mirivex.Controls.TreeComboLookupControls.ЕдиницаИзмеренияLookupControl>(единицаИзмеренияLookupControl);
+		КатегорияРасходов = new Mirivex.Presentation.DataSources.DataSourceWrapperBad<Costs.Domain.Справочники.КатегорияРасходов, Costs.Presentation.View.Controls.КатегорияРасходовLookupControl>(категорияРасходовLookupControl);
+		Подразделение = new Mirivex.Presentation.DataSources.DataSourceWrapperBad<Costs.Domain.Справочники.Подразделение, Costs.Presentation.View.Controls.ПодразделениеLookupControl>(подразделениеLookupControl);
+		var минимальныеТребованияDs = new StringDataSourceEx(минимальныеТребованияTextBox);
+		минимальныеТребованияDs.SetVisibilityInfo(() => ControlHelper.GetVisible(минимальныеТребованияlayoutControlItem));
+		МинимальныеТребования = минимальныеТребованияDs;
+		ОбоснованиеТекстовыхХарактеристик = new StringDataSourceEx(обоснованиеХарактеристикTextBox);
+
+		// Trademark fields count only while their group is shown.
+		var товарныйЗнакDs = new StringDataSourceEx(textEditТоварныйЗнак);
+		товарныйЗнакDs.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlGroupТоварныйЗнак));
+		ТоварныйЗнак_ТоварныйЗнак = товарныйЗнакDs;
+		textEditТоварныйЗнак.Properties.MaxLength = 500;
+		var эквивалентDs = new CheckEditDataSource(checkEditДопускаетсяПоставкаЭквивалента);
+		эквивалентDs.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlGroupТоварныйЗнак));
+		ТоварныйЗнак_ДопускаетсяПоставкаЭквивалента = эквивалентDs;
+		var знакиОбслуживанияDs = new StringDataSourceEx(textEditЗнакиОбслуживания);
+		знакиОбслуживанияDs.SetVisibilityInfo(() => ControlHelper.GetVisible(layoutControlGroupТоварныйЗнак));
+		ТоварныйЗнак_ЗнакиОбслуживания = знакиОбслуживанияDs;
+		textEditЗнакиОбслуживания.Properties.MaxLength = 500;
+		layoutControlGroupТоварныйЗнак.Expanded = false;
+
+		ОбоснованиеСведенийОбУпаковке = new StringDataSourceEx(textBoxОбоснованиеПрепарата);
+		НеобходимоУказатьСведенияОбУпаковке = new CheckBoxDataSource(checkBoxНеобходимоУказатьСведенияОбУпаковке);
+		НеобходимоУказатьСведенияОбУпаковке.ValueChanged += (a, b) => НеобходимоУказатьСведенияОбУпаковкеChanged?.Invoke(this, EventArgs.Empty);
+		ЛекарственныйПрепаратContainerWrapper = new Mirivex.Presentation.DataSources.DataSourceWrapperBad<ЛекарственныйПрепаратContainer4Извещение, IЛекарственныйПрепаратContainerВИзвещенииMappingView>(this);
+
+		rootLayoutControl.OptionsFocus.EnableAutoTabOrder = false;
+		AutoCompleteControl = autoCompleteControl1;
+		ConfigurationRegistry.Register(AutoCompleteControl);
+
+		Load += (a, b) =>
+		{
+			// The trademark group opens only when a trademark is filled; the national-regime group
+			// only when some restriction is set.
+			layoutControlGroupТоварныйЗнак.Expanded = IsТоварныйЗнакFilled();
+			layoutControlGroupНац.Expanded = НацРежим.Value.GetValueOrDefault() != ОграниченияПоНацРежиму.Нет;
+			AdjustНац();
+		};
+		Shown += (a, b) =>
+		{
+			// Attached only now, so loading the value does not raise НацРежим.ValueChanged.
+			checkEditНацЗапрет.CheckedChanged += (c, d) => нацРежимDs.FireValueChanged();
+			checkEditНацОграничение.CheckedChanged += (c, d) => нацРежимDs.FireValueChanged();
+			checkEditНацПреимущество.CheckedChanged += (c, d) => нацРежимDs.FireValueChanged();
+			ЕслиВключеныМедИздИЛп();
+			ВключитьМедИздИлиЛп();
+			_медИзделиеFiller.FillМедИзделиеIfNotSet();
+			UpdateНаименованиеПеречняНацРежимItems(true);
+			UpdateХарактеристикиControl();
+		};
+		rootLayoutControl.GroupExpandChanged += (a, b) => AdjustFormSize();
+	}
 
 	public Mirivex.UICommon.IDataSource<string> ТоварныйЗнак_ТоварныйЗнак { get; private set; }
 
