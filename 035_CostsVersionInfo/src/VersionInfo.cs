@@ -22,9 +22,9 @@ namespace Costs.VersionInfo
         public const String InfoVersion = "26.3.2";
 
         /// <summary>
-        /// Commit for last build.
+        /// Commit for last build (the one the server reports and the client checks: 9420f1).
         /// </summary>
-        public const String CommitHash = "6bbbd4";
+        public const String CommitHash = "9420f1";
 
         /// <summary>
         /// Each member carries an explicit number so that a cache version written earlier still
