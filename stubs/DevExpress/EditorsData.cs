@@ -182,7 +182,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => GetDisplayText();
+            get => GetDisplayText() ?? ""; // a control's Text is never null (Mono's window creation needs a string)
             set => EditValue = value;
         }
         public virtual string GetDisplayText() => properties.GetDisplayText(editValue);
@@ -1044,7 +1044,7 @@ namespace DevExpress.XtraEditors
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public void Toggle() => Checked = !Checked;
         public override object EditValue { get => base.EditValue ?? (Properties.AllowGrayed ? null : Properties.ValueUnchecked); set => base.EditValue = value; }
-        public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
+        public override string Text { get => Properties.Caption ?? ""; set => Properties.Caption = value; }
         protected override void OnEditValueChanged()
         {
             base.OnEditValueChanged();

@@ -261,7 +261,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (edit is RepositoryItemCheckEdit || (edit == null && (type == typeof(bool) || type == typeof(bool?))))
                         col = new DataGridViewCheckBoxColumn { ThreeState = edit is RepositoryItemCheckEdit ce && ce.AllowGrayed };
                     else if (edit is RepositoryItemHyperLinkEdit)
-                        col = new DataGridViewLinkColumn { TrackVisitedState = false };
+                        { col = new DataGridViewLinkColumn(); ((DataGridViewLinkCell)col.CellTemplate).TrackVisitedState = false; } // Mono: the column's own setter needs a grid
                     else if (edit is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor)
                         col = new DataGridViewButtonColumn { FlatStyle = FlatStyle.Flat };
                     else if (ComboItems(edit) is List<KeyValuePair<string, object>> map && Editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && !edit.ReadOnly)

@@ -1254,7 +1254,7 @@ namespace Costs.Presentation.Presenters
 			// The banner is hidden first so that a licence that has left the warning window clears
 			// any earlier state. Only RunTime demo licences go on to the date checks.
 			view.HideLicenseExpirationInfo();
-			if (license.DemoLicenseType != DemoLicenseType.Demo)
+			if (license == null || license.DemoLicenseType != DemoLicenseType.Demo)
 			{
 				return;
 			}
@@ -1664,11 +1664,11 @@ namespace Costs.Presentation.Presenters
 			License license = serviceFactory.GetUtilityService().GetLicenseInfo().License;
 			// Falls back to the licence name when the licence has no INN, so the start event
 			// always carries some identifier.
-			if (!string.IsNullOrEmpty(license.ИНН))
+			if (!string.IsNullOrEmpty(license?.ИНН))
 			{
 				return license.ИНН;
 			}
-			return license.Name;
+			return license?.Name;
 		}
 
 		private void CheckInternetConnection()
