@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Costs.ClientApi.Core;
+using Costs.Presentation.Forms.MainForm;
 using Costs.Tests.Server;
+using Unity;
 using Xunit;
 
 namespace Costs.Tests.Client
@@ -28,6 +32,9 @@ namespace Costs.Tests.Client
             return found;
         }
 
+        internal static IEnumerable<Button> Buttons(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => (c is Button b ? new[] { b } : new Button[0]).Concat(Buttons(c)));
+
         [Fact]
         public void Main_window_comes_up_with_its_menus_and_a_menu_opens_a_screen_as_a_tab_that_closes()
         {
@@ -47,6 +54,36 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => view.Close(doc));
                 Assert.True(shell.WaitFor(() => view.Documents.Count == before, TimeSpan.FromSeconds(10)));
                 Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void A_failed_database_check_reported_by_the_server_asks_to_accept_the_risk_and_declining_closes_the_program()
+        {
+            // what the server's database check task records when the check fails
+            var state = server.Container.Resolve<ServerStateInfo>();
+            state.DbCheckFailTimeUtc = DateTimeOffset.UtcNow;
+            try
+            {
+                using (var shell = new ClientShell(server))
+                {
+                    AcceptRiskView prompt = null;
+                    Assert.True(shell.WaitFor(() => (prompt = Application.OpenForms.OfType<AcceptRiskView>().FirstOrDefault()) != null,
+                        TimeSpan.FromSeconds(30)));
+                    Assert.Contains("проблема с базой", shell.Invoke(() => prompt.WarningText));
+                    var continueButton = shell.Invoke(() => Buttons(prompt).Single(b => b.Text == "Продолжить"));
+                    Assert.False(shell.Invoke(() => continueButton.Enabled));
+
+                    // closed without consent to the risk
+                    shell.Invoke(() => prompt.Close());
+
+                    Assert.True(SpinWait.SpinUntil(() => shell.MainForm.IsDisposed || !shell.MainForm.IsHandleCreated, TimeSpan.FromSeconds(30)));
+                    Assert.Empty(shell.UiErrors);
+                }
+            }
+            finally
+            {
+                state.DbCheckFailTimeUtc = null;
             }
         }
     }
