@@ -61,7 +61,13 @@ namespace DevExpress.XtraBars.Ribbon
     {
         private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         private bool initializing;
-        public RibbonControl() { Dock = DockStyle.Top; Height = 100; Manager = new RibbonBarManager(this); Controls.Add(tabs); }
+        private readonly Button appButton = new Button { Text = "Файл", Dock = DockStyle.Left, Width = 64, FlatStyle = FlatStyle.Flat, Visible = false };
+        public RibbonControl()
+        {
+            Dock = DockStyle.Top; Height = 100; Manager = new RibbonBarManager(this); Controls.Add(tabs); Controls.Add(appButton);
+            // the application button opens and closes the application menu (ApplicationButtonDropDownControl)
+            appButton.Click += (s, e) => { ApplicationButtonClick?.Invoke(this, EventArgs.Empty); if ((ApplicationButtonDropDownControl as Control)?.Visible == true) HideApplicationButtonContentControl(); else ShowApplicationButtonContentControl(); };
+        }
         public RibbonBarManager Manager { get; }
         public BarItems Items => Manager.Items;
         public RibbonPageCollection Pages { get; } = new RibbonPageCollection();
@@ -118,6 +124,7 @@ namespace DevExpress.XtraBars.Ribbon
         private void Rebuild()
         {
             if (initializing) return;
+            appButton.Visible = ApplicationButtonDropDownControl is Control && ShowApplicationButton != DefaultBoolean.False;
             tabs.TabPages.Clear();
             foreach (var page in Pages.Where(p => p.Visible))
             {
@@ -142,8 +149,8 @@ namespace DevExpress.XtraBars.Ribbon
             tabs.SelectedIndexChanged += OnTab;
         }
         private void OnTab(object s, EventArgs e) => SelectedPageChanged?.Invoke(this, EventArgs.Empty);
-        public void ShowApplicationButtonContentControl() { }
-        public void HideApplicationButtonContentControl() { }
+        public void ShowApplicationButtonContentControl() { if (ApplicationButtonDropDownControl is Control c) { c.Visible = true; c.BringToFront(); } }
+        public void HideApplicationButtonContentControl() { if (ApplicationButtonDropDownControl is Control c) c.Visible = false; }
     }
     public class RibbonBarManager : BarManager { public RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; } public RibbonControl Ribbon { get; } }
     public class RibbonStatusBar : Control
@@ -180,7 +187,38 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    public class BackstageViewControl : Control, ISupportInitialize { public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object Controller { get; set; } public object SelectedTab { get; set; } public int SelectedTabIndex { get; set; } public object OwnerControl { get; set; } public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { } }
+    /// <summary>The application menu: hidden until the ribbon's application button opens it; its tab items stand in a
+    /// column on the left and show the chosen tab's content control.</summary>
+    public class BackstageViewControl : Control, ISupportInitialize
+    {
+        private readonly FlowLayoutPanel menu = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 168, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+        private object selectedTab;
+        public BackstageViewControl() { Visible = false; Controls.Add(menu); }
+        public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object Controller { get; set; } public object OwnerControl { get; set; }
+        public object SelectedTab { get => selectedTab; set { selectedTab = value; ShowSelected(); SelectedTabChanged?.Invoke(this, EventArgs.Empty); } }
+        public int SelectedTabIndex { get => TabItems.IndexOf(selectedTab as BackstageViewTabItem); set { if (value >= 0 && value < TabItems.Count) SelectedTab = TabItems[value]; } }
+        private List<BackstageViewTabItem> TabItems => Items.OfType<BackstageViewTabItem>().ToList();
+        public event EventHandler SelectedTabChanged; public event EventHandler ItemClick; public void BeginInit() { } public void EndInit() { }
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+            {
+                menu.Controls.Clear();
+                foreach (var t in TabItems.Where(x => x.Visible))
+                {
+                    var b = new Button { Text = t.Caption, Width = menu.Width - 8, Height = 32, FlatStyle = FlatStyle.Flat, Enabled = t.Enabled };
+                    b.Click += (s, a) => SelectedTab = t;
+                    menu.Controls.Add(b);
+                }
+                ShowSelected();
+            }
+            base.OnVisibleChanged(e);
+        }
+        private void ShowSelected()
+        {
+            foreach (var t in TabItems) { t.Selected = t == selectedTab; if (t.ContentControl != null) t.ContentControl.Visible = t.Selected; }
+        }
+    }
     public class BackstageViewItemBase : Component { public string Caption { get; set; } public string Name { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public Image Glyph { get; set; } public object Tag { get; set; } public BackstageViewItemImageOptions ImageOptions { get; } = new BackstageViewItemImageOptions(); }
     public class BackstageViewItemImageOptions { public Image Image { get; set; } public Image ItemNormal { get; set; } }
     public class BackstageViewTabItem : BackstageViewItemBase { public BackstageViewClientControl ContentControl { get; set; } public bool Selected { get; set; } public event EventHandler SelectedChanged; }
