@@ -177,6 +177,9 @@ namespace Costs.Domain.ServerInteraction
                     закупкаGetAllFilter.ЕстьИзвещение = true;
                     закупкаGetAllFilter.ПубликацияВГоду = выбранныйГод;
                     break;
+                case PredefinedЗакупкаDtoFilterType.ЗапросЦен:
+                    закупкаGetAllFilter.ЗапросЦен = true;
+                    break;
                 default:
                     throw new NotSupportedException();
             }
