@@ -165,7 +165,7 @@ namespace Costs.Presentation.View.Controls {
         /// control can be ticked.
         /// </summary>
         public void SetНПАPresenter(Func<EditableDXGridView, EditableObjectListPresenter<НпаПоСтатье14Base>> нпаPresenter) {
-            listPresenter = нпаPresenter(нпаeditableDXGridView);
+            listPresenter = нпаPresenter?.Invoke(нпаeditableDXGridView); // the restrictions view may pass its provider before it has one (it passes it again once set)
         }
 
         private void linkLabel_Click(object sender, EventArgs e) {

@@ -20,7 +20,7 @@ namespace Costs.Domain.Закупки
     /// </summary>
     [Description("Объект закупки")]
     public class СпецификацияЗакупки : Контракты.Спецификация, ICopyFactory<СпецификацияЗакупки>, IComparable<СпецификацияЗакупки>,
-        IСпецификацияДляПостановлений
+        IСпецификацияДляПостановлений, Mirivex.Domain.IOrderedEntity
     {
         /// <summary>
         /// Max длина «Знаки обслуживания»
