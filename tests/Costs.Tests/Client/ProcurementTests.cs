@@ -88,5 +88,35 @@ namespace Costs.Tests.Client
                 Assert.Empty(shell.UiErrors);
             }
         }
+
+        [Fact]
+        public void C04_card_opened_from_the_register_saves_a_changed_field_through_the_server()
+        {
+            var заказчик = AddCustomer("7714000401");
+            var id = SavePurchase(заказчик, "0773300002026000401", false);
+            using (var shell = new ClientShell(server))
+            {
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                Assert.Equal(new[] { id }, все.ids);
+                shell.Invoke(() => Click(все.view, "buttonOpen"));
+                Costs.Forms.Закупки.ЗакупкаEditView card = null;
+                Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)));
+
+                shell.Invoke(() => card.НомерЛота.Value = 3);
+                var questions = new System.Collections.Generic.List<string>();
+                // the save asks (modally) whether to go on despite the server's warnings: the user answers OK
+                shell.MainForm.BeginInvoke((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        questions.Add(q.GetType().Name + ": " + q.Text + " " + string.Join(" ", q.Controls.Cast<Control>().Select(c => c.Text)));
+                        q.DialogResult = DialogResult.OK;
+                    }
+                    return new ЗакупкаRemoteService(server.Http).Get(id).НомерЛота == 3;
+                }, TimeSpan.FromSeconds(40)), string.Join("\n", questions.Concat(shell.UiErrors.Select(x => x.ToString()))));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
     }
 }

@@ -113,7 +113,7 @@ namespace Costs.Forms.Закупки {
 		public event ВыгрузитьВЕисActionChangedEventHandler ВыбраннаяОтправкаChanged;
 		public event EventHandler ВерсияНеПрошедшаяКонтрольChanged;
 		public event EventHandler SelectedPageChanged;
-		public event EventHandler OnПланированиеЗакупкиChecked;
+		public event EventHandler OnПланированиеЗакупкиChecked = delegate { }; // raised while the card is filled, before the editor subscribes
 		public event EventHandler РеестровыйНомерИзвещенияLinkClick;
 		public event EventHandler РеестровыйНомерКонтрактаLinkClick;
 		public event EventHandler КонтрактНеКоличествоChanged;

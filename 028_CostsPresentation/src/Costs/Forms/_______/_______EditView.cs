@@ -560,7 +560,7 @@ namespace Costs.Forms.Закупки
         /// The arguments carry a result back to the raiser, so a handler reports through the args
         /// rather than a return value.
         /// </summary>
-        public event EventHandler<CheckResultEventArgs<string>> OnValidateРеестровыйНомерПланаГрафикаЯвный;
+        public event EventHandler<CheckResultEventArgs<string>> OnValidateРеестровыйНомерПланаГрафикаЯвный = delegate { }; // with no handler the check succeeds
 
         public IЗакупкаEntityOpenerProvider ЗакупкаEntityOpenerProvider
         {

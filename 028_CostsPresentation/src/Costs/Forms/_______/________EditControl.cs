@@ -60,7 +60,7 @@ namespace Costs.Forms.Закупки
 		/// This backs the public Поставщики property, and all supplier reads and writes from
 		/// outside go through it.
 		/// </summary>
-		private DataSourceWrapper<ICollection<ПоставщикВКонтракте>> _поставщикиDsWrapper;
+		private DataSourceWrapper<ICollection<ПоставщикВКонтракте>> _поставщикиDsWrapper = new DataSourceWrapper<ICollection<ПоставщикВКонтракте>>();
 		private IEntityService<Поставщик> поставщикService;
 		private БюджетныеСредстваКонтрактаDataSource бюджетныеСредстваDataSource;
 		/// <summary>

@@ -149,7 +149,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Допол�
         internal void RefreshПовторяемаяЗакупкаEnabled()
         {
             this.повторяемаяЗакупкаComboControl.Enabled = this.размещенВзаменCheckBox.Checked;
-            if (!this.повторяемаяЗакупкаComboControl.Enabled)
+            if (!this.повторяемаяЗакупкаComboControl.Enabled && ПовторноРазмещаемыйЗаказ.Value != null) // a reset raises ValueChanged, which comes back here
                 ПовторноРазмещаемыйЗаказ.ResetToDefault();
         }
 
