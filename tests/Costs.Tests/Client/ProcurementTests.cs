@@ -15,7 +15,7 @@ using Xunit;
 namespace Costs.Tests.Client
 {
     /// <summary>
-    /// C03-C05, the procurement screens, driven as the program joins them from its main window, in the client
+    /// C03, C04, the procurement screens, driven as the program joins them from its main window, in the client
     /// just behind its licence check (<see cref="ClientShell"/>) against the in-process server.
     /// </summary>
     [Collection(ServerCollection.Name)]
