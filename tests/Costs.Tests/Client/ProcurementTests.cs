@@ -1,0 +1,122 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Costs.ClientApi.ServerInteraction.Services;
+using Costs.Domain;
+using Costs.Domain.Закупки;
+using Costs.Presentation.Forms.ЗакупкаList;
+using Costs.Tests.Server;
+using DevExpress.XtraBars;
+using Mirivex.Controls.DXGrid;
+using Xunit;
+
+namespace Costs.Tests.Client
+{
+    /// <summary>
+    /// C03, C04, the procurement screens, driven as the program joins them from its main window, in the client
+    /// just behind its licence check (<see cref="ClientShell"/>) against the in-process server.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class ProcurementTests
+    {
+        private readonly ServerFixture server;
+        public ProcurementTests(ServerFixture server) => this.server = server;
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        private static void Click(object owner, string item) => Field<BarItem>(owner, item).PerformClick();
+
+        private Заказчик AddCustomer(string инн)
+        {
+            var заказчик = new Заказчик("ГБУЗ «Больница " + инн + "»") { ИНН = инн, КПП = "770101001" };
+            Assert.False(new ЗаказчикRemoteService(server.Http).Add(заказчик, true).IsFail);
+            return заказчик;
+        }
+
+        private int SavePurchase(Заказчик заказчик, string регНомер, bool запросЦен)
+        {
+            var закупка = new Закупка(null, заказчик, new ПланированиеЗакупки(DateTime.Today, new СпецификацияЗакупки { Описание = "Перчатки смотровые", ЦенаЗаЕдиницу = 12.5m }));
+            закупка.SetРеестровыйНомерЗакупки(регНомер);
+            if (запросЦен) закупка.ЗапросЦен = new ЗапросЦен { НаименованиеОбъектаЗакупки = "Перчатки" };
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            return saved.Закупка.Id;
+        }
+
+        /// <summary>Opens a register from its ribbon item, narrows it to the customer as a user does, returns it with the ids it lists.</summary>
+        private static (ЗакупкаDtoDictionaryView view, int[] ids) OpenRegister(ClientShell shell, string ribbonItem, string title, Заказчик заказчик)
+        {
+            shell.Invoke(() => Click(shell.MainForm, ribbonItem));
+            ЗакупкаDtoDictionaryView view = null;
+            Assert.True(shell.WaitFor(() => (view = Application.OpenForms.OfType<ЗакупкаDtoDictionaryView>().FirstOrDefault(x => x.Text == title)) != null, TimeSpan.FromSeconds(30)), title);
+            shell.Invoke(() => view.ГодЗаказчикFilter.Заказчик.Value = заказчик);
+            return (view, shell.Invoke(() =>
+            {
+                var grid = Field<DXGridView>(view, "pGridView").GetGridView();
+                return Enumerable.Range(0, grid.RowCount).Select(i => ((global::Mirivex.Domain.IEntity)grid.GetRow(i)).Id).ToArray();
+            }));
+        }
+
+        [Fact]
+        public void C03_register_lists_the_servers_purchases_the_price_request_filter_keeps_its_own_and_the_grid_goes_to_excel()
+        {
+            var заказчик = AddCustomer("7714000301");
+            var обычная = SavePurchase(заказчик, "0773300002026000301", false);
+            var запрос = SavePurchase(заказчик, "0773300002026000302", true);
+            using (var shell = new ClientShell(server))
+            {
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                var запросыЦен = OpenRegister(shell, "barButtonItemЗапросЦен", "Запрос цен", заказчик);
+
+                var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
+                Directory.CreateDirectory(reports);
+                var before = Directory.GetFiles(reports, "*.xlsx");
+                shell.Invoke(() => Click(Field<DXGridView>(все.view, "pGridView"), "barButtonItemExport2xlsx"));
+
+                Assert.Equal(new[] { обычная, запрос }, все.ids);
+                Assert.Equal(new[] { запрос }, запросыЦен.ids);
+                var xlsx = Directory.GetFiles(reports, "*.xlsx").Except(before).Single();
+                using (var file = File.OpenRead(xlsx))
+                {
+                    var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
+                    Assert.Equal(2, sheet.LastRowNum); // the header and the two purchases
+                    Assert.Contains(Enumerable.Range(0, sheet.GetRow(0).LastCellNum).Select(i => sheet.GetRow(0).GetCell(i)?.ToString()), x => x == "Дата публикации");
+                }
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C04_card_opened_from_the_register_saves_a_changed_field_through_the_server()
+        {
+            var заказчик = AddCustomer("7714000401");
+            var id = SavePurchase(заказчик, "0773300002026000401", false);
+            using (var shell = new ClientShell(server))
+            {
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                Assert.Equal(new[] { id }, все.ids);
+                shell.Invoke(() => Click(все.view, "buttonOpen"));
+                Costs.Forms.Закупки.ЗакупкаEditView card = null;
+                Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)));
+
+                shell.Invoke(() => card.НомерЛота.Value = 3);
+                var questions = new System.Collections.Generic.List<string>();
+                // the save asks (modally) whether to go on despite the server's warnings: the user answers OK
+                shell.MainForm.BeginInvoke((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        questions.Add(q.GetType().Name + ": " + q.Text + " " + string.Join(" ", q.Controls.Cast<Control>().Select(c => c.Text)));
+                        q.DialogResult = DialogResult.OK;
+                    }
+                    return new ЗакупкаRemoteService(server.Http).Get(id).НомерЛота == 3;
+                }, TimeSpan.FromSeconds(40)), string.Join("\n", questions.Concat(shell.UiErrors.Select(x => x.ToString()))));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+    }
+}
