@@ -182,7 +182,7 @@ namespace DevExpress.XtraEditors
 
         public override string Text
         {
-            get => GetDisplayText();
+            get => GetDisplayText() ?? "";
             set => EditValue = value;
         }
         public virtual string GetDisplayText() => properties.GetDisplayText(editValue);

@@ -261,7 +261,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (edit is RepositoryItemCheckEdit || (edit == null && (type == typeof(bool) || type == typeof(bool?))))
                         col = new DataGridViewCheckBoxColumn { ThreeState = edit is RepositoryItemCheckEdit ce && ce.AllowGrayed };
                     else if (edit is RepositoryItemHyperLinkEdit)
-                        col = new DataGridViewLinkColumn { TrackVisitedState = false };
+                        col = new DataGridViewLinkColumn();
                     else if (edit is RepositoryItemButtonEdit be && be.TextEditStyle == TextEditStyles.HideTextEditor)
                         col = new DataGridViewButtonColumn { FlatStyle = FlatStyle.Flat };
                     else if (ComboItems(edit) is List<KeyValuePair<string, object>> map && Editable && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && !edit.ReadOnly)
@@ -287,6 +287,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     c.AppearanceHeader.ApplyToStyle(col.HeaderCell.Style);
                     if (c.SortOrder != ColumnSortOrder.None) col.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
                     dgv.Columns.Add(col);
+                    if (col is DataGridViewLinkColumn link) link.TrackVisitedState = false; // Mono's setter walks the grid's rows: only once the column is in one
                 }
             }
             finally { muted = false; }

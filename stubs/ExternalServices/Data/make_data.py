@@ -74,6 +74,7 @@ SUBJECTS = [("Поставка бумаги для офисной техники
             ("Поставка продуктов питания (молоко)", "10.51.11.111", 431280.00)]
 EP = "http://zakupki.gov.ru/oos/EPtypes/1"
 T = "http://zakupki.gov.ru/oos/types/1"
+COM = "http://zakupki.gov.ru/oos/common/1"
 EXP = "http://zakupki.gov.ru/oos/export/1"
 notices44, contracts44 = [], []
 orgs44 = [o for o in orgs if o["Закон"] == 3]
@@ -86,7 +87,7 @@ for i in range(30):
     kind = ["epNotificationEF2020", "epNotificationEZK2020", "epNotificationEOK2020"][i % 3]
     max_price = round(price * (1 + (i % 5) / 10), 2)
     notice_doc = {"export": {
-        "@xmlns": EXP, "@xmlns:ept": EP, "@xmlns:t": T,
+        "@xmlns": EXP, "@xmlns:ept": EP, "@xmlns:t": T, "@xmlns:com": COM,
         kind: {"@schemeVersion": "15.0",
                "ept:id": str(31000000 + i),
                "ept:versionNumber": "1",
@@ -98,9 +99,9 @@ for i in range(30):
                    "ept:INN": o["ИНН"], "ept:KPP": o["КПП"]}},
                "ept:notificationInfo": {"ept:contractConditionsInfo": {"ept:maxPriceInfo": {
                    "ept:maxPrice": "%.2f" % max_price, "ept:currency": {"t:code": "RUB"}}},
-                   "ept:purchaseObjectsInfo": {"ept:notDrugPurchaseObjectsInfo": {"t:purchaseObject": {
-                       "t:OKPD2": {"t:OKPDCode": okpd}, "t:name": subj, "t:price": "%.2f" % max_price,
-                       "t:quantity": {"t:value": "1"}, "t:sum": "%.2f" % max_price}}}}}}}
+                   "ept:purchaseObjectsInfo": {"ept:notDrugPurchaseObjectsInfo": {"com:purchaseObject": {
+                       "com:OKPD2": {"com:OKPDCode": okpd}, "com:name": subj, "com:price": "%.2f" % max_price,
+                       "com:quantity": {"com:value": "1"}, "com:sum": "%.2f" % max_price}}}}}}}
     notice_files = {"export": {"@xmlns": EXP, "@xmlns:ept": EP,
         "epNoticeDocument": {"ept:purchaseNumber": pn, "ept:fileName": "Проект контракта " + str(4000 + i) + ".docx",
                              "ept:docDescription": "Проект контракта", "ept:publishDTInEIS": iso(pub) + "+03:00"}}}
@@ -112,7 +113,9 @@ for i in range(30):
     cn = "3" + o["ИНН"] + "26" + str(1000 + i).rjust(6, "0")
     cn = cn[:19]
     supplier = {"t:legalEntityRF": {"t:EGRULInfo": {"t:fullName": "ООО «Поставщик " + str(i + 1) + "»",
-                                                    "t:INN": "77" + str(10000000 + 313 * i)[:8], "t:KPP": "770101001"}}}
+                                                    "t:INN": "77" + str(10000000 + 313 * i)[:8], "t:KPP": "770101001"},
+                                    "t:otherInfo": {"t:contactPhone": "+7 (495) 100-%02d-%02d" % (i // 100, i % 100),
+                                                    "t:contactEMail": "supplier" + str(i + 1) + "@example.ru"}}}
     amount = round(max_price * (0.85 + (i % 3) * 0.05), 2)
     contract_doc = {"export": {"@xmlns": EXP, "@xmlns:t": T,
         "contract": {"@schemeVersion": "15.0", "t:id": str(52000000 + i), "t:regNum": cn, "t:versionNumber": "0",

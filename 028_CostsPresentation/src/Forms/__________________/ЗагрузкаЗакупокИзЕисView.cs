@@ -33,7 +33,8 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
         public void Init(IUIFactory ui)
         {
             this.ui = ui;
-            new ЗагрузкаЗакупокИзЕисПоискPresenter(ui, поискControl);
+            поискControl.Init(ui, this);
+            FormClosed += (s, e) => поискControl.ControlClosing();
         }
 
         /// <summary>
@@ -41,12 +42,13 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
         /// </summary>
         public void ShowInTabForm(int? заказчикId)
         {
-            if (заказчикId.HasValue && ui != null)
+            if (заказчикId.HasValue)
             {
-                поискControl.SetЗаказчик(ui.ServiceFactory.GetЗаказчикService().Get(заказчикId.Value));
+                поискControl.InitialЗаказчикId = заказчикId.Value;
             }
 
             presenter.Show();
+            поискControl.Shown();
         }
 
         private class ЗагрузкаЗакупокИзЕисPresenter : BasePresenter

@@ -83,7 +83,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 			var result = CreateЗакупки(заказчик, docs, ids);
 
 			result.ImportResultItems = result.ImportResultItems
-				.Where(x => x.Value.ImportedЗакупка?.СпособЗакупки?.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_223)
+				.Where(x => x.Value.ImportedЗакупка?.СпособЗакупки?.Закон == Mirivex.Domain.Standard_1_2.Закон.ФЗ_44)
 				.ToDictionary(x => x.Key, x => x.Value);
 
 			return result;
