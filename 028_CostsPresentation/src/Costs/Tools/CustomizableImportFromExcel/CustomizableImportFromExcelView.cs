@@ -141,6 +141,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
             this.infoList = infoList;
             this.fixedColumns = fixedColumns ?? new FixedColumns();
             bindingSettings = new BindingSettings(rangeData.RecordCapacity);
+            guessRules = guessRules ?? new BindingSettingsGuessRules(); // presenters without rules of their own take the plain ones
 
             var header = guessRules.GuessHeader(rangeData, infoList);
             for (var c = 0; c < rangeData.RecordCapacity; c++)
