@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Costs.ClientApi.ServerInteraction.Services;
+using Costs.Domain;
+using Costs.Domain.Закупки;
+using Costs.Domain.ServerInteraction;
+using Costs.Presentation.Forms.ИмпортЗакупокИзЕис;
+using Costs.Tests.Server;
+using Xunit;
+
+namespace Costs.Tests.Client
+{
+    /// <summary>
+    /// C06-C10, the exchange with the EIS and the file imports, from just behind the licence check: the screens as the
+    /// program opens them from the main window and the procurement register, against the in-process server whose
+    /// outside services (the EIS data, the upload points, the recognition service) are the stand-in's.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class EisExchangeTests
+    {
+        private readonly ServerFixture server;
+
+        public EisExchangeTests(ServerFixture server) => this.server = server;
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>The customer whose notices and contracts the stand-in's EIS data hold (registry number 07731000000).</summary>
+        private Заказчик EisCustomer(ClientShell shell)
+        {
+            var service = shell.ServiceFactory.GetЗаказчикService();
+            var existing = service.GetAll().FirstOrDefault(x => x.ИНН == "7714510321");
+            if (existing != null)
+                return existing;
+            var заказчик = new Заказчик("ГБУЗ «Городская больница № 1»") { ИНН = "7714510321", КПП = "770101001", РеестровыйНомерВСПЗ = "07731000000" };
+            var added = service.Add(заказчик, true);
+            Assert.False(added.IsFail);
+            return заказчик;
+        }
+
+        /// <summary>An .xlsx with a header row and the given rows, in a temporary file.</summary>
+        private static string Workbook(string[] header, params object[][] rows)
+        {
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var sheet = book.CreateSheet("Лист1");
+            var all = new[] { header.Cast<object>().ToArray() }.Concat(rows).ToList();
+            for (var r = 0; r < all.Count; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (var c = 0; c < all[r].Length; c++)
+                {
+                    var cell = row.CreateCell(c);
+                    if (all[r][c] is double d) cell.SetCellValue(d);
+                    else if (all[r][c] is DateTime t) { cell.SetCellValue(t); var style = book.CreateCellStyle(); style.DataFormat = book.CreateDataFormat().GetFormat("dd.MM.yyyy"); cell.CellStyle = style; }
+                    else cell.SetCellValue(Convert.ToString(all[r][c]));
+                }
+            }
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eis-exchange-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".xlsx");
+            using (var file = System.IO.File.Create(path))
+                book.Write(file);
+            return path;
+        }
+
+        /// <summary>The open window of type T (a dialog the step opened).</summary>
+        private static T OpenForm<T>(ClientShell shell) where T : Form
+        {
+            T form = null;
+            shell.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(30));
+            Assert.NotNull(form);
+            return form;
+        }
+
+        /// <summary>What the file chooser raises once a file is picked (its open-file dialog stands for a user).</summary>
+        private static void ChooseFile(object view, string path)
+        {
+            var handler = (MulticastDelegate)view.GetType().GetField("FileChosen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            try { handler.DynamicInvoke(view, new global::Mirivex.UICommon.ObjectEventArgs<string>(path)); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+        }
+
+        [Fact]
+        public void C07_notices_and_contracts_found_in_the_eis_for_the_customer_are_loaded_into_the_register()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var заказчик = EisCustomer(shell);
+                var register = shell.Invoke(() => shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false));
+                var view = shell.Invoke(() => shell.UIFactory.CreateИмпортЗакупокИзЕисView(register));
+                shell.Invoke(() => view.ShowInTabForm(заказчик.Id));
+                var control = Field<ЗагрузкаЗакупокИзЕисПоискControl>(view, "поискControl");
+
+                // opened with the customer, the search starts by itself
+                Assert.True(shell.WaitFor(() => control.State == SearchAndSaveVisualState.FoundSome
+                                               || control.State == SearchAndSaveVisualState.FoundNone
+                                               || control.State == SearchAndSaveVisualState.SearchFaulted, TimeSpan.FromMinutes(1)));
+                Assert.Equal(SearchAndSaveVisualState.FoundSome, shell.Invoke(() => control.State));
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView1");
+                shell.Invoke(() => grid.SelectAll());
+                shell.Invoke(() => Field<Button>(control, "simpleButtonЗагрузить").PerformClick());
+
+                Assert.True(shell.WaitFor(() => control.State == SearchAndSaveVisualState.SavingSuccess
+                                               || control.State == SearchAndSaveVisualState.SavingFaulted, TimeSpan.FromMinutes(2)));
+                Assert.Equal(SearchAndSaveVisualState.SavingSuccess, shell.Invoke(() => control.State));
+                var rows = shell.ServiceFactory.GetЗакупкаDtoService().GetDtoAll(new ЗакупкаDtoFilter { ЗаказчикId = заказчик.Id }, ЗакупкаDtoProperties.All, 2026);
+                Assert.Contains(rows.Select(x => shell.ServiceFactory.GetЗакупкаService().Get(x.Id)), x => x.GetРеестровыйНомерЗакупки() == "0773300002026000100");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C09_direct_contracts_are_read_from_an_excel_file_as_purchases_of_the_customer_from_a_single_supplier()
+        {
+            var path = Workbook(new[] { "Поставщик", "ИНН поставщика", "Номер договора", "Дата заключения", "Наименование", "Сумма" },
+                new object[] { "ООО «Канцтовары»", "7701234560", "П-17/2026", new DateTime(2026, 3, 2), "Бумага офисная А4", 48500.0 });
+            using (var shell = new ClientShell(server))
+            {
+                var заказчик = EisCustomer(shell);
+                // the reference book's 44-FZ single-supplier method, as a user enters it (the fresh database holds none)
+                var способы = shell.ServiceFactory.GetСпособЗакупкиService();
+                if (!способы.GetAll().Any(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ЕдинственныйПоставщикБезИзвещения()))
+                    Assert.False(способы.Add(new СпособЗакупки(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, global::Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик) { Наименование = "Закупка у единственного поставщика" }, true).IsFail);
+                System.Collections.Generic.IList<Закупка> loaded = null;
+                var service = shell.Invoke(() => (Costs.Presentation.Forms.ЗагрузкаПрямыхДоговоров.IЗагрузкаПрямыхДоговоровService)typeof(Costs.Presentation.UIFactory)
+                    .GetMethod("CreateЗагрузкаПрямыхДоговоровService", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(shell.UIFactory, null));
+                // the register's "load direct contracts (44-FZ) from a file" runs the loader, which shows the Excel import dialog
+                Exception failed = null;
+                shell.MainForm.BeginInvoke((Action)(() => { try { loaded = service.Загрузить(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, заказчик); } catch (Exception e) { failed = e; } }));
+                var dialog = OpenForm<Costs.Tools.CustomizableImportFromExcel.CustomizableImportFromExcelView>(shell);
+
+                shell.Invoke(() => ChooseFile(dialog, path));
+                shell.Invoke(() => Field<Button>(dialog, "загрузитьButton").PerformClick());
+
+                Assert.True(shell.WaitFor(() => loaded != null, TimeSpan.FromSeconds(30)), failed + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                var закупка = Assert.Single(loaded);
+                Assert.Equal(заказчик.Id, закупка.Заказчик.Id);
+                Assert.Equal("П-17/2026", закупка.Контракт.НомерДоговора);
+                Assert.Equal("7701234560", Assert.Single(закупка.Контракт.Поставщики).ИНН);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+    }
+}
