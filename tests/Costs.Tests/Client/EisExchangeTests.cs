@@ -171,5 +171,38 @@ namespace Costs.Tests.Client
                 Assert.Empty(shell.UiErrors);
             }
         }
+
+        [Fact]
+        public void C08_a_payment_document_from_a_file_is_recognised_matched_to_its_contract_and_saved_as_its_execution()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eis-exchange-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
+            System.IO.File.WriteAllText(path, "Платежное поручение № 512 от 14.04.2026\nПолучатель: ООО «Канцтовары»\nИНН 7701234560 КПП 770101001\n"
+                                              + "по договору № К-88/2026 от 01.03.2026\nИтого: 8 400,00\n");
+            using (var shell = new ClientShell(server))
+            {
+                var заказчик = EisCustomer(shell);
+                var способ = shell.ServiceFactory.GetСпособЗакупкиService().GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44);
+                var закупка = new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, new DateTime(2026, 3, 1)) { НомерДоговора = "К-88/2026" });
+                var saved = shell.ServiceFactory.GetЗакупкаService().Save(закупка, true);
+                Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+
+                // register ▸ Исполнение: the quick execution entry as a dialog; the test then picks a file (the scanner has none here)
+                var register = shell.Invoke(() => shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false));
+                shell.MainForm.BeginInvoke((Action)(() => register.GetType().GetMethod("ViewOnВводИсполненияClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null, EventArgs.Empty })));
+                var dialog = OpenForm<Costs.Presentation.View.ВводИсполненияLight.ВводИсполненияLightView>(shell);
+                var add = (MulticastDelegate)dialog.GetType().GetField("AddFileFromDisk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                shell.Invoke(() => add.DynamicInvoke(dialog, new Costs.Presentation.View.ВводИсполненияLight.SelectFilesEventArgs(new[] { path })));
+
+                Assert.True(shell.WaitFor(() => dialog.Исполнения.Value?.Any(x => x.Закупка?.Id == saved.Закупка.Id) == true, TimeSpan.FromSeconds(60)),
+                    string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                var ok = (MulticastDelegate)dialog.GetType().GetField("OkClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                shell.MainForm.BeginInvoke((Action)(() => ok.DynamicInvoke(dialog, EventArgs.Empty)));
+
+                Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)),
+                    string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
     }
 }

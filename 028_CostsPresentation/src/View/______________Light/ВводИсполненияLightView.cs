@@ -172,7 +172,7 @@ namespace Costs.Presentation.View.ВводИсполненияLight
 
             FormClosing += (s, e) =>
             {
-                if (e.CloseReason != CloseReason.UserClosing)
+                if (e.CloseReason != CloseReason.UserClosing || DialogResult == DialogResult.OK) // a save closes without the leave-without-saving question
                 {
                     return;
                 }
