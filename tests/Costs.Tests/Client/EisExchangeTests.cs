@@ -7,6 +7,7 @@ using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.ServerInteraction;
 using Costs.Presentation.Forms.ИмпортЗакупокИзЕис;
+using Costs.Presentation.Presenters;
 using Costs.Tests.Server;
 using Xunit;
 
@@ -201,6 +202,32 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C06_upload_history_opened_from_the_main_window_lists_the_users_upload_task_as_the_latest()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // an upload task of this user in the server's queue, as a send puts it there (api/uploadtask/write)
+                var task = new Costs.Domain.ИнтеграцияООС.UploadTask
+                {
+                    UserId = System.Security.Principal.WindowsIdentity.GetCurrent().Name,
+                    RequestDocumentInfo = new Costs.Domain.AttachedFileInfo("notice.xml", "d41d8cd98f00b204e9800998ecf8427e", 0),
+                    Created = DateTime.Now,
+                    Modified = DateTime.Now,
+                };
+                var written = Costs.NetUtils.HttpResponseMessageExtension.Post(server.Http, "api/uploadtask/write", task);
+                Assert.True(written.IsSuccessStatusCode, written.Content.ReadAsStringAsync().Result);
+                var id = Costs.NetUtils.HttpResponseMessageExtension.GetContent<Costs.Domain.ИнтеграцияООС.UploadTask>(written).Id;
+
+                // Прочее ▸ Выгрузки в ЕИС
+                shell.Invoke(() => typeof(MainFormPresenter).GetMethod("UploadLogRequested", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(shell.Presenter, new object[] { null, EventArgs.Empty }));
+                var view = OpenForm<Costs.Presentation.Forms.ИсторияВыгрузокВЕис.ИсторияВыгрузокView>(shell);
+
+                Assert.Equal(id, shell.Invoke(() => view.GetSelected()?.Id));
                 Assert.Empty(shell.UiErrors);
             }
         }
