@@ -95,7 +95,8 @@ namespace Costs.Tests.Client
                 // opened with the customer, the search starts by itself
                 Assert.True(shell.WaitFor(() => control.State == SearchAndSaveVisualState.FoundSome
                                                || control.State == SearchAndSaveVisualState.FoundNone
-                                               || control.State == SearchAndSaveVisualState.SearchFaulted, TimeSpan.FromMinutes(1)));
+                                               || control.State == SearchAndSaveVisualState.SearchFaulted, TimeSpan.FromMinutes(1)),
+                    shell.Invoke(() => control.State) + " " + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Assert.Equal(SearchAndSaveVisualState.FoundSome, shell.Invoke(() => control.State));
                 var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView1");
                 shell.Invoke(() => grid.SelectAll());
