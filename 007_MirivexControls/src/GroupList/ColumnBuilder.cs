@@ -635,7 +635,8 @@ namespace Mirivex.Controls.GroupList
 			// relies on this to pick the integer summer.
 			var c = new Column(caption, caption, 120, item => valueAccessor((T)item), typeof(T)) {
 				CellType = typeof(TValue),
-				ValueToStringConverter = item => toStringConverter((TValue)item),
+				// a row without a value (TValue? null) shows no text: null does not unbox to TValue
+				ValueToStringConverter = item => item == null ? null : toStringConverter((TValue)item),
 				Alignment = alignment,
 				ColumnExcelDataFormat = excelFormat
 			};
