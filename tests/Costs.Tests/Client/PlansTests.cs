@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Windows.Forms;
+using Costs.Domain;
+using Costs.Domain.ПГ20;
+using Costs.Domain.ПЗ223;
+using Costs.Presentation.Forms.ПланГрафик20.ПланГрафикЗакупокList;
+using Costs.Presentation.Forms.ПланЗакупок223Forms.ПланЗакупок223List;
+using Costs.Presentation.Forms.РасчетПеней;
+using Costs.Tests.Server;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace Costs.Tests.Client
+{
+    /// <summary>
+    /// Planning jobs behind the licence check (<see cref="ClientShell"/>): plan-schedule 44-FZ (C11), purchase plan 223-FZ (C12),
+    /// the web "procurement forming" turned into a procurement (C13) and the penalty calculation (C23).
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class PlansTests
+    {
+        private readonly ServerFixture server;
+        public PlansTests(ServerFixture server) => this.server = server;
+
+        private static IEnumerable<Control> All(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        private static T Open<T>(ClientShell shell) where T : Control =>
+            shell.Invoke(() => Application.OpenForms.Cast<Form>().ToList().SelectMany(f => new[] { (Control)f }.Concat(All(f))).OfType<T>().FirstOrDefault());
+
+        private static ToolStripItem Item(Control view, string text) =>
+            All(view).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text && i.Visible);
+
+        /// <summary>Clicks without waiting for the handler, which may open a modal dialog.</summary>
+        private static void Click(ClientShell shell, Control view, string text) =>
+            shell.MainForm.BeginInvoke((Action)(() => Item(view, text).PerformClick()));
+
+        private static void SelectFirstRow(ClientShell shell, Control view)
+        {
+            Assert.True(shell.WaitFor(() => All(view).OfType<DataGridView>().Any(g => g.Rows.Count > 0), TimeSpan.FromSeconds(30)));
+            shell.Invoke(() =>
+            {
+                var grid = All(view).OfType<DataGridView>().First(g => g.Rows.Count > 0);
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                grid.Rows[0].Selected = true;
+            });
+        }
+
+        private static Заказчик Customer(ClientShell shell)
+        {
+            var service = shell.ServiceFactory.GetЗаказчикService();
+            if (!service.GetAll().Any())
+                service.Add(new Заказчик { Наименование = "ГБУ Тест", ИНН = "7707083893", КПП = "770701001" }, true);
+            return service.GetAll().First();
+        }
+
+        [Fact]
+        public void C11_plan_schedule_copied_to_next_year_opens_the_next_year_plan_with_its_positions()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var service = shell.ServiceFactory.GetTenderPlan20Service();
+                var plan = new ПланГрафикЗакупок { Заказчик = Customer(shell), Год = 2030 };
+                plan.Позиции.Add(new ПозицияПланаГрафикаЗакупок { Номер = 1, НаименованиеОбъектаЗакупки = "Поставка бумаги", ГодРазмещенияИзвещения = 2031 });
+                Assert.True(service.Add(plan, true).IsSuccess);
+                shell.Invoke(() => shell.UIFactory.CreateTenderPlan20Dictionary().RunAsDictionary(false));
+                var list = Open<TenderPlan20DictionaryView>(shell);
+                SelectFirstRow(shell, list);
+
+                Click(shell, list, "Копировать на следующий год");
+
+                Assert.True(shell.WaitFor(() => Open<Costs.Presentation.Forms.ПланГрафик.TenderPlan20EditView>(shell)?.Text.Contains("2031") == true, TimeSpan.FromSeconds(60)));
+                var next = service.GetAllDTOs().Single(d => d.Год == 2031);
+                Assert.Contains(service.Get(next.Id).Позиции, p => p.НаименованиеОбъектаЗакупки == "Поставка бумаги");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C12_purchase_plan_print_form_is_written_to_excel()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var plan = new ПланЗакупок223 { Заказчик = Customer(shell), ОтчетныйГод = 2030 };
+                plan.Позиции.Add(new ПозицияПланаЗакупок223 { ПорядковыйНомер = 1, ПредметДоговора = "Поставка бумаги", НМЦК = 150000m });
+                Assert.True(shell.ServiceFactory.GetPurchasePlan223Service().Add(plan, true).IsSuccess);
+                shell.Invoke(() => shell.UIFactory.CreatePurchasePlan223Dictionary().RunAsDictionary(false));
+                var list = Open<PurchasePlan223DictionaryView>(shell);
+                SelectFirstRow(shell, list);
+                var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
+                Directory.CreateDirectory(reports);
+                var before = Directory.GetFiles(reports, "ПЗ223Отчет*.xlsx");
+
+                Click(shell, list, "Печатная форма");
+
+                string[] made = null;
+                Assert.True(shell.WaitFor(() => (made = Directory.GetFiles(reports, "ПЗ223Отчет*.xlsx").Except(before).ToArray()).Length == 1,
+                    TimeSpan.FromSeconds(60)));
+                Assert.True(new FileInfo(made[0]).Length > 0);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C13_procurement_formed_on_the_web_page_opens_as_a_new_procurement()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                Customer(shell);
+                shell.Invoke(() => shell.UIFactory.CreateWebФормированиеЗакупокPresenter().Run());
+                Assert.NotNull(Open<Costs.Presentation.Forms.WebInstruments.WebФормированиеЗакупок.WebФормированиеЗакупокView>(shell));
+
+                // what the web page posts through its bridge when the user makes a procurement of a formed order
+                var model = new { ProcurementPreparation = new { Id = "pp-1", Number = "17", Name = "Поставка бумаги", Price = 90000m, Status = "Formed", Positions = new object[0] } };
+                var request = new { SessionId = Costs.Controls.GlobalFormObjects.SessionId, Topic = "order-log",
+                    MessageJson = JsonConvert.SerializeObject(new { Action = "createZakupka", Data = model }) };
+                var sent = server.Send(HttpMethod.Post, "api/webframe/msg", request);
+                Assert.True(sent.IsSuccessStatusCode, sent.ToString());
+
+                Assert.True(shell.WaitFor(() => shell.MainForm.Text.Contains("Поставка бумаги"), TimeSpan.FromSeconds(60)), shell.Invoke(() => shell.MainForm.Text));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C23_penalty_is_calculated_from_the_key_rates_the_server_provides()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => shell.UIFactory.CreateРасчетПенейPresenter(false).Run());
+                var view = Open<РасчетПенейView>(shell);
+                Assert.NotNull(view);
+                Control Editor(string caption) => shell.Invoke(() =>
+                {
+                    var label = All(view).First(c => c.Text == caption);
+                    var siblings = label.Parent.Controls;
+                    return siblings[siblings.GetChildIndex(label) - 1];
+                });
+
+                shell.Invoke(() =>
+                {
+                    ((DevExpress.XtraEditors.BaseEdit)Editor("Дата начала просрочки")).EditValue = DateTime.Today.AddDays(-10);
+                    ((DevExpress.XtraEditors.BaseEdit)Editor("Фактически исполнено, р.")).EditValue = 40000m;
+                    ((DevExpress.XtraEditors.BaseEdit)Editor("Цена контракта, р.")).EditValue = 100000m;
+                });
+
+                Assert.True(shell.WaitFor(() => All(view).Any(c => c.Text.Contains("Сумма пеней")), TimeSpan.FromSeconds(30)));
+                var result = shell.Invoke(() => All(view).First(c => c.Text.Contains("Сумма пеней")).Text);
+                Assert.Contains("60 000,00", result.Replace('\u00a0', ' '));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+    }
+}
