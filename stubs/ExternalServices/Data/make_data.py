@@ -382,6 +382,6 @@ dump("externalconfigs.json", [
                            {"Title": "Закон 44-ФЗ (текст)", "Url": "http://127.0.0.1:33190/eeo/links/44fz"}]}},
     {"MetaInfo": {"Type": "FZ44Links", "Version": "1.0.2", "MinTargetVersion": "25.0.0"},
      "Config": {"Links": [{"Title": "Единая информационная система", "Url": "http://127.0.0.1:33190/eeo/links/eis"}]}},
-    {"MetaInfo": {"Type": "PenaltiesCalculation", "Version": "2.1.0", "MinTargetVersion": "26.0.0"},
-     "Config": {"KeyRates": [{"From": "2025-10-27", "Rate": 16.5}, {"From": "2025-12-22", "Rate": 16.0}, {"From": "2026-02-16", "Rate": 15.5}]}}])
+    {"MetaInfo": {"Type": "PenaltiesCalculation", "Version": "2.1.1", "MinTargetVersion": "26.0.0"},
+     "Config": {"KeyRates": [{"FromDate": "2025-10-27", "ToDate": "2025-12-21", "RatePercents": 16.5}, {"FromDate": "2025-12-22", "ToDate": "2026-02-15", "RatePercents": 16.0}, {"FromDate": "2026-02-16", "ToDate": "2099-12-31", "RatePercents": 15.5}]}}])
 print("data written to", HERE)

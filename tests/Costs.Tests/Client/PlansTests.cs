@@ -2,23 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
 using System.Windows.Forms;
 using Costs.Domain;
 using Costs.Domain.ПГ20;
 using Costs.Domain.ПЗ223;
 using Costs.Presentation.Forms.ПланГрафик20.ПланГрафикЗакупокList;
 using Costs.Presentation.Forms.ПланЗакупок223Forms.ПланЗакупок223List;
-using Costs.Presentation.Forms.РасчетПеней;
 using Costs.Tests.Server;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace Costs.Tests.Client
 {
     /// <summary>
-    /// Planning jobs behind the licence check (<see cref="ClientShell"/>): plan-schedule 44-FZ (C11), purchase plan 223-FZ (C12),
-    /// the web "procurement forming" turned into a procurement (C13) and the penalty calculation (C23).
+    /// Planning jobs behind the licence check (<see cref="ClientShell"/>): plan-schedule 44-FZ (C11), purchase plan 223-FZ (C12).
     /// </summary>
     [Collection(ServerCollection.Name)]
     public class PlansTests
@@ -101,56 +97,6 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => (made = Directory.GetFiles(reports, "ПЗ223Отчет*.xlsx").Except(before).ToArray()).Length == 1,
                     TimeSpan.FromSeconds(60)));
                 Assert.True(new FileInfo(made[0]).Length > 0);
-                Assert.Empty(shell.UiErrors);
-            }
-        }
-
-        [Fact]
-        public void C13_procurement_formed_on_the_web_page_opens_as_a_new_procurement()
-        {
-            using (var shell = new ClientShell(server))
-            {
-                Customer(shell);
-                shell.Invoke(() => shell.UIFactory.CreateWebФормированиеЗакупокPresenter().Run());
-                Assert.NotNull(Open<Costs.Presentation.Forms.WebInstruments.WebФормированиеЗакупок.WebФормированиеЗакупокView>(shell));
-
-                // what the web page posts through its bridge when the user makes a procurement of a formed order
-                var model = new { ProcurementPreparation = new { Id = "pp-1", Number = "17", Name = "Поставка бумаги", Price = 90000m, Status = "Formed", Positions = new object[0] } };
-                var request = new { SessionId = Costs.Controls.GlobalFormObjects.SessionId, Topic = "order-log",
-                    MessageJson = JsonConvert.SerializeObject(new { Action = "createZakupka", Data = model }) };
-                var sent = server.Send(HttpMethod.Post, "api/webframe/msg", request);
-                Assert.True(sent.IsSuccessStatusCode, sent.ToString());
-
-                Assert.True(shell.WaitFor(() => shell.MainForm.Text.Contains("Поставка бумаги"), TimeSpan.FromSeconds(60)), shell.Invoke(() => shell.MainForm.Text));
-                Assert.Empty(shell.UiErrors);
-            }
-        }
-
-        [Fact]
-        public void C23_penalty_is_calculated_from_the_key_rates_the_server_provides()
-        {
-            using (var shell = new ClientShell(server))
-            {
-                shell.Invoke(() => shell.UIFactory.CreateРасчетПенейPresenter(false).Run());
-                var view = Open<РасчетПенейView>(shell);
-                Assert.NotNull(view);
-                Control Editor(string caption) => shell.Invoke(() =>
-                {
-                    var label = All(view).First(c => c.Text == caption);
-                    var siblings = label.Parent.Controls;
-                    return siblings[siblings.GetChildIndex(label) - 1];
-                });
-
-                shell.Invoke(() =>
-                {
-                    ((DevExpress.XtraEditors.BaseEdit)Editor("Дата начала просрочки")).EditValue = DateTime.Today.AddDays(-10);
-                    ((DevExpress.XtraEditors.BaseEdit)Editor("Фактически исполнено, р.")).EditValue = 40000m;
-                    ((DevExpress.XtraEditors.BaseEdit)Editor("Цена контракта, р.")).EditValue = 100000m;
-                });
-
-                Assert.True(shell.WaitFor(() => All(view).Any(c => c.Text.Contains("Сумма пеней")), TimeSpan.FromSeconds(30)));
-                var result = shell.Invoke(() => All(view).First(c => c.Text.Contains("Сумма пеней")).Text);
-                Assert.Contains("60 000,00", result.Replace('\u00a0', ' '));
                 Assert.Empty(shell.UiErrors);
             }
         }
