@@ -154,7 +154,7 @@ namespace Costs.Presentation.Forms.WebInstruments.WebView
             {
                 return WebViewStartUriBuilder.AppendQueryParameters(StartUrl, startUrlQuery);
             }
-            var userId = _utilityService.GetLicenseInfo().License.UserId;
+            var userId = _utilityService.GetLicenseInfo().License?.UserId ?? Guid.Empty;
             return WebViewStartUriBuilder.BuildEedSignInUri(_eeOnlineBaseUrl, userId, _webViewInfo.RedirectUri, startUrlQuery);
         }
 
