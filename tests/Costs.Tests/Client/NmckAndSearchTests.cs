@@ -3,7 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Costs.Domain.Контракты;
+using Costs.Domain.РасчетНМЦК.АнализРынка;
+using Costs.Domain.РасчетНМЦК.МедИзделия;
 using Costs.Domain.РасчетНМЦК.ПВХ;
+using Costs.Presentation.Forms.НМЦК.АнализРынка;
+using Costs.Presentation.Forms.НМЦК.МедИзделия;
 using Costs.Presentation.Forms.НМЦК.ПВХ;
 using Costs.Tests.Server;
 using Xunit;
@@ -71,6 +76,72 @@ namespace Costs.Tests.Client
                 var savedRow = shell.ServiceFactory.GetРасчетНМЦКПвхRemoteService().Get(saved.Id).СтрокиРасчета.Single();
                 Assert.Equal(114.40m, savedRow.Цена);
                 Assert.Equal(343.20m, shell.ServiceFactory.GetРасчетНМЦКПвхRemoteService().Get(saved.Id).СуммаНМЦК);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
+        public void Market_analysis_and_medical_device_calculations_take_the_chosen_aggregate_of_the_offers_and_are_saved_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the registers the web calculators open ("Расчеты"), then "Добавить"
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКАнализРынкаDictionary().RunAsDictionary(false));
+                var marketRegister = ActiveScreen(shell);
+                shell.MainForm.BeginInvoke((Action)(() => Raise(marketRegister, "AddClicked")));
+                // the first editor shown brings up the calculation instructions once: the user closes them
+                Assert.True(shell.WaitFor(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Any(), TimeSpan.FromSeconds(30)));
+                shell.Invoke(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Single().Close());
+                Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКАнализРынкаEditView, TimeSpan.FromSeconds(30)));
+                var market = (РасчетНМЦКАнализРынкаEditView)ActiveScreen(shell);
+                shell.Invoke(() =>
+                {
+                    market.Название.Value = "АР тест";
+                    market.СпособРасчетаЦены.Value = НМЦКАнализРынкаСпособРасчетаЦены.Минимум;
+                    market.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКАнализРынка>
+                    {
+                        new СтрокаРасчетаНМЦКАнализРынка
+                        {
+                            НаименованиеТРУ = "Бумага", Количество = 2m,
+                            РеестровыеЦены = new List<РеестроваяЦенаАнализРынка>
+                            {
+                                new РеестроваяЦенаАнализРынка { Цена = 120m }, new РеестроваяЦенаАнализРынка { Цена = 100m },
+                                new РеестроваяЦенаАнализРынка { Цена = 110m }
+                            }
+                        }
+                    };
+                    ClickOk(market);
+                });
+
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКМедИзделияDictionary().RunAsDictionary(false));
+                shell.Invoke(() => Raise(ActiveScreen(shell), "AddClicked"));
+                var med = Assert.IsType<РасчетНМЦКМедИзделияEditView>(ActiveScreen(shell));
+                shell.Invoke(() =>
+                {
+                    med.Название.Value = "МИ тест";
+                    med.СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.Среднее;
+                    med.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКМедИзделия>
+                    {
+                        new СтрокаРасчетаНМЦКМедИзделия
+                        {
+                            НаименованиеТРУ = "Шприц", Количество = 3m, Ндс = СтавкиНДС._10,
+                            РеестровыеЦены = new List<РеестроваяЦенаМедИзделия>
+                            {
+                                new РеестроваяЦенаМедИзделия { ЦенаБезНдс = 10m }, new РеестроваяЦенаМедИзделия { ЦенаБезНдс = 12m }
+                            }
+                        }
+                    };
+                    ClickOk(med);
+                });
+
+                var marketService = shell.ServiceFactory.GetРасчетНМЦКАнализРынкаRemoteService();
+                var savedMarket = marketService.Get(marketService.GetAll().Single(x => x.Название == "АР тест").Id);
+                Assert.Equal(НМЦКАнализРынкаСпособРасчетаЦены.Минимум, savedMarket.СпособРасчетаЦены);
+                Assert.Equal(3, savedMarket.СтрокиРасчета.Single().РеестровыеЦены.Count);
+                Assert.Equal(200.00m, savedMarket.СуммаНМЦК);
+                var medService = shell.ServiceFactory.GetРасчетНМЦКМедИзделияRemoteService();
+                var savedMed = medService.Get(medService.GetAll().Single(x => x.Название == "МИ тест").Id);
+                // average 11.00 without VAT, 12.10 with 10 %, times 3
+                Assert.Equal(36.30m, savedMed.СуммаНМЦК);
                 Assert.Empty(shell.UiErrors);
             }
         }

@@ -111,28 +111,28 @@ namespace Costs.Domain.Контракты
     public enum СтавкиНДС
     {
         [Description("Без НДС")]
-        [EisCode("RN")]
+        [EisCode("RN")] [EisNumericValue(null)]
         БезНДС = 0,
         [Description("0%")]
-        [EisCode("R0")]
+        [EisCode("R0")] [EisNumericValue("0")]
         _0 = 1,
         [Description("10%")]
-        [EisCode("R10")]
+        [EisCode("R10")] [EisNumericValue("10")]
         _10 = 2,
         [Description("20%")]
-        [EisCode("R20")]
+        [EisCode("R20")] [EisNumericValue("20")]
         _20 = 3,
         [Description("5%")]
-        [EisCode("R5")]
+        [EisCode("R5")] [EisNumericValue("5")]
         _5 = 4,
         [Description("7%")]
-        [EisCode("R7")]
+        [EisCode("R7")] [EisNumericValue("7")]
         _7 = 5,
         [Description("18%")]
-        [EisCode("R18")]
+        [EisCode("R18")] [EisNumericValue("18")]
         _18 = 6,
         [Description("22%")]
-        [EisCode("R22")]
+        [EisCode("R22")] [EisNumericValue("22")]
         _22 = 7,
         [Description("Расчетная")]
         [EisCode("Расчетная")]
