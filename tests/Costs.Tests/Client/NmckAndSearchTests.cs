@@ -6,7 +6,9 @@ using System.Windows.Forms;
 using Costs.Domain.Контракты;
 using Costs.Domain.РасчетНМЦК.АнализРынка;
 using Costs.Domain.РасчетНМЦК.МедИзделия;
+using Costs.Domain.РасчетНМЦК.Лекарства;
 using Costs.Domain.РасчетНМЦК.ПВХ;
+using Costs.Presentation.Forms.НМЦК.Лекарства;
 using Costs.Presentation.Forms.НМЦК.АнализРынка;
 using Costs.Presentation.Forms.НМЦК.МедИзделия;
 using Costs.Presentation.Forms.НМЦК.ПВХ;
@@ -142,6 +144,41 @@ namespace Costs.Tests.Client
                 var savedMed = medService.Get(medService.GetAll().Single(x => x.Название == "МИ тест").Id);
                 // average 11.00 without VAT, 12.10 with 10 %, times 3
                 Assert.Equal(36.30m, savedMed.СуммаНМЦК);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
+        public void Drugs_primary_calculation_takes_the_lowest_offer_with_VAT_and_is_saved_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКДляЛекарствDictionary().RunAsDictionary(false));
+                var register = ActiveScreen(shell);
+                shell.MainForm.BeginInvoke((Action)(() => Raise(register, "AddClicked")));
+                Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView, TimeSpan.FromSeconds(30)));
+                var editor = (РасчетНМЦКДляЛекарствEditView)ActiveScreen(shell);
+                shell.Invoke(() =>
+                {
+                    editor.Название.Value = "ЛП тест";
+                    editor.ВидРасчета.Value = ВидРасчетаНмцкДляЛП.Первичный;
+                    editor.Строки.Value = new List<СтрокаРасчетаНМЦКДляЛекарств>
+                    {
+                        new СтрокаРасчетаНМЦКДляЛекарств
+                        {
+                            ЛекарственныйПрепарат = new Costs.Presentation.Forms.НМЦК.Лекарства.Models.ЛекарственныйПрепаратНмцкЛп(),
+                            НаименованиеТРУ = "Парацетамол", Количество = 10m, НДС = 10m,
+                            Цена1 = new ЦенаЛекарства { Цена = 120m }, Цена2 = new ЦенаЛекарства { Цена = 95m },
+                            ДопЦены = new List<ЦенаЛекарства>()
+                        }
+                    };
+                    ClickOk(editor);
+                });
+
+                var service = new Costs.Presentation.РасчетНМЦКДляЛекарствRemoteService(shell.ServiceFactory.GetРасчетНмцкЛпDtoRemoteService());
+                var saved = service.Get(service.GetAll().Single(x => x.Название == "ЛП тест").Id);
+                // lowest offer 95, plus 10 % VAT, times 10
+                Assert.Equal(104.5m, saved.Строки.Single().ИтоговаяЦена);
+                Assert.Equal(1045.00m, saved.СуммаНМЦК);
                 Assert.Empty(shell.UiErrors);
             }
         }
