@@ -12,6 +12,8 @@ using Costs.Presentation.Forms.НМЦК.Лекарства;
 using Costs.Presentation.Forms.НМЦК.АнализРынка;
 using Costs.Presentation.Forms.НМЦК.МедИзделия;
 using Costs.Presentation.Forms.НМЦК.ПВХ;
+using Costs.Domain.ЛекарственныеПрепараты;
+using Costs.Presentation.View.Dictionary.ЛекарственныйПрепаратDictionary;
 using Costs.Tests.Server;
 using Xunit;
 
@@ -179,6 +181,37 @@ namespace Costs.Tests.Client
                 // lowest offer 95, plus 10 % VAT, times 10
                 Assert.Equal(104.5m, saved.Строки.Single().ИтоговаяЦена);
                 Assert.Equal(1045.00m, saved.СуммаНМЦК);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        /// <summary>The items a screen's grid (a DXGridView field) shows.</summary>
+        private static global::Mirivex.Controls.DXGrid.DXGridView Grid(Control screen, string field) =>
+            (global::Mirivex.Controls.DXGrid.DXGridView)screen.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(screen);
+
+        [Fact]
+        public void Okved2_classifier_from_the_menu_shows_its_codes()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenОКВЭД2Clicked"));
+                var view = Assert.IsType<Costs.Tools.ОКВЭД2View>(ActiveScreen(shell));
+                Assert.Equal("Разработка компьютерного программного обеспечения", shell.Invoke(() => view.GetElement("62.01").Описание));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void Drugs_register_search_from_the_menu_finds_a_drug_by_its_name_on_the_outside_service()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenПоискЛекарственныхПрепаратовClicked"));
+                var view = (ПоискЛекарственногоПрепаратаВЕИСView)ActiveScreen(shell);
+                shell.Invoke(() => view.SetSearchText("Парацетамол"));
+                Assert.True(shell.WaitFor(() => Grid(view, "gridView").ItemsCount > 0, TimeSpan.FromSeconds(30)));
+                Assert.All(shell.Invoke(() => Grid(view, "gridView").GetItems<ЛекарственныйПрепаратDto>()),
+                    d => Assert.Contains("Парацетамол", d.НаименованиеМНН));
                 Assert.Empty(shell.UiErrors);
             }
         }
