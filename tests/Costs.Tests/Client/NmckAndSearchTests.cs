@@ -215,5 +215,28 @@ namespace Costs.Tests.Client
                 Assert.Empty(shell.UiErrors);
             }
         }
+        [Fact]
+        public void Prices_and_suppliers_search_from_the_menu_finds_supplies_by_product_name_on_the_outside_service()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "ПоискПоставщиковвЕИСClicked"));
+                var view = Assert.IsType<Costs.Presentation.Forms.НМЦК.ПоискПоставщиковView>(ActiveScreen(shell));
+                var control = view.ПоискПоставщиковControl;
+                shell.Invoke(() =>
+                {
+                    control.FromDate.Value = new DateTime(2025, 1, 1);
+                    // typed by the user into the name field
+                    ((Control)control.GetType().GetField("textEditНаименование", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(control)).Text = "Бумага для офисной техники";
+                });
+                var found = shell.WaitFor(() => Grid(control, "gridView").ItemsCount > 0, TimeSpan.FromSeconds(30));
+                Assert.Empty(shell.UiErrors);
+                Assert.True(found);
+                Assert.All(shell.Invoke(() => Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()),
+                    r => Assert.StartsWith("Бумага для офисной техники", r.SupplyName));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
     }
 }
