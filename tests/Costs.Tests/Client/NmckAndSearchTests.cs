@@ -238,5 +238,41 @@ namespace Costs.Tests.Client
                 Assert.Empty(shell.UiErrors);
             }
         }
+        [Fact]
+        public void Web_tools_from_the_menu_open_as_tabs_and_the_legacy_documentation_search_finds_documents_on_the_outside_service()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
+                var tools = new Dictionary<string, string>
+                {
+                    ["OpenРасчетНМЦКВебАнализРынкаClicked"] = "НМЦК методом анализа рынка",
+                    ["OpenРасчетНМЦКЛпВебClicked"] = "НМЦК на лекарственные препараты",
+                    ["OpenРасчетНМЦКМедИзделияВебClicked"] = "НМЦК на медицинские изделия",
+                    ["OpenРасчетНМЦКОхранаВебClicked"] = "НМЦК на услуги охраны",
+                    ["OpenРасчетНМЦКГсмClicked"] = "НМЦК на ГСМ",
+                    ["OpenРасчетСроковКонкурентныхПроцедурClicked"] = "Сроки и календарь закупок",
+                    ["ПроверкаКонтрагентаClicked"] = "Проверка контрагента",
+                    ["OpenСуммаПрописьюИндсClicked"] = "Сумма прописью и НДС",
+                    ["OpenИИЭкспертПоЗаконуClicked"] = "ИИ-эксперт по закону",
+                    ["ПоискТЗвЕИСClicked"] = "Поиск документации",
+                };
+                foreach (var tool in tools)
+                {
+                    shell.Invoke(() => Raise(shell.MainForm, tool.Key));
+                    Assert.Equal(tool.Value, shell.Invoke(() => view.ActiveDocument.Caption));
+                    Assert.IsAssignableFrom<Costs.Presentation.Forms.WebInstruments.WebView.WebViewBase>(ActiveScreen(shell));
+                }
+
+                // the documentation search's "back to the old version": the desktop search, by name through the server
+                shell.Invoke(() => Raise(ActiveScreen(shell), "ВернутьсяКСтаройВерсииClicked"));
+                var legacy = Assert.IsType<СтарыйПоискДокументацииВЕисView>(ActiveScreen(shell));
+                shell.Invoke(() => ((Control)legacy.GetType().GetField("наименованиеEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(legacy)).Text = "Бумага для офисной техники");
+                var grid = (DevExpress.XtraGrid.GridControl)legacy.GetType().GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(legacy);
+                Assert.True(shell.WaitFor(() => (grid.DataSource as System.Collections.IList)?.Count > 0, TimeSpan.FromSeconds(30)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
     }
 }
