@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
             properties = CreateRepositoryItem();
             properties.OwnerEdit = this;
             properties.PropertiesChanged += (s, e) => OnPropertiesChanged();
-            SetStyle(ControlStyles.Selectable, true);
+            SetStyle(ControlStyles.Selectable | ControlStyles.SupportsTransparentBackColor, true);
             inner = CreateInnerControl();
             if (inner != null)
             {

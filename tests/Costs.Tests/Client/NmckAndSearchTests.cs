@@ -31,14 +31,14 @@ namespace Costs.Tests.Client
         public NmckAndSearchTests(ServerFixture server) => this.server = server;
 
         /// <summary>Raises an event of <paramref name="target"/> as its own control would (the event's delegate field).</summary>
-        private static void Raise(object target, string eventName)
+        private static void Raise(object target, string eventName, EventArgs args = null)
         {
             for (var t = target.GetType(); t != null; t = t.BaseType)
             {
                 var field = t.GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (field != null)
                 {
-                    ((Delegate)field.GetValue(target))?.DynamicInvoke(target, EventArgs.Empty);
+                    ((Delegate)field.GetValue(target))?.DynamicInvoke(target, args ?? EventArgs.Empty);
                     return;
                 }
             }
@@ -226,6 +226,8 @@ namespace Costs.Tests.Client
                 shell.Invoke(() =>
                 {
                     control.FromDate.Value = new DateTime(2025, 1, 1);
+                    // all regions (the default one is suggested from the customers the server holds)
+                    control.Регионы.Value = new List<Costs.Domain.ReadonlyСправочники.РегионКЛАДР>();
                     // typed by the user into the name field
                     ((Control)control.GetType().GetField("textEditНаименование", BindingFlags.Instance | BindingFlags.NonPublic)
                         .GetValue(control)).Text = "Бумага для офисной техники";
@@ -271,6 +273,29 @@ namespace Costs.Tests.Client
                     .GetValue(legacy)).Text = "Бумага для офисной техники");
                 var grid = (DevExpress.XtraGrid.GridControl)legacy.GetType().GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(legacy);
                 Assert.True(shell.WaitFor(() => (grid.DataSource as System.Collections.IList)?.Count > 0, TimeSpan.FromSeconds(30)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        private static IEnumerable<Control> Descendants(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        [Fact]
+        public void Ktru_search_from_the_menu_finds_catalogue_entries_on_the_outside_service_and_opens_an_entry_card()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenПоискКТРУClicked"));
+                var view = Assert.IsType<Costs.Presentation.Forms.СправочникКТРУ.КТРУView>(ActiveScreen(shell));
+                shell.Invoke(() => view.SearchText = "Бумага");
+                Assert.True(shell.WaitFor(() => view.GetResultList().Count > 0, TimeSpan.FromSeconds(30)));
+                var found = shell.Invoke(() => view.GetResultList());
+                Assert.All(found, k => Assert.StartsWith("17.12.14.129", k.Код));
+
+                // the entry's characteristics link opens its card in a tab of the classifier
+                var entry = found.First(k => !k.ЯвляетсяШаблоном);
+                shell.Invoke(() => Raise(view, "УточнитьИлиПоказатьХарактеристикиClicked",
+                    new Costs.Presentation.Forms.СправочникКТРУ.KtruLinkClickEventArgs(entry.Код)));
+                Assert.True(shell.WaitFor(() => Descendants(view).OfType<Costs.Presentation.Forms.СправочникКТРУ.КарточкаКтруView>().Any(), TimeSpan.FromSeconds(30)));
                 Assert.Empty(shell.UiErrors);
             }
         }
