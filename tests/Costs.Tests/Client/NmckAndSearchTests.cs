@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Costs.Domain.Контракты;
+using Costs.Domain.РасчетНМЦК.АнализРынка;
+using Costs.Domain.РасчетНМЦК.МедИзделия;
+using Costs.Domain.РасчетНМЦК.Лекарства;
+using Costs.Domain.РасчетНМЦК.ПВХ;
+using Costs.Presentation.Forms.НМЦК.Лекарства;
+using Costs.Presentation.Forms.НМЦК.АнализРынка;
+using Costs.Presentation.Forms.НМЦК.МедИзделия;
+using Costs.Presentation.Forms.НМЦК.ПВХ;
+using Costs.Domain.ЛекарственныеПрепараты;
+using Costs.Presentation.View.Dictionary.ЛекарственныйПрепаратDictionary;
+using Costs.Tests.Server;
+using Xunit;
+
+namespace Costs.Tests.Client
+{
+    /// <summary>
+    /// C14-C22 behind the licence check (<see cref="ClientShell"/> over the in-process server): the price calculators
+    /// compute from the figures entered and save through the server; the web tools, classifiers and searches open.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class NmckAndSearchTests
+    {
+        private readonly ServerFixture server;
+
+        public NmckAndSearchTests(ServerFixture server) => this.server = server;
+
+        /// <summary>Raises an event of <paramref name="target"/> as its own control would (the event's delegate field).</summary>
+        private static void Raise(object target, string eventName, EventArgs args = null)
+        {
+            for (var t = target.GetType(); t != null; t = t.BaseType)
+            {
+                var field = t.GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    ((Delegate)field.GetValue(target))?.DynamicInvoke(target, args ?? EventArgs.Empty);
+                    return;
+                }
+            }
+            throw new MissingMemberException(target.GetType().Name, eventName);
+        }
+
+        /// <summary>The editor's OK (Сохранить) button.</summary>
+        private static void ClickOk(Control editor) =>
+            typeof(Costs.Controls.EditorViewBase).GetMethod("FireOkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(editor, null);
+
+        private static Control ActiveScreen(ClientShell shell) =>
+            shell.Invoke(() => shell.MainForm.DocumentManager.View.ActiveDocument.Control);
+
+        [Fact]
+        public void Pvh_calculation_from_the_menu_register_computes_price_times_coefficients_and_is_saved_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenРасчетНМЦКПвхClicked"));
+                var register = ActiveScreen(shell);
+                Assert.IsType<РасчетНМЦКПвхDictionaryView>(register);
+                shell.Invoke(() => Raise(register, "AddClicked"));
+                var editor = Assert.IsType<РасчетНмцкПвхEditView>(ActiveScreen(shell));
+
+                var row = new СтрокаРасчетаНМЦКПвх
+                {
+                    Название = "Катетер", СредневзвешеннаяЦена = 100m, КоэффициентЛокализации = 1.10m, КоэффициентИнфляции = 1.04m,
+                    Количество = 3m
+                };
+                shell.Invoke(() =>
+                {
+                    editor.Название.Value = "ПВХ тест";
+                    editor.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКПвх> { row };
+                    ClickOk(editor);
+                });
+
+                var saved = shell.ServiceFactory.GetРасчетНМЦКПвхRemoteService().GetAll().Single(x => x.Название == "ПВХ тест");
+                var savedRow = shell.ServiceFactory.GetРасчетНМЦКПвхRemoteService().Get(saved.Id).СтрокиРасчета.Single();
+                Assert.Equal(114.40m, savedRow.Цена);
+                Assert.Equal(343.20m, shell.ServiceFactory.GetРасчетНМЦКПвхRemoteService().Get(saved.Id).СуммаНМЦК);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
+        public void Market_analysis_and_medical_device_calculations_take_the_chosen_aggregate_of_the_offers_and_are_saved_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the registers the web calculators open ("Расчеты"), then "Добавить"
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКАнализРынкаDictionary().RunAsDictionary(false));
+                var marketRegister = ActiveScreen(shell);
+                shell.MainForm.BeginInvoke((Action)(() => Raise(marketRegister, "AddClicked")));
+                // the first editor shown brings up the calculation instructions once: the user closes them
+                Assert.True(shell.WaitFor(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Any(), TimeSpan.FromSeconds(30)));
+                shell.Invoke(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Single().Close());
+                Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКАнализРынкаEditView, TimeSpan.FromSeconds(30)));
+                var market = (РасчетНМЦКАнализРынкаEditView)ActiveScreen(shell);
+                shell.Invoke(() =>
+                {
+                    market.Название.Value = "АР тест";
+                    market.СпособРасчетаЦены.Value = НМЦКАнализРынкаСпособРасчетаЦены.Минимум;
+                    market.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКАнализРынка>
+                    {
+                        new СтрокаРасчетаНМЦКАнализРынка
+                        {
+                            НаименованиеТРУ = "Бумага", Количество = 2m,
+                            РеестровыеЦены = new List<РеестроваяЦенаАнализРынка>
+                            {
+                                new РеестроваяЦенаАнализРынка { Цена = 120m }, new РеестроваяЦенаАнализРынка { Цена = 100m },
+                                new РеестроваяЦенаАнализРынка { Цена = 110m }
+                            }
+                        }
+                    };
+                    ClickOk(market);
+                });
+
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКМедИзделияDictionary().RunAsDictionary(false));
+                shell.Invoke(() => Raise(ActiveScreen(shell), "AddClicked"));
+                var med = Assert.IsType<РасчетНМЦКМедИзделияEditView>(ActiveScreen(shell));
+                shell.Invoke(() =>
+                {
+                    med.Название.Value = "МИ тест";
+                    med.СпособРасчетаЦены.Value = НМЦКМедИзделияСпособРасчетаЦены.Среднее;
+                    med.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКМедИзделия>
+                    {
+                        new СтрокаРасчетаНМЦКМедИзделия
+                        {
+                            НаименованиеТРУ = "Шприц", Количество = 3m, Ндс = СтавкиНДС._10,
+                            РеестровыеЦены = new List<РеестроваяЦенаМедИзделия>
+                            {
+                                new РеестроваяЦенаМедИзделия { ЦенаБезНдс = 10m }, new РеестроваяЦенаМедИзделия { ЦенаБезНдс = 12m }
+                            }
+                        }
+                    };
+                    ClickOk(med);
+                });
+
+                var marketService = shell.ServiceFactory.GetРасчетНМЦКАнализРынкаRemoteService();
+                var savedMarket = marketService.Get(marketService.GetAll().Single(x => x.Название == "АР тест").Id);
+                Assert.Equal(НМЦКАнализРынкаСпособРасчетаЦены.Минимум, savedMarket.СпособРасчетаЦены);
+                Assert.Equal(3, savedMarket.СтрокиРасчета.Single().РеестровыеЦены.Count);
+                Assert.Equal(200.00m, savedMarket.СуммаНМЦК);
+                var medService = shell.ServiceFactory.GetРасчетНМЦКМедИзделияRemoteService();
+                var savedMed = medService.Get(medService.GetAll().Single(x => x.Название == "МИ тест").Id);
+                // average 11.00 without VAT, 12.10 with 10 %, times 3
+                Assert.Equal(36.30m, savedMed.СуммаНМЦК);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
+        public void Drugs_primary_calculation_takes_the_lowest_offer_with_VAT_and_is_saved_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКДляЛекарствDictionary().RunAsDictionary(false));
+                var register = ActiveScreen(shell);
+                shell.MainForm.BeginInvoke((Action)(() => Raise(register, "AddClicked")));
+                Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView, TimeSpan.FromSeconds(30)));
+                var editor = (РасчетНМЦКДляЛекарствEditView)ActiveScreen(shell);
+                shell.Invoke(() =>
+                {
+                    editor.Название.Value = "ЛП тест";
+                    editor.ВидРасчета.Value = ВидРасчетаНмцкДляЛП.Первичный;
+                    editor.Строки.Value = new List<СтрокаРасчетаНМЦКДляЛекарств>
+                    {
+                        new СтрокаРасчетаНМЦКДляЛекарств
+                        {
+                            ЛекарственныйПрепарат = new Costs.Presentation.Forms.НМЦК.Лекарства.Models.ЛекарственныйПрепаратНмцкЛп(),
+                            НаименованиеТРУ = "Парацетамол", Количество = 10m, НДС = 10m,
+                            Цена1 = new ЦенаЛекарства { Цена = 120m }, Цена2 = new ЦенаЛекарства { Цена = 95m },
+                            ДопЦены = new List<ЦенаЛекарства>()
+                        }
+                    };
+                    ClickOk(editor);
+                });
+
+                var service = new Costs.Presentation.РасчетНМЦКДляЛекарствRemoteService(shell.ServiceFactory.GetРасчетНмцкЛпDtoRemoteService());
+                var saved = service.Get(service.GetAll().Single(x => x.Название == "ЛП тест").Id);
+                // lowest offer 95, plus 10 % VAT, times 10
+                Assert.Equal(104.5m, saved.Строки.Single().ИтоговаяЦена);
+                Assert.Equal(1045.00m, saved.СуммаНМЦК);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        /// <summary>The items a screen's grid (a DXGridView field) shows.</summary>
+        private static global::Mirivex.Controls.DXGrid.DXGridView Grid(Control screen, string field) =>
+            (global::Mirivex.Controls.DXGrid.DXGridView)screen.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(screen);
+
+        [Fact]
+        public void Okved2_classifier_from_the_menu_shows_its_codes()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenОКВЭД2Clicked"));
+                var view = Assert.IsType<Costs.Tools.ОКВЭД2View>(ActiveScreen(shell));
+                Assert.Equal("Разработка компьютерного программного обеспечения", shell.Invoke(() => view.GetElement("62.01").Описание));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void Drugs_register_search_from_the_menu_finds_a_drug_by_its_name_on_the_outside_service()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenПоискЛекарственныхПрепаратовClicked"));
+                var view = (ПоискЛекарственногоПрепаратаВЕИСView)ActiveScreen(shell);
+                shell.Invoke(() => view.SetSearchText("Парацетамол"));
+                Assert.True(shell.WaitFor(() => Grid(view, "gridView").ItemsCount > 0, TimeSpan.FromSeconds(30)));
+                Assert.All(shell.Invoke(() => Grid(view, "gridView").GetItems<ЛекарственныйПрепаратDto>()),
+                    d => Assert.Contains("Парацетамол", d.НаименованиеМНН));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
+        public void Prices_and_suppliers_search_from_the_menu_finds_supplies_by_product_name_on_the_outside_service()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "ПоискПоставщиковвЕИСClicked"));
+                var view = Assert.IsType<Costs.Presentation.Forms.НМЦК.ПоискПоставщиковView>(ActiveScreen(shell));
+                var control = view.ПоискПоставщиковControl;
+                shell.Invoke(() =>
+                {
+                    control.FromDate.Value = new DateTime(2025, 1, 1);
+                    // all regions (the default one is suggested from the customers the server holds)
+                    control.Регионы.Value = new List<Costs.Domain.ReadonlyСправочники.РегионКЛАДР>();
+                    // typed by the user into the name field
+                    ((Control)control.GetType().GetField("textEditНаименование", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .GetValue(control)).Text = "Бумага для офисной техники";
+                });
+                var found = shell.WaitFor(() => Grid(control, "gridView").ItemsCount > 0, TimeSpan.FromSeconds(30));
+                Assert.Empty(shell.UiErrors);
+                Assert.True(found);
+                Assert.All(shell.Invoke(() => Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()),
+                    r => Assert.StartsWith("Бумага для офисной техники", r.SupplyName));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
+        public void Web_tools_from_the_menu_open_as_tabs_and_the_legacy_documentation_search_finds_documents_on_the_outside_service()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
+                var tools = new Dictionary<string, string>
+                {
+                    ["OpenРасчетНМЦКВебАнализРынкаClicked"] = "НМЦК методом анализа рынка",
+                    ["OpenРасчетНМЦКЛпВебClicked"] = "НМЦК на лекарственные препараты",
+                    ["OpenРасчетНМЦКМедИзделияВебClicked"] = "НМЦК на медицинские изделия",
+                    ["OpenРасчетНМЦКОхранаВебClicked"] = "НМЦК на услуги охраны",
+                    ["OpenРасчетНМЦКГсмClicked"] = "НМЦК на ГСМ",
+                    ["OpenРасчетСроковКонкурентныхПроцедурClicked"] = "Сроки и календарь закупок",
+                    ["ПроверкаКонтрагентаClicked"] = "Проверка контрагента",
+                    ["OpenСуммаПрописьюИндсClicked"] = "Сумма прописью и НДС",
+                    ["OpenИИЭкспертПоЗаконуClicked"] = "ИИ-эксперт по закону",
+                    ["ПоискТЗвЕИСClicked"] = "Поиск документации",
+                };
+                foreach (var tool in tools)
+                {
+                    shell.Invoke(() => Raise(shell.MainForm, tool.Key));
+                    Assert.Equal(tool.Value, shell.Invoke(() => view.ActiveDocument.Caption));
+                    Assert.IsAssignableFrom<Costs.Presentation.Forms.WebInstruments.WebView.WebViewBase>(ActiveScreen(shell));
+                }
+
+                // the documentation search's "back to the old version": the desktop search, by name through the server
+                shell.Invoke(() => Raise(ActiveScreen(shell), "ВернутьсяКСтаройВерсииClicked"));
+                var legacy = Assert.IsType<СтарыйПоискДокументацииВЕисView>(ActiveScreen(shell));
+                shell.Invoke(() => ((Control)legacy.GetType().GetField("наименованиеEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(legacy)).Text = "Бумага для офисной техники");
+                var grid = (DevExpress.XtraGrid.GridControl)legacy.GetType().GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(legacy);
+                Assert.True(shell.WaitFor(() => (grid.DataSource as System.Collections.IList)?.Count > 0, TimeSpan.FromSeconds(30)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        private static IEnumerable<Control> Descendants(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        [Fact]
+        public void Ktru_search_from_the_menu_finds_catalogue_entries_on_the_outside_service_and_opens_an_entry_card()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => Raise(shell.MainForm, "OpenПоискКТРУClicked"));
+                var view = Assert.IsType<Costs.Presentation.Forms.СправочникКТРУ.КТРУView>(ActiveScreen(shell));
+                shell.Invoke(() => view.SearchText = "Бумага");
+                Assert.True(shell.WaitFor(() => view.GetResultList().Count > 0, TimeSpan.FromSeconds(30)));
+                var found = shell.Invoke(() => view.GetResultList());
+                Assert.All(found, k => Assert.StartsWith("17.12.14.129", k.Код));
+
+                // the entry's characteristics link opens its card in a tab of the classifier
+                var entry = found.First(k => !k.ЯвляетсяШаблоном);
+                shell.Invoke(() => Raise(view, "УточнитьИлиПоказатьХарактеристикиClicked",
+                    new Costs.Presentation.Forms.СправочникКТРУ.KtruLinkClickEventArgs(entry.Код)));
+                Assert.True(shell.WaitFor(() => Descendants(view).OfType<Costs.Presentation.Forms.СправочникКТРУ.КарточкаКтруView>().Any(), TimeSpan.FromSeconds(30)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+    }
+}
