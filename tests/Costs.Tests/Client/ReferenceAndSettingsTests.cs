@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Costs.Presentation;
 using Costs.Tests.Server;
 using DevExpress.XtraBars.Docking2010.Views;
+using Unity;
 using Xunit;
 
 namespace Costs.Tests.Client
@@ -149,6 +150,145 @@ namespace Costs.Tests.Client
                 SaveAndWaitClosed(shell, editor);
 
                 Assert.Contains(shell.ServiceFactory.GetSecurityUserService().GetAll(), u => u.Login == "buyer1");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C37_a_feature_chosen_in_the_features_dialog_is_kept_on_the_server_and_the_user_told_to_reopen_forms()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var dialog = OpensTab(shell, Clicker(shell, "Выбор используемых функций")).Form;
+                var subdivisions = Field<DevExpress.XtraEditors.CheckEdit>(dialog, "подразделенияCheckBox");
+                var was = shell.Invoke(() => subdivisions.Checked);
+                shell.Invoke(() => subdivisions.Checked = !was);
+
+                var notice = Opens(shell, Field<Button>(dialog, "okButton").PerformClick);
+
+                Assert.Equal("Изменение используемых функций", shell.Invoke(() => notice.Text));
+                shell.Invoke(() => notice.Close());
+                Assert.Equal(!was, new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).Подразделения);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C38_a_proxy_set_in_the_network_settings_is_shown_again_when_they_reopen()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var dialog = Opens(shell, Clicker(shell, "Настройки сети"));
+                shell.Invoke(() => Field<CheckBox>(dialog, "useProxy").Checked = true);
+                Type(shell, Field<Control>(dialog, "addressBox"), "proxy.local");
+                Type(shell, Field<Control>(dialog, "portBox"), "3128");
+                SaveAndWaitClosed(shell, dialog);
+
+                var again = Opens(shell, Clicker(shell, "Настройки сети"));
+                Assert.True(shell.Invoke(() => Field<CheckBox>(again, "useProxy").Checked));
+                Assert.Equal("proxy.local", shell.Invoke(() => Field<Control>(again, "addressBox").Text));
+                Assert.Equal("3128", shell.Invoke(() => Field<Control>(again, "portBox").Text));
+                shell.Invoke(() => again.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C39_the_connections_dialog_lists_the_running_workplace()
+        {
+            using (var shell = new ClientShell(server))
+            // as the start registers its session before the licence check
+            using (new ConnectionsManager(shell.ServiceFactory.GetConnectionsRemoteService(), Costs.Controls.GlobalFormObjects.SessionId))
+            {
+                var dialog = Opens(shell, Clicker(shell, "Подключения"));
+                var grid = shell.Invoke(() => All(dialog).OfType<DataGridView>().Single());
+                var refresh = shell.Invoke(() => All(dialog).OfType<Button>().Single(b => b.Text == "Обновить"));
+
+                Assert.True(shell.WaitFor(() =>
+                {
+                    refresh.PerformClick();
+                    return grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, Environment.MachineName)));
+                }, Wait));
+                shell.Invoke(() => dialog.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C40_the_licence_dialog_shows_no_licence_and_a_typed_key_is_refused()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var dialog = Opens(shell, Clicker(shell, "Лицензия"));
+                Assert.Contains("Лицензия не найдена", shell.Invoke(() => Field<Control>(dialog, "currentLicenseTextBox").Text));
+                Type(shell, Field<Control>(dialog, "keyTextBox"), "AAAA-BBBB-CCCC");
+
+                var refusal = Opens(shell, Field<Button>(dialog, "okButton").PerformClick);
+
+                Assert.Equal("Запрос лицензии", shell.Invoke(() => refusal.Text));
+                shell.Invoke(() => refusal.Close());
+                Assert.True(shell.Invoke(() => dialog.Visible));
+                Assert.False(shell.ServiceFactory.GetUtilityService().GetLicenseInfo().AllowedRun);
+                shell.Invoke(() => dialog.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C41_an_update_check_without_a_licence_gets_no_update_information_and_says_so()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the server hands out update information only under a licence (none here: the check stays in force)
+                var info = Newtonsoft.Json.Linq.JObject.Parse(server.Http.GetStringAsync("api/Updates/GetUpdateInfo").Result)["UpdateInfo"];
+                Assert.True(info == null || info.Type == Newtonsoft.Json.Linq.JTokenType.Null);
+
+                shell.MainForm.BeginInvoke(Clicker(shell, "Проверить обновление"));
+                Form dialog = null;
+                Assert.True(shell.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Проверка обновления")) != null, Wait));
+
+                Assert.Equal("Проверка обновления", shell.Invoke(() => dialog.Text));
+                Assert.DoesNotContain(shell.Invoke(() => Application.OpenForms.Cast<Form>().ToList()), f => f.GetType().Name == "UpdateInformationForm");
+                shell.Invoke(() => dialog.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C42_C43_C45_news_the_help_page_and_the_dev_browser_open()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the start opened the news; closed, the help page's button opens it again
+                var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
+                shell.Invoke(() => view.Close(view.Documents.Single(d => d.Control.GetType().Name == "WebNewsView")));
+                var news = OpensTab(shell, Clicker(shell, "Новости"));
+                Assert.Equal("WebNewsView", shell.Invoke(() => news.Control.GetType().Name));
+                var version = shell.Invoke(() => All(shell.MainForm).OfType<Costs.Presentation.Forms.MainForm.ПомощьControl>().Single().textEditВерсияПрограммы.Text);
+                Assert.Contains("26.9.2", version);
+                var browser = OpensTab(shell, Clicker(shell, "Browser"));
+                Assert.Equal("BrowserView", shell.Invoke(() => browser.Control.GetType().Name));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C44_the_legal_reference_resolves_its_links_from_the_configuration_the_server_took_from_outside()
+        {
+            // the server's periodic task: fetch the outside services' link configuration when newer than its own
+            server.Container.Resolve<Costs.Server.Tasks.ExternalConfigsUpdater>().UpdateAll();
+            using (var shell = new ClientShell(server))
+            {
+                // built as the main presenter builds it for the backstage button
+                var nss = new Costs.Presentation.Presenters.Presenters.СправочноПравоваяСистемаНССPresenter(
+                    shell.UIFactory.CreateСправочноПравоваяСистемаPresenter, shell.ServiceFactory.GetExternalConfigsRemoteService());
+
+                Assert.Equal("http://127.0.0.1:33190/eeo/links/44fz/st30", nss.GetUrl(Costs.Domain.Ограничения.СМП)?.ToString());
+                Assert.Equal("http://127.0.0.1:33190/eeo/links/223fz", nss.GetUrl(global::Mirivex.Domain.Standard_1_2.Закон.VO223)?.ToString());
+                // the law the settings hold (44-ФЗ) has no link key of its own: the button opens nothing, and says nothing
+                var before = shell.Invoke(() => Application.OpenForms.Count);
+                shell.Invoke(Clicker(shell, "Справочно-правовая система"));
+                Assert.Equal(before, shell.Invoke(() => Application.OpenForms.Count));
                 Assert.Empty(shell.UiErrors);
             }
         }
