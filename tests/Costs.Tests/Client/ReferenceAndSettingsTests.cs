@@ -83,6 +83,18 @@ namespace Costs.Tests.Client
             Application.OpenForms.Cast<Form>().Where(f => f != shell.MainForm)
                 .Select(f => f.Text + ": " + string.Join("; ", All(f).Where(c => c is Label || c is DevExpress.XtraEditors.LabelControl).Select(c => c.Text)))));
 
+        /// <summary>
+        /// Mono's WinForms synchronization context posts every continuation through one static control made on the
+        /// first UI thread of the process; a later shell (its own STA thread) would never see its awaits resume. The
+        /// program has one UI thread for its life; here the control is remade on this shell's thread.
+        /// </summary>
+        private static void MarshalAwaitsToThisShell(ClientShell shell) => shell.Invoke(() =>
+        {
+            var control = new Control();
+            control.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, control);
+        });
+
         private static Form AddFromList(ClientShell shell, string menu)
         {
             var doc = OpensTab(shell, Clicker(shell, menu));
@@ -243,6 +255,7 @@ namespace Costs.Tests.Client
                 var info = Newtonsoft.Json.Linq.JObject.Parse(server.Http.GetStringAsync("api/Updates/GetUpdateInfo").Result)["UpdateInfo"];
                 Assert.True(info == null || info.Type == Newtonsoft.Json.Linq.JTokenType.Null);
 
+                MarshalAwaitsToThisShell(shell);
                 shell.MainForm.BeginInvoke(Clicker(shell, "Проверить обновление"));
                 Form dialog = null;
                 Assert.True(shell.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Проверка обновления")) != null, Wait));
