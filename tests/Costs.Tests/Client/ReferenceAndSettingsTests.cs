@@ -137,6 +137,45 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C34_suppliers_loaded_from_an_excel_sheet_in_the_supplier_list_are_stored_on_the_server()
+        {
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "suppliers-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var sheet = book.CreateSheet("Поставщики");
+            // as typed into Excel: the tax numbers are numbers
+            object[][] rows = { new object[] { "Наименование", "ИНН", "КПП" }, new object[] { "ООО Лютик", 7743013902d, 774301001d } };
+            for (var r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (var c = 0; c < rows[r].Length; c++)
+                    if (rows[r][c] is double d) row.CreateCell(c).SetCellValue(d); else row.CreateCell(c).SetCellValue((string)rows[r][c]);
+            }
+            using (var stream = System.IO.File.Create(file))
+                book.Write(stream);
+            try
+            {
+                using (var shell = new ClientShell(server))
+                {
+                    var doc = OpensTab(shell, Clicker(shell, "Поставщики"));
+                    var load = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Загрузить из файла"));
+                    var import = Opens(shell, load.PerformClick);
+                    // the file the user picks in the open-file dialog
+                    var fileChosen = (MulticastDelegate)import.GetType().GetField("FileChosen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(import);
+                    shell.Invoke(() => fileChosen.DynamicInvoke(import, new global::Mirivex.UICommon.ObjectEventArgs<string>(file)));
+
+                    SaveAndWaitClosed(shell, import, "Загрузить");
+
+                    Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetПоставщикService().GetAll().Any(p => p.ИНН == "7743013902" && p.Наименование == "ООО Лютик"), Wait));
+                    Assert.Empty(shell.UiErrors);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void C35_a_budget_code_added_in_its_reference_book_is_stored_on_the_server()
         {
             using (var shell = new ClientShell(server))

@@ -140,6 +140,8 @@ namespace Costs.Tools.CustomizableImportFromExcel
             this.rangeData = rangeData;
             this.infoList = infoList;
             this.fixedColumns = fixedColumns ?? new FixedColumns();
+            // presenters that give no rules of their own (the base presenter's null) get the default ones
+            guessRules = guessRules ?? new BindingSettingsGuessRules();
             bindingSettings = new BindingSettings(rangeData.RecordCapacity);
 
             var header = guessRules.GuessHeader(rangeData, infoList);
