@@ -115,6 +115,10 @@ namespace Costs.Tests.Client
 
                 var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "7707083893");
                 Assert.Equal("Школа № 7", stored.Наименование);
+                // the own-organization card: the first customer's editor
+                var card = Opens(shell, Clicker(shell, "Информация об организации"));
+                Assert.StartsWith("Заказчик", shell.Invoke(() => card.Text));
+                shell.Invoke(() => card.Close());
                 Assert.Empty(shell.UiErrors);
             }
         }
