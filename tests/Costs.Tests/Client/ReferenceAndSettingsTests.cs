@@ -83,18 +83,6 @@ namespace Costs.Tests.Client
             Application.OpenForms.Cast<Form>().Where(f => f != shell.MainForm)
                 .Select(f => f.Text + ": " + string.Join("; ", All(f).Where(c => c is Label || c is DevExpress.XtraEditors.LabelControl).Select(c => c.Text)))));
 
-        /// <summary>
-        /// Mono's WinForms synchronization context posts every continuation through one static control made on the
-        /// first UI thread of the process; a later shell (its own STA thread) would never see its awaits resume. The
-        /// program has one UI thread for its life; here the control is remade on this shell's thread.
-        /// </summary>
-        private static void MarshalAwaitsToThisShell(ClientShell shell) => shell.Invoke(() =>
-        {
-            var control = new Control();
-            control.CreateControl();
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, control);
-        });
-
         private static Form AddFromList(ClientShell shell, string menu)
         {
             var doc = OpensTab(shell, Clicker(shell, menu));
@@ -204,7 +192,10 @@ namespace Costs.Tests.Client
                 Type(shell, Field<Control>(editor, "passwordTextEdit"), "s3cret");
                 SaveAndWaitClosed(shell, editor);
 
-                Assert.Contains(shell.ServiceFactory.GetSecurityUserService().GetAll(), u => u.Login == "buyer1");
+                var users = shell.ServiceFactory.GetSecurityUserService();
+                var added = users.GetAll().Single(u => u.Login == "buyer1");
+                // the server is shared by the collection: the user goes again (a user list turns on sign-in rules)
+                users.Delete(added.Id);
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -223,7 +214,11 @@ namespace Costs.Tests.Client
 
                 Assert.Equal("Изменение используемых функций", shell.Invoke(() => notice.Text));
                 shell.Invoke(() => notice.Close());
-                Assert.Equal(!was, new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).Подразделения);
+                var stored = new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage());
+                Assert.Equal(!was, stored.Подразделения);
+                // the server is shared by the collection: the setting goes back
+                stored.Подразделения = was;
+                stored.SaveTo(shell.ServiceFactory.GetKeyValueStorage());
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -298,7 +293,6 @@ namespace Costs.Tests.Client
                 var info = Newtonsoft.Json.Linq.JObject.Parse(server.Http.GetStringAsync("api/Updates/GetUpdateInfo").Result)["UpdateInfo"];
                 Assert.True(info == null || info.Type == Newtonsoft.Json.Linq.JTokenType.Null);
 
-                MarshalAwaitsToThisShell(shell);
                 shell.MainForm.BeginInvoke(Clicker(shell, "Проверить обновление"));
                 Form dialog = null;
                 Assert.True(shell.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Проверка обновления")) != null, Wait));
