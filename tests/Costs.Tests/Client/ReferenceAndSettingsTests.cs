@@ -107,6 +107,8 @@ namespace Costs.Tests.Client
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));
                 Assert.StartsWith("Заказчик", shell.Invoke(() => card.Text));
                 shell.Invoke(() => card.Close());
+                // the server is shared by the collection: the customer goes again (customers change what the start shows)
+                shell.ServiceFactory.GetЗаказчикService().Delete(stored.Id);
                 Assert.Empty(shell.UiErrors);
             }
         }
