@@ -1,0 +1,348 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Costs.Presentation;
+using Costs.Tests.Server;
+using DevExpress.XtraBars.Docking2010.Views;
+using Unity;
+using Xunit;
+
+namespace Costs.Tests.Client
+{
+    /// <summary>
+    /// C33-C45 behind the licence check (ClientShell): reference books, users, features, settings, connections,
+    /// licence, updates, news, help, legal reference and the dev browser, each opened as the main window opens it
+    /// (its menu item or backstage button) and driven through its own screen against the in-process server.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class ReferenceAndSettingsTests
+    {
+        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(30);
+        private readonly ServerFixture server;
+
+        public ReferenceAndSettingsTests(ServerFixture server) => this.server = server;
+
+        private static IEnumerable<Control> All(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>A menu item of the main window, else a backstage button, by its text.</summary>
+        private static Action Clicker(ClientShell shell, string text) => shell.Invoke(() =>
+        {
+            var item = MainShellTests.MenuItems(shell.MainForm).FirstOrDefault(i => i.Text == text);
+            if (item != null)
+                return (Action)item.PerformClick;
+            // a backstage button: the page is not shown, so clicked as its Click event comes (PerformClick needs it on screen)
+            var button = All(shell.MainForm).First(c => c is Button && c.Text == text);
+            return (Action)(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty }));
+        });
+
+        /// <summary>Starts <paramref name="click"/> on the UI thread without waiting for it (it may show a modal form) and returns the new form.</summary>
+        private static Form Opens(ClientShell shell, Action click)
+        {
+            var before = shell.Invoke(() => Application.OpenForms.Cast<Form>().ToList());
+            shell.MainForm.BeginInvoke(click);
+            Form found = null;
+            Assert.True(shell.WaitFor(() => (found = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible)) != null, Wait));
+            return found;
+        }
+
+        private static BaseDocument OpensTab(ClientShell shell, Action click)
+        {
+            var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
+            var before = shell.Invoke(() => view.Documents.Count);
+            shell.MainForm.BeginInvoke(click);
+            Assert.True(shell.WaitFor(() => view.Documents.Count == before + 1, Wait));
+            return shell.Invoke(() => view.Documents.Last());
+        }
+
+        private static T Field<T>(object owner, string name) where T : class =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>The editor that follows the label <paramref name="label"/> among its siblings.</summary>
+        private static Control After(Control form, string label, int skip = 1)
+        {
+            var l = All(form).First(c => c.Text == label && (c is Label || c is DevExpress.XtraEditors.LabelControl));
+            var siblings = l.Parent.Controls.Cast<Control>().ToList();
+            return siblings[siblings.IndexOf(l) + skip];
+        }
+
+        private static void Type(ClientShell shell, Control c, string text) => shell.Invoke(() => { c.Focus(); c.Text = text; });
+
+        /// <summary>Clicks an editor's button and waits for the editor to close.</summary>
+        private static void SaveAndWaitClosed(ClientShell shell, Form form, string button = "Сохранить")
+        {
+            var b = shell.Invoke(() => (Button)All(form).First(c => c is Button && c.Text == button));
+            shell.MainForm.BeginInvoke((Action)b.PerformClick);
+            Assert.True(shell.WaitFor(() => !form.Visible || form.IsDisposed, Wait), "the editor stayed open: " + Messages(shell));
+        }
+
+        private static string Messages(ClientShell shell) => shell.Invoke(() => string.Join(" | ",
+            Application.OpenForms.Cast<Form>().Where(f => f != shell.MainForm)
+                .Select(f => f.Text + ": " + string.Join("; ", All(f).Where(c => c is Label || c is DevExpress.XtraEditors.LabelControl).Select(c => c.Text)))));
+
+        private static Form AddFromList(ClientShell shell, string menu)
+        {
+            var doc = OpensTab(shell, Clicker(shell, menu));
+            var add = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Добавить"));
+            return Opens(shell, add.PerformClick);
+        }
+
+        [Fact]
+        public void C33_a_customer_added_in_the_customer_list_is_stored_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var editor = AddFromList(shell, "Заказчики");
+                Type(shell, After(editor, "Наименование"), "Школа № 7");
+                Type(shell, After(editor, "ИНН"), "7707083893");
+                Type(shell, After(editor, "КПП"), "773601001");
+                SaveAndWaitClosed(shell, editor);
+
+                var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "7707083893");
+                Assert.Equal("Школа № 7", stored.Наименование);
+                // the own-organization card: the first customer's editor
+                var card = Opens(shell, Clicker(shell, "Информация об организации"));
+                Assert.StartsWith("Заказчик", shell.Invoke(() => card.Text));
+                shell.Invoke(() => card.Close());
+                // the server is shared by the collection: the customer goes again (customers change what the start shows)
+                shell.ServiceFactory.GetЗаказчикService().Delete(stored.Id);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C34_a_supplier_added_in_the_supplier_list_is_stored_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var editor = AddFromList(shell, "Поставщики");
+                var main = Field<Control>(editor, "поставщикОсновныеСвойства1");
+                Type(shell, Field<Control>(main, "наименованиеTextBox"), "ООО Ромашка");
+                Type(shell, Field<Control>(main, "иннTextBox"), "7736207543");
+                Type(shell, Field<Control>(main, "кппTextBox"), "773601001");
+                SaveAndWaitClosed(shell, editor);
+
+                Assert.Contains(shell.ServiceFactory.GetПоставщикService().GetAll(), p => p.ИНН == "7736207543");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C34_suppliers_loaded_from_an_excel_sheet_in_the_supplier_list_are_stored_on_the_server()
+        {
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "suppliers-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            var book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            var sheet = book.CreateSheet("Поставщики");
+            // as typed into Excel: the tax numbers are numbers
+            object[][] rows = { new object[] { "Наименование", "ИНН", "КПП" }, new object[] { "ООО Лютик", 7743013902d, 774301001d } };
+            for (var r = 0; r < rows.Length; r++)
+            {
+                var row = sheet.CreateRow(r);
+                for (var c = 0; c < rows[r].Length; c++)
+                    if (rows[r][c] is double d) row.CreateCell(c).SetCellValue(d); else row.CreateCell(c).SetCellValue((string)rows[r][c]);
+            }
+            using (var stream = System.IO.File.Create(file))
+                book.Write(stream);
+            try
+            {
+                using (var shell = new ClientShell(server))
+                {
+                    var doc = OpensTab(shell, Clicker(shell, "Поставщики"));
+                    var load = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Загрузить из файла"));
+                    var import = Opens(shell, load.PerformClick);
+                    // the file the user picks in the open-file dialog
+                    var fileChosen = (MulticastDelegate)import.GetType().GetField("FileChosen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(import);
+                    shell.Invoke(() => fileChosen.DynamicInvoke(import, new global::Mirivex.UICommon.ObjectEventArgs<string>(file)));
+
+                    SaveAndWaitClosed(shell, import, "Загрузить");
+
+                    Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetПоставщикService().GetAll().Any(p => p.ИНН == "7743013902" && p.Наименование == "ООО Лютик"), Wait));
+                    Assert.Empty(shell.UiErrors);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void C35_a_budget_code_added_in_its_reference_book_is_stored_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var editor = AddFromList(shell, "КБК");
+                Type(shell, Field<Control>(editor, "кодTextEdit"), "90107020000000000244");
+                Type(shell, Field<Control>(editor, "названиеTextEdit"), "Закупка товаров");
+                SaveAndWaitClosed(shell, editor);
+
+                Assert.Contains(shell.ServiceFactory.GetКБКService().GetAll(), k => k.Код == "90107020000000000244");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C36_a_user_added_in_the_user_list_is_stored_on_the_server()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var editor = AddFromList(shell, "Пользователи");
+                Type(shell, Field<Control>(editor, "loginTextEdit"), "buyer1");
+                Type(shell, Field<Control>(editor, "passwordTextEdit"), "s3cret");
+                SaveAndWaitClosed(shell, editor);
+
+                var users = shell.ServiceFactory.GetSecurityUserService();
+                var added = users.GetAll().Single(u => u.Login == "buyer1");
+                // the server is shared by the collection: the user goes again (a user list turns on sign-in rules)
+                users.Delete(added.Id);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C37_a_feature_chosen_in_the_features_dialog_is_kept_on_the_server_and_the_user_told_to_reopen_forms()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var dialog = OpensTab(shell, Clicker(shell, "Выбор используемых функций")).Form;
+                var subdivisions = Field<DevExpress.XtraEditors.CheckEdit>(dialog, "подразделенияCheckBox");
+                var was = shell.Invoke(() => subdivisions.Checked);
+                shell.Invoke(() => subdivisions.Checked = !was);
+
+                var notice = Opens(shell, Field<Button>(dialog, "okButton").PerformClick);
+
+                Assert.Equal("Изменение используемых функций", shell.Invoke(() => notice.Text));
+                shell.Invoke(() => notice.Close());
+                var stored = new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage());
+                Assert.Equal(!was, stored.Подразделения);
+                // the server is shared by the collection: the setting goes back
+                stored.Подразделения = was;
+                stored.SaveTo(shell.ServiceFactory.GetKeyValueStorage());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C38_a_proxy_set_in_the_network_settings_is_shown_again_when_they_reopen()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var dialog = Opens(shell, Clicker(shell, "Настройки сети"));
+                shell.Invoke(() => Field<CheckBox>(dialog, "useProxy").Checked = true);
+                Type(shell, Field<Control>(dialog, "addressBox"), "proxy.local");
+                Type(shell, Field<Control>(dialog, "portBox"), "3128");
+                SaveAndWaitClosed(shell, dialog);
+
+                var again = Opens(shell, Clicker(shell, "Настройки сети"));
+                Assert.True(shell.Invoke(() => Field<CheckBox>(again, "useProxy").Checked));
+                Assert.Equal("proxy.local", shell.Invoke(() => Field<Control>(again, "addressBox").Text));
+                Assert.Equal("3128", shell.Invoke(() => Field<Control>(again, "portBox").Text));
+                shell.Invoke(() => again.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C39_the_connections_dialog_lists_the_running_workplace()
+        {
+            using (var shell = new ClientShell(server))
+            // as the start registers its session before the licence check
+            using (new ConnectionsManager(shell.ServiceFactory.GetConnectionsRemoteService(), Costs.Controls.GlobalFormObjects.SessionId))
+            {
+                var dialog = Opens(shell, Clicker(shell, "Подключения"));
+                var grid = shell.Invoke(() => All(dialog).OfType<DataGridView>().Single());
+                var refresh = shell.Invoke(() => All(dialog).OfType<Button>().Single(b => b.Text == "Обновить"));
+
+                Assert.True(shell.WaitFor(() =>
+                {
+                    refresh.PerformClick();
+                    return grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, Environment.MachineName)));
+                }, Wait));
+                shell.Invoke(() => dialog.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C40_the_licence_dialog_shows_no_licence_and_a_typed_key_is_refused()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var dialog = Opens(shell, Clicker(shell, "Лицензия"));
+                Assert.Contains("Лицензия не найдена", shell.Invoke(() => Field<Control>(dialog, "currentLicenseTextBox").Text));
+                Type(shell, Field<Control>(dialog, "keyTextBox"), "AAAA-BBBB-CCCC");
+
+                var refusal = Opens(shell, Field<Button>(dialog, "okButton").PerformClick);
+
+                Assert.Equal("Запрос лицензии", shell.Invoke(() => refusal.Text));
+                shell.Invoke(() => refusal.Close());
+                Assert.True(shell.Invoke(() => dialog.Visible));
+                Assert.False(shell.ServiceFactory.GetUtilityService().GetLicenseInfo().AllowedRun);
+                shell.Invoke(() => dialog.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C41_an_update_check_without_a_licence_gets_no_update_information_and_says_so()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the server hands out update information only under a licence (none here: the check stays in force)
+                var info = Newtonsoft.Json.Linq.JObject.Parse(server.Http.GetStringAsync("api/Updates/GetUpdateInfo").Result)["UpdateInfo"];
+                Assert.True(info == null || info.Type == Newtonsoft.Json.Linq.JTokenType.Null);
+
+                shell.MainForm.BeginInvoke(Clicker(shell, "Проверить обновление"));
+                Form dialog = null;
+                Assert.True(shell.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Проверка обновления")) != null, Wait));
+
+                Assert.Equal("Проверка обновления", shell.Invoke(() => dialog.Text));
+                Assert.DoesNotContain(shell.Invoke(() => Application.OpenForms.Cast<Form>().ToList()), f => f.GetType().Name == "UpdateInformationForm");
+                shell.Invoke(() => dialog.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C42_C43_C45_news_the_help_page_and_the_dev_browser_open()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the start opened the news; closed, the help page's button opens it again
+                var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
+                shell.Invoke(() => view.Close(view.Documents.Single(d => d.Control.GetType().Name == "WebNewsView")));
+                var news = OpensTab(shell, Clicker(shell, "Новости"));
+                Assert.Equal("WebNewsView", shell.Invoke(() => news.Control.GetType().Name));
+                var version = shell.Invoke(() => All(shell.MainForm).OfType<Costs.Presentation.Forms.MainForm.ПомощьControl>().Single().textEditВерсияПрограммы.Text);
+                Assert.Contains("26.9.2", version);
+                var browser = OpensTab(shell, Clicker(shell, "Browser"));
+                Assert.Equal("BrowserView", shell.Invoke(() => browser.Control.GetType().Name));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C44_the_legal_reference_resolves_its_links_from_the_configuration_the_server_took_from_outside()
+        {
+            // the server's periodic task: fetch the outside services' link configuration when newer than its own
+            server.Container.Resolve<Costs.Server.Tasks.ExternalConfigsUpdater>().UpdateAll();
+            using (var shell = new ClientShell(server))
+            {
+                // built as the main presenter builds it for the backstage button
+                var nss = new Costs.Presentation.Presenters.Presenters.СправочноПравоваяСистемаНССPresenter(
+                    shell.UIFactory.CreateСправочноПравоваяСистемаPresenter, shell.ServiceFactory.GetExternalConfigsRemoteService());
+
+                Assert.Equal("http://127.0.0.1:33190/eeo/links/44fz/st30", nss.GetUrl(Costs.Domain.Ограничения.СМП)?.ToString());
+                Assert.Equal("http://127.0.0.1:33190/eeo/links/223fz", nss.GetUrl(global::Mirivex.Domain.Standard_1_2.Закон.VO223)?.ToString());
+                // the law the settings hold (44-ФЗ) has no link key of its own: the button opens nothing, and says nothing
+                var before = shell.Invoke(() => Application.OpenForms.Count);
+                shell.Invoke(Clicker(shell, "Справочно-правовая система"));
+                Assert.Equal(before, shell.Invoke(() => Application.OpenForms.Count));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+    }
+}
