@@ -153,6 +153,8 @@ namespace Costs.Presentation.ИмпортОплат
 
         protected override void OnFileLoaded(string fileName, RangeData rangeData)
         {
+            // The background cache load rebinds the manual choices (_overrides): it must end before they are touched here.
+            asyncResetCacheTask.Wait();
             _view.SetValidationPanelVisible(true);
             // Manual contract choices are keyed by RecordIndex, which only means the same row
             // within one file; they are dropped when a different file is loaded and kept when the
@@ -163,9 +165,6 @@ namespace Costs.Presentation.ИмпортОплат
                 _overrides.Clear();
                 SendErrorsStatistics();
             }
-            // Validation of the loaded rows reads the contract cache and the reference caches, so
-            // the background load started in the constructor must finish first.
-            asyncResetCacheTask.Wait();
         }
 
         protected override void ViewOnЗагрузитьClick(object sender, EventArgs eventArgs)
