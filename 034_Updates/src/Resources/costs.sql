@@ -2738,4 +2738,10 @@ alter table EtapIspolneniyaVKontrakte
         foreign key (KontraktId) 
         references Kontrakt (Id);
 
+-- the built-in purchase methods the method trees need beside those the code adds itself (СпособЗакупки.Enrich):
+-- one of the former 94-FZ (no longer actual) and the permanent commercial purchase
+INSERT INTO SposobZakupki (Version, Naimenovanie, Zakon, TipRazmescheniya, PodtipRazmescheniya, SluchayRazmescheniya, VElektronnoyForme, PoState111, Permanent, Actual)
+    VALUES (1, 'Открытый аукцион в электронной форме (94-ФЗ)', 1, 28, 0, 0, 1, 0, 1, 0),
+           (1, 'Коммерческая закупка', 4, 0, 0, 0, 0, 0, 1, 1);
+
 INSERT INTO dbversion (Version) VALUES (779);

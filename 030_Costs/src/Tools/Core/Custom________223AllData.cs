@@ -5,7 +5,7 @@ namespace Costs.Tools.Core
 {
     public class CustomОтчетСМП223AllData
     {
-        public IList<CustomОтчетСМП223ЗакупкаDto> AllDetailDtos { get; set; }
+        public IList<CustomОтчетСМП223ЗакупкаDto> AllDetailDtos { get; set; } = new List<CustomОтчетСМП223ЗакупкаDto>();
 
         /// <summary>
         /// Maps each report indicator to a list of int ids. It starts out empty rather than null,

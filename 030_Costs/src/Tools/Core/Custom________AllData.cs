@@ -7,7 +7,7 @@ namespace Costs.Tools.Core
         /// <summary>
         /// Список закупок полный
         /// </summary>
-        public IList<CustomОтчетСМПЗакупкаDto> AllDetailDtos { get; set; }
+        public IList<CustomОтчетСМПЗакупкаDto> AllDetailDtos { get; set; } = new List<CustomОтчетСМПЗакупкаDto>();
 
         public decimal _2_3_МалыйОбъем { get; set; }
 
