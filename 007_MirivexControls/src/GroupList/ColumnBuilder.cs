@@ -635,7 +635,7 @@ namespace Mirivex.Controls.GroupList
 			// relies on this to pick the integer summer.
 			var c = new Column(caption, caption, 120, item => valueAccessor((T)item), typeof(T)) {
 				CellType = typeof(TValue),
-				ValueToStringConverter = item => toStringConverter((TValue)item),
+				ValueToStringConverter = item => item == null ? null : toStringConverter((TValue)item),
 				Alignment = alignment,
 				ColumnExcelDataFormat = excelFormat
 			};
