@@ -70,9 +70,11 @@ namespace Costs.Presentation.View.Controls
             var профиль = профильОтчетаСмпManager?.GetПрофильОтчетаСмп();
             foreach (var row in rows)
             {
-                var value = Значение(calculator, row.Key);
-                row.Value.Visible = value.HasValue && (профиль == null || профиль.Contains(row.Key));
-                row.Value.Text = String.Format("{0}:\t <i>{1}", row.Key.GetDescription(), DecToStr(calculator == null ? null : value.Value));
+                // a line of another profile is not asked for: its calculator keeps no breakdown for it
+                var вПрофиле = профиль == null || профиль.Contains(row.Key);
+                var value = вПрофиле ? Значение(calculator, row.Key) : null;
+                row.Value.Visible = value.HasValue && вПрофиле;
+                row.Value.Text = String.Format("{0}:\t <i>{1}", row.Key.GetDescription(), DecToStr(calculator == null ? null : value));
             }
             panel.ResumeLayout();
         }
