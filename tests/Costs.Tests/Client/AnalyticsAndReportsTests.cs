@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Costs.ClientApi.ServerInteraction.Services;
+using Costs.Domain;
+using Costs.Domain.Закупки;
+using Costs.Domain.Контракты;
+using Costs.NetUtils;
+using Costs.Presentation.Presenters;
+using Costs.Presentation.View;
+using Costs.Tests.Server;
+using Costs.Tools.Core;
+using DevExpress.XtraEditors;
+using Mirivex.Domain.Standard_1_2;
+using Xunit;
+
+namespace Costs.Tests.Client
+{
+    /// <summary>
+    /// C24-C32, analytics and reports, from just behind the licence check (<see cref="ClientShell"/>), each opened by its
+    /// main-window handler over purchases with contracts and payments the test first saves through the server.
+    /// </summary>
+    [Collection(ServerCollection.Name)]
+    public class AnalyticsAndReportsTests
+    {
+        private static int innCounter;
+        private readonly ServerFixture server;
+
+        public AnalyticsAndReportsTests(ServerFixture server) => this.server = server;
+
+        private static readonly int Year = DateTime.Today.Year;
+
+        /// <summary>A customer of its own with two 44-FZ purchases (contracts of 200 000 and 400 000, paid 150 000 and 300 000;
+        /// the first placed among SMP only) and one small-volume contract of 50 000 from a single supplier.</summary>
+        private Заказчик Seed()
+        {
+            var inn = "77140" + (Interlocked.Increment(ref innCounter) + 70 + Environment.TickCount % 800).ToString("D5");
+            var заказчик = new Заказчик("ГБУЗ «Больница " + inn + "»") { ИНН = inn, КПП = "770101001" };
+            var added = new ЗаказчикRemoteService(server.Http).Add(заказчик, true);
+            Assert.False(added.IsFail);
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
+            var service = new ЗакупкаRemoteService(server.Http);
+            for (var i = 1; i <= 3; i++)
+            {
+                var малый = i == 3;
+                var планирование = new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки());
+                планирование.ПреференцииИТребования.СМПиСОНО = i == 1;
+                var контракт = new Контракт
+                {
+                    ЦенаКонтракта = малый ? 50000m : 200000m * i,
+                    ДатаЗаключения = малый ? new DateTime(Year, 9, 1) : new DateTime(Year, 2, 15),
+                    НомерДоговора = "Д-" + inn + "-" + i,
+                    РеестровыйНомерКонтракта = малый ? null : "2" + inn + Year + "00000" + i,
+                };
+                var исполнение = new ИнформацияОбИсполнении();
+                исполнение.ДокументыОбОплате.Add(new ДокументОбОплате { Дата = new DateTime(Year, 3, 10), ФактическиОплачено = малый ? 50000m : 150000m * i });
+                контракт.AddИнформацияОбИсполнении(исполнение);
+                var закупка = new Закупка(способ, заказчик, планирование);
+                if (малый)
+                    закупка.ОснованиеЗаключенияКонтрактаЕП = ОснованиеЗаключенияКонтрактаЕП.МалыйЗакуп;
+                else
+                {
+                    закупка.ExplicitSpecifiedПроведениеЗакупки = new ПроведениеЗакупки(new DateTime(Year, 2, 1), РезультатПроведения.КонтрактБудетЗаключенСПобедителем);
+                    закупка.SetРеестровыйНомерЗакупки("0" + inn + Year + "0000" + i);
+                }
+                закупка.Контракт = контракт;
+                var saved = service.Save(закупка, true);
+                Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            }
+            return заказчик;
+        }
+
+        /// <summary>Raises a main-window command as its menu item does (the presenter's handler), without waiting for it.</summary>
+        private static void Command(ClientShell shell, string handler)
+        {
+            var method = typeof(MainFormPresenter).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.NotNull(method);
+            shell.MainForm.BeginInvoke((Action)(() =>
+            {
+                try { method.Invoke(shell.Presenter, new object[] { null, EventArgs.Empty }); }
+                catch (TargetInvocationException e) { shell.UiErrors.Enqueue(e.InnerException); }
+            }));
+        }
+
+        private static IEnumerable<Control> All(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        private static T Opened<T>(ClientShell shell) where T : Form
+        {
+            T form = null;
+            Assert.True(shell.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)),
+                typeof(T).Name + " did not open; " + string.Join("; ", shell.UiErrors.Select(e => e.ToString()))
+                + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(12))).ToList())));
+            return form;
+        }
+
+        /// <summary>Chooses the seeded customer in the screen's year/customer filter.</summary>
+        private static void Choose(ClientShell shell, Control view, Заказчик заказчик)
+        {
+            shell.Invoke(() =>
+            {
+                var filter = All(view).OfType<ГодЗаказчикFilterControl>().First();
+                filter.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
+            });
+        }
+
+        /// <summary>The rows a grid of the view shows, from its "Показано N из M" line.</summary>
+        private static int[] Shown(ClientShell shell, Control view) => shell.Invoke(() => All(view).OfType<LabelControl>()
+            .Select(l => Regex.Match(l.Text ?? "", @"^Показано (\d+) из")).Where(m => m.Success)
+            .Select(m => int.Parse(m.Groups[1].Value)).ToArray());
+
+        private static string[] Reports() =>
+            Directory.Exists(global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath)
+                ? Directory.GetFiles(global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath)
+                : new string[0];
+
+        private static void Click(ClientShell shell, Control root, string text)
+        {
+            var button = shell.Invoke(() => All(root).OfType<Button>().First(b => b.Text == text));
+            shell.MainForm.BeginInvoke((Action)(() => button.PerformClick()));
+        }
+
+        /// <summary>Clicks a toolbar or popup-menu item of the view (a bar item it keeps in a field).</summary>
+        private static void ClickBarItem(ClientShell shell, Control view, string field)
+        {
+            var item = (DevExpress.XtraBars.BarItem)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+            shell.MainForm.BeginInvoke((Action)(() => item.PerformClick()));
+        }
+
+        /// <summary>Waits for a report file that was not there before.</summary>
+        private static string NewReport(ClientShell shell, string[] before, string extension)
+        {
+            string found = null;
+            shell.WaitFor(() => (found = Reports().Except(before).FirstOrDefault(f => f.EndsWith(extension) && new FileInfo(f).Length > 0)) != null,
+                TimeSpan.FromSeconds(60));
+            Assert.True(found != null, "no new report; " + string.Join("; ", shell.UiErrors.Select(e => e.ToString()))
+                + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(12))).ToList())));
+            return found;
+        }
+
+        private static string Texts(ClientShell shell, Control view) =>
+            shell.Invoke(() => string.Join(" | ", All(view).OfType<LabelControl>().Select(l => l.Text).Where(t => !string.IsNullOrWhiteSpace(t))));
+
+        [Fact]
+        public void C24_payments_analysis_lists_the_customers_paid_contracts_and_the_other_analytics_open_for_it()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "OpenАналитикаПоОплатамClicked");
+                var оплаты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаПоОплатам.АналитикаПоОплатамView>(shell);
+                Choose(shell, оплаты, заказчик);
+                Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(3), TimeSpan.FromSeconds(30)),
+                    "payments: " + string.Join(",", Shown(shell, оплаты)));
+
+                foreach (var handler in new[] { "OpenАналитикаПоЛимитам2Clicked", "OpenАналитикаПоПоставкеClicked", "OpenАналитикаПоПоставкамИОплатамClicked" })
+                    Command(shell, handler);
+                Choose(shell, Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell), заказчик);
+                var поставкиИОплаты = Opened<Costs.Presentation.Forms.Аналитики.ПоПоставкамИОплатам.АналитикаПоПоставкамИОплатамView>(shell);
+                Choose(shell, поставкиИОплаты, заказчик);
+                Opened<Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.АналитикаПоЛимитамView>(shell);
+                Thread.Sleep(2000);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C25_44fz_control_computes_the_customers_annual_volume_from_its_contracts()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "OpenКонтроль44Clicked");
+                var view = Opened<Costs.Presentation.Контроль44.Контроль44View>(shell);
+                shell.Invoke(() => view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id));
+                Assert.True(shell.WaitFor(() => Texts(shell, view).Contains("вычислен"), TimeSpan.FromSeconds(30)), Texts(shell, view));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C26_quarterly_report_is_written_to_an_excel_file()
+        {
+            Seed();
+            using (var shell = new ClientShell(server))
+            {
+                var before = Reports();
+                Command(shell, "КвартальныйОтчетClicked");
+                var view = Opened<Costs.Presentation.Forms.Отчеты.КвартальныйОтчет.КвартальныйОтчетView>(shell);
+                Click(shell, view, "Сформировать");
+                NewReport(shell, before, ".xls");
+            }
+        }
+
+        [Fact]
+        public void C27_smp_reports_44_and_223_open_for_the_customer_and_year()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "OpenОтчетСМПReportClicked");
+                var smp = Opened<Costs.Presentation.View.CustomОтчетСМПView>(shell);
+                Choose(shell, smp, заказчик);
+                // the report opens on the previous year
+                shell.Invoke(() => All(smp).OfType<ГодЗаказчикFilterControl>().First().Год.Value = Year);
+                // a tab per line of the year's profile, the hand-entered lines (2.1, 2.2, 2.4, 2.6) on a page of their own
+                Assert.Contains("Стр. 5. Объем закупок, осуществленных у СМП", Texts(shell, smp));
+                Assert.Contains("Введите, если требуется, данные по следующим строкам отчета по СМП", Texts(shell, smp));
+                Command(shell, "OpenОтчетСМП223ReportClicked");
+                var smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
+                Choose(shell, smp223, заказчик);
+                Thread.Sleep(2000);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C28_procurement_register_report_is_written_to_an_excel_file()
+        {
+            Seed();
+            using (var shell = new ClientShell(server))
+            {
+                var before = Reports();
+                Command(shell, "OpenРеестрЗакупокReportClicked");
+                var view = Opened<Costs.Presentation.Forms.Отчеты.ОтчетРеестрЗакупок.РеестрЗакупокReportView>(shell);
+                Click(shell, view, "Сформировать");
+                NewReport(shell, before, ".xlsx");
+            }
+        }
+
+        [Fact]
+        public void C29_monthly_223_report_prints_to_an_excel_file()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                var before = Reports();
+                Command(shell, "ViewOnOpenЕжемесячныйОтчет223ФзClicked");
+                var view = Opened<Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ.ЕжемесячныйОтчет223ФЗView>(shell);
+                Click(shell, view, "Печатная форма");
+                NewReport(shell, before, ".xlsx");
+            }
+        }
+
+        [Fact]
+        public void C30_reconciliation_act_lists_the_customers_contracts()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "ViewOnCreateОтчетАктСверкиИсполненияClicked");
+                var view = Opened<Costs.Presentation.Forms.Отчеты.АктСверкиИсполнений.ОтчетАктСверкиИсполненияView>(shell);
+                Choose(shell, view, заказчик);
+                Assert.True(shell.WaitFor(() => Shown(shell, view).Any(n => n >= 3), TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, view)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C31_share_of_russian_goods_opens_for_the_customer()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "View_ДоляРоссийскихТоваров44Click");
+                var view = Opened<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваров44Form>(shell);
+                Thread.Sleep(2000);
+                Assert.Empty(shell.UiErrors);
+                Assert.Contains("Показано 0 из 0", Texts(shell, view));
+            }
+        }
+
+        [Fact]
+        public void C32_small_volume_post_report_from_the_register_is_written_to_an_excel_file()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                var before = Reports();
+                var register = Opened<Costs.Presentation.Forms.ЗакупкаList.ЗакупкаDtoDictionaryView>(shell);
+                Choose(shell, register, заказчик);
+                ClickBarItem(shell, register, "постОтчетМалыйОбъемButton");
+                NewReport(shell, before, ".xlsx");
+            }
+        }
+    }
+}
