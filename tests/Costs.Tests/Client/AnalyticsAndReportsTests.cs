@@ -133,11 +133,11 @@ namespace Costs.Tests.Client
             shell.MainForm.BeginInvoke((Action)(() => item.PerformClick()));
         }
 
-        /// <summary>Waits for a report file that was not there before.</summary>
-        private static string NewReport(ClientShell shell, string[] before, string extension)
+        /// <summary>Waits for a report file written since <paramref name="before"/> (a report of the same name is written over).</summary>
+        private static string NewReport(ClientShell shell, DateTime before, string extension)
         {
             string found = null;
-            shell.WaitFor(() => (found = Reports().Except(before).FirstOrDefault(f => f.EndsWith(extension) && new FileInfo(f).Length > 0)) != null,
+            shell.WaitFor(() => (found = Reports().FirstOrDefault(f => f.EndsWith(extension) && File.GetLastWriteTimeUtc(f) >= before && new FileInfo(f).Length > 0)) != null,
                 TimeSpan.FromSeconds(60));
             Assert.True(found != null, "no new report; " + string.Join("; ", shell.UiErrors.Select(e => e.ToString()))
                 + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(12))).ToList())));
@@ -190,7 +190,7 @@ namespace Costs.Tests.Client
             Seed();
             using (var shell = new ClientShell(server))
             {
-                var before = Reports();
+                var before = DateTime.UtcNow.AddSeconds(-1);
                 Command(shell, "КвартальныйОтчетClicked");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.КвартальныйОтчет.КвартальныйОтчетView>(shell);
                 Click(shell, view, "Сформировать");
@@ -226,7 +226,7 @@ namespace Costs.Tests.Client
             Seed();
             using (var shell = new ClientShell(server))
             {
-                var before = Reports();
+                var before = DateTime.UtcNow.AddSeconds(-1);
                 Command(shell, "OpenРеестрЗакупокReportClicked");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.ОтчетРеестрЗакупок.РеестрЗакупокReportView>(shell);
                 Click(shell, view, "Сформировать");
@@ -240,7 +240,7 @@ namespace Costs.Tests.Client
             var заказчик = Seed();
             using (var shell = new ClientShell(server))
             {
-                var before = Reports();
+                var before = DateTime.UtcNow.AddSeconds(-1);
                 Command(shell, "ViewOnOpenЕжемесячныйОтчет223ФзClicked");
                 var view = Opened<Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ.ЕжемесячныйОтчет223ФЗView>(shell);
                 Click(shell, view, "Печатная форма");
@@ -282,7 +282,7 @@ namespace Costs.Tests.Client
             var заказчик = Seed();
             using (var shell = new ClientShell(server))
             {
-                var before = Reports();
+                var before = DateTime.UtcNow.AddSeconds(-1);
                 var register = Opened<Costs.Presentation.Forms.ЗакупкаList.ЗакупкаDtoDictionaryView>(shell);
                 Choose(shell, register, заказчик);
                 ClickBarItem(shell, register, "постОтчетМалыйОбъемButton");
