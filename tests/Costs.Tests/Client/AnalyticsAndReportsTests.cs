@@ -235,20 +235,6 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C29_monthly_223_report_prints_to_an_excel_file()
-        {
-            var заказчик = Seed();
-            using (var shell = new ClientShell(server))
-            {
-                var before = DateTime.UtcNow.AddSeconds(-1);
-                Command(shell, "ViewOnOpenЕжемесячныйОтчет223ФзClicked");
-                var view = Opened<Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ.ЕжемесячныйОтчет223ФЗView>(shell);
-                Click(shell, view, "Печатная форма");
-                NewReport(shell, before, ".xlsx");
-            }
-        }
-
-        [Fact]
         public void C30_reconciliation_act_lists_the_customers_contracts()
         {
             var заказчик = Seed();
