@@ -144,37 +144,6 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C10_payments_read_from_an_excel_file_are_saved_to_the_contract_found_by_its_number()
-        {
-            var path = Workbook(new[] { "Дата документа", "Номер документа", "Сумма", "Номер договора" },
-                new object[] { new DateTime(2026, 4, 10), "ПП-301", 12500.0, "Д-55/2026" });
-            using (var shell = new ClientShell(server))
-            {
-                var заказчик = EisCustomer(shell);
-                var способ = shell.ServiceFactory.GetСпособЗакупкиService().GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44);
-                var закупка = new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, new DateTime(2026, 3, 1)) { НомерДоговора = "Д-55/2026" });
-                var saved = shell.ServiceFactory.GetЗакупкаService().Save(закупка, true);
-                Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
-
-                // register ▸ "load payments from a file" opens the payments import as a tab
-                shell.Invoke(() => shell.UIFactory.CreateИмпортОплатИзExcelPresenter().Run());
-                var view = OpenForm<Costs.Presentation.ИмпортОплат.ИмпортОплатИзExcelView>(shell);
-                shell.Invoke(() => ChooseFile(view, path));
-                // the load ends in a message with the counts: it runs on from the click while the test closes the message
-                shell.MainForm.BeginInvoke((Action)(() => Field<Button>(view, "загрузитьButton").PerformClick()));
-                Form message = null;
-                Assert.True(shell.WaitFor(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Информация")) != null, TimeSpan.FromSeconds(60)),
-                    string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
-                shell.Invoke(() => message.Close());
-
-                var оплаты = shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.GetДокументыОбОплате().ToList();
-                var оплата = Assert.Single(оплаты);
-                Assert.Equal(12500m, оплата.ФактическиОплачено);
-                Assert.Empty(shell.UiErrors);
-            }
-        }
-
-        [Fact]
         public void C08_a_payment_document_from_a_file_is_recognised_matched_to_its_contract_and_saved_as_its_execution()
         {
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eis-exchange-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");

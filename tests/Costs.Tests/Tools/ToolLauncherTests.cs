@@ -80,6 +80,11 @@ namespace Costs.Tests.Tools
                 });
                 try
                 {
+                    // the download's await continuations come back through Mono's one static synchronization control,
+                    // made on the first UI thread of the process: made again on this thread, as the program has one
+                    var marshal = new Control();
+                    marshal.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.SetValue(null, marshal);
                     using (var form = new DownloadForm("aeroadmin", siteInfo))
                     using (var watchdog = new System.Windows.Forms.Timer { Interval = 60000 })
                     {
