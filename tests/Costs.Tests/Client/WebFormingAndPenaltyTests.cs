@@ -36,17 +36,28 @@ namespace Costs.Tests.Client
             return form;
         }
 
+        /// <summary>
+        /// Opens "Формирование закупок" from the ribbon and hands the page's message to the object the program binds for
+        /// the page under "Js2NetLinkAgent" (the page's script calls it with a topic and the message as JSON text; the
+        /// browser makes such calls off the UI thread). The task ends when the program has handled the message.
+        /// </summary>
+        private static Task PostFromFormingPage(ClientShell shell, string topic, string messageJson)
+        {
+            ClickRibbon(shell, "barButtonItemПланированиеЗакупок");
+            var page = OpenForm<Costs.Presentation.Forms.WebInstruments.WebФормированиеЗакупок.WebФормированиеЗакупокView>(shell);
+            var browser = shell.Invoke(() => FindBrowser(page));
+            var agent = Field<System.Collections.Generic.Dictionary<string, object>>(browser.JavascriptObjectRepository, "_objects")["Js2NetLinkAgent"];
+            return Task.Run(() => agent.GetType().GetMethod("SendMessage")
+                .Invoke(agent, new object[] { new Js2NetMessage { Topic = topic, MessageJson = messageJson } }));
+        }
+
         [Fact]
         public void C13_procurement_forming_page_message_opens_a_new_procurement_editor_filled_from_the_message()
         {
             using (var shell = new ClientShell(server))
             {
-                ClickRibbon(shell, "barButtonItemПланированиеЗакупок");
-                var page = OpenForm<Costs.Presentation.Forms.WebInstruments.WebФормированиеЗакупок.WebФормированиеЗакупокView>(shell);
-
-                // what the page's script hands to the object the program binds for it under "Js2NetLinkAgent": a topic and
-                // the message as JSON text (the prepared procurement with its price calculation, lowest offer taken)
-                const string messageJson = @"{""action"":""createZakupka"",""data"":{
+                // the prepared procurement with its price calculation (the lowest offer taken)
+                var sent = PostFromFormingPage(shell, "order-log-nmck", @"{""action"":""createZakupka"",""data"":{
                     ""procurementPreparation"":{""id"":""7"",""number"":""15"",""name"":""Канцтовары на 2027 год"",
                         ""creationDate"":""2026-12-10T10:00:00+03:00"",""positions"":[
                         {""id"":101,""name"":""Бумага офисная А4"",""code"":""17.12.14.129-00000001"",""count"":40,""purchaseType"":""Goods"",
@@ -56,12 +67,7 @@ namespace Costs.Tests.Client
                         ""nmckItems"":[{""order"":1,""name"":""Бумага офисная А4"",""okpd"":""17.12.14.129-00000001"",""count"":40,
                             ""procurementPreparationPositionId"":101,
                             ""propositions"":[{""supply"":{""supplyId"":""s-1"",""regNumber"":""0373100000126000001"",""price"":300.00}},
-                                              {""supply"":{""price"":280.00}}]}]}}}";
-                var browser = shell.Invoke(() => FindBrowser(page));
-                var agent = Field<System.Collections.Generic.Dictionary<string, object>>(browser.JavascriptObjectRepository, "_objects")["Js2NetLinkAgent"];
-                // the browser calls bound objects off the UI thread
-                var sent = Task.Run(() => agent.GetType().GetMethod("SendMessage")
-                    .Invoke(agent, new object[] { new Js2NetMessage { Topic = "order-log-nmck", MessageJson = messageJson } }));
+                                              {""supply"":{""price"":280.00}}]}]}}}");
 
                 var editor = OpenForm<Costs.Forms.Закупки.ЗакупкаEditView>(shell);
                 var planning = shell.Invoke(() => editor.ПланированиеЗакупкиWrapper.Value);
@@ -70,6 +76,41 @@ namespace Costs.Tests.Client
                     planning.Спецификации.Select(x => (x.Описание, (decimal?)x.Количество, (decimal?)x.ЦенаЗаЕдиницу)).ToArray());
                 Assert.True(sent.Wait(TimeSpan.FromSeconds(30)));
                 Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C13_a_cancelled_choice_of_the_plan_schedule_position_opens_no_procurement_editor()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // a position of this year's plan-schedule: the program asks which one the procurement is made from
+                var customers = shell.ServiceFactory.GetЗаказчикService();
+                if (!customers.GetAll().Any())
+                    customers.Add(new Costs.Domain.Заказчик { Наименование = "ГБУ Тест", ИНН = "7707083893", КПП = "770701001" }, true);
+                var plans = shell.ServiceFactory.GetTenderPlan20Service();
+                var plan = new Costs.Domain.ПГ20.ПланГрафикЗакупок { Заказчик = customers.GetAll().First(), Год = DateTime.Now.Year };
+                plan.Позиции.Add(new Costs.Domain.ПГ20.ПозицияПланаГрафикаЗакупок
+                {
+                    Номер = 1, НаименованиеОбъектаЗакупки = "Поставка бумаги", ГодРазмещенияИзвещения = DateTime.Now.Year,
+                    ИнформацияОбИзменении = new Costs.Domain.ПГ20.ИнформацияОбИзмененииПпг { ДатаИзмененияППГ = DateTime.Today }
+                });
+                Assert.True(plans.Add(plan, true).IsSuccess);
+                try
+                {
+                    var sent = PostFromFormingPage(shell, "order-log",
+                        @"{""action"":""createZakupka"",""data"":{""procurementPreparation"":{""name"":""Бумага"",""positions"":[{""id"":1,""name"":""Бумага"",""count"":5}]}}}");
+                    var choice = OpenForm<Costs.Presentation.Forms.ЗакупкаList.ВыборППГдляСозданияЗакупки.ВыборПпгДляСозданияЗакупкиListView>(shell);
+                    shell.Invoke(() => choice.DialogResult = DialogResult.Cancel);
+
+                    Assert.True(sent.Wait(TimeSpan.FromSeconds(30)));
+                    Assert.False(shell.Invoke(() => Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().Any()));
+                    Assert.Empty(shell.UiErrors);
+                }
+                finally
+                {
+                    plans.Delete(plans.GetId(plan.Год, plan.Заказчик).Value);
+                }
             }
         }
 
