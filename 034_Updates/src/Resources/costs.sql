@@ -2739,7 +2739,7 @@ alter table EtapIspolneniyaVKontrakte
         references Kontrakt (Id);
 
 INSERT INTO SposobZakupki (Version, Naimenovanie, Zakon, TipRazmescheniya, PodtipRazmescheniya, SluchayRazmescheniya, VElektronnoyForme, PoState111, Permanent, Actual) VALUES
-    (1, 'Электронный аукцион', 3, 4, 1, 0, 1, 0, 1, 1),
+    (1, 'Электронный аукцион', 3, 4, 0, 0, 1, 0, 1, 1),
     (1, 'Запрос котировок в электронной форме', 3, 6, 0, 0, 1, 0, 1, 1),
     (1, 'Закупка у единственного поставщика (подрядчика, исполнителя)', 3, 7, 0, 0, 0, 0, 1, 1),
     (1, 'Открытый аукцион в электронной форме', 1, 4, 1, 0, 1, 0, 1, 0),

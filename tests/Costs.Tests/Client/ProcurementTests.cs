@@ -118,5 +118,73 @@ namespace Costs.Tests.Client
                 Assert.Empty(shell.UiErrors);
             }
         }
+
+        [Fact]
+        public void C05_procurement_created_from_a_plan_schedule_position_carries_the_positions_data_and_saves()
+        {
+            var заказчик = AddCustomer("7714000501");
+            var год = DateTime.Now.Year; // the chooser lists the current year's positions
+            var икз = (год % 100).ToString("00") + "37714000501770101001" + "0001" + "000" + "2219" + "244";
+            var план = new global::Costs.Domain.ПГ20.ПланГрафикЗакупок { Год = год, РеестровыйНомер = "202603731000000501", Заказчик = заказчик };
+            var позиция = new global::Costs.Domain.ПГ20.ПозицияПланаГрафикаЗакупок
+            {
+                Номер = 1, НаименованиеОбъектаЗакупки = "Поставка перчаток смотровых", ГодРазмещенияИзвещения = год, Икз = икз,
+                РеестровыйНомер = "202603731000000501000001",
+                // a position as the EIS gives it: with the date of its version (the chooser lists only such)
+                ИнформацияОбИзменении = new global::Costs.Domain.ПГ20.ИнформацияОбИзмененииПпг { ДатаИзмененияППГ = DateTime.Today },
+            };
+            позиция.ОКПД2.Add(new global::Costs.Domain.ПГ20.ОКПД2ППГ20 { Код = "22.19.60.119", Название = "Перчатки" });
+            позиция.ПланыОплаты.Add(new global::Costs.Domain.ПГ.ПланОплатыПГ(год, null, null) { ОбщаяСумма = 250000m });
+            план.Позиции.Add(позиция);
+            Assert.False(new TenderPlan20RemoteService(server.Http).Add(план, true).IsFail);
+            System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            using (var shell = new ClientShell(server))
+            {
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                Assert.Empty(все.ids);
+                // the register's "Создать из ПГ" opens the chooser modally
+                shell.MainForm.BeginInvoke((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
+                Form chooser = null;
+                Assert.True(shell.WaitFor(() => (chooser = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ВыборПпгДляСозданияЗакупкиListView" && f.Visible)) != null, TimeSpan.FromSeconds(30)),
+                    string.Join("\n", shell.UiErrors));
+                shell.Invoke(() =>
+                {
+                    var grid = All(chooser).OfType<DataGridView>().Single();
+                    var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, позиция.НаименованиеОбъектаЗакупки)));
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    row.Selected = true;
+                    All(chooser).OfType<Button>().Single(b => b.Text == "Выбрать").PerformClick();
+                });
+                Costs.Forms.Закупки.ЗакупкаEditView card = null;
+                Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)),
+                    string.Join("\n", shell.UiErrors));
+                var икзЗакупки = икз.Substring(0, 26) + "001" + икз.Substring(29);
+                Assert.Equal(икзЗакупки, shell.Invoke(() => card.ИКЗ.Value));
+                Assert.Equal(позиция.РеестровыйНомер, shell.Invoke(() => card.НомерПозицииВПланГрафике.Value));
+                // a notice: the server puts the 44-FZ electronic auction in
+                Assert.Equal("Электронный аукцион", shell.Invoke(() => card.СпособЗакупки.Value?.Наименование));
+
+                var questions = new System.Collections.Generic.List<string>();
+                shell.MainForm.BeginInvoke((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                Закупка saved = null;
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        questions.Add(q.GetType().Name + ": " + q.Text + " " + string.Join(" ", q.Controls.Cast<Control>().Select(c => c.Text)));
+                        q.DialogResult = DialogResult.OK;
+                    }
+                    var service = new ЗакупкаRemoteService(server.Http);
+                    var id = new ЗакупкаDtoRemoteService(server.Http).GetDtoAll(new ЗакупкаDtoFilter { ЗаказчикId = заказчик.Id }, ЗакупкаDtoProperties.All, год).Select(x => x.Id).FirstOrDefault();
+                    return id != 0 && (saved = service.Get(id)) != null;
+                }, TimeSpan.FromSeconds(40)), string.Join("\n", questions.Concat(shell.UiErrors.Select(x => x.ToString()))));
+                Assert.Equal(позиция.НаименованиеОбъектаЗакупки, saved.ExplicitSpecifiedПланированиеЗакупки.Название);
+                Assert.Equal(икзЗакупки, saved.ИнформацияОбИнтеграцииСООС.ИКЗ);
+                Assert.Equal(позиция.РеестровыйНомер, saved.ИнформацияОбИнтеграцииСООС.НомерПозицииВПланГрафике);
+                Assert.Equal("Электронный аукцион", saved.СпособЗакупки?.Наименование);
+                Assert.Equal(250000m, saved.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Sum(x => x.MonthlyAmount.GetYearAmount()));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
     }
 }
