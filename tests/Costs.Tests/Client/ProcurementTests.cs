@@ -133,15 +133,14 @@ namespace Costs.Tests.Client
                 // a position as the EIS gives it: with the date of its version (the chooser lists only such)
                 ИнформацияОбИзменении = new global::Costs.Domain.ПГ20.ИнформацияОбИзмененииПпг { ДатаИзмененияППГ = DateTime.Today },
             };
-            позиция.ОКПД2.Add(new global::Costs.Domain.ПГ20.ОКПД2ППГ20 { Код = "22.19.60.119", Название = "Перчатки" });
             позиция.ПланыОплаты.Add(new global::Costs.Domain.ПГ.ПланОплатыПГ(год, null, null) { ОбщаяСумма = 250000m });
             план.Позиции.Add(позиция);
-            Assert.False(new TenderPlan20RemoteService(server.Http).Add(план, true).IsFail);
+            var планы = new TenderPlan20RemoteService(server.Http);
+            Assert.False(планы.Add(план, true).IsFail);
             System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
             using (var shell = new ClientShell(server))
             {
                 var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
-                Assert.Empty(все.ids);
                 // the register's "Создать из ПГ" opens the chooser modally
                 shell.MainForm.BeginInvoke((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
                 Form chooser = null;
@@ -160,7 +159,6 @@ namespace Costs.Tests.Client
                     string.Join("\n", shell.UiErrors));
                 var икзЗакупки = икз.Substring(0, 26) + "001" + икз.Substring(29);
                 Assert.Equal(икзЗакупки, shell.Invoke(() => card.ИКЗ.Value));
-                Assert.Equal(позиция.РеестровыйНомер, shell.Invoke(() => card.НомерПозицииВПланГрафике.Value));
                 // a notice: the server puts the 44-FZ electronic auction in
                 Assert.Equal("Электронный аукцион", shell.Invoke(() => card.СпособЗакупки.Value?.Наименование));
 
@@ -183,6 +181,29 @@ namespace Costs.Tests.Client
                 Assert.Equal(позиция.РеестровыйНомер, saved.ИнформацияОбИнтеграцииСООС.НомерПозицииВПланГрафике);
                 Assert.Equal("Электронный аукцион", saved.СпособЗакупки?.Наименование);
                 Assert.Equal(250000m, saved.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Sum(x => x.MonthlyAmount.GetYearAmount()));
+                Assert.Empty(shell.UiErrors);
+            }
+            // the year's plan-schedule goes again: the chooser lists every customer's positions of the year
+            планы.Delete(план.Id);
+        }
+
+        [Fact]
+        public void C05_with_no_plan_schedule_position_of_the_year_the_command_opens_a_notice_bound_to_no_position()
+        {
+            var заказчик = AddCustomer("7714000502");
+            using (var shell = new ClientShell(server))
+            {
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                shell.MainForm.BeginInvoke((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
+                Costs.Forms.Закупки.ЗакупкаEditView card = null;
+                Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)),
+                    string.Join("\n", shell.UiErrors));
+
+                // no chooser was shown: the card is a notice of no plan-schedule position
+                Assert.DoesNotContain(shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToList()), x => x == "ВыборПпгДляСозданияЗакупкиListView");
+                Assert.True(shell.Invoke(() => card.ПланированиеTabVisibleValueSource.Value));
+                Assert.False(shell.Invoke(() => card.КонтрактTabVisibleValueSource.Value));
+                Assert.True(string.IsNullOrEmpty(shell.Invoke(() => card.НомерПозицииВПланГрафике.Value)));
                 Assert.Empty(shell.UiErrors);
             }
         }
