@@ -299,6 +299,24 @@ namespace CSharpJExcel.Jxl
             PutMerges(kept);
         }
 
+        /// <summary>
+        /// Moves a cell within its row; an .xlsx row (which has no MoveCell in NPOI) gets a copy of the cell at the new
+        /// column and loses the old one.
+        /// </summary>
+        private static void MoveCell(IRow row, ICell cell, int newColumn)
+        {
+            if (!(row is NPOI.XSSF.UserModel.XSSFRow))
+            {
+                row.MoveCell(cell, newColumn);
+                return;
+            }
+            var existing = row.GetCell(newColumn);
+            if (existing != null)
+                row.RemoveCell(existing);
+            row.CopyCell(cell.ColumnIndex, newColumn);
+            row.RemoveCell(cell);
+        }
+
         /// <summary>Moves the column and those right of it one to the right.</summary>
         public void insertColumn(int column)
         {
@@ -311,7 +329,7 @@ namespace CSharpJExcel.Jxl
                 {
                     var cell = row.GetCell(c);
                     if (cell != null)
-                        row.MoveCell(cell, c + 1);
+                        MoveCell(row, cell, c + 1);
                 }
             for (int c = lastColumn; c >= column; c--)
                 CopyColumnSize(c, c + 1);
@@ -351,7 +369,7 @@ namespace CSharpJExcel.Jxl
                 {
                     var cell = row.GetCell(c);
                     if (cell != null)
-                        row.MoveCell(cell, c - 1);
+                        MoveCell(row, cell, c - 1);
                 }
             }
             for (int c = column; c <= lastColumn; c++)

@@ -187,14 +187,16 @@ namespace Costs.Tests.Client
         [Fact]
         public void C26_quarterly_report_is_written_to_an_excel_file()
         {
-            Seed();
+            var заказчик = Seed();
             using (var shell = new ClientShell(server))
             {
                 var before = DateTime.UtcNow.AddSeconds(-1);
                 Command(shell, "КвартальныйОтчетClicked");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.КвартальныйОтчет.КвартальныйОтчетView>(shell);
+                shell.Invoke(() => view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id));
                 Click(shell, view, "Сформировать");
-                NewReport(shell, before, ".xls");
+                var cells = OwnReport(shell, before, "1-контракты", заказчик.Наименование);
+                Assert.Contains(cells, c => c.Sheet == 0 && c.Text == "Наименование организации: " + заказчик.Наименование);
             }
         }
 
@@ -220,17 +222,111 @@ namespace Costs.Tests.Client
             }
         }
 
+        private static void Check(TreeNode node)
+        {
+            node.Checked = true;
+            foreach (TreeNode child in node.Nodes)
+                Check(child);
+        }
+
         [Fact]
         public void C28_procurement_register_report_is_written_to_an_excel_file()
         {
-            Seed();
+            var заказчик = Seed();
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
+            var контракт = new Контракт { ДатаЗаключения = new DateTime(Year, 5, 12), НомерДоговора = "Д-" + заказчик.ИНН + "-4" };
+            контракт.Спецификации.Add(new СпецификацияКонтракта { Описание = "Бумага офисная " + заказчик.ИНН, Количество = 48m, Сумма = 12345.60m });
+            var закупка = new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки()))
+            {
+                ExplicitSpecifiedПроведениеЗакупки = new ПроведениеЗакупки(new DateTime(Year, 4, 20), РезультатПроведения.КонтрактБудетЗаключенСПобедителем),
+                Контракт = контракт,
+            };
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             using (var shell = new ClientShell(server))
             {
                 var before = DateTime.UtcNow.AddSeconds(-1);
                 Command(shell, "OpenРеестрЗакупокReportClicked");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.ОтчетРеестрЗакупок.РеестрЗакупокReportView>(shell);
+                shell.Invoke(() =>
+                {
+                    view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
+                    // the user ticks every procurement method of the tree
+                    foreach (var node in All(view).OfType<TreeView>().SelectMany(t => t.Nodes.Cast<TreeNode>()))
+                        Check(node);
+                });
                 Click(shell, view, "Сформировать");
-                NewReport(shell, before, ".xlsx");
+                // a row per specification line of the customer's contracts
+                var cells = OwnReport(shell, before, "реестрзакупок", "Д-" + заказчик.ИНН + "-4");
+                Assert.Contains(cells, c => c.Text == "Бумага офисная " + заказчик.ИНН);
+                Assert.Contains(cells, c => decimal.TryParse(c.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var sum) && sum == 12345.60m);
+            }
+        }
+
+        /// <summary>Every cell of every sheet of the workbook <paramref name="file"/>, as the reader sees it (sheet index, text).</summary>
+        private static List<(int Sheet, string Text)> CellTexts(string file)
+        {
+            using (var stream = File.OpenRead(file))
+            {
+                var book = NPOI.SS.UserModel.WorkbookFactory.Create(stream);
+                var formatter = new NPOI.SS.UserModel.DataFormatter();
+                return Enumerable.Range(0, book.NumberOfSheets)
+                    .SelectMany(i => book.GetSheetAt(i).Cast<NPOI.SS.UserModel.IRow>().SelectMany(r => r.Cells).Select(c => (i, formatter.FormatCellValue(c))))
+                    .ToList();
+            }
+        }
+
+        /// <summary>Waits for the report this run wrote: a file named <paramref name="name"/>* (own name, numbered " (n)" when
+        /// taken) in the reports folder, written since <paramref name="before"/>, whose cells hold <paramref name="value"/>.</summary>
+        private static List<(int Sheet, string Text)> OwnReport(ClientShell shell, DateTime before, string name, string value)
+        {
+            List<(int Sheet, string Text)> cells = null;
+            shell.WaitFor(() => (cells = Reports().Where(f => Path.GetFileName(f).StartsWith(name) && File.GetLastWriteTimeUtc(f) >= before && new FileInfo(f).Length > 0)
+                .Select(f => { try { return CellTexts(f); } catch (IOException) { return null; } catch (InvalidOperationException) { return null; } })
+                .FirstOrDefault(c => c != null && c.Any(x => x.Text.Contains(value)))) != null, TimeSpan.FromSeconds(60));
+            Assert.True(cells != null, "no report " + name + " holding " + value + "; " + string.Join("; ", shell.UiErrors.Select(e => e.ToString()))
+                + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(f == shell.MainForm ? 0 : 20)) + string.Join(",", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)))).ToList())));
+            return cells;
+        }
+
+        [Fact]
+        public void C29_monthly_223_report_prints_the_months_contracts_of_the_customer_to_an_excel_file()
+        {
+            var inn = "77150" + (Interlocked.Increment(ref innCounter) + 70 + Environment.TickCount % 800).ToString("D5");
+            var заказчик = new Заказчик("АО «Завод " + inn + "»") { ИНН = inn, КПП = "770101001" };
+            Assert.False(new ЗаказчикRemoteService(server.Http).Add(заказчик, true).IsFail);
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == Закон.ФЗ_223);
+            var закупка = new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(Year, 3, 1), new СпецификацияЗакупки()))
+            {
+                Контракт = new Контракт
+                {
+                    ЦенаКонтракта = 345678.90m, НевозможноОпределитьКоличество = true, ДатаЗаключения = new DateTime(Year, 4, 7), НомерДоговора = "Д-" + inn,
+                    РеестровыйНомерКонтракта = "5" + inn + Year + "000077", ПредметКонтракта = "Поставка труб " + inn,
+                },
+            };
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "ViewOnOpenЕжемесячныйОтчет223ФзClicked");
+                var view = Opened<Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ.ЕжемесячныйОтчет223ФЗView>(shell);
+                shell.Invoke(() =>
+                {
+                    view.Месяц.Value = new DateTime(Year, 4, 1);
+                    view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
+                });
+                var button = shell.Invoke(() => All(view).OfType<Button>().First(b => b.Text == "Печатная форма"));
+                Assert.True(shell.WaitFor(() => button.Enabled, TimeSpan.FromSeconds(30)), "the print button stayed off");
+                var before = DateTime.UtcNow.AddSeconds(-1);
+                Click(shell, view, "Печатная форма");
+
+                var cells = OwnReport(shell, before, "ЕжемесячныйОтчет223ФЗ", "5" + inn + Year + "000077");
+                // sheet 1: the customer; sheet 2: the month's contract with its subject and sum (digits: the separators follow the culture)
+                Assert.Contains(cells, c => c.Sheet == 0 && c.Text == inn);
+                Assert.Contains(cells, c => c.Sheet == 1 && c.Text == "Поставка труб " + inn);
+                Assert.Contains(cells, c => c.Sheet == 1 && Regex.Replace(c.Text, @"\D", "") == "34567890");
+                Assert.Empty(shell.UiErrors);
             }
         }
 
@@ -272,7 +368,8 @@ namespace Costs.Tests.Client
                 var register = Opened<Costs.Presentation.Forms.ЗакупкаList.ЗакупкаDtoDictionaryView>(shell);
                 Choose(shell, register, заказчик);
                 ClickBarItem(shell, register, "постОтчетМалыйОбъемButton");
-                NewReport(shell, before, ".xlsx");
+                var cells = OwnReport(shell, before, "постОтчетМалыйОбъем", "Д-" + заказчик.ИНН + "-3");
+                Assert.DoesNotContain(cells, c => c.Text.Contains("Д-" + заказчик.ИНН + "-1"));
             }
         }
     }
