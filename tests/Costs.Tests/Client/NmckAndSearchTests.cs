@@ -53,6 +53,53 @@ namespace Costs.Tests.Client
         private static Control ActiveScreen(ClientShell shell) =>
             shell.Invoke(() => shell.MainForm.DocumentManager.View.ActiveDocument.Control);
 
+        /// <summary>
+        /// Runs <paramref name="print"/> on the UI thread without waiting (a print form may ask first) and reads back (NPOI) the
+        /// report it writes: a new file named <paramref name="name"/>* in the reports folder whose cells hold <paramref name="value"/>;
+        /// returns the texts of its cells. With <paramref name="continueOnWarnings"/> the user answers the calculation's
+        /// warnings ("ignore the warnings and go on?") with OK.
+        /// </summary>
+        private static List<string> Print(ClientShell shell, Action print, string name, string value, bool continueOnWarnings = false)
+        {
+            var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
+            System.IO.Directory.CreateDirectory(reports);
+            var before = System.IO.Directory.GetFiles(reports, name + "*");
+            shell.MainForm.BeginInvoke(print);
+            List<string> cells = null;
+            shell.WaitFor(() =>
+            {
+                var question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Предупреждения" && f.Visible);
+                if (continueOnWarnings && question != null)
+                    shell.MainForm.BeginInvoke((Action)(() => Descendants(question).OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+                return (cells = System.IO.Directory.GetFiles(reports, name + "*").Except(before).Select(Cells)
+                    .FirstOrDefault(c => c != null && c.Any(t => t.Contains(value)))) != null;
+            }, TimeSpan.FromSeconds(60));
+            Assert.True(cells != null, "no " + name + " report holding " + value + "; " + string.Join("; ", shell.UiErrors)
+                + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Where(f => f != shell.MainForm)
+                    .Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", Descendants(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(20))
+                        + string.Join(",", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)))).ToList())));
+            return cells;
+        }
+
+        private static List<string> Cells(string file)
+        {
+            try
+            {
+                using (var stream = System.IO.File.OpenRead(file))
+                {
+                    var book = NPOI.SS.UserModel.WorkbookFactory.Create(stream);
+                    var formatter = new NPOI.SS.UserModel.DataFormatter(System.Globalization.CultureInfo.InvariantCulture);
+                    return Enumerable.Range(0, book.NumberOfSheets).SelectMany(i => book.GetSheetAt(i).Cast<NPOI.SS.UserModel.IRow>())
+                        .SelectMany(r => r.Cells).Select(c => formatter.FormatCellValue(c)).ToList();
+                }
+            }
+            catch (Exception e) when (e is System.IO.IOException || e is InvalidOperationException || e is ArgumentException)
+            {
+                // not yet written in full
+                return null;
+            }
+        }
+
         [Fact]
         public void Pvh_calculation_from_the_menu_register_computes_price_times_coefficients_and_is_saved_on_the_server()
         {
@@ -113,8 +160,13 @@ namespace Costs.Tests.Client
                             }
                         }
                     };
-                    ClickOk(market);
                 });
+                // the justification print form ("В Excel") of the entered calculation, read back
+                var marketReport = Print(shell, () => Raise(market, "ExoprtToExcelClicked"), "АР тест", "Бумага");
+                // the offers and the NMCK: the lowest price 100 times 2
+                Assert.Contains("120", marketReport);
+                Assert.Contains("200", marketReport);
+                shell.Invoke(() => ClickOk(market));
 
                 shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКМедИзделияDictionary().RunAsDictionary(false));
                 shell.Invoke(() => Raise(ActiveScreen(shell), "AddClicked"));
@@ -134,8 +186,10 @@ namespace Costs.Tests.Client
                             }
                         }
                     };
-                    ClickOk(med);
                 });
+                var medReport = Print(shell, () => Raise(med, "ExoprtToExcelClicked"), "МИ тест", "Шприц", true);
+                Assert.Contains("36.3", medReport);
+                shell.Invoke(() => ClickOk(med));
 
                 var marketService = shell.ServiceFactory.GetРасчетНМЦКАнализРынкаRemoteService();
                 var savedMarket = marketService.Get(marketService.GetAll().Single(x => x.Название == "АР тест").Id);
@@ -173,8 +227,12 @@ namespace Costs.Tests.Client
                             ДопЦены = new List<ЦенаЛекарства>()
                         }
                     };
-                    ClickOk(editor);
                 });
+                // the short justification print form of the entered calculation, read back
+                var report = Print(shell, () => Raise(editor, "КраткийОтчетClicked"), "ЛП тест", "Парацетамол", true);
+                Assert.Contains("104.5", report);
+                Assert.Contains("1045", report);
+                shell.Invoke(() => ClickOk(editor));
 
                 var service = new Costs.Presentation.РасчетНМЦКДляЛекарствRemoteService(shell.ServiceFactory.GetРасчетНмцкЛпDtoRemoteService());
                 var saved = service.Get(service.GetAll().Single(x => x.Название == "ЛП тест").Id);

@@ -78,7 +78,7 @@ namespace Costs.Tests.Client
                 using (var stream = File.OpenRead(file))
                 {
                     var book = NPOI.SS.UserModel.WorkbookFactory.Create(stream);
-                    var formatter = new NPOI.SS.UserModel.DataFormatter();
+                    var formatter = new NPOI.SS.UserModel.DataFormatter(System.Globalization.CultureInfo.InvariantCulture);
                     return Enumerable.Range(0, book.NumberOfSheets).SelectMany(i => book.GetSheetAt(i).Cast<NPOI.SS.UserModel.IRow>())
                         .SelectMany(r => r.Cells).Select(c => formatter.FormatCellValue(c)).ToList();
                 }
