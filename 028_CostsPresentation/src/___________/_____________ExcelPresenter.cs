@@ -92,7 +92,7 @@ namespace Costs.Presentation.ИмпортОплат
             _источникФинансированияEntityService = источникФинансированияEntityService;
             _подразделениеEntityService = подразделениеEntityService;
             _оплатаImportService = оплатаImportService;
-            // Loads the reference caches and the contract list off the UI thread; OnFileLoaded
+            // Loads the reference caches and the contract list off the UI thread; BeforeLoadData
             // waits on this task before the first validation, so nothing reads an unfilled cache.
             asyncResetCacheTask = Task.Factory.StartNew(ResetCache);
             SubscribeStatistics();
@@ -151,10 +151,15 @@ namespace Costs.Presentation.ИмпортОплат
             }
         }
 
+        protected override void BeforeLoadData(RangeData rangeData)
+        {
+            // The grid validates the rows as Setup fills it (contracts, reference caches), and OnFileLoaded touches the
+            // manual choices the load rebinds: the background cache load must end before either.
+            asyncResetCacheTask.Wait();
+        }
+
         protected override void OnFileLoaded(string fileName, RangeData rangeData)
         {
-            // The background cache load rebinds the manual choices (_overrides): it must end before they are touched here.
-            asyncResetCacheTask.Wait();
             _view.SetValidationPanelVisible(true);
             // Manual contract choices are keyed by RecordIndex, which only means the same row
             // within one file; they are dropped when a different file is loaded and kept when the
