@@ -56,7 +56,9 @@ namespace Costs.Tests.Server
             var log = new Costs.Infrastructure.NLogLogger("server-tests");
             // the server's own NH configuration, pointed at the test database
             var builder = UnitOfWorkFactoryBuilder.CreateConfigurationBuilder(log);
-            builder.ConnectionString = Socket + "Database=" + DbName;
+            // (its connection string's own options kept, as the GUID format of the workplaces' BINARY(16) column)
+            builder.ConnectionString = new MySqlConnectionStringBuilder(builder.ConnectionString)
+                { Server = "/run/mysqld/mysqld.sock", ConnectionProtocol = MySqlConnectionProtocol.UnixSocket, UserID = "root", Password = "", Database = DbName }.ConnectionString;
             var uowFactory = new Costs.NH.NHUnitOfWorkFactory(builder.Build(), log);
 
             service = new CostsService(port, uowFactory, log, Container, new UnityCostsDiContainer(Container),
@@ -155,6 +157,22 @@ namespace Costs.Tests.Server
             var info = server.Get("api/utility/License");
             // LicenseInfo.AllowedRun; the server's JSON leaves out default values, so a refusal may come without it
             Assert.False((bool?)info["AllowedRun"] ?? false);
+        }
+
+        [Fact]
+        public void Workplace_a_client_start_registers_is_stored_under_its_guid_and_found_by_it_on_the_next_start()
+        {
+            // every client start registers its workplace (НастройкиОценкиЛояльности) through this service: a GUID not
+            // found among the stored workplaces is added, a known one has its last connection moved on
+            var service = new Costs.ClientApi.ServerInteraction.Services.WorkingPlaceRemoteService(server.Http);
+            var guid = Guid.NewGuid();
+            service.UpdateLastConnectionDateTime(guid);
+            var stored = Assert.Single(service.GetAll(), x => x.WorkingPlaceGUID == guid);
+
+            service.UpdateLastConnectionDateTime(guid);
+            var again = Assert.Single(service.GetAll(), x => x.WorkingPlaceGUID == guid);
+            Assert.Equal(stored.Id, again.Id);
+            Assert.True(again.LastConnectionDateTime >= stored.LastConnectionDateTime);
         }
 
         [Fact]
