@@ -76,6 +76,49 @@ namespace Costs.Tests.Client
             return заказчик;
         }
 
+        /// <summary>A fourth 44-FZ purchase of the customer, among SMP only, for goods under the national regime: a contract of
+        /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March.</summary>
+        private void SeedGoods(Заказчик заказчик)
+        {
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
+            var планирование = new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки
+            {
+                Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
+                ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+            });
+            планирование.ПреференцииИТребования.СМПиСОНО = true;
+            var спецификация = new СпецификацияКонтракта
+            {
+                Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
+                ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+            };
+            var контракт = new Контракт
+            {
+                ЦенаКонтракта = 10000m, ДатаЗаключения = new DateTime(Year, 2, 15), НомерДоговора = "Д-" + заказчик.ИНН + "-4",
+                РеестровыйНомерКонтракта = "2" + заказчик.ИНН + Year + "000004", СтатусПоставщика = Costs.Domain.Справочники.СтатусПоставщика.СМП,
+            };
+            контракт.AddСпецификация(спецификация);
+            var исполнение = new ИнформацияОбИсполнении();
+            var поставка = new ДокументОПоставке { Дата = new DateTime(Year, 3, 5), НомерДокумента = "ТН-4" };
+            поставка.ОбъемыПоСпецификациям.Add(new ОбъемПоставленногоТовара
+            {
+                GuidСпецификации = спецификация.GUID, ОбъемПоставки = 1000, ПоставленоНаСумму = 10000,
+                СтранаПроиcхождения = new Страна { Код = "643", Наименование = "Россия" },
+            });
+            исполнение.ДокументыОПоставке.Add(поставка);
+            исполнение.ДокументыОбОплате.Add(new ДокументОбОплате { Дата = new DateTime(Year, 3, 10), ФактическиОплачено = 10000m });
+            контракт.AddИнформацияОбИсполнении(исполнение);
+            var закупка = new Закупка(способ, заказчик, планирование)
+            {
+                ExplicitSpecifiedПроведениеЗакупки = new ПроведениеЗакупки(new DateTime(Year, 2, 1), РезультатПроведения.КонтрактБудетЗаключенСПобедителем),
+            };
+            закупка.SetРеестровыйНомерЗакупки("0" + заказчик.ИНН + Year + "00004");
+            закупка.Контракт = контракт;
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+        }
+
         /// <summary>Raises a main-window command as its menu item does (the presenter's handler), without waiting for it.</summary>
         private static void Command(ClientShell shell, string handler)
         {
@@ -99,6 +142,11 @@ namespace Costs.Tests.Client
                 + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(12))).ToList())));
             return form;
         }
+
+        /// <summary>Waits for a load under the wait form to end (the wait form's stand-in pumps messages while it shows: a
+        /// refresh clicked meanwhile would run inside the first load and the rows come twice).</summary>
+        private static void Loaded(ClientShell shell) =>
+            Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(), TimeSpan.FromSeconds(30)), "still loading");
 
         /// <summary>Chooses the seeded customer in the screen's year/customer filter.</summary>
         private static void Choose(ClientShell shell, Control view, Заказчик заказчик)
@@ -148,24 +196,47 @@ namespace Costs.Tests.Client
             shell.Invoke(() => string.Join(" | ", All(view).OfType<LabelControl>().Select(l => l.Text).Where(t => !string.IsNullOrWhiteSpace(t))));
 
         [Fact]
-        public void C24_payments_analysis_lists_the_customers_paid_contracts_and_the_other_analytics_open_for_it()
+        public void C24_the_four_analytics_list_the_customers_contracts_payments_and_deliveries()
         {
             var заказчик = Seed();
+            SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
+                // each opened by its menu command, the customer chosen, then "Обновить" (the limits reload on the choice)
                 Command(shell, "OpenАналитикаПоОплатамClicked");
                 var оплаты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаПоОплатам.АналитикаПоОплатамView>(shell);
+                Loaded(shell);
                 Choose(shell, оплаты, заказчик);
-                Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(3), TimeSpan.FromSeconds(30)),
+                ClickBarItem(shell, оплаты, "refreshButton");
+                // one row per contract with payments: the three of Seed and the syringes
+                Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(4), TimeSpan.FromSeconds(30)),
                     "payments: " + string.Join(",", Shown(shell, оплаты)));
 
-                foreach (var handler in new[] { "OpenАналитикаПоЛимитам2Clicked", "OpenАналитикаПоПоставкеClicked", "OpenАналитикаПоПоставкамИОплатамClicked" })
-                    Command(shell, handler);
-                Choose(shell, Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell), заказчик);
+                Command(shell, "OpenАналитикаПоЛимитам2Clicked");
+                var лимиты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.АналитикаПоЛимитамView>(shell);
+                Loaded(shell);
+                Choose(shell, лимиты, заказчик);
+                // one line of the year (no КБК/статья given), paid 150 000 + 300 000 + 50 000 + 10 000
+                Assert.True(shell.WaitFor(() => Shown(shell, лимиты).Contains(1), TimeSpan.FromSeconds(30)),
+                    "limits: " + string.Join(",", Shown(shell, лимиты)) + " " + string.Join("; ", shell.UiErrors));
+
+                Command(shell, "OpenАналитикаПоПоставкеClicked");
+                var поставки = Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell);
+                Loaded(shell);
+                Choose(shell, поставки, заказчик);
+                ClickBarItem(shell, поставки, "refreshButton");
+                // the syringes' one delivery document
+                Assert.True(shell.WaitFor(() => Shown(shell, поставки).Contains(1), TimeSpan.FromSeconds(30)),
+                    "deliveries: " + string.Join(",", Shown(shell, поставки)) + " " + string.Join("; ", shell.UiErrors));
+
+                Command(shell, "OpenАналитикаПоПоставкамИОплатамClicked");
                 var поставкиИОплаты = Opened<Costs.Presentation.Forms.Аналитики.ПоПоставкамИОплатам.АналитикаПоПоставкамИОплатамView>(shell);
+                Loaded(shell);
                 Choose(shell, поставкиИОплаты, заказчик);
-                Opened<Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.АналитикаПоЛимитамView>(shell);
-                Thread.Sleep(2000);
+                ClickBarItem(shell, поставкиИОплаты, "refreshButton");
+                // the delivery and the four payments
+                Assert.True(shell.WaitFor(() => Shown(shell, поставкиИОплаты).Contains(5), TimeSpan.FromSeconds(30)),
+                    "deliveries and payments: " + string.Join(",", Shown(shell, поставкиИОплаты)) + " " + string.Join("; ", shell.UiErrors));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -275,5 +346,6 @@ namespace Costs.Tests.Client
                 NewReport(shell, before, ".xlsx");
             }
         }
+
     }
 }

@@ -61,6 +61,8 @@ namespace Costs.Tests.Server
 
             service = new CostsService(port, uowFactory, log, Container, new UnityCostsDiContainer(Container),
                 new ServiceStarterParameters(5, 60, 10, 60) { NotStart = true }, null, dontRunBackgroundTasks: true);
+            // the server's plain-SQL queries (Dapper) take the connection string from the same place NH's came from
+            Container.RegisterInstance<Costs.DbConnectivity.ICostsConnectionStringProvider>(new TestDbConnectionString(builder.ConnectionString));
             // the test host has no app.config: the outside-service addresses go to the stand-in, as the shipped config has them
             var options = (Costs.Server.Core.CostsServerOptions)Container.Resolve<Costs.Server.ICostsServerOptions>();
             var outside = Outside.BaseUrl + "/";
@@ -116,6 +118,13 @@ namespace Costs.Tests.Server
                 }
             }
         }
+    }
+
+    /// <summary>The test database's connection string, where the server's start (CostsDbConnectivityConfiguration) has the installed one.</summary>
+    internal sealed class TestDbConnectionString : Costs.DbConnectivity.ICostsConnectionStringProvider
+    {
+        public TestDbConnectionString(string connectionString) => ConnectionString = connectionString;
+        public string ConnectionString { get; }
     }
 
     /// <summary>One server for the classes that drive it over HTTP: each started server keeps Mono thread-pool

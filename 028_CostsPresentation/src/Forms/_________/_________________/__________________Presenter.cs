@@ -75,9 +75,10 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
 		public void Run()
 		{
 			if (!OnOpening()) return;
-			_view.ShowInTab();
-			// Loading waits for Shown, so the progress form has a visible view to attach to.
+			// Loading waits for Shown, so the progress form has a visible view to attach to
+			// (subscribed first: Mono raises Shown within Show itself).
 			_view.Shown += (a, b) => RefreshData();
+			_view.ShowInTab();
 		}
 		
 		private void RefreshData()
