@@ -320,16 +320,34 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C31_share_of_russian_goods_opens_for_the_customer()
+        public void C31_share_of_russian_goods_lists_the_customers_delivered_goods_under_the_national_regime()
         {
             var заказчик = Seed();
+            SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "View_ДоляРоссийскихТоваров44Click");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваров44Form>(shell);
-                Thread.Sleep(2000);
+                Loaded(shell);
+                shell.Invoke(() =>
+                {
+                    var filter = All(view).OfType<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваровFilterControl>().First();
+                    // the reporting year opens on the previous one until May
+                    filter.ОтчетныйГод = Year;
+                    var customer = (global::Mirivex.UICommon.IDataSource<Заказчик>)filter.GetType().GetField("заказчик", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(filter);
+                    customer.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
+                });
+                // one line of the restrictions appendix: the syringes, delivered in full and made in Russia
+                Assert.True(shell.WaitFor(() => Shown(shell, view).Contains(1), TimeSpan.FromSeconds(30)),
+                    Texts(shell, view) + " " + string.Join("; ", shell.UiErrors));
+                var control = shell.Invoke(() => All(view).OfType<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваровControl>().First());
+                var rows = shell.Invoke(() => (IList<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРосRowModel>)control.GetType()
+                    .GetMethod("GetItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
+                var row = Assert.Single(rows);
+                Assert.Equal("32.50.13.110", row.КодОКПД2ИзПриложения);
+                Assert.Equal(10000m, row.ПоставленоAll);
+                Assert.Equal(10000m, row.ПоставленоРф);
                 Assert.Empty(shell.UiErrors);
-                Assert.Contains("Показано 0 из 0", Texts(shell, view));
             }
         }
 
@@ -346,6 +364,5 @@ namespace Costs.Tests.Client
                 NewReport(shell, before, ".xlsx");
             }
         }
-
     }
 }
