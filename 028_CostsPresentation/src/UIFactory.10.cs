@@ -503,7 +503,7 @@ namespace Costs.Presentation
                 // The licence's ЭкспортОтчетовРазрешен flag decides which rejection the user sees.
                 // When it is true, only a warning appears and the operation is refused. When it is
                 // false, the export-forbidden dialog is shown instead.
-                if (license.ЭкспортОтчетовРазрешен)
+                if (license?.ЭкспортОтчетовРазрешен == true)
                 {
                     new MessageView().Warning("Ваша лицензия не позволяет выполнить данную операцию", "Лицензия");
                     return false;

@@ -270,19 +270,46 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C27_smp_reports_44_and_223_open_for_the_customer_and_year()
+        public void C27_smp_report_44_counts_the_customers_contracts_placed_among_smp_and_the_223_report_opens()
         {
             var заказчик = Seed();
+            SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "OpenОтчетСМПReportClicked");
                 var smp = Opened<Costs.Presentation.View.CustomОтчетСМПView>(shell);
-                Choose(shell, smp, заказчик);
+                Loaded(shell);
                 // the report opens on the previous year
                 shell.Invoke(() => All(smp).OfType<ГодЗаказчикFilterControl>().First().Год.Value = Year);
+                Choose(shell, smp, заказчик);
                 // a tab per line of the year's profile, the hand-entered lines (2.1, 2.2, 2.4, 2.6) on a page of their own
                 Assert.Contains("Стр. 5. Объем закупок, осуществленных у СМП", Texts(shell, smp));
                 Assert.Contains("Введите, если требуется, данные по следующим строкам отчета по СМП", Texts(shell, smp));
+                // line 5: the two purchases placed among SMP only (Seed's first and the syringes), at what was paid in the year
+                var стр5 = shell.Invoke(() => All(smp).OfType<Costs.Presentation.View.ListControls.CustomОтчетСМПListControl>()
+                    .First(c => c.Name == ПоказательОтчетаСМП.СМП_5.ToString()));
+                Assert.True(shell.WaitFor(() => Shown(shell, стр5).Contains(2), TimeSpan.FromSeconds(30)),
+                    string.Join(",", Shown(shell, стр5)) + " " + string.Join("; ", shell.UiErrors));
+                Assert.Equal(160000m, shell.Invoke(() => стр5.Сумма.Value));
+                // and on the page of computed figures
+                var стр5Итог = shell.Invoke(() => All(smp).OfType<Costs.Presentation.View.Controls.ОтчетСМПАвтоПоказателиControl>().SelectMany(All)
+                    .OfType<LabelControl>().Select(l => l.Text).First(t => t.StartsWith("Стр. 5.")));
+                Assert.Equal("Стр. 5. Объем закупок, осуществленных у СМП (руб.):\t " + shell.Invoke(() => 160000m.ToString("N2")), стр5Итог);
+
+                // sending to the EIS: the licence check comes first and refuses (no licence here), before any XML is built
+                var send = shell.Invoke(() => All(smp).OfType<Button>().First(b => b.Text == "Отправить в ЕИС"));
+                shell.MainForm.BeginInvoke((Action)(() =>
+                {
+                    try { send.PerformClick(); }
+                    catch (Exception e) { shell.UiErrors.Enqueue(e); }
+                }));
+                var refused = Opened<Costs.Presentation.View.Dialogs.ExportForbiddenDialog>(shell);
+                Click(shell, refused, "Закрыть");
+                Assert.True(shell.WaitFor(() => refused.IsDisposed, TimeSpan.FromSeconds(10)), "the refusal stays open");
+                // nothing queued: the upload history, shown after queueing, does not open
+                Thread.Sleep(1000);
+                Assert.DoesNotContain(shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToList()), n => n.StartsWith("ИсторияВыгрузок"));
+
                 Command(shell, "OpenОтчетСМП223ReportClicked");
                 var smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
                 Choose(shell, smp223, заказчик);
