@@ -76,6 +76,49 @@ namespace Costs.Tests.Client
             return заказчик;
         }
 
+        /// <summary>A fourth 44-FZ purchase of the customer, among SMP only, for goods under the national regime: a contract of
+        /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March.</summary>
+        private void SeedGoods(Заказчик заказчик)
+        {
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
+            var планирование = new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки
+            {
+                Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
+                ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+            });
+            планирование.ПреференцииИТребования.СМПиСОНО = true;
+            var спецификация = new СпецификацияКонтракта
+            {
+                Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
+                ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+            };
+            var контракт = new Контракт
+            {
+                ЦенаКонтракта = 10000m, ДатаЗаключения = new DateTime(Year, 2, 15), НомерДоговора = "Д-" + заказчик.ИНН + "-4",
+                РеестровыйНомерКонтракта = "2" + заказчик.ИНН + Year + "000004", СтатусПоставщика = Costs.Domain.Справочники.СтатусПоставщика.СМП,
+            };
+            контракт.AddСпецификация(спецификация);
+            var исполнение = new ИнформацияОбИсполнении();
+            var поставка = new ДокументОПоставке { Дата = new DateTime(Year, 3, 5), НомерДокумента = "ТН-4" };
+            поставка.ОбъемыПоСпецификациям.Add(new ОбъемПоставленногоТовара
+            {
+                GuidСпецификации = спецификация.GUID, ОбъемПоставки = 1000, ПоставленоНаСумму = 10000,
+                СтранаПроиcхождения = new Страна { Код = "643", Наименование = "Россия" },
+            });
+            исполнение.ДокументыОПоставке.Add(поставка);
+            исполнение.ДокументыОбОплате.Add(new ДокументОбОплате { Дата = new DateTime(Year, 3, 10), ФактическиОплачено = 10000m });
+            контракт.AddИнформацияОбИсполнении(исполнение);
+            var закупка = new Закупка(способ, заказчик, планирование)
+            {
+                ExplicitSpecifiedПроведениеЗакупки = new ПроведениеЗакупки(new DateTime(Year, 2, 1), РезультатПроведения.КонтрактБудетЗаключенСПобедителем),
+            };
+            закупка.SetРеестровыйНомерЗакупки("0" + заказчик.ИНН + Year + "00004");
+            закупка.Контракт = контракт;
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+        }
+
         /// <summary>Raises a main-window command as its menu item does (the presenter's handler), without waiting for it.</summary>
         private static void Command(ClientShell shell, string handler)
         {
@@ -99,6 +142,11 @@ namespace Costs.Tests.Client
                 + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(12))).ToList())));
             return form;
         }
+
+        /// <summary>Waits for a load under the wait form to end (the wait form's stand-in pumps messages while it shows: a
+        /// refresh clicked meanwhile would run inside the first load and the rows come twice).</summary>
+        private static void Loaded(ClientShell shell) =>
+            Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(), TimeSpan.FromSeconds(30)), "still loading");
 
         /// <summary>Chooses the seeded customer in the screen's year/customer filter.</summary>
         private static void Choose(ClientShell shell, Control view, Заказчик заказчик)
@@ -148,24 +196,47 @@ namespace Costs.Tests.Client
             shell.Invoke(() => string.Join(" | ", All(view).OfType<LabelControl>().Select(l => l.Text).Where(t => !string.IsNullOrWhiteSpace(t))));
 
         [Fact]
-        public void C24_payments_analysis_lists_the_customers_paid_contracts_and_the_other_analytics_open_for_it()
+        public void C24_the_four_analytics_list_the_customers_contracts_payments_and_deliveries()
         {
             var заказчик = Seed();
+            SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
+                // each opened by its menu command, the customer chosen, then "Обновить" (the limits reload on the choice)
                 Command(shell, "OpenАналитикаПоОплатамClicked");
                 var оплаты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаПоОплатам.АналитикаПоОплатамView>(shell);
+                Loaded(shell);
                 Choose(shell, оплаты, заказчик);
-                Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(3), TimeSpan.FromSeconds(30)),
+                ClickBarItem(shell, оплаты, "refreshButton");
+                // one row per contract with payments: the three of Seed and the syringes
+                Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(4), TimeSpan.FromSeconds(30)),
                     "payments: " + string.Join(",", Shown(shell, оплаты)));
 
-                foreach (var handler in new[] { "OpenАналитикаПоЛимитам2Clicked", "OpenАналитикаПоПоставкеClicked", "OpenАналитикаПоПоставкамИОплатамClicked" })
-                    Command(shell, handler);
-                Choose(shell, Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell), заказчик);
+                Command(shell, "OpenАналитикаПоЛимитам2Clicked");
+                var лимиты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.АналитикаПоЛимитамView>(shell);
+                Loaded(shell);
+                Choose(shell, лимиты, заказчик);
+                // one line of the year (no КБК/статья given), paid 150 000 + 300 000 + 50 000 + 10 000
+                Assert.True(shell.WaitFor(() => Shown(shell, лимиты).Contains(1), TimeSpan.FromSeconds(30)),
+                    "limits: " + string.Join(",", Shown(shell, лимиты)) + " " + string.Join("; ", shell.UiErrors));
+
+                Command(shell, "OpenАналитикаПоПоставкеClicked");
+                var поставки = Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell);
+                Loaded(shell);
+                Choose(shell, поставки, заказчик);
+                ClickBarItem(shell, поставки, "refreshButton");
+                // the syringes' one delivery document
+                Assert.True(shell.WaitFor(() => Shown(shell, поставки).Contains(1), TimeSpan.FromSeconds(30)),
+                    "deliveries: " + string.Join(",", Shown(shell, поставки)) + " " + string.Join("; ", shell.UiErrors));
+
+                Command(shell, "OpenАналитикаПоПоставкамИОплатамClicked");
                 var поставкиИОплаты = Opened<Costs.Presentation.Forms.Аналитики.ПоПоставкамИОплатам.АналитикаПоПоставкамИОплатамView>(shell);
+                Loaded(shell);
                 Choose(shell, поставкиИОплаты, заказчик);
-                Opened<Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.АналитикаПоЛимитамView>(shell);
-                Thread.Sleep(2000);
+                ClickBarItem(shell, поставкиИОплаты, "refreshButton");
+                // the delivery and the four payments
+                Assert.True(shell.WaitFor(() => Shown(shell, поставкиИОплаты).Contains(5), TimeSpan.FromSeconds(30)),
+                    "deliveries and payments: " + string.Join(",", Shown(shell, поставкиИОплаты)) + " " + string.Join("; ", shell.UiErrors));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -201,19 +272,46 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C27_smp_reports_44_and_223_open_for_the_customer_and_year()
+        public void C27_smp_report_44_counts_the_customers_contracts_placed_among_smp_and_the_223_report_opens()
         {
             var заказчик = Seed();
+            SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "OpenОтчетСМПReportClicked");
                 var smp = Opened<Costs.Presentation.View.CustomОтчетСМПView>(shell);
-                Choose(shell, smp, заказчик);
+                Loaded(shell);
                 // the report opens on the previous year
                 shell.Invoke(() => All(smp).OfType<ГодЗаказчикFilterControl>().First().Год.Value = Year);
+                Choose(shell, smp, заказчик);
                 // a tab per line of the year's profile, the hand-entered lines (2.1, 2.2, 2.4, 2.6) on a page of their own
                 Assert.Contains("Стр. 5. Объем закупок, осуществленных у СМП", Texts(shell, smp));
                 Assert.Contains("Введите, если требуется, данные по следующим строкам отчета по СМП", Texts(shell, smp));
+                // line 5: the two purchases placed among SMP only (Seed's first and the syringes), at what was paid in the year
+                var стр5 = shell.Invoke(() => All(smp).OfType<Costs.Presentation.View.ListControls.CustomОтчетСМПListControl>()
+                    .First(c => c.Name == ПоказательОтчетаСМП.СМП_5.ToString()));
+                Assert.True(shell.WaitFor(() => Shown(shell, стр5).Contains(2), TimeSpan.FromSeconds(30)),
+                    string.Join(",", Shown(shell, стр5)) + " " + string.Join("; ", shell.UiErrors));
+                Assert.Equal(160000m, shell.Invoke(() => стр5.Сумма.Value));
+                // and on the page of computed figures
+                var стр5Итог = shell.Invoke(() => All(smp).OfType<Costs.Presentation.View.Controls.ОтчетСМПАвтоПоказателиControl>().SelectMany(All)
+                    .OfType<LabelControl>().Select(l => l.Text).First(t => t.StartsWith("Стр. 5.")));
+                Assert.Equal("Стр. 5. Объем закупок, осуществленных у СМП (руб.):\t " + shell.Invoke(() => 160000m.ToString("N2")), стр5Итог);
+
+                // sending to the EIS: the licence check comes first and refuses (no licence here), before any XML is built
+                var send = shell.Invoke(() => All(smp).OfType<Button>().First(b => b.Text == "Отправить в ЕИС"));
+                shell.MainForm.BeginInvoke((Action)(() =>
+                {
+                    try { send.PerformClick(); }
+                    catch (Exception e) { shell.UiErrors.Enqueue(e); }
+                }));
+                var refused = Opened<Costs.Presentation.View.Dialogs.ExportForbiddenDialog>(shell);
+                Click(shell, refused, "Закрыть");
+                Assert.True(shell.WaitFor(() => refused.IsDisposed, TimeSpan.FromSeconds(10)), "the refusal stays open");
+                // nothing queued: the upload history, shown after queueing, does not open
+                Thread.Sleep(1000);
+                Assert.DoesNotContain(shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToList()), n => n.StartsWith("ИсторияВыгрузок"));
+
                 Command(shell, "OpenОтчетСМП223ReportClicked");
                 var smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
                 Choose(shell, smp223, заказчик);
@@ -345,16 +443,34 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C31_share_of_russian_goods_opens_for_the_customer()
+        public void C31_share_of_russian_goods_lists_the_customers_delivered_goods_under_the_national_regime()
         {
             var заказчик = Seed();
+            SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "View_ДоляРоссийскихТоваров44Click");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваров44Form>(shell);
-                Thread.Sleep(2000);
+                Loaded(shell);
+                shell.Invoke(() =>
+                {
+                    var filter = All(view).OfType<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваровFilterControl>().First();
+                    // the reporting year opens on the previous one until May
+                    filter.ОтчетныйГод = Year;
+                    var customer = (global::Mirivex.UICommon.IDataSource<Заказчик>)filter.GetType().GetField("заказчик", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(filter);
+                    customer.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
+                });
+                // one line of the restrictions appendix: the syringes, delivered in full and made in Russia
+                Assert.True(shell.WaitFor(() => Shown(shell, view).Contains(1), TimeSpan.FromSeconds(30)),
+                    Texts(shell, view) + " " + string.Join("; ", shell.UiErrors));
+                var control = shell.Invoke(() => All(view).OfType<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваровControl>().First());
+                var rows = shell.Invoke(() => (IList<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРосRowModel>)control.GetType()
+                    .GetMethod("GetItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
+                var row = Assert.Single(rows);
+                Assert.Equal("32.50.13.110", row.КодОКПД2ИзПриложения);
+                Assert.Equal(10000m, row.ПоставленоAll);
+                Assert.Equal(10000m, row.ПоставленоРф);
                 Assert.Empty(shell.UiErrors);
-                Assert.Contains("Показано 0 из 0", Texts(shell, view));
             }
         }
 
