@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Mirivex.Clr.Standard;
 using Mirivex.CustomizableImportFromExcel;
 using Mirivex.UICommon;
 
@@ -19,33 +16,14 @@ namespace Costs.Tools.CustomizableImportFromExcel
     /// </summary>
     public class CustomizableImportFromExcelView : XtraForm, ICustomizableImportFromExcelView
     {
-        private const string НеЗагружать = "(не загружать)";
-
         private readonly TextEdit fileTextEdit = new TextEdit { Dock = DockStyle.Fill };
         private readonly SimpleButton chooseFileButton = new SimpleButton { Text = "Выбрать файл...", Dock = DockStyle.Right, Width = 120 };
         private readonly SimpleButton downloadExampleButton = new SimpleButton { Text = "Скачать пример", Dock = DockStyle.Right, Width = 120, Visible = false };
         private readonly Label titleLabel = new Label { Dock = DockStyle.Top, Height = 24, Padding = new Padding(4) };
-        private readonly DataGridView grid = new DataGridView
-        {
-            Dock = DockStyle.Fill,
-            AllowUserToAddRows = false,
-            AllowUserToDeleteRows = false,
-            RowHeadersVisible = true,
-            SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-            ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize
-        };
+        private readonly BindableGridView grid = new BindableGridView { Dock = DockStyle.Fill };
         private readonly SimpleButton загрузитьButton = new SimpleButton { Text = "Загрузить", Width = 100 };
         private readonly SimpleButton cancelButton = new SimpleButton { Text = "Отмена", Width = 100, DialogResult = DialogResult.Cancel };
         private readonly OpenFileDialog openFileDialog = new OpenFileDialog { Filter = "Excel (*.xlsx;*.xls)|*.xlsx;*.xls|Все файлы (*.*)|*.*" };
-
-        private RangeData rangeData = new RangeData(0);
-        private PropertyInfoList infoList = new PropertyInfoList();
-        private FixedColumns fixedColumns = new FixedColumns();
-        private BindingSettings bindingSettings = new BindingSettings(0);
-        private readonly List<Record> dataRecords = new List<Record>();
-        private readonly Dictionary<Record, IList<string>> errors = new Dictionary<Record, IList<string>>();
-        private readonly HashSet<Record> selected = new HashSet<Record>();
-        private bool filling;
 
         public event EventHandler<ObjectEventArgs<string>> FileChosen;
         public event EventHandler ЗагрузитьClick;
@@ -85,22 +63,11 @@ namespace Costs.Tools.CustomizableImportFromExcel
             };
             downloadExampleButton.Click += (s, e) => DownloadExampleClick?.Invoke(this, EventArgs.Empty);
             загрузитьButton.Click += (s, e) => ЗагрузитьClick?.Invoke(this, EventArgs.Empty);
-            grid.CurrentCellChanged += (s, e) =>
-            {
-                if (!filling)
-                {
-                    FocusedRecordChanged?.Invoke(this, EventArgs.Empty);
-                }
-            };
-            grid.CellValueChanged += Grid_CellValueChanged;
-            grid.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (grid.IsCurrentCellDirty && grid.CurrentCell is DataGridViewCheckBoxCell)
-                {
-                    grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                }
-            };
-            grid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+            // the grid's events reach the presenter with this window as their sender
+            grid.OnFullRecordValidate += (s, e) => OnValidate?.Invoke(this, e);
+            grid.FocusedRecordChanged += (s, e) => FocusedRecordChanged?.Invoke(this, e);
+            grid.BindingChanged += (s, e) => BindingChanged?.Invoke(this, e);
+            grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, e);
         }
 
         public bool DownloadExampleVisible
@@ -131,251 +98,27 @@ namespace Costs.Tools.CustomizableImportFromExcel
         }
 
         /// <summary>
-        /// Shows the rows read from the file. A column is bound to the field its header matches best, else to the field its
-        /// data looks like; with no match at all the guess rules bind the columns themselves. Rows that look like data
-        /// (and are not the header) are the records, all of them checked.
+        /// Shows the rows read from the file in the grid (see BindableGridView.Setup).
         /// </summary>
         public void Setup(RangeData rangeData, PropertyInfoList infoList, IBindingSettingsGuessRules guessRules, FixedColumns fixedColumns)
         {
-            this.rangeData = rangeData;
-            this.infoList = infoList;
-            this.fixedColumns = fixedColumns ?? new FixedColumns();
-            // presenters that give no rules of their own (the base presenter's null) get the default ones
-            guessRules = guessRules ?? new BindingSettingsGuessRules();
-            bindingSettings = new BindingSettings(rangeData.RecordCapacity);
-            guessRules = guessRules ?? new BindingSettingsGuessRules(); // presenters without rules of their own take the plain ones
-
-            var header = guessRules.GuessHeader(rangeData, infoList);
-            for (var c = 0; c < rangeData.RecordCapacity; c++)
-            {
-                var free = infoList.Where(p => !bindingSettings.ContainsProperty(p)).ToList();
-                var headerText = header == null ? null : ConvertHelper.ObjectToString(header[c]);
-                var byHeader = string.IsNullOrWhiteSpace(headerText)
-                    ? null
-                    : free.Select(p => (p, relevance: p.GetRelevanceByHeaderRowsRules(headerText)))
-                          .Where(x => x.relevance > 0)
-                          .OrderByDescending(x => x.relevance)
-                          .Select(x => x.p)
-                          .FirstOrDefault();
-                bindingSettings[c] = byHeader ?? guessRules.GuessHeaderByDataRows(c, rangeData, free);
-            }
-            if (Enumerable.Range(0, bindingSettings.ColumnsCount).All(c => bindingSettings[c] == null))
-            {
-                guessRules.InitOnNoMatch(rangeData, infoList, bindingSettings);
-            }
-
-            dataRecords.Clear();
-            dataRecords.AddRange(rangeData.Where(r => !ReferenceEquals(r, header) && guessRules.GuessDataRow(r)));
-            selected.Clear();
-            selected.UnionWith(dataRecords);
-
-            FillGrid();
+            grid.Setup(rangeData, infoList, guessRules, fixedColumns);
         }
 
-        public void InvalidateGrid()
-        {
-            foreach (var record in dataRecords)
-            {
-                Validate(record);
-            }
-            ShowRows();
-        }
+        public void InvalidateGrid() => grid.InvalidateAll();
 
-        public void InvalidateRecord(int recordIndex)
-        {
-            var record = dataRecords.FirstOrDefault(x => x.RecordIndex == recordIndex);
-            if (record == null)
-            {
-                return;
-            }
+        public void InvalidateRecord(int recordIndex) => grid.InvalidateRecord(recordIndex);
 
-            Validate(record);
-            ShowRows();
-        }
+        public void Select<T>(Action<RecordActionEventArgs<T>> action) where T : new() => grid.Select<T>(action);
 
-        /// <summary>
-        /// Lets the action look at each record and decide whether it stays checked.
-        /// </summary>
-        public void Select<T>(Action<RecordActionEventArgs<T>> action) where T : new()
-        {
-            foreach (var record in dataRecords)
-            {
-                var args = new RecordActionEventArgs<T>(bindingSettings.Create<T>(record), selected.Contains(record));
-                action(args);
-                if (args.Selected)
-                {
-                    selected.Add(record);
-                }
-                else
-                {
-                    selected.Remove(record);
-                }
-            }
-            ShowRows();
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
-        }
+        public IList<T> GetValidData<T>() where T : new() => grid.GetValidData<T>();
 
-        public IList<T> GetValidData<T>() where T : new()
-        {
-            return dataRecords.Where(r => selected.Contains(r) && !HasErrors(r)).Select(bindingSettings.Create<T>).ToList();
-        }
+        public IList<T> GetSelectedData<T>() where T : new() => grid.GetSelectedData<T>();
 
-        public IList<T> GetSelectedData<T>() where T : new()
-        {
-            return dataRecords.Where(selected.Contains).Select(bindingSettings.Create<T>).ToList();
-        }
+        public IList<T> GetAllData<T>() where T : new() => grid.GetAllData<T>();
 
-        public IList<T> GetAllData<T>() where T : new()
-        {
-            return dataRecords.Select(bindingSettings.Create<T>).ToList();
-        }
+        public T GetFocusedRecord<T>() where T : new() => grid.GetFocusedRecord<T>();
 
-        public T GetFocusedRecord<T>() where T : new()
-        {
-            var record = grid.CurrentRow?.Tag as Record;
-            return record == null ? default(T) : bindingSettings.Create<T>(record);
-        }
-
-        public bool IsPropertyBinded<T, TProp>(Expression<Func<T, TProp>> member) where T : new()
-        {
-            var name = (member.Body as MemberExpression)?.Member.Name;
-            return Enumerable.Range(0, bindingSettings.ColumnsCount).Any(c => bindingSettings[c] != null && bindingSettings[c].Name == name);
-        }
-
-        private bool HasErrors(Record record) => errors.TryGetValue(record, out var list) && list.Count > 0;
-
-        private void Validate(Record record)
-        {
-            var validationResult = new ValidationResult();
-            OnValidate?.Invoke(this, new UpdateValidationInfoEventArgs(bindingSettings, record, validationResult));
-            errors[record] = bindingSettings.GetErrors(record)
-                .Concat(validationResult.Errors.Select(x => x.Message))
-                .ToList();
-        }
-
-        private void FillGrid()
-        {
-            filling = true;
-            try
-            {
-                grid.Columns.Clear();
-                grid.Rows.Clear();
-                grid.Columns.Add(new DataGridViewCheckBoxColumn { HeaderText = "", Width = 30, SortMode = DataGridViewColumnSortMode.NotSortable });
-                foreach (var fixedColumn in fixedColumns)
-                {
-                    grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = fixedColumn.GridColumn.Caption, ReadOnly = true, SortMode = DataGridViewColumnSortMode.NotSortable });
-                }
-                for (var c = 0; c < rangeData.RecordCapacity; c++)
-                {
-                    grid.Columns.Add(new DataGridViewTextBoxColumn { ReadOnly = true, Tag = c, SortMode = DataGridViewColumnSortMode.NotSortable });
-                }
-                UpdateHeaders();
-
-                for (var r = 0; r < dataRecords.Count; r++)
-                {
-                    var record = dataRecords[r];
-                    var values = new List<object> { selected.Contains(record) };
-                    values.AddRange(fixedColumns.Select(x => (object)x.FixedColumnValueProvider.GetValue(r)));
-                    values.AddRange(Enumerable.Range(0, rangeData.RecordCapacity).Select(c => (object)ConvertHelper.ObjectToString(record[c])));
-                    var index = grid.Rows.Add(values.ToArray());
-                    grid.Rows[index].Tag = record;
-                }
-            }
-            finally
-            {
-                filling = false;
-            }
-
-            InvalidateGrid();
-        }
-
-        private void UpdateHeaders()
-        {
-            foreach (DataGridViewColumn column in grid.Columns)
-            {
-                if (column.Tag is int c)
-                {
-                    column.HeaderText = $"{c + 1}: {bindingSettings[c]?.Caption ?? НеЗагружать}";
-                }
-            }
-        }
-
-        private void ShowRows()
-        {
-            filling = true;
-            try
-            {
-                foreach (DataGridViewRow row in grid.Rows)
-                {
-                    var record = (Record)row.Tag;
-                    row.Cells[0].Value = selected.Contains(record);
-                    var rowErrors = errors.TryGetValue(record, out var list) ? list : new List<string>();
-                    row.ErrorText = string.Join(Environment.NewLine, rowErrors);
-                    row.DefaultCellStyle.BackColor = rowErrors.Count > 0 ? Color.MistyRose : Color.Empty;
-                }
-            }
-            finally
-            {
-                filling = false;
-            }
-        }
-
-        private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-        {
-            if (filling || e.RowIndex < 0 || e.ColumnIndex != 0)
-            {
-                return;
-            }
-
-            var record = (Record)grid.Rows[e.RowIndex].Tag;
-            if (true.Equals(grid.Rows[e.RowIndex].Cells[0].Value))
-            {
-                selected.Add(record);
-            }
-            else
-            {
-                selected.Remove(record);
-            }
-            SelectionChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// The header menu of a sheet column binds it to a field (taken from the column it was bound to) or to nothing.
-        /// </summary>
-        private void Grid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
-        {
-            if (!(grid.Columns[e.ColumnIndex].Tag is int c))
-            {
-                return;
-            }
-
-            var menu = new ContextMenuStrip();
-            menu.Items.Add(НеЗагружать, null, (s, a) => Bind(c, null));
-            foreach (var property in infoList.Where(p => !p.Empty))
-            {
-                var item = new ToolStripMenuItem(property.Caption, null, (s, a) => Bind(c, property)) { Checked = ReferenceEquals(bindingSettings[c], property) };
-                menu.Items.Add(item);
-            }
-            menu.Show(grid, grid.PointToClient(Cursor.Position));
-        }
-
-        private void Bind(int columnIndex, PropertyInfo property)
-        {
-            var old = bindingSettings[columnIndex];
-            if (ReferenceEquals(old, property))
-            {
-                return;
-            }
-
-            var previousColumn = property == null ? null : bindingSettings.GetColumnIndex(property);
-            if (previousColumn.HasValue)
-            {
-                bindingSettings[previousColumn.Value] = null;
-            }
-            bindingSettings[columnIndex] = property;
-            UpdateHeaders();
-            BindingChanged?.Invoke(this, new BindingChangedEventArgs(columnIndex, old, property));
-            InvalidateGrid();
-        }
+        public bool IsPropertyBinded<T, TProp>(Expression<Func<T, TProp>> member) where T : new() => grid.IsPropertyBinded(member);
     }
 }
