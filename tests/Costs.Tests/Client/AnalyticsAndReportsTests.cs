@@ -124,7 +124,7 @@ namespace Costs.Tests.Client
         {
             var method = typeof(MainFormPresenter).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
             Assert.NotNull(method);
-            shell.MainForm.BeginInvoke((Action)(() =>
+            shell.Post((Action)(() =>
             {
                 try { method.Invoke(shell.Presenter, new object[] { null, EventArgs.Empty }); }
                 catch (TargetInvocationException e) { shell.UiErrors.Enqueue(e.InnerException); }
@@ -171,25 +171,14 @@ namespace Costs.Tests.Client
         private static void Click(ClientShell shell, Control root, string text)
         {
             var button = shell.Invoke(() => All(root).OfType<Button>().First(b => b.Text == text));
-            shell.MainForm.BeginInvoke((Action)(() => button.PerformClick()));
+            shell.Post((Action)(() => button.PerformClick()));
         }
 
         /// <summary>Clicks a toolbar or popup-menu item of the view (a bar item it keeps in a field).</summary>
         private static void ClickBarItem(ClientShell shell, Control view, string field)
         {
             var item = (DevExpress.XtraBars.BarItem)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
-            shell.MainForm.BeginInvoke((Action)(() => item.PerformClick()));
-        }
-
-        /// <summary>Waits for a report file written since <paramref name="before"/> (a report of the same name is written over).</summary>
-        private static string NewReport(ClientShell shell, DateTime before, string extension)
-        {
-            string found = null;
-            shell.WaitFor(() => (found = Reports().FirstOrDefault(f => f.EndsWith(extension) && File.GetLastWriteTimeUtc(f) >= before && new FileInfo(f).Length > 0)) != null,
-                TimeSpan.FromSeconds(60));
-            Assert.True(found != null, "no new report; " + string.Join("; ", shell.UiErrors.Select(e => e.ToString()))
-                + string.Join("; ", shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + "[" + f.Text + "] " + string.Join(",", All(f).Select(c => c.Text).Where(t => !string.IsNullOrEmpty(t)).Take(12))).ToList())));
-            return found;
+            shell.Post((Action)(() => item.PerformClick()));
         }
 
         private static string Texts(ClientShell shell, Control view) =>
@@ -300,7 +289,7 @@ namespace Costs.Tests.Client
 
                 // sending to the EIS: the licence check comes first and refuses (no licence here), before any XML is built
                 var send = shell.Invoke(() => All(smp).OfType<Button>().First(b => b.Text == "Отправить в ЕИС"));
-                shell.MainForm.BeginInvoke((Action)(() =>
+                shell.Post((Action)(() =>
                 {
                     try { send.PerformClick(); }
                     catch (Exception e) { shell.UiErrors.Enqueue(e); }

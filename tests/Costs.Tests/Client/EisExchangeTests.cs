@@ -128,7 +128,7 @@ namespace Costs.Tests.Client
                     .GetMethod("CreateЗагрузкаПрямыхДоговоровService", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(shell.UIFactory, null));
                 // the register's "load direct contracts (44-FZ) from a file" runs the loader, which shows the Excel import dialog
                 Exception failed = null;
-                shell.MainForm.BeginInvoke((Action)(() => { try { loaded = service.Загрузить(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, заказчик); } catch (Exception e) { failed = e; } }));
+                shell.Post((Action)(() => { try { loaded = service.Загрузить(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, заказчик); } catch (Exception e) { failed = e; } }));
                 var dialog = OpenForm<Costs.Tools.CustomizableImportFromExcel.CustomizableImportFromExcelView>(shell);
 
                 shell.Invoke(() => ChooseFile(dialog, path));
@@ -159,7 +159,7 @@ namespace Costs.Tests.Client
 
                 // register ▸ Исполнение: the quick execution entry as a dialog; the test then picks a file (the scanner has none here)
                 var register = shell.Invoke(() => shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false));
-                shell.MainForm.BeginInvoke((Action)(() => register.GetType().GetMethod("ViewOnВводИсполненияClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null, EventArgs.Empty })));
+                shell.Post((Action)(() => register.GetType().GetMethod("ViewOnВводИсполненияClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null, EventArgs.Empty })));
                 var dialog = OpenForm<Costs.Presentation.View.ВводИсполненияLight.ВводИсполненияLightView>(shell);
                 var add = (MulticastDelegate)dialog.GetType().GetField("AddFileFromDisk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
                 shell.Invoke(() => add.DynamicInvoke(dialog, new Costs.Presentation.View.ВводИсполненияLight.SelectFilesEventArgs(new[] { path })));
@@ -167,7 +167,7 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => dialog.Исполнения.Value?.Any(x => x.Закупка?.Id == saved.Закупка.Id) == true, TimeSpan.FromSeconds(60)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 var ok = (MulticastDelegate)dialog.GetType().GetField("OkClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                shell.MainForm.BeginInvoke((Action)(() => ok.DynamicInvoke(dialog, EventArgs.Empty)));
+                shell.Post((Action)(() => ok.DynamicInvoke(dialog, EventArgs.Empty)));
 
                 Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)),

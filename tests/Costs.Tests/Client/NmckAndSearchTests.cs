@@ -64,13 +64,13 @@ namespace Costs.Tests.Client
             var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
             System.IO.Directory.CreateDirectory(reports);
             var before = System.IO.Directory.GetFiles(reports, name + "*");
-            shell.MainForm.BeginInvoke(print);
+            shell.Post(print);
             List<string> cells = null;
             shell.WaitFor(() =>
             {
                 var question = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Предупреждения" && f.Visible);
                 if (continueOnWarnings && question != null)
-                    shell.MainForm.BeginInvoke((Action)(() => Descendants(question).OfType<Button>().First(b => b.Text == "OK").PerformClick()));
+                    shell.Post((Action)(() => Descendants(question).OfType<Button>().First(b => b.Text == "OK").PerformClick()));
                 return (cells = System.IO.Directory.GetFiles(reports, name + "*").Except(before).Select(Cells)
                     .FirstOrDefault(c => c != null && c.Any(t => t.Contains(value)))) != null;
             }, TimeSpan.FromSeconds(60));
@@ -138,7 +138,7 @@ namespace Costs.Tests.Client
                 // the registers the web calculators open ("Расчеты"), then "Добавить"
                 shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКАнализРынкаDictionary().RunAsDictionary(false));
                 var marketRegister = ActiveScreen(shell);
-                shell.MainForm.BeginInvoke((Action)(() => Raise(marketRegister, "AddClicked")));
+                shell.Post((Action)(() => Raise(marketRegister, "AddClicked")));
                 // the first editor shown brings up the calculation instructions once: the user closes them
                 Assert.True(shell.WaitFor(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Any(), TimeSpan.FromSeconds(30)));
                 shell.Invoke(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Single().Close());
@@ -210,7 +210,7 @@ namespace Costs.Tests.Client
             {
                 shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКДляЛекарствDictionary().RunAsDictionary(false));
                 var register = ActiveScreen(shell);
-                shell.MainForm.BeginInvoke((Action)(() => Raise(register, "AddClicked")));
+                shell.Post((Action)(() => Raise(register, "AddClicked")));
                 Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView, TimeSpan.FromSeconds(30)));
                 var editor = (РасчетНМЦКДляЛекарствEditView)ActiveScreen(shell);
                 shell.Invoke(() =>

@@ -33,7 +33,7 @@ namespace Costs.Tests.Client
 
         /// <summary>Clicks without waiting for the handler, which may open a modal dialog.</summary>
         private static void Click(ClientShell shell, Control view, string text) =>
-            shell.MainForm.BeginInvoke((Action)(() => Item(view, text).PerformClick()));
+            shell.Post((Action)(() => Item(view, text).PerformClick()));
 
         private static void SelectFirstRow(ClientShell shell, Control view)
         {
@@ -111,7 +111,7 @@ namespace Costs.Tests.Client
 
                 // the next year's plan printed from its editor: the print form lists the copied position
                 var editor = Open<Costs.Presentation.Forms.ПланГрафик.TenderPlan20EditView>(shell);
-                var made = Print(shell, () => shell.MainForm.BeginInvoke((Action)(() => All(editor).OfType<Button>().First(b => b.Text == "Печатная форма").PerformClick())),
+                var made = Print(shell, () => shell.Post((Action)(() => All(editor).OfType<Button>().First(b => b.Text == "Печатная форма").PerformClick())),
                     "ПГ2020Отчет", "Поставка бумаги");
                 Assert.Contains(made, t => t.Contains("2031"));
                 Assert.Empty(shell.UiErrors);

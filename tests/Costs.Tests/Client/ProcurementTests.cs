@@ -105,7 +105,7 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => card.НомерЛота.Value = 3);
                 var questions = new System.Collections.Generic.List<string>();
                 // the save asks (modally) whether to go on despite the server's warnings: the user answers OK
-                shell.MainForm.BeginInvoke((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                shell.Post((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
                 Assert.True(shell.WaitFor(() =>
                 {
                     foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
@@ -142,7 +142,7 @@ namespace Costs.Tests.Client
             {
                 var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
                 // the register's "Создать из ПГ" opens the chooser modally
-                shell.MainForm.BeginInvoke((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
+                shell.Post((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
                 Form chooser = null;
                 Assert.True(shell.WaitFor(() => (chooser = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ВыборПпгДляСозданияЗакупкиListView" && f.Visible)) != null, TimeSpan.FromSeconds(30)),
                     string.Join("\n", shell.UiErrors));
@@ -163,7 +163,7 @@ namespace Costs.Tests.Client
                 Assert.Equal("Электронный аукцион", shell.Invoke(() => card.СпособЗакупки.Value?.Наименование));
 
                 var questions = new System.Collections.Generic.List<string>();
-                shell.MainForm.BeginInvoke((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                shell.Post((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
                 Закупка saved = null;
                 Assert.True(shell.WaitFor(() =>
                 {
@@ -194,7 +194,7 @@ namespace Costs.Tests.Client
             using (var shell = new ClientShell(server))
             {
                 var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
-                shell.MainForm.BeginInvoke((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
+                shell.Post((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
                 Costs.Forms.Закупки.ЗакупкаEditView card = null;
                 Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)),
                     string.Join("\n", shell.UiErrors));

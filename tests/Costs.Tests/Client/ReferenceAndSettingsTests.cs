@@ -43,7 +43,7 @@ namespace Costs.Tests.Client
         private static Form Opens(ClientShell shell, Action click)
         {
             var before = shell.Invoke(() => Application.OpenForms.Cast<Form>().ToList());
-            shell.MainForm.BeginInvoke(click);
+            shell.Post(click);
             Form found = null;
             Assert.True(shell.WaitFor(() => (found = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f) && f.Visible)) != null, Wait));
             return found;
@@ -53,7 +53,7 @@ namespace Costs.Tests.Client
         {
             var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
             var before = shell.Invoke(() => view.Documents.Count);
-            shell.MainForm.BeginInvoke(click);
+            shell.Post(click);
             Assert.True(shell.WaitFor(() => view.Documents.Count == before + 1, Wait));
             return shell.Invoke(() => view.Documents.Last());
         }
@@ -75,7 +75,7 @@ namespace Costs.Tests.Client
         private static void SaveAndWaitClosed(ClientShell shell, Form form, string button = "Сохранить")
         {
             var b = shell.Invoke(() => (Button)All(form).First(c => c is Button && c.Text == button));
-            shell.MainForm.BeginInvoke((Action)b.PerformClick);
+            shell.Post((Action)b.PerformClick);
             Assert.True(shell.WaitFor(() => !form.Visible || form.IsDisposed, Wait), "the editor stayed open: " + Messages(shell));
         }
 
@@ -295,7 +295,7 @@ namespace Costs.Tests.Client
                 var info = Newtonsoft.Json.Linq.JObject.Parse(server.Http.GetStringAsync("api/Updates/GetUpdateInfo").Result)["UpdateInfo"];
                 Assert.True(info == null || info.Type == Newtonsoft.Json.Linq.JTokenType.Null);
 
-                shell.MainForm.BeginInvoke(Clicker(shell, "Проверить обновление"));
+                shell.Post(Clicker(shell, "Проверить обновление"));
                 Form dialog = null;
                 Assert.True(shell.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Проверка обновления")) != null, Wait));
 
