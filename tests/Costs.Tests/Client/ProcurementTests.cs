@@ -78,13 +78,13 @@ namespace Costs.Tests.Client
 
                 Assert.Equal(new[] { обычная, запрос }, все.ids);
                 Assert.Equal(new[] { запрос }, запросыЦен.ids);
-                var xlsx = Directory.GetFiles(reports, "*.xlsx").Except(before).Single();
-                using (var file = File.OpenRead(xlsx))
+                // the grid's export is named "Отчет…"; other client tests running beside this one write reports to the same folder
+                var sheet = Directory.GetFiles(reports, "Отчет*.xlsx").Except(before).Select(f =>
                 {
-                    var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
-                    Assert.Equal(2, sheet.LastRowNum); // the header and the two purchases
-                    Assert.Contains(Enumerable.Range(0, sheet.GetRow(0).LastCellNum).Select(i => sheet.GetRow(0).GetCell(i)?.ToString()), x => x == "Дата публикации");
-                }
+                    using (var file = File.OpenRead(f))
+                        return new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
+                }).Single(x => Enumerable.Range(0, x.GetRow(0).LastCellNum).Any(i => x.GetRow(0).GetCell(i)?.ToString() == "Дата публикации"));
+                Assert.Equal(2, sheet.LastRowNum); // the header and the two purchases
                 Assert.Empty(shell.UiErrors);
             }
         }
