@@ -650,7 +650,8 @@ namespace DevExpress.XtraEditors
             if (index < 0 || index >= rows.Count) return;
             InnerValueChanged(Properties.GetValueOfRow(rows[index]));
         }
-        protected override void UpdateInnerFromValue() => SelectComboIndex(ItemIndex, "");
+        // the data source list may have changed in place since the last fill (a plain List tells no one): refilled first
+        protected override void UpdateInnerFromValue() { if (Combo != null) FillItems(); SelectComboIndex(ItemIndex, ""); }
         public int ItemIndex
         {
             get { if (EditValue == null) return -1; for (int i = 0; i < rows.Count; i++) if (ListHelper.ValuesEqual(Properties.GetValueOfRow(rows[i]), EditValue)) return i; return -1; }

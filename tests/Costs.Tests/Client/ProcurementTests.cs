@@ -159,6 +159,10 @@ namespace Costs.Tests.Client
                     string.Join("\n", shell.UiErrors));
                 var икзЗакупки = икз.Substring(0, 26) + "001" + икз.Substring(29);
                 Assert.Equal(икзЗакупки, shell.Invoke(() => card.ИКЗ.Value));
+                // the customer box shows the card's customer (its list is filled after the value is set)
+                string shown = null;
+                shell.WaitFor(() => (shown = All(Field<Control>(card, "заказчикLookupControl")).OfType<ComboBox>().Single().Text) == заказчик.Наименование, TimeSpan.FromSeconds(10));
+                Assert.Equal(заказчик.Наименование, shown);
                 // a notice: the server puts the 44-FZ electronic auction in
                 Assert.Equal("Электронный аукцион", shell.Invoke(() => card.СпособЗакупки.Value?.Наименование));
 
