@@ -168,7 +168,7 @@ namespace Costs.Tests.Client
                 ? Directory.GetFiles(global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath)
                 : new string[0];
 
-        private static void Click(ClientShell shell, Control root, string text)
+        internal static void Click(ClientShell shell, Control root, string text)
         {
             var button = shell.Invoke(() => All(root).OfType<Button>().First(b => b.Text == text));
             shell.Post((Action)(() => button.PerformClick()));
@@ -191,6 +191,13 @@ namespace Costs.Tests.Client
             SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
+                // the grid's "Выгрузить в Excel ▸ xlsx": the rows written to a file of its own, read back
+                void Export(Control view, string value)
+                {
+                    var before = DateTime.UtcNow.AddSeconds(-1);
+                    ClickBarItem(shell, shell.Invoke(() => All(view).OfType<global::Mirivex.Controls.DXGrid.DXGridView>().First()), "barButtonItemExport2xlsx");
+                    OwnReport(shell, before, "Отчет", value);
+                }
                 // each opened by its menu command, the customer chosen, then "Обновить" (the limits reload on the choice)
                 Command(shell, "OpenАналитикаПоОплатамClicked");
                 var оплаты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаПоОплатам.АналитикаПоОплатамView>(shell);
@@ -200,6 +207,7 @@ namespace Costs.Tests.Client
                 // one row per contract with payments: the three of Seed and the syringes
                 Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(4), TimeSpan.FromSeconds(30)),
                     "payments: " + string.Join(",", Shown(shell, оплаты)));
+                Export(оплаты, "Д-" + заказчик.ИНН + "-3");
 
                 Command(shell, "OpenАналитикаПоЛимитам2Clicked");
                 var лимиты = Opened<Costs.Presentation.Forms.Аналитики.АналитикаЭкономия.АналитикаПоЛимитамView>(shell);
@@ -208,6 +216,7 @@ namespace Costs.Tests.Client
                 // one line of the year (no КБК/статья given), paid 150 000 + 300 000 + 50 000 + 10 000
                 Assert.True(shell.WaitFor(() => Shown(shell, лимиты).Contains(1), TimeSpan.FromSeconds(30)),
                     "limits: " + string.Join(",", Shown(shell, лимиты)) + " " + string.Join("; ", shell.UiErrors));
+                Export(лимиты, "510000");
 
                 Command(shell, "OpenАналитикаПоПоставкеClicked");
                 var поставки = Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell);
@@ -217,6 +226,7 @@ namespace Costs.Tests.Client
                 // the syringes' one delivery document
                 Assert.True(shell.WaitFor(() => Shown(shell, поставки).Contains(1), TimeSpan.FromSeconds(30)),
                     "deliveries: " + string.Join(",", Shown(shell, поставки)) + " " + string.Join("; ", shell.UiErrors));
+                Export(поставки, "32.50.13.110");
 
                 Command(shell, "OpenАналитикаПоПоставкамИОплатамClicked");
                 var поставкиИОплаты = Opened<Costs.Presentation.Forms.Аналитики.ПоПоставкамИОплатам.АналитикаПоПоставкамИОплатамView>(shell);
@@ -226,6 +236,7 @@ namespace Costs.Tests.Client
                 // the delivery and the four payments
                 Assert.True(shell.WaitFor(() => Shown(shell, поставкиИОплаты).Contains(5), TimeSpan.FromSeconds(30)),
                     "deliveries and payments: " + string.Join(",", Shown(shell, поставкиИОплаты)) + " " + string.Join("; ", shell.UiErrors));
+                Export(поставкиИОплаты, "ТН-4");
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -286,6 +297,12 @@ namespace Costs.Tests.Client
                 var стр5Итог = shell.Invoke(() => All(smp).OfType<Costs.Presentation.View.Controls.ОтчетСМПАвтоПоказателиControl>().SelectMany(All)
                     .OfType<LabelControl>().Select(l => l.Text).First(t => t.StartsWith("Стр. 5.")));
                 Assert.Equal("Стр. 5. Объем закупок, осуществленных у СМП (руб.):\t " + shell.Invoke(() => 160000m.ToString("N2")), стр5Итог);
+                // "Печатная форма": the report written to an Excel file of its own, read back
+                var before = DateTime.UtcNow.AddSeconds(-1);
+                Click(shell, smp, "Печатная форма");
+                var cells = OwnReport(shell, before, "отчетСМП", заказчик.ИНН);
+                // line 5 in thousands
+                Assert.Contains(cells, c => c.Text == "160");
 
                 // sending to the EIS: the licence check comes first and refuses (no licence here), before any XML is built
                 var send = shell.Invoke(() => All(smp).OfType<Button>().First(b => b.Text == "Отправить в ЕИС"));
@@ -366,7 +383,7 @@ namespace Costs.Tests.Client
 
         /// <summary>Waits for the report this run wrote: a file named <paramref name="name"/>* (own name, numbered " (n)" when
         /// taken) in the reports folder, written since <paramref name="before"/>, whose cells hold <paramref name="value"/>.</summary>
-        private static List<(int Sheet, string Text)> OwnReport(ClientShell shell, DateTime before, string name, string value)
+        internal static List<(int Sheet, string Text)> OwnReport(ClientShell shell, DateTime before, string name, string value)
         {
             List<(int Sheet, string Text)> cells = null;
             shell.WaitFor(() => (cells = Reports().Where(f => Path.GetFileName(f).StartsWith(name) && File.GetLastWriteTimeUtc(f) >= before && new FileInfo(f).Length > 0)
@@ -427,6 +444,16 @@ namespace Costs.Tests.Client
                 var view = Opened<Costs.Presentation.Forms.Отчеты.АктСверкиИсполнений.ОтчетАктСверкиИсполненияView>(shell);
                 Choose(shell, view, заказчик);
                 Assert.True(shell.WaitFor(() => Shown(shell, view).Any(n => n >= 3), TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, view)));
+                // "Построить отчет в Excel" over the contract chosen in the list: its act written to an Excel file, read back
+                var before = DateTime.UtcNow.AddSeconds(-1);
+                shell.Invoke(() =>
+                {
+                    var grid = All(view).OfType<global::Mirivex.Controls.DXGrid.DXGridView>().First();
+                    grid.SelectRow(grid.GetItems<ЗакупкаDto>().First(x => x.Номер_контракта == "Д-" + заказчик.ИНН + "-2"));
+                });
+                ClickBarItem(shell, view, "export2ExcelButton");
+                var cells = OwnReport(shell, before, "актсверкиисполнения", "Д-" + заказчик.ИНН + "-2");
+                Assert.Contains(cells, c => c.Text == заказчик.Наименование);
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -459,6 +486,11 @@ namespace Costs.Tests.Client
                 Assert.Equal("32.50.13.110", row.КодОКПД2ИзПриложения);
                 Assert.Equal(10000m, row.ПоставленоAll);
                 Assert.Equal(10000m, row.ПоставленоРф);
+                // "Печатная форма": the server's form written to an Excel file, read back
+                var before = DateTime.UtcNow.AddSeconds(-1);
+                ClickBarItem(shell, shell.Invoke(() => All(view).First(c => c.GetType().Name == "ДоляРоссийскихТоваровGrid")), "печатнаяФормаButton");
+                var cells = OwnReport(shell, before, "Отчет об объеме закупок товаров российского происхождения", "32.50.13.110");
+                Assert.Contains(cells, c => c.Text == "2" + заказчик.ИНН + Year + "000004");
                 Assert.Empty(shell.UiErrors);
             }
         }

@@ -146,6 +146,12 @@ namespace Costs.Tests.Client
                                + Math.Round(380000m * 14 * 15.5m / 100 / 365, 2);
                 Assert.Equal(15194.80m, expected);
                 Assert.Equal(expected, shell.Invoke(() => view.Parameters.CуммаПеней));
+
+                // "Печать": the calculation written to an Excel file of its own, read back
+                var before = DateTime.UtcNow.AddSeconds(-1);
+                AnalyticsAndReportsTests.Click(shell, view, "Печать");
+                var cells = AnalyticsAndReportsTests.OwnReport(shell, before, "расчетПеней", "223-ФЗ");
+                Assert.Contains(cells, c => decimal.TryParse(c.Text.Replace(',', '.'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var sum) && sum == expected);
                 Assert.Empty(shell.UiErrors);
             }
         }

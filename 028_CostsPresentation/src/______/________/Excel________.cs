@@ -122,7 +122,8 @@ namespace Costs.Presentation.Отчеты.СмпОтчет
             L7 = DecToStr(ОтчетСмпCalculatorExtension.ОбъемЗакупокУСМП(calculator));
             // A percentage, so it is not scaled to thousands.
             L8 = DecToStrAsIs(профильОтчетаСмп.ПроцентЗакупокУСМП(calculator));
-            L9 = DecToStr(calculator.НМЦКНесостоявшихсяЗакупокСМП());
+            // a line of another profile is not asked for: its calculator keeps no breakdown for it
+            L9 = профильОтчетаСмп.Contains(ПоказательОтчетаСМП.Несостоявшиеся_Совсем_9) ? DecToStr(calculator.НМЦКНесостоявшихсяЗакупокСМП()) : null;
             // Runs last, so the profile may overwrite any L value set above.
             профильОтчетаСмп.ЗаполнитьВеличинуПоказателяВОтчетеExcel(this, calculator);
         }
