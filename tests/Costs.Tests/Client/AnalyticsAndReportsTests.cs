@@ -322,6 +322,10 @@ namespace Costs.Tests.Client
                 var smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
                 Choose(shell, smp223, заказчик);
                 Thread.Sleep(2000);
+                // its print form too: the customer's report written to an Excel file of its own, read back
+                before = DateTime.UtcNow.AddSeconds(-1);
+                Click(shell, smp223, "Печатная форма");
+                Assert.Contains(OwnReport(shell, before, "отчетСМП223", заказчик.ИНН), c => c.Text == заказчик.Наименование);
                 Assert.Empty(shell.UiErrors);
             }
         }
