@@ -94,7 +94,7 @@ namespace DevExpress.XtraTreeList
         private readonly TreeView view;
         private object dataSource;
         private string keyFieldName = "ID", parentFieldName = "ParentID";
-        private int lockCount;
+        private int lockCount, reloadLockCount;
         private bool muted;
         private TreeListNode focusedNode;
 
@@ -206,17 +206,18 @@ namespace DevExpress.XtraTreeList
         public void EndUpdate() { if (lockCount > 0) lockCount--; view.EndUpdate(); if (lockCount == 0) Render(); }
         public void BeginUnboundLoad() { lockCount++; }
         public void EndUnboundLoad() { if (lockCount > 0) lockCount--; if (lockCount == 0) Render(); }
-        public void LockReloadNodes() => lockCount++;
-        public void UnlockReloadNodes() { if (lockCount > 0) lockCount--; if (lockCount == 0) Reload(); }
+        public void LockReloadNodes() => reloadLockCount++;
+        public void UnlockReloadNodes() { if (reloadLockCount > 0) reloadLockCount--; if (reloadLockCount == 0) Reload(); }
         public void RefreshDataSource() => Reload();
         public void ForceInitialize() => Reload();
         public void PopulateColumns() { Columns.Clear(); var rows = ListHelper.GetList(dataSource); if (rows.Count > 0) foreach (PropertyDescriptor p in TypeDescriptor.GetProperties(rows[0])) if (p.Name != keyFieldName && p.Name != parentFieldName) Columns.AddVisible(p.Name); }
         public void ClearNodes() { Nodes.Clear(); Render(); }
 
-        /// <summary>Builds nodes from the data rows: children under the row whose key equals their parent value.</summary>
+        /// <summary>Builds nodes from the data rows: children under the row whose key equals their parent value. BeginUpdate holds
+        /// back only the drawing (EndUpdate draws the nodes built meanwhile); LockReloadNodes holds back the building.</summary>
         private void Reload()
         {
-            if (lockCount > 0) return;
+            if (reloadLockCount > 0) return;
             if (dataSource == null) { Render(); return; }
             var prevKey = focusedNode?.KeyValue;
             Nodes.ClearCore();

@@ -255,6 +255,9 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => Raise(shell.MainForm, "OpenОКВЭД2Clicked"));
                 var view = Assert.IsType<Costs.Tools.ОКВЭД2View>(ActiveScreen(shell));
                 Assert.Equal("Разработка компьютерного программного обеспечения", shell.Invoke(() => view.GetElement("62.01").Описание));
+                // the tree on screen holds the classifier's codes in its nodes
+                var tree = shell.Invoke(() => Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().Single());
+                Assert.Contains(shell.Invoke(() => tree.GetNodeList().Select(n => n.GetDisplayText(tree.Columns[0])).ToList()), t => t.Contains("62.01"));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -348,6 +351,9 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => view.GetResultList().Count > 0, TimeSpan.FromSeconds(30)));
                 var found = shell.Invoke(() => view.GetResultList());
                 Assert.All(found, k => Assert.StartsWith("17.12.14.129", k.Код));
+                // the results show as nodes of the tree on screen
+                var tree = shell.Invoke(() => Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().First());
+                Assert.Contains(shell.Invoke(() => tree.GetNodeList().Select(n => n.GetDisplayText(tree.Columns[0])).ToList()), t => t.Contains("17.12.14.129"));
 
                 // the entry's characteristics link opens its card in a tab of the classifier
                 var entry = found.First(k => !k.ЯвляетсяШаблоном);
