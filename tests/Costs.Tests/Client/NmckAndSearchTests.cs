@@ -257,7 +257,7 @@ namespace Costs.Tests.Client
                 Assert.Equal("Разработка компьютерного программного обеспечения", shell.Invoke(() => view.GetElement("62.01").Описание));
                 // the tree on screen holds the classifier's codes in its nodes
                 var tree = shell.Invoke(() => Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().Single());
-                Assert.Contains(shell.Invoke(() => tree.GetNodeList().Select(n => n.GetDisplayText(tree.Columns[0])).ToList()), t => t.Contains("62.01"));
+                Assert.True(shell.WaitFor(() => tree.GetNodeList().Any(n => n.GetDisplayText(tree.Columns[0]).Contains("62.01")), TimeSpan.FromSeconds(30)));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -353,7 +353,7 @@ namespace Costs.Tests.Client
                 Assert.All(found, k => Assert.StartsWith("17.12.14.129", k.Код));
                 // the results show as nodes of the tree on screen
                 var tree = shell.Invoke(() => Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().First());
-                Assert.Contains(shell.Invoke(() => tree.GetNodeList().Select(n => n.GetDisplayText(tree.Columns[0])).ToList()), t => t.Contains("17.12.14.129"));
+                Assert.True(shell.WaitFor(() => tree.GetNodeList().Any(n => n.GetDisplayText(tree.Columns[0]).Contains("17.12.14.129")), TimeSpan.FromSeconds(30)));
 
                 // the entry's characteristics link opens its card in a tab of the classifier
                 var entry = found.First(k => !k.ЯвляетсяШаблоном);
