@@ -454,8 +454,19 @@ namespace DevExpress.XtraBars.Docking2010.Views
             var child = manager?.MdiParent?.ActiveMdiChild;
             if (child == null) return;
             var doc = documents.FirstOrDefault(d => d.Control == child);
-            if (doc == null) { doc = AddDocumentCore(child, child.Text, child.Name); if (child.WindowState != FormWindowState.Maximized) child.WindowState = FormWindowState.Maximized; }
+            if (doc == null) doc = AddDocumentCore(child, child.Text, child.Name);
+            Fill(child);
+            child.BeginInvoke((Action)(() => { if (manager?.MdiParent?.ActiveMdiChild == child) Fill(child); }));
             SetActive(doc);
+        }
+        /// <summary>Mono's MDI can mark a child Maximized and leave it at its normal size (the first child, or one
+        /// activated in place of a maximized one): the state is set again so the document fills the tab area.</summary>
+        private static void Fill(Form f)
+        {
+            var client = f.MdiParent?.Controls.OfType<MdiClient>().FirstOrDefault();
+            if (f.IsDisposed || client == null || (f.WindowState == FormWindowState.Maximized && f.Width >= client.ClientSize.Width)) return;
+            f.WindowState = FormWindowState.Normal;
+            f.WindowState = FormWindowState.Maximized;
         }
         private BaseDocument AddDocumentCore(Control control, string caption, string name)
         {
