@@ -386,7 +386,7 @@ namespace DevExpress.XtraLayout
             captured = true;
             designSize = root != null && root.Size.Width > 0 ? root.Size : ClientSize;
             foreach (var item in Root.Descendants().OfType<LayoutControlItem>())
-                if (item.Control != null && item.Control.Width > 0) designRects[item.Control] = item.Control.Bounds;
+                if (item.Control != null && item.Control.Width > 0 && (item.Control.Location != Point.Empty || item.Size.IsEmpty)) designRects[item.Control] = item.Control.Bounds;
         }
 
         /// <summary>Positions controls and captions for the current size and visibility.</summary>

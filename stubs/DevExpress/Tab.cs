@@ -73,12 +73,28 @@ namespace DevExpress.XtraTab
         public TabHeaderLocation HeaderLocation
         {
             get => Alignment == TabAlignment.Bottom ? TabHeaderLocation.Bottom : Alignment == TabAlignment.Left ? TabHeaderLocation.Left : Alignment == TabAlignment.Right ? TabHeaderLocation.Right : TabHeaderLocation.Top;
-            set => Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top;
+            set { Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top; SideHeadersHorizontal(); }
         }
-        public TabOrientation HeaderOrientation { get; set; }
+        public TabOrientation HeaderOrientation { get => orientation; set { orientation = value; SideHeadersHorizontal(); } }
+        private TabOrientation orientation;
+        private bool sideHeaders;
+        /// <summary>Headers at a side asked horizontal: drawn here as wrapped horizontal text, TabPageWidth wide and four lines high.</summary>
+        private void SideHeadersHorizontal()
+        {
+            if (orientation != TabOrientation.Horizontal || (Alignment != TabAlignment.Left && Alignment != TabAlignment.Right)) return;
+            sideHeaders = true; DrawMode = TabDrawMode.OwnerDrawFixed; SizeMode = TabSizeMode.Fixed;
+            ItemSize = new Size(Font.Height * 4 + 8, tabPageWidth > 0 ? tabPageWidth : 160);
+        }
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (sideHeaders && e.Index >= 0 && e.Index < base.TabPages.Count)
+                TextRenderer.DrawText(e.Graphics, base.TabPages[e.Index].Text, Font, Rectangle.Inflate(e.Bounds, -4, -2), ForeColor, TextFormatFlags.WordBreak | TextFormatFlags.VerticalCenter);
+        }
         public DefaultBoolean HeaderAutoFill { get; set; }
         public int MaxTabPageWidth { get; set; }
-        public int TabPageWidth { get; set; }
+        public int TabPageWidth { get => tabPageWidth; set { tabPageWidth = value; SideHeadersHorizontal(); } }
+        private int tabPageWidth;
         public DefaultBoolean ShowTabHeader { get => Appearance2; set { Appearance2 = value; if (value == DefaultBoolean.False) { base.Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; } } }
         private DefaultBoolean Appearance2;
         public DefaultBoolean ShowHeaderFocus { get; set; }
