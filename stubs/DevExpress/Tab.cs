@@ -78,13 +78,16 @@ namespace DevExpress.XtraTab
         public TabOrientation HeaderOrientation { get => orientation; set { orientation = value; SideHeadersHorizontal(); } }
         private TabOrientation orientation;
         private bool sideHeaders;
-        /// <summary>Headers at a side asked horizontal: drawn here as wrapped horizontal text, TabPageWidth wide and four lines high.</summary>
+        /// <summary>Headers at a side asked horizontal: drawn here as wrapped horizontal text, TabPageWidth wide and up to
+        /// four lines high, lower when that keeps all the headers in one column.</summary>
         private void SideHeadersHorizontal()
         {
             if (orientation != TabOrientation.Horizontal || (Alignment != TabAlignment.Left && Alignment != TabAlignment.Right)) return;
             sideHeaders = true; DrawMode = TabDrawMode.OwnerDrawFixed; SizeMode = TabSizeMode.Fixed;
-            ItemSize = new Size(Font.Height * 4 + 8, tabPageWidth > 0 ? tabPageWidth : 160);
+            var size = new Size(Math.Max(Font.Height * 2 + 6, Math.Min(Font.Height * 4 + 8, (Height - 8) / Math.Max(1, base.TabPages.Count))), tabPageWidth > 0 ? tabPageWidth : 160);
+            if (ItemSize != size) ItemSize = size;
         }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (sideHeaders) SideHeadersHorizontal(); }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             base.OnDrawItem(e);
@@ -149,6 +152,7 @@ namespace DevExpress.XtraTab
         {
             base.OnControlAdded(e);
             if (e.Control is XtraTabPage p) { p.owner = this; if (!allPages.Contains(p)) allPages.Add(p); if (lastSelected == null) lastSelected = p; }
+            if (sideHeaders) SideHeadersHorizontal();
         }
         protected override void OnMouseUp(MouseEventArgs e)
         {
