@@ -40,7 +40,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
             Height = 600;
             StartPosition = FormStartPosition.CenterParent;
 
-            var filePanel = new Panel { Dock = DockStyle.Top, Height = 28, Padding = new Padding(4) };
+            var filePanel = new Panel { Dock = DockStyle.Top, Height = 32, Padding = new Padding(4) };
             filePanel.Controls.Add(fileTextEdit);
             filePanel.Controls.Add(chooseFileButton);
             filePanel.Controls.Add(downloadExampleButton);
