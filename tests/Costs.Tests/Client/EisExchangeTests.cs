@@ -87,7 +87,8 @@ namespace Costs.Tests.Client
             using (var shell = new ClientShell(server))
             {
                 var заказчик = EisCustomer(shell);
-                var register = shell.Invoke(() => shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false));
+                // opened as the main menu opens a register (its wait form closes when the register is shown)
+                var register = shell.Invoke(() => { var r = shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false); r.RunAsDictionary(false); return r; });
                 var view = shell.Invoke(() => shell.UIFactory.CreateИмпортЗакупокИзЕисView(register));
                 shell.Invoke(() => view.ShowInTabForm(заказчик.Id));
                 var control = Field<ЗагрузкаЗакупокИзЕисПоискControl>(view, "поискControl");
@@ -107,6 +108,7 @@ namespace Costs.Tests.Client
                 Assert.Equal(SearchAndSaveVisualState.SavingSuccess, shell.Invoke(() => control.State));
                 var rows = shell.ServiceFactory.GetЗакупкаDtoService().GetDtoAll(new ЗакупкаDtoFilter { ЗаказчикId = заказчик.Id }, ЗакупкаDtoProperties.All, 2026);
                 Assert.Contains(rows.Select(x => shell.ServiceFactory.GetЗакупкаService().Get(x.Id)), x => x.GetРеестровыйНомерЗакупки() == "0773300002026000100");
+                Assert.False(shell.Invoke(() => Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible)), "a wait form is left open");
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -152,13 +154,15 @@ namespace Costs.Tests.Client
             using (var shell = new ClientShell(server))
             {
                 var заказчик = EisCustomer(shell);
+                // the register opened as the main menu opens it, before the contract is entered: no row of it is focused, so
+                // the dialog matches the contract from the recognised document alone
+                var register = shell.Invoke(() => { var r = shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false); r.RunAsDictionary(false); return r; });
                 var способ = shell.ServiceFactory.GetСпособЗакупкиService().GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44);
                 var закупка = new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, new DateTime(2026, 3, 1)) { НомерДоговора = "К-88/2026" });
                 var saved = shell.ServiceFactory.GetЗакупкаService().Save(закупка, true);
                 Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
 
                 // register ▸ Исполнение: the quick execution entry as a dialog; the test then picks a file (the scanner has none here)
-                var register = shell.Invoke(() => shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false));
                 shell.Post((Action)(() => register.GetType().GetMethod("ViewOnВводИсполненияClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null, EventArgs.Empty })));
                 var dialog = OpenForm<Costs.Presentation.View.ВводИсполненияLight.ВводИсполненияLightView>(shell);
                 var add = (MulticastDelegate)dialog.GetType().GetField("AddFileFromDisk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
@@ -172,6 +176,7 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                Assert.False(shell.Invoke(() => Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible)), "a wait form is left open");
                 Assert.Empty(shell.UiErrors);
             }
         }
