@@ -234,12 +234,28 @@ namespace Costs.Tests.Client
         public void C25_44fz_control_computes_the_customers_annual_volume_from_its_contracts()
         {
             var заказчик = Seed();
+            // the annual volume sums the year's payment plans of the customer's contracts (Seed's contracts have none): a
+            // fourth contract of 300 000 planned to be paid 180 000 this year and 120 000 the next
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
+            var контракт = new Контракт { ЦенаКонтракта = 300000m, ДатаЗаключения = new DateTime(Year, 2, 15), НомерДоговора = "Д-" + заказчик.ИНН + "-5" };
+            контракт.ExplicitSpecifiedПланОплаты.Add(new Costs.Domain.ПланыОплат.ПланОплатыКонтракта { Год = Year, СуммаВРублях = 180000m });
+            контракт.ExplicitSpecifiedПланОплаты.Add(new Costs.Domain.ПланыОплат.ПланОплатыКонтракта { Год = Year + 1, СуммаВРублях = 120000m });
+            var закупка = new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки()))
+            {
+                ExplicitSpecifiedПроведениеЗакупки = new ПроведениеЗакупки(new DateTime(Year, 2, 1), РезультатПроведения.КонтрактБудетЗаключенСПобедителем),
+                Контракт = контракт,
+            };
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "OpenКонтроль44Clicked");
                 var view = Opened<Costs.Presentation.Контроль44.Контроль44View>(shell);
                 shell.Invoke(() => view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id));
-                Assert.True(shell.WaitFor(() => Texts(shell, view).Contains("вычислен"), TimeSpan.FromSeconds(30)), Texts(shell, view));
+                // "Совокупный годовой объем закупок: указан … р., вычислен … р." (the digits: the separators follow the culture)
+                string Вычислен() => Regex.Match(Texts(shell, view), @"вычислен ([^р]*) р").Groups[1].Value;
+                Assert.True(shell.WaitFor(() => Regex.Replace(Вычислен(), @"\D", "") == "18000000", TimeSpan.FromSeconds(30)), Texts(shell, view));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -403,6 +419,10 @@ namespace Costs.Tests.Client
                     view.Месяц.Value = new DateTime(Year, 4, 1);
                     view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
                 });
+                // the breakdown grid under the figures lists the month's contracts of the customer
+                var расшифровка = (global::Mirivex.Controls.DXGrid.DXGridView)view.GetType().GetField("dxGridViewРасшифровка", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                Assert.True(shell.WaitFor(() => расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
+                    .Any(x => x.РеестровыйНомерКонтракта == "5" + inn + Year + "000077"), TimeSpan.FromSeconds(30)), "the month's contract is not in the grid");
                 var button = shell.Invoke(() => All(view).OfType<Button>().First(b => b.Text == "Печатная форма"));
                 Assert.True(shell.WaitFor(() => button.Enabled, TimeSpan.FromSeconds(30)), "the print button stayed off");
                 var before = DateTime.UtcNow.AddSeconds(-1);
