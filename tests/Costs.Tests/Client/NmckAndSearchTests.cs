@@ -59,7 +59,7 @@ namespace Costs.Tests.Client
         /// returns the texts of its cells. With <paramref name="continueOnWarnings"/> the user answers the calculation's
         /// warnings ("ignore the warnings and go on?") with OK.
         /// </summary>
-        private static List<string> Print(ClientShell shell, Action print, string name, string value, bool continueOnWarnings = false)
+        internal static List<string> Print(ClientShell shell, Action print, string name, string value, bool continueOnWarnings = false)
         {
             var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
             System.IO.Directory.CreateDirectory(reports);

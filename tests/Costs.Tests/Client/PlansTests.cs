@@ -54,42 +54,6 @@ namespace Costs.Tests.Client
             return service.GetAll().First();
         }
 
-        /// <summary>
-        /// Runs <paramref name="print"/> and reads back (NPOI) the report file it writes: a new file named <paramref name="name"/>*
-        /// in the reports folder whose cells hold <paramref name="value"/>; returns the texts of its cells.
-        /// </summary>
-        private static List<string> Print(ClientShell shell, Action print, string name, string value)
-        {
-            var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
-            Directory.CreateDirectory(reports);
-            var before = Directory.GetFiles(reports, name + "*");
-            print();
-            List<string> cells = null;
-            shell.WaitFor(() => (cells = Directory.GetFiles(reports, name + "*").Except(before).Select(Cells)
-                .FirstOrDefault(c => c != null && c.Any(t => t.Contains(value)))) != null, TimeSpan.FromSeconds(60));
-            Assert.True(cells != null, "no " + name + " report holding " + value + "; " + string.Join("; ", shell.UiErrors));
-            return cells;
-        }
-
-        private static List<string> Cells(string file)
-        {
-            try
-            {
-                using (var stream = File.OpenRead(file))
-                {
-                    var book = NPOI.SS.UserModel.WorkbookFactory.Create(stream);
-                    var formatter = new NPOI.SS.UserModel.DataFormatter(System.Globalization.CultureInfo.InvariantCulture);
-                    return Enumerable.Range(0, book.NumberOfSheets).SelectMany(i => book.GetSheetAt(i).Cast<NPOI.SS.UserModel.IRow>())
-                        .SelectMany(r => r.Cells).Select(c => formatter.FormatCellValue(c)).ToList();
-                }
-            }
-            catch (Exception e) when (e is IOException || e is InvalidOperationException || e is ArgumentException)
-            {
-                // not yet written in full
-                return null;
-            }
-        }
-
         [Fact]
         public void C11_plan_schedule_copied_to_next_year_opens_the_next_year_plan_with_its_positions()
         {
@@ -111,7 +75,7 @@ namespace Costs.Tests.Client
 
                 // the next year's plan printed from its editor: the print form lists the copied position
                 var editor = Open<Costs.Presentation.Forms.ПланГрафик.TenderPlan20EditView>(shell);
-                var made = Print(shell, () => shell.Post((Action)(() => All(editor).OfType<Button>().First(b => b.Text == "Печатная форма").PerformClick())),
+                var made = NmckAndSearchTests.Print(shell, () => All(editor).OfType<Button>().First(b => b.Text == "Печатная форма").PerformClick(),
                     "ПГ2020Отчет", "Поставка бумаги");
                 Assert.Contains(made, t => t.Contains("2031"));
                 Assert.Empty(shell.UiErrors);
@@ -135,7 +99,7 @@ namespace Costs.Tests.Client
                 var list = Open<PurchasePlan223DictionaryView>(shell);
                 SelectFirstRow(shell, list);
 
-                var made = Print(shell, () => Click(shell, list, "Печатная форма"), "ПЗ223Отчет", "Поставка бумаги");
+                var made = NmckAndSearchTests.Print(shell, () => Item(list, "Печатная форма").PerformClick(), "ПЗ223Отчет", "Поставка бумаги");
 
                 Assert.Contains(made, t => t.Replace(" ", "").Replace("\u00a0", "").Contains("150000"));
                 Assert.Contains("17.12.14.129", made);
