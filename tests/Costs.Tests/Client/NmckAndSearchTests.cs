@@ -108,7 +108,7 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => Raise(shell.MainForm, "OpenРасчетНМЦКПвхClicked"));
                 var register = ActiveScreen(shell);
                 Assert.IsType<РасчетНМЦКПвхDictionaryView>(register);
-                shell.Invoke(() => Raise(register, "AddClicked"));
+                shell.Invoke(shell.ToolbarButton(register, "Добавить"));
                 var editor = Assert.IsType<РасчетНмцкПвхEditView>(ActiveScreen(shell));
 
                 var row = new СтрокаРасчетаНМЦКПвх
@@ -138,7 +138,7 @@ namespace Costs.Tests.Client
                 // the registers the web calculators open ("Расчеты"), then "Добавить"
                 shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКАнализРынкаDictionary().RunAsDictionary(false));
                 var marketRegister = ActiveScreen(shell);
-                shell.Post((Action)(() => Raise(marketRegister, "AddClicked")));
+                shell.Post(shell.ToolbarButton(marketRegister, "Добавить"));
                 // the first editor shown brings up the calculation instructions once: the user closes them
                 Assert.True(shell.WaitFor(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Any(), TimeSpan.FromSeconds(30)));
                 shell.Invoke(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Single().Close());
@@ -169,7 +169,7 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => ClickOk(market));
 
                 shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКМедИзделияDictionary().RunAsDictionary(false));
-                shell.Invoke(() => Raise(ActiveScreen(shell), "AddClicked"));
+                shell.Invoke(shell.ToolbarButton(ActiveScreen(shell), "Добавить"));
                 var med = Assert.IsType<РасчетНМЦКМедИзделияEditView>(ActiveScreen(shell));
                 shell.Invoke(() =>
                 {
@@ -210,7 +210,7 @@ namespace Costs.Tests.Client
             {
                 shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКДляЛекарствDictionary().RunAsDictionary(false));
                 var register = ActiveScreen(shell);
-                shell.Post((Action)(() => Raise(register, "AddClicked")));
+                shell.Post(shell.ToolbarButton(register, "Добавить"));
                 Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView, TimeSpan.FromSeconds(30)));
                 var editor = (РасчетНМЦКДляЛекарствEditView)ActiveScreen(shell);
                 shell.Invoke(() =>

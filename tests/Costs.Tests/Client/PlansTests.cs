@@ -28,13 +28,6 @@ namespace Costs.Tests.Client
         private static T Open<T>(ClientShell shell) where T : Control =>
             shell.Invoke(() => Application.OpenForms.Cast<Form>().ToList().SelectMany(f => new[] { (Control)f }.Concat(All(f))).OfType<T>().FirstOrDefault());
 
-        private static ToolStripItem Item(Control view, string text) =>
-            All(view).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text && i.Visible);
-
-        /// <summary>Clicks without waiting for the handler, which may open a modal dialog.</summary>
-        private static void Click(ClientShell shell, Control view, string text) =>
-            shell.Post((Action)(() => Item(view, text).PerformClick()));
-
         private static void SelectFirstRow(ClientShell shell, Control view)
         {
             Assert.True(shell.WaitFor(() => All(view).OfType<DataGridView>().Any(g => g.Rows.Count > 0), TimeSpan.FromSeconds(30)));
@@ -67,7 +60,7 @@ namespace Costs.Tests.Client
                 var list = Open<TenderPlan20DictionaryView>(shell);
                 SelectFirstRow(shell, list);
 
-                Click(shell, list, "Копировать на следующий год");
+                shell.Post(shell.ToolbarButton(list, "Копировать на следующий год"));
 
                 Assert.True(shell.WaitFor(() => Open<Costs.Presentation.Forms.ПланГрафик.TenderPlan20EditView>(shell)?.Text.Contains("2031") == true, TimeSpan.FromSeconds(60)));
                 var next = service.GetAllDTOs().Single(d => d.Год == 2031);
@@ -99,7 +92,7 @@ namespace Costs.Tests.Client
                 var list = Open<PurchasePlan223DictionaryView>(shell);
                 SelectFirstRow(shell, list);
 
-                var made = NmckAndSearchTests.Print(shell, () => Item(list, "Печатная форма").PerformClick(), "ПЗ223Отчет", "Поставка бумаги");
+                var made = NmckAndSearchTests.Print(shell, shell.ToolbarButton(list, "Печатная форма"), "ПЗ223Отчет", "Поставка бумаги");
 
                 Assert.Contains(made, t => t.Replace(" ", "").Replace("\u00a0", "").Contains("150000"));
                 Assert.Contains("17.12.14.129", made);

@@ -74,7 +74,9 @@ namespace Costs.Tests.Client
                 var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
                 Directory.CreateDirectory(reports);
                 var before = Directory.GetFiles(reports, "*.xlsx");
-                shell.Invoke(() => Click(Field<DXGridView>(все.view, "pGridView"), "barButtonItemExport2xlsx"));
+                // the register of all purchases shown again, its grid exported as a user does it
+                shell.Invoke(() => shell.MainForm.DocumentManager.View.ActivateDocument(все.view));
+                shell.Invoke(shell.ToolbarButton(все.view, "Выгрузить в Excel", "Экспортировать в Excel для расчетов"));
 
                 Assert.Equal(new[] { обычная, запрос }, все.ids);
                 Assert.Equal(new[] { запрос }, запросыЦен.ids);
@@ -98,7 +100,7 @@ namespace Costs.Tests.Client
             {
                 var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
                 Assert.Equal(new[] { id }, все.ids);
-                shell.Invoke(() => Click(все.view, "buttonOpen"));
+                shell.Invoke(shell.ToolbarButton(все.view, "Открыть"));
                 Costs.Forms.Закупки.ЗакупкаEditView card = null;
                 Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)));
 

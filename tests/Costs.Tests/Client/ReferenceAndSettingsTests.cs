@@ -86,8 +86,7 @@ namespace Costs.Tests.Client
         private static Form AddFromList(ClientShell shell, string menu)
         {
             var doc = OpensTab(shell, Clicker(shell, menu));
-            var add = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Добавить"));
-            return Opens(shell, add.PerformClick);
+            return Opens(shell, shell.ToolbarButton(doc.Control, "Добавить"));
         }
 
         [Fact]
@@ -151,8 +150,7 @@ namespace Costs.Tests.Client
                 using (var shell = new ClientShell(server))
                 {
                     var doc = OpensTab(shell, Clicker(shell, "Поставщики"));
-                    var load = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Загрузить из файла"));
-                    var import = Opens(shell, load.PerformClick);
+                    var import = Opens(shell, shell.ToolbarButton(doc.Control, "Загрузить из файла"));
                     // the file the user picks in the open-file dialog
                     var fileChosen = (MulticastDelegate)import.GetType().GetField("FileChosen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(import);
                     shell.Invoke(() => fileChosen.DynamicInvoke(import, new global::Mirivex.UICommon.ObjectEventArgs<string>(file)));

@@ -60,7 +60,7 @@ namespace Mirivex.Controls
             buttonRefresh = Button("Обновить", (s, e) => RefreshClicked?.Invoke(this, EventArgs.Empty));
             buttonChoose.Visibility = BarItemVisibility.Never;
             foreach (var item in new[] { buttonChoose, buttonAdd, buttonAddCopy, buttonOpen, buttonDelete, buttonDeleteSeveral, buttonDependencies, buttonRefresh })
-                bar1.AddItem(item);
+                bar1.LinksPersistInfo.Add(new LinkPersistInfo(item));
 
             contextMenuStrip = new PopupMenu(barManager);
             foreach (var item in new[] { buttonOpen, buttonAddCopy, buttonDelete, buttonDependencies })
