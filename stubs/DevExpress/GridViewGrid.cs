@@ -527,7 +527,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (e.RowIndex < 0) return;
             if (e.Button == MouseButtons.Left && ClickCellButton(e)) return;
-            var hit = CalcHitInfo(dgv.PointToClient(Control.MousePosition));
+            var hit = CalcHitInfo(GridControl.PointToClient(Control.MousePosition));
             var c = ColumnOf(e.ColumnIndex);
             RowCellClick?.Invoke(this, new RowCellClickEventArgs(new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta), e.RowIndex, c));
             RaiseRowClick(new RowClickEventArgs(new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta), e.RowIndex) { HitInfoCore = hit });
@@ -559,7 +559,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnHeaderClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right) { ShowRowMenu(CalcHitInfo(dgv.PointToClient(Control.MousePosition)), e.Location); return; }
+            if (e.Button == MouseButtons.Right) { ShowRowMenu(CalcHitInfo(GridControl.PointToClient(Control.MousePosition)), e.Location); return; }
             if (e.Button != MouseButtons.Left) return;
             var c = ColumnOf(e.ColumnIndex);
             if (c == null || !OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
@@ -720,11 +720,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         // ---------- hit testing ----------
+        /// <summary>What lies under <paramref name="p"/>, a client point of the grid control (the find panel may sit above the rows).</summary>
         public GridHitInfo CalcHitInfo(Point p)
         {
             var hi = new GridHitInfo { HitPoint = p, View = this };
             if (dgv == null) return hi;
-            var t = dgv.HitTest(p.X, p.Y);
+            var t = dgv.HitTest(p.X - dgv.Left, p.Y - dgv.Top);
             switch (t.Type)
             {
                 case DataGridViewHitTestType.Cell:
