@@ -1163,7 +1163,8 @@ namespace DevExpress.XtraEditors
     public class CheckedListBoxControl : CheckedListBox
     {
         private object dataSource;
-        public CheckedListBoxControl() { CheckOnClick = true; Items2.ListChanged += (s, e) => Refill(); ItemCheck += (s, e) => { if (e.Index >= 0 && e.Index < itemsShown.Count) { itemsShown[e.Index].CheckState = e.NewValue; } }; }
+        // a bound list shows its data source's rows: its Items collection (cleared, or updated in a batch) leaves them and their ticks as they are
+        public CheckedListBoxControl() { CheckOnClick = true; Items2.ListChanged += (s, e) => { if (dataSource == null) Refill(); }; ItemCheck += (s, e) => { if (e.Index >= 0 && e.Index < itemsShown.Count) { itemsShown[e.Index].CheckState = e.NewValue; } }; }
         private readonly List<CheckedListBoxItem> itemsShown = new List<CheckedListBoxItem>();
         public new CheckedListBoxItemCollection Items => Items2;
         private CheckedListBoxItemCollection Items2 { get; } = new CheckedListBoxItemCollection();
@@ -1197,6 +1198,8 @@ namespace DevExpress.XtraEditors
         public void UnCheckAll() { for (int i = 0; i < base.Items.Count; i++) base.SetItemChecked(i, false); }
         public int ItemCount => itemsShown.Count;
         public IEnumerable<object> CheckedValues => itemsShown.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value);
+        /// <summary>The checked entries' values: the rows themselves for a list bound with no ValueMember (not the items that show them).</summary>
+        public new IList CheckedItems => CheckedValues.ToList();
     }
 
     public class ListBoxControl : ListBox
