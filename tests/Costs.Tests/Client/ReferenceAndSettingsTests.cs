@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Costs.Domain;
 using Costs.Presentation;
 using Costs.Tests.Server;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -185,22 +186,52 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C36_a_user_added_in_the_user_list_is_stored_on_the_server()
+        public void C36_a_user_added_in_the_user_list_with_two_customers_is_stored_and_one_customer_taken_away_again()
         {
             using (var shell = new ClientShell(server))
             {
+                // two customers to give the user (the server is shared by the collection: they go again at the end)
+                var заказчики = shell.ServiceFactory.GetЗаказчикService();
+                var a = заказчики.Get(заказчики.Add(new Заказчик("МБУ «Школа № 3»") { ИНН = "7701123451", КПП = "770101001" }, true).Id.Value);
+                var b = заказчики.Get(заказчики.Add(new Заказчик("МБУ «Школа № 4»") { ИНН = "7701543216", КПП = "770101001" }, true).Id.Value);
                 var editor = AddFromList(shell, "Пользователи");
                 Type(shell, Field<Control>(editor, "loginTextEdit"), "buyer1");
                 Type(shell, Field<Control>(editor, "passwordTextEdit"), "s3cret");
+                Click(shell, Field<DevExpress.XtraEditors.CheckedListBoxControl>(editor, "заказчикиCheckedListBox"), a.Наименование, b.Наименование);
                 SaveAndWaitClosed(shell, editor);
 
                 var users = shell.ServiceFactory.GetSecurityUserService();
                 var added = users.GetAll().Single(u => u.Login == "buyer1");
-                // the server is shared by the collection: the user goes again (a user list turns on sign-in rules)
+                Assert.Equal(new[] { a.Id, b.Id }, added.Заказчики.Select(z => z.Id).OrderBy(x => x));
+                // opened again (the new row is focused): its login and both customers shown, one customer taken away
+                var doc = shell.Invoke(() => shell.MainForm.DocumentManager.View.Documents.Last());
+                var open = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Открыть"));
+                editor = Opens(shell, open.PerformClick);
+                var list = Field<DevExpress.XtraEditors.CheckedListBoxControl>(editor, "заказчикиCheckedListBox");
+                Assert.Equal("buyer1", shell.Invoke(() => Field<Control>(editor, "loginTextEdit").Text));
+                Assert.Equal(new[] { a.Наименование, b.Наименование }, shell.Invoke(() =>
+                    Enumerable.Range(0, list.ItemCount).Where(list.GetItemChecked).Select(list.GetItemText).OrderBy(x => x).ToList()));
+                Click(shell, list, a.Наименование);
+                SaveAndWaitClosed(shell, editor);
+
+                Assert.Equal(new[] { b.Id }, users.Get(added.Id).Заказчики.Select(z => z.Id));
+                // a user list turns on sign-in rules: the user goes again, and its customers after it
                 users.Delete(added.Id);
+                заказчики.Delete(a.Id);
+                заказчики.Delete(b.Id);
                 Assert.Empty(shell.UiErrors);
             }
         }
+
+        /// <summary>Clicks the named items of a checked list (a click toggles the tick).</summary>
+        private static void Click(ClientShell shell, DevExpress.XtraEditors.CheckedListBoxControl list, params string[] items) => shell.Invoke(() =>
+        {
+            foreach (var item in items)
+            {
+                var i = Enumerable.Range(0, list.ItemCount).Single(x => list.GetItemText(x) == item);
+                list.SetItemChecked(i, !list.GetItemChecked(i));
+            }
+        });
 
         [Fact]
         public void C37_a_feature_chosen_in_the_features_dialog_is_kept_on_the_server_and_the_user_told_to_reopen_forms()

@@ -53,14 +53,15 @@ namespace Mirivex.Controls.ControlWrappers
 
         /// <summary>
         /// Checks the first item whose value equals obj and returns false when none matches, so
-        /// duplicates beyond the first stay unchecked.
+        /// duplicates beyond the first stay unchecked. Stored entities match by type and Id: the
+        /// listed ones and obj come from separate fetches.
         /// </summary>
         public bool Check(T obj)
         {
             var n = _control.ItemCount;
             for (var i = 0; i < n; ++i)
             {
-                if (Equals(_control.GetItemValue(i), obj))
+                if (Mirivex.Domain.EntityComparer<object>.Default.Equals(_control.GetItemValue(i), obj))
                 {
                     _control.SetItemChecked(i, true);
                     return true;
