@@ -424,6 +424,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             var c = ColumnOf(e.ColumnIndex);
+            // the editor opens on the focused cell: a cell made current while the grid was muted (a row added or refocused) left no focused column
+            if (c != null && c != focusedColumn) { var prev = focusedColumn; focusedColumn = c; RaiseFocusedColumnChanged(prev, c); }
             var edit = c == null ? null : RaiseCustomRowCellEdit(e.RowIndex, c, c.ColumnEdit);
             if (!RaiseShowingEditor() || (edit != null && edit.ReadOnly)) { e.Cancel = true; return; }
             PrepareActiveEditor(e.RowIndex, c, edit);

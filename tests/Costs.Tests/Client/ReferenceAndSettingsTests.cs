@@ -100,10 +100,34 @@ namespace Costs.Tests.Client
                 Type(shell, After(editor, "Наименование"), "Школа № 7");
                 Type(shell, After(editor, "ИНН"), "7707083893");
                 Type(shell, After(editor, "КПП"), "773601001");
+                // the SGOZ page: a row added per year, its cells typed in
+                var page = Field<TabPage>(editor, "сгозTabPage");
+                shell.Invoke(() => ((TabControl)page.Parent).SelectedTab = page);
+                var сгоз = Field<Control>(editor, "объемЗакупокПоГодамdxGridView");
+                var add = shell.Invoke(() => MainShellTests.MenuItems(сгоз).OfType<ToolStripSplitButton>().First(i => i.Text == "Добавить"));
+                var grid = shell.Invoke(() => All(сгоз).OfType<DataGridView>().Single());
+                foreach (var (год, объем) in new[] { ("2026", "5000000"), ("2027", "6000000") })
+                {
+                    var rows = shell.Invoke(() => grid.Rows.Count);
+                    shell.Invoke(() => add.PerformButtonClick());
+                    Assert.True(shell.WaitFor(() => grid.Rows.Count == rows + 1, Wait));
+                    shell.Invoke(() =>
+                    {
+                        var row = grid.Rows[rows];
+                        foreach (var (column, text) in new[] { ("Год", год), ("СГОЗ", объем) })
+                        {
+                            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.HeaderText == column);
+                            grid.BeginEdit(true);
+                            grid.EditingControl.Text = text;
+                            grid.EndEdit();
+                        }
+                    });
+                }
                 SaveAndWaitClosed(shell, editor);
 
                 var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "7707083893");
                 Assert.Equal("Школа № 7", stored.Наименование);
+                Assert.Equal(new[] { (2026, 5000000m), (2027, 6000000m) }, stored.ОбъемыЗакупокНаГод.Select(x => (x.Год, x.Объем)).OrderBy(x => x));
                 // the own-organization card: the first customer's editor
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));
                 Assert.StartsWith("Заказчик", shell.Invoke(() => card.Text));
