@@ -139,7 +139,7 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C34_a_supplier_added_in_the_supplier_list_is_stored_on_the_server()
+        public void C34_a_supplier_added_in_the_supplier_list_and_edited_again_is_stored_on_the_server()
         {
             using (var shell = new ClientShell(server))
             {
@@ -150,7 +150,33 @@ namespace Costs.Tests.Client
                 Type(shell, Field<Control>(main, "кппTextBox"), "773601001");
                 SaveAndWaitClosed(shell, editor);
 
-                Assert.Contains(shell.ServiceFactory.GetПоставщикService().GetAll(), p => p.ИНН == "7736207543");
+                var added = shell.ServiceFactory.GetПоставщикService().GetAll().Single(p => p.ИНН == "7736207543");
+                // the new row is focused in the list: opened again, its name, INN and OKTMO changed (12 digits: the
+                // server refuses the edit with a warning, the user is asked and goes on)
+                var doc = shell.Invoke(() => shell.MainForm.DocumentManager.View.Documents.Last());
+                var open = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Открыть"));
+                editor = Opens(shell, open.PerformClick);
+                main = Field<Control>(editor, "поставщикОсновныеСвойства1");
+                Assert.Equal("ООО Ромашка", shell.Invoke(() => Field<Control>(main, "наименованиеTextBox").Text));
+                Type(shell, Field<Control>(main, "наименованиеTextBox"), "ООО Василёк");
+                Type(shell, Field<Control>(main, "иннTextBox"), "7736207550");
+                Type(shell, Field<Control>(main, "октмоTextBox"), "450000000001");
+                var save = shell.Invoke(() => (Button)All(editor).First(c => c is Button && c.Text == "Сохранить"));
+                shell.Post((Action)save.PerformClick);
+                var asked = 0;
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Text == "Предупреждения").ToList())
+                    {
+                        q.DialogResult = DialogResult.OK;
+                        asked++;
+                    }
+                    return !editor.Visible;
+                }, Wait), Messages(shell));
+                Assert.Equal(1, asked);
+
+                var changed = shell.ServiceFactory.GetПоставщикService().Get(added.Id);
+                Assert.Equal(("ООО Василёк", "7736207550", "450000000001"), (changed.Наименование, changed.ИНН, changed.ОКТМО));
                 Assert.Empty(shell.UiErrors);
             }
         }

@@ -74,8 +74,9 @@ namespace Costs.ClientApi.ServerInteraction.Services
         throw response.CreateException();
 
       var validationResult = response.GetContent<ValidationResult>();
-      // A null validation result counts as success and returns the entity's current Id.
-      return validationResult != null && validationResult.HasErrors()
+      // A null validation result counts as success and returns the entity's current Id. Warnings
+      // not ignored are a refusal too: the server saved nothing and returned them to be asked about.
+      return validationResult != null && validationResult.HasErrorsOrWarnings()
         ? EntityActionResult.Fail(validationResult)
         : EntityActionResult.Success(entity.Id);
     }
