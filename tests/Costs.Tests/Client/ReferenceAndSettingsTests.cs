@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Costs.Domain;
 using Costs.Presentation;
 using Costs.Tests.Server;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -98,10 +99,34 @@ namespace Costs.Tests.Client
                 Type(shell, After(editor, "Наименование"), "Школа № 7");
                 Type(shell, After(editor, "ИНН"), "7707083893");
                 Type(shell, After(editor, "КПП"), "773601001");
+                // the SGOZ page: a row added per year, its cells typed in
+                var page = Field<TabPage>(editor, "сгозTabPage");
+                shell.Invoke(() => ((TabControl)page.Parent).SelectedTab = page);
+                var сгоз = Field<Control>(editor, "объемЗакупокПоГодамdxGridView");
+                var add = shell.Invoke(() => MainShellTests.MenuItems(сгоз).OfType<ToolStripSplitButton>().First(i => i.Text == "Добавить"));
+                var grid = shell.Invoke(() => All(сгоз).OfType<DataGridView>().Single());
+                foreach (var (год, объем) in new[] { ("2026", "5000000"), ("2027", "6000000") })
+                {
+                    var rows = shell.Invoke(() => grid.Rows.Count);
+                    shell.Invoke(() => add.PerformButtonClick());
+                    Assert.True(shell.WaitFor(() => grid.Rows.Count == rows + 1, Wait));
+                    shell.Invoke(() =>
+                    {
+                        var row = grid.Rows[rows];
+                        foreach (var (column, text) in new[] { ("Год", год), ("СГОЗ", объем) })
+                        {
+                            grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.HeaderText == column);
+                            grid.BeginEdit(true);
+                            grid.EditingControl.Text = text;
+                            grid.EndEdit();
+                        }
+                    });
+                }
                 SaveAndWaitClosed(shell, editor);
 
                 var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "7707083893");
                 Assert.Equal("Школа № 7", stored.Наименование);
+                Assert.Equal(new[] { (2026, 5000000m), (2027, 6000000m) }, stored.ОбъемыЗакупокНаГод.Select(x => (x.Год, x.Объем)).OrderBy(x => x));
                 // the own-organization card: the first customer's editor
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));
                 Assert.StartsWith("Заказчик", shell.Invoke(() => card.Text));
@@ -113,7 +138,7 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C34_a_supplier_added_in_the_supplier_list_is_stored_on_the_server()
+        public void C34_a_supplier_added_in_the_supplier_list_and_edited_again_is_stored_on_the_server()
         {
             using (var shell = new ClientShell(server))
             {
@@ -124,7 +149,33 @@ namespace Costs.Tests.Client
                 Type(shell, Field<Control>(main, "кппTextBox"), "773601001");
                 SaveAndWaitClosed(shell, editor);
 
-                Assert.Contains(shell.ServiceFactory.GetПоставщикService().GetAll(), p => p.ИНН == "7736207543");
+                var added = shell.ServiceFactory.GetПоставщикService().GetAll().Single(p => p.ИНН == "7736207543");
+                // the new row is focused in the list: opened again, its name, INN and OKTMO changed (12 digits: the
+                // server refuses the edit with a warning, the user is asked and goes on)
+                var doc = shell.Invoke(() => shell.MainForm.DocumentManager.View.Documents.Last());
+                var open = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Открыть"));
+                editor = Opens(shell, open.PerformClick);
+                main = Field<Control>(editor, "поставщикОсновныеСвойства1");
+                Assert.Equal("ООО Ромашка", shell.Invoke(() => Field<Control>(main, "наименованиеTextBox").Text));
+                Type(shell, Field<Control>(main, "наименованиеTextBox"), "ООО Василёк");
+                Type(shell, Field<Control>(main, "иннTextBox"), "7736207550");
+                Type(shell, Field<Control>(main, "октмоTextBox"), "450000000001");
+                var save = shell.Invoke(() => (Button)All(editor).First(c => c is Button && c.Text == "Сохранить"));
+                shell.Post((Action)save.PerformClick);
+                var asked = 0;
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Text == "Предупреждения").ToList())
+                    {
+                        q.DialogResult = DialogResult.OK;
+                        asked++;
+                    }
+                    return !editor.Visible;
+                }, Wait), Messages(shell));
+                Assert.Equal(1, asked);
+
+                var changed = shell.ServiceFactory.GetПоставщикService().Get(added.Id);
+                Assert.Equal(("ООО Василёк", "7736207550", "450000000001"), (changed.Наименование, changed.ИНН, changed.ОКТМО));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -183,22 +234,52 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C36_a_user_added_in_the_user_list_is_stored_on_the_server()
+        public void C36_a_user_added_in_the_user_list_with_two_customers_is_stored_and_one_customer_taken_away_again()
         {
             using (var shell = new ClientShell(server))
             {
+                // two customers to give the user (the server is shared by the collection: they go again at the end)
+                var заказчики = shell.ServiceFactory.GetЗаказчикService();
+                var a = заказчики.Get(заказчики.Add(new Заказчик("МБУ «Школа № 3»") { ИНН = "7701123451", КПП = "770101001" }, true).Id.Value);
+                var b = заказчики.Get(заказчики.Add(new Заказчик("МБУ «Школа № 4»") { ИНН = "7701543216", КПП = "770101001" }, true).Id.Value);
                 var editor = AddFromList(shell, "Пользователи");
                 Type(shell, Field<Control>(editor, "loginTextEdit"), "buyer1");
                 Type(shell, Field<Control>(editor, "passwordTextEdit"), "s3cret");
+                Click(shell, Field<DevExpress.XtraEditors.CheckedListBoxControl>(editor, "заказчикиCheckedListBox"), a.Наименование, b.Наименование);
                 SaveAndWaitClosed(shell, editor);
 
                 var users = shell.ServiceFactory.GetSecurityUserService();
                 var added = users.GetAll().Single(u => u.Login == "buyer1");
-                // the server is shared by the collection: the user goes again (a user list turns on sign-in rules)
+                Assert.Equal(new[] { a.Id, b.Id }, added.Заказчики.Select(z => z.Id).OrderBy(x => x));
+                // opened again (the new row is focused): its login and both customers shown, one customer taken away
+                var doc = shell.Invoke(() => shell.MainForm.DocumentManager.View.Documents.Last());
+                var open = shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Открыть"));
+                editor = Opens(shell, open.PerformClick);
+                var list = Field<DevExpress.XtraEditors.CheckedListBoxControl>(editor, "заказчикиCheckedListBox");
+                Assert.Equal("buyer1", shell.Invoke(() => Field<Control>(editor, "loginTextEdit").Text));
+                Assert.Equal(new[] { a.Наименование, b.Наименование }, shell.Invoke(() =>
+                    Enumerable.Range(0, list.ItemCount).Where(list.GetItemChecked).Select(list.GetItemText).OrderBy(x => x).ToList()));
+                Click(shell, list, a.Наименование);
+                SaveAndWaitClosed(shell, editor);
+
+                Assert.Equal(new[] { b.Id }, users.Get(added.Id).Заказчики.Select(z => z.Id));
+                // a user list turns on sign-in rules: the user goes again, and its customers after it
                 users.Delete(added.Id);
+                заказчики.Delete(a.Id);
+                заказчики.Delete(b.Id);
                 Assert.Empty(shell.UiErrors);
             }
         }
+
+        /// <summary>Clicks the named items of a checked list (a click toggles the tick).</summary>
+        private static void Click(ClientShell shell, DevExpress.XtraEditors.CheckedListBoxControl list, params string[] items) => shell.Invoke(() =>
+        {
+            foreach (var item in items)
+            {
+                var i = Enumerable.Range(0, list.ItemCount).Single(x => list.GetItemText(x) == item);
+                list.SetItemChecked(i, !list.GetItemChecked(i));
+            }
+        });
 
         [Fact]
         public void C37_a_feature_chosen_in_the_features_dialog_is_kept_on_the_server_and_the_user_told_to_reopen_forms()
