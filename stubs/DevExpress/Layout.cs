@@ -1,6 +1,6 @@
 // Stands in for DevExpress WinForms (DevExpress.XtraLayout: LayoutControl, groups and items): keeps the designer's
-// item/control positions, adds item captions, stretches with the control, hides hidden items, switches tabbed
-// groups; written from the callers in this tree.
+// item/control positions, adds item captions, stretches with the control, narrows and shrinks to a smaller control and
+// scrolls what still does not fit, hides hidden items, switches tabbed groups; written from the callers in this tree.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -317,7 +317,9 @@ namespace DevExpress.XtraLayout
         private LayoutControlGroup root;
         private readonly Dictionary<Control, Rectangle> designRects = new Dictionary<Control, Rectangle>();
         private Size designSize;
-        private bool captured, arranging, initializing;
+        private bool captured, arranging, initializing, scrolling;
+        private SizeF scale = new SizeF(1, 1);
+        private Size? initSize;
 
         public LayoutControl() { DoubleBuffered = true; }
         public LayoutControl(bool createDefaultRoot) : this() { if (createDefaultRoot) Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; }
@@ -350,7 +352,7 @@ namespace DevExpress.XtraLayout
         internal void RaiseGroupExpandChanged(LayoutGroup g) => GroupExpandChanged?.Invoke(this, new Utils.LayoutGroupEventArgs(g));
 
         public void BeginInit() { initializing = true; }
-        public void EndInit() { initializing = false; RequestArrange(); }
+        public void EndInit() { initializing = false; if (!captured && initSize == null) initSize = ClientSize; RequestArrange(); }
         public void BeginUpdate() { initializing = true; }
         public void EndUpdate() { initializing = false; RequestArrange(); }
         public void BestFit() => RequestArrange();
@@ -384,10 +386,31 @@ namespace DevExpress.XtraLayout
         {
             if (captured) return;
             captured = true;
-            designSize = root != null && root.Size.Width > 0 ? root.Size : ClientSize;
+            designSize = root != null && root.Size.Width > 0 ? Scaled(new Rectangle(Point.Empty, root.Size)).Size : ClientSize;
+            var placed = new List<LayoutControlItem>();
+            // a control the designer anchored to the right or bottom moved or grew when the form first sized the layout
+            // control; it goes back to where the designer put it
+            var initial = initSize.HasValue ? Scaled(new Rectangle(Point.Empty, initSize.Value)).Size : designSize;
+            int dw = ClientSize.Width - initial.Width, dh = ClientSize.Height - initial.Height;
             foreach (var item in Root.Descendants().OfType<LayoutControlItem>())
-                if (item.Control != null && item.Control.Width > 0 && (item.Control.Location != Point.Empty || item.Size.IsEmpty)) designRects[item.Control] = item.Control.Bounds;
+                if (item.Control != null && item.Control.Width > 0 && (item.Control.Location != Point.Empty || item.Size.IsEmpty))
+                {
+                    var r = item.Control.Bounds;
+                    var a = item.Control.Anchor;
+                    if ((a & AnchorStyles.Right) != 0) { if ((a & AnchorStyles.Left) != 0) r.Width -= dw; else r.X -= dw; }
+                    if ((a & AnchorStyles.Bottom) != 0) { if ((a & AnchorStyles.Top) != 0) r.Height -= dh; else r.Y -= dh; }
+                    designRects[item.Control] = r;
+                    placed.Add(item);
+                }
+            // a designer that saved the layout scrolled left its controls shifted up (or left) past the origin: they go
+            // back by the shift between the items' own bounds and their controls
+            bool up = placed.Any(i => designRects[i.Control].Top < 0), left = placed.Any(i => designRects[i.Control].Left < 0);
+            if (!up && !left) return;
+            int dx = left ? Median(placed.Select(i => ComputeRect(i).X - designRects[i.Control].X)) : 0;
+            int dy = up ? Median(placed.Select(i => ComputeRect(i).Y - designRects[i.Control].Y)) : 0;
+            foreach (var i in placed) { var r = designRects[i.Control]; r.Offset(dx, dy); designRects[i.Control] = r; }
         }
+        private static int Median(IEnumerable<int> values) { var v = values.OrderBy(x => x).ToList(); return v[v.Count / 2]; }
 
         /// <summary>Positions controls and captions for the current size and visibility.</summary>
         private void Arrange()
@@ -402,7 +425,10 @@ namespace DevExpress.XtraLayout
                 foreach (var item in items)
                     if (!designRects.ContainsKey(item.Control)) designRects[item.Control] = ComputeRect(item);
                 var W = ClientSize.Width; var H = ClientSize.Height;
-                double sx = designSize.Width > 0 && W > designSize.Width && !AutoScroll ? (double)W / designSize.Width : 1.0;
+                // Mono keeps the scroll bars inside the client area: the items go beside them
+                if (scrolling && VScroll) W -= SystemInformation.VerticalScrollBarWidth;
+                if (scrolling && HScroll) H -= SystemInformation.HorizontalScrollBarHeight;
+                double sx = designSize.Width > 0 && W > designSize.Width && (!AutoScroll || scrolling) ? (double)W / designSize.Width : 1.0;
                 // Rows held only by hidden items close up, as the layout does when items are hidden.
                 var shown = items.Where(i => i.Visible).Select(i => Band(i)).ToList();
                 var gaps = Merge(items.Where(i => !i.Visible && !UnderTabPage(i)).Select(i => Band(i))
@@ -411,8 +437,16 @@ namespace DevExpress.XtraLayout
                 var stretch = items.Where(i => i.Visible && designRects[i.Control].Height > 60 && !IsSingleLine(i.Control))
                     .Select(i => { var r = designRects[i.Control]; var t = collapse(r.Top); return new Rectangle(r.X, t, r.Width, Math.Max(0, collapse(r.Bottom) - t)); }).ToList();
                 int designH = collapse(designSize.Height);
-                int extraY = designSize.Height > 0 && H > designH ? H - designH : 0;
+                // the designer's margins past the last items, at most 20 px (empty space there gives way first)
+                int marginR = items.Count == 0 ? 0 : Math.Min(20, Math.Max(0, designSize.Width - items.Max(i => designRects[i.Control].Right)));
+                int bottom = items.Count == 0 ? 0 : items.Max(i => designRects[i.Control].Bottom);
+                int marginB = Math.Min(20, Math.Max(0, designSize.Height - bottom));
+                // a lower area takes the height from the stretching items, down to 60 px each; what still does not fit scrolls
+                int extraY = designSize.Height <= 0 ? 0 : H >= designH ? H - designH
+                    : Math.Max(Math.Min(0, H - collapse(bottom) - marginB), -Spans(stretch).Sum(t => Math.Max(0, t.Item2 - t.Item1 - 60)));
+                var o = AutoScrollPosition;
                 Func<int, int> mapY = y0 => { var y = collapse(y0); return y + (extraY == 0 ? 0 : (int)(extraY * StretchBelow(stretch, y))); };
+                int contentW = 0, contentH = 0;
                 foreach (var item in items)
                 {
                     var c = item.Control;
@@ -420,7 +454,11 @@ namespace DevExpress.XtraLayout
                     var d = designRects[c];
                     int x1 = (int)(d.Left * sx), x2 = (int)(d.Right * sx);
                     if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width <= d.Width) x2 = x1 + d.Width;
+                    // a narrower area narrows the item that crosses its right edge, keeping the designer's right margin
+                    if (x1 < W && x2 > W - marginR) x2 = Math.Max(x1 + Math.Max((int)(item.MinSize.Width * scale.Width) - item.Padding.Width, Math.Min(d.Width, 60)), W - marginR);
                     int y1 = mapY(d.Top), y2 = IsSingleLine(c) ? y1 + d.Height : mapY(d.Bottom);
+                    if (item.Visible) { contentW = Math.Max(contentW, x2 + marginR); contentH = Math.Max(contentH, y2 + marginB); }
+                    x1 += o.X; x2 += o.X; y1 += o.Y; y2 += o.Y;
                     var hidden = !item.Visible;
                     if (item.LastHidden != hidden)
                     {
@@ -430,8 +468,12 @@ namespace DevExpress.XtraLayout
                     if (c.Parent == this) c.Bounds = new Rectangle(x1, y1, Math.Max(1, x2 - x1), Math.Max(1, y2 - y1));
                     PlaceCaption(item, c.Bounds, hidden);
                 }
-                foreach (var label in Root.Descendants().OfType<SimpleLabelItem>()) PlaceLabelItem(label, sx, mapY);
-                foreach (var tabbed in Root.Descendants().OfType<TabbedGroup>()) PlaceTabs(tabbed);
+                foreach (var label in Root.Descendants().OfType<SimpleLabelItem>()) PlaceLabelItem(label, sx, y => mapY(y) + o.Y, o.X);
+                foreach (var tabbed in Root.Descendants().OfType<TabbedGroup>()) PlaceTabs(tabbed, o);
+                // what lies past the area scrolls, as the layout control does
+                var need = new Size(contentW > W ? contentW : 0, contentH > H ? contentH : 0);
+                if (need != Size.Empty && (scrolling || !AutoScroll)) { scrolling = true; AutoScrollMinSize = need; }
+                else if (scrolling && need == Size.Empty) { scrolling = false; AutoScrollMinSize = Size.Empty; AutoScroll = false; }
                 LayoutUpdate?.Invoke(this, EventArgs.Empty);
             }
             finally { ResumeLayout(false); arranging = false; Invalidate(); }
@@ -462,9 +504,9 @@ namespace DevExpress.XtraLayout
             if (cur != null) yield return cur;
         }
         private static bool IsSingleLine(Control c) => (c is BaseEdit && !(c is MemoEdit) && !(c is XtraEditors.PictureEdit)) || c is Button || c is CheckBox || (c is Label && c.Height < 40);
-        private static double StretchBelow(List<Rectangle> stretch, int y)
+        /// <summary>The vertical spans the stretching items take, overlapping ones merged.</summary>
+        private static List<Tuple<int, int>> Spans(List<Rectangle> stretch)
         {
-            if (stretch.Count == 0) return 0;
             var intervals = stretch.Select(r => Tuple.Create(r.Top, r.Bottom)).OrderBy(t => t.Item1).ToList();
             var merged = new List<Tuple<int, int>>();
             foreach (var t in intervals)
@@ -472,6 +514,12 @@ namespace DevExpress.XtraLayout
                 if (merged.Count > 0 && t.Item1 <= merged[merged.Count - 1].Item2) merged[merged.Count - 1] = Tuple.Create(merged[merged.Count - 1].Item1, Math.Max(merged[merged.Count - 1].Item2, t.Item2));
                 else merged.Add(t);
             }
+            return merged;
+        }
+        private static double StretchBelow(List<Rectangle> stretch, int y)
+        {
+            if (stretch.Count == 0) return 0;
+            var merged = Spans(stretch);
             double total = merged.Sum(t => t.Item2 - t.Item1), above = merged.Sum(t => Math.Max(0, Math.Min(y, t.Item2) - t.Item1));
             return total <= 0 ? 0 : above / total;
         }
@@ -488,7 +536,11 @@ namespace DevExpress.XtraLayout
             var borders = g.GroupBordersVisible;
             return new Point(parent.X + g.Location.X + (borders ? g.Padding.Left + 2 : 0), parent.Y + g.Location.Y + (borders ? g.Padding.Top + (g.TextVisible ? 20 : 2) : 0));
         }
-        private Rectangle ItemRect(BaseLayoutItem item) { var o = GroupOrigin(item.ParentGroup); return new Rectangle(o.X + item.Location.X, o.Y + item.Location.Y, item.Size.Width, item.Size.Height); }
+        /// <summary>An item's bounds in the control, scaled as the form scaled the controls.</summary>
+        private Rectangle ItemRect(BaseLayoutItem item) { var o = GroupOrigin(item.ParentGroup); return Scaled(new Rectangle(o.X + item.Location.X, o.Y + item.Location.Y, item.Size.Width, item.Size.Height)); }
+        private Rectangle Scaled(Rectangle r) => Rectangle.FromLTRB((int)Math.Round(r.Left * scale.Width), (int)Math.Round(r.Top * scale.Height), (int)Math.Round(r.Right * scale.Width), (int)Math.Round(r.Bottom * scale.Height));
+        /// <summary>The form's font scaling moves and sizes the controls, not the items: the items follow by the same factor.</summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { scale = new SizeF(scale.Width * factor.Width, scale.Height * factor.Height); base.ScaleControl(factor, specified); }
         private Rectangle ComputeRect(LayoutControlItem item)
         {
             var r = ItemRect(item);
@@ -540,17 +592,17 @@ namespace DevExpress.XtraLayout
             l.Visible = true;
         }
 
-        private void PlaceLabelItem(SimpleLabelItem item, double sx, Func<int, int> mapY)
+        private void PlaceLabelItem(SimpleLabelItem item, double sx, Func<int, int> mapY, int dx)
         {
             if (item.CaptionLabel == null) { item.CaptionLabel = new Label { AutoSize = false, BackColor = Color.Transparent }; Controls.Add(item.CaptionLabel); }
             var r = ItemRect(item);
             item.CaptionLabel.Text = DxHtml.Strip(item.Text);
             item.CaptionLabel.Font = CaptionFont(item);
-            item.CaptionLabel.Bounds = new Rectangle((int)(r.X * sx) + item.Padding.Left, mapY(r.Y) + item.Padding.Top, Math.Max(1, (int)(r.Width * sx) - item.Padding.Width), Math.Max(1, r.Height - item.Padding.Height));
+            item.CaptionLabel.Bounds = new Rectangle((int)(r.X * sx) + item.Padding.Left + dx, mapY(r.Y) + item.Padding.Top, Math.Max(1, (int)(r.Width * sx) - item.Padding.Width), Math.Max(1, r.Height - item.Padding.Height));
             item.CaptionLabel.Visible = item.Visible && item.TextVisible;
         }
 
-        private void PlaceTabs(TabbedGroup tabbed)
+        private void PlaceTabs(TabbedGroup tabbed, Point o)
         {
             if (tabbed.HeaderControl == null)
             {
@@ -569,7 +621,7 @@ namespace DevExpress.XtraLayout
             if (h.SelectedIndex != tabbed.SelectedTabPageIndex && tabbed.SelectedTabPageIndex >= 0) h.SelectedIndex = tabbed.SelectedTabPageIndex;
             var r = ItemRect(tabbed);
             var sx = designSize.Width > 0 && ClientSize.Width > designSize.Width ? (double)ClientSize.Width / designSize.Width : 1.0;
-            h.Bounds = new Rectangle((int)(r.X * sx), r.Y, Math.Max(10, (int)(r.Width * sx)), Math.Max(24, r.Height));
+            h.Bounds = new Rectangle((int)(r.X * sx) + o.X, r.Y + o.Y, Math.Max(10, (int)(r.Width * sx)), Math.Max(24, r.Height));
             h.Visible = tabbed.Visible && tabbed.ShowTabHeader != DefaultBoolean.False;
             h.SendToBack();
         }
