@@ -169,6 +169,20 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowDisplayRibbon { get; set; } = true;
         public bool AllowRibbonFormArea { get; set; }
         public DefaultBoolean RibbonVisibility { get; set; }
+        /// <summary>
+        /// A form opened maximized takes the screen's working area first: where nothing maximizes it (no window manager)
+        /// it keeps that size instead of its designer size, which Mono scales up past the screen.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (WindowState == FormWindowState.Maximized)
+            {
+                WindowState = FormWindowState.Normal;
+                Bounds = Screen.FromControl(this).WorkingArea;
+                WindowState = FormWindowState.Maximized;
+            }
+            base.OnLoad(e);
+        }
     }
     public class GalleryItem { public GalleryItem() { } public GalleryItem(Image image, string caption, string description) { Image = image; Caption = caption; Description = description; } public Image Image { get; set; } public string Caption { get; set; } public string Description { get; set; } public object Tag { get; set; } public bool Checked { get; set; } public string Hint { get; set; } public GalleryItemImageOptions ImageOptions { get; } = new GalleryItemImageOptions(); public event EventHandler<Gallery.GalleryItemClickEventArgs> ItemClick; }
     public class GalleryItemImageOptions { public Image Image { get; set; } }
@@ -187,13 +201,13 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    /// <summary>The application menu: hidden until the ribbon's application button opens it; its tab items stand in a
-    /// column on the left and show the chosen tab's content control.</summary>
+    /// <summary>The application menu: hidden until the ribbon's application button opens it; it fills the form below the
+    /// ribbon, its tab items stand in a column on the left and the chosen tab's content control fills the rest.</summary>
     public class BackstageViewControl : Control, ISupportInitialize
     {
         private readonly FlowLayoutPanel menu = new FlowLayoutPanel { Dock = DockStyle.Left, Width = 168, FlowDirection = FlowDirection.TopDown, WrapContents = false };
         private object selectedTab;
-        public BackstageViewControl() { Visible = false; Controls.Add(menu); }
+        public BackstageViewControl() { Visible = false; Dock = DockStyle.Fill; Controls.Add(menu); }
         public List<object> Items { get; } = new List<object>(); public RibbonControl Ribbon { get; set; } public object Controller { get; set; } public object OwnerControl { get; set; }
         public object SelectedTab { get => selectedTab; set { selectedTab = value; ShowSelected(); SelectedTabChanged?.Invoke(this, EventArgs.Empty); } }
         public int SelectedTabIndex { get => TabItems.IndexOf(selectedTab as BackstageViewTabItem); set { if (value >= 0 && value < TabItems.Count) SelectedTab = TabItems[value]; } }
@@ -217,6 +231,13 @@ namespace DevExpress.XtraBars.Ribbon
         private void ShowSelected()
         {
             foreach (var t in TabItems) { t.Selected = t == selectedTab; if (t.ContentControl != null) t.ContentControl.Visible = t.Selected; }
+            PerformLayout();
+        }
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            foreach (var c in TabItems.Select(t => t.ContentControl).Where(c => c != null && c.Parent == this))
+                c.Bounds = new Rectangle(menu.Right, 0, Math.Max(0, ClientSize.Width - menu.Right), ClientSize.Height);
         }
     }
     public class BackstageViewItemBase : Component { public string Caption { get; set; } public string Name { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public Image Glyph { get; set; } public object Tag { get; set; } public BackstageViewItemImageOptions ImageOptions { get; } = new BackstageViewItemImageOptions(); }
@@ -276,12 +297,110 @@ namespace DevExpress.XtraBars.Docking
     }
     public class CustomHeaderButtonCollection : List<CustomHeaderButton> { public void AddRange(CustomHeaderButton[] b) => base.AddRange(b); public void AddRange(Docking2010.IButton[] b) => base.AddRange(b.OfType<CustomHeaderButton>()); }
     public class ControlContainer : Panel { }
-    public class AutoHideContainer : Panel { public DockStyle Position { get; set; } }
+    /// <summary>
+    /// The strip at a form's side that holds auto-hidden dock panels: a tab per panel; a tab's click slides its panel out
+    /// over the form beside the strip, and a second click, a click elsewhere in the form or the panel's Hide slides it back.
+    /// </summary>
+    public class AutoHideContainer : Panel, IMessageFilter
+    {
+        private DockPanel shown;
+        public DockStyle Position { get; set; }
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (!(e.Control is DockPanel p) || p.AutoHideHost == this) return;
+            p.AutoHideHost = this;
+            p.Visible = false;
+            var tab = new AutoHideTab(p);
+            tab.Click += (s, a) => { if (shown == p) SlideIn(); else SlideOut(p); };
+            p.TextChanged += (s, a) => PlaceTabs();
+            Controls.Add(tab);
+            PlaceTabs();
+        }
+        private void PlaceTabs()
+        {
+            var y = 2;
+            foreach (var tab in Controls.OfType<AutoHideTab>())
+            {
+                var length = TextRenderer.MeasureText(tab.Panel.Text, tab.Font).Width + 16;
+                tab.Bounds = new Rectangle(0, y, Width, length);
+                tab.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+                y += length + 4;
+            }
+        }
+        /// <summary>Shows <paramref name="p"/> over the form beside the strip, as high as the strip.</summary>
+        internal void SlideOut(DockPanel p)
+        {
+            if (Parent == null) return;
+            if (shown != null && shown != p) SlideIn();
+            var width = p.Width > 0 ? p.Width : p.OriginalSize.Width;
+            ((Control)p).Dock = DockStyle.None;
+            if (p.Parent != Parent) Parent.Controls.Add(p);
+            p.Bounds = Position == DockStyle.Left || Dock == DockStyle.Left ? new Rectangle(Right, Top, width, Height) : new Rectangle(Left - width, Top, width, Height);
+            shown = p;
+            p.Visible = true;
+            p.BringToFront();
+            Application.RemoveMessageFilter(this);
+            Application.AddMessageFilter(this);
+        }
+        internal void SlideIn()
+        {
+            var p = shown;
+            shown = null;
+            Application.RemoveMessageFilter(this);
+            if (p != null) p.Visible = false;
+        }
+        internal void Hidden(DockPanel p) { if (shown == p) SlideIn(); }
+        /// <summary>A press of a mouse button in the form outside the panel and its strip slides the panel back.</summary>
+        bool IMessageFilter.PreFilterMessage(ref Message m)
+        {
+            if (shown == null || (m.Msg != 0x201 && m.Msg != 0x204)) return false;
+            var c = Control.FromHandle(m.HWnd);
+            if (c == null || IsDisposed || c.TopLevelControl != TopLevelControl || c == shown || shown.Contains(c) || c == this || Contains(c)) return false;
+            SlideIn();
+            return false;
+        }
+        protected override void Dispose(bool disposing) { if (disposing) Application.RemoveMessageFilter(this); base.Dispose(disposing); }
+        /// <summary>A tab of the strip: the panel's caption written along the strip.</summary>
+        internal sealed class AutoHideTab : Button
+        {
+            public readonly DockPanel Panel;
+            public AutoHideTab(DockPanel panel) { Panel = panel; Text = panel.Text; FlatStyle = FlatStyle.Flat; TabStop = false; panel.TextChanged += (s, e) => { Text = panel.Text; Invalidate(); }; }
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                e.Graphics.Clear(Panel.AutoHideHost?.ShownPanel == Panel ? SystemColors.ControlLight : BackColor);
+                using (var pen = new Pen(SystemColors.ControlDark)) e.Graphics.DrawRectangle(pen, 0, 0, Width - 1, Height - 1);
+                e.Graphics.TranslateTransform(Width, 0);
+                e.Graphics.RotateTransform(90);
+                using (var b = new SolidBrush(ForeColor))
+                using (var f = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                    e.Graphics.DrawString(Text, Font, b, new RectangleF(0, 0, Height, Width), f);
+            }
+        }
+        internal DockPanel ShownPanel => shown;
+    }
     public class DockPanel : Panel
     {
         private DockVisibility visibility;
         public DockPanel() { ControlContainer = new ControlContainer { Dock = DockStyle.Fill }; Controls.Add(ControlContainer); }
-        public ControlContainer ControlContainer { get; }
+        /// <summary>The panel's content; a container the designer adds takes the place of the panel's own, below the caption.</summary>
+        public ControlContainer ControlContainer { get; private set; }
+        internal AutoHideContainer AutoHideHost;
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (!(e.Control is ControlContainer c) || c == ControlContainer || ControlContainer == null) return;
+            var own = ControlContainer;
+            ControlContainer = c;
+            Controls.Remove(own);
+            c.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            using (var f = new Font(Font, FontStyle.Bold)) TextRenderer.DrawText(e.Graphics, Text, f, new Rectangle(5, 2, Width - 10, 20), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+        }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (!Visible) AutoHideHost?.Hidden(this); }
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public CustomHeaderButtonImageOptions ImageOptions { get; } = new CustomHeaderButtonImageOptions();
         public Guid ID { get; set; }
@@ -295,7 +414,8 @@ namespace DevExpress.XtraBars.Docking
         public DockManager DockManager { get; set; }
         public new DockingStyle Dock { get => dockStyle; set { dockStyle = value; base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Left ? DockStyle.Left : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Fill ? DockStyle.Fill : DockStyle.None; } }
         private DockingStyle dockStyle;
-        public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value != DockVisibility.Hidden; VisibilityChanged?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>An auto-hidden panel in its strip shows only while slid out.</summary>
+        public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value == DockVisibility.Visible || (value == DockVisibility.AutoHide && (AutoHideHost == null || AutoHideHost.ShownPanel == this)); VisibilityChanged?.Invoke(this, EventArgs.Empty); } }
         public CustomHeaderButtonCollection CustomHeaderButtons { get; } = new CustomHeaderButtonCollection();
         public object TabsPosition { get; set; }
         public string Hint { get; set; }
@@ -305,10 +425,11 @@ namespace DevExpress.XtraBars.Docking
         public event EventHandler ClosedPanel;
         public event Docking2010.ButtonEventHandler CustomButtonClick;
         public void Close() { Visibility = DockVisibility.Hidden; ClosedPanel?.Invoke(this, EventArgs.Empty); }
-        public void Show() { Visibility = DockVisibility.Visible; }
+        /// <summary>An auto-hidden panel slides out from its strip; another becomes visible.</summary>
+        public void Show() { if (visibility == DockVisibility.AutoHide && AutoHideHost != null) AutoHideHost.SlideOut(this); else Visibility = DockVisibility.Visible; }
         public void HideImmediately() { Visibility = DockVisibility.Hidden; }
         public void ShowSliding() => Show();
-        public void HideSliding() => HideImmediately();
+        public void HideSliding() { if (visibility == DockVisibility.AutoHide && AutoHideHost != null) AutoHideHost.SlideIn(); else HideImmediately(); }
     }
     public class DockPanelCollection : List<DockPanel> { public void AddRange(DockPanel[] p) => base.AddRange(p); }
     public class DockManager : Component, ISupportInitialize
