@@ -27,7 +27,7 @@ namespace Costs.Presentation.Presenters
             MaximizeBox = false;
             MinimizeBox = false;
 
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             closeButton.Location = new Point(ClientSize.Width - closeButton.Width - 12, 7);
             closeButton.Click += (s, e) => Close();
             buttons.Controls.Add(closeButton);

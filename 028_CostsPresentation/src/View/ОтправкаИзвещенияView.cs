@@ -58,7 +58,7 @@ namespace Costs.Presentation.View
 
             var okButton = new SimpleButton { Text = "Отправить", Size = new Size(100, 26), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             var cancelButton = new SimpleButton { Text = "Отмена", Size = new Size(90, 26), Anchor = AnchorStyles.Top | AnchorStyles.Right };
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             cancelButton.Location = new Point(ClientSize.Width - cancelButton.Width - 12, 7);
             okButton.Location = new Point(cancelButton.Left - okButton.Width - 8, 7);
             buttons.Controls.Add(okButton);

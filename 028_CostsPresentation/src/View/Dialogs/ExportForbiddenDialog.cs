@@ -21,7 +21,7 @@ namespace Costs.Presentation.View.Dialogs
             ShowInTaskbar = false;
 
             var closeButton = new SimpleButton { Text = "Закрыть", DialogResult = DialogResult.Cancel, Size = new Size(90, 26) };
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             closeButton.Location = new Point(ClientSize.Width - closeButton.Width - 12, 7);
             closeButton.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             buttons.Controls.Add(closeButton);

@@ -133,7 +133,7 @@ namespace Costs.Presentation.View.ВводИсполненияLight
 
             var okButton = new SimpleButton { Text = "Сохранить", Size = new Size(100, 26), Anchor = AnchorStyles.Top | AnchorStyles.Right };
             var closeButton = new SimpleButton { Text = "Закрыть", Size = new Size(90, 26), Anchor = AnchorStyles.Top | AnchorStyles.Right };
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             closeButton.Location = new Point(ClientSize.Width - closeButton.Width - 12, 7);
             okButton.Location = new Point(closeButton.Left - okButton.Width - 8, 7);
             sendToEisButton.Location = new Point(okButton.Left - sendToEisButton.Width - 8, 7);

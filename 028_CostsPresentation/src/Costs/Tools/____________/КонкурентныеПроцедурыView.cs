@@ -56,7 +56,7 @@ namespace Costs.Tools.Калькуляторы
                 СтрокаChanged?.Invoke(this, new ObjectEventArgs<КонкурентныеПроцедурыStageViewModel>(gridView.GetRow(e.RowHandle) as КонкурентныеПроцедурыStageViewModel));
 
             var closeButton = new SimpleButton { Text = "Закрыть", Size = new Size(90, 26), Anchor = AnchorStyles.Top | AnchorStyles.Right, DialogResult = DialogResult.Cancel };
-            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+            var buttons = new Panel { Dock = DockStyle.Bottom, Height = 40, Width = ClientSize.Width };
             closeButton.Location = new Point(ClientSize.Width - closeButton.Width - 12, 7);
             applyButton.Location = new Point(closeButton.Left - applyButton.Width - 8, 7);
             buttons.Controls.Add(applyButton);
