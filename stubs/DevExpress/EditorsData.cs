@@ -750,6 +750,9 @@ namespace DevExpress.XtraEditors
         protected override void OnPropertiesChanged()
         {
             if (Properties.Buttons.Count == 0) Properties.Buttons.Add(new EditorButton(ButtonPredefines.Combo));
+            // the items' checks are the value: checks set through the items (their list's EndUpdate) become the edit
+            // value instead of being undone from the value held before
+            if (!Syncing && Properties.Items.Count > 0) EditValue = ValueFromChecks();
             base.OnPropertiesChanged();
             if (MaskBox != null) MaskBox.ReadOnly = true;
         }
