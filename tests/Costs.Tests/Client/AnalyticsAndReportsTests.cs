@@ -267,6 +267,11 @@ namespace Costs.Tests.Client
                 // "Совокупный годовой объем закупок: указан … р., вычислен … р." (the digits: the separators follow the culture)
                 string Вычислен() => Regex.Match(Texts(shell, view), @"вычислен ([^р]*) р").Groups[1].Value;
                 Assert.True(shell.WaitFor(() => Regex.Replace(Вычислен(), @"\D", "") == "18000000", TimeSpan.FromSeconds(30)), Texts(shell, view));
+                // each section's value stands on its caption's row
+                Control Part(Control section, string name) => (Control)section.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(section);
+                Assert.All(shell.Invoke(() => All(view).OfType<Costs.Presentation.Контроль44.Контроль44РазделControl>().ToList()), section => Assert.True(shell.Invoke(() =>
+                    Math.Abs(Part(section, "labelLabelВсегоМожно").Top - Part(section, "labelВсегоМожноСумма").Top) < 8
+                    && Math.Abs(Part(section, "labelLabelЕщеМожно").Top - Part(section, "labelValueЕщёМожно").Top) < 8), "a value stands off its caption's row"));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -328,6 +333,7 @@ namespace Costs.Tests.Client
                     catch (Exception e) { shell.UiErrors.Enqueue(e); }
                 }));
                 var refused = Opened<Costs.Presentation.View.Dialogs.ExportForbiddenDialog>(shell);
+                Assert.True(shell.Invoke(() => MainShellTests.Inside(refused, All(refused).OfType<Button>().Single(b => b.Text == "Закрыть"))), "Закрыть lies outside the dialog");
                 Click(shell, refused, "Закрыть");
                 Assert.True(shell.WaitFor(() => refused.IsDisposed, TimeSpan.FromSeconds(10)), "the refusal stays open");
                 // nothing queued: the upload history, shown after queueing, does not open

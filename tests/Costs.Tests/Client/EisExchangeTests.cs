@@ -101,7 +101,9 @@ namespace Costs.Tests.Client
                 Assert.Equal(SearchAndSaveVisualState.FoundSome, shell.Invoke(() => control.State));
                 var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(control, "gridView1");
                 shell.Invoke(() => grid.SelectAll());
-                shell.Invoke(() => Field<Button>(control, "simpleButtonЗагрузить").PerformClick());
+                var load = Field<Button>(control, "simpleButtonЗагрузить");
+                Assert.True(shell.Invoke(() => MainShellTests.Inside(control, load) && MainShellTests.Inside(shell.MainForm, load)), "Загрузить lies outside the window");
+                shell.Invoke(() => load.PerformClick());
 
                 Assert.True(shell.WaitFor(() => control.State == SearchAndSaveVisualState.SavingSuccess
                                                || control.State == SearchAndSaveVisualState.SavingFaulted, TimeSpan.FromMinutes(2)));
@@ -170,8 +172,10 @@ namespace Costs.Tests.Client
 
                 Assert.True(shell.WaitFor(() => dialog.Исполнения.Value?.Any(x => x.Закупка?.Id == saved.Закупка.Id) == true, TimeSpan.FromSeconds(60)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
-                var ok = (MulticastDelegate)dialog.GetType().GetField("OkClick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                shell.Post((Action)(() => ok.DynamicInvoke(dialog, EventArgs.Empty)));
+                var save = shell.Invoke(() => MainShellTests.Buttons(dialog).Single(b => b.Text == "Сохранить"));
+                Assert.True(shell.Invoke(() => MainShellTests.Buttons(dialog).Where(b => b.Text == "Сохранить" || b.Text == "Закрыть" || b.Text == "Отправить в ЕИС").All(b => MainShellTests.Inside(dialog, b))),
+                    "a button lies outside the dialog");
+                shell.Post((Action)save.PerformClick);
 
                 Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)),
@@ -203,6 +207,15 @@ namespace Costs.Tests.Client
                 var view = OpenForm<Costs.Presentation.Forms.ИсторияВыгрузокВЕис.ИсторияВыгрузокView>(shell);
 
                 Assert.Equal(id, shell.Invoke(() => view.GetSelected()?.Id));
+
+                // "Отправить XML вручную": the dialog's buttons lie inside it, its Отмена closes it
+                shell.Post((Action)shell.Invoke(() => MainShellTests.Buttons(view).Single(b => b.Text == "Отправить XML вручную")).PerformClick);
+                var sender = OpenForm<Costs.Presentation.View.ManualXmlSenderView>(shell);
+                var buttons = shell.Invoke(() => MainShellTests.Buttons(sender).Where(b => b.Text == "Отправить" || b.Text == "Отмена").ToList());
+                Assert.Equal(2, buttons.Count);
+                Assert.True(shell.Invoke(() => buttons.All(b => MainShellTests.Inside(sender, b))), "a button lies outside the dialog");
+                shell.Post((Action)buttons.Single(b => b.Text == "Отмена").PerformClick);
+                Assert.True(shell.WaitFor(() => !sender.Visible, TimeSpan.FromSeconds(10)));
                 Assert.Empty(shell.UiErrors);
             }
         }

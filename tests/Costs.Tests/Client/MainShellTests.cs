@@ -58,6 +58,59 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C02_the_notifications_panel_slides_out_from_its_tab_inside_the_window_and_lists_a_reminder_of_the_user()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // a purchase whose contract carries a reminder the user set on its card
+                var date = DateTime.Today.AddDays(3);
+                var text = "Проверить поставку " + Guid.NewGuid().ToString("N").Substring(0, 6);
+                var заказчик = new Costs.Domain.Заказчик("МКУ «Служба заказчика " + text + "»") { ИНН = "77030" + new Random().Next(10000, 99999), КПП = "770301001" };
+                Assert.False(shell.ServiceFactory.GetЗаказчикService().Add(заказчик, true).IsFail);
+                var способ = shell.ServiceFactory.GetСпособЗакупкиService().GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44);
+                var закупка = new Costs.Domain.Закупки.Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, DateTime.Today) { НомерДоговора = "Д-" + text });
+                закупка.ПользовательскиеУведомления.Add(new Costs.Domain.Закупки.ПользовательскоеУведомление { Дата = date, Текст = text });
+                var saved = shell.ServiceFactory.GetЗакупкаService().Save(закупка, true);
+                Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+
+                // the panel's tab on the window's right edge slides it out, inside the window
+                var view = shell.Invoke(() => Controls(shell.MainForm).OfType<Costs.Presentation.View.Уведомления.УведомленияViewControl>().Single());
+                var tab = shell.Invoke(() => Buttons(shell.MainForm).Single(b => b.Text == "Уведомления"));
+                Assert.False(shell.Invoke(() => view.Visible));
+                shell.Post((Action)tab.PerformClick);
+                Assert.True(shell.WaitFor(() => view.Visible, TimeSpan.FromSeconds(10)));
+                var refresh = shell.Invoke(() => Buttons(view).Single(b => b.Text == "Обновить"));
+                Assert.True(shell.Invoke(() => Inside(shell.MainForm, view) && Inside(view, refresh)));
+
+                // its refresh fetches the notifications; the reminder's day picked in its calendar lists the reminder
+                shell.Post((Action)refresh.PerformClick);
+                var calendar = Field<MonthCalendar>(view, "dateNavigator");
+                var reminders = Field<global::Mirivex.Controls.DXGrid.DXGridView>(Field<Control>(view, "уведомленияDetailsControl"), "dxGridViewПользовательские");
+                Assert.True(shell.WaitFor(() =>
+                {
+                    calendar.SetDate(date.AddDays(1));
+                    calendar.SetDate(date);
+                    return reminders.Visible && reminders.GetItems<Costs.Domain.Контракты.УведомлениеПоЗакупкеПользовательское>().Any(x => x.Message == text);
+                }, TimeSpan.FromSeconds(30)), shell.Invoke(() => $"grid shown {reminders.Visible}, {reminders.ItemsCount} rows; the server's: "
+                    + string.Join("; ", shell.ServiceFactory.GetNotificationService().GetAll().Select(x => x.GetType().Name + " " + x.KeyDate.ToShortDateString()))));
+
+                // a second click on the tab slides it back
+                shell.Post((Action)tab.PerformClick);
+                Assert.True(shell.WaitFor(() => !view.Visible, TimeSpan.FromSeconds(10)));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        private static IEnumerable<Control> Controls(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>Whether <paramref name="inner"/> lies wholly on screen inside <paramref name="outer"/>'s client area.</summary>
+        internal static bool Inside(Control outer, Control inner) =>
+            outer.RectangleToScreen(outer.ClientRectangle).Contains(inner.RectangleToScreen(inner.ClientRectangle));
+
+        [Fact]
         public void A_failed_database_check_reported_by_the_server_asks_to_accept_the_risk_and_declining_closes_the_program()
         {
             // what the server's database check task records when the check fails

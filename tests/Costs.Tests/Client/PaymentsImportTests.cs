@@ -90,7 +90,10 @@ namespace Costs.Tests.Client
                 Assert.Equal(new[] { "Контракт не найден: 1", "Необходимо указать сумму оплаты: 1" }, faults);
 
                 // the load ends in a message with the counts: it runs on from the click while the test closes the message
-                shell.Post((Action)(() => Field<Button>(view, "загрузитьButton").PerformClick()));
+                var load = Field<Button>(view, "загрузитьButton");
+                Assert.True(shell.Invoke(() => MainShellTests.Inside(view, load) && MainShellTests.Inside(view, Field<Button>(view, "отменаButton")) && MainShellTests.Inside(shell.MainForm, load)),
+                    "Загрузить or Отмена lies outside the window");
+                shell.Post((Action)load.PerformClick);
                 Form message = null;
                 Assert.True(shell.WaitFor(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == "Информация")) != null, TimeSpan.FromSeconds(60)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));

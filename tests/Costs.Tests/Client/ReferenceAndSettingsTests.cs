@@ -209,6 +209,7 @@ namespace Costs.Tests.Client
             {
                 var dialog = OpensTab(shell, Clicker(shell, "Выбор используемых функций")).Form;
                 var subdivisions = Field<DevExpress.XtraEditors.CheckEdit>(dialog, "подразделенияCheckBox");
+                Assert.True(shell.Invoke(() => MainShellTests.Inside(dialog.Controls.OfType<DevExpress.XtraLayout.LayoutControl>().Single(), subdivisions)), "the box lies outside the dialog");
                 var was = shell.Invoke(() => subdivisions.Checked);
                 shell.Invoke(() => subdivisions.Checked = !was);
 
@@ -221,6 +222,39 @@ namespace Costs.Tests.Client
                 // the server is shared by the collection: the setting goes back
                 stored.Подразделения = was;
                 stored.SaveTo(shell.ServiceFactory.GetKeyValueStorage());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C37_the_law_switched_to_223_in_the_features_dialog_brings_the_223_buttons_and_back_to_44_takes_them_away()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                bool Shown(string caption) => shell.Invoke(() => MainShellTests.MenuItems(shell.MainForm).Where(i => i.Text.Trim() == caption).Any(i => i.Available));
+                void ChooseLaw(string law)
+                {
+                    var dialog = OpensTab(shell, Clicker(shell, "Выбор используемых функций")).Form;
+                    var layout = shell.Invoke(() => dialog.Controls.OfType<DevExpress.XtraLayout.LayoutControl>().Single());
+                    var combo = Field<DevExpress.XtraEditors.ComboBoxEdit>(dialog, "законComboBoxEdit");
+                    Assert.True(shell.Invoke(() => MainShellTests.Inside(layout, combo) && MainShellTests.Inside(shell.MainForm, combo)), "the law's box lies outside the dialog");
+                    shell.Invoke(() => combo.SelectedIndex = Enumerable.Range(0, combo.Properties.Items.Count).Single(i => combo.Properties.Items[i].ToString() == law));
+                    var notice = Opens(shell, Field<Button>(dialog, "okButton").PerformClick);
+                    shell.Invoke(() => notice.Close());
+                }
+
+                Assert.True(Shown("План-график"));
+                ChooseLaw("223-ФЗ");
+                Assert.True(Shown("Ежемесячный отчет по 223-ФЗ"));
+                Assert.True(Shown("План закупок (223-ФЗ)"));
+                Assert.False(Shown("План-график"));
+                Assert.Equal(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_223, new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).ИспользуемыйЗакон);
+
+                ChooseLaw("44-ФЗ");
+                Assert.False(Shown("Ежемесячный отчет по 223-ФЗ"));
+                Assert.False(Shown("План закупок (223-ФЗ)"));
+                Assert.True(Shown("План-график"));
+                Assert.Equal(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).ИспользуемыйЗакон);
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -320,6 +354,15 @@ namespace Costs.Tests.Client
                 Assert.Contains("26.9.2", version);
                 var browser = OpensTab(shell, Clicker(shell, "Browser"));
                 Assert.Equal("BrowserView", shell.Invoke(() => browser.Control.GetType().Name));
+
+                // the help page opened from the application menu: every one of its buttons inside the window
+                shell.Invoke(() => MainShellTests.Buttons(shell.MainForm.Ribbon).Single(b => b.Text == "Файл").PerformClick());
+                var backstage = shell.Invoke(() => All(shell.MainForm).OfType<DevExpress.XtraBars.Ribbon.BackstageViewControl>().Single());
+                shell.Invoke(() => MainShellTests.Buttons(backstage).Single(b => b.Text == "Помощь").PerformClick());
+                var help = shell.Invoke(() => All(shell.MainForm).OfType<Costs.Presentation.Forms.MainForm.ПомощьControl>().Single());
+                Assert.True(shell.WaitFor(() => help.Visible && MainShellTests.Buttons(help).All(b => MainShellTests.Inside(shell.MainForm, b)), Wait),
+                    shell.Invoke(() => string.Join(", ", MainShellTests.Buttons(help).Where(b => !MainShellTests.Inside(shell.MainForm, b)).Select(b => b.Text))));
+                Assert.Equal(16, shell.Invoke(() => MainShellTests.Buttons(help).Count()));
                 Assert.Empty(shell.UiErrors);
             }
         }
