@@ -131,7 +131,10 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void DoKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
         internal void DoKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
         internal void DoKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
-        internal void DoMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        /// <summary>The last press's MouseDown handlers marked it handled: the grid then does nothing more with that click
+        /// (a header click does not sort).</summary>
+        internal bool MouseDownHandled { get; private set; }
+        internal void DoMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); MouseDownHandled = e is DXMouseEventArgs dx && dx.Handled; }
         internal void DoMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
         internal void DoMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
         internal void DoClick(EventArgs e) => Click?.Invoke(this, e);
@@ -287,7 +290,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var c in sorted)
                 {
                     int r;
-                    if (CustomColumnSort != null)
+                    if (CustomColumnSort != null && c.SortMode == ColumnSortMode.Custom)
                     {
                         var e = new CustomColumnSortEventArgs(c, GetValueBySource(x, c), GetValueBySource(y, c), x, y, c.SortOrder);
                         CustomColumnSort(this, e);

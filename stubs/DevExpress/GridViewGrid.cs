@@ -564,7 +564,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (e.Button == MouseButtons.Right) { ShowRowMenu(CalcHitInfo(GridControl.PointToClient(Control.MousePosition)), e.Location); return; }
             if (e.Button != MouseButtons.Left) return;
             var c = ColumnOf(e.ColumnIndex);
-            if (c == null || !OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
+            if (c == null || MouseDownHandled || !OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
             var next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
             BeginSort();
             if ((Control.ModifierKeys & Keys.Shift) == 0) foreach (GridColumn o in Columns) if (o != c) { o.SortOrder = ColumnSortOrder.None; o.SortIndex = -1; }
