@@ -365,7 +365,8 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public StringAlignment ImageAlignment { get; set; }
         public int ImageIndex { get; set; } = -1;
-        public ColumnFilterInfo FilterInfo { get; set; } = new ColumnFilterInfo();
+        private ColumnFilterInfo filterInfo = new ColumnFilterInfo();
+        public ColumnFilterInfo FilterInfo { get => filterInfo; set { filterInfo = value; ViewCore?.OnColumnFilterChanged(); } }
         public GridColumnSummaryItem SummaryItem => Summary.Count > 0 ? Summary[0] : (GridColumnSummaryItem)Summary[Summary.Add(new GridColumnSummaryItem(SummaryItemType.None))];
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
         public ColumnView View => ViewCore;

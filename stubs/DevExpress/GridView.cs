@@ -257,6 +257,8 @@ namespace DevExpress.XtraGrid.Views.Base
             RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
         protected virtual void OnRowsRebuilt(int focusedSourceIndex) { }
+        /// <summary>A column's filter changed: the rows are filtered again (CustomRowFilter asked anew), then ColumnFilterChanged.</summary>
+        internal void OnColumnFilterChanged() { RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         private bool RowVisible(int sourceIndex)
         {
             if (CustomRowFilter != null)

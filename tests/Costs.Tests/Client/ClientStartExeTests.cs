@@ -117,7 +117,7 @@ namespace Costs.Tests.Client
             }
         }
 
-        private static void Xdotool(string args)
+        internal static void Xdotool(string args)
         {
             using (var p = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false }))
                 p.WaitForExit();

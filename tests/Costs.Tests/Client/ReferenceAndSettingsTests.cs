@@ -138,6 +138,46 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C33_a_click_on_a_column_header_of_the_customer_list_opens_its_filter_and_the_list_keeps_the_chosen_customer()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var customers = shell.ServiceFactory.GetЗаказчикService();
+                customers.Add(new Заказчик { Наименование = "Школа № 9", ИНН = "7707083893", КПП = "773601001" }, true);
+                customers.Add(new Заказчик { Наименование = "Академия № 4", ИНН = "7736207543", КПП = "773601001" }, true);
+                var doc = OpensTab(shell, Clicker(shell, "Заказчики"));
+                var view = shell.Invoke(() => Field<global::Mirivex.Controls.DXGrid.DXGridView>(doc.Control, "pGridView").GetGridView());
+                string[] shown() => Enumerable.Range(0, view.RowCount).Select(i => ((Заказчик)view.GetRow(i)).Наименование).ToArray();
+                Assert.True(shell.WaitFor(() => shown().Contains("Школа № 9") && shown().Contains("Академия № 4"), Wait));
+                var loaded = shell.Invoke(shown);
+                // the header clicked with the mouse: the list's own handler opens the column's filter instead of sorting
+                var header = shell.Invoke(() =>
+                {
+                    var grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+                    var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Наименование").Index, -1, true);
+                    return grid.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                });
+                ClientStartExeTests.Xdotool($"mousemove {header.X} {header.Y} click 1");
+                Form filter = null;
+                Assert.True(shell.WaitFor(() => (filter = Application.OpenForms.OfType<global::Mirivex.Controls.GroupList.Filters.TextColumnFilterForm>().FirstOrDefault(f => f.Visible)) != null, Wait));
+                Assert.Equal(loaded, shell.Invoke(shown));
+                shell.Invoke(() =>
+                {
+                    All(filter).OfType<CheckBox>().Single(c => c.Text == "Выбрать из списка").Checked = true;
+                    var names = All(filter).OfType<CheckedListBox>().Single();
+                    names.SetItemChecked(names.Items.IndexOf("Академия № 4"), true);
+                    All(filter).OfType<Button>().Single(b => b.Text == "Применить").PerformClick();
+                });
+
+                Assert.True(shell.WaitFor(() => shown().SequenceEqual(new[] { "Академия № 4" }), Wait), string.Join(", ", shell.Invoke(shown)));
+                Assert.Empty(shell.UiErrors);
+                // the server is shared by the collection: the customers go again
+                foreach (var z in customers.GetAll().Where(z => z.Наименование == "Школа № 9" || z.Наименование == "Академия № 4"))
+                    customers.Delete(z.Id);
+            }
+        }
+
+        [Fact]
         public void C34_a_supplier_added_in_the_supplier_list_and_edited_again_is_stored_on_the_server()
         {
             using (var shell = new ClientShell(server))
