@@ -193,7 +193,11 @@ namespace Mirivex.Controls
             set => buttonChoose.Caption = value;
         }
 
-        public void HideView() => Hide();
+        /// <summary>
+        /// Ends the modal choice with OK: the presenter calls it once a row is chosen, and RunChoose takes the row only
+        /// when ShowModal returns OK (a plain Hide ended the dialog with Cancel).
+        /// </summary>
+        public void HideView() => DialogResult = DialogResult.OK;
 
         public void SetLookupMode(bool lookup)
         {
