@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -124,10 +125,16 @@ namespace DevExpress.XtraSplashScreen
         public override void SetDescription(string description) { panel.Description = description; }
     }
 
-    /// <summary>Shows the splash/wait form of the given type on the UI thread until CloseForm.</summary>
+    /// <summary>
+    /// Shows one splash/wait form at a time, on a thread of its own with its own message loop, until CloseForm: the
+    /// callers show and close it from the UI thread (editors, the start) as well as from thread-pool tasks
+    /// (ProgressForm inside Task.Factory.StartNew), and expect it to live and paint on while the calling thread works.
+    /// A wait form is placed over its parent.
+    /// </summary>
     public class SplashScreenManager : Component
     {
         private static readonly SplashScreenManager def = new SplashScreenManager();
+        private static readonly object sync = new object();
         private static Form current;
         public SplashScreenManager() { }
         public SplashScreenManager(IContainer c) { c?.Add(this); }
@@ -135,8 +142,8 @@ namespace DevExpress.XtraSplashScreen
         public static SplashScreenManager Default => current != null ? def : null;
         public Form ParentForm { get; set; }
         public Type ActiveSplashFormTypeInfo { get; set; }
-        public bool IsSplashFormVisible => current != null && !current.IsDisposed && current.Visible;
-        public static bool IsSplashFormVisibleStatic => current != null && !current.IsDisposed && current.Visible;
+        public bool IsSplashFormVisible => IsSplashFormVisibleStatic;
+        public static bool IsSplashFormVisibleStatic { get { var f = current; return f != null && !f.IsDisposed && f.Visible; } }
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
         public Point SplashFormLocation { get; set; }
         public bool ClosingDelay { get; set; }
@@ -146,48 +153,96 @@ namespace DevExpress.XtraSplashScreen
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened)
         {
-            if (current != null && !current.IsDisposed)
+            lock (sync)
             {
-                if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form is already shown.");
-                return;
+                if (current != null && !current.IsDisposed)
+                {
+                    if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form is already shown.");
+                    return;
+                }
+                current = Run(type, parent);
             }
-            current = (Form)Activator.CreateInstance(type);
-            Show(parent);
         }
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwIfOpened, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, throwIfOpened);
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, SplashFormStartPosition pos, Point location, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
-        public static void ShowForm(Form form, bool useFadeIn, bool useFadeOut)
+
+        /// <summary>Creates the form on a new thread, runs that thread's message loop on it, returns once it is shown.</summary>
+        private static Form Run(Type type, Form parent)
         {
-            if (current != null && !current.IsDisposed) return;
-            current = form;
-            Show(null);
+            // Mono posts every await continuation to the thread that made the first control of the process: the form
+            // made below must not be that one
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+            var over = parent != null && !parent.IsDisposed && parent.Visible ? parent.Bounds : Rectangle.Empty;
+            Form form = null;
+            Exception error = null;
+            var shown = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    form = (Form)Activator.CreateInstance(type);
+                    // a wait form stays above the window it waits on (that one is of another thread, so not its owner)
+                    form.TopMost = form is WaitForm;
+                    if (!over.IsEmpty)
+                    {
+                        form.StartPosition = FormStartPosition.Manual;
+                        form.Location = new Point(over.X + (over.Width - form.Width) / 2, over.Y + (over.Height - form.Height) / 2);
+                    }
+                    form.Shown += (s, e) => shown.Set();
+                    Application.Run(form);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    shown.Set();
+                    form?.Dispose();
+                }
+            }) { IsBackground = true, Name = "Splash form" };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            shown.Wait();
+            if (error != null)
+                throw new InvalidOperationException("The splash form could not be shown.", error);
+            return form;
         }
-        private static void Show(Form parent)
+
+        /// <summary>Runs <paramref name="action"/> on the form's own thread and waits for it.</summary>
+        private static void OnFormThread(Form form, Action action)
         {
-            if (parent != null && !parent.IsDisposed) { current.StartPosition = FormStartPosition.CenterParent; current.Show(parent); }
-            else current.Show();
-            current.Refresh();
-            Application.DoEvents();
+            if (form == null || form.IsDisposed || !form.IsHandleCreated) return;
+            try { form.Invoke(action); }
+            catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) when (form.IsDisposed || !form.IsHandleCreated) { }
         }
-        public static void ShowDefaultWaitForm() => ShowForm(typeof(DemoWaitForm));
-        public static void ShowDefaultWaitForm(string caption, string description) { ShowDefaultWaitForm(); def.SetWaitFormCaption(caption); def.SetWaitFormDescription(description); }
-        public static void ShowDefaultSplashScreen(string title, string subtitle) => ShowForm(typeof(DemoWaitForm));
+
         public static void CloseForm() => CloseForm(false);
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
         {
-            var f = current;
-            current = null;
+            Form f;
+            lock (sync)
+            {
+                f = current;
+                current = null;
+            }
             if (f == null || f.IsDisposed) { if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash form is not shown."); return; }
-            f.Close();
-            f.Dispose();
+            // closing the form ends its thread's message loop, and the thread disposes it
+            OnFormThread(f, f.Close);
         }
         public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm) => CloseForm(throwExceptionIfAlreadyClosed);
         public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm, bool waitForClose) { CloseForm(throwExceptionIfAlreadyClosed); parentForm?.Activate(); }
         public void ShowWaitForm() { if (ActiveSplashFormTypeInfo != null) ShowForm(ParentForm, ActiveSplashFormTypeInfo); }
         public void CloseWaitForm() => CloseForm(false);
-        public void SetWaitFormCaption(string caption) { if (current is WaitForm w) w.SetCaption(caption); }
-        public void SetWaitFormDescription(string description) { if (current is WaitForm w) w.SetDescription(description); }
-        public void SendCommand(Enum cmd, object arg) { if (current is SplashScreen s) s.ProcessCommand(cmd, arg); else if (current is WaitForm w) w.ProcessCommand(cmd, arg); }
+        public void SetWaitFormCaption(string caption) { var f = current; if (f is WaitForm w) OnFormThread(f, () => w.SetCaption(caption)); }
+        public void SetWaitFormDescription(string description) { var f = current; if (f is WaitForm w) OnFormThread(f, () => w.SetDescription(description)); }
+        public void SendCommand(Enum cmd, object arg)
+        {
+            var f = current;
+            if (f is SplashScreen s) OnFormThread(f, () => s.ProcessCommand(cmd, arg));
+            else if (f is WaitForm w) OnFormThread(f, () => w.ProcessCommand(cmd, arg));
+        }
         public static void ActivateParentOnSplashFormClosing(bool a) { }
     }
 }

@@ -143,8 +143,8 @@ namespace Costs.Tests.Client
             return form;
         }
 
-        /// <summary>Waits for a load under the wait form to end (the wait form's stand-in pumps messages while it shows: a
-        /// refresh clicked meanwhile would run inside the first load and the rows come twice).</summary>
+        /// <summary>Waits for a load under the wait form to end (a refresh clicked meanwhile would run beside the first load
+        /// and the rows come twice).</summary>
         private static void Loaded(ClientShell shell) =>
             Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(), TimeSpan.FromSeconds(30)), "still loading");
 
@@ -440,8 +440,9 @@ namespace Costs.Tests.Client
                     view.Месяц.Value = new DateTime(Year, 4, 1);
                     view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id);
                 });
-                // the breakdown grid under the figures lists the month's contracts of the customer
+                // the breakdown grid under the figures lists the month's contracts of the customer, once refreshed with its "Обновить"
                 var расшифровка = (global::Mirivex.Controls.DXGrid.DXGridView)view.GetType().GetField("dxGridViewРасшифровка", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                shell.Post((Action)(() => MainShellTests.MenuItems(расшифровка).First(i => i.Text == "Обновить").PerformClick()));
                 Assert.True(shell.WaitFor(() => расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
                     .Any(x => x.РеестровыйНомерКонтракта == "5" + inn + Year + "000077"), TimeSpan.FromSeconds(30)), "the month's contract is not in the grid");
                 var button = shell.Invoke(() => All(view).OfType<Button>().First(b => b.Text == "Печатная форма"));
