@@ -408,7 +408,24 @@ namespace Mirivex.Presentation
             GlobalFormObjects.ShowErrors((ValidationResult)validationResult);
         }
 
+        /// <summary>
+        /// An editor whose start fails is never shown: ViewShownCanceled tells its listeners so (the wait form opened
+        /// for it closes), and the error goes on to the caller.
+        /// </summary>
         private void ShowEditor(T entity, EditorMode mode)
+        {
+            try
+            {
+                StartEditor(entity, mode);
+            }
+            catch
+            {
+                ViewShownCanceled?.Invoke(this, null);
+                throw;
+            }
+        }
+
+        private void StartEditor(T entity, EditorMode mode)
         {
             _log.Debug("ShowEditor of {0}", _viewName);
 
