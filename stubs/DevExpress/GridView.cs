@@ -287,7 +287,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (var c in sorted)
                 {
                     int r;
-                    if (CustomColumnSort != null)
+                    // asked only for the columns sorted the custom way (the others have no comparer behind the handler)
+                    if (c.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
                     {
                         var e = new CustomColumnSortEventArgs(c, GetValueBySource(x, c), GetValueBySource(y, c), x, y, c.SortOrder);
                         CustomColumnSort(this, e);
