@@ -16,8 +16,10 @@ namespace Mirivex.UICommon {
 		}
 
 		public static IDataSource<ISet<T>> ToSetDataSource<T>(this IDataSource<IList<T>> dataSource) {
-			// Writing copies the set back into a new list, so the original order is not kept.
-			return new DataSourceAdapter<IList<T>, ISet<T>>(dataSource, new Func<IList<T>, ISet<T>>(collection => new HashSet<T>((IEnumerable<T>) collection)), @set => new List<T>((IEnumerable<T>) @set));
+			// Writing copies the set back into a new list, so the original order is not kept; a
+			// null set (a new object's unset collection) is passed on as null, as the collection
+			// overload does, and the list presenter shows it empty.
+			return new DataSourceAdapter<IList<T>, ISet<T>>(dataSource, new Func<IList<T>, ISet<T>>(collection => new HashSet<T>((IEnumerable<T>) collection)), @set => @set == null ? null : new List<T>((IEnumerable<T>) @set));
 		}
 	}
 }
