@@ -6,6 +6,14 @@ using System.Windows.Forms;
 using Costs.Domain;
 using Costs.Domain.ПГ20;
 using Costs.Domain.ПЗ223;
+using Costs.ClientApi.Core.ServerInteraction.Services;
+using Costs.Infrastructure.Настройки;
+using Costs.Presentation.Forms.ПланГрафик;
+using Costs.Presentation.Forms.ПланЗакупок223Forms;
+using Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции;
+using Costs.Presentation.View.Dictionary;
+using DevExpress.XtraBars;
+using Mirivex.Domain.Standard_1_2;
 using Costs.Presentation.Forms.ПланГрафик20.ПланГрафикЗакупокList;
 using Costs.Presentation.Forms.ПланЗакупок223Forms.ПланЗакупок223List;
 using Costs.Tests.Server;
@@ -21,6 +29,9 @@ namespace Costs.Tests.Client
     {
         private readonly ServerFixture server;
         public PlansTests(ServerFixture server) => this.server = server;
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(owner);
 
         private static IEnumerable<Control> All(Control root) =>
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
@@ -45,6 +56,90 @@ namespace Costs.Tests.Client
                 grid.Rows[0].Selected = true;
             });
         }
+
+        /// <summary>Two customers, so that adding a plan asks which; the first (with the ИКУ a position's ИКЗ is made of) is returned.</summary>
+        private static Заказчик TwoCustomers(ClientShell shell, string name, string инн)
+        {
+            var service = shell.ServiceFactory.GetЗаказчикService();
+            service.Add(new Заказчик(name) { ИНН = инн, КПП = "770101001", ИКУ = "3" + инн + "770101001" }, true);
+            service.Add(new Заказчик(name + " (филиал)") { ИНН = инн, КПП = "770102001" }, true);
+            return service.GetAll().Single(z => z.Наименование == name);
+        }
+
+        /// <summary>A toolbar command of <paramref name="root"/> clicked later, as a click comes (it may open a modal dialog).</summary>
+        private static void Press(ClientShell shell, Control root, string text) => shell.Post((Action)(() =>
+        {
+            var item = MainShellTests.MenuItems(root).First(i => i.Text == text && i.Available);
+            if (item is ToolStripSplitButton split) split.PerformButtonClick(); else item.PerformClick();
+        }));
+
+        private static T Shown<T>(ClientShell shell) where T : Form
+        {
+            T form = null;
+            Assert.True(shell.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(30)),
+                typeof(T).Name + " did not open: " + string.Join("\n", shell.UiErrors));
+            return form;
+        }
+
+        /// <summary>The row of a grid of <paramref name="view"/> with a cell showing <paramref name="text"/>.</summary>
+        private static DataGridViewRow Row(Control view, string text) => All(view).OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+            .FirstOrDefault(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.FormattedValue, text)));
+
+        /// <summary>The list's "Добавить", then the customer chooser: the customer's row and "Выбрать".</summary>
+        private static void AddForCustomer(ClientShell shell, Control list, Заказчик заказчик)
+        {
+            Press(shell, list, "Добавить");
+            var chooser = Shown<ЗаказчикDictionaryView>(shell);
+            shell.Invoke(() =>
+            {
+                var row = Row(chooser, заказчик.Наименование);
+                row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                row.Selected = true;
+            });
+            Press(shell, chooser, "Выбрать");
+        }
+
+        /// <summary>A position added from the editor's position list: its editor opens modally, is filled and saved.</summary>
+        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill) where TEditor : Form
+        {
+            // the editor's "Позиции" tab first
+            var positions = shell.Invoke(() =>
+            {
+                var list = All(editor).First(c => c.GetType().Name.StartsWith("ПозицииПлан"));
+                for (var c = list; c != null; c = c.Parent)
+                    if (c is TabPage page && page.Parent is TabControl tabs)
+                        tabs.SelectedTab = page;
+                return list;
+            });
+            Press(shell, positions, "Добавить");
+            var position = Shown<TEditor>(shell);
+            shell.Invoke(() => fill(position));
+            shell.Post((Action)(() => All(position).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick()));
+            Assert.True(shell.WaitFor(() => !position.Visible || position.IsDisposed, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
+        }
+
+        /// <summary>The plan saved from its editor, then opened again from the list (the customer's row and "Открыть"): the reopened editor.</summary>
+        private static TEditor SaveAndReopen<TEditor>(ClientShell shell, TEditor editor, Control list, Заказчик заказчик, Func<bool> saved) where TEditor : Form
+        {
+            shell.Post((Action)(() => All(editor).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick()));
+            Assert.True(shell.WaitFor(saved, TimeSpan.FromSeconds(40)), "not saved: " + string.Join("\n", shell.UiErrors));
+            Assert.True(shell.WaitFor(() => editor.IsDisposed || !editor.Visible, TimeSpan.FromSeconds(30)));
+            Assert.True(shell.WaitFor(() => Row(list, заказчик.Наименование) != null, TimeSpan.FromSeconds(30)));
+            shell.Invoke(() =>
+            {
+                var row = Row(list, заказчик.Наименование);
+                row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                row.Selected = true;
+            });
+            Press(shell, list, "Открыть");
+            return Shown<TEditor>(shell);
+        }
+
+        private static int PositionRows(ClientShell shell, Form editor) => shell.Invoke(() =>
+            All(All(editor).First(c => c.GetType().Name.StartsWith("ПозицииПлан"))).OfType<DataGridView>().Sum(g => g.Rows.Count));
+
+        private static bool WaitFormLeft(ClientShell shell) =>
+            shell.Invoke(() => Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible));
 
         private static Заказчик Customer(ClientShell shell)
         {
@@ -79,6 +174,70 @@ namespace Costs.Tests.Client
                     "ПГ2020Отчет", "Поставка бумаги");
                 Assert.Contains(made, t => t.Contains("2031"));
                 Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C11_a_new_plan_schedule_for_the_chosen_customer_gets_two_positions_is_saved_and_reopens()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                var заказчик = TwoCustomers(shell, "ГБУ План-график 44", "7714001101");
+                var service = shell.ServiceFactory.GetTenderPlan20Service();
+                shell.Invoke(() => Field<BarItem>(shell.MainForm, "barButtonItemПГна2021").PerformClick());
+                var list = Shown<TenderPlan20DictionaryView>(shell);
+
+                AddForCustomer(shell, list, заказчик);
+                var editor = Shown<TenderPlan20EditView>(shell);
+                foreach (var name in new[] { "Поставка бумаги", "Поставка картриджей" })
+                    AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = name);
+
+                var title = shell.Invoke(() => editor.Text);
+                var reopened = SaveAndReopen(shell, editor, list, заказчик, () => service.GetAllDTOs().Any(d => d.Заказчик.Id == заказчик.Id));
+                var plan = service.Get(service.GetAllDTOs().Single(d => d.Заказчик.Id == заказчик.Id).Id);
+                Assert.Equal(new[] { "Поставка бумаги", "Поставка картриджей" }, plan.Позиции.Select(x => x.НаименованиеОбъектаЗакупки).OrderBy(x => x));
+                Assert.Equal(title, shell.Invoke(() => reopened.Text));
+                Assert.Equal(2, PositionRows(shell, reopened));
+                Assert.False(WaitFormLeft(shell), "a wait form is left on screen");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
+        public void C12_a_new_purchase_plan_for_the_chosen_customer_gets_two_positions_is_saved_and_reopens()
+        {
+            // the law in use: 223-FZ (the ribbon then offers the 223 purchase plans)
+            var storage = new KeyValueRemoteStorage(server.Http);
+            var settings = new ModuleSettings(storage) { ИспользуемыйЗакон = Закон.ФЗ_223 };
+            settings.SaveTo(storage);
+            try
+            {
+                using (var shell = new ClientShell(server))
+                {
+                    var заказчик = TwoCustomers(shell, "ГБУ План закупок 223", "7714001201");
+                    var service = shell.ServiceFactory.GetPurchasePlan223Service();
+                    shell.Invoke(() => Field<BarItem>(shell.MainForm, "ПланыЗакупок223Button").PerformClick());
+                    var list = Shown<PurchasePlan223DictionaryView>(shell);
+
+                    AddForCustomer(shell, list, заказчик);
+                    var editor = Shown<ПланЗакупок223EditView>(shell);
+                    AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка бумаги"; p.НМЦК.Value = 150000m; });
+                    AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка картриджей"; p.НМЦК.Value = 90000m; });
+
+                    var title = shell.Invoke(() => editor.Text);
+                    var reopened = SaveAndReopen(shell, editor, list, заказчик, () => service.GetIds(заказчик).Any(id => id != null));
+                    var plan = service.Get(service.GetIds(заказчик).Single().Value);
+                    Assert.Equal(new[] { 90000m, 150000m }, plan.Позиции.Select(x => x.НМЦК.Value).OrderBy(x => x));
+                    Assert.Equal(title, shell.Invoke(() => reopened.Text));
+                    Assert.Equal(2, PositionRows(shell, reopened));
+                    Assert.False(WaitFormLeft(shell), "a wait form is left on screen");
+                    Assert.Empty(shell.UiErrors);
+                }
+            }
+            finally
+            {
+                settings.ИспользуемыйЗакон = Закон.ФЗ_44;
+                settings.SaveTo(storage);
             }
         }
 

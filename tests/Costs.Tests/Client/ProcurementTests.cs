@@ -36,9 +36,9 @@ namespace Costs.Tests.Client
             return заказчик;
         }
 
-        private int SavePurchase(Заказчик заказчик, string регНомер, bool запросЦен)
+        private int SavePurchase(Заказчик заказчик, string регНомер, bool запросЦен, СпособЗакупки способ = null)
         {
-            var закупка = new Закупка(null, заказчик, new ПланированиеЗакупки(DateTime.Today, new СпецификацияЗакупки { Описание = "Перчатки смотровые", ЦенаЗаЕдиницу = 12.5m }));
+            var закупка = new Закупка(способ, заказчик, new ПланированиеЗакупки(DateTime.Today, new СпецификацияЗакупки { Описание = "Перчатки смотровые", ЦенаЗаЕдиницу = 12.5m }));
             закупка.SetРеестровыйНомерЗакупки(регНомер);
             if (запросЦен) закупка.ЗапросЦен = new ЗапросЦен { НаименованиеОбъектаЗакупки = "Перчатки" };
             var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
@@ -93,7 +93,10 @@ namespace Costs.Tests.Client
         public void C04_card_opened_from_the_register_saves_a_changed_field_through_the_server()
         {
             var заказчик = AddCustomer("7714000401");
-            var id = SavePurchase(заказчик, "0773300002026000401", false);
+            // a notice: an electronic auction of 44-FZ
+            var аукцион = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
+            var id = SavePurchase(заказчик, "0773300002026000401", false, аукцион);
             using (var shell = new ClientShell(server))
             {
                 var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
@@ -115,6 +118,14 @@ namespace Costs.Tests.Client
                     }
                     return new ЗакупкаRemoteService(server.Http).Get(id).НомерЛота == 3;
                 }, TimeSpan.FromSeconds(40)), string.Join("\n", questions.Concat(shell.UiErrors.Select(x => x.ToString()))));
+
+                // reopened from the register: the card shows the saved value, and no wait form is left
+                Assert.True(shell.WaitFor(() => card.IsDisposed || !card.Visible, TimeSpan.FromSeconds(30)));
+                shell.Invoke(() => Click(все.view, "buttonOpen"));
+                Costs.Forms.Закупки.ЗакупкаEditView reopened = null;
+                Assert.True(shell.WaitFor(() => (reopened = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault(f => f != card && f.Visible)) != null
+                    && reopened.НомерЛота.Value == 3, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
+                Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible), TimeSpan.FromSeconds(10)), "a wait form is left on screen");
                 Assert.Empty(shell.UiErrors);
             }
         }
