@@ -251,12 +251,6 @@ namespace Costs.Domain
         public virtual bool НацПроектAllowed => ТипОрганизации == "03" || ТипОрганизации == "10";
 
         /// <summary>
-        /// The capital construction object code may be filled unless the linked schedule position is
-        /// known not to be construction works (null: no linked position or it could not be read).
-        /// </summary>
-        public virtual bool IsКодОКСОНИAllowed(bool? isConstructionWorks) => isConstructionWorks != false;
-
-        /// <summary>
         /// АУ или БУ
         ///  <para>03 Бюджетное учреждение</para>
         ///  <para>10 Автономное учреждение</para>

@@ -77,5 +77,12 @@ namespace Costs.Domain
         {
             return БюджетноеАвтономноеУнитарноеList.Contains(заказчик.ТипОрганизации);
         }
+
+        /// <summary>
+        /// The capital construction object code may be filled unless the linked schedule position is
+        /// known not to be construction works (null: no linked position or it could not be read).
+        /// The card asks before its customer is chosen, so the customer may be null.
+        /// </summary>
+        public static bool IsКодОКСОНИAllowed(this Заказчик заказчик, bool? isConstructionWorks) => isConstructionWorks != false;
     }
 }

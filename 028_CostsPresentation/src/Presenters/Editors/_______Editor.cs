@@ -1475,8 +1475,8 @@ namespace Costs.Presentation.Presenters.Editors
             visibilities.КодПоступленияПланОплатыКонтракта = Domain.Закупки.Закупка
                 .IsКодПоступленияПланОплатыКонтрактаAllowed(заказчик, способЗакупки, основаниеЗаключенияКонтрактаЕП);
             var IsConstructionWorks = TryGetIsConstructionWorksForLinkedПпг();
-            // заказчик is dereferenced here without a null check, so a customer must be set by the
-            // time a method is chosen.
+            // заказчик may still be null here: a new purchase gets the register's customer only
+            // when the card loads (view_Load).
             visibilities.КодОКСОНИ = заказчик.IsКодОКСОНИAllowed(IsConstructionWorks);
             visibilities.ОснованиеЗаключенияКонтрактаЕп = способЗакупки != null &&
                                                           способЗакупки.Закон == Закон.ФЗ_44 &&

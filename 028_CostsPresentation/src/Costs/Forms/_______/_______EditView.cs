@@ -223,6 +223,7 @@ namespace Costs.Forms.Закупки
             отправкаНаООСControl.ВерсияНеПрошедшаяКонтрольChanged += ОтправкаНаООСControl_ВерсияНеПрошедшаяКонтрольChanged;
             отправкаНаООСControl.ВыбранноеДействиеChanged += ОтправкаНаООСControl_ВыбранноеДействиеChanged;
             PartsEventsBind();
+            Load += (s, e) => LoadStart?.Invoke(this, e);
             Shown += ЗакупкаEditViewShown;
             simpleButtonSaveЗакупка.Click += (s, e) => FireOkClicked();
             simpleButtonЗакрыть.Click += (s, e) => FireCancelClicked();
