@@ -1044,7 +1044,9 @@ namespace DevExpress.XtraEditors
         }
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public void Toggle() => Checked = !Checked;
-        public override object EditValue { get => base.EditValue ?? (Properties.AllowGrayed ? null : Properties.ValueUnchecked); set => base.EditValue = value; }
+        // an untouched box already holds the unchecked value: setting it again changes nothing and raises no Changing
+        // (the card's stage boxes react to Cancel's Changing by disabling the others)
+        public override object EditValue { get => base.EditValue ?? (Properties.AllowGrayed ? null : Properties.ValueUnchecked); set { if (base.EditValue == null && value != null && Equals(value, EditValue)) return; base.EditValue = value; } }
         public override string Text { get => Properties.Caption ?? ""; set => Properties.Caption = value; }
         protected override void OnEditValueChanged()
         {
