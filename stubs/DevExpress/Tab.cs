@@ -169,7 +169,11 @@ namespace DevExpress.XtraTab
                 if (base.TabPages.Contains(page)) return;
                 var index = 0;
                 foreach (var p in allPages) { if (p == page) break; if (base.TabPages.Contains(p)) index++; }
+                var selected = base.SelectedTab;
                 base.TabPages.Insert(Math.Min(index, base.TabPages.Count), page);
+                // Mono keeps the selected index, not the page, when a page goes in before it: the shown page would stay
+                // shown under every header chosen later
+                if (selected != null && base.SelectedTab != selected) base.SelectedTab = selected;
             }
             else if (base.TabPages.Contains(page)) base.TabPages.Remove(page);
         }
