@@ -323,7 +323,8 @@ namespace DevExpress.XtraEditors.Repository
         public void ForceInitialize() => OnPropertiesChanged();
 
         /// <summary>The rows of DataSource (a list, a DataTable/DataView or a BindingSource).</summary>
-        public IList GetRows() => ListHelper.GetList(dataSource);
+        public IList GetRows() => ListHelper.GetList(RowsSource);
+        protected virtual object RowsSource => dataSource;
         public object GetValueOfRow(object row) => string.IsNullOrEmpty(valueMember) ? row : ListHelper.GetMemberValue(row, valueMember);
         public string GetDisplayOfRow(object row)
         {
@@ -414,6 +415,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoExpandAllNodes { get; set; }
         public bool TextEditStyleAllowFilter { get; set; }
         public new object DataSource { get => base.DataSource ?? TreeList.DataSource; set { base.DataSource = value; } }
+        protected override object RowsSource => DataSource;
+        // with no DisplayMember a row shows the text of the tree's first visible column (the tree lookups of the cards set none)
+        protected override string FirstColumnField() => TreeList.Columns.Cast<XtraTreeList.Columns.TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).FirstOrDefault()?.FieldName;
         public override BaseEdit CreateEditor() => new TreeListLookUpEdit();
     }
 
