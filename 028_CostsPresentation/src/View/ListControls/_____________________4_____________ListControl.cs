@@ -19,7 +19,7 @@ namespace Costs.Presentation.View.ListControls
     /// <summary>
     /// Контрол отображения списка лекарственных препаратов
     /// </summary>
-    public class ЛекарственныйПрепарат4ЗакупкаListControl : DXGridView
+    public partial class ЛекарственныйПрепарат4ЗакупкаListControl : DXGridView
     {
         /// <summary>
         /// Срабатывает при нажатии кнопки "Изменить".

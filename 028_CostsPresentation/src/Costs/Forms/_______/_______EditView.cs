@@ -181,6 +181,8 @@ namespace Costs.Forms.Закупки
             ОбщественноеОбсуждениеОбязательно = извещениеControl1.ОбщественноеОбсуждениеОбязательно;
             NewВозможностьОдностороннегоОтказа = извещениеControl1.NewВозможностьОдностороннегоОтказа;
             НпаПоСтатье14Wrapper = new DataSourceWrapperBad<ICollection<НпаПоСтатье14ДляИзвещения>, IНпаПоСтатье14View>(извещениеControl1.ПреимуществаControl);
+            // a notice begun on the card holds no acts, as a new ПланированиеЗакупки does (an empty list, not none)
+            НпаПоСтатье14Wrapper.InnerDataSource = new DummyDataSource<ICollection<НпаПоСтатье14ДляИзвещения>>(new List<НпаПоСтатье14ДляИзвещения>());
             ПреимуществаТребованияЗапретыPresenter = new ПреимуществаТребованияЗапретыPresenter(извещениеControl1.ПреимуществаControl,
                 ui.CreateHccPresenter(), ui.ServiceFactory.GetСпособЗакупкиService(), new КодСпособаЗакупкиВЕисResolver(),
                 извещениеControl1.ДатаПубликации, СпособЗакупки);
