@@ -109,6 +109,9 @@ namespace Mirivex.Domain.Standard.Периоды {
 				new ЧастьГодаInfo(ЧастьГода.Полугодие_1, 1, 6),
 				new ЧастьГодаInfo(ЧастьГода.Полугодие_2, 7, 12),
 				new ЧастьГодаInfo(ЧастьГода.ВесьГод, 1, 12),
+				// the year's one element of a plan "на год" (ЭлементЛимитаAggregator.НаГод): its sum is the year's, and it
+				// is put in January as the monthly and quarterly schemes put it
+				new ЧастьГодаInfo(ЧастьГода.НеДефинировано, 1, 12),
 			};
 		}
 
