@@ -329,13 +329,13 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         }
 
         /// <summary>
-        /// A new document goes to the record of the focused row, else to the last record; the flag tells whether there
-        /// is any record.
+        /// A new document goes to the record of the focused row, else to the last record; the flag tells that there is
+        /// none, so the document goes to a new record (the document editors read it as "new").
         /// </summary>
         private (ИнформацияОбИсполнении, bool) GetИнформацияОбИсполненииForNewDocument()
         {
             var ии = grid.GetFocusedDataRow()?.ИнформацияОбИсполнении ?? информацияОбИсполнении.LastOrDefault();
-            return (ии, ии != null);
+            return (ии, ии == null);
         }
 
         private string GetЭтапCaption(ИнформацияОбИсполнении ии)
