@@ -146,7 +146,7 @@ namespace DevExpress.XtraEditors
                 return false;
             }
             var args = new ChangingEventArgs(editValue, value);
-            properties.RaiseEditValueChanging(this, args);
+            if (!changingSuppressed) properties.RaiseEditValueChanging(this, args);
             if (args.Cancel) { UpdateInner(); return false; }
             OldEditValue = editValue;
             editValue = args.NewValue;
@@ -158,6 +158,9 @@ namespace DevExpress.XtraEditors
             return true;
         }
         protected virtual void OnEditValueChanged() { }
+        /// <summary>Sets the value raising Changed but no Changing.</summary>
+        protected void SetEditValueWithoutChanging(object value) { changingSuppressed = true; try { SetEditValueCore(value, false); } finally { changingSuppressed = false; } }
+        private bool changingSuppressed;
 
         private void UpdateInner()
         {
@@ -1044,9 +1047,13 @@ namespace DevExpress.XtraEditors
         }
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public void Toggle() => Checked = !Checked;
-        // an untouched box already holds the unchecked value: setting it again changes nothing and raises no Changing
-        // (the card's stage boxes react to Cancel's Changing by disabling the others)
-        public override object EditValue { get => base.EditValue ?? (Properties.AllowGrayed ? null : Properties.ValueUnchecked); set { if (base.EditValue == null && value != null && Equals(value, EditValue)) return; base.EditValue = value; } }
+        // an untouched box already shows the unchecked value: setting it raises no Changing (the purchase card's Cancel stage
+        // disables the other stages on it) but still reports the check (the plan-schedule chooser sets its caption so)
+        public override object EditValue
+        {
+            get => base.EditValue ?? (Properties.AllowGrayed ? null : Properties.ValueUnchecked);
+            set { if (base.EditValue == null && value != null && Equals(value, EditValue)) SetEditValueWithoutChanging(value); else base.EditValue = value; }
+        }
         public override string Text { get => Properties.Caption ?? ""; set => Properties.Caption = value; }
         protected override void OnEditValueChanged()
         {
