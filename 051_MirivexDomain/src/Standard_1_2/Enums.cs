@@ -528,8 +528,12 @@ namespace Mirivex.Domain.Standard_1_2
 		НаРемонт = 158,
 		[Clr.Standard.Description("На услуги дата-центра")]
 		НаУслугиДатаЦентра = 159,
+		/// <summary>
+		/// The small purchase of п.4 ч.1 ст.93 under the name the direct-contract rules use: the same value as
+		/// ЗакупкиДо600, which the direct-contract form and the Excel loader set.
+		/// </summary>
 		[Clr.Standard.Description("Малый закуп")]
-		МалыйЗакуп = 160,
+		МалыйЗакуп = ЗакупкиДо600,
 		[Clr.Standard.Description("Закупка услуг связи")]
 		ЗакупкаУслугСвязи = 161,
 		[Clr.Standard.Description("На основании 41-ФЗ")]
