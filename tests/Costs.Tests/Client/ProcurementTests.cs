@@ -9,6 +9,7 @@ using Costs.Domain.Закупки;
 using Costs.Presentation.Forms.ЗакупкаList;
 using Costs.Tests.Server;
 using DevExpress.XtraBars;
+using Mirivex.Clr.Standard;
 using Mirivex.Controls.DXGrid;
 using Xunit;
 
@@ -89,6 +90,50 @@ namespace Costs.Tests.Client
             }
         }
 
+        /// <summary>Clicks the card's save and answers its questions with OK until <paramref name="saved"/> holds.</summary>
+        private static void SaveCard(ClientShell shell, Costs.Forms.Закупки.ЗакупкаEditView card, Func<bool> saved)
+        {
+            var questions = new System.Collections.Generic.List<string>();
+            shell.Post((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+            Assert.True(shell.WaitFor(() =>
+            {
+                foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    questions.Add(q.GetType().Name + ": " + q.Text + " " + string.Join(" ", q.Controls.Cast<Control>().Select(c => c.Text)));
+                    q.DialogResult = DialogResult.OK;
+                }
+                return saved();
+            }, TimeSpan.FromSeconds(40)), string.Join("\n", questions.Concat(shell.UiErrors.Select(x => x.ToString()))));
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        [Fact]
+        public void C03_a_purchase_is_added_from_the_register_with_two_customers_in_the_database_for_the_registers_customer()
+        {
+            AddCustomer("7714000311");
+            var заказчик = AddCustomer("7714000312");
+            using (var shell = new ClientShell(server))
+            {
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                shell.Post((Action)(() => Click(все.view, "buttonAdd")));
+                Costs.Forms.Закупки.ЗакупкаEditView card = null;
+                Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(30)),
+                    string.Join("\n", shell.UiErrors));
+                // the new purchase is the register's customer's, and its method box shows the method's name
+                Assert.Equal(заказчик.Id, shell.Invoke(() => card.Заказчик.Value?.Id));
+                var способ = shell.Invoke(() => card.СпособЗакупки.Value);
+                Assert.NotNull(способ);
+                Assert.Equal(способ.ToString(), shell.Invoke(() => All(Field<Control>(card, "способРазмещенияComboTreeBox")).OfType<ComboBox>().Single().Text.Trim()));
+
+                // the stage "Планируется", as a user ticks it, then save
+                shell.Invoke(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(card, "этапЗакупкиControl").ПланируетсяCheckEdit.Checked = true);
+                SaveCard(shell, card, () => new ЗакупкаDtoRemoteService(server.Http).GetDtoAll(new ЗакупкаDtoFilter { ЗаказчикId = заказчик.Id }, ЗакупкаDtoProperties.All, DateTime.Now.Year).Any());
+                Assert.False(shell.Invoke(() => Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible)), "a wait form is left open");
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
         [Fact]
         public void C04_card_opened_from_the_register_saves_a_changed_field_through_the_server()
         {
@@ -117,6 +162,123 @@ namespace Costs.Tests.Client
                 }, TimeSpan.FromSeconds(40)), string.Join("\n", questions.Concat(shell.UiErrors.Select(x => x.ToString()))));
                 Assert.Empty(shell.UiErrors);
             }
+        }
+
+        /// <summary>Waits for the modal dialog of type T that an action posted to the UI thread opens.</summary>
+        private static T Modal<T>(ClientShell shell) where T : Form
+        {
+            T dialog = null;
+            Assert.True(shell.WaitFor(() => (dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(30)),
+                typeof(T).Name + " " + string.Join("\n", shell.UiErrors));
+            return dialog;
+        }
+
+        /// <summary>Clicks the dialog's OK (or "Сохранить") and answers its questions with OK until it is closed.</summary>
+        private static void Accept(ClientShell shell, Form dialog)
+        {
+            shell.Post((Action)(() => All(dialog).OfType<Button>().First(b => b.Name == "okButton" || b.Name == "simpleButtonOK").PerformClick()));
+            Assert.True(shell.WaitFor(() =>
+            {
+                foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    q.DialogResult = DialogResult.OK;
+                return !dialog.Visible;
+            }, TimeSpan.FromSeconds(30)), dialog.Text + " " + string.Join("\n", shell.UiErrors));
+        }
+
+        private static Costs.Forms.Закупки.ЗакупкаEditView OpenCard(ClientShell shell, Заказчик заказчик)
+        {
+            var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+            shell.Invoke(() => Click(все.view, "buttonOpen"));
+            Costs.Forms.Закупки.ЗакупкаEditView card = null;
+            Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(30)),
+                string.Join("\n", shell.UiErrors));
+            return card;
+        }
+
+        /// <summary>The notice's specification list and payment plan list (value-object lists over a grid) and the execution tab.</summary>
+        private static Control SpecificationList(Costs.Forms.Закупки.ЗакупкаEditView card) =>
+            Field<Control>(Field<Control>(Field<Control>(card, "извещениеControl1"), "спецификацияЗакупкаTabPageControl1"), "спецификацияЗакупкиListControl");
+
+        private static Control PaymentPlanList(Costs.Forms.Закупки.ЗакупкаEditView card) =>
+            Field<Control>(Field<Control>(card, "извещениеControl1"), "планОплатыЗакупкиListControl");
+
+        private static Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ДокументыИсполненияControl Execution(Costs.Forms.Закупки.ЗакупкаEditView card) =>
+            Field<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ДокументыИсполненияControl>(card, "документыИсполненияControl");
+
+        private static DXGridView Grid(Control list) => Field<DXGridView>(list, "dxGridView");
+
+        private static void ClickAdd(ClientShell shell, Control list) => shell.Post((Action)(() =>
+            ((BarItem)list.GetType().GetProperty("addButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list)).PerformClick()));
+
+        [Fact]
+        public void C04_notice_specification_rows_a_payment_plan_on_a_year_and_a_payment_document_are_saved_and_reopened()
+        {
+            var заказчик = AddCustomer("7714000402");
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
+            var saved = new ЗакупкаRemoteService(server.Http).Save(new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, DateTime.Today) { НомерДоговора = "К-402/" + DateTime.Today.Year }), true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            var id = saved.Закупка.Id;
+            using (var shell = new ClientShell(server))
+            {
+                var card = OpenCard(shell, заказчик);
+                // the notice stage, ticked as a user does; its specification gets two rows through the row editor
+                shell.Invoke(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(card, "этапЗакупкиControl").ПланируетсяCheckEdit.Checked = true);
+                foreach (var (name, quantity, price) in new[] { ("Перчатки смотровые", 100m, 12.5m), ("Маски медицинские", 200m, 5m) })
+                {
+                    ClickAdd(shell, SpecificationList(card));
+                    var row = Modal<Costs.Presentation.Forms.Закупки.Извещения.СпецификацияЗакупки.СпецификацияЗакупкиView>(shell);
+                    shell.Invoke(() =>
+                    {
+                        row.Описание.Value = name;
+                        row.Количество.Value = quantity;
+                        row.ЦенаЗаЕдиницу.Value = price;
+                        // the unit is chosen from its list by the name it shows
+                        var units = All(Field<Control>(row, "единицаИзмеренияLookupControl")).OfType<ComboBox>().Single();
+                        units.SelectedIndex = units.Items.Cast<object>().Select(x => x.ToString().Trim()).ToList().IndexOf("Штука");
+                    });
+                    Accept(shell, row);
+                }
+                Assert.Equal(2, shell.Invoke(() => Grid(SpecificationList(card)).ItemsCount));
+
+                // the notice's payment plan on the year (the server's "на год" scheme): one element for the year
+                ClickAdd(shell, PaymentPlanList(card));
+                var plan = Modal<Costs.Presentation.View.Editors.ПланОплатыЗакупкиView>(shell);
+                shell.Invoke(() => plan.СуммыПоПериодам.Value = new System.Collections.Generic.List<ЭлементЛимита> { new ЭлементЛимита(2250m, global::Mirivex.Domain.Standard.Периоды.ЧастьГода.НеДефинировано) });
+                Accept(shell, plan);
+                Assert.Equal(2250m, shell.Invoke(() => PaymentPlanCell(PaymentPlanList(card))));
+
+                // a payment document on the execution tab of the contract, which has no execution record yet
+                shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemОплата").PerformClick()));
+                var payment = Modal<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаViewModelView>(shell);
+                shell.Invoke(() =>
+                {
+                    payment.НомерДокумента.Value = "512";
+                    payment.ФактическиОплачено.Value = 2250m;
+                });
+                Accept(shell, payment);
+
+                SaveCard(shell, card, () => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.ИнформацияОбИсполнении.Any());
+                var закупка = new ЗакупкаRemoteService(server.Http).Get(id);
+                Assert.Equal(new[] { "Маски медицинские", "Перчатки смотровые" }, закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации.Select(x => x.Описание).OrderBy(x => x));
+                Assert.Equal(2250m, закупка.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Single().ОбщаяСумма);
+                Assert.Equal(2250m, закупка.Контракт.ИнформацияОбИсполнении.SelectMany(x => x.ДокументыОбОплате).Single(x => x.НомерДокумента == "512").ФактическиОплачено);
+                shell.Invoke(() => card.Close());
+
+                // reopened, the card shows all of it
+                card = OpenCard(shell, заказчик);
+                Assert.Equal(2, shell.Invoke(() => Grid(SpecificationList(card)).ItemsCount));
+                Assert.Equal(2250m, shell.Invoke(() => PaymentPlanCell(PaymentPlanList(card))));
+                Assert.Equal(new[] { "512" }, shell.Invoke(() => Execution(card).ИнформацияОбИсполненииDataSource.Value.SelectMany(x => x.ДокументыОбОплате).Select(x => x.НомерДокумента).ToArray()));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        /// <summary>The text the payment plan grid shows in its year column ("на год": the column of the year's one element).</summary>
+        private static decimal PaymentPlanCell(Control list)
+        {
+            var view = Grid(list).GetGridView();
+            var column = view.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => string.Equals(c.Caption, global::Mirivex.Domain.Standard.Периоды.ЧастьГода.НеДефинировано.GetDescription(), StringComparison.OrdinalIgnoreCase));
+            return decimal.Parse(view.GetRowCellDisplayText(0, column), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         [Fact]
