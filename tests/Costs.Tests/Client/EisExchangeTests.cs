@@ -114,10 +114,11 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C09_direct_contracts_are_read_from_an_excel_file_as_purchases_of_the_customer_from_a_single_supplier()
+        public void C09_direct_contracts_loaded_from_an_excel_file_are_saved_as_purchases_of_the_customer_and_listed_among_direct_contracts()
         {
             var path = Workbook(new[] { "Поставщик", "ИНН поставщика", "Номер договора", "Дата заключения", "Наименование", "Сумма" },
-                new object[] { "ООО «Канцтовары»", "7701234560", "П-17/2026", new DateTime(2026, 3, 2), "Бумага офисная А4", 48500.0 });
+                new object[] { "ООО «Канцтовары»", "7701234560", "П-17/2026", new DateTime(2026, 3, 2), "Бумага офисная А4", 48500.0 },
+                new object[] { "ООО «Чистый дом»", "7702345671", "П-18/2026", new DateTime(2026, 3, 5), "Моющие средства", 32100.0 });
             using (var shell = new ClientShell(server))
             {
                 var заказчик = EisCustomer(shell);
@@ -125,22 +126,29 @@ namespace Costs.Tests.Client
                 var способы = shell.ServiceFactory.GetСпособЗакупкиService();
                 if (!способы.GetAll().Any(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ЕдинственныйПоставщикБезИзвещения()))
                     Assert.False(способы.Add(new СпособЗакупки(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, global::Mirivex.Domain.Standard_1_2.ТипРазмещения.ЕдинственныйПоставщик) { Наименование = "Закупка у единственного поставщика" }, true).IsFail);
-                System.Collections.Generic.IList<Закупка> loaded = null;
-                var service = shell.Invoke(() => (Costs.Presentation.Forms.ЗагрузкаПрямыхДоговоров.IЗагрузкаПрямыхДоговоровService)typeof(Costs.Presentation.UIFactory)
-                    .GetMethod("CreateЗагрузкаПрямыхДоговоровService", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(shell.UIFactory, null));
-                // the register's "load direct contracts (44-FZ) from a file" runs the loader, which shows the Excel import dialog
-                Exception failed = null;
-                shell.Post((Action)(() => { try { loaded = service.Загрузить(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, заказчик); } catch (Exception e) { failed = e; } }));
+                // main window ▸ "Прямые договоры", narrowed to the customer
+                shell.Invoke(() => Field<DevExpress.XtraBars.BarItem>(shell.MainForm, "barButtonItemПрямыеДоговоры").PerformClick());
+                Costs.Presentation.Forms.ЗакупкаList.ЗакупкаDtoDictionaryView register = null;
+                Assert.True(shell.WaitFor(() => (register = Application.OpenForms.OfType<Costs.Presentation.Forms.ЗакупкаList.ЗакупкаDtoDictionaryView>().FirstOrDefault(x => x.Text == "Прямые договоры")) != null, TimeSpan.FromSeconds(30)));
+                shell.Invoke(() => register.ГодЗаказчикFilter.Заказчик.Value = заказчик);
+                // the register's "Загрузить из файла ▸ 44-ФЗ" shows the Excel import dialog
+                shell.Post((Action)(() => Field<DevExpress.XtraBars.BarItem>(register, "загрузитьПрямыеИзФайла44ФЗButton").PerformClick()));
                 var dialog = OpenForm<Costs.Tools.CustomizableImportFromExcel.CustomizableImportFromExcelView>(shell);
 
                 shell.Invoke(() => ChooseFile(dialog, path));
                 shell.Invoke(() => Field<Button>(dialog, "загрузитьButton").PerformClick());
 
-                Assert.True(shell.WaitFor(() => loaded != null, TimeSpan.FromSeconds(30)), failed + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
-                var закупка = Assert.Single(loaded);
-                Assert.Equal(заказчик.Id, закупка.Заказчик.Id);
-                Assert.Equal("П-17/2026", закупка.Контракт.НомерДоговора);
-                Assert.Equal("7701234560", Assert.Single(закупка.Контракт.Поставщики).ИНН);
+                // both are saved and the register lists them
+                System.Collections.Generic.List<Закупка> listed = null;
+                Assert.True(shell.WaitFor(() => (listed = shell.Invoke(() =>
+                {
+                    var grid = Field<global::Mirivex.Controls.DXGrid.DXGridView>(register, "pGridView").GetGridView();
+                    return Enumerable.Range(0, grid.RowCount).Select(i => ((global::Mirivex.Domain.IEntity)grid.GetRow(i)).Id).ToList();
+                }).Select(id => shell.ServiceFactory.GetЗакупкаService().Get(id)).ToList()).Count == 2, TimeSpan.FromSeconds(60)),
+                    string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                Assert.Equal(new[] { "П-17/2026", "П-18/2026" }, listed.Select(x => x.Контракт.НомерДоговора).OrderBy(x => x));
+                Assert.All(listed, x => Assert.Equal(заказчик.Id, x.Заказчик.Id));
+                Assert.Equal("7701234560", Assert.Single(listed.Single(x => x.Контракт.НомерДоговора == "П-17/2026").Контракт.Поставщики).ИНН);
                 Assert.Empty(shell.UiErrors);
             }
         }
