@@ -147,14 +147,20 @@ namespace Costs.Domain.РасчетНМЦК.Лекарства
 		}
 		public bool? ЯвляетсяЖНВЛП { get; set; }
 
+		/// <summary>
+		/// A new row has a drug of its own (its МНН, form and dosage are edited in the grid) and no
+		/// additional prices yet.
+		/// </summary>
 		public СтрокаРасчетаНМЦКДляЛекарств()
 		{
+			ЛекарственныйПрепарат = new ЛекарственныйПрепаратНмцкЛп();
+			ДопЦены = new List<ЦенаЛекарства>();
 		}
 
 		/// <summary>
 		/// A row of the given calculation that rounds with the given precision.
 		/// </summary>
-		public СтрокаРасчетаНМЦКДляЛекарств(РасчетНМЦКДляЛекарств parent, IТочностьРасчетаНМЦК точность)
+		public СтрокаРасчетаНМЦКДляЛекарств(РасчетНМЦКДляЛекарств parent, IТочностьРасчетаНМЦК точность) : this()
 		{
 			Parent = parent;
 			SetТочность(точность);
