@@ -72,6 +72,10 @@ namespace Costs.Presentation.Presenters.Utilities
             {Закон.VO44_РеестрВыбранныйУчастник, "baseurlFZ44"},
             {Закон.VO44_РеестрБезТребованиИЗаявок, "baseurlFZ44"},
             {Закон.VO223, "baseurlFZ223"},
+            // The law in use, as the features dialog stores it, opens its own law's reference.
+            {Закон.ФЗ_44, "baseurlFZ44"},
+            {Закон.Оба, "baseurlFZ44"},
+            {Закон.ФЗ_223, "baseurlFZ223"},
             {НеприкаянныеСсылки.Статья42фз44ОбИзвещении, "ст.42 44-ФЗ"},
             {НеприкаянныеСсылки.НеКоличествоОКонтракте,  "ч.24 ст.22 44-ФЗ"},
             {НеприкаянныеСсылки.Статья37фз44ОбАнтидемпинговыхМерах,  "ст.37 44-ФЗ"},
