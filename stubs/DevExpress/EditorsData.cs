@@ -842,21 +842,91 @@ namespace DevExpress.XtraEditors
 
     public class PopupContainerProperties { public bool ShowPopupCloseButton { get; set; } public bool PopupSizeable { get; set; } = true; public bool CloseOnOuterMouseClick { get; set; } = true; public bool ShowSizeGrip { get; set; } }
 
-    /// <summary>A date editor (DateTimePicker); EditValue is a DateTime or null.</summary>
+    /// <summary>A date editor (DateTimePicker); EditValue is a DateTime or null, kept within MinValue..MaxValue. A month
+    /// editor (VistaCalendarViewStyle.YearView) drops down the months of a year and steps the month with the Up/Down
+    /// keys.</summary>
     public class DateEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesCore;
-        protected override bool IsComboOwned => true;
+        protected override bool IsComboOwned => !MonthView;
+        private bool MonthView => Properties.VistaCalendarViewStyle == VistaCalendarViewStyle.YearView;
         private DateTimePicker Picker => InnerControl as DateTimePicker;
+        private ToolStripDropDown monthPopup;
         protected override Control CreateInnerControl()
         {
-            var p = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
-            p.ValueChanged += (s, e) => { if (!Syncing) InnerValueChanged(p.Checked ? (object)p.Value.Date.Add(TimePart(p)) : null); };
+            var p = new DatePicker(this) { Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
+            p.ValueChanged += (s, e) =>
+            {
+                if (Syncing) return;
+                InnerValueChanged(p.Checked ? (object)InRange(p.Value.Date.Add(TimePart(p))) : null);
+                RefreshEditValue();
+            };
             p.DropDown += (s, e) => { IsPopupOpen = true; Properties.RaisePopup(this); };
             p.CloseUp += (s, e) => RaisePopupClosedByInner(PopupCloseMode.Normal);
             return p;
         }
+        /// <summary>The picker's own range stays open (its calendar would throw past it); the editor keeps the value
+        /// within MinValue..MaxValue itself.</summary>
+        private DateTime InRange(DateTime d)
+        {
+            var min = Properties.MinValue; var max = Properties.MaxValue;
+            return d < min && min > DateTime.MinValue ? min : d > max && max < DateTime.MaxValue ? max : d;
+        }
+        private class DatePicker : DateTimePicker
+        {
+            private readonly DateEdit owner;
+            public DatePicker(DateEdit owner) { this.owner = owner; }
+            protected override void OnKeyDown(KeyEventArgs e)
+            {
+                if (owner.MonthView && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !owner.Properties.ReadOnly) { owner.StepMonth(e.KeyCode == Keys.Up ? 1 : -1); e.Handled = true; return; }
+                base.OnKeyDown(e);
+            }
+        }
+        private void StepMonth(int months)
+        {
+            var d = EditValue is DateTime v ? v : DateTime.Today;
+            var first = new DateTime(d.Year, d.Month, 1).AddMonths(months);
+            if (MonthAllowed(first)) EditValue = first;
+        }
+        private bool MonthAllowed(DateTime first) =>
+            first.AddMonths(1) > Properties.MinValue && (Properties.MaxValue == DateTime.MaxValue || first <= Properties.MaxValue);
+        protected override void ShowPopupCore()
+        {
+            if (!MonthView) return;
+            var shown = EditValue is DateTime v ? v.Year : DateTime.Today.Year;
+            var panel = new TableLayoutPanel { ColumnCount = 3, RowCount = 5, Size = new Size(228, 150) };
+            var prev = new Button { Text = "<", Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat };
+            var next = new Button { Text = ">", Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat };
+            var year = new Label { TextAlign = ContentAlignment.MiddleCenter, Dock = DockStyle.Fill };
+            panel.Controls.Add(prev, 0, 0); panel.Controls.Add(year, 1, 0); panel.Controls.Add(next, 2, 0);
+            var months = new List<Button>();
+            for (int m = 1; m <= 12; m++)
+            {
+                var b = new Button { Text = CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(m), Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat, Tag = m };
+                b.Click += (s, e) => { EditValue = new DateTime(shown, (int)((Button)s).Tag, 1); ClosePopup(); };
+                months.Add(b);
+                panel.Controls.Add(b, (m - 1) % 3, 1 + (m - 1) / 3);
+            }
+            Action fill = () =>
+            {
+                year.Text = shown.ToString(CultureInfo.InvariantCulture);
+                foreach (var b in months)
+                {
+                    var first = new DateTime(shown, (int)b.Tag, 1);
+                    b.Enabled = MonthAllowed(first);
+                    b.BackColor = EditValue is DateTime d && d.Year == shown && d.Month == (int)b.Tag ? SystemColors.Highlight : SystemColors.Control;
+                }
+            };
+            prev.Click += (s, e) => { shown--; fill(); };
+            next.Click += (s, e) => { shown++; fill(); };
+            fill();
+            monthPopup = new ToolStripDropDown { Padding = Padding.Empty };
+            monthPopup.Items.Add(new ToolStripControlHost(panel) { Padding = Padding.Empty, Margin = Padding.Empty, AutoSize = false, Size = panel.Size });
+            monthPopup.Closed += (s, e) => { if (IsPopupOpen) RaisePopupClosedByInner(PopupCloseMode.Normal); };
+            monthPopup.Show(this, new Point(0, Height));
+        }
+        protected override void HidePopupCore() { var p = monthPopup; monthPopup = null; p?.Close(); }
         private TimeSpan TimePart(DateTimePicker p) => p.Format == DateTimePickerFormat.Custom && (p.CustomFormat ?? "").Contains("H") ? p.Value.TimeOfDay : TimeSpan.Zero;
         public event Calendar.CustomDrawDayNumberCellEventHandler DrawItem;
         public event EventHandler DateTimeChanged;
@@ -897,8 +967,8 @@ namespace DevExpress.XtraEditors
                 var fmt = !string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? Properties.DisplayFormat.FormatString : mask;
                 if (!string.IsNullOrEmpty(fmt) && fmt.Length > 1) { p.Format = DateTimePickerFormat.Custom; p.CustomFormat = fmt; }
                 p.Enabled = Enabled && !Properties.ReadOnly;
-                if (Properties.MinValue > DateTimePicker.MinimumDateTime && Properties.MinValue < DateTimePicker.MaximumDateTime) p.MinDate = Properties.MinValue;
-                if (Properties.MaxValue < DateTimePicker.MaximumDateTime && Properties.MaxValue > DateTimePicker.MinimumDateTime) p.MaxDate = Properties.MaxValue;
+                // a month editor drops down its own month list (the button beside), not the picker's calendar
+                p.ShowUpDown = MonthView;
             }
             base.OnPropertiesChanged();
         }
@@ -955,7 +1025,7 @@ namespace DevExpress.XtraEditors
         {
             if (string.IsNullOrWhiteSpace(text)) return ParseValue(null);
             var t = text.Replace(" ", "").Replace("\u00a0", "").Replace('.', CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]);
-            return ParseValue(decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)d : EditValue);
+            return ParseValue(decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)Clamp(d) : EditValue);
         }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
         /// <summary>The Combo button of a spin editor is its up/down pair.</summary>
