@@ -283,7 +283,30 @@ namespace DevExpress.XtraBars
     public class BarListItem : BarLinkContainerItem { public List<string> Strings { get; } = new List<string>(); public int DataIndex { get; set; } public event ListItemClickEventHandler ListItemClick; }
     public class ListItemClickEventArgs : EventArgs { public int Index { get; set; } }
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
-    public class SkinRibbonGalleryBarItem : BarItem { public object Gallery { get; set; } }
+    /// <summary>The skin gallery: lists the registered skins (SkinManager.Default.Skins), the active one checked;
+    /// choosing one makes it the default look and feel's skin.</summary>
+    public class SkinRibbonGalleryBarItem : BarItem
+    {
+        public object Gallery { get; set; }
+        internal override ToolStripItem CreateView(BarItemLink link, bool inMenu)
+        {
+            var v = inMenu ? (ToolStripDropDownItem)new ToolStripMenuItem() : new ToolStripDropDownButton();
+            Bind(v, link);
+            v.DropDownOpening += (s, e) => FillSkins(v);
+            FillSkins(v);
+            return v;
+        }
+        private static void FillSkins(ToolStripDropDownItem v)
+        {
+            v.DropDownItems.Clear();
+            foreach (var skin in Skins.SkinManager.Default.Skins.Select(x => x.SkinName).ToList())
+            {
+                var i = new ToolStripMenuItem(skin) { Checked = skin == LookAndFeel.UserLookAndFeel.Default.ActiveSkinName };
+                i.Click += (s, e) => LookAndFeel.UserLookAndFeel.Default.SetSkinStyle(skin);
+                v.DropDownItems.Add(i);
+            }
+        }
+    }
     public class SkinBarSubItem : BarSubItem { }
     public class BarEditItem : BarItem
     {

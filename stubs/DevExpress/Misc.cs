@@ -82,13 +82,32 @@ namespace DevExpress.Skins
     {
         private static readonly SkinManager def = new SkinManager();
         public static SkinManager Default => def;
-        public SkinContainerCollection Skins { get; } = new SkinContainerCollection { new SkinContainer { SkinName = "DevExpress Style" } };
+        /// <summary>The library's own skins (the ones the program names when it prunes and applies them).</summary>
+        public SkinContainerCollection Skins { get; } = new SkinContainerCollection
+        {
+            new SkinContainer { SkinName = "DevExpress Style" }, new SkinContainer { SkinName = "DevExpress Dark Style" }, new SkinContainer { SkinName = "VS2010" },
+            new SkinContainer { SkinName = "Seven Classic" }, new SkinContainer { SkinName = "Office 2010 Blue" }, new SkinContainer { SkinName = "Office 2010 Black" },
+            new SkinContainer { SkinName = "Office 2010 Silver" }, new SkinContainer { SkinName = "Office 2013" }, new SkinContainer { SkinName = "Office 2013 Dark Gray" },
+            new SkinContainer { SkinName = "Office 2013 Light Gray" }, new SkinContainer { SkinName = "Visual Studio 2013 Blue" }, new SkinContainer { SkinName = "Visual Studio 2013 Light" },
+            new SkinContainer { SkinName = "Visual Studio 2013 Dark" }, new SkinContainer { SkinName = "Office 2016 Colorful" }, new SkinContainer { SkinName = "Office 2016 Dark" },
+            new SkinContainer { SkinName = "Office 2016 Black" }, new SkinContainer { SkinName = "The Bezier" },
+        };
         public static void EnableFormSkins() { }
         public static void EnableMdiFormSkins() { }
         public static void DisableFormSkins() { }
         public static void DisableMdiFormSkins() { }
         public static bool AllowFormSkins => false;
-        public bool RegisterAssembly(System.Reflection.Assembly asm) { return asm != null; }
+        /// <summary>Adds the user skins of a skin assembly: each public string[] SkinInfoN property of its
+        /// DevExpress.UserSkins classes gives a skin's name (element 0) and resource prefix.</summary>
+        public bool RegisterAssembly(System.Reflection.Assembly asm)
+        {
+            if (asm == null) return false;
+            var infos = asm.GetExportedTypes().Where(t => t.Namespace == "DevExpress.UserSkins" && t.GetConstructor(Type.EmptyTypes) != null)
+                .SelectMany(t => t.GetProperties().Where(p => p.Name.StartsWith("SkinInfo") && p.PropertyType == typeof(string[]))
+                    .Select(p => (string[])p.GetValue(Activator.CreateInstance(t)))).Where(i => i != null && i.Length > 0).ToList();
+            foreach (var i in infos) if (Skins[i[0]] == null) Skins.Add(new SkinContainer { SkinName = i[0] });
+            return infos.Count > 0;
+        }
         public void RegisterSkins(object o) { }
         public Skin GetSkin(string product, string skinName) => new Skin();
         public Skin GetSkin(string product, object lf) => new Skin();
