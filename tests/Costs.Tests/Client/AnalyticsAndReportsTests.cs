@@ -431,6 +431,16 @@ namespace Costs.Tests.Client
             };
             var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            // a contract of March, for the second month chosen
+            var март = new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(Year, 2, 1), new СпецификацияЗакупки()))
+            {
+                Контракт = new Контракт
+                {
+                    ЦенаКонтракта = 1000m, НевозможноОпределитьКоличество = true, ДатаЗаключения = new DateTime(Year, 3, 10), НомерДоговора = "ДМ-" + inn,
+                    РеестровыйНомерКонтракта = "5" + inn + Year + "000033", ПредметКонтракта = "Поставка кранов " + inn,
+                },
+            };
+            Assert.False(new ЗакупкаRemoteService(server.Http).Save(март, true).Errors.HasErrors());
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "ViewOnOpenЕжемесячныйОтчет223ФзClicked");
@@ -454,6 +464,15 @@ namespace Costs.Tests.Client
                 Assert.Contains(cells, c => c.Sheet == 0 && c.Text == inn);
                 Assert.Contains(cells, c => c.Sheet == 1 && c.Text == "Поставка труб " + inn);
                 Assert.Contains(cells, c => c.Sheet == 1 && Regex.Replace(c.Text, @"\D", "") == "34567890");
+
+                // another month chosen in the date box (its drop-down of the year's months): March's contract alone
+                var dateEdit = (DateEdit)view.GetType().GetField("dateEditПериод", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                shell.Invoke(() => All(dateEdit).OfType<Button>().Last().PerformClick());
+                var monthsPopup = shell.Invoke(() => (ToolStripDropDown)typeof(DateEdit).GetField("monthPopup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dateEdit));
+                shell.Invoke(() => All(((ToolStripControlHost)monthsPopup.Items[0]).Control).OfType<Button>().Single(b => Equals(b.Tag, 3)).PerformClick());
+                Assert.Equal(new DateTime(Year, 3, 1), shell.Invoke(() => view.Месяц.Value));
+                Assert.True(shell.WaitFor(() => расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
+                    .Select(x => x.РеестровыйНомерКонтракта).SequenceEqual(new[] { "5" + inn + Year + "000033" }), TimeSpan.FromSeconds(30)), "the grid does not list March's contract alone");
                 Assert.Empty(shell.UiErrors);
             }
         }

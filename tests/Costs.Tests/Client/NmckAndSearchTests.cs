@@ -213,35 +213,52 @@ namespace Costs.Tests.Client
                 shell.Post((Action)(() => Raise(register, "AddClicked")));
                 Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView, TimeSpan.FromSeconds(30)));
                 var editor = (РасчетНМЦКДляЛекарствEditView)ActiveScreen(shell);
+                // "Добавить вручную": a row made by hand
+                shell.Invoke(() => ((DevExpress.XtraBars.BarItem)Field(editor, "добавитьВручнуюButton")).PerformClick());
+                // "Добавить из реестра ЛП": the drugs register search, a drug found by its name and chosen
+                shell.Post((Action)(() => ((DevExpress.XtraBars.BarItem)Field(editor, "добавитьИзРеестраButton")).PerformClick()));
+                ПоискЛекарственногоПрепаратаВЕИСView search = null;
+                Assert.True(shell.WaitFor(() => (search = Application.OpenForms.Cast<Form>().SelectMany(f => new Control[] { f }.Concat(Descendants(f)))
+                    .OfType<ПоискЛекарственногоПрепаратаВЕИСView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)), string.Join("; ", shell.UiErrors));
+                shell.Invoke(() => search.SetSearchText("Парацетамол"));
+                Assert.True(shell.WaitFor(() => Grid(search, "gridView").ItemsCount > 0, TimeSpan.FromSeconds(30)));
+                shell.Post((Action)(() => Descendants(search).OfType<Button>().First(b => b.Text == "Выбрать").PerformClick()));
+                Assert.True(shell.WaitFor(() => editor.Строки.Value.Count == 2, TimeSpan.FromSeconds(30)), string.Join("; ", shell.UiErrors));
                 shell.Invoke(() =>
                 {
                     editor.Название.Value = "ЛП тест";
                     editor.ВидРасчета.Value = ВидРасчетаНмцкДляЛП.Первичный;
-                    editor.Строки.Value = new List<СтрокаРасчетаНМЦКДляЛекарств>
-                    {
-                        new СтрокаРасчетаНМЦКДляЛекарств
-                        {
-                            ЛекарственныйПрепарат = new Costs.Presentation.Forms.НМЦК.Лекарства.Models.ЛекарственныйПрепаратНмцкЛп(),
-                            НаименованиеТРУ = "Парацетамол", Количество = 10m, НДС = 10m,
-                            Цена1 = new ЦенаЛекарства { Цена = 120m }, Цена2 = new ЦенаЛекарства { Цена = 95m },
-                            ДопЦены = new List<ЦенаЛекарства>()
-                        }
-                    };
+                    // the cells typed in: the row made by hand, then the register's drug
+                    var rows = editor.Строки.Value.ToList();
+                    rows[0].НаименованиеТРУ = "Ибупрофен";
+                    rows[0].Цена1 = new ЦенаЛекарства { Цена = 120m };
+                    rows[0].Цена2 = new ЦенаЛекарства { Цена = 95m };
+                    rows[0].Количество = 10m;
+                    rows[0].НДС = 10m;
+                    rows[1].Цена1 = new ЦенаЛекарства { Цена = 20m };
+                    rows[1].Количество = 5m;
+                    rows[1].НДС = 10m;
+                    editor.Строки.Value = rows;
                 });
                 // the short justification print form of the entered calculation, read back
                 var report = Print(shell, () => Raise(editor, "КраткийОтчетClicked"), "ЛП тест", "Парацетамол", true);
                 Assert.Contains("104.5", report);
-                Assert.Contains("1045", report);
+                Assert.Contains("1155", report);
                 shell.Invoke(() => ClickOk(editor));
 
                 var service = new Costs.Presentation.РасчетНМЦКДляЛекарствRemoteService(shell.ServiceFactory.GetРасчетНмцкЛпDtoRemoteService());
                 var saved = service.Get(service.GetAll().Single(x => x.Название == "ЛП тест").Id);
-                // lowest offer 95, plus 10 % VAT, times 10
-                Assert.Equal(104.5m, saved.Строки.Single().ИтоговаяЦена);
-                Assert.Equal(1045.00m, saved.СуммаНМЦК);
+                // lowest offer 95, plus 10 % VAT, times 10; the drug from the register 20 plus 10 %, times 5
+                Assert.Equal(new[] { 104.5m, 22m }, saved.Строки.OrderBy(x => x.Order).Select(x => x.ИтоговаяЦена.Value));
+                Assert.Equal("Парацетамол", saved.Строки.OrderBy(x => x.Order).Last().ЛекарственныйПрепарат.НаименованиеМНН);
+                Assert.Equal(1155.00m, saved.СуммаНМЦК);
                 Assert.Empty(shell.UiErrors);
             }
         }
+
+        private static object Field(object target, string name) =>
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
         /// <summary>The items a screen's grid (a DXGridView field) shows.</summary>
         private static global::Mirivex.Controls.DXGrid.DXGridView Grid(Control screen, string field) =>
             (global::Mirivex.Controls.DXGrid.DXGridView)screen.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)
