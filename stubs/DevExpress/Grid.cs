@@ -162,6 +162,18 @@ namespace DevExpress.XtraGrid
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); var dx = DXMouseEventArgs.GetMouseArgs(this, e); View?.DoDoubleClick(dx); owner.RaiseDoubleClick(dx); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); var dx = DXMouseEventArgs.GetMouseArgs(this, e); View?.DoClick(dx); owner.RaiseClick(dx); }
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; }
+        /// <summary>A move to another cell (Tab, arrows, Enter) ends the open edit first: the value it posts can make the
+        /// view rebuild the rows and columns (an editor that saves and reloads its rows on each change), and the cell
+        /// moved to is then taken from the rebuilt grid, not from the rows it had before.</summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (IsCurrentCellInEditMode && (columnIndex != CurrentCellAddress.X || rowIndex != CurrentCellAddress.Y))
+            {
+                if (!EndEdit()) return false;
+                if (columnIndex >= ColumnCount || rowIndex >= RowCount) return false;
+            }
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
     }
 }
 

@@ -152,7 +152,7 @@ namespace Costs.Tests.Client
                     {
                         new СтрокаРасчетаНМЦКАнализРынка
                         {
-                            НаименованиеТРУ = "Бумага", Количество = 2m,
+                            НаименованиеТРУ = "Бумага",
                             РеестровыеЦены = new List<РеестроваяЦенаАнализРынка>
                             {
                                 new РеестроваяЦенаАнализРынка { Цена = 120m }, new РеестроваяЦенаАнализРынка { Цена = 100m },
@@ -160,6 +160,20 @@ namespace Costs.Tests.Client
                             }
                         }
                     };
+                });
+                // the quantity typed into its cell, then Tab (the key as the message loop hands it on): the editor saves and
+                // reloads its rows on the change, and the current cell moves on to the next column
+                shell.Invoke(() =>
+                {
+                    var grid = Descendants(market).OfType<DataGridView>().Single(g => g.Visible);
+                    var quantity = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Количество");
+                    grid.Focus();
+                    grid.CurrentCell = grid.Rows[0].Cells[quantity.Index];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "2";
+                    var tab = Message.Create(grid.EditingControl.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)Keys.Tab, IntPtr.Zero);
+                    grid.EditingControl.PreProcessControlMessage(ref tab);
+                    Assert.Equal(quantity.DisplayIndex + 1, grid.CurrentCell.OwningColumn.DisplayIndex);
                 });
                 // the justification print form ("В Excel") of the entered calculation, read back
                 var marketReport = Print(shell, () => Raise(market, "ExoprtToExcelClicked"), "АР тест", "Бумага");
