@@ -895,7 +895,8 @@ namespace DevExpress.XtraEditors
         {
             if (!MonthView) return;
             var shown = EditValue is DateTime v ? v.Year : DateTime.Today.Year;
-            var panel = new TableLayoutPanel { ColumnCount = 3, RowCount = 5, Size = new Size(228, 150) };
+            var panel = new TableLayoutPanel { ColumnCount = 3, RowCount = 5, Size = new Size(276, 150) };
+            for (int c = 0; c < 3; c++) panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / 3)); // three months a row, all shown
             var prev = new Button { Text = "<", Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat };
             var next = new Button { Text = ">", Dock = DockStyle.Fill, FlatStyle = FlatStyle.Flat };
             var year = new Label { TextAlign = ContentAlignment.MiddleCenter, Dock = DockStyle.Fill };
