@@ -246,6 +246,28 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C38_a_skin_chosen_in_the_skin_gallery_is_the_one_shown_chosen_after_a_restart()
+        {
+            var config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "client-shell-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            try
+            {
+                using (var shell = new ClientShell(server, config))
+                    shell.Invoke(Clicker(shell, "Office 2013"));
+                // the client started again over the same settings folder: its skin galleries tick the skin saved on exit
+                using (var shell = new ClientShell(server, config))
+                {
+                    Assert.Equal(new[] { "Office 2013" }, shell.Invoke(() => MainShellTests.MenuItems(shell.MainForm).OfType<ToolStripMenuItem>()
+                        .Where(i => i.OwnerItem?.Text == "Оформление" && i.Checked).Select(i => i.Text).Distinct().ToList()));
+                    Assert.Empty(shell.UiErrors);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(config, true);
+            }
+        }
+
+        [Fact]
         public void C39_the_connections_dialog_lists_the_running_workplace()
         {
             using (var shell = new ClientShell(server))
