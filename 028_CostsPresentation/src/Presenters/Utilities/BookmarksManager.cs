@@ -72,9 +72,11 @@ namespace Costs.Presentation.Presenters.Utilities
             {Закон.VO44_РеестрВыбранныйУчастник, "baseurlFZ44"},
             {Закон.VO44_РеестрБезТребованиИЗаявок, "baseurlFZ44"},
             {Закон.VO223, "baseurlFZ223"},
-            // The law in use, as the features dialog stores it, opens its own law's reference.
+            // The law in use, as the settings store it, opens its own law's reference; both laws (Оба, or "Все" in the
+            // features dialog, stored as НеУказан) open the 44-FZ one, as the main window shows the 44-FZ tools for them.
             {Закон.ФЗ_44, "baseurlFZ44"},
             {Закон.Оба, "baseurlFZ44"},
+            {Закон.НеУказан, "baseurlFZ44"},
             {Закон.ФЗ_223, "baseurlFZ223"},
             {НеприкаянныеСсылки.Статья42фз44ОбИзвещении, "ст.42 44-ФЗ"},
             {НеприкаянныеСсылки.НеКоличествоОКонтракте,  "ч.24 ст.22 44-ФЗ"},
