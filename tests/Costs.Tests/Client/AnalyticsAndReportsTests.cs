@@ -34,6 +34,8 @@ namespace Costs.Tests.Client
         public AnalyticsAndReportsTests(ServerFixture server) => this.server = server;
 
         private static readonly int Year = DateTime.Today.Year;
+        /// <summary>The syringes' position in the restrictions appendix of the national regime.</summary>
+        private const string ШприцыВПриложенииОграничений = "Шприцы, иглы, катетеры, канюли и аналогичные инструменты";
 
         /// <summary>A customer of its own with two 44-FZ purchases (contracts of 200 000 and 400 000, paid 150 000 and 300 000;
         /// the first placed among SMP only) and one small-volume contract of 50 000 from a single supplier.</summary>
@@ -77,21 +79,27 @@ namespace Costs.Tests.Client
         }
 
         /// <summary>A fourth 44-FZ purchase of the customer, among SMP only, for goods under the national regime: a contract of
-        /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March.</summary>
+        /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March. Its
+        /// notice line is published (a SID, which the contract's line refers to, as the contract made from the notice takes it)
+        /// and marked under the restrictions of the national regime with the restrictions appendix's position, as the line editor
+        /// stores them.</summary>
         private void SeedGoods(Заказчик заказчик)
         {
+            var sid = long.Parse(заказчик.ИНН) * 10 + 4;
             var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
                 .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
             var планирование = new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки
             {
                 Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+                SID = sid, НацРежим = ОграниченияПоНацРежиму.Ограничение, НаименованиеПеречняНацРежим = "2 - " + ШприцыВПриложенииОграничений,
             });
             планирование.ПреференцииИТребования.СМПиСОНО = true;
             var спецификация = new СпецификацияКонтракта
             {
                 Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+                PurchaseObjectSid = sid,
             };
             var контракт = new Контракт
             {
@@ -527,6 +535,7 @@ namespace Costs.Tests.Client
                     .GetMethod("GetItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
                 var row = Assert.Single(rows);
                 Assert.Equal("32.50.13.110", row.КодОКПД2ИзПриложения);
+                Assert.Equal("2 - " + ШприцыВПриложенииОграничений, row.НаименованиеТовараИзПриложения);
                 Assert.Equal(10000m, row.ПоставленоAll);
                 Assert.Equal(10000m, row.ПоставленоРф);
                 // "Печатная форма": the server's form written to an Excel file, read back
@@ -534,6 +543,8 @@ namespace Costs.Tests.Client
                 ClickBarItem(shell, shell.Invoke(() => All(view).First(c => c.GetType().Name == "ДоляРоссийскихТоваровGrid")), "печатнаяФормаButton");
                 var cells = OwnReport(shell, before, "Отчет об объеме закупок товаров российского происхождения", "32.50.13.110");
                 Assert.Contains(cells, c => c.Text == "2" + заказчик.ИНН + Year + "000004");
+                // Раздел I, "Наименование": the goods by the appendix
+                Assert.Contains(cells, c => c.Text == "2 - " + ШприцыВПриложенииОграничений);
                 Assert.Empty(shell.UiErrors);
             }
         }
