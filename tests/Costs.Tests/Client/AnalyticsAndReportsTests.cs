@@ -34,6 +34,8 @@ namespace Costs.Tests.Client
         public AnalyticsAndReportsTests(ServerFixture server) => this.server = server;
 
         private static readonly int Year = DateTime.Today.Year;
+        /// <summary>The syringes' position in the restrictions appendix of the national regime.</summary>
+        private const string ШприцыВПриложенииОграничений = "Шприцы, иглы, катетеры, канюли и аналогичные инструменты";
 
         /// <summary>A customer of its own with two 44-FZ purchases (contracts of 200 000 and 400 000, paid 150 000 and 300 000;
         /// the first placed among SMP only) and one small-volume contract of 50 000 from a single supplier.</summary>
@@ -77,21 +79,27 @@ namespace Costs.Tests.Client
         }
 
         /// <summary>A fourth 44-FZ purchase of the customer, among SMP only, for goods under the national regime: a contract of
-        /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March.</summary>
+        /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March. Its
+        /// notice line is published (a SID, which the contract's line refers to, as the contract made from the notice takes it)
+        /// and marked under the restrictions of the national regime with the restrictions appendix's position, as the line editor
+        /// stores them.</summary>
         private void SeedGoods(Заказчик заказчик)
         {
+            var sid = long.Parse(заказчик.ИНН) * 10 + 4;
             var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
                 .First(x => x.Закон == Закон.ФЗ_44 && x.ТипРазмещения == ТипРазмещения.Аукцион);
             var планирование = new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки
             {
                 Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+                SID = sid, НацРежим = ОграниченияПоНацРежиму.Ограничение, НаименованиеПеречняНацРежим = "2 - " + ШприцыВПриложенииОграничений,
             });
             планирование.ПреференцииИТребования.СМПиСОНО = true;
             var спецификация = new СпецификацияКонтракта
             {
                 Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+                PurchaseObjectSid = sid,
             };
             var контракт = new Контракт
             {
@@ -437,6 +445,16 @@ namespace Costs.Tests.Client
             };
             var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            // a contract of March, for the second month chosen
+            var март = new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(Year, 2, 1), new СпецификацияЗакупки()))
+            {
+                Контракт = new Контракт
+                {
+                    ЦенаКонтракта = 1000m, НевозможноОпределитьКоличество = true, ДатаЗаключения = new DateTime(Year, 3, 10), НомерДоговора = "ДМ-" + inn,
+                    РеестровыйНомерКонтракта = "5" + inn + Year + "000033", ПредметКонтракта = "Поставка кранов " + inn,
+                },
+            };
+            Assert.False(new ЗакупкаRemoteService(server.Http).Save(март, true).Errors.HasErrors());
             using (var shell = new ClientShell(server))
             {
                 Command(shell, "ViewOnOpenЕжемесячныйОтчет223ФзClicked");
@@ -461,6 +479,15 @@ namespace Costs.Tests.Client
                 Assert.Contains(cells, c => c.Sheet == 0 && c.Text == inn);
                 Assert.Contains(cells, c => c.Sheet == 1 && c.Text == "Поставка труб " + inn);
                 Assert.Contains(cells, c => c.Sheet == 1 && Regex.Replace(c.Text, @"\D", "") == "34567890");
+
+                // another month chosen in the date box (its drop-down of the year's months): March's contract alone
+                var dateEdit = (DateEdit)view.GetType().GetField("dateEditПериод", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                shell.Invoke(() => All(dateEdit).OfType<Button>().Last().PerformClick());
+                var monthsPopup = shell.Invoke(() => (ToolStripDropDown)typeof(DateEdit).GetField("monthPopup", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dateEdit));
+                shell.Invoke(() => All(((ToolStripControlHost)monthsPopup.Items[0]).Control).OfType<Button>().Single(b => Equals(b.Tag, 3)).PerformClick());
+                Assert.Equal(new DateTime(Year, 3, 1), shell.Invoke(() => view.Месяц.Value));
+                Assert.True(shell.WaitFor(() => расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
+                    .Select(x => x.РеестровыйНомерКонтракта).SequenceEqual(new[] { "5" + inn + Year + "000033" }), TimeSpan.FromSeconds(30)), "the grid does not list March's contract alone");
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -515,6 +542,7 @@ namespace Costs.Tests.Client
                     .GetMethod("GetItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
                 var row = Assert.Single(rows);
                 Assert.Equal("32.50.13.110", row.КодОКПД2ИзПриложения);
+                Assert.Equal("2 - " + ШприцыВПриложенииОграничений, row.НаименованиеТовараИзПриложения);
                 Assert.Equal(10000m, row.ПоставленоAll);
                 Assert.Equal(10000m, row.ПоставленоРф);
                 // "Печатная форма": the server's form written to an Excel file, read back
@@ -522,6 +550,8 @@ namespace Costs.Tests.Client
                 ClickBarItem(shell, shell.Invoke(() => All(view).First(c => c.GetType().Name == "ДоляРоссийскихТоваровGrid")), "печатнаяФормаButton");
                 var cells = OwnReport(shell, before, "Отчет об объеме закупок товаров российского происхождения", "32.50.13.110");
                 Assert.Contains(cells, c => c.Text == "2" + заказчик.ИНН + Year + "000004");
+                // Раздел I, "Наименование": the goods by the appendix
+                Assert.Contains(cells, c => c.Text == "2 - " + ШприцыВПриложенииОграничений);
                 Assert.Empty(shell.UiErrors);
             }
         }

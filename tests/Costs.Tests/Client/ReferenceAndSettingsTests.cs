@@ -399,6 +399,28 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C38_a_skin_chosen_in_the_skin_gallery_is_the_one_shown_chosen_after_a_restart()
+        {
+            var config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "client-shell-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            try
+            {
+                using (var shell = new ClientShell(server, config))
+                    shell.Invoke(Clicker(shell, "Office 2013"));
+                // the client started again over the same settings folder: its skin galleries tick the skin saved on exit
+                using (var shell = new ClientShell(server, config))
+                {
+                    Assert.Equal(new[] { "Office 2013" }, shell.Invoke(() => MainShellTests.MenuItems(shell.MainForm).OfType<ToolStripMenuItem>()
+                        .Where(i => i.OwnerItem?.Text == "Оформление" && i.Checked).Select(i => i.Text).Distinct().ToList()));
+                    Assert.Empty(shell.UiErrors);
+                }
+            }
+            finally
+            {
+                System.IO.Directory.Delete(config, true);
+            }
+        }
+
+        [Fact]
         public void C39_the_connections_dialog_lists_the_running_workplace()
         {
             using (var shell = new ClientShell(server))
@@ -499,10 +521,12 @@ namespace Costs.Tests.Client
 
                 Assert.Equal("http://127.0.0.1:33190/eeo/links/44fz/st30", nss.GetUrl(Costs.Domain.Ограничения.СМП)?.ToString());
                 Assert.Equal("http://127.0.0.1:33190/eeo/links/223fz", nss.GetUrl(global::Mirivex.Domain.Standard_1_2.Закон.VO223)?.ToString());
-                // the law the settings hold (44-ФЗ) has no link key of its own: the button opens nothing, and says nothing
-                var before = shell.Invoke(() => Application.OpenForms.Count);
+                // the law the settings hold (44-ФЗ, as the features dialog stores it) resolves to the 44-FZ reference,
+                // which the button's handler opens (in the browser: none on this machine, so nothing is seen here)
+                var law = new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).ИспользуемыйЗакон;
+                Assert.Equal(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, law);
+                Assert.Equal("http://127.0.0.1:33190/eeo/links/44fz", nss.GetUrl(law)?.ToString());
                 shell.Invoke(Clicker(shell, "Справочно-правовая система"));
-                Assert.Equal(before, shell.Invoke(() => Application.OpenForms.Count));
                 Assert.Empty(shell.UiErrors);
             }
         }
