@@ -361,6 +361,8 @@ namespace DevExpress.XtraBars
                 if (!l.Visible) continue;
                 if (l.BeginGroup && !first) yield return new ToolStripSeparator();
                 first = false;
+                // a link container in a menu shows its own links in place
+                if (l.Item.GetType() == typeof(BarLinkContainerItem)) { if (l.Item.IsShown) foreach (var i in ((BarLinkContainerItem)l.Item).ItemLinks.BuildMenu()) yield return i; continue; }
                 var v = l.Item.CreateView(l, true);
                 if (l.UserCaption != null) v.Text = l.UserCaption;
                 yield return v;

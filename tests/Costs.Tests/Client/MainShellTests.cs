@@ -43,7 +43,12 @@ namespace Costs.Tests.Client
                 var view = shell.Invoke(() => shell.MainForm.DocumentManager.View);
                 Assert.True(shell.Invoke(() => shell.MainForm.Visible));
                 Assert.NotNull(shell.UIFactory);
-                var item = shell.Invoke(() => MenuItems(shell.MainForm).First(i => i.Text == "Поставщики"));
+                // the ribbon's "Справочники" drop-down lists the reference books in place, each by its caption
+                var menu = shell.Invoke(() => MenuItems(shell.MainForm).OfType<ToolStripDropDownItem>().First(i => i.Text == "Справочники"));
+                var entries = shell.Invoke(() => { menu.ShowDropDown(); return menu.DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text).ToList(); });
+                Assert.Contains("КБК", entries);
+                Assert.Contains("Лимиты", entries);
+                var item = shell.Invoke(() => menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Поставщики"));
                 var before = shell.Invoke(() => view.Documents.Count);
 
                 shell.Invoke(() => item.PerformClick());
