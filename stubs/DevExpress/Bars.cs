@@ -123,7 +123,8 @@ namespace DevExpress.XtraBars
             v.Visible = IsShown;
             v.Image = ImageOptions.Image ?? ImageOptions.LargeImage;
             v.ToolTipText = Hint ?? SuperTip?.ToString();
-            if (v.Owner is ToolStrip ts && !(ts is ToolStripDropDown)) v.DisplayStyle = PaintStyle == BarItemPaintStyle.Caption || v.Image == null ? ToolStripItemDisplayStyle.Text : (PaintStyle == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image);
+            if (v.Owner is XtraBars.Ribbon.RibbonPageStrip) XtraBars.Ribbon.RibbonPageStrip.Style(this, v);
+            else if (v.Owner is ToolStrip ts && !(ts is ToolStripDropDown)) v.DisplayStyle = PaintStyle == BarItemPaintStyle.Caption || v.Image == null ? ToolStripItemDisplayStyle.Text : (PaintStyle == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image);
         }
         /// <summary>Makes the ToolStrip item shown for one link.</summary>
         internal virtual ToolStripItem CreateView(BarItemLink link, bool inMenu)

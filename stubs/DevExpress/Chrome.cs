@@ -129,7 +129,7 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (var page in Pages.Where(p => p.Visible))
             {
                 var tp = new TabPage(page.Text) { Tag = page };
-                var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+                var strip = new RibbonPageStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
                 bool firstGroup = true;
                 foreach (var g in page.Groups.Where(x => x.Visible))
                 {
@@ -138,8 +138,8 @@ namespace DevExpress.XtraBars.Ribbon
                     foreach (var l in g.ItemLinks)
                     {
                         var v = l.Item.CreateView(l, false);
-                        if ((l.Item.RibbonStyle & RibbonItemStyles.Large) != 0 || l.Item.RibbonStyle == RibbonItemStyles.Default) { v.TextImageRelation = TextImageRelation.ImageAboveText; if (l.Item.ImageOptions.LargeImage != null) v.Image = l.Item.ImageOptions.LargeImage; }
                         strip.Items.Add(v);
+                        l.Item.UpdateView(v);
                     }
                 }
                 tp.Controls.Add(strip);
@@ -151,6 +151,15 @@ namespace DevExpress.XtraBars.Ribbon
         private void OnTab(object s, EventArgs e) => SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         public void ShowApplicationButtonContentControl() { if (ApplicationButtonDropDownControl is Control c) { c.Visible = true; c.BringToFront(); } }
         public void HideApplicationButtonContentControl() { if (ApplicationButtonDropDownControl is Control c) c.Visible = false; }
+    }
+    /// <summary>The tool strip of a ribbon page: its items keep the ribbon's look whenever their item changes.</summary>
+    internal class RibbonPageStrip : ToolStrip
+    {
+        /// <summary>A large (or default) item shows its large image above its caption, a small one its image beside it.</summary>
+        internal static void Style(BarItem item, ToolStripItem v)
+        {
+            if ((item.RibbonStyle & RibbonItemStyles.Large) != 0 || item.RibbonStyle == RibbonItemStyles.Default) { v.TextImageRelation = TextImageRelation.ImageAboveText; if (item.ImageOptions.LargeImage != null) v.Image = item.ImageOptions.LargeImage; }
+        }
     }
     public class RibbonBarManager : BarManager { public RibbonBarManager(RibbonControl ribbon) { Ribbon = ribbon; } public RibbonControl Ribbon { get; } }
     public class RibbonStatusBar : Control

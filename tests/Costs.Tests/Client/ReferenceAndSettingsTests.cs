@@ -373,6 +373,8 @@ namespace Costs.Tests.Client
                 Assert.False(Shown("Ежемесячный отчет по 223-ФЗ"));
                 Assert.False(Shown("План закупок (223-ФЗ)"));
                 Assert.True(Shown("План-график"));
+                // shown again, the ribbon button keeps its caption with its image
+                Assert.True(shell.Invoke(() => MainShellTests.MenuItems(shell.MainForm).Where(i => i.Text.Trim() == "План-график" && i.Available).All(i => (i.DisplayStyle & ToolStripItemDisplayStyle.Text) != 0)));
                 Assert.Equal(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).ИспользуемыйЗакон);
                 Assert.Empty(shell.UiErrors);
             }
