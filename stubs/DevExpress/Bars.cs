@@ -188,6 +188,7 @@ namespace DevExpress.XtraBars
                 split.DropDownItems.Add(new ToolStripMenuItem(""));
                 split.ButtonClick += (s, e) => OnClick(link);
                 split.Tag = this; Views.Add(split); UpdateView(split);
+                if (link != null && link.Alignment == BarItemLinkAlignment.Right) split.Alignment = ToolStripItemAlignment.Right;
                 return split;
             }
             return base.CreateView(link, inMenu);
