@@ -26,10 +26,10 @@ namespace Mirivex.Controls.GroupList.Filters
 			var toLabel = new Label { Text = "по", Location = new Point(80, 102), AutoSize = true };
 			toTextBox = new MirivexTextBox { Location = new Point(100, 100), Width = 120 };
 			Controls.AddRange(new Control[] { valueRadioButton, valueTextBox, intervalRadioButton, fromLabel, fromTextBox, toLabel, toTextBox });
-			applyButton.Location = new Point(12, 135);
-			cancelButton.Location = new Point(96, 135);
 			ClientSize = new Size(235, 170);
 			MinimumSize = Size;
+			applyButton.Location = new Point(12, 135);
+			cancelButton.Location = new Point(96, 135);
 
 			Value = new DecimalFilter(valueTextBox);
 			From = new DecimalFilter(fromTextBox);
