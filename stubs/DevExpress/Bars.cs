@@ -123,7 +123,8 @@ namespace DevExpress.XtraBars
             v.Visible = IsShown;
             v.Image = ImageOptions.Image ?? ImageOptions.LargeImage;
             v.ToolTipText = Hint ?? SuperTip?.ToString();
-            if (v.Owner is ToolStrip ts && !(ts is ToolStripDropDown)) v.DisplayStyle = PaintStyle == BarItemPaintStyle.Caption || v.Image == null ? ToolStripItemDisplayStyle.Text : (PaintStyle == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image);
+            if (v.Owner is XtraBars.Ribbon.RibbonPageStrip) XtraBars.Ribbon.RibbonPageStrip.Style(this, v);
+            else if (v.Owner is ToolStrip ts && !(ts is ToolStripDropDown)) v.DisplayStyle = PaintStyle == BarItemPaintStyle.Caption || v.Image == null ? ToolStripItemDisplayStyle.Text : (PaintStyle == BarItemPaintStyle.CaptionGlyph ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Image);
         }
         /// <summary>Makes the ToolStrip item shown for one link.</summary>
         internal virtual ToolStripItem CreateView(BarItemLink link, bool inMenu)
@@ -187,6 +188,7 @@ namespace DevExpress.XtraBars
                 split.DropDownItems.Add(new ToolStripMenuItem(""));
                 split.ButtonClick += (s, e) => OnClick(link);
                 split.Tag = this; Views.Add(split); UpdateView(split);
+                if (link != null && link.Alignment == BarItemLinkAlignment.Right) split.Alignment = ToolStripItemAlignment.Right;
                 return split;
             }
             return base.CreateView(link, inMenu);
@@ -384,6 +386,8 @@ namespace DevExpress.XtraBars
                 if (!l.Visible) continue;
                 if (l.BeginGroup && !first) yield return new ToolStripSeparator();
                 first = false;
+                // a link container in a menu shows its own links in place
+                if (l.Item.GetType() == typeof(BarLinkContainerItem)) { if (l.Item.IsShown) foreach (var i in ((BarLinkContainerItem)l.Item).ItemLinks.BuildMenu()) yield return i; continue; }
                 var v = l.Item.CreateView(l, true);
                 if (l.UserCaption != null) v.Text = l.UserCaption;
                 yield return v;
