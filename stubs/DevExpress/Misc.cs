@@ -425,6 +425,31 @@ namespace DevExpress.XtraScheduler
         public bool ShowTodayButton { get; set; }
         public XtraEditors.IStyleController StyleController { get; set; }
         protected override void OnDateChanged(DateRangeEventArgs e) { base.OnDateChanged(e); EditValueChanged?.Invoke(this, EventArgs.Empty); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
+        /// <summary>Mono draws the title, its buttons and the today line, but its weekday names and day numbers come out blank
+        /// (its text format drops a line taller than its cells). Over its layout (cells a font height high and 1.8 wide, below a
+        /// title two heights high) the weekday names are drawn here, and each day cell is cleared and handed to
+        /// CustomDrawDayNumberCell (its bounds a pixel short of the next cell, so a frame drawn round them stays whole), the
+        /// selected day highlighted; its number is drawn when no handler did.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int h = Font.Height, w = (int)Math.Ceiling(1.8 * h), x = ShowWeekNumbers ? w + 1 : 1;
+            var first = GetDisplayRange(false).Start.AddDays(-7);
+            var cache = new Utils.Drawing.GraphicsCache(e);
+            var right = new StringFormat { Alignment = StringAlignment.Far };
+            for (int i = 0; i < 49; i++)
+            {
+                var date = first.AddDays(i);
+                var cell = new Rectangle(x + i % 7 * w, 1 + (2 + i / 7) * h, w - 1, h - 1);
+                var content = new Rectangle(cell.X, cell.Y, w - 3, h - 1);
+                if (i < 7) { cache.DrawString(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedDayName(date.DayOfWeek), Font, ForeColor, content, right); continue; }
+                cache.FillRectangle(BackColor, new Rectangle(cell.X, cell.Y, w, h));
+                var args = new XtraEditors.Calendar.CustomDrawDayNumberCellEventArgs { Cache = cache, Date = date, Bounds = cell, ContentBounds = content, Selected = date >= SelectionStart && date <= SelectionEnd, Today = date == DateTime.Today };
+                args.Highlighted = args.Selected;
+                CustomDrawDayNumberCell?.Invoke(this, args);
+                if (!args.Handled) cache.DrawString(date.Day.ToString(), Font, ForeColor, args.ContentBounds, right);
+            }
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }

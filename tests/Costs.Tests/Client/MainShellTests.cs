@@ -98,6 +98,17 @@ namespace Costs.Tests.Client
                     return reminders.Visible && reminders.GetItems<Costs.Domain.Контракты.УведомлениеПоЗакупкеПользовательское>().Any(x => x.Message == text);
                 }, TimeSpan.FromSeconds(30)), shell.Invoke(() => $"grid shown {reminders.Visible}, {reminders.ItemsCount} rows; the server's: "
                     + string.Join("; ", shell.ServiceFactory.GetNotificationService().GetAll().Select(x => x.GetType().Name + " " + x.KeyDate.ToShortDateString()))));
+                // with another day picked, the calendar paints the reminder's day in the reminders' colour
+                var colour = Field<Costs.Presentation.View.Уведомления.УведомленияViewControlPalette>(view, "_palette")[Costs.Domain.Контракты.NotificationType.Пользовательское].ToArgb();
+                Assert.True(shell.Invoke(() =>
+                {
+                    calendar.SetDate(date.AddDays(1));
+                    using (var shot = new System.Drawing.Bitmap(calendar.Width, calendar.Height))
+                    {
+                        calendar.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, shot.Width, shot.Height));
+                        return Enumerable.Range(0, shot.Width * shot.Height).Any(i => shot.GetPixel(i % shot.Width, i / shot.Width).ToArgb() == colour);
+                    }
+                }));
 
                 // a second click on the tab slides it back
                 shell.Post((Action)tab.PerformClick);
