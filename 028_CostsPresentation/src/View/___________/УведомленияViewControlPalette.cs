@@ -5,9 +5,9 @@ using Costs.Domain.Контракты;
 namespace Costs.Presentation.View.Уведомления
 {
     /// <summary>
-    /// The colours of the notifications calendar: days with notifications of one type are highlighted, days with
-    /// several types get a gradient, today is framed, and working days and days off differ in their text colour.
-    /// Each notification type has its own marker colour (the highlight colour for a type given none).
+    /// The colours of the notifications calendar: days with notifications of one type take its colour, days with
+    /// several types get a gradient, the selected day is shaded, today is framed, and working days and days off differ
+    /// in their text colour. Each notification type has its own marker colour (the shade for a type given none).
     /// </summary>
     public class УведомленияViewControlPalette
     {
@@ -30,7 +30,7 @@ namespace Costs.Presentation.View.Уведомления
         {
             var palette = new УведомленияViewControlPalette
             {
-                HighlightedColor = Color.FromArgb(255, 224, 178),
+                HighlightedColor = Color.FromArgb(40, Color.Gray),
                 MultiplyTypesGradientStartColor = Color.FromArgb(255, 224, 178),
                 MultiplyTypesGradientEndColor = Color.FromArgb(187, 222, 251),
                 TodayRectColor = Color.OrangeRed,
