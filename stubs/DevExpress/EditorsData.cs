@@ -882,7 +882,8 @@ namespace DevExpress.XtraEditors
         private class DatePicker : DateTimePicker
         {
             private readonly DateEdit owner;
-            public DatePicker(DateEdit owner) { this.owner = owner; }
+            // Mono's calendar drops a day number taller than its cell, as the default 8.25-pt line is: 8 pt fits
+            public DatePicker(DateEdit owner) { this.owner = owner; CalendarFont = new Font(Font.FontFamily, 8f); }
             protected override void OnKeyDown(KeyEventArgs e)
             {
                 if (owner.MonthView && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && !owner.Properties.ReadOnly) { owner.StepMonth(e.KeyCode == Keys.Up ? 1 : -1); e.Handled = true; return; }
