@@ -551,7 +551,7 @@ namespace DevExpress.XtraBars
                 var ts = b.BuildStrip();
                 if (Edge == BarDockStyle.Left || Edge == BarDockStyle.Right) { ts.Dock = System.Windows.Forms.DockStyle.Left; ts.LayoutStyle = ToolStripLayoutStyle.VerticalStackWithOverflow; }
                 Controls.Add(ts);
-                if (ts.Visible) h += ts.PreferredSize.Height;
+                if (b.Visible && !b.OptionsBar.Hidden) h += ts.PreferredSize.Height;
             }
             ResumeLayout();
             if (Edge == BarDockStyle.Top || Edge == BarDockStyle.Bottom || Edge == BarDockStyle.Standalone) Height = h;
