@@ -71,6 +71,7 @@ namespace DevExpress.XtraEditors
         public XtraUserControl() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel(null);
+        internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
     }
 
     public class XtraScrollableControl : ScrollableControl

@@ -114,7 +114,14 @@ namespace DevExpress.XtraGrid
         public void ExportToCsv(string path) => (mainView as ColumnView)?.ExportToCsv(path);
         public BaseView GetViewAt(Point p) => mainView;
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); PaintEx?.Invoke(this, new PaintExEventArgs(new Utils.Drawing.GraphicsCache(e.Graphics), e.ClipRectangle)); }
-        internal void RaiseKeyDown(KeyEventArgs e) => OnKeyDown(e);
+        /// <summary>A key that the grid leaves unhandled goes on to the user control hosting it (DXGridView's KeyDown, which its lists take their keys from).</summary>
+        internal void RaiseKeyDown(KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            var host = Parent;
+            while (host != null && !(host is XtraEditors.XtraUserControl)) host = host.Parent;
+            if (!e.Handled) (host as XtraEditors.XtraUserControl)?.RaiseKeyDown(e);
+        }
         /// <summary>Every key pressed in the grid, before the view handles it.</summary>
         public event KeyEventHandler ProcessGridKey;
         internal void RaiseProcessGridKey(KeyEventArgs e) => ProcessGridKey?.Invoke(this, e);
