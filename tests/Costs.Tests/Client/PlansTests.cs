@@ -59,13 +59,6 @@ namespace Costs.Tests.Client
             return service.GetAll().Single(z => z.Наименование == name);
         }
 
-        /// <summary>A toolbar command of <paramref name="root"/> clicked later, as a click comes (it may open a modal dialog).</summary>
-        private static void Press(ClientShell shell, Control root, string text) => shell.Post((Action)(() =>
-        {
-            var item = MainShellTests.MenuItems(root).First(i => i.Text == text && i.Available);
-            if (item is ToolStripSplitButton split) split.PerformButtonClick(); else item.PerformClick();
-        }));
-
         private static T Shown<T>(ClientShell shell) where T : Form
         {
             T form = null;
@@ -81,7 +74,7 @@ namespace Costs.Tests.Client
         /// <summary>The list's "Добавить", then the customer chooser: the customer's row and "Выбрать".</summary>
         private static void AddForCustomer(ClientShell shell, Control list, Заказчик заказчик)
         {
-            Press(shell, list, "Добавить");
+            shell.Post(shell.ToolbarButton(list, "Добавить"));
             var chooser = Shown<ЗаказчикDictionaryView>(shell);
             shell.Invoke(() =>
             {
@@ -89,22 +82,36 @@ namespace Costs.Tests.Client
                 row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 row.Selected = true;
             });
-            Press(shell, chooser, "Выбрать");
+            shell.Post(shell.ToolbarButton(chooser, "Выбрать"));
         }
 
-        /// <summary>A position added from the editor's position list: its editor opens modally, is filled and saved.</summary>
-        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill) where TEditor : Form
+        /// <summary>
+        /// A key pressed in <paramref name="control"/> as the message loop hands it on: the command and dialog keys first, then
+        /// the control's own key handling.
+        /// </summary>
+        private static void Key(Control control, Keys key)
         {
-            // the editor's "Позиции" tab first
+            control.Focus();
+            var down = Message.Create(control.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)key, IntPtr.Zero);
+            if (control.PreProcessControlMessage(ref down) != PreProcessControlState.MessageProcessed)
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { down });
+        }
+
+        /// <summary>A position added from the editor's position list (its "Добавить", or Insert in its grid): its editor opens modally, is filled and saved.</summary>
+        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill, bool insertKey = false) where TEditor : Form
+        {
+            // the editor's "Позиции" tab first, as a click on its header
             var positions = shell.Invoke(() =>
             {
-                var list = All(editor).First(c => c.GetType().Name.StartsWith("ПозицииПлан"));
-                for (var c = list; c != null; c = c.Parent)
-                    if (c is TabPage page && page.Parent is TabControl tabs)
+                foreach (var tabs in All(editor).OfType<TabControl>())
+                    foreach (var page in tabs.TabPages.Cast<TabPage>().Where(p => p.Text == "Позиции"))
                         tabs.SelectedTab = page;
-                return list;
+                return All(editor).First(c => c.GetType().Name.StartsWith("ПозицииПлан"));
             });
-            Press(shell, positions, "Добавить");
+            if (insertKey)
+                shell.Post((Action)(() => Key(All(positions).OfType<DataGridView>().First(g => g.Visible), Keys.Insert)));
+            else
+                shell.Post(shell.ToolbarButton(positions, "Добавить"));
             var position = Shown<TEditor>(shell);
             shell.Invoke(() => fill(position));
             shell.Post((Action)(() => All(position).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick()));
@@ -124,7 +131,7 @@ namespace Costs.Tests.Client
                 row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 row.Selected = true;
             });
-            Press(shell, list, "Открыть");
+            shell.Post(shell.ToolbarButton(list, "Открыть"));
             return Shown<TEditor>(shell);
         }
 
@@ -182,8 +189,9 @@ namespace Costs.Tests.Client
 
                 AddForCustomer(shell, list, заказчик);
                 var editor = Shown<TenderPlan20EditView>(shell);
-                foreach (var name in new[] { "Поставка бумаги", "Поставка картриджей" })
-                    AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = name);
+                // the first position through the list's "Добавить", the second through Insert in its grid
+                AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = "Поставка бумаги");
+                AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = "Поставка картриджей", insertKey: true);
 
                 var title = shell.Invoke(() => editor.Text);
                 var reopened = SaveAndReopen(shell, editor, list, заказчик, () => service.GetAllDTOs().Any(d => d.Заказчик.Id == заказчик.Id));
