@@ -858,7 +858,12 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInnerControl()
         {
             var p = new DateTimePicker { Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
-            p.ValueChanged += (s, e) => { if (!Syncing) InnerValueChanged(p.Checked ? (object)p.Value.Date.Add(TimePart(p)) : null); };
+            object PickerValue() => p.Checked ? (object)p.Value.Date.Add(TimePart(p)) : null;
+            p.ValueChanged += (s, e) => { if (!Syncing) InnerValueChanged(PickerValue()); };
+            // Mono's picker raises no ValueChanged when a click, the space key or its arrow ticks or clears its check box
+            void CheckChanged() { if (!Syncing && p.Checked != (EditValue != null)) InnerValueChanged(PickerValue()); }
+            p.MouseDown += (s, e) => CheckChanged();
+            p.KeyPress += (s, e) => CheckChanged();
             p.DropDown += (s, e) => { IsPopupOpen = true; Properties.RaisePopup(this); };
             p.CloseUp += (s, e) => RaisePopupClosedByInner(PopupCloseMode.Normal);
             return p;

@@ -153,6 +153,20 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)));
 
                 shell.Invoke(() => card.НомерЛота.Value = 3);
+                // the stage "Проводится" ticked, then the conducting date's check box clicked on the "Проведение" tab (a warning
+                // that such a notice is not sent to the EIS is answered OK)
+                shell.Post((Action)(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(card, "этапЗакупкиControl").ПроведенаCheckEdit.Checked = true));
+                shell.Post((Action)(() =>
+                {
+                    var date = All(Field<Control>(Field<Control>(card, "извещениеControl1"), "проведениеЗакупкиControl")).OfType<DateTimePicker>().Single();
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(date, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, date.ClientSize.Height / 2, 0) });
+                }));
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        q.DialogResult = DialogResult.OK;
+                    return card.ДатаПроведения.Value == DateTime.Today && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible);
+                }, TimeSpan.FromSeconds(10)), string.Join("\n", shell.UiErrors));
                 var questions = new System.Collections.Generic.List<string>();
                 // the save asks (modally) whether to go on despite the server's warnings: the user answers OK
                 shell.Post((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
@@ -172,6 +186,9 @@ namespace Costs.Tests.Client
                 Costs.Forms.Закупки.ЗакупкаEditView reopened = null;
                 Assert.True(shell.WaitFor(() => (reopened = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault(f => f != card && f.Visible)) != null
                     && reopened.НомерЛота.Value == 3, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
+                // the conducting stage was kept with its date
+                Assert.True(shell.Invoke(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(reopened, "этапЗакупкиControl").ПроведенаCheckEdit.Checked));
+                Assert.Equal(DateTime.Today, shell.Invoke(() => reopened.ДатаПроведения.Value));
                 Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible), TimeSpan.FromSeconds(10)), "a wait form is left on screen");
                 Assert.Empty(shell.UiErrors);
             }
