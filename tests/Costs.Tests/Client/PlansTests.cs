@@ -93,7 +93,7 @@ namespace Costs.Tests.Client
         }
 
         /// <summary>A position added from the editor's position list: its editor opens modally, is filled and saved.</summary>
-        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill) where TEditor : Form
+        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill, string entry = null) where TEditor : Form
         {
             // the editor's "Позиции" tab first
             var positions = shell.Invoke(() =>
@@ -104,7 +104,7 @@ namespace Costs.Tests.Client
                         tabs.SelectedTab = page;
                 return list;
             });
-            Press(shell, positions, "Добавить");
+            if (entry == null) Press(shell, positions, "Добавить"); else shell.Post(shell.ToolbarButton(positions, "Добавить", entry));
             var position = Shown<TEditor>(shell);
             shell.Invoke(() => fill(position));
             shell.Post((Action)(() => All(position).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick()));
@@ -189,6 +189,8 @@ namespace Costs.Tests.Client
                 var reopened = SaveAndReopen(shell, editor, list, заказчик, () => service.GetAllDTOs().Any(d => d.Заказчик.Id == заказчик.Id));
                 var plan = service.Get(service.GetAllDTOs().Single(d => d.Заказчик.Id == заказчик.Id).Id);
                 Assert.Equal(new[] { "Поставка бумаги", "Поставка картриджей" }, plan.Позиции.Select(x => x.НаименованиеОбъектаЗакупки).OrderBy(x => x));
+                // the editor numbered them 1 and 2 within their notice year
+                Assert.Equal(new[] { 1, 2 }, plan.Позиции.OrderBy(x => x.НаименованиеОбъектаЗакупки).Select(x => x.Номер));
                 Assert.Equal(title, shell.Invoke(() => reopened.Text));
                 Assert.Equal(2, PositionRows(shell, reopened));
                 Assert.False(WaitFormLeft(shell), "a wait form is left on screen");
@@ -214,13 +216,15 @@ namespace Costs.Tests.Client
 
                     AddForCustomer(shell, list, заказчик);
                     var editor = Shown<ПланЗакупок223EditView>(shell);
-                    AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка бумаги"; p.НМЦК.Value = 150000m; });
-                    AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка картриджей"; p.НМЦК.Value = 90000m; });
+                    AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка бумаги"; p.НМЦК.Value = 150000m; p.ПериодРазмещенияИзвещения.Value = new DateTime(2030, 3, 1); });
+                    // the second one a copy of the first: the editor numbers it within its notice year
+                    AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка картриджей"; p.НМЦК.Value = 90000m; }, "Добавить копию");
 
                     var title = shell.Invoke(() => editor.Text);
                     var reopened = SaveAndReopen(shell, editor, list, заказчик, () => service.GetIds(заказчик).Any(id => id != null));
                     var plan = service.Get(service.GetIds(заказчик).Single().Value);
                     Assert.Equal(new[] { 90000m, 150000m }, plan.Позиции.Select(x => x.НМЦК.Value).OrderBy(x => x));
+                    Assert.Equal(1, plan.Позиции.Single(x => x.ПредметДоговора == "Поставка картриджей").ПорядковыйНомер);
                     Assert.Equal(title, shell.Invoke(() => reopened.Text));
                     Assert.Equal(2, PositionRows(shell, reopened));
                     Assert.False(WaitFormLeft(shell), "a wait form is left on screen");

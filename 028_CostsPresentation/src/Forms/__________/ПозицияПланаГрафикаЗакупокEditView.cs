@@ -234,6 +234,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
         public void SetНомер(int номер)
         {
             номерLabel.Text = "Позиция № " + номер;
+            Номер.Value = номер;
         }
 
         public void SetОбщественноеОбсуждениеВЕИСVisible(bool visible)

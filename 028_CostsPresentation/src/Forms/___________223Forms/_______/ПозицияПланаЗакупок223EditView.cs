@@ -143,6 +143,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
         public void SetНомер(int номер)
         {
             номерLabel.Text = "Позиция № " + номер;
+            ПорядковыйНомер.Value = номер;
         }
 
         public DataSourceWrapperBad<ISet<СпецификацияПозицииПланаЗакупок223>, СпецификацииПозицииПланаЗакупок223ListControl> СпецификацииWrapper { get; }
