@@ -692,13 +692,28 @@ namespace DevExpress.XtraEditors
     public class TreeListLookUpEdit : LookUpEditBase
     {
         private List<object> ordered = new List<object>();
+        private List<int> levels = new List<int>();
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTreeListLookUpEdit();
         public new RepositoryItemTreeListLookUpEdit Properties => (RepositoryItemTreeListLookUpEdit)PropertiesCore;
+        // the open list shows a row's level in the tree by its indent; the closed box shows the row's text alone
+        protected override Control CreateInnerControl()
+        {
+            var cb = (ComboBox)base.CreateInnerControl();
+            cb.DrawMode = DrawMode.OwnerDrawFixed;
+            cb.DrawItem += (s, e) =>
+            {
+                e.DrawBackground();
+                var indent = (e.State & DrawItemState.ComboBoxEdit) == 0 && e.Index >= 0 && e.Index < levels.Count ? levels[e.Index] * 12 : 0;
+                if (e.Index >= 0 && e.Index < cb.Items.Count) TextRenderer.DrawText(e.Graphics, cb.GetItemText(cb.Items[e.Index]), e.Font, new Rectangle(e.Bounds.X + indent, e.Bounds.Y, e.Bounds.Width - indent, e.Bounds.Height), (e.State & DrawItemState.Disabled) != 0 ? SystemColors.GrayText : e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            };
+            return cb;
+        }
         protected override void FillItems()
         {
             var tl = Properties.TreeList;
             var all = ListHelper.GetList(Properties.DataSource).Cast<object>().ToList();
             ordered = new List<object>();
+            levels = new List<int>();
             var texts = new List<object>();
             if (!string.IsNullOrEmpty(tl.KeyFieldName) && !string.IsNullOrEmpty(tl.ParentFieldName))
             {
@@ -712,7 +727,8 @@ namespace DevExpress.XtraEditors
                         if (!isChild || seen.Contains(r)) continue;
                         seen.Add(r);
                         ordered.Add(r);
-                        texts.Add(new string(' ', level * 3) + Properties.GetDisplayOfRow(r));
+                        texts.Add(Properties.GetDisplayOfRow(r));
+                        levels.Add(level);
                         var k = ListHelper.GetMemberValue(r, tl.KeyFieldName);
                         if (k != null) Walk(k, level + 1, seen);
                     }

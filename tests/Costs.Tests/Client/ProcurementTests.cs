@@ -264,8 +264,10 @@ namespace Costs.Tests.Client
                         row.ЦенаЗаЕдиницу.Value = price;
                         // the unit is chosen from its list by the name it shows
                         var units = All(Field<Control>(row, "единицаИзмеренияLookupControl")).OfType<ComboBox>().Single();
-                        units.SelectedIndex = units.Items.Cast<object>().Select(x => x.ToString().Trim()).ToList().IndexOf("Штука");
+                        units.SelectedIndex = units.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf("Штука");
                     });
+                    // the closed box shows the unit's name alone (the list's indent is the list's)
+                    Assert.Equal("Штука", shell.Invoke(() => All(Field<Control>(row, "единицаИзмеренияLookupControl")).OfType<ComboBox>().Single().Text));
                     Accept(shell, row);
                 }
                 Assert.Equal(2, shell.Invoke(() => Grid(SpecificationList(card)).ItemsCount));
