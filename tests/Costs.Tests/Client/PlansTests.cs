@@ -106,6 +106,7 @@ namespace Costs.Tests.Client
             });
             Press(shell, positions, "Добавить");
             var position = Shown<TEditor>(shell);
+            CaptionsBesideFields(shell, position);
             shell.Invoke(() => fill(position));
             shell.Post((Action)(() => All(position).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick()));
             Assert.True(shell.WaitFor(() => !position.Visible || position.IsDisposed, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
@@ -127,6 +128,17 @@ namespace Costs.Tests.Client
             Press(shell, list, "Открыть");
             return Shown<TEditor>(shell);
         }
+
+        /// <summary>Each field of the editor's two-column tables has its caption beside it, on its own row.</summary>
+        private static void CaptionsBesideFields(ClientShell shell, Form editor) => shell.Invoke(() =>
+        {
+            var tables = All(editor).OfType<TableLayoutPanel>().Where(t => t.Visible && t.ColumnCount == 2).ToList();
+            Assert.NotEmpty(tables);
+            foreach (var table in tables)
+                foreach (var field in table.Controls.Cast<Control>().Where(c => c.Visible && !(c is DevExpress.XtraEditors.LabelControl)))
+                    Assert.True(table.Controls.OfType<DevExpress.XtraEditors.LabelControl>().Any(l => l.Visible && l.Right <= field.Left && Math.Abs(l.Top - field.Top) <= 4),
+                        field.GetType().Name + " " + field.Text + " has no caption beside it");
+        });
 
         private static int PositionRows(ClientShell shell, Form editor) => shell.Invoke(() =>
             All(All(editor).First(c => c.GetType().Name.StartsWith("ПозицииПлан"))).OfType<DataGridView>().Sum(g => g.Rows.Count));
@@ -214,6 +226,7 @@ namespace Costs.Tests.Client
 
                     AddForCustomer(shell, list, заказчик);
                     var editor = Shown<ПланЗакупок223EditView>(shell);
+                    CaptionsBesideFields(shell, editor);
                     AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка бумаги"; p.НМЦК.Value = 150000m; });
                     AddPosition<ПозицияПланаЗакупок223EditView>(shell, editor, p => { p.ПредметДоговора.Value = "Поставка картриджей"; p.НМЦК.Value = 90000m; });
 

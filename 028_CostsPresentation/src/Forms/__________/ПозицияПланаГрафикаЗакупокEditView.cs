@@ -150,8 +150,9 @@ namespace Costs.Presentation.Forms.ПланГрафик
         {
             control.Dock = DockStyle.Fill;
             var label = new LabelControl { Text = caption, Dock = DockStyle.Fill };
-            panel.Controls.Add(label);
-            panel.Controls.Add(control);
+            var row = panel.RowCount++;
+            panel.Controls.Add(label, 0, row);
+            panel.Controls.Add(control, 1, row);
             return label;
         }
 

@@ -140,8 +140,9 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
         private static T AddRow<T>(TableLayoutPanel panel, string caption, T control) where T : Control
         {
             control.Dock = DockStyle.Fill;
-            panel.Controls.Add(new LabelControl { Text = caption, Dock = DockStyle.Fill });
-            panel.Controls.Add(control);
+            var row = panel.RowCount++;
+            panel.Controls.Add(new LabelControl { Text = caption, Dock = DockStyle.Fill }, 0, row);
+            panel.Controls.Add(control, 1, row);
             return control;
         }
 

@@ -125,8 +125,9 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
         private static void AddRow(TableLayoutPanel panel, string caption, Control control)
         {
             control.Dock = DockStyle.Fill;
-            panel.Controls.Add(new LabelControl { Text = caption, Dock = DockStyle.Fill });
-            panel.Controls.Add(control);
+            var row = panel.RowCount++;
+            panel.Controls.Add(new LabelControl { Text = caption, Dock = DockStyle.Fill }, 0, row);
+            panel.Controls.Add(control, 1, row);
         }
 
         private static void AddPage(XtraTabControl tabControl, string text, Control control)
