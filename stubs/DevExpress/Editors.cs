@@ -303,6 +303,12 @@ namespace DevExpress.XtraEditors
             finally { resizing = false; }
         }
         public Size CalcBestSize() => TextRenderer.MeasureText(base.Text ?? "", Font);
+        /// <summary>Docked at a side, the label keeps the side's height as Windows Forms sizes it; its text sets only its width.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            var size = base.GetPreferredSize(proposedSize);
+            return (Dock == DockStyle.Left || Dock == DockStyle.Right) && Parent != null ? new Size(size.Width, Parent.DisplayRectangle.Height) : size;
+        }
     }
     public enum LabelLineOrientation { Default, Horizontal, Vertical }
     public enum LabelLineStyle { Default, Solid, Dash, Dot }

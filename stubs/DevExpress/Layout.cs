@@ -93,7 +93,9 @@ namespace DevExpress.XtraLayout
         public int X => Location.X;
         public int Y => Location.Y;
         public Rectangle Bounds => new Rectangle(Location, Size);
-        public Size MinSize { get; set; }
+        private Size minSize;
+        /// <summary>A root group with none set answers what its visible items need (forms size themselves by it).</summary>
+        public Size MinSize { get => minSize.IsEmpty && this is LayoutGroup && Owner?.Root == this ? Owner.NaturalSize : minSize; set => minSize = value; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
         public Utils.Padding Padding { get; set; } = new Utils.Padding(2);
@@ -320,6 +322,13 @@ namespace DevExpress.XtraLayout
         private bool captured, arranging, initializing, scrolling;
         private SizeF scale = new SizeF(1, 1);
         private Size? initSize;
+        private Size natural;
+        private bool noScroll;
+        /// <summary>The layout scrolls what does not fit unless its code turned scrolling off.</summary>
+        public override bool AutoScroll { get => base.AutoScroll; set { base.AutoScroll = value; noScroll = !value; } }
+        /// <summary>The size the visible items take at the design's scale, rows of hidden items closed up.</summary>
+        internal Size NaturalSize { get { if (captured || IsHandleCreated) Arrange(); return natural; } }
+        public override Size GetPreferredSize(Size proposedSize) => AutoSize && root != null ? NaturalSize : base.GetPreferredSize(proposedSize);
 
         public LayoutControl() { DoubleBuffered = true; }
         public LayoutControl(bool createDefaultRoot) : this() { if (createDefaultRoot) Root = new LayoutControlGroup { Name = "Root", GroupBordersVisible = false, TextVisible = false }; }
@@ -393,7 +402,9 @@ namespace DevExpress.XtraLayout
             var initial = initSize.HasValue ? Scaled(new Rectangle(Point.Empty, initSize.Value)).Size : designSize;
             int dw = ClientSize.Width - initial.Width, dh = ClientSize.Height - initial.Height;
             foreach (var item in Root.Descendants().OfType<LayoutControlItem>())
-                if (item.Control != null && item.Control.Width > 0 && (item.Control.Location != Point.Empty || item.Size.IsEmpty))
+                // (one the designer anchored to no side moved by half the change, one sized to nothing has no place: the item places them)
+                if (item.Control != null && item.Control.Width > 0 && item.Control.Height > 0 && (item.Control.Location != Point.Empty || item.Size.IsEmpty)
+                    && (item.Control.Anchor & (AnchorStyles.Left | AnchorStyles.Right)) != 0 && (item.Control.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) != 0)
                 {
                     var r = item.Control.Bounds;
                     var a = item.Control.Anchor;
@@ -437,10 +448,35 @@ namespace DevExpress.XtraLayout
                 var stretch = items.Where(i => i.Visible && designRects[i.Control].Height > 60 && !IsSingleLine(i.Control))
                     .Select(i => { var r = designRects[i.Control]; var t = collapse(r.Top); return new Rectangle(r.X, t, r.Width, Math.Max(0, collapse(r.Bottom) - t)); }).ToList();
                 int designH = collapse(designSize.Height);
-                // the designer's margins past the last items, at most 20 px (empty space there gives way first)
-                int marginR = items.Count == 0 ? 0 : Math.Min(20, Math.Max(0, designSize.Width - items.Max(i => designRects[i.Control].Right)));
+                // the designer's margins past the last items, at most 20 px and the root's own indent (empty space there gives way first)
+                int marginR = items.Count == 0 ? 0 : Math.Min((int)Math.Min(20, (Root.Padding.Right + 2) * scale.Width), Math.Max(0, designSize.Width - items.Max(i => designRects[i.Control].Right)));
                 int bottom = items.Count == 0 ? 0 : items.Max(i => designRects[i.Control].Bottom);
                 int marginB = Math.Min(20, Math.Max(0, designSize.Height - bottom));
+                var shownItems = items.Where(i => i.Visible).ToList();
+                natural = shownItems.Count == 0 ? Size.Empty : new Size(shownItems.Max(i => designRects[i.Control].Right) + marginR, collapse(shownItems.Max(i => designRects[i.Control].Bottom)) + marginB);
+                // a narrower area takes the width from the percent columns of a table group, as the table layout does
+                Func<int, int> mapX = x => x;
+                var table = W >= designSize.Width ? null : Root.Descendants().OfType<LayoutGroup>().FirstOrDefault(g => g.Visible && g.LayoutMode == LayoutMode.Table && g.OptionsTableLayoutGroup.ColumnDefinitions.Any(c => c.SizeType == SizeType.Percent));
+                if (table != null)
+                {
+                    var cols = table.OptionsTableLayoutGroup.ColumnDefinitions;
+                    double fixedW = cols.Where(c => c.SizeType != SizeType.Percent).Sum(c => c.Width), pct = cols.Where(c => c.SizeType == SizeType.Percent).Sum(c => c.Width);
+                    var widths = cols.Select(c => (c.SizeType == SizeType.Percent ? (table.Width - fixedW) * c.Width / pct : c.Width) * scale.Width).ToList();
+                    double elastic = widths.Where((w, k) => cols[k].SizeType == SizeType.Percent).Sum(), shed = Math.Min(designSize.Width - W, elastic), f = elastic <= 0 ? 1 : 1 - shed / elastic;
+                    int left0 = ItemRect(table).Left;
+                    mapX = x =>
+                    {
+                        double left = left0, nx = left0;
+                        if (x <= left0) return x;
+                        for (int k = 0; k < widths.Count; k++)
+                        {
+                            var k1 = cols[k].SizeType == SizeType.Percent ? f : 1;
+                            if (x <= left + widths[k]) return (int)(nx + (x - left) * k1);
+                            left += widths[k]; nx += widths[k] * k1;
+                        }
+                        return (int)(x - shed);
+                    };
+                }
                 // a lower area takes the height from the stretching items, down to 60 px each; what still does not fit scrolls
                 int extraY = designSize.Height <= 0 ? 0 : H >= designH ? H - designH
                     : Math.Max(Math.Min(0, H - collapse(bottom) - marginB), -Spans(stretch).Sum(t => Math.Max(0, t.Item2 - t.Item1 - 60)));
@@ -452,7 +488,7 @@ namespace DevExpress.XtraLayout
                     var c = item.Control;
                     if (c.Parent != this && c.Parent == null) Controls.Add(c);
                     var d = designRects[c];
-                    int x1 = (int)(d.Left * sx), x2 = (int)(d.Right * sx);
+                    int x1 = (int)(mapX(d.Left) * sx), x2 = (int)(mapX(d.Right) * sx);
                     if (item.SizeConstraintsType == SizeConstraintsType.Custom && item.MaxSize.Width > 0 && item.MaxSize.Width <= d.Width) x2 = x1 + d.Width;
                     // a narrower area narrows the item that crosses its right edge, keeping the designer's right margin
                     if (x1 < W && x2 > W - marginR) x2 = Math.Max(x1 + Math.Max((int)(item.MinSize.Width * scale.Width) - item.Padding.Width, Math.Min(d.Width, 60)), W - marginR);
@@ -472,8 +508,8 @@ namespace DevExpress.XtraLayout
                 foreach (var tabbed in Root.Descendants().OfType<TabbedGroup>()) PlaceTabs(tabbed, o);
                 // what lies past the area scrolls, as the layout control does
                 var need = new Size(contentW > W ? contentW : 0, contentH > H ? contentH : 0);
-                if (need != Size.Empty && (scrolling || !AutoScroll)) { scrolling = true; AutoScrollMinSize = need; }
-                else if (scrolling && need == Size.Empty) { scrolling = false; AutoScrollMinSize = Size.Empty; AutoScroll = false; }
+                if (need != Size.Empty && !noScroll && (scrolling || !AutoScroll)) { scrolling = true; AutoScrollMinSize = need; }
+                else if (scrolling && need == Size.Empty) { scrolling = false; AutoScrollMinSize = Size.Empty; base.AutoScroll = false; }
                 LayoutUpdate?.Invoke(this, EventArgs.Empty);
             }
             finally { ResumeLayout(false); arranging = false; Invalidate(); }
@@ -545,6 +581,12 @@ namespace DevExpress.XtraLayout
         {
             var r = ItemRect(item);
             r = new Rectangle(r.X + item.Padding.Left, r.Y + item.Padding.Top, Math.Max(1, r.Width - item.Padding.Width), Math.Max(1, r.Height - item.Padding.Height));
+            // a control that does not fill its item keeps its own size, placed by the item's alignment
+            if (!item.FillControlToClientArea && item.Control != null && item.Control.Width > 0 && item.Control.Height > 0)
+            {
+                int w = Math.Min(r.Width, item.Control.Width), h = Math.Min(r.Height, item.Control.Height), a = (int)item.ControlAlignment;
+                r = new Rectangle(r.X + ((a & 0x444) != 0 ? r.Width - w : (a & 0x222) != 0 ? (r.Width - w) / 2 : 0), r.Y + (a >= 0x100 ? r.Height - h : a >= 0x10 ? (r.Height - h) / 2 : 0), w, h);
+            }
             if (item.TextVisible && !string.IsNullOrEmpty(item.Text))
             {
                 var tw = TextWidth(item);
@@ -555,8 +597,7 @@ namespace DevExpress.XtraLayout
         }
         private int TextWidth(BaseLayoutItem item)
         {
-            if (item.TextAlignMode == TextAlignModeItem.CustomSize && item.TextSize.Width > 0) return item.TextSize.Width;
-            if (item.TextSize.Width > 0) return item.TextSize.Width;
+            if (item.TextSize.Width > 0) return (int)Math.Round(item.TextSize.Width * scale.Width);
             return TextRenderer.MeasureText(DxHtml.Strip(item.Text), CaptionFont(item)).Width;
         }
         private Font CaptionFont(BaseLayoutItem item) => item.AppearanceItemCaption.Options.UseFont ? item.AppearanceItemCaption.Font : Font;
@@ -579,7 +620,7 @@ namespace DevExpress.XtraLayout
             switch (item.TextLocation)
             {
                 case Locations.Top:
-                    { var th = item.TextSize.Height > 0 ? item.TextSize.Height : l.Font.Height + 2; l.TextAlign = System.Drawing.ContentAlignment.BottomLeft; l.Bounds = new Rectangle(ctrl.X, ctrl.Y - dist - th, Math.Max(ctrl.Width, tw), th); break; }
+                    { var th = Math.Max(item.TextSize.Height, l.Font.Height + 2); l.TextAlign = System.Drawing.ContentAlignment.BottomLeft; l.Bounds = new Rectangle(ctrl.X, ctrl.Y - dist - th, Math.Max(ctrl.Width, tw), th); break; }
                 case Locations.Right:
                     l.TextAlign = System.Drawing.ContentAlignment.MiddleLeft; l.Bounds = new Rectangle(ctrl.Right + dist, ctrl.Y, tw + 2, Math.Min(ctrl.Height, 24)); break;
                 default:

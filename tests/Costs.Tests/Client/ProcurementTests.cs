@@ -110,6 +110,20 @@ namespace Costs.Tests.Client
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
+        /// <summary>A user can see and click the control: whole inside each container up to its window, on top at its
+        /// middle, and as high as its font.</summary>
+        private static void Reachable(ClientShell shell, Control control, Form window) => shell.Invoke(() =>
+        {
+            var bounds = control.RectangleToScreen(control.ClientRectangle);
+            for (var parent = control.Parent; parent != null; parent = parent.Parent)
+                Assert.True(MainShellTests.Inside(parent, control), control.Name + " is cut off by " + parent.Name);
+            var middle = new System.Drawing.Point(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+            Control top = window;
+            for (Control next; (next = top.GetChildAtPoint(top.PointToClient(middle), GetChildAtPointSkip.Invisible)) != null;) top = next;
+            Assert.True(top == control || control.Contains(top), control.Name + " is covered by " + top.Name);
+            Assert.True(control.Height >= control.Font.Height, control.Name + " is lower than its text");
+        });
+
         [Fact]
         public void C03_a_purchase_is_added_from_the_register_with_two_customers_in_the_database_for_the_registers_customer()
         {
@@ -234,12 +248,22 @@ namespace Costs.Tests.Client
             using (var shell = new ClientShell(server))
             {
                 var card = OpenCard(shell, заказчик);
+                // the card's head shows the method box and the stage boxes with their captions
+                Reachable(shell, Field<Control>(card, "способРазмещенияComboTreeBox"), card);
+                var stages = Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(card, "этапЗакупкиControl");
+                foreach (var stage in shell.Invoke(() => stages.Controls.Cast<Control>().Where(c => c.Visible).ToList()))
+                    Reachable(shell, stage, card);
                 // the notice stage, ticked as a user does; its specification gets two rows through the row editor
                 shell.Invoke(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(card, "этапЗакупкиControl").ПланируетсяCheckEdit.Checked = true);
                 foreach (var (name, quantity, price) in new[] { ("Перчатки смотровые", 100m, 12.5m), ("Маски медицинские", 200m, 5m) })
                 {
                     ClickAdd(shell, SpecificationList(card));
                     var row = Modal<Costs.Presentation.Forms.Закупки.Извещения.СпецификацияЗакупки.СпецификацияЗакупкиView>(shell);
+                    // the editor opens with its fields and a captioned OK
+                    Reachable(shell, Field<Control>(row, "названиеTextBox"), row);
+                    var ok = shell.Invoke(() => All(row).OfType<Button>().First(b => b.Name == "simpleButtonOK"));
+                    Reachable(shell, ok, row);
+                    Assert.Equal("Сохранить", shell.Invoke(() => ok.Text));
                     shell.Invoke(() =>
                     {
                         row.Описание.Value = name;
