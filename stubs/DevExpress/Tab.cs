@@ -114,9 +114,12 @@ namespace DevExpress.XtraTab
         public object CustomHeaderButtons { get; } = new XtraEditors.ButtonPanel.BaseButtonCollection();
         public bool AllowDrag { get; set; }
 
+        // Mono's selected index can stay past the last shown page (pages hidden while the card is being set up), and its
+        // SelectedTab then throws: such an index selects no page
+        private TabPage ShownSelectedTab => base.SelectedIndex >= 0 && base.SelectedIndex < base.TabPages.Count ? base.SelectedTab : null;
         public XtraTabPage SelectedTabPage
         {
-            get => base.SelectedTab as XtraTabPage;
+            get => ShownSelectedTab as XtraTabPage;
             set { if (value != null && base.TabPages.Contains(value)) base.SelectedTab = value; }
         }
         public int SelectedTabPageIndex
@@ -169,7 +172,7 @@ namespace DevExpress.XtraTab
                 if (base.TabPages.Contains(page)) return;
                 var index = 0;
                 foreach (var p in allPages) { if (p == page) break; if (base.TabPages.Contains(p)) index++; }
-                var selected = base.SelectedTab;
+                var selected = ShownSelectedTab;
                 base.TabPages.Insert(Math.Min(index, base.TabPages.Count), page);
                 // Mono keeps the selected index, not the page, when a page goes in before it: the shown page would stay
                 // shown under every header chosen later
