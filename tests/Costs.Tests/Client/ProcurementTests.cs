@@ -311,6 +311,8 @@ namespace Costs.Tests.Client
                     payment.НомерДокумента.Value = "512";
                     payment.ФактическиОплачено.Value = 2250m;
                 });
+                // its Сохранить is not covered by the execution box beside it
+                Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
                 Accept(shell, payment);
 
                 SaveCard(shell, card, () => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.ИнформацияОбИсполнении.Any());

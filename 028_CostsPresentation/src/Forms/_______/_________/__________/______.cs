@@ -1205,7 +1205,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             this.информацияОбИсполненииLookupControl.DisplayChooseButton = false;
             this.информацияОбИсполненииLookupControl.Location = new System.Drawing.Point(11, 13);
             this.информацияОбИсполненииLookupControl.Margin = new System.Windows.Forms.Padding(0);
-            this.информацияОбИсполненииLookupControl.MaximumSize = new System.Drawing.Size(0, 20);
+            this.информацияОбИсполненииLookupControl.MaximumSize = new System.Drawing.Size(360, 20);
             this.информацияОбИсполненииLookupControl.MinimumSize = new System.Drawing.Size(360, 20);
             this.информацияОбИсполненииLookupControl.Name = "информацияОбИсполненииLookupControl";
             this.информацияОбИсполненииLookupControl.NullText = "Новое исполнение";
