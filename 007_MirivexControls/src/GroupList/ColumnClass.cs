@@ -48,7 +48,7 @@ namespace Mirivex.Controls.GroupList
 		/// </summary>
 		public Type CellType { get; set; }
 
-		public ColumnItemValueAccessor ColumnItemAccessor { get; private set; }
+		public ColumnItemValueAccessor ColumnItemAccessor { get; set; }
 
 		/// <summary>
 		/// Значение, по которому строка попадает в группу; по умолчанию - значение ячейки.
@@ -94,6 +94,12 @@ namespace Mirivex.Controls.GroupList
 		public ColumnCategoryStruct? Category { get; set; }
 
 		public ISummaryAggregator Aggregator { get; set; }
+		public ColumnItemValueAccessor ColumnItemFormattedAccessor { get; set; }
+
+		/// <summary>
+		/// В OLAP-режиме колонка суммируется по сливаемым строкам, а не входит в их ключ.
+		/// </summary>
+		public bool IsOlapAggregatable() => Aggregator != null && Aggregator.IsAggreagateInOlapMode;
 		public string TotalsFormat { get; set; }
 		public AfterAggregationValueUpdater AfterAggregationValueUpdater { get; set; }
 		public Func<object, int> ColumnIdForSumDistinctAccessor { get; set; }

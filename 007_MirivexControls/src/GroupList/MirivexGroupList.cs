@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using Mirivex.Controls.GroupList.ItemsTree;
 using Mirivex.Controls.DXGrid;
 using Mirivex.UICommon;
 
@@ -18,6 +20,8 @@ namespace Mirivex.Controls.GroupList
     {
         private readonly DXGridView grid;
         private readonly List<object> items = new List<object>();
+        private readonly Dictionary<object, ItemsTreeOlapGroup> olapRows = new Dictionary<object, ItemsTreeOlapGroup>();
+        private IList<Column> columns = new List<Column>();
         private IComparer<object> comparer;
         private Func<object, object> idAccessor = x => x;
         private bool refreshPending;
@@ -43,12 +47,14 @@ namespace Mirivex.Controls.GroupList
                     DoubleClicked?.Invoke(this, new EntityIdSelectedEventArgs(ids));
             };
             grid.GetBackColorFunc = GetRowColor;
+            grid.ColumnVisibleChanged += (s, e) => ScheduleRefresh();
         }
 
         public DXGridView GridView => grid;
 
         /// <summary>
-        /// Grouping by columns with sums in the group rows.
+        /// Grouping by columns with sums in the group rows; the records whose shown key columns agree
+        /// make one row that shows their sums.
         /// </summary>
         public bool OlapMode
         {
@@ -87,6 +93,14 @@ namespace Mirivex.Controls.GroupList
             comparer = Comparer<object>.Create((x, y) => compareFunc((T)x, (T)y));
             this.idAccessor = o => idAccessor((T)o);
             items.Clear();
+            columns = columnBuilder.Columns;
+            // a merged row is its first record, whose summed columns read the merge's sums
+            foreach (var c in columns.Where(c => c.IsOlapAggregatable()))
+            {
+                var value = c.ColumnItemAccessor;
+                c.ColumnItemAccessor = x => olapRows.TryGetValue(x, out var row) ? (IComparable)row.GetValueForCompare(items, c) : value(x);
+                c.ColumnFilter = c.ColumnFilter;
+            }
             grid.Init(columnBuilder, idAccessor, false, true);
             if (showCustomizeSectionByDefault)
                 ShowColumnsSection = true;
@@ -134,7 +148,25 @@ namespace Mirivex.Controls.GroupList
             if (!refreshPending)
                 return;
             refreshPending = false;
-            grid.SetItems(items);
+            grid.SetItems(OlapMode ? MergeOlapRows() : items);
+        }
+
+        /// <summary>
+        /// The items tree in OLAP mode: one row per set of records that agree in the key columns
+        /// shown or grouped (the columns not summed), its sums taken over the set.
+        /// </summary>
+        private List<object> MergeOlapRows()
+        {
+            olapRows.Clear();
+            var view = grid.GetGridView();
+            var keys = columns.Where(c => !c.IsOlapAggregatable() && view.Columns.ColumnByName(c.Name) is GridColumn g && (g.Visible || g.GroupIndex >= 0)).ToList();
+            var root = new ItemsTreeRoot();
+            for (var i = 0; i < items.Count; i++)
+                new ItemsTreeConstructor().Add(root, true, keys, new Column[0], i, items[i]);
+            root.Visit(new AggregateTraverser(new ColumnList(columns), items));
+            foreach (ItemsTreeOlapGroup row in root.Childs)
+                olapRows[items[row.ItemsStart]] = row;
+            return olapRows.Keys.ToList();
         }
 
         private Color? GetRowColor(object item)

@@ -38,8 +38,9 @@ namespace Costs.Tests.Client
         private const string ШприцыВПриложенииОграничений = "Шприцы, иглы, катетеры, канюли и аналогичные инструменты";
 
         /// <summary>A customer of its own with two 44-FZ purchases (contracts of 200 000 and 400 000, paid 150 000 and 300 000;
-        /// the first placed among SMP only) and one small-volume contract of 50 000 from a single supplier.</summary>
-        private Заказчик Seed()
+        /// the first placed among SMP only) and one small-volume contract of 50 000 from a single supplier; with plans, the
+        /// two 44-FZ contracts are planned to be paid in full this year.</summary>
+        private Заказчик Seed(bool plans = false)
         {
             var inn = "77140" + (Interlocked.Increment(ref innCounter) + 70 + Environment.TickCount % 800).ToString("D5");
             var заказчик = new Заказчик("ГБУЗ «Больница " + inn + "»") { ИНН = inn, КПП = "770101001" };
@@ -60,6 +61,8 @@ namespace Costs.Tests.Client
                     НомерДоговора = "Д-" + inn + "-" + i,
                     РеестровыйНомерКонтракта = малый ? null : "2" + inn + Year + "00000" + i,
                 };
+                if (plans && !малый)
+                    контракт.ExplicitSpecifiedПланОплаты.Add(new Costs.Domain.ПланыОплат.ПланОплатыКонтракта { Год = Year, СуммаВРублях = 200000m * i });
                 var исполнение = new ИнформацияОбИсполнении();
                 исполнение.ДокументыОбОплате.Add(new ДокументОбОплате { Дата = new DateTime(Year, 3, 10), ФактическиОплачено = малый ? 50000m : 150000m * i });
                 контракт.AddИнформацияОбИсполнении(исполнение);
@@ -195,7 +198,7 @@ namespace Costs.Tests.Client
         [Fact]
         public void C24_the_four_analytics_list_the_customers_contracts_payments_and_deliveries()
         {
-            var заказчик = Seed();
+            var заказчик = Seed(true);
             SeedGoods(заказчик);
             using (var shell = new ClientShell(server))
             {
@@ -212,9 +215,15 @@ namespace Costs.Tests.Client
                 Loaded(shell);
                 Choose(shell, оплаты, заказчик);
                 ClickBarItem(shell, оплаты, "refreshButton");
-                // one row per contract with payments: the three of Seed and the syringes
+                // one row per contract with payments: the three of Seed and the syringes, a contract's plan and payment on one
+                // row with what is left of the plan
                 Assert.True(shell.WaitFor(() => Shown(shell, оплаты).Contains(4), TimeSpan.FromSeconds(30)),
                     "payments: " + string.Join(",", Shown(shell, оплаты)));
+                var rows = shell.Invoke(() => All(оплаты).OfType<global::Mirivex.Controls.DXGrid.DXGridView>().First().GetGridView());
+                object[] Row(int i) => shell.Invoke(() => Enumerable.Range(0, rows.RowCount).Select(h => new[] { "Номер контракта", "План оплаты по контракту", "Факт оплаты",
+                    "Осталось оплатить в текущем периоде" }.Select(c => rows.GetRowCellValue(h, rows.Columns.ColumnByName(c))).ToArray()).Single(r => Equals(r[0], "Д-" + заказчик.ИНН + "-" + i)));
+                Assert.Equal(new object[] { "Д-" + заказчик.ИНН + "-1", 200000m, 150000m, 50000m }, Row(1));
+                Assert.Equal(new object[] { "Д-" + заказчик.ИНН + "-2", 400000m, 300000m, 100000m }, Row(2));
                 Export(оплаты, "Д-" + заказчик.ИНН + "-3");
 
                 Command(shell, "OpenАналитикаПоЛимитам2Clicked");
