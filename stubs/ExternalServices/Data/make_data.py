@@ -186,17 +186,36 @@ for i in range(24):
 dump("eis223.json", {"Notices": notices223, "Contracts": contracts223})
 
 # ---------------------------------------------------------------- plan-schedules (44) and purchase plans (223)
+# KOSGU article of each subject (КОСГУ, the "Статья" of a payment plan)
+ARTICLES = [("346", "Увеличение стоимости прочих материальных запасов"), ("346", "Увеличение стоимости прочих материальных запасов"),
+            ("225", "Работы, услуги по содержанию имущества"),
+            ("341", "Увеличение стоимости лекарственных препаратов и материалов, применяемых в медицинских целях"),
+            ("341", "Увеличение стоимости лекарственных препаратов и материалов, применяемых в медицинских целях"),
+            ("225", "Работы, услуги по содержанию имущества"), ("310", "Увеличение стоимости основных средств"),
+            ("342", "Увеличение стоимости продуктов питания")]
+SECTIONS = {"ГБУЗ": "0901", "МБОУ": "0702", "ГКУ": "0401", "МАУК": "0801", "ФГБУ": "0411", "МУП": "0502"}
+
+def payments(year, price, parts, extra):
+    # the payment plans of a position by year: the plan year, a long-term one's rest in the next year
+    sums = [round(price * 0.6, 2), round(price - round(price * 0.6, 2), 2)] if parts == 2 else [price]
+    return [dict({"Год": year + n}, **extra(sm)) for n, sm in enumerate(sums)]
+
 tenderplans = []
 for i, org in enumerate(orgs44):
     o = org["Заказчик"]
+    kbk = {"Код": "%03d%s%02d10100590244" % (800 + i, SECTIONS[o["Наименование"].split()[0]], 1 + i % 9),
+           "Название": "Прочая закупка товаров, работ и услуг"}
     for year in (2025, 2026):
         positions = []
         for p in range(3):
             subj, okpd, price = SUBJECTS[(i + p) % len(SUBJECTS)]
-            ikz = "%d%s%s%04d%s" % (year % 100, o["ИНН"], o["КПП"], p + 1, okpd.replace(".", "")[:4])
+            art = ARTICLES[(i + p) % len(SUBJECTS)]
+            ikz = "%02d3%s%s%04d000%s244" % (year % 100, o["ИНН"], o["КПП"], p + 1, okpd.replace(".", "")[:4])
             positions.append({"РеестровыйНомер": "%d%s%05d" % (year, o["РеестровыйНомерВСПЗ"], p + 1), "Номер": p + 1,
                               "НомерЗакупки": "%d%05d" % (year, p + 1), "ГодРазмещенияИзвещения": year,
-                              "НаименованиеОбъектаЗакупки": subj, "Икз": ikz})
+                              "НаименованиеОбъектаЗакупки": subj, "Икз": ikz,
+                              "ПланыОплаты": payments(year, price, 1 + p // 2, lambda sm: {
+                                  "ОбщаяСумма": sm, "КБК": kbk, "Статья": {"Код": art[0], "Описание": art[1]}})})
         tenderplans.append({"OrganizationId": o["РеестровыйНомерВСПЗ"], "РеестровыйНомер": "%d%s%03d" % (year, o["РеестровыйНомерВСПЗ"], i),
                             "Год": year, "ВерсияЕИС": 1 + (i + year) % 4,
                             "ДатаУтвержденияБазовойВерсии": iso(d(year - 1, 12, 20)),
@@ -213,7 +232,8 @@ for i, org in enumerate(orgs223 + orgs44[:3]):
             subj, okpd, price = SUBJECTS[(i + 2 * p) % len(SUBJECTS)]
             positions.append({"ПорядковыйНомер": p + 1, "ПредметДоговора": subj, "НМЦК": round(price * 1.1, 2),
                               "СпособРазмещения": ["Аукцион в электронной форме", "Запрос котировок"][p % 2],
-                              "ЗакупкаВЭлектроннойФорме": True, "ЗакупкаСМП": p == 1})
+                              "ЗакупкаВЭлектроннойФорме": True, "ЗакупкаСМП": p == 1, "ДолгосрочнаяПозиция": p == 2,
+                              "ПланыОплат": payments(year, round(price * 1.1, 2), 1 + p // 2, lambda sm: {"Сумма": sm})})
         total = round(sum(x["НМЦК"] for x in positions), 2)
         purchaseplans.append({"OrganizationId": o["ИНН"], "РеестровыйНомер": "%d%s" % (year, o["ИНН"]), "ВерсияЕИС": 1 + i % 3,
                               "ОтчетныйГод": year, "ДатаНачалаДействияПлана": iso(d(year, 1, 1)),

@@ -30,9 +30,9 @@ namespace Costs.Tests.Client
 
         private static void Click(object owner, string item) => Field<BarItem>(owner, item).PerformClick();
 
-        private Заказчик AddCustomer(string инн)
+        private Заказчик AddCustomer(string инн, string реестровыйНомер = null)
         {
-            var заказчик = new Заказчик("ГБУЗ «Больница " + инн + "»") { ИНН = инн, КПП = "770101001" };
+            var заказчик = new Заказчик("ГБУЗ «Больница " + инн + "»") { ИНН = инн, КПП = "770101001", РеестровыйНомерВСПЗ = реестровыйНомер };
             Assert.False(new ЗаказчикRemoteService(server.Http).Add(заказчик, true).IsFail);
             return заказчик;
         }
@@ -342,21 +342,15 @@ namespace Costs.Tests.Client
         [Fact]
         public void C05_procurement_created_from_a_plan_schedule_position_carries_the_positions_data_and_saves()
         {
-            var заказчик = AddCustomer("7714000501");
+            var заказчик = AddCustomer("7714510321", "07731000000");
             var год = DateTime.Now.Year; // the chooser lists the current year's positions
-            var икз = (год % 100).ToString("00") + "37714000501770101001" + "0001" + "000" + "2219" + "244";
-            var план = new global::Costs.Domain.ПГ20.ПланГрафикЗакупок { Год = год, РеестровыйНомер = "202603731000000501", Заказчик = заказчик };
-            var позиция = new global::Costs.Domain.ПГ20.ПозицияПланаГрафикаЗакупок
-            {
-                Номер = 1, НаименованиеОбъектаЗакупки = "Поставка перчаток смотровых", ГодРазмещенияИзвещения = год, Икз = икз,
-                РеестровыйНомер = "202603731000000501000001",
-                // a position as the EIS gives it: with the date of its version (the chooser lists only such)
-                ИнформацияОбИзменении = new global::Costs.Domain.ПГ20.ИнформацияОбИзмененииПпг { ДатаИзмененияППГ = DateTime.Today },
-            };
-            позиция.ПланыОплаты.Add(new global::Costs.Domain.ПГ.ПланОплатыПГ(год, null, null) { ОбщаяСумма = 250000m });
-            план.Позиции.Add(позиция);
+            // the year's plan-schedule as Планирование ▸ План-график ▸ "Загрузить из ЕИС" loads it from the EIS, saved
             var планы = new TenderPlan20RemoteService(server.Http);
+            var план = планы.GetEISTenderPlans(заказчик).Single(x => x.Год == год);
+            план.Заказчик = заказчик;
             Assert.False(планы.Add(план, true).IsFail);
+            var позиция = план.Позиции.Single(x => x.Номер == 1);
+            var икз = позиция.Икз;
             System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
             using (var shell = new ClientShell(server))
             {
@@ -404,7 +398,7 @@ namespace Costs.Tests.Client
                 Assert.Equal(икзЗакупки, saved.ИнформацияОбИнтеграцииСООС.ИКЗ);
                 Assert.Equal(позиция.РеестровыйНомер, saved.ИнформацияОбИнтеграцииСООС.НомерПозицииВПланГрафике);
                 Assert.Equal("Электронный аукцион", saved.СпособЗакупки?.Наименование);
-                Assert.Equal(250000m, saved.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Sum(x => x.MonthlyAmount.GetYearAmount()));
+                Assert.Equal(позиция.GetЗапланированоВыплатитьВГоду(год), saved.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Sum(x => x.MonthlyAmount.GetYearAmount()));
                 Assert.Empty(shell.UiErrors);
             }
             // the year's plan-schedule goes again: the chooser lists every customer's positions of the year

@@ -85,16 +85,12 @@ namespace Costs.Tests.Client
             using (var shell = new ClientShell(server))
             {
                 // a position of this year's plan-schedule: the program asks which one the procurement is made from
-                var customers = shell.ServiceFactory.GetЗаказчикService();
-                if (!customers.GetAll().Any())
-                    customers.Add(new Costs.Domain.Заказчик { Наименование = "ГБУ Тест", ИНН = "7707083893", КПП = "770701001" }, true);
+                // (loaded from the EIS as Планирование ▸ План-график ▸ "Загрузить из ЕИС" loads it, and saved)
+                var customer = new Costs.Domain.Заказчик { Наименование = "МБОУ «Средняя школа № 14»", ИНН = "7808621212", КПП = "780201001", РеестровыйНомерВСПЗ = "07831000371" };
+                Assert.True(shell.ServiceFactory.GetЗаказчикService().Add(customer, true).IsSuccess);
                 var plans = shell.ServiceFactory.GetTenderPlan20Service();
-                var plan = new Costs.Domain.ПГ20.ПланГрафикЗакупок { Заказчик = customers.GetAll().First(), Год = DateTime.Now.Year };
-                plan.Позиции.Add(new Costs.Domain.ПГ20.ПозицияПланаГрафикаЗакупок
-                {
-                    Номер = 1, НаименованиеОбъектаЗакупки = "Поставка бумаги", ГодРазмещенияИзвещения = DateTime.Now.Year,
-                    ИнформацияОбИзменении = new Costs.Domain.ПГ20.ИнформацияОбИзмененииПпг { ДатаИзмененияППГ = DateTime.Today }
-                });
+                var plan = plans.GetEISTenderPlans(customer).Single(x => x.Год == DateTime.Now.Year);
+                plan.Заказчик = customer;
                 Assert.True(plans.Add(plan, true).IsSuccess);
                 try
                 {

@@ -45,6 +45,11 @@ namespace Costs.Server.Controllers.Adapters
                     transaction.Commit();
                 }
             }
+            // Each position carries the date of the EIS version it was read from: "Создать из ПГ" offers dated positions only.
+            foreach (var позиция in пг.Позиции)
+                (позиция.ИнформацияОбИзменении ??= new ИнформацияОбИзмененииПпг()).ДатаИзмененияППГ = пг.ДатаУтвержденияВерсии;
+            foreach (var закупка in пг.ОсобыеЗакупки)
+                (закупка.ИнформацияОбИзменении ??= new ИнформацияОбИзмененииПпг()).ДатаИзмененияППГ = пг.ДатаУтвержденияВерсии;
 
             return пг;
         }
