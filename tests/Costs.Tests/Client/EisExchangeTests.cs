@@ -161,6 +161,8 @@ namespace Costs.Tests.Client
             var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eis-exchange-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
             System.IO.File.WriteAllText(path, "Платежное поручение № 512 от 14.04.2026\nПолучатель: ООО «Канцтовары»\nИНН 7701234560 КПП 770101001\n"
                                               + "по договору № К-88/2026 от 01.03.2026\nИтого: 8 400,00\n");
+            var path2 = path.Replace(".txt", "-2.txt");
+            System.IO.File.WriteAllText(path2, System.IO.File.ReadAllText(path).Replace("№ 512", "№ 513"));
             using (var shell = new ClientShell(server))
             {
                 var заказчик = EisCustomer(shell);
@@ -176,10 +178,13 @@ namespace Costs.Tests.Client
                 shell.Post((Action)(() => register.GetType().GetMethod("ViewOnВводИсполненияClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null, EventArgs.Empty })));
                 var dialog = OpenForm<Costs.Presentation.View.ВводИсполненияLight.ВводИсполненияLightView>(shell);
                 var add = (MulticastDelegate)dialog.GetType().GetField("AddFileFromDisk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                shell.Invoke(() => add.DynamicInvoke(dialog, new Costs.Presentation.View.ВводИсполненияLight.SelectFilesEventArgs(new[] { path })));
+                shell.Invoke(() => add.DynamicInvoke(dialog, new Costs.Presentation.View.ВводИсполненияLight.SelectFilesEventArgs(new[] { path, path2 })));
 
-                Assert.True(shell.WaitFor(() => dialog.Исполнения.Value?.Any(x => x.Закупка?.Id == saved.Закупка.Id) == true, TimeSpan.FromSeconds(60)),
+                Assert.True(shell.WaitFor(() => dialog.Исполнения.Value?.Count(x => x.Закупка?.Id == saved.Закупка.Id) == 2, TimeSpan.FromSeconds(60)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                // two recognised documents: "Удалить" on the first, the other one is what gets saved
+                var kept = shell.Invoke(() => dialog.Исполнения.Value.ElementAt(1).НомерДокумента);
+                shell.Invoke(() => MainShellTests.Buttons(dialog).Single(b => b.Text == "Удалить").PerformClick());
                 var save = shell.Invoke(() => MainShellTests.Buttons(dialog).Single(b => b.Text == "Сохранить"));
                 Assert.True(shell.Invoke(() => MainShellTests.Buttons(dialog).Where(b => b.Text == "Сохранить" || b.Text == "Закрыть" || b.Text == "Отправить в ЕИС").All(b => MainShellTests.Inside(dialog, b))),
                     "a button lies outside the dialog");
@@ -188,6 +193,7 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)),
                     string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                Assert.Equal(new[] { kept }, shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.SelectMany(x => x.ДокументыОбОплате).Select(x => x.НомерДокумента));
                 Assert.False(shell.Invoke(() => Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible)), "a wait form is left open");
                 Assert.Empty(shell.UiErrors);
             }

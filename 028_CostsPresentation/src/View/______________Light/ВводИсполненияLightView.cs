@@ -277,9 +277,18 @@ namespace Costs.Presentation.View.ВводИсполненияLight
                 return;
             }
             var index = records.IndexOf(исполнение);
-            if (index >= 0)
+            if (index < 0)
             {
-                gridView.FocusedRowHandle = gridView.GetRowHandle(index);
+                return;
+            }
+            var handle = gridView.GetRowHandle(index);
+            if (gridView.FocusedRowHandle != handle)
+            {
+                gridView.FocusedRowHandle = handle;
+            }
+            else // the list was replaced under the same row number: the form shows the record now there
+            {
+                SelectionChanged?.Invoke(this, new FocusedRowChangedEventArgs(GridControl.InvalidRowHandle, handle));
             }
         }
 
