@@ -8,6 +8,31 @@ namespace Mirivex.Domain
         public virtual int Id { get; set; }
 
         /// <summary>
+        /// Same stored object: same type and Id. Unsaved entities (Id 0) are equal only to themselves. A lazy-loading
+        /// proxy forwards the call to its target, so the other side's type is asked through it too.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var other = obj as EntityImpl;
+            if (ReferenceEquals(this, other))
+                return true;
+            return other != null && Id != 0 && Id == other.Id && GetUnproxiedType() == other.GetUnproxiedType();
+        }
+
+        /// <summary>
+        /// Unsaved entities all hash to 0; Equals still keeps them apart.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return Id;
+        }
+
+        protected virtual System.Type GetUnproxiedType()
+        {
+            return GetType();
+        }
+
+        /// <summary>
         /// Shallow copy that is not yet stored: Id is reset to 0, referenced objects are shared.
         /// </summary>
         protected virtual object CloneWithoutId()

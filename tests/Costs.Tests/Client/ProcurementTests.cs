@@ -204,6 +204,21 @@ namespace Costs.Tests.Client
                 Assert.True(shell.Invoke(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(reopened, "этапЗакупкиControl").ПроведенаCheckEdit.Checked));
                 Assert.Equal(DateTime.Today, shell.Invoke(() => reopened.ДатаПроведения.Value));
                 Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible), TimeSpan.FromSeconds(10)), "a wait form is left on screen");
+
+                // the customer opened from the customer list and saved: the register's customer box lists it once
+                shell.Invoke(() => MainShellTests.MenuItems(shell.MainForm).First(i => i.Text == "Заказчики").PerformClick());
+                Form customers = null;
+                Assert.True(shell.WaitFor(() => (customers = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Организации-заказчики")) != null, TimeSpan.FromSeconds(30)));
+                var list = Field<DXGridView>(customers, "pGridView").GetGridView();
+                Assert.True(shell.WaitFor(() => Enumerable.Range(0, list.RowCount).Any(i => ((Заказчик)list.GetRow(i)).Id == заказчик.Id), TimeSpan.FromSeconds(30)));
+                shell.Invoke(() => list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => ((Заказчик)list.GetRow(i)).Id == заказчик.Id));
+                shell.Post(shell.ToolbarButton(customers, "Открыть"));
+                Form editor = null;
+                Assert.True(shell.WaitFor(() => (editor = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.Text.StartsWith("Заказчик"))) != null, TimeSpan.FromSeconds(30)));
+                shell.Post((Action)All(editor).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick);
+                Assert.True(shell.WaitFor(() => !editor.Visible, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
+                Assert.True(shell.WaitFor(() => All(все.view).OfType<ComboBox>().Sum(c => c.Items.Cast<object>().Count(x => x.ToString() == заказчик.Наименование)) == 1, TimeSpan.FromSeconds(10)),
+                    string.Join(", ", shell.Invoke(() => All(все.view).OfType<ComboBox>().SelectMany(c => c.Items.Cast<object>()).Select(x => x.ToString()))));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -259,12 +274,27 @@ namespace Costs.Tests.Client
         {
             var заказчик = AddCustomer("7714000402");
             var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
-            var saved = new ЗакупкаRemoteService(server.Http).Save(new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, DateTime.Today) { НомерДоговора = "К-402/" + DateTime.Today.Year }), true);
+            var контракт = new Costs.Domain.Контракты.Контракт(null, DateTime.Today) { НомерДоговора = "К-402/" + DateTime.Today.Year, ВнутреннийНомер = "В-402" };
+            контракт.Поставщики.Add(new Costs.Domain.Контракты.ПоставщикВКонтракте("ООО «Канцтовары»") { ИНН = "7701234560" });
+            контракт.ExplicitSpecifiedПланОплаты.Add(new Costs.Domain.ПланыОплат.ПланОплатыКонтракта { Год = DateTime.Today.Year, СуммаВРублях = 41000m });
+            var saved = new ЗакупкаRemoteService(server.Http).Save(new Закупка(способ, заказчик, контракт), true);
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             var id = saved.Закупка.Id;
             using (var shell = new ClientShell(server))
             {
                 var card = OpenCard(shell, заказчик);
+                // the execution tab repeats the contract's number, date, supplier, its INN and the internal number
+                Assert.Equal(new[] { "К-402/" + DateTime.Today.Year, DateTime.Today.ToShortDateString(), "ООО «Канцтовары»", "7701234560", "В-402" }, shell.Invoke(() =>
+                    new[] { "НомерКонтракта", "ДатаКонтракта", "Поставщик", "Инн", "ВнутрНомер" }.Select(x => Field<Control>(card, "textEditИсп" + x).Text).ToArray()));
+                // the contract's payment plan row opened and its sum typed anew: with nothing to plan (no specification) "Осталось"
+                // is minus the new sum alone, the row's old sum not counted again
+                var contractPlan = Field<Control>(Field<Control>(card, "контрактEditControl"), "планОплатыКонтрактаListControl");
+                shell.Post((Action)(() => ((BarItem)typeof(DXValueObjectListControl<Costs.Domain.ПланыОплат.ПланОплатыКонтракта>)
+                    .GetField("openButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(contractPlan)).PerformClick()));
+                var planRow = Modal<Costs.Presentation.View.Editors.ПланОплатыКонтрактаEditView>(shell);
+                shell.Invoke(() => Field<DevExpress.XtraEditors.CalcEdit>(planRow, "ptbSumRUR").Text = "40000");
+                Assert.Equal("Осталось: " + (-40000m).ToString("N2"), shell.Invoke(() => Field<Control>(planRow, "restHint").Text));
+                shell.Invoke(() => planRow.Close());
                 // the card's head shows the method box and the stage boxes with their captions
                 Reachable(shell, Field<Control>(card, "способРазмещенияComboTreeBox"), card);
                 var stages = Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(card, "этапЗакупкиControl");
@@ -314,6 +344,9 @@ namespace Costs.Tests.Client
                 // its Сохранить is not covered by the execution box beside it
                 Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
                 Accept(shell, payment);
+                // "Отправить в ЕИС" of the execution grid: the licence check refuses the send (no licence here)
+                shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemВЕис").PerformClick()));
+                shell.Invoke(() => Modal<Costs.Presentation.View.Dialogs.ExportForbiddenDialog>(shell).Close());
 
                 SaveCard(shell, card, () => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.ИнформацияОбИсполнении.Any());
                 var закупка = new ЗакупкаRemoteService(server.Http).Get(id);

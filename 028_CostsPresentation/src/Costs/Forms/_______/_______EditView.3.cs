@@ -77,6 +77,7 @@ namespace Costs.Forms.Закупки
             контрактEditControl.РеквизитыSaved += (s, e) => SavePressed.InvokeHandler(this);
             документыИсполненияControl.ИнформацияОбИсполненииSaved += (s, e) => SavePressed.InvokeHandler(this);
             документыИсполненияControl.ДокументMoved += (s, e) => SavePressed.InvokeHandler(this);
+            документыИсполненияControl.ОтправитьClicked += (s, e) => ВкладкаКонтрактИсполнениеОтправитьВЕисClicked.InvokeHandler(this);
             документыИсполненияControl.ИнформацияОбИсполненииDataSource.ValueChanged += (s, e) => отправкаНаООСControl.UpdateИнформацияОбИсполнении();
             // НМЦК is recalculated from the specifications before saving, so the saved procurement
             // holds the updated price.

@@ -279,6 +279,18 @@ namespace Costs.Forms.Закупки
             // Mirrors the contract register number into the read-only execution field.
             РеестровыйНомерКонтракта.BindVallueSetAndValueChange(() => 
                 textEditИспРегНом.Text = РеестровыйНомерКонтракта.Value);
+            контрактEditControl.НомерДоговора.BindVallueSetAndValueChange(() =>
+                textEditИспНомерКонтракта.Text = контрактEditControl.НомерДоговора.Value);
+            контрактEditControl.ДатаЗаключения.BindVallueSetAndValueChange(() =>
+                textEditИспДатаКонтракта.Text = контрактEditControl.ДатаЗаключения.Value.ToShortDateString());
+            контрактEditControl.ВнутреннийНомер.BindVallueSetAndValueChange(() =>
+                textEditИспВнутрНомер.Text = контрактEditControl.ВнутреннийНомер.Value);
+            контрактEditControl.Поставщики.BindVallueSetAndValueChange(() =>
+            {
+                var поставщик = контрактEditControl.Поставщики.Value?.FirstOrDefault();
+                textEditИспПоставщик.Text = поставщик?.Наименование;
+                textEditИспИнн.Text = поставщик?.ИНН;
+            });
         }
 
         private void InitПланыОплаты()

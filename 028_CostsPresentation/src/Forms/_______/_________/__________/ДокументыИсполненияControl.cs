@@ -45,6 +45,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
         public event EventHandler ИнформацияОбИсполненииSaved;
         public event EventHandler ДокументMoved;
+        public event EventHandler ОтправитьClicked;
 
         public ДокументыИсполненияControl()
         {
@@ -67,6 +68,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
             grid.MoveDocumentClicked += (s, e) => Move(e.RowToMove, e.GroupRepresentative.ИнформацияОбИсполнении);
             grid.MoveDocumentToNewClicked += (s, e) => MoveToNew(e.RowToMove);
             grid.SelectionChanged += (s, e) => UpdateButtons();
+            grid.ОтправитьClicked += (s, e) => ОтправитьClicked?.Invoke(this, e);
             UpdateButtons();
         }
 
