@@ -76,6 +76,12 @@ EP = "http://zakupki.gov.ru/oos/EPtypes/1"
 T = "http://zakupki.gov.ru/oos/types/1"
 COM = "http://zakupki.gov.ru/oos/common/1"
 EXP = "http://zakupki.gov.ru/oos/export/1"
+BASE = "http://zakupki.gov.ru/oos/base/1"
+# each subject's unit (OKEI code, symbol) and quantity; the placing way code of each notice kind
+UNIT44 = {"17.12.14.129": ("778", "упак", 800), "28.23.25.000": ("796", "шт", 50), "81.21.10.000": ("876", "усл. ед", 1),
+          "21.20.10.129": ("778", "упак", 600), "22.19.60.119": ("715", "пар", 15000), "43.91.19.110": ("055", "м2", 1400),
+          "26.20.15.000": ("796", "шт", 12), "10.51.11.111": ("112", "л", 4800)}
+PLACING44 = {"epNotificationEF2020": "EA20", "epNotificationEZK2020": "ZK20", "epNotificationEOK2020": "OK20"}
 notices44, contracts44 = [], []
 orgs44 = [o for o in orgs if o["Закон"] == 3]
 for i in range(30):
@@ -85,14 +91,17 @@ for i in range(30):
     pn = "0" + o["РеестровыйНомерВСПЗ"][1:4] + "30000" + str(2026) + str(100 + i).rjust(6, "0")
     pn = pn[:19].ljust(19, "0")
     kind = ["epNotificationEF2020", "epNotificationEZK2020", "epNotificationEOK2020"][i % 3]
-    max_price = round(price * (1 + (i % 5) / 10), 2)
+    okei, unit, qty = UNIT44[okpd]
+    max_unit = round(price * (1 + (i % 5) / 10) / qty, 2)
+    max_price = round(max_unit * qty, 2)
     notice_doc = {"export": {
-        "@xmlns": EXP, "@xmlns:ept": EP, "@xmlns:t": T, "@xmlns:com": COM,
+        "@xmlns": EXP, "@xmlns:ept": EP, "@xmlns:t": T, "@xmlns:com": COM, "@xmlns:base": BASE,
         kind: {"@schemeVersion": "15.0",
                "ept:id": str(31000000 + i),
                "ept:versionNumber": "1",
                "ept:commonInfo": {"ept:purchaseNumber": pn, "ept:docNumber": "№" + str(4000 + i),
                                   "ept:publishDTInEIS": iso(pub) + "+03:00",
+                                  "ept:placingWay": {"ept:code": PLACING44[kind]},
                                   "ept:purchaseObjectInfo": subj},
                "ept:purchaseResponsibleInfo": {"ept:responsibleOrgInfo": {
                    "ept:regNum": o["РеестровыйНомерВСПЗ"], "ept:fullName": o["ПолноеНаименование"],
@@ -100,8 +109,9 @@ for i in range(30):
                "ept:notificationInfo": {"ept:contractConditionsInfo": {"ept:maxPriceInfo": {
                    "ept:maxPrice": "%.2f" % max_price, "ept:currency": {"t:code": "RUB"}}},
                    "ept:purchaseObjectsInfo": {"ept:notDrugPurchaseObjectsInfo": {"com:purchaseObject": {
-                       "com:OKPD2": {"com:OKPDCode": okpd}, "com:name": subj, "com:price": "%.2f" % max_price,
-                       "com:quantity": {"com:value": "1"}, "com:sum": "%.2f" % max_price}}}}}}}
+                       "com:OKPD2": {"com:OKPDCode": okpd}, "com:name": subj,
+                       "com:OKEI": {"base:code": okei, "base:nationalCode": unit}, "com:price": "%.2f" % max_unit,
+                       "com:quantity": {"com:value": str(qty)}, "com:sum": "%.2f" % max_price}}}}}}}
     notice_files = {"export": {"@xmlns": EXP, "@xmlns:ept": EP,
         "epNoticeDocument": {"ept:purchaseNumber": pn, "ept:fileName": "Проект контракта " + str(4000 + i) + ".docx",
                              "ept:docDescription": "Проект контракта", "ept:publishDTInEIS": iso(pub) + "+03:00"}}}
@@ -116,7 +126,8 @@ for i in range(30):
                                                     "t:INN": "77" + str(10000000 + 313 * i)[:8], "t:KPP": "770101001"},
                                     "t:otherInfo": {"t:contactPhone": "+7 (495) 100-%02d-%02d" % (i // 100, i % 100),
                                                     "t:contactEMail": "supplier" + str(i + 1) + "@example.ru"}}}
-    amount = round(max_price * (0.85 + (i % 3) * 0.05), 2)
+    unit_price = round(max_unit * (0.85 + (i % 3) * 0.05), 2)
+    amount = round(unit_price * qty, 2)
     contract_doc = {"export": {"@xmlns": EXP, "@xmlns:t": T,
         "contract": {"@schemeVersion": "15.0", "t:id": str(52000000 + i), "t:regNum": cn, "t:versionNumber": "0",
                      "t:signDate": sign.isoformat(), "t:publishDate": iso(sign + datetime.timedelta(days=2)) + "+03:00",
@@ -124,6 +135,9 @@ for i in range(30):
                      "t:customer": {"t:regNum": o["РеестровыйНомерВСПЗ"], "t:fullName": o["ПолноеНаименование"],
                                     "t:inn": o["ИНН"], "t:kpp": o["КПП"]},
                      "t:priceInfo": {"t:price": "%.2f" % amount, "t:currency": {"t:code": "RUB"}},
+                     "t:products": {"t:product": {"t:OKPD2": {"t:code": okpd}, "t:name": subj,
+                                                  "t:OKEI": {"t:code": okei, "t:nationalCode": unit},
+                                                  "t:price": "%.2f" % unit_price, "t:quantity": str(qty), "t:sum": "%.2f" % amount}},
                      "t:subjectContract": subj,
                      "t:suppliersInfo": {"t:supplierInfo": supplier}}}}
     procedures = []

@@ -109,8 +109,30 @@ namespace Costs.Tests.Client
                                                || control.State == SearchAndSaveVisualState.SavingFaulted, TimeSpan.FromMinutes(2)));
                 Assert.Equal(SearchAndSaveVisualState.SavingSuccess, shell.Invoke(() => control.State));
                 var rows = shell.ServiceFactory.GetЗакупкаDtoService().GetDtoAll(new ЗакупкаDtoFilter { ЗаказчикId = заказчик.Id }, ЗакупкаDtoProperties.All, 2026);
-                Assert.Contains(rows.Select(x => shell.ServiceFactory.GetЗакупкаService().Get(x.Id)), x => x.GetРеестровыйНомерЗакупки() == "0773300002026000100");
+                var закупка = rows.Select(x => shell.ServiceFactory.GetЗакупкаService().Get(x.Id)).Single(x => x.GetРеестровыйНомерЗакупки() == "0773300002026000100");
+                // the notice's placing way (EA20) gives the method, the contract's products its specification
+                Assert.True(закупка.СпособЗакупки.IsEF(), закупка.СпособЗакупки?.ToString());
+                Assert.Equal(new[] { (800m, 331.93m, 265544.00m) }, закупка.Контракт.Спецификации.Select(x => (x.Количество.Value, x.ЦенаЗаЕдиницу.Value, x.Сумма)));
                 Assert.False(shell.Invoke(() => Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible)), "a wait form is left open");
+
+                // its card opened from the register ("Открыть") and saved: the card recomputes the contract price from the specification
+                var все = (Costs.Presentation.Forms.ЗакупкаList.ЗакупкаDtoDictionaryView)((Costs.Presentation.Presenters.Dictionary.ЗакупкаDtoDictionaryPresenter)register).ЗакупкаDictionaryView;
+                shell.Invoke(() => все.ГодЗаказчикFilter.Заказчик.Value = заказчик);
+                shell.Invoke(shell.ToolbarButton(все, "Обновить"));
+                var list = Field<global::Mirivex.Controls.DXGrid.DXGridView>(все, "pGridView").GetGridView();
+                int Row() => Enumerable.Range(0, list.RowCount).Where(i => ((global::Mirivex.Domain.IEntity)list.GetRow(i)).Id == закупка.Id).DefaultIfEmpty(-1).First();
+                Assert.True(shell.WaitFor(() => Row() >= 0, TimeSpan.FromSeconds(30)), "the register does not list the loaded purchase");
+                shell.Invoke(() => list.FocusedRowHandle = Row());
+                shell.Invoke(shell.ToolbarButton(все, "Открыть"));
+                var card = OpenForm<Costs.Forms.Закупки.ЗакупкаEditView>(shell);
+                shell.Post((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                        q.DialogResult = DialogResult.OK;
+                    return shell.ServiceFactory.GetЗакупкаService().Get(закупка.Id).Version > закупка.Version;
+                }, TimeSpan.FromSeconds(40)), string.Join("\n", shell.UiErrors));
+                Assert.Equal(265544.00m, shell.ServiceFactory.GetЗакупкаService().Get(закупка.Id).Контракт.ЦенаКонтракта);
                 Assert.Empty(shell.UiErrors);
             }
         }
