@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using NHibernate.Mapping;
 using NHibernate.Tool.hbm2ddl;
 
@@ -36,6 +37,13 @@ static class GenCostsSql
                 foreach (var p in c.PropertyIterator) Check(c.EntityName + "." + p.Name, p.Value, mapped);
             return 0;
         }
+        // strings mapped without a length that hold JSON, lists (Csv, the purchase's caches), XML (Content) or a serialized
+        // object: long text, where the export gives VARCHAR(255)
+        foreach (var c in cfg.ClassMappings)
+            foreach (var col in c.Table.ColumnIterator)
+                if (col.Value.Type is NHibernate.Type.StringType && col.Length == Column.DefaultLength && col.SqlType == null
+                    && Regex.IsMatch(col.Name, "Json$|Csv$|^Cache_|^Content$|^Serialized"))
+                    col.SqlType = "LONGTEXT";
         var sb = new StringBuilder();
         new SchemaExport(cfg).Execute(s =>
         {

@@ -16,6 +16,7 @@ version=$(grep -o 'VALUES ([0-9]*)' "$out" | tail -1 | tr -dc 0-9)
   sed -n '1,/^USE /p' "$out"
   echo
   cat "$body"
+  sed -n '/^INSERT INTO dbversion/q;/^INSERT INTO /,$p' "$out"  # the seed rows that follow the export
   echo "INSERT INTO dbversion (Version) VALUES ($version);"
 } > "$out.new"
 mv "$out.new" "$out"

@@ -356,6 +356,22 @@ namespace Costs.Tests.Client
                 before = DateTime.UtcNow.AddSeconds(-1);
                 Click(shell, smp223, "Печатная форма");
                 Assert.Contains(OwnReport(shell, before, "отчетСМП223", заказчик.ИНН), c => c.Text == заказчик.Наименование);
+                // a sum entered by hand ("Изменить..." over a line's contracts) is kept: closing the report saves its state
+                // (every line's corrections, kilobytes of JSON), and the report opened again shows it
+                var стр31 = ПоказательОтчетаСМП223.ВсеДоговорыБезИсключений;
+                Func<decimal> сумма = () => shell.Invoke(() => ((Costs.Presentation.View.ListControls.CustomОтчетСМП223ListControl)smp223.GetПоказательControl(стр31)).Сумма.Value);
+                Click(shell, (Control)smp223.GetПоказательControl(стр31), "Изменить...");
+                var dialog = shell.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Введите число"), TimeSpan.FromSeconds(10))
+                    ? shell.Invoke(() => Application.OpenForms.Cast<Form>().First(f => f.Text == "Введите число")) : null;
+                Assert.NotNull(dialog);
+                shell.Invoke(() => All(dialog).OfType<TextEdit>().Single().Text = "12345.67");
+                Click(shell, dialog, "ОК");
+                Assert.True(shell.WaitFor(() => сумма() == 12345.67m, TimeSpan.FromSeconds(10)), сумма().ToString());
+                shell.Invoke(() => smp223.Close());
+                Command(shell, "OpenОтчетСМП223ReportClicked");
+                smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
+                Choose(shell, smp223, заказчик);
+                Assert.True(shell.WaitFor(() => сумма() == 12345.67m, TimeSpan.FromSeconds(30)), сумма() + " " + string.Join("; ", shell.UiErrors));
                 Assert.Empty(shell.UiErrors);
             }
         }

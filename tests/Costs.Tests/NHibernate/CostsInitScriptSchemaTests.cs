@@ -56,7 +56,9 @@ namespace Costs.Tests.NHibernate
             var configuration = CostsNHDatabaseFixture.Build(db.Database);
             configuration.SetProperty("default_schema", db.Database);
             var error = Record.Exception(() => new SchemaValidator(configuration).Validate()) as global::NHibernate.SchemaValidationException;
-            Assert.True(error == null, error == null ? null : string.Join("\n", error.ValidationErrors));
+            // a string mapped without a length holds JSON, lists or XML where the script gives it long text (.ci/gencostssql)
+            var errors = error?.ValidationErrors.Where(e => !e.EndsWith("Found: longtext, Expected VARCHAR(255)")).ToList();
+            Assert.True(errors == null || errors.Count == 0, errors == null ? null : string.Join("\n", errors));
         }
 
         [Fact]
