@@ -397,7 +397,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!RaiseValidatingEditor(ref value, out var error)) { if (!string.IsNullOrEmpty(error)) dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = error; return; }
             dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "";
             EditingValue = value;
-            SetRowCellValue(e.RowIndex, c, value);
+            // the value changed handlers may post the editor again: the edit is being committed already
+            pushing = true;
+            try { SetRowCellValue(e.RowIndex, c, value); }
+            finally { pushing = false; }
             EditingValue = null;
         }
 
@@ -682,7 +685,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---------- editing ----------
         public override BaseEdit ActiveEditor => activeEditor;
-        public override bool PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) return dgv.EndEdit(); return true; }
+        private bool pushing;
+        public override bool PostEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode && !pushing) return dgv.EndEdit(); return true; }
         public override void CloseEditor() { if (dgv != null && dgv.IsCurrentCellInEditMode) dgv.EndEdit(); activeEditor = null; }
         public override void ShowEditor()
         {

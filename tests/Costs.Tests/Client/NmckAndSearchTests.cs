@@ -242,32 +242,51 @@ namespace Costs.Tests.Client
                 {
                     editor.Название.Value = "ЛП тест";
                     editor.ВидРасчета.Value = ВидРасчетаНмцкДляЛП.Первичный;
-                    // the cells typed in: the row made by hand, then the register's drug
-                    var rows = editor.Строки.Value.ToList();
-                    rows[0].НаименованиеТРУ = "Ибупрофен";
-                    rows[0].Цена1 = new ЦенаЛекарства { Цена = 120m };
-                    rows[0].Цена2 = new ЦенаЛекарства { Цена = 95m };
-                    rows[0].Количество = 10m;
-                    rows[0].НДС = 10m;
-                    rows[1].Цена1 = new ЦенаЛекарства { Цена = 20m };
-                    rows[1].Количество = 5m;
-                    rows[1].НДС = 10m;
-                    editor.Строки.Value = rows;
+                    // the cells typed in the grid, each left with Tab, Enter or a click into another cell: the row made
+                    // by hand, then the register's drug
+                    var grid = Descendants(editor).OfType<DataGridView>().Single(g => g.Rows.Count == 2);
+                    TypeCell(grid, 0, "Наименование", "Ибупрофен", Keys.Tab);
+                    TypeCell(grid, 0, "Цена 1", "120", Keys.Enter);
+                    TypeCell(grid, 0, "Цена 2", "95", Keys.Tab);
+                    TypeCell(grid, 0, "Количество", "10", Keys.None);
+                    TypeCell(grid, 0, "НДС, %", "10", Keys.Tab);
+                    TypeCell(grid, 1, "Цена 1", "20", Keys.Enter);
+                    TypeCell(grid, 1, "Количество", "5", Keys.Tab);
+                    TypeCell(grid, 1, "НДС, %", "10", Keys.None);
+                    grid.CurrentCell = grid[0, 0];
                 });
-                // the short justification print form of the entered calculation, read back
-                var report = Print(shell, () => Raise(editor, "КраткийОтчетClicked"), "ЛП тест", "Парацетамол", true);
-                Assert.Contains("104.5", report);
-                Assert.Contains("1155", report);
                 shell.Invoke(() => ClickOk(editor));
-
                 var service = new Costs.Presentation.РасчетНМЦКДляЛекарствRemoteService(shell.ServiceFactory.GetРасчетНмцкЛпDtoRemoteService());
                 var saved = service.Get(service.GetAll().Single(x => x.Название == "ЛП тест").Id);
                 // lowest offer 95, plus 10 % VAT, times 10; the drug from the register 20 plus 10 %, times 5
                 Assert.Equal(new[] { 104.5m, 22m }, saved.Строки.OrderBy(x => x.Order).Select(x => x.ИтоговаяЦена.Value));
                 Assert.Equal("Парацетамол", saved.Строки.OrderBy(x => x.Order).Last().ЛекарственныйПрепарат.НаименованиеМНН);
                 Assert.Equal(1155.00m, saved.СуммаНМЦК);
+                // reopened from the register, and its short justification print form read back
+                shell.Invoke(() => shell.MainForm.DocumentManager.View.ActivateDocument(register));
+                Assert.True(shell.WaitFor(() => Descendants(register).OfType<DataGridView>().Any(g => g.Rows.Count == 1), TimeSpan.FromSeconds(30)));
+                shell.Post(shell.ToolbarButton(register, "Открыть"));
+                Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView e && e != editor && e.Строки.Value.Count == 2, TimeSpan.FromSeconds(30)));
+                var report = Print(shell, () => Raise(ActiveScreen(shell), "КраткийОтчетClicked"), "ЛП тест", "Парацетамол", true);
+                Assert.Contains("104.5", report);
+                Assert.Contains("1155", report);
                 Assert.Empty(shell.UiErrors);
             }
+        }
+
+        /// <summary>
+        /// A cell typed as a user does: clicked into, its text typed in its editor, then left with <paramref name="key"/>
+        /// pressed in the editor as the message loop hands it on (none: left by the click into the next cell).
+        /// </summary>
+        private static void TypeCell(DataGridView grid, int row, string column, string text, Keys key)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.HeaderText == column);
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            if (key == Keys.None) return;
+            var down = Message.Create(grid.EditingControl.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)key, IntPtr.Zero);
+            Assert.Equal(PreProcessControlState.MessageProcessed, grid.EditingControl.PreProcessControlMessage(ref down));
         }
 
         private static object Field(object target, string name) =>
