@@ -145,24 +145,27 @@ namespace DevExpress.XtraSplashScreen
     }
 
     /// <summary>
-    /// Shows one splash/wait form at a time, on a thread of its own with its own message loop, until CloseForm: the
-    /// callers show and close it from the UI thread (editors, the start) as well as from thread-pool tasks
-    /// (ProgressForm inside Task.Factory.StartNew), and expect it to live and paint on while the calling thread works.
-    /// A wait form is placed over its parent.
+    /// Shows one splash/wait form at a time, on the UI thread and without a message loop of its own (a second loop
+    /// hangs Mono's X11 forms while the UI thread scrolls): the callers show and close it from the UI thread (editors,
+    /// the start, ProgressForm.Wait around work done there) as well as from worker and thread-pool tasks that the UI
+    /// thread may wait on, so a call from another thread is posted to the UI thread and never waits. The last call
+    /// wins: a close that comes before or during the show leaves no form. A wait form is placed over its parent.
     /// </summary>
     public class SplashScreenManager : Component
     {
         private static readonly SplashScreenManager def = new SplashScreenManager();
         private static readonly object sync = new object();
         private static Form current;
+        private static bool wanted;
+        private static Type wantedType;
+        private static Form wantedParent;
         public SplashScreenManager() { }
         public SplashScreenManager(IContainer c) { c?.Add(this); }
         public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { ParentForm = parent; ActiveSplashFormTypeInfo = splashFormType; }
-        public static SplashScreenManager Default => current != null ? def : null;
+        public static SplashScreenManager Default => wanted ? def : null;
         public Form ParentForm { get; set; }
         public Type ActiveSplashFormTypeInfo { get; set; }
-        public bool IsSplashFormVisible => IsSplashFormVisibleStatic;
-        public static bool IsSplashFormVisibleStatic { get { var f = current; return f != null && !f.IsDisposed && f.Visible; } }
+        public bool IsSplashFormVisible => wanted;
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
         public Point SplashFormLocation { get; set; }
         public bool ClosingDelay { get; set; }
@@ -174,94 +177,86 @@ namespace DevExpress.XtraSplashScreen
         {
             lock (sync)
             {
-                if (current != null && !current.IsDisposed)
+                if (wanted)
                 {
                     if (throwExceptionIfAlreadyOpened) throw new InvalidOperationException("Splash form is already shown.");
                     return;
                 }
-                current = Run(type, parent);
+                wanted = true;
+                wantedType = type;
+                wantedParent = parent;
             }
+            OnUi(Apply);
         }
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwIfOpened, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, throwIfOpened);
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, SplashFormStartPosition pos, Point location, ParentFormState state) => ShowForm(parent, type, useFadeIn, useFadeOut, false);
 
-        /// <summary>Creates the form on a new thread, runs that thread's message loop on it, returns once it is shown.</summary>
-        private static Form Run(Type type, Form parent)
+        /// <summary>Runs <paramref name="action"/> on the UI thread: at once on it (or before any form is open), else posted.</summary>
+        private static void OnUi(Action action)
         {
-            // Mono posts every await continuation to the thread that made the first control of the process: the form
-            // made below must not be that one
-            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
-            var over = parent != null && !parent.IsDisposed && parent.Visible ? parent.Bounds : Rectangle.Empty;
-            Form form = null;
-            Exception error = null;
-            var shown = new ManualResetEventSlim();
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    form = (Form)Activator.CreateInstance(type);
-                    // a wait form stays above the window it waits on (that one is of another thread, so not its owner)
-                    form.TopMost = form is WaitForm;
-                    if (!over.IsEmpty)
-                    {
-                        form.StartPosition = FormStartPosition.Manual;
-                        form.Location = new Point(over.X + (over.Width - form.Width) / 2, over.Y + (over.Height - form.Height) / 2);
-                    }
-                    form.Shown += (s, e) => shown.Set();
-                    Application.Run(form);
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                finally
-                {
-                    shown.Set();
-                    form?.Dispose();
-                }
-            }) { IsBackground = true, Name = "Splash form" };
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            shown.Wait();
-            if (error != null)
-                throw new InvalidOperationException("The splash form could not be shown.", error);
-            return form;
+            Form ui = null;
+            var forms = Application.OpenForms;
+            for (var i = forms.Count - 1; i >= 0 && ui == null; i--)
+                try { ui = forms[i] != null && !forms[i].IsDisposed && forms[i].IsHandleCreated ? forms[i] : null; }
+                catch (ArgumentOutOfRangeException) { }
+            if (ui == null || !ui.InvokeRequired) { action(); return; }
+            try { ui.BeginInvoke(action); }
+            catch (InvalidOperationException) { OnUi(action); }
         }
 
-        /// <summary>Runs <paramref name="action"/> on the form's own thread and waits for it.</summary>
-        private static void OnFormThread(Form form, Action action)
+        /// <summary>On the UI thread: shows or closes the form as the last call asked.</summary>
+        private static void Apply()
         {
-            if (form == null || form.IsDisposed || !form.IsHandleCreated) return;
-            try { form.Invoke(action); }
-            catch (ObjectDisposedException) { }
-            catch (InvalidOperationException) when (form.IsDisposed || !form.IsHandleCreated) { }
+            Type type;
+            Form parent;
+            lock (sync)
+            {
+                if (current != null && current.IsDisposed) current = null;
+                if (wanted == (current != null)) return;
+                type = wantedType;
+                parent = wantedParent;
+            }
+            if (current != null)
+            {
+                var f = current;
+                current = null;
+                f.Close();
+                f.Dispose();
+                return;
+            }
+            var form = (Form)Activator.CreateInstance(type);
+            form.TopMost = form is WaitForm;
+            if (parent != null && !parent.IsDisposed && parent.Visible)
+            {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Location = new Point(parent.Left + (parent.Width - form.Width) / 2, parent.Top + (parent.Height - form.Height) / 2);
+            }
+            current = form;
+            form.Show();
+            form.Refresh();
         }
 
         public static void CloseForm() => CloseForm(false);
         public static void CloseForm(bool throwExceptionIfAlreadyClosed)
         {
-            Form f;
             lock (sync)
             {
-                f = current;
-                current = null;
+                if (!wanted) { if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash form is not shown."); return; }
+                wanted = false;
             }
-            if (f == null || f.IsDisposed) { if (throwExceptionIfAlreadyClosed) throw new InvalidOperationException("Splash form is not shown."); return; }
-            // closing the form ends its thread's message loop, and the thread disposes it
-            OnFormThread(f, f.Close);
+            OnUi(Apply);
         }
         public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm) => CloseForm(throwExceptionIfAlreadyClosed);
         public static void CloseForm(bool throwExceptionIfAlreadyClosed, int delay, Form parentForm, bool waitForClose) { CloseForm(throwExceptionIfAlreadyClosed); parentForm?.Activate(); }
         public void ShowWaitForm() { if (ActiveSplashFormTypeInfo != null) ShowForm(ParentForm, ActiveSplashFormTypeInfo); }
         public void CloseWaitForm() => CloseForm(false);
-        public void SetWaitFormCaption(string caption) { var f = current; if (f is WaitForm w) OnFormThread(f, () => w.SetCaption(caption)); }
-        public void SetWaitFormDescription(string description) { var f = current; if (f is WaitForm w) OnFormThread(f, () => w.SetDescription(description)); }
-        public void SendCommand(Enum cmd, object arg)
+        public void SetWaitFormCaption(string caption) => OnUi(() => (current as WaitForm)?.SetCaption(caption));
+        public void SetWaitFormDescription(string description) => OnUi(() => (current as WaitForm)?.SetDescription(description));
+        public void SendCommand(Enum cmd, object arg) => OnUi(() =>
         {
-            var f = current;
-            if (f is SplashScreen s) OnFormThread(f, () => s.ProcessCommand(cmd, arg));
-            else if (f is WaitForm w) OnFormThread(f, () => w.ProcessCommand(cmd, arg));
-        }
+            if (current is SplashScreen s) s.ProcessCommand(cmd, arg);
+            else if (current is WaitForm w) w.ProcessCommand(cmd, arg);
+        });
         public static void ActivateParentOnSplashFormClosing(bool a) { }
     }
 }
