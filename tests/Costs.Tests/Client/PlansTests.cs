@@ -98,7 +98,7 @@ namespace Costs.Tests.Client
         }
 
         /// <summary>A position added from the editor's position list (its "Добавить", or Insert in its grid): its editor opens modally, is filled and saved.</summary>
-        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill, bool insertKey = false, string entry = null) where TEditor : Form
+        private static void AddPosition<TEditor>(ClientShell shell, Form editor, Action<TEditor> fill, bool insertKey = false, string entry = null, string окпд2 = null) where TEditor : Form
         {
             // the editor's "Позиции" tab first, as a click on its header
             var positions = shell.Invoke(() =>
@@ -115,8 +115,35 @@ namespace Costs.Tests.Client
             var position = Shown<TEditor>(shell);
             CaptionsBesideFields(shell, position);
             shell.Invoke(() => fill(position));
+            if (окпд2 != null)
+                SearchОкпд2(shell, position, окпд2);
             shell.Post((Action)(() => All(position).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick()));
             Assert.True(shell.WaitFor(() => !position.Visible || position.IsDisposed, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
+        }
+
+        /// <summary>
+        /// The position's ОКПД2 tab, its "Добавить": the chooser, <paramref name="text"/> typed into its search box, the
+        /// first code found and "Выбрать"; the position then holds one code and no wait form is left on screen.
+        /// </summary>
+        private static void SearchОкпд2(ClientShell shell, Form position, string text)
+        {
+            var page = shell.Invoke(() =>
+            {
+                var tab = All(position).OfType<TabPage>().First(p => p.Text == "ОКПД2");
+                ((TabControl)tab.Parent).SelectedTab = tab;
+                return tab;
+            });
+            shell.Post(shell.ToolbarButton(page, "Добавить"));
+            Costs.Tools.ОКПД2View view = null;
+            Assert.True(shell.WaitFor(() => (view = Open<Costs.Tools.ОКПД2View>(shell)) != null, TimeSpan.FromSeconds(30)));
+            var tree = shell.Invoke(() => All(view).OfType<DevExpress.XtraTreeList.TreeList>().Single());
+            shell.Invoke(() => view.SearchText = text);
+            DevExpress.XtraTreeList.Nodes.TreeListNode found = null;
+            Assert.True(shell.WaitFor(() => (found = tree.GetNodeList().FirstOrDefault(n => n.GetDisplayText(tree.Columns[0]).ToLower().Contains(text))) != null, TimeSpan.FromSeconds(30)));
+            shell.Invoke(() => tree.FocusedNode = found);
+            shell.Post((Action)(() => All(view).OfType<Button>().First(b => b.Text == "Выбрать").PerformClick()));
+            Assert.True(shell.WaitFor(() => All(page).OfType<DataGridView>().Sum(g => g.Rows.Count) == 1 && !WaitFormLeft(shell), TimeSpan.FromSeconds(30)),
+                "no code chosen, or a wait form left: " + string.Join("\n", shell.UiErrors));
         }
 
         /// <summary>The plan saved from its editor, then opened again from the list (the customer's row and "Открыть"): the reopened editor.</summary>
@@ -202,8 +229,9 @@ namespace Costs.Tests.Client
                 AddForCustomer(shell, list, заказчик);
                 var editor = Shown<TenderPlan20EditView>(shell);
                 // the first position through the list's "Добавить", the second through Insert in its grid
-                AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = "Поставка бумаги");
-                AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = "Поставка картриджей", insertKey: true);
+                // each with its ОКПД2 found by a search in the chooser
+                AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = "Поставка бумаги", окпд2: "бумага");
+                AddPosition<ПозицияПланаГрафикаЗакупокEditView>(shell, editor, p => p.Название.Value = "Поставка картриджей", insertKey: true, окпд2: "оборудование");
 
                 var title = shell.Invoke(() => editor.Text);
                 var reopened = SaveAndReopen(shell, editor, list, заказчик, () => service.GetAllDTOs().Any(d => d.Заказчик.Id == заказчик.Id));
