@@ -20,6 +20,7 @@ namespace Costs.Presentation.Presenters
 
         public FirstRunImportForm(string title)
         {
+            Name = "FirstRunImportForm";
             Text = title;
             ClientSize = new Size(520, 200);
             StartPosition = FormStartPosition.CenterScreen;

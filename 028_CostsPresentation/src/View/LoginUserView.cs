@@ -25,6 +25,7 @@ namespace Costs.Presentation.View
 
         public LoginUserView(string lastLogin)
         {
+            Name = "LoginUserView";
             Text = "Вход в программу";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

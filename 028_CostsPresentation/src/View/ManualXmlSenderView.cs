@@ -27,6 +27,7 @@ namespace Costs.Presentation.View
 
         public ManualXmlSenderView()
         {
+            Name = "ManualXmlSenderView";
             Text = "Отправка XML в ЕИС";
             ClientSize = new Size(520, 260);
             StartPosition = FormStartPosition.CenterParent;

@@ -33,6 +33,7 @@ namespace Costs.Presentation.View
 
         public SecurityUserEditView()
         {
+            Name = "SecurityUserEditView";
             Text = "Пользователь";
             ClientSize = new Size(500, 500);
 

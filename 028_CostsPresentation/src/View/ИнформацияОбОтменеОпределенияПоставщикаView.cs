@@ -32,6 +32,7 @@ namespace Costs.Presentation.View
 
         public ИнформацияОбОтменеОпределенияПоставщикаView()
         {
+            Name = "ИнформацияОбОтменеОпределенияПоставщикаView";
             Text = "Отмена определения поставщика";
             Width = 700;
             Height = 600;

@@ -31,6 +31,7 @@ namespace Costs.Presentation.View
 
         public ОтправкаИзвещенияView()
         {
+            Name = "ОтправкаИзвещенияView";
             Text = "Подготовка к отправке извещения";
             ClientSize = new Size(640, 560);
 

@@ -33,6 +33,7 @@ namespace Costs.Presentation.View
 
         public ПланЗакупок223ReportView()
         {
+            Name = "ПланЗакупок223ReportView";
             Text = "План закупок (223-ФЗ)";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

@@ -49,6 +49,7 @@ namespace Costs.Presentation.Контроль44
 
         public Контроль44View()
         {
+            Name = "Контроль44View";
             Text = "Контроль по 44-ФЗ";
             ClientSize = new Size(1000, 720);
 

@@ -21,6 +21,7 @@ namespace Costs.Presentation.Forms.WebNews
 
         public WebNewsView()
         {
+            Name = "WebNewsView";
             Text = "Новости";
             var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 34 };
             var backButton = new SimpleButton { Text = "Назад", Width = 90 };

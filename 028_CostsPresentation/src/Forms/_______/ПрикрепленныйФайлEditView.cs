@@ -34,6 +34,7 @@ namespace Costs.Presentation.Forms.Закупки
         /// <param name="извещенияAvailable">whether the purchase has a notice, so notice types may be chosen; null allows them.</param>
         public ПрикрепленныйФайлEditView(Func<ТипПрикрепленногоФайла, bool> типAvailable, Func<bool> извещенияAvailable)
         {
+            Name = "ПрикрепленныйФайлEditView";
             Text = "Прикреплённый файл";
             ClientSize = new Size(480, 220);
 

@@ -60,6 +60,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
 
         public ПозицияПланаГрафикаЗакупокEditView(IDataSource<int> годDataSource, ВидРасходаService видРасходаService)
         {
+            Name = "ПозицияПланаГрафикаЗакупокEditView";
             _годDataSource = годDataSource;
             Text = "Позиция плана-графика";
             ClientSize = new Size(900, 720);

@@ -45,6 +45,7 @@ namespace Costs.Presentation.Forms.РасчетПеней
 
         public РасчетПенейView()
         {
+            Name = "РасчетПенейView";
             Text = "Расчет пеней";
             ClientSize = new Size(640, 720);
 

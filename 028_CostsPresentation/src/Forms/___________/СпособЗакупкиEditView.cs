@@ -38,6 +38,7 @@ namespace Costs.Presentation.Forms.Справочники
 
         public СпособЗакупкиEditView(Func<СпособыЗакупкиTreeMode, List<TreeNode<СпособЗакупки>>> treeProvider)
         {
+            Name = "СпособЗакупкиEditView";
             TreeProvider = treeProvider;
             Text = "Способ закупки";
             ClientSize = new Size(520, 520);

@@ -54,6 +54,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms
 
         public ПланЗакупок223EditView()
         {
+            Name = "ПланЗакупок223EditView";
             Text = "План закупок 223-ФЗ";
             ClientSize = new Size(1000, 700);
             IsModal = false;

@@ -27,6 +27,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 
         public КТРУФильтрыХарактеристикView()
         {
+            Name = "КТРУФильтрыХарактеристикView";
             Text = "Фильтры по характеристикам КТРУ";
             Width = 480;
             Height = 600;

@@ -23,6 +23,7 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
 
         public ЗагрузкаЗакупокИзЕисView()
         {
+            Name = "ЗагрузкаЗакупокИзЕисView";
             Text = "Загрузка закупок из ЕИС";
             IsModal = false;
             поискControl = new ЗагрузкаЗакупокИзЕисПоискControl { Dock = DockStyle.Fill };

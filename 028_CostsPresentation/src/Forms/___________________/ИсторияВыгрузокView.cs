@@ -36,6 +36,7 @@ namespace Costs.Presentation.Forms.ИсторияВыгрузокВЕис
 
         public ИсторияВыгрузокView()
         {
+            Name = "ИсторияВыгрузокView";
             Text = "История выгрузок в ЕИС";
             ClientSize = new Size(900, 600);
 

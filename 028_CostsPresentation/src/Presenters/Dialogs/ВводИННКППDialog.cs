@@ -21,6 +21,7 @@ namespace Costs.Presentation.Presenters.Dialogs
 
         public ВводИННКППDialog()
         {
+            Name = "ВводИННКППDialog";
             Text = "Поиск заказчика по ИНН и КПП";
             ClientSize = new Size(400, 150);
             FormBorderStyle = FormBorderStyle.FixedDialog;

@@ -47,6 +47,7 @@ namespace Costs.Presentation.View.Editors
 
         public ИнформацияОЗаявкахEditView()
         {
+            Name = "ИнформацияОЗаявкахEditView";
             Text = "Информация о заявке";
             ClientSize = new Size(560, 520);
 

@@ -32,6 +32,7 @@ namespace Costs.Presentation.View.Editors
 
         public ИтоговаяПозицияПГEditView()
         {
+            Name = "ИтоговаяПозицияПГEditView";
             Text = "Итоговая позиция плана-графика";
             ClientSize = new Size(800, 500);
 

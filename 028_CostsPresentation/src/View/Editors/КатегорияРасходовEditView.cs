@@ -26,6 +26,7 @@ namespace Costs.Presentation.View.Editors
 
         public КатегорияРасходовEditView()
         {
+            Name = "КатегорияРасходовEditView";
             Text = "Категория расходов";
             ClientSize = new Size(500, 260);
 

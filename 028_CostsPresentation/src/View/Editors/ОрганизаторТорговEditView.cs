@@ -25,6 +25,7 @@ namespace Costs.Presentation.View.Editors
 
         public ОрганизаторТорговEditView()
         {
+            Name = "ОрганизаторТорговEditView";
             Text = "Организатор торгов";
             ClientSize = new Size(480, 280);
 

@@ -24,6 +24,7 @@ namespace Costs.Presentation.View.Editors
 
         public ОтветственноеЛицоEditView()
         {
+            Name = "ОтветственноеЛицоEditView";
             Text = "Ответственное лицо";
             ClientSize = new Size(420, 440);
 

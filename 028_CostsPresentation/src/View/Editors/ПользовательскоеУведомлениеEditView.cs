@@ -19,6 +19,7 @@ namespace Costs.Presentation.View.Editors
 
         public ПользовательскоеУведомлениеEditView()
         {
+            Name = "ПользовательскоеУведомлениеEditView";
             Text = "Уведомление";
             ClientSize = new Size(480, 260);
 

@@ -23,6 +23,7 @@ namespace Costs.Presentation.View.Editors
 
         public СтатьяEditView()
         {
+            Name = "СтатьяEditView";
             Text = "Статья";
             ClientSize = new Size(460, 240);
 

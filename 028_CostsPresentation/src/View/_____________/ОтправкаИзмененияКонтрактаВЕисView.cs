@@ -43,6 +43,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
 
         public ОтправкаИзмененияКонтрактаВЕисView()
         {
+            Name = "ОтправкаИзмененияКонтрактаВЕисView";
             Text = "Отправка изменения контракта в ЕИС";
             ClientSize = new Size(560, 520);
 

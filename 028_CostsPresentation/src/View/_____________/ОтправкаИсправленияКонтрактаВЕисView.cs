@@ -35,6 +35,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
 
         public ОтправкаИсправленияКонтрактаВЕисView()
         {
+            Name = "ОтправкаИсправленияКонтрактаВЕисView";
             Text = "Отправка исправления сведений о контракте в ЕИС";
             ClientSize = new Size(560, 400);
 

@@ -29,6 +29,7 @@ namespace Costs.Presentation.View.ОтправкаНаООС
 
         public ОтправкаКонтрактаВЕисView()
         {
+            Name = "ОтправкаКонтрактаВЕисView";
             Text = "Отправка контракта в ЕИС";
             ClientSize = new Size(560, 320);
 

@@ -20,6 +20,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport.Views
 
         public ПрикрепленныйДокументПланаГрафикаЗакупокEditView()
         {
+            Name = "ПрикрепленныйДокументПланаГрафикаЗакупокEditView";
             Text = "Прикрепленный документ";
             ClientSize = new Size(480, 180);
             FileControl = new AttachedFileControl { Dock = DockStyle.Top };

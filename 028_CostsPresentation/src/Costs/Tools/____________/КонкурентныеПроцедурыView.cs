@@ -33,6 +33,7 @@ namespace Costs.Tools.Калькуляторы
 
         public КонкурентныеПроцедурыView()
         {
+            Name = "КонкурентныеПроцедурыView";
             Text = "Сроки конкурентных процедур";
             ClientSize = new Size(900, 560);
 

@@ -18,6 +18,7 @@ namespace Costs.Presentation.Forms.WebInstruments.Browser
 
         public BrowserView()
         {
+            Name = "BrowserView";
             Text = "Браузер";
             ClientSize = new Size(1000, 700);
 

@@ -39,6 +39,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
 		public ПоискПредельныхЦенЛекарствEditView(Func<IТочностьРасчетаНМЦК> точностьProvider, IExternalConfigsRemoteService externalConfigsRemoteService)
 		{
+			Name = "ПоискПредельныхЦенЛекарствEditView";
 			this.точностьProvider = точностьProvider;
 			this.externalConfigsRemoteService = externalConfigsRemoteService;
 			Text = "Поиск предельных отпускных цен";

@@ -82,6 +82,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 			ЕдиницаИзмеренияДозировкиService единицаИзмеренияДозировкиService,
 			КлассификаторPresenter единицаИзмеренияДозировкиPresenter)
 		{
+			Name = "РасчетНМЦКДляЛекарствEditView";
 			Text = "Расчет НМЦК (лекарственные препараты)";
 			Width = 1100;
 			Height = 700;

@@ -40,6 +40,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
         public СтарыйПоискДокументацииВЕисView(IПоискКТРУService поискКтруService, РегионыНсиService регионыНсиService, OkeiService okeiService, IОкпд2Service окпд2Service)
         {
+            Name = "СтарыйПоискДокументацииВЕисView";
             Text = "Поиск документации в ЕИС";
             ClientSize = new Size(1000, 640);
 

@@ -13,6 +13,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 		public РасчетНМЦКМедИзделияDictionaryView()
 			: base()
 		{
+			Name = "РасчетНМЦКМедИзделияDictionaryView";
 			Text = "Расчеты НМЦК (медицинские изделия)";
 			// The dependencies button is hidden for this list, as for the other calculations.
 			SetDependenciesButtonVisible(false);

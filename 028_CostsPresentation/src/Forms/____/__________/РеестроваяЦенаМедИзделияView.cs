@@ -35,6 +35,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
 
         public РеестроваяЦенаМедИзделияView()
         {
+            Name = "РеестроваяЦенаМедИзделияView";
             Text = "Цена";
             Width = 460;
             Height = 300;

@@ -28,6 +28,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
 
         public РеестроваяЦенаView()
         {
+            Name = "РеестроваяЦенаView";
             Text = "Цена";
             Width = 420;
             Height = 260;

@@ -33,6 +33,7 @@ namespace Costs.Presentation.Forms.Отчеты.КвартальныйОтчет
 
         public КвартальныйОтчетView(ДетализацияПериода детализация)
         {
+            Name = "КвартальныйОтчетView";
             this.детализация = детализация;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;

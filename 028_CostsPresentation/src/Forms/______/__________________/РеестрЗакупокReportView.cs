@@ -42,6 +42,7 @@ namespace Costs.Presentation.Forms.Отчеты.ОтчетРеестрЗакуп
             IСпособЗакупкиService способЗакупкиService,
             IОтчетыNpoiService отчетыNpoiService)
         {
+            Name = "РеестрЗакупокReportView";
             Text = "Реестр закупок";
             ClientSize = new Size(520, 560);
             StartPosition = FormStartPosition.CenterParent;

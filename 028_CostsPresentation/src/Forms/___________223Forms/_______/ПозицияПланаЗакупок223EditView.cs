@@ -51,6 +51,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
 
         public ПозицияПланаЗакупок223EditView(IСпособЗакупкиService способЗакупкиService)
         {
+            Name = "ПозицияПланаЗакупок223EditView";
             _способЗакупкиService = способЗакупкиService;
             Text = "Позиция плана закупок";
             ClientSize = new Size(900, 700);

@@ -31,6 +31,7 @@ namespace Costs.Presentation.Forms.ПланЗакупок223Forms.Позиции
 
         public СпецификацияПозицииПланаЗакупок223EditView()
         {
+            Name = "СпецификацияПозицииПланаЗакупок223EditView";
             Text = "Спецификация позиции плана закупок";
             ClientSize = new Size(640, 420);
 

@@ -29,6 +29,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         public СписаниеНеустойкиViewModelView(Func<(ИнформацияОбИсполнении, bool)> getИИForNewDocument, bool многоЭтапов,
             Func<IList<ИИComboItem>> ииComboItemsProvider, Func<ИнформацияОбИсполнении, string> getЭтапCaption)
         {
+            Name = "СписаниеНеустойкиViewModelView";
             OkCaption = OkButtonCaption.Сохранить;
             Width = 700;
             Height = 320;

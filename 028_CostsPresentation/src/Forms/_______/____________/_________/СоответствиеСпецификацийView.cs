@@ -26,6 +26,7 @@ namespace Costs.Presentation.Forms.Закупки.ОтправкаВЕис.Ко�
 
         public СоответствиеСпецификацийView()
         {
+            Name = "СоответствиеСпецификацийView";
             Text = "Соответствие спецификаций контракта и извещения";
             ClientSize = new Size(760, 480);
 

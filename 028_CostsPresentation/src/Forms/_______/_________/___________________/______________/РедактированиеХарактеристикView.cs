@@ -47,6 +47,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             OkeiService okeiService,
             bool инструкцияОбязательна)
         {
+            Name = "РедактированиеХарактеристикView";
             Text = "Характеристики";
             ClientSize = new Size(900, 600);
 

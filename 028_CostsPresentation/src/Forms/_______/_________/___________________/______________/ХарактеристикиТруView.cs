@@ -40,6 +40,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             Costs.Domain.Закупки.СпецификацияЗакупкиValidationContext спецификацияЗакупкиValidationContext,
             Costs.Domain.Закупки.СпецификацияЗакупки спецификацияЗакупки)
         {
+            Name = "ХарактеристикиТруView";
             Text = string.IsNullOrEmpty(кодКтру) ? "Характеристики" : "Характеристики " + кодКтру;
             ClientSize = new Size(900, 560);
 
