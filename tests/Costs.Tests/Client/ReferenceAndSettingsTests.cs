@@ -96,6 +96,7 @@ namespace Costs.Tests.Client
             using (var shell = new ClientShell(server))
             {
                 var editor = AddFromList(shell, "Заказчики");
+                Assert.Equal("Заказчик (добавление)", shell.Invoke(() => editor.Text));
                 Type(shell, After(editor, "Наименование"), "Школа № 7");
                 Type(shell, After(editor, "ИНН"), "7707083893");
                 Type(shell, After(editor, "КПП"), "773601001");
@@ -129,7 +130,7 @@ namespace Costs.Tests.Client
                 Assert.Equal(new[] { (2026, 5000000m), (2027, 6000000m) }, stored.ОбъемыЗакупокНаГод.Select(x => (x.Год, x.Объем)).OrderBy(x => x));
                 // the own-organization card: the first customer's editor
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));
-                Assert.StartsWith("Заказчик", shell.Invoke(() => card.Text));
+                Assert.StartsWith("Заказчик \"", shell.Invoke(() => card.Text));
                 shell.Invoke(() => card.Close());
                 // the server is shared by the collection: the customer goes again (customers change what the start shows)
                 shell.ServiceFactory.GetЗаказчикService().Delete(stored.Id);

@@ -378,11 +378,11 @@ namespace Costs.Presentation.Presenters.Editors
             
             var viewModel = new ЗаказчикViewModel() { Заказчик = заказчик, Credentials = entityCredentials};
             _заказчикEditView.ActivateTab(tab);
-            if (Mode == EditorMode.Add)
+            if ((заказчик?.Id ?? 0) == 0)
                 _заказчикEditView.Title = $"Заказчик (добавление)";
             else
                 _заказчикEditView.Title = $"Заказчик \"{ShortNameForTitle(заказчик?.ToString())}\"";
-            // Always opened in Edit mode. The New title depends on the mode held before this call.
+            // Always opened in Edit mode; a customer not yet saved (Id 0) is titled as an addition.
             // A null result means the dialog was cancelled: no statistics and no change event.
             viewModel = modalEditor!.Edit(viewModel, EditorMode.Edit);
             if (viewModel is null)
