@@ -183,6 +183,9 @@ namespace Costs.Presentation
             this.помощьControl.simpleButtonКонтурНорматив.Click += this.simpleButtonКонтурНорматив_Click;
             this.помощьControl.simpleButtonИнструкция.Click += this.simpleButtonИнструкция_Click;
             this.помощьControl.simpleButtonНовости.Click += this.simpleButtonНовости_Click;
+            // the help page's program name and version open the About box
+            this.помощьControl.textEditЭкономЭксперт.Click += (a, b) => { this.CloseAppMenu(); this.OpenИнформацияОПрограммеClicked.InvokeHandler(this); };
+            this.помощьControl.textEditВерсияПрограммы.Click += (a, b) => { this.CloseAppMenu(); this.OpenОПрограммеClicked.InvokeHandler(this); };
 
             this.Shown += this.MainForm_Shown;
 

@@ -507,6 +507,9 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => help.Visible && MainShellTests.Buttons(help).All(b => MainShellTests.Inside(shell.MainForm, b)), Wait),
                     shell.Invoke(() => string.Join(", ", MainShellTests.Buttons(help).Where(b => !MainShellTests.Inside(shell.MainForm, b)).Select(b => b.Text))));
                 Assert.Equal(16, shell.Invoke(() => MainShellTests.Buttons(help).Count()));
+                // a click on the program's version there opens the About box
+                var about = Opens(shell, () => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(help.textEditВерсияПрограммы.MaskBox, new object[] { EventArgs.Empty }));
+                Assert.IsAssignableFrom<Costs.Presentation.Rebranding.SplashScreen.IИнформацияОПрограммеView>(about);
                 Assert.Empty(shell.UiErrors);
             }
         }
