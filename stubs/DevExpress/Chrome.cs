@@ -574,7 +574,14 @@ namespace DevExpress.XtraBars.Docking2010.Views
             {
                 strip = new TabControl { Dock = DockStyle.Top, Height = 24, Visible = false };
                 strip.SelectedIndexChanged += (s, e) => { if (!muted && strip.SelectedTab?.Tag is BaseDocument d) { RaiseTabActivating(d); Activate(d); } };
-                strip.MouseUp += (s, e) => { if (e.Button == MouseButtons.Middle) for (int i = 0; i < strip.TabCount; i++) if (strip.GetTabRect(i).Contains(e.Location) && strip.TabPages[i].Tag is BaseDocument d) Close(d); };
+                // a middle click closes the one tab under it (the tabs after it slide under the pointer); a click on the
+                // marked tab shows its document if another one is shown
+                strip.MouseUp += (s, e) =>
+                {
+                    var d = strip.TabPages.Cast<TabPage>().Where((p, i) => strip.GetTabRect(i).Contains(e.Location)).Select(p => p.Tag).OfType<BaseDocument>().FirstOrDefault();
+                    if (d != null && e.Button == MouseButtons.Middle) Close(d);
+                    else if (d != null && e.Button == MouseButtons.Left && d.Control != manager?.MdiParent?.ActiveMdiChild) Activate(d);
+                };
                 parent.Controls.Add(strip);
             }
         }
@@ -622,15 +629,18 @@ namespace DevExpress.XtraBars.Docking2010.Views
             if (ActiveDocument == doc) { ActiveDocument = null; doc.IsActive = false; DocumentDeactivated?.Invoke(this, new DocumentEventArgs(doc)); }
             if (closed) DocumentClosed?.Invoke(this, new DocumentEventArgs(doc));
             DocumentRemoved?.Invoke(this, new DocumentEventArgs(doc));
+            // the strip moves its mark by index when a tab goes; Mono's MDI picks the child it shows by its own order
+            var shown = documents.FirstOrDefault(d => d.Control != null && d.Control == manager?.MdiParent?.ActiveMdiChild);
+            if (shown != null) SetActive(shown);
         }
         private void SetActive(BaseDocument doc)
         {
+            if (doc.Tab != null && strip != null && strip.SelectedTab != doc.Tab) { muted = true; try { strip.SelectedTab = doc.Tab; } finally { muted = false; } }
             if (ActiveDocument == doc) return;
             var prev = ActiveDocument;
             if (prev != null) { prev.IsActive = false; DocumentDeactivated?.Invoke(this, new DocumentEventArgs(prev)); }
             ActiveDocument = doc;
             doc.IsActive = true;
-            if (doc.Tab != null && strip != null && strip.SelectedTab != doc.Tab) { muted = true; try { strip.SelectedTab = doc.Tab; } finally { muted = false; } }
             DocumentActivated?.Invoke(this, new DocumentEventArgs(doc));
         }
         /// <summary>A document whose control is asked for (QueryControl) when it is first activated.</summary>

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Costs.ClientApi.Core;
 using Costs.Presentation.Forms.MainForm;
 using Costs.Tests.Server;
+using DevExpress.XtraBars.Docking2010.Views;
 using Unity;
 using Xunit;
 
@@ -56,8 +57,29 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => view.Documents.Count == before + 1, TimeSpan.FromSeconds(30)));
                 var doc = shell.Invoke(() => view.ActiveDocument);
                 Assert.Contains("Поставщик", doc.Caption);
-                shell.Invoke(() => view.Close(doc));
-                Assert.True(shell.WaitFor(() => view.Documents.Count == before, TimeSpan.FromSeconds(10)));
+                // with a wide tab, a narrow one and another after it, the wide one is clicked after another and closed with a
+                // middle click: that tab alone goes, the marked tab is the document shown, and a click on each tab shows it
+                foreach (var text in new[] { "Источники финансирования", "КБК", "Поставщики" })
+                    shell.Invoke(() => menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick());
+                Assert.True(shell.WaitFor(() => view.Documents.Count == before + 4, TimeSpan.FromSeconds(30)));
+                doc = shell.Invoke(() => view.Documents.First(d => d.Caption.StartsWith("Источники")));
+                var strip = shell.Invoke(() => Controls(shell.MainForm).OfType<TabControl>().Single(t => t.TabPages.Cast<TabPage>().Any(p => p.Tag is BaseDocument)));
+                bool Click(BaseDocument d, MouseButtons button) => shell.Invoke(() =>
+                {
+                    var r = strip.GetTabRect(strip.TabPages.Cast<TabPage>().ToList().FindIndex(p => p.Tag == d));
+                    foreach (var m in new[] { "OnMouseDown", "OnMouseUp" })
+                        typeof(Control).GetMethod(m, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(strip, new object[] { new MouseEventArgs(button, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+                    return true;
+                });
+                bool Shown(BaseDocument d) => shell.Invoke(() => strip.SelectedTab.Tag == d && shell.MainForm.ActiveMdiChild == d.Control);
+                var first = shell.Invoke(() => view.Documents.First());
+                Assert.True(Click(first, MouseButtons.Left) && shell.WaitFor(() => Shown(first), TimeSpan.FromSeconds(10)));
+                Assert.True(Click(doc, MouseButtons.Left) && shell.WaitFor(() => Shown(doc), TimeSpan.FromSeconds(10)));
+                Click(doc, MouseButtons.Middle);
+                Assert.True(shell.WaitFor(() => view.Documents.Count == before + 3, TimeSpan.FromSeconds(10)));
+                Assert.True(shell.WaitFor(() => strip.SelectedTab.Tag is BaseDocument d && Shown(d), TimeSpan.FromSeconds(10)));
+                foreach (var d in shell.Invoke(() => view.Documents.ToList()))
+                    Assert.True(Click(d, MouseButtons.Left) && shell.WaitFor(() => Shown(d), TimeSpan.FromSeconds(10)), d.Caption);
                 Assert.Empty(shell.UiErrors);
             }
         }
