@@ -19,12 +19,15 @@ namespace Mirivex.Domain
             return other != null && Id != 0 && Id == other.Id && GetUnproxiedType() == other.GetUnproxiedType();
         }
 
+        private int? hashCode;
+
         /// <summary>
-        /// Unsaved entities all hash to 0; Equals still keeps them apart.
+        /// The Id of a stored entity; an unsaved one keeps the hash of its instance after it is saved, as the code keys
+        /// dictionaries and sets by entities before their save.
         /// </summary>
         public override int GetHashCode()
         {
-            return Id;
+            return hashCode ??= Id != 0 ? Id : base.GetHashCode();
         }
 
         protected virtual System.Type GetUnproxiedType()
@@ -39,6 +42,7 @@ namespace Mirivex.Domain
         {
             var copy = (EntityImpl)MemberwiseClone();
             copy.Id = 0;
+            copy.hashCode = null;
             return copy;
         }
     }
