@@ -324,6 +324,7 @@ namespace DevExpress.XtraLayout
         private Size? initSize;
         private Size natural;
         private bool noScroll;
+        private readonly Dictionary<LayoutGroup, Rectangle> bars = new Dictionary<LayoutGroup, Rectangle>();
         /// <summary>The layout scrolls what does not fit unless its code turned scrolling off.</summary>
         public override bool AutoScroll { get => base.AutoScroll; set { base.AutoScroll = value; noScroll = !value; } }
         /// <summary>The size the visible items take at the design's scale, rows of hidden items closed up.</summary>
@@ -416,10 +417,15 @@ namespace DevExpress.XtraLayout
             // a designer that saved the layout scrolled left its controls shifted up (or left) past the origin: they go
             // back by the shift between the items' own bounds and their controls
             bool up = placed.Any(i => designRects[i.Control].Top < 0), left = placed.Any(i => designRects[i.Control].Left < 0);
-            if (!up && !left) return;
             int dx = left ? Median(placed.Select(i => ComputeRect(i).X - designRects[i.Control].X)) : 0;
             int dy = up ? Median(placed.Select(i => ComputeRect(i).Y - designRects[i.Control].Y)) : 0;
             foreach (var i in placed) { var r = designRects[i.Control]; r.Offset(dx, dy); designRects[i.Control] = r; }
+            // a left caption that does not fit before the saved position: the control goes across as the item lays it out
+            foreach (var i in placed.Where(i => i.TextVisible && !string.IsNullOrEmpty(i.Text) && i.TextLocation != Locations.Top && i.TextLocation != Locations.Right))
+            {
+                var r = designRects[i.Control];
+                if (r.X - i.TextToControlDistance - TextWidth(i) < ItemRect(i).X) { var c = ComputeRect(i); designRects[i.Control] = new Rectangle(c.X, r.Y, c.Width, r.Height); }
+            }
         }
         private static int Median(IEnumerable<int> values) { var v = values.OrderBy(x => x).ToList(); return v[v.Count / 2]; }
 
@@ -506,6 +512,16 @@ namespace DevExpress.XtraLayout
                 }
                 foreach (var label in Root.Descendants().OfType<SimpleLabelItem>()) PlaceLabelItem(label, sx, y => mapY(y) + o.Y, o.X);
                 foreach (var tabbed in Root.Descendants().OfType<TabbedGroup>()) PlaceTabs(tabbed, o);
+                // a collapsed group with an expand button shows its caption bar where the group starts
+                bars.Clear();
+                foreach (var g in Root.Descendants().OfType<LayoutGroup>().Where(g => g.ExpandButtonVisible && !g.Expanded && g.Visible && g.GroupBordersVisible && g.TextVisible))
+                {
+                    var r = ItemRect(g);
+                    int x1 = (int)(mapX(r.Left) * sx) + o.X, y1 = mapY(r.Top);
+                    bars[g] = new Rectangle(x1, y1 + o.Y, Math.Max(40, (int)(mapX(r.Right) * sx) + o.X - x1), 20);
+                    contentH = Math.Max(contentH, y1 + 20 + marginB);
+                    natural.Height = Math.Max(natural.Height, collapse(r.Top) + 20 + marginB);
+                }
                 // what lies past the area scrolls, as the layout control does
                 var need = new Size(contentW > W ? contentW : 0, contentH > H ? contentH : 0);
                 if (need != Size.Empty && !noScroll && (scrolling || !AutoScroll)) { scrolling = true; AutoScrollMinSize = need; }
@@ -669,10 +685,31 @@ namespace DevExpress.XtraLayout
 
         internal Rectangle GroupCaptionRect(LayoutGroup g)
         {
+            if (GroupBox(g) is Rectangle box) return new Rectangle(box.X, box.Y, box.Width, 20);
             var rects = g.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.Parent == this).Select(i => i.Control.Bounds).ToList();
             if (rects.Count == 0) return new Rectangle(0, 0, 0, 20);
             var u = rects.Aggregate(Rectangle.Union);
             return new Rectangle(u.Left - 6, u.Top - 22, u.Width + 12, 20);
+        }
+        /// <summary>The frame drawn around a group's shown items with its caption above them; for a collapsed group with an
+        /// expand button, its caption bar.</summary>
+        private Rectangle? GroupBox(LayoutGroup g)
+        {
+            if (!g.Expanded && bars.TryGetValue(g, out var bar)) return bar;
+            if (!g.GroupBordersVisible || !g.Visible || g.ParentGroup is TabbedGroup.TabPageParent) return null;
+            var rects = g.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.Visible && i.Control.Parent == this).Select(i => i.CaptionLabel != null && i.CaptionLabel.Visible ? Rectangle.Union(i.Control.Bounds, i.CaptionLabel.Bounds) : i.Control.Bounds).ToList();
+            if (rects.Count == 0) return null;
+            var u = rects.Aggregate(Rectangle.Union);
+            return Rectangle.FromLTRB(u.Left - 6, u.Top - (g.TextVisible ? 22 : 6), u.Right + 6, u.Bottom + 6);
+        }
+        private static Rectangle ExpandButton(Rectangle box) => new Rectangle(box.Left + 4, box.Top + 4, 12, 12);
+        /// <summary>The expand button expands or collapses its group, as a double click on the caption does where the group allows it.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (root == null || e.Button != MouseButtons.Left) return;
+            foreach (var g in Root.Descendants().OfType<LayoutGroup>().Where(x => x.ExpandButtonVisible).ToList())
+                if (GroupBox(g) is Rectangle box && (ExpandButton(box).Contains(e.Location) || (e.Clicks == 2 && g.ExpandOnDoubleClick && new Rectangle(box.X, box.Y, box.Width, 20).Contains(e.Location)))) { g.Expanded = !g.Expanded; return; }
         }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -680,16 +717,22 @@ namespace DevExpress.XtraLayout
             if (root == null) return;
             foreach (var g in Root.Descendants().OfType<LayoutGroup>())
             {
-                if (!g.GroupBordersVisible || !g.Visible || g.ParentGroup is TabbedGroup.TabPageParent) continue;
-                var rects = g.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null && i.Control.Visible && i.Control.Parent == this).Select(i => i.CaptionLabel != null && i.CaptionLabel.Visible ? Rectangle.Union(i.Control.Bounds, i.CaptionLabel.Bounds) : i.Control.Bounds).ToList();
-                if (rects.Count == 0) continue;
-                var u = rects.Aggregate(Rectangle.Union);
-                var box = Rectangle.FromLTRB(u.Left - 6, u.Top - (g.TextVisible ? 22 : 6), u.Right + 6, u.Bottom + 6);
-                using (var pen = new Pen(SystemColors.ControlDark)) e.Graphics.DrawRectangle(pen, box);
+                if (!(GroupBox(g) is Rectangle box)) continue;
+                using (var pen = new Pen(SystemColors.ControlDark))
+                {
+                    e.Graphics.DrawRectangle(pen, box);
+                    if (g.ExpandButtonVisible)
+                    {
+                        var b = ExpandButton(box);
+                        e.Graphics.DrawRectangle(pen, b);
+                        e.Graphics.DrawLine(Pens.Black, b.Left + 3, b.Top + 6, b.Right - 3, b.Top + 6);
+                        if (!g.Expanded) e.Graphics.DrawLine(Pens.Black, b.Left + 6, b.Top + 3, b.Left + 6, b.Bottom - 3);
+                    }
+                }
                 if (g.TextVisible && !string.IsNullOrEmpty(g.Text))
                 {
                     var f = g.AppearanceGroup.Options.UseFont ? g.AppearanceGroup.Font : new Font(Font, FontStyle.Bold);
-                    using (var b = new SolidBrush(g.AppearanceGroup.Options.UseForeColor ? g.AppearanceGroup.ForeColor : ForeColor)) e.Graphics.DrawString(DxHtml.Strip(g.Text), f, b, box.Left + 4, box.Top + 3);
+                    using (var b = new SolidBrush(g.AppearanceGroup.Options.UseForeColor ? g.AppearanceGroup.ForeColor : ForeColor)) e.Graphics.DrawString(DxHtml.Strip(g.Text), f, b, box.Left + (g.ExpandButtonVisible ? 20 : 4), box.Top + 3);
                 }
             }
         }

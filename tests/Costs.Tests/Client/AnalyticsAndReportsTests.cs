@@ -80,9 +80,8 @@ namespace Costs.Tests.Client
 
         /// <summary>A fourth 44-FZ purchase of the customer, among SMP only, for goods under the national regime: a contract of
         /// 1000 syringes (OKPD2 32.50.13.110) at 10 from an SMP supplier, all delivered (made in Russia) and paid in March. Its
-        /// notice line is published (a SID, which the contract's line refers to, as the contract made from the notice takes it)
-        /// and marked under the restrictions of the national regime with the restrictions appendix's position, as the line editor
-        /// stores them.</summary>
+        /// notice line is published (a SID); the contract's line, entered by hand, refers to no notice line and has no national
+        /// regime yet (C31 sets it).</summary>
         private void SeedGoods(Заказчик заказчик)
         {
             var sid = long.Parse(заказчик.ИНН) * 10 + 4;
@@ -92,14 +91,13 @@ namespace Costs.Tests.Client
             {
                 Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
-                SID = sid, НацРежим = ОграниченияПоНацРежиму.Ограничение, НаименованиеПеречняНацРежим = "2 - " + ШприцыВПриложенииОграничений,
+                SID = sid,
             });
             планирование.ПреференцииИТребования.СМПиСОНО = true;
             var спецификация = new СпецификацияКонтракта
             {
                 Описание = "Шприцы однократного применения 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2,
                 ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
-                PurchaseObjectSid = sid,
             };
             var контракт = new Контракт
             {
@@ -538,6 +536,43 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => Shown(shell, view).Contains(1), TimeSpan.FromSeconds(30)),
                     Texts(shell, view) + " " + string.Join("; ", shell.UiErrors));
                 var control = shell.Invoke(() => All(view).OfType<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРоссийскихТоваровControl>().First());
+                // its goods name is empty until the contract line has its regime: the line, among those needing clarification, is
+                // opened from the report; its collapsed "Нац. режим" group is expanded by its button, the restriction ticked (the
+                // appendix position comes with it), the line saved (warnings answered OK); the card, which then closes, is kept open
+                // (Cancel to leaving it unsaved) and saved; the report back to its summary
+                void Tick(string caption, bool on) { shell.Invoke(() => All(view).OfType<CheckEdit>().First(c => c.Properties.Caption == caption).Checked = on); Loaded(shell); }
+                var kept = false;
+                void Answer(Func<bool> done) => Assert.True(shell.WaitFor(() =>
+                {
+                    foreach (var q in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        var leave = q.Text == "Отмена изменений";
+                        kept |= leave;
+                        q.DialogResult = leave ? DialogResult.Cancel : DialogResult.OK;
+                    }
+                    return done();
+                }, TimeSpan.FromSeconds(40)), string.Join("\n", shell.UiErrors));
+                Tick("По спецификациям", true);
+                Tick("Нуждаются в уточнении", true);
+                var id = shell.Invoke(() => ((IList<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРосRowModel>)control.GetType()
+                    .GetMethod("GetItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null)).Single().ЗакупкаId.Value);
+                ClickBarItem(shell, shell.Invoke(() => All(view).First(c => c.GetType().Name == "ДоляРоссийскихТоваровGrid")), "openОбъектЗакупкиButton");
+                var line = Opened<Costs.Presentation.View.Editors.СпецификацияКонтрактаEditView>(shell);
+                T Of<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+                var group = Of<DevExpress.XtraLayout.LayoutControlGroup>(line, "layoutControlGroupНац");
+                Assert.True(shell.WaitFor(() => line.Visible && !group.Expanded && group.ViewInfo.BorderInfo.CaptionBounds.Y > 0, TimeSpan.FromSeconds(10)));
+                shell.Invoke(() => typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Of<Control>(line, "rootLayoutControl"),
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, group.ViewInfo.BorderInfo.CaptionBounds.X + 8, group.ViewInfo.BorderInfo.CaptionBounds.Y + 8, 0) }));
+                var ограничение = Of<CheckEdit>(line, "checkEditНацОграничение");
+                Assert.True(shell.WaitFor(() => group.Expanded && ограничение.Visible, TimeSpan.FromSeconds(10)));
+                shell.Invoke(() => ограничение.Checked = true);
+                Assert.Equal("2 - " + ШприцыВПриложенииОграничений, shell.Invoke(() => line.НаименованиеПеречняНацРежим.Value));
+                shell.Post((Action)(() => All(line).OfType<Button>().First(b => b.Name == "okButton").PerformClick()));
+                Answer(() => kept && !line.Visible);
+                var card = Opened<Costs.Forms.Закупки.ЗакупкаEditView>(shell);
+                shell.Post((Action)(() => Of<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                Answer(() => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.Спецификации.Single().НацРежим == ОграниченияПоНацРежиму.Ограничение);
+                Tick("По спецификациям", false);
                 var rows = shell.Invoke(() => (IList<Costs.Presentation.Forms.Отчеты.ДоляРосТоваров.ДоляРосRowModel>)control.GetType()
                     .GetMethod("GetItems", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, null));
                 var row = Assert.Single(rows);

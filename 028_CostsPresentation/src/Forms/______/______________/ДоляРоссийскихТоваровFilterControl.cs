@@ -100,7 +100,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
             set => поСпецификациямCheckEdit.Enabled = value;
         }
 
-        public bool НуждаютсяВУточнении => нуждаютсяВУточненииCheckEdit.Visible && нуждаютсяВУточненииCheckEdit.Checked;
+        public bool НуждаютсяВУточнении => поСпецификациямCheckEdit.Checked && нуждаютсяВУточненииCheckEdit.Checked;
 
         public void SetНуждаютсяВУточненииVisible(bool visible)
         {
