@@ -837,11 +837,13 @@ namespace DevExpress.XtraEditors
             pc.OwnerEdit = this;
             if (pc.Parent != null && !(pc.Parent is ToolStripDropDown)) pc.Parent.Controls.Remove(pc);
             pc.Visible = true;
+            pc.Location = Point.Empty; // its place on the designer's form, not in the drop-down
             var host = new ToolStripControlHost(pc) { AutoSize = false, Size = pc.Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty };
             dropDown = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty };
             dropDown.Items.Add(host);
             dropDown.Closed += (s, e) => { if (IsPopupOpen) DoClosePopup(PopupCloseMode.Normal); };
-            dropDown.Show(this, new Point(0, Height));
+            // below the box, or above it where the screen has no room below
+            dropDown.Show(this, new Point(0, PointToScreen(new Point(0, Height + pc.Height)).Y > Screen.FromControl(this).WorkingArea.Bottom ? -pc.Height : Height));
         }
         protected override void HidePopupCore() { var d = dropDown; dropDown = null; if (d != null && d.Visible) d.Close(); }
         protected override object GetPopupValue()

@@ -36,6 +36,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly Dictionary<RepositoryItem, BaseEdit> cellEditors = new Dictionary<RepositoryItem, BaseEdit>();
         private GridViewInfo viewInfo;
         private GridPainter painter;
+        /// <summary>The tick-box column a multi-select view in CheckBoxRowSelect mode shows first: ticked on the selected rows.</summary>
+        private readonly GridColumn checkboxSelector = new GridColumn { FieldName = "DX$CheckboxSelectorColumn" };
 
         public GridView() { }
         public GridView(GridControl grid) : this() { SetGridControl(grid); }
@@ -253,6 +255,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Appearance.HeaderPanel.ApplyToStyle(dgv.ColumnHeadersDefaultCellStyle);
                 if (OptionsView.EnableAppearanceOddRow) Appearance.OddRow.ApplyToStyle(dgv.AlternatingRowsDefaultCellStyle);
                 if (Appearance.Empty.Options.UseBackColor) dgv.BackgroundColor = Appearance.Empty.BackColor;
+                if (OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
+                    dgv.Columns.Add(new DataGridViewCheckBoxColumn { Name = checkboxSelector.FieldName, HeaderText = "", ReadOnly = true, Frozen = true, Resizable = DataGridViewTriState.False, AutoSizeMode = DataGridViewAutoSizeColumnMode.None, Width = OptionsSelection.CheckBoxSelectorColumnWidth > 0 ? OptionsSelection.CheckBoxSelectorColumnWidth : 30 });
                 foreach (var c in VisibleColumns)
                 {
                     var edit = c.ColumnEdit;
@@ -337,14 +341,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             var newSource = GetDataSourceRowIndex(newHandle);
             if (prev != newHandle || newSource != focusedSourceIndex) RaiseFocusedRowChanged(prev, newHandle);
         }
-        private int FirstVisibleDgvColumn() { for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Visible) return i; return 0; }
+        private int FirstVisibleDgvColumn() { for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Visible && dgv.Columns[i].Tag != null) return i; return 0; }
         private int IndexOfDgvColumn(GridColumn c) { if (dgv == null) return -1; for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Tag == c) return i; return -1; }
         private GridColumn ColumnOf(int dgvColumnIndex) => dgv != null && dgvColumnIndex >= 0 && dgvColumnIndex < dgv.Columns.Count ? dgv.Columns[dgvColumnIndex].Tag as GridColumn : null;
+        private bool IsCheckboxSelector(int dgvColumnIndex) => dgv != null && dgvColumnIndex >= 0 && dgvColumnIndex < dgv.Columns.Count && dgv.Columns[dgvColumnIndex].Name == checkboxSelector.FieldName;
 
         // ---------- cells ----------
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             var c = ColumnOf(e.ColumnIndex);
+            if (IsCheckboxSelector(e.ColumnIndex) && e.RowIndex < RowCount) e.Value = IsRowSelected(e.RowIndex);
             if (c == null || e.RowIndex >= RowCount) return;
             var src = GetDataSourceRowIndex(e.RowIndex);
             var edit = RaiseCustomRowCellEdit(e.RowIndex, c, c.ColumnEdit);
@@ -731,11 +737,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             switch (t.Type)
             {
                 case DataGridViewHitTestType.Cell:
-                    hi.RowHandle = t.RowIndex; hi.Column = ColumnOf(t.ColumnIndex); hi.HitTest = GridHitTest.RowCell; break;
+                    hi.RowHandle = t.RowIndex; hi.Column = IsCheckboxSelector(t.ColumnIndex) ? checkboxSelector : ColumnOf(t.ColumnIndex); hi.HitTest = GridHitTest.RowCell; break;
                 case DataGridViewHitTestType.RowHeader:
                     hi.RowHandle = t.RowIndex; hi.HitTest = GridHitTest.RowIndicator; break;
                 case DataGridViewHitTestType.ColumnHeader:
-                    hi.Column = ColumnOf(t.ColumnIndex); hi.HitTest = GridHitTest.Column; break;
+                    hi.Column = IsCheckboxSelector(t.ColumnIndex) ? checkboxSelector : ColumnOf(t.ColumnIndex); hi.HitTest = GridHitTest.Column; break;
                 case DataGridViewHitTestType.TopLeftHeader:
                     hi.HitTest = GridHitTest.ColumnPanel; break;
                 case DataGridViewHitTestType.None:

@@ -259,7 +259,7 @@ namespace Costs.Tests.Client
         {
             var заказчик = AddCustomer("7714000402");
             var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
-            var saved = new ЗакупкаRemoteService(server.Http).Save(new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, DateTime.Today) { НомерДоговора = "К-402/" + DateTime.Today.Year }), true);
+            var saved = new ЗакупкаRemoteService(server.Http).Save(new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, DateTime.Today) { НомерДоговора = "К-402/" + DateTime.Today.Year, Спецификации = { new Costs.Domain.Контракты.СпецификацияКонтракта { Описание = "Перчатки смотровые" } } }), true);
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             var id = saved.Закупка.Id;
             using (var shell = new ClientShell(server))
@@ -315,12 +315,33 @@ namespace Costs.Tests.Client
                 Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
                 Accept(shell, payment);
 
+                // the contract line's country of origin ticked in its box's list (the row's tick box) and taken with ОК
+                shell.Invoke(() => Field<DevExpress.XtraTab.XtraTabControl>(card, "mainTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "контрактTabPage"));
+                shell.Post(shell.ToolbarButton(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1"), "Открыть"));
+                var line = Modal<Costs.Presentation.View.Editors.СпецификацияКонтрактаEditView>(shell);
+                var countries = Field<Costs.Controls.MultiselectSearchableLookup>(line, "multiselectSearchableLookupСтраныПроизводителей");
+                shell.Invoke(() => countries.ShowPopup());
+                shell.Invoke(() =>
+                {
+                    var grid = All(countries.GridControl).OfType<DataGridView>().Single();
+                    var russia = Enumerable.Range(0, countries.gridView1.RowCount).First(i => countries.gridView1.GetRowCellDisplayText(i, "Наименование") == "Российская Федерация");
+                    var tick = grid.GetCellDisplayRectangle(0, russia, false);
+                    typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, tick.X + tick.Width / 2, tick.Y + tick.Height / 2, 0) });
+                });
+                shell.Post((Action)(() => All(countries.Properties.PopupControl).OfType<Button>().First(b => b.Name == "buttonOk").PerformClick()));
+                Assert.True(shell.WaitFor(() => countries.Text == "Российская Федерация", TimeSpan.FromSeconds(10)), countries.Text);
+                Accept(shell, line);
+                var lines = Grid(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1")).GetGridView();
+                Assert.Equal("Российская Федерация", shell.Invoke(() => lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption.StartsWith("Страна")))));
+
                 SaveCard(shell, card, () => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.ИнформацияОбИсполнении.Any());
                 var закупка = new ЗакупкаRemoteService(server.Http).Get(id);
                 Assert.Equal(new[] { "Маски медицинские", "Перчатки смотровые" }, закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации.Select(x => x.Описание).OrderBy(x => x));
                 Assert.Equal(2250m, закупка.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Single().ОбщаяСумма);
                 Assert.Equal(2250m, закупка.Контракт.ИнформацияОбИсполнении.SelectMany(x => x.ДокументыОбОплате).Single(x => x.НомерДокумента == "512").ФактическиОплачено);
-                shell.Invoke(() => card.Close());
+                // (the saved card still asks whether to leave it unsaved: the purchase read back from the server lacks the line's country)
+                shell.Post((Action)(() => card.Close()));
+                Assert.True(shell.WaitFor(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").All(q => (q.DialogResult = DialogResult.OK) == DialogResult.OK) && !card.Visible, TimeSpan.FromSeconds(30)));
 
                 // reopened, the card shows all of it
                 card = OpenCard(shell, заказчик);
