@@ -364,22 +364,30 @@ namespace Costs.Tests.Client
                 shell.Post((Action)(() => All(countries.Properties.PopupControl).OfType<Button>().First(b => b.Name == "buttonOk").PerformClick()));
                 Assert.True(shell.WaitFor(() => countries.Text == "Российская Федерация", TimeSpan.FromSeconds(10)), countries.Text);
                 Accept(shell, line);
+                // and a second line added with "Добавить"
+                shell.Post(shell.ToolbarButton(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1"), "Добавить"));
+                var line2 = Modal<Costs.Presentation.View.Editors.СпецификацияКонтрактаEditView>(shell);
+                shell.Invoke(() => line2.Описание.Value = "Маски медицинские");
+                Accept(shell, line2);
                 var lines = Grid(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1")).GetGridView();
                 Assert.Equal("Российская Федерация", shell.Invoke(() => lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption.StartsWith("Страна")))));
 
-                SaveCard(shell, card, () => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.ИнформацияОбИсполнении.Any());
+                // the save is done once its warnings are answered: both lines stored, the first with its country
+                SaveCard(shell, card, () => new ЗакупкаRemoteService(server.Http).Get(id).Контракт.Спецификации.Count(x => x.СтраныПроизводителяТовара.Any(y => y.Наименование == "Российская Федерация") || x.Описание == "Маски медицинские") == 2);
                 var закупка = new ЗакупкаRemoteService(server.Http).Get(id);
                 Assert.Equal(new[] { "Маски медицинские", "Перчатки смотровые" }, закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации.Select(x => x.Описание).OrderBy(x => x));
                 Assert.Equal(2250m, закупка.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Single().ОбщаяСумма);
                 Assert.Equal(2250m, закупка.Контракт.ИнформацияОбИсполнении.SelectMany(x => x.ДокументыОбОплате).Single(x => x.НомерДокумента == "512").ФактическиОплачено);
-                // (the saved card still asks whether to leave it unsaved: the purchase read back from the server lacks the line's country)
+                // the saved card closes without asking
                 shell.Post((Action)(() => card.Close()));
-                Assert.True(shell.WaitFor(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").All(q => (q.DialogResult = DialogResult.OK) == DialogResult.OK) && !card.Visible, TimeSpan.FromSeconds(30)));
+                Assert.True(shell.WaitFor(() => !card.Visible, TimeSpan.FromSeconds(30)), string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.Text)));
 
                 // reopened, the card shows all of it
                 card = OpenCard(shell, заказчик);
                 Assert.Equal(2, shell.Invoke(() => Grid(SpecificationList(card)).ItemsCount));
                 Assert.Equal(2250m, shell.Invoke(() => PaymentPlanCell(PaymentPlanList(card))));
+                lines = Grid(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1")).GetGridView();
+                Assert.Equal(("Российская Федерация", 2), shell.Invoke(() => (lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption.StartsWith("Страна"))), lines.RowCount)));
                 Assert.Equal(new[] { "512" }, shell.Invoke(() => Execution(card).ИнформацияОбИсполненииDataSource.Value.SelectMany(x => x.ДокументыОбОплате).Select(x => x.НомерДокумента).ToArray()));
                 Assert.Empty(shell.UiErrors);
             }
