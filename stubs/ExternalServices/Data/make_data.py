@@ -112,6 +112,17 @@ for i in range(30):
                        "com:OKPD2": {"com:OKPDCode": okpd}, "com:name": subj,
                        "com:OKEI": {"base:code": okei, "base:nationalCode": unit}, "com:price": "%.2f" % max_unit,
                        "com:quantity": {"com:value": str(qty)}, "com:sum": "%.2f" % max_price}}}}}}}
+    if kind == "epNotificationEOK2020":   # an open tender's criteria: the price and both quality criteria (p. 2, 3 part 1 art. 32), 100 in all
+        def quality(code, percent, indicator, detail):
+            detail = dict(detail, **{"ept:orderEvalIndicatorsInfo": {"ept:code": "2"}, "ept:value": "100"})
+            return {"ept:qualitativeCriterionInfo": {"ept:code": code, "ept:valueInfo": {"ept:percent": percent}, "ept:indicatorsInfo": {
+                "ept:indicatorInfo": dict(indicator, **{"ept:detailIndicatorsInfo": {"ept:detailIndicatorInfo": detail}, "ept:value": "100"})}}}
+        notice_doc["export"][kind]["ept:notificationInfo"]["ept:criteriaInfo"] = {"ept:criterionInfo": [
+            {"ept:costCriterionInfo": {"ept:code": "CP", "ept:valueInfo": {"ept:percent": "60"}}},
+            quality("QF", "20", {"ept:purchaseObjectCharsInfo": {"ept:code": "1"}},
+                    {"ept:indicatorInfo": {"ept:indicator": "Качество товара, работы, услуги"}}),
+            quality("QO", "20", {"ept:qualPurchaseParticipantsInfo": {"ept:code": "3"}},
+                    {"ept:indicatorInfo": {"ept:participantExperiences": {"base:code": "1", "base:name": "Общая цена исполненных участником закупки договоров"}}})]}
     notice_files = {"export": {"@xmlns": EXP, "@xmlns:ept": EP,
         "epNoticeDocument": {"ept:purchaseNumber": pn, "ept:fileName": "Проект контракта " + str(4000 + i) + ".docx",
                              "ept:docDescription": "Проект контракта", "ept:publishDTInEIS": iso(pub) + "+03:00"}}}
