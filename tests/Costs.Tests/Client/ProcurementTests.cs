@@ -363,6 +363,16 @@ namespace Costs.Tests.Client
                 });
                 shell.Post((Action)(() => All(countries.Properties.PopupControl).OfType<Button>().First(b => b.Name == "buttonOk").PerformClick()));
                 Assert.True(shell.WaitFor(() => countries.Text == "Российская Федерация", TimeSpan.FromSeconds(10)), countries.Text);
+                // its ОКПД2 through the button beside the code: the chooser (44-FZ columns for the auction), a code found by a search, "Выбрать"
+                shell.Post((Action)(() => Field<Button>(Field<Control>(Field<Control>(line, "классификаторКодаSwitchControl"), "классификаторSelectSingleControlOkpd2"), "lookupButton").PerformClick()));
+                var okpd2 = Modal<Costs.Tools.ОКПД2View>(shell);
+                var tree = shell.Invoke(() => All(okpd2).OfType<DevExpress.XtraTreeList.TreeList>().Single());
+                shell.Invoke(() => okpd2.SearchText = "бумага");
+                DevExpress.XtraTreeList.Nodes.TreeListNode found = null;
+                Assert.True(shell.WaitFor(() => (found = tree.GetNodeList().FirstOrDefault(n => n.GetDisplayText(tree.Columns[0]).ToLower().Contains("бумага"))) != null, TimeSpan.FromSeconds(30)));
+                var код = shell.Invoke(() => { tree.FocusedNode = found; return found.GetDisplayText(tree.Columns[0]).Split(' ')[0]; });
+                shell.Post((Action)(() => All(okpd2).OfType<Button>().First(b => b.Text == "Выбрать").PerformClick()));
+                Assert.True(shell.WaitFor(() => line.ОКПД2.Value == код, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
                 Accept(shell, line);
                 // and a second line added with "Добавить"
                 shell.Post(shell.ToolbarButton(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1"), "Добавить"));
@@ -377,6 +387,7 @@ namespace Costs.Tests.Client
                 var закупка = new ЗакупкаRemoteService(server.Http).Get(id);
                 Assert.Equal(new[] { "Маски медицинские", "Перчатки смотровые" }, закупка.ExplicitSpecifiedПланированиеЗакупки.Спецификации.Select(x => x.Описание).OrderBy(x => x));
                 Assert.Equal(2250m, закупка.ExplicitSpecifiedПланированиеЗакупки.ExplicitSpecifiedПланыОплаты.Single().ОбщаяСумма);
+                Assert.Equal(код, закупка.Контракт.Спецификации.Single(x => x.Описание == "Перчатки смотровые").ОКПД);
                 Assert.Equal(2250m, закупка.Контракт.ИнформацияОбИсполнении.SelectMany(x => x.ДокументыОбОплате).Single(x => x.НомерДокумента == "512").ФактическиОплачено);
                 // the saved card closes without asking
                 shell.Post((Action)(() => card.Close()));
@@ -388,6 +399,7 @@ namespace Costs.Tests.Client
                 Assert.Equal(2250m, shell.Invoke(() => PaymentPlanCell(PaymentPlanList(card))));
                 lines = Grid(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1")).GetGridView();
                 Assert.Equal(("Российская Федерация", 2), shell.Invoke(() => (lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption.StartsWith("Страна"))), lines.RowCount)));
+                Assert.Equal(код, shell.Invoke(() => lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption == "ОКПД2/КТРУ"))));
                 Assert.Equal(new[] { "512" }, shell.Invoke(() => Execution(card).ИнформацияОбИсполненииDataSource.Value.SelectMany(x => x.ДокументыОбОплате).Select(x => x.НомерДокумента).ToArray()));
                 Assert.Empty(shell.UiErrors);
             }

@@ -56,6 +56,7 @@ namespace Costs.Tools
                         );
                     break;
                 case Okpd2LawMode.Закон44:
+                case Okpd2LawMode.Только44Фз:
 
                     SetupColumnBuilder44(lawMode, columnsBuilder,
                         s =>
@@ -70,6 +71,7 @@ namespace Costs.Tools
                         );
                     break;
                 case Okpd2LawMode.Закон223:
+                case Okpd2LawMode.ТолькоПоСтатье93:
                     SetupColumnBuilder223(lawMode, columnsBuilder,
                         s => { рекомендацияPresenterProvider().Run(s, false); });
                     SetupColumnBuilder44And223(lawMode, columnsBuilder, s =>
