@@ -65,13 +65,14 @@ namespace DevExpress.XtraEditors.Controls
             : this(kind, caption, width, enabled, visible, isLeft, imageLocation, image, rest) { Tag = tag; }
         private void TakeRest(object[] rest)
         {
+            // The real constructor's order: shortcut, appearances, tooltip, tag, super tip, anchor.
             if (rest == null) return;
-            foreach (var o in rest)
-            {
-                if (o is KeyShortcut k) Shortcut = k;
-                else if (o is string s && ToolTip == null) ToolTip = s;
-                else if (o is SuperToolTip st) SuperTip = st;
-            }
+            var i = 0;
+            if (i < rest.Length && rest[i] is KeyShortcut k) { Shortcut = k; i++; }
+            while (i < rest.Length && rest[i] is AppearanceObject) i++;
+            if (i < rest.Length) ToolTip = rest[i++] as string;
+            if (i < rest.Length) Tag = rest[i++];
+            if (i < rest.Length) SuperTip = rest[i] as SuperToolTip;
         }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
