@@ -613,6 +613,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             var s = Convert.ToString(editValue) ?? "";
             if (s.StartsWith("{\\rtf")) { try { using (var r = new RichTextBox { Rtf = s }) s = r.Text; } catch (ArgumentException) { } }
+            else if (DocumentFormat == XtraRichEdit.DocumentFormat.Html) s = DxHtml.Strip(s);
             return RaiseCustomDisplayText(editValue, s);
         }
         public override BaseEdit CreateEditor() => new RichTextEdit();

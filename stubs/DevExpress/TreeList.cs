@@ -118,6 +118,7 @@ namespace DevExpress.XtraTreeList
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             view.Click += (s, e) => OnClick(e);
             view.MouseMove += (s, e) => OnMouseMove(e);
+            view.DrawNode += DrawHtmlNode;
             Controls.Add(view);
         }
 
@@ -258,6 +259,7 @@ namespace DevExpress.XtraTreeList
                 view.CheckBoxes = OptionsView.ShowCheckBoxes;
                 view.ShowRootLines = OptionsView.ShowRoot;
                 view.ShowPlusMinus = OptionsView.ShowButtons;
+                view.DrawMode = Columns.Cast<TreeListColumn>().Any(IsHtml) ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
                 void Add(TreeNodeCollection target, TreeListNodes source)
                 {
                     foreach (TreeListNode n in source)
@@ -280,6 +282,28 @@ namespace DevExpress.XtraTreeList
             var cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             if (cols.Count == 0) return Convert.ToString(n.GetValue(0));
             return string.Join("   ", cols.Select(c => GetNodeDisplayText(n, c)).Where(s => !string.IsNullOrEmpty(s)));
+        }
+        private static bool IsHtml(TreeListColumn c) => c.Visible && c.ColumnEdit is XtraEditors.Repository.RepositoryItemRichTextEdit r && r.DocumentFormat == XtraRichEdit.DocumentFormat.Html;
+        /// <summary>A row's text where a column shows HTML: drawn piece by piece, the pieces between &lt;b&gt; and &lt;/b&gt; in bold.</summary>
+        private void DrawHtmlNode(object sender, DrawTreeNodeEventArgs e)
+        {
+            if (!(e.Node.Tag is TreeListNode n)) { e.DrawDefault = true; return; }
+            var cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
+            var html = string.Join("   ", cols.Select(c => IsHtml(c) ? Convert.ToString(n.GetValue(c)) : GetNodeDisplayText(n, c)).Where(t => !string.IsNullOrEmpty(t)));
+            var selected = (e.State & TreeNodeStates.Selected) != 0;
+            if (selected) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds.X, e.Bounds.Y, view.ClientSize.Width - e.Bounds.X, e.Bounds.Height);
+            var format = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
+            float x = e.Bounds.X;
+            var bold = false;
+            using (var boldFont = new Font(view.Font, FontStyle.Bold))
+            using (var brush = new SolidBrush(selected ? SystemColors.HighlightText : view.ForeColor))
+                foreach (var part in System.Text.RegularExpressions.Regex.Split(html, "(</?b>)"))
+                {
+                    if (part == "<b>" || part == "</b>") { bold = part == "<b>"; continue; }
+                    var text = DxHtml.Strip(part);
+                    e.Graphics.DrawString(text, bold ? boldFont : view.Font, brush, x, e.Bounds.Y + 1, format);
+                    x += e.Graphics.MeasureString(text, bold ? boldFont : view.Font, PointF.Empty, format).Width;
+                }
         }
         internal void NodeChanged(TreeListNode n) { if (n.ViewNode != null && !muted) { muted = true; try { n.ViewNode.Text = NodeText(n); n.ViewNode.Checked = n.Checked; } finally { muted = false; } } }
         internal void NodeExpandChanged(TreeListNode n) { if (n.ViewNode != null) { if (n.Expanded) n.ViewNode.Expand(); else n.ViewNode.Collapse(); } }

@@ -120,6 +120,8 @@ namespace Costs.Tests.Client
                     return reminders.Visible && reminders.GetItems<Costs.Domain.Контракты.УведомлениеПоЗакупкеПользовательское>().Any(x => x.Message == text);
                 }, TimeSpan.FromSeconds(30)), shell.Invoke(() => $"grid shown {reminders.Visible}, {reminders.ItemsCount} rows; the server's: "
                     + string.Join("; ", shell.ServiceFactory.GetNotificationService().GetAll().Select(x => x.GetType().Name + " " + x.KeyDate.ToShortDateString()))));
+                // the day's caption names it in the client's Russian
+                Assert.Contains(date.ToString("dd MMMM yyyy", new System.Globalization.CultureInfo("ru-RU")), shell.Invoke(() => Field<DevExpress.XtraLayout.LayoutControlItem>(view, "layoutControlItemПодробно").Text));
                 // with another day picked, the calendar paints the reminder's day in the reminders' colour
                 var colour = Field<Costs.Presentation.View.Уведомления.УведомленияViewControlPalette>(view, "_palette")[Costs.Domain.Контракты.NotificationType.Пользовательское].ToArgb();
                 Assert.True(shell.Invoke(() =>

@@ -140,6 +140,8 @@ namespace Costs.Tests.Client
             shell.Invoke(() => view.SearchText = text);
             DevExpress.XtraTreeList.Nodes.TreeListNode found = null;
             Assert.True(shell.WaitFor(() => (found = tree.GetNodeList().FirstOrDefault(n => n.GetDisplayText(tree.Columns[0]).ToLower().Contains(text))) != null, TimeSpan.FromSeconds(30)));
+            // the found row shows its text without the markup that bolds the match
+            Assert.DoesNotContain("<b>", shell.Invoke(() => found.GetDisplayText(tree.Columns[0])));
             shell.Invoke(() => tree.FocusedNode = found);
             shell.Post((Action)(() => All(view).OfType<Button>().First(b => b.Text == "Выбрать").PerformClick()));
             Assert.True(shell.WaitFor(() => All(page).OfType<DataGridView>().Sum(g => g.Rows.Count) == 1 && !WaitFormLeft(shell), TimeSpan.FromSeconds(30)),

@@ -34,7 +34,7 @@ namespace Mirivex.Controls.GenericListView
 
         private void InitializeComponent()
         {
-            labelCaption = new LabelControl { Name = "labelCaption", Dock = DockStyle.Top, Height = 30, Visible = false, Padding = new Padding(6) };
+            labelCaption = new LabelControl { Name = "labelCaption", Dock = DockStyle.Top, Height = 30, Padding = new Padding(6) };
             gridView = new DXGridView { Name = "gridView", Dock = DockStyle.Fill };
             bottomLayoutControl = new LayoutControl { Name = "bottomLayoutControl", Dock = DockStyle.Bottom, Height = 40, MinimumSize = new System.Drawing.Size(0, 40) }; // derived designers size it for a layout of their own (24 px cut the buttons off)
             okButton = new SimpleButton { Text = "OK", Width = 100 };
