@@ -421,7 +421,7 @@ namespace Costs.Tests.Client
                 // a row per specification line of the customer's contracts
                 var cells = OwnReport(shell, before, "реестрзакупок", "Д-" + заказчик.ИНН + "-4");
                 Assert.Contains(cells, c => c.Text == "Бумага офисная " + заказчик.ИНН);
-                Assert.Contains(cells, c => decimal.TryParse(c.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var sum) && sum == 12345.60m);
+                Assert.Contains(cells, c => decimal.TryParse(c.Text, System.Globalization.NumberStyles.Number, new System.Globalization.CultureInfo("ru-RU"), out var sum) && sum == 12345.60m);
             }
         }
 

@@ -284,7 +284,7 @@ namespace Costs.Tests.Client
             {
                 var card = OpenCard(shell, заказчик);
                 // the execution tab repeats the contract's number, date, supplier, its INN and the internal number
-                Assert.Equal(new[] { "К-402/" + DateTime.Today.Year, DateTime.Today.ToShortDateString(), "ООО «Канцтовары»", "7701234560", "В-402" }, shell.Invoke(() =>
+                Assert.Equal(new[] { "К-402/" + DateTime.Today.Year, shell.Invoke(() => DateTime.Today.ToShortDateString()), "ООО «Канцтовары»", "7701234560", "В-402" }, shell.Invoke(() =>
                     new[] { "НомерКонтракта", "ДатаКонтракта", "Поставщик", "Инн", "ВнутрНомер" }.Select(x => Field<Control>(card, "textEditИсп" + x).Text).ToArray()));
                 // the contract's payment plan row opened and its sum typed anew: with nothing to plan (no specification) "Осталось"
                 // is minus the new sum alone, the row's old sum not counted again
@@ -293,7 +293,7 @@ namespace Costs.Tests.Client
                     .GetField("openButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(contractPlan)).PerformClick()));
                 var planRow = Modal<Costs.Presentation.View.Editors.ПланОплатыКонтрактаEditView>(shell);
                 shell.Invoke(() => Field<DevExpress.XtraEditors.CalcEdit>(planRow, "ptbSumRUR").Text = "40000");
-                Assert.Equal("Осталось: " + (-40000m).ToString("N2"), shell.Invoke(() => Field<Control>(planRow, "restHint").Text));
+                Assert.Equal("Осталось: " + shell.Invoke(() => (-40000m).ToString("N2")), shell.Invoke(() => Field<Control>(planRow, "restHint").Text));
                 shell.Invoke(() => planRow.Close());
                 // the card's head shows the method box and the stage boxes with their captions
                 Reachable(shell, Field<Control>(card, "способРазмещенияComboTreeBox"), card);
