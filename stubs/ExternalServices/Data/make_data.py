@@ -28,12 +28,23 @@ KINDS = ["Государственное бюджетное учреждение
          "Государственное казенное учреждение", "Муниципальное автономное учреждение культуры",
          "Федеральное государственное бюджетное учреждение", "Муниципальное унитарное предприятие"]
 SHORT = ["ГБУЗ", "МБОУ", "ГКУ", "МАУК", "ФГБУ", "МУП"]
+PHONE = {"77": "495", "78": "812", "50": "496", "66": "343", "16": "843", "54": "383", "23": "861", "52": "831"}
+# each kind's level (1 federal, 2 region, 3 municipal: the first digit of the ИКУ), ОКФС, ОКОПФ and EIS organization type
+LEVELS, OKFS, OKOPF = [2, 3, 2, 3, 1, 3], ["13", "14", "13", "14", "12", "14"], ["75203", "75203", "75103", "75401", "75203", None]
+TYPES = ["03", "03", "05", "04", "03", None]
 NAMES = ["Городская больница № 3", "Средняя школа № 14", "Центр занятости населения", "Дом культуры «Заря»",
          "Научный центр сельского хозяйства", "Водоканал", "Областная клиническая больница", "Гимназия № 5",
          "Управление дорожного хозяйства", "Библиотека имени А. С. Пушкина", "Детская поликлиника № 2", "Спортивная школа «Олимп»"]
 
+def valid_inn(digits):
+    # the INN with its check digits in place of its last one (10 digits) or two (12 digits): weighted sums mod 11 mod 10
+    w = [3, 7, 2, 4, 10, 3, 5, 9, 4, 6, 8]
+    for n in ((9,) if len(digits) == 10 else (10, 11)):
+        digits = digits[:n] + str(sum(int(c) * k for c, k in zip(digits, w[-n:])) % 11 % 10) + digits[n + 1:]
+    return digits
+
 def inn10(region):
-    return region + "".join(str(R.randint(0, 9)) for _ in range(8))
+    return valid_inn(region + "".join(str(R.randint(0, 9)) for _ in range(8)))
 
 # ---------------------------------------------------------------- customers (organizations)
 orgs = []
@@ -58,7 +69,11 @@ for i in range(24):
             "Адрес": CITIES[reg] + ", ул. " + ["Ленина", "Садовая", "Мира", "Гагарина"][i % 4] + ", д. " + str(3 + i),
             "ОКТМО": reg + "7" + str(10000000 + i * 1111)[:8],
             "ОКПО": str(10000000 + i * 7919)[:8],
-            "ТипОрганизации": ["03", "10", "03", "02"][i % 4],
+            "ТипОрганизации": TYPES[k],
+            "УровеньОрганизации": LEVELS[k], "ОКФС": OKFS[k], "ОргПравоваяФормаКод": OKOPF[k],
+            "ДатаПостановкиНаУчет": iso(d(2001 + i % 20, 1 + i % 12, 10)), "ЧасоваяЗонаMsk": {"66": 2, "54": 4}.get(reg, 0),
+            "КонтактнаяИнформация": {"Фамилия": ["Иванова", "Петрова", "Сидорова"][i % 3], "Имя": "Ольга", "Отчество": "Николаевна",
+                                     "Телефон": "+7 (%s) 200-%02d-%02d" % (PHONE[reg], i // 10, i % 100), "ЭлектроннаяПочта": "zakupki%d@org.example" % (i + 1)},
             "Бюджеты": [],
         }})
 dump("organizations.json", orgs)
@@ -134,7 +149,7 @@ for i in range(30):
     cn = "3" + o["ИНН"] + "26" + str(1000 + i).rjust(6, "0")
     cn = cn[:19]
     supplier = {"t:legalEntityRF": {"t:EGRULInfo": {"t:fullName": "ООО «Поставщик " + str(i + 1) + "»",
-                                                    "t:INN": "77" + str(10000000 + 313 * i)[:8], "t:KPP": "770101001"},
+                                                    "t:INN": valid_inn("77" + str(10000000 + 313 * i)[:8]), "t:KPP": "770101001"},
                                     "t:otherInfo": {"t:contactPhone": "+7 (495) 100-%02d-%02d" % (i // 100, i % 100),
                                                     "t:contactEMail": "supplier" + str(i + 1) + "@example.ru"}}}
     unit_price = round(max_unit * (0.85 + (i % 3) * 0.05), 2)
@@ -201,7 +216,7 @@ for i in range(24):
         "registrationNumber": cn, "contractRegNumber": cn, "purchaseNoticeInfo": {"purchaseNoticeNumber": pn},
         "contractDate": sign.isoformat(), "sum": "%.2f" % round(price * 0.93, 2), "subjectContract": subj,
         "customer": {"mainInfo": {"fullName": o["ПолноеНаименование"], "inn": o["ИНН"], "kpp": o["КПП"]}},
-        "supplierInfo": {"name": "АО «Подрядчик " + str(i + 1) + "»", "inn": "50" + str(20000000 + 97 * i)[:8], "kpp": "500101001"}}}}}}
+        "supplierInfo": {"name": "АО «Подрядчик " + str(i + 1) + "»", "inn": valid_inn("50" + str(20000000 + 97 * i)[:8]), "kpp": "500101001"}}}}}}
     perf = []
     if i % 2 == 0:
         perf.append({"Guid": "c0de%04x-1111-4abc-8def-%012x" % (i, 0xC3000 + i), "Date": iso(sign + datetime.timedelta(days=40)),
@@ -239,7 +254,7 @@ for i, org in enumerate(orgs44):
         for p in range(3):
             subj, okpd, price = SUBJECTS[(i + p) % len(SUBJECTS)]
             art = ARTICLES[(i + p) % len(SUBJECTS)]
-            ikz = "%02d3%s%s%04d000%s244" % (year % 100, o["ИНН"], o["КПП"], p + 1, okpd.replace(".", "")[:4])
+            ikz = "%02d%d%s%s%04d000%s244" % (year % 100, o["УровеньОрганизации"], o["ИНН"], o["КПП"], p + 1, okpd.replace(".", "")[:4])
             positions.append({"РеестровыйНомер": "%d%s%05d" % (year, o["РеестровыйНомерВСПЗ"], p + 1), "Номер": p + 1,
                               "НомерЗакупки": "%d%05d" % (year, p + 1), "ГодРазмещенияИзвещения": year,
                               "НаименованиеОбъектаЗакупки": subj, "Икз": ikz, "ОКПД2": [{"Код": okpd, "Название": OKPD_NAMES[okpd]}],
@@ -381,8 +396,8 @@ for i in range(36):
                      "PriceWithoutVAT": round(price / (1 + vat / 100), 2), "Quantity": 5 * (1 + i % 7), "VatRate": vat,
                      "CustomerRegion": reg, "Region": reg, "SupplyDate": iso(d(2025, 1 + i % 12, 1 + i % 27)),
                      "CountryFullName": "Россия" if i % 5 else "Китай", "ContractRegNum": "3%s25%06d" % (o["ИНН"], 500 + i),
-                     "SupplierName": "ООО «Снабжение-%d»" % (1 + i % 9), "INN": "77%08d" % (1000 + 17 * (i % 9)), "KPP": "770101001",
-                     "INNKPP": "77%08d/770101001" % (1000 + 17 * (i % 9)), "Email": "office%d@supply.example" % (1 + i % 9),
+                     "SupplierName": "ООО «Снабжение-%d»" % (1 + i % 9), "INN": valid_inn("77%08d" % (1000 + 17 * (i % 9))), "KPP": "770101001",
+                     "INNKPP": valid_inn("77%08d" % (1000 + 17 * (i % 9))) + "/770101001", "Email": "office%d@supply.example" % (1 + i % 9),
                      "Phone": "+7 495 100-20-%02d" % (i % 9), "Address": CITIES.get(reg, "г. Москва") + ", пр. Мира, д. %d" % (10 + i),
                      "ContractStage": [2, 3, 4][i % 3], "FoundCharacteristicValues": []})
 dump("supplies.json", supplies)
@@ -392,7 +407,7 @@ suppliers = []
 for i in range(24):
     reg = REGIONS[i % len(REGIONS)][0]
     ip = i % 6 == 5
-    inn = ("%s%010d" % (reg, 1000 + 41 * i)) if ip else ("77%08d" % (1000 + 17 * i) if i < 9 else inn10(reg))
+    inn = valid_inn("%s%010d" % (reg, 1000 + 41 * i)) if ip else (valid_inn("77%08d" % (1000 + 17 * i)) if i < 9 else inn10(reg))
     name = ("Иванов Петр Сергеевич" if ip else "Общество с ограниченной ответственностью «Снабжение-%d»" % (1 + i))
     suppliers.append({"FullName": ("Индивидуальный предприниматель " + name) if ip else name,
                       "ShortName": ("ИП " + name) if ip else "ООО «Снабжение-%d»" % (1 + i),

@@ -32,10 +32,10 @@ namespace Costs.Tests.Client
         private Заказчик EisCustomer(ClientShell shell)
         {
             var service = shell.ServiceFactory.GetЗаказчикService();
-            var existing = service.GetAll().FirstOrDefault(x => x.ИНН == "7714510321");
+            var existing = service.GetAll().FirstOrDefault(x => x.ИНН == "7714510320");
             if (existing != null)
                 return existing;
-            var заказчик = new Заказчик("ГБУЗ «Городская больница № 1»") { ИНН = "7714510321", КПП = "770101001", РеестровыйНомерВСПЗ = "07731000000" };
+            var заказчик = new Заказчик("ГБУЗ «Городская больница № 1»") { ИНН = "7714510320", КПП = "770101001", РеестровыйНомерВСПЗ = "07731000000" };
             var added = service.Add(заказчик, true);
             Assert.False(added.IsFail);
             return заказчик;

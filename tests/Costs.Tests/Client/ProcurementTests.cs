@@ -404,7 +404,7 @@ namespace Costs.Tests.Client
         [Fact]
         public void C05_procurement_created_from_a_plan_schedule_position_carries_the_positions_data_and_saves()
         {
-            var заказчик = AddCustomer("7714510321", "07731000000");
+            var заказчик = AddCustomer("7714510320", "07731000000");
             var год = DateTime.Now.Year; // the chooser lists the current year's positions
             // the year's plan-schedule as Планирование ▸ План-график ▸ "Загрузить из ЕИС" loads it from the EIS, saved
             var планы = new TenderPlan20RemoteService(server.Http);

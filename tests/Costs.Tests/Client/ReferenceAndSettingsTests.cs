@@ -91,15 +91,19 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
-        public void C33_a_customer_added_in_the_customer_list_is_stored_on_the_server()
+        public void C33_a_customer_added_in_the_customer_list_and_filled_from_the_eis_by_its_inn_is_stored_on_the_server()
         {
             using (var shell = new ClientShell(server))
             {
                 var editor = AddFromList(shell, "Заказчики");
                 Assert.Equal("Заказчик (добавление)", shell.Invoke(() => editor.Text));
-                Type(shell, After(editor, "Наименование"), "Школа № 7");
-                Type(shell, After(editor, "ИНН"), "7707083893");
-                Type(shell, After(editor, "КПП"), "773601001");
+                // the card filled from the EIS (the outside-services stand-in) by its INN
+                Type(shell, After(editor, "ИНН"), "6625590386");
+                var search = shell.Invoke(() => (Button)All(editor).First(c => c is Button && c.Text == "Найти в ЕИС по ИНН/КПП"));
+                shell.Post((Action)search.PerformClick);
+                Assert.True(shell.WaitFor(() => After(editor, "Наименование").Text == "МАУК «Дом культуры «Заря»»", Wait), Messages(shell));
+                Assert.Equal(new[] { "660101001", "1662512085549", "г. Екатеринбург, ул. Гагарина, д. 6" },
+                    shell.Invoke(() => new[] { After(editor, "КПП").Text, After(editor, "ОГРН").Text, After(editor, "Адрес").Text }));
                 // the SGOZ page: a row added per year, its cells typed in
                 var page = Field<TabPage>(editor, "сгозTabPage");
                 shell.Invoke(() => ((TabControl)page.Parent).SelectedTab = page);
@@ -125,8 +129,8 @@ namespace Costs.Tests.Client
                 }
                 SaveAndWaitClosed(shell, editor);
 
-                var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "7707083893");
-                Assert.Equal("Школа № 7", stored.Наименование);
+                var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "6625590386");
+                Assert.Equal(("МАУК «Дом культуры «Заря»»", "660101001", "06631001113"), (stored.Наименование, stored.КПП, stored.РеестровыйНомерВСПЗ));
                 Assert.Equal(new[] { (2026, 5000000m), (2027, 6000000m) }, stored.ОбъемыЗакупокНаГод.Select(x => (x.Год, x.Объем)).OrderBy(x => x));
                 // the own-organization card: the first customer's editor
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));

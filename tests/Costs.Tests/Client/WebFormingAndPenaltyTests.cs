@@ -86,7 +86,7 @@ namespace Costs.Tests.Client
             {
                 // a position of this year's plan-schedule: the program asks which one the procurement is made from
                 // (loaded from the EIS as Планирование ▸ План-график ▸ "Загрузить из ЕИС" loads it, and saved)
-                var customer = new Costs.Domain.Заказчик { Наименование = "МБОУ «Средняя школа № 14»", ИНН = "7808621212", КПП = "780201001", РеестровыйНомерВСПЗ = "07831000371" };
+                var customer = new Costs.Domain.Заказчик { Наименование = "МБОУ «Средняя школа № 14»", ИНН = "7808621210", КПП = "780201001", РеестровыйНомерВСПЗ = "07831000371" };
                 Assert.True(shell.ServiceFactory.GetЗаказчикService().Add(customer, true).IsSuccess);
                 var plans = shell.ServiceFactory.GetTenderPlan20Service();
                 var plan = plans.GetEISTenderPlans(customer).Single(x => x.Год == DateTime.Now.Year);

@@ -50,7 +50,7 @@ namespace Costs.Tests.OutsideServices
             var service = new LicenseGeneratorExternalService(log, _fixture.Host.BaseUrl);
 
             Assert.Null(service.GetLicenseKey(Guid.NewGuid().ToString()));
-            Assert.Null(service.RegisterDemoAndGetLicenseKey("7714510321"));
+            Assert.Null(service.RegisterDemoAndGetLicenseKey("7714510320"));
             Assert.Contains(log.Errors, e => e.Contains("Лицензия не найдена"));
         }
 
@@ -59,7 +59,7 @@ namespace Costs.Tests.OutsideServices
         {
             var service = new UpdatesInfoExternalService(_fixture.Host.BaseUrl + "/updates/updateinfo.xml");
 
-            var items = service.GetUpdateItems("7714510321");
+            var items = service.GetUpdateItems("7714510320");
 
             var current = items.Single(x => x.VersionString == "26.9.2");
             Assert.Equal(new DateTime(2026, 10, 26), current.Date);

@@ -84,7 +84,7 @@ namespace Costs.Tests.Server
         {
             var заказчик = new ЗагрузкаЗаказчикаService(server.Http).SearchByRegNum("07731000000").Result;
 
-            Assert.Equal("7714510321", заказчик.ИНН);
+            Assert.Equal("7714510320", заказчик.ИНН);
             Assert.Equal("770101001", заказчик.КПП);
         }
 

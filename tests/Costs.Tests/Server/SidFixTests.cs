@@ -23,7 +23,7 @@ namespace Costs.Tests.Server
     {
         private const string Contract =
             "{\"export\":{\"@xmlns\":\"http://zakupki.gov.ru/oos/export/1\",\"@xmlns:t\":\"http://zakupki.gov.ru/oos/types/1\"," +
-            "\"contract\":{\"@schemeVersion\":\"15.0\",\"t:regNum\":\"3771451032126001000\",\"t:executionPeriod\":{\"t:startDate\":\"2026-02-02\"," +
+            "\"contract\":{\"@schemeVersion\":\"15.0\",\"t:regNum\":\"3771451032026001000\",\"t:executionPeriod\":{\"t:startDate\":\"2026-02-02\"," +
             "\"t:stages\":{\"t:stage\":[" +
             "{\"t:endDate\":\"2026-12-31\",\"t:sid\":\"102\",\"t:externalSid\":\"E2\",\"t:startDate\":\"2026-07-01\"}," +
             "{\"t:endDate\":\"2026-06-30\",\"t:sid\":\"101\",\"t:externalSid\":\"E1\",\"t:startDate\":\"2026-02-02\"}]}}}}}";
@@ -57,10 +57,10 @@ namespace Costs.Tests.Server
                     new ЭтапИсполненияВКонтракте { ExternalSid = "E2", StartDate = new DateTime(2026, 7, 1), EndDate = new DateTime(2026, 12, 31) },
                 };
 
-                var result = await service.Проверить("3771451032126001000", местные);
+                var result = await service.Проверить("3771451032026001000", местные);
 
                 Assert.True(served.Wait(TimeSpan.FromSeconds(30)));
-                Assert.Equal("/api/Contract/GetContract?contractRegNum=3771451032126001000", served.Result);
+                Assert.Equal("/api/Contract/GetContract?contractRegNum=3771451032026001000", served.Result);
                 Assert.Null(result.Exception);
                 Assert.False(result.Актуальны);
                 Assert.Equal(new long?[] { 101, 102 }, result.АктуальныеЭтапыИсполнения.Select(x => x.SID).ToArray());
