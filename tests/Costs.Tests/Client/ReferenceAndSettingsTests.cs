@@ -101,7 +101,7 @@ namespace Costs.Tests.Client
                 Type(shell, After(editor, "ИНН"), "6625590386");
                 var search = shell.Invoke(() => (Button)All(editor).First(c => c is Button && c.Text == "Найти в ЕИС по ИНН/КПП"));
                 shell.Post((Action)search.PerformClick);
-                Assert.True(shell.WaitFor(() => After(editor, "Наименование").Text == "МАУК «Дом культуры «Заря»»", Wait), Messages(shell));
+                Assert.True(shell.WaitFor(() => After(editor, "Наименование").Text == "МАУК «Дом культуры «Заря»»", Wait), Messages(shell) + string.Join(" | ", shell.UiErrors));
                 Assert.Equal(new[] { "660101001", "1662512085549", "г. Екатеринбург, ул. Гагарина, д. 6" },
                     shell.Invoke(() => new[] { After(editor, "КПП").Text, After(editor, "ОГРН").Text, After(editor, "Адрес").Text }));
                 // the SGOZ page: a row added per year, its cells typed in
