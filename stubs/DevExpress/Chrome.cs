@@ -596,12 +596,13 @@ namespace DevExpress.XtraBars.Docking2010.Views
             child.BeginInvoke((Action)(() => { if (manager?.MdiParent?.ActiveMdiChild == child) Fill(child); }));
             SetActive(doc);
         }
-        /// <summary>Mono's MDI can mark a child Maximized and leave it at its normal size (the first child, or one
-        /// activated in place of a maximized one): the state is set again so the document fills the tab area.</summary>
+        /// <summary>Mono's MDI can mark a child Maximized and leave it at its normal size, narrower or wider than the tab
+        /// area (the first child, or one activated in place of a maximized one): the state is set again so the document
+        /// fills the tab area (a maximized child is as wide as the area and its two borders).</summary>
         private static void Fill(Form f)
         {
             var client = f.MdiParent?.Controls.OfType<MdiClient>().FirstOrDefault();
-            if (f.IsDisposed || client == null || (f.WindowState == FormWindowState.Maximized && f.Width >= client.ClientSize.Width)) return;
+            if (f.IsDisposed || client == null || (f.WindowState == FormWindowState.Maximized && f.Width >= client.ClientSize.Width && f.Width <= client.ClientSize.Width + 2 * SystemInformation.FrameBorderSize.Width)) return;
             f.WindowState = FormWindowState.Normal;
             f.WindowState = FormWindowState.Maximized;
         }
@@ -1114,7 +1115,7 @@ namespace DevExpress.XtraCharts
     public class BorderShim { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public int Thickness { get; set; } }
     public class ChartTitle { public string Text { get; set; } public Font Font { get; set; } public Color TextColor { get; set; } public DefaultBoolean Visibility { get; set; } public StringAlignment Alignment { get; set; } public bool WordWrap { get; set; } }
     public class ChartTitleCollection : List<ChartTitle> { public void AddRange(ChartTitle[] t) => base.AddRange(t); }
-    public class SeriesPoint { public SeriesPoint() { } public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; } public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument); } public string Argument { get; set; } public double[] Values { get; set; } public Color Color { get; set; } public object Tag { get; set; } }
+    public class SeriesPoint { public SeriesPoint() { } public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; } public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument); Values = values?.Select(Convert.ToDouble).ToArray(); } public string Argument { get; set; } public double[] Values { get; set; } public Color Color { get; set; } public object Tag { get; set; } }
     public class SeriesPointCollection : List<SeriesPoint> { public void AddRange(SeriesPoint[] p) => base.AddRange(p); public void BeginUpdate() { } public void EndUpdate() { } }
     public class SeriesLabelBase : ISupportInitialize { public void BeginInit() { } public void EndInit() { } public string TextPattern { get; set; } public Font Font { get; set; } public Color BackColor { get; set; } public Color TextColor { get; set; } public bool Antialiasing { get; set; } public BorderShim Border { get; } = new BorderShim(); public FillStyleShim FillStyle { get; } = new FillStyleShim(); public DefaultBoolean ResolveOverlappingMode { get; set; } public int LineLength { get; set; } public bool LineVisible { get; set; } public DefaultBoolean LineVisibility { get; set; } }
     public class SideBySideBarSeriesLabel : SeriesLabelBase { public BarSeriesLabelPosition Position { get; set; } }
