@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -641,7 +642,8 @@ namespace DevExpress.XtraBars
                 foreach (var b in orphans) { var ts = b.BuildStrip(); form.Controls.Add(ts); }
         }
         public BarItemLink GetLinkUnderCursor() => null;
-        public void CloseMenus() { foreach (var f in Application.OpenForms.Cast<Form>().ToList()) { } foreach (BarItem i in Items) foreach (var v in i.Views.OfType<ToolStripDropDownItem>().ToList()) v.HideDropDown(); }
+        internal readonly List<PopupControlContainer> Popups = new List<PopupControlContainer>();
+        public void CloseMenus() { foreach (var p in Popups) p.HidePopup(); foreach (BarItem i in Items) foreach (var v in i.Views.OfType<ToolStripDropDownItem>().ToList()) v.HideDropDown(); }
         public bool IsCustomizing => false;
         public void SetPopupContextMenu(Control control, PopupMenuBase menu) { if (control != null && menu != null) control.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right) menu.ShowPopup(control.PointToScreen(e.Location)); }; }
         public PopupMenuBase GetPopupContextMenu(Control control) => null;
@@ -742,15 +744,32 @@ namespace DevExpress.XtraBars
         {
             if (Parent != null && !(Parent is ToolStripDropDown)) Parent.Controls.Remove(this);
             Visible = true;
+            Location = Point.Empty; // the drop-down keeps the container where it stood on its form
+            if (manager != null && !manager.Popups.Contains(this)) manager.Popups.Add(this);
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty };
             dropDown = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty, AutoClose = CloseOnOuterMouseClick };
             if (!FormMinimumSize.IsEmpty) dropDown.MinimumSize = FormMinimumSize;
             dropDown.Items.Add(host);
-            dropDown.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
+            var outerClick = new OuterClick(dropDown);
+            dropDown.Closed += (s, e) => { Application.RemoveMessageFilter(outerClick); CloseUp?.Invoke(this, EventArgs.Empty); };
             dropDown.Show(screenPoint);
+            // Mono's drop-down takes every key from the editor it opens under: the editor keeps them, and a click outside
+            // the drop-down closes it
+            typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(dropDown, false);
+            if (CloseOnOuterMouseClick) Application.AddMessageFilter(outerClick);
+            Popup?.Invoke(this, EventArgs.Empty);
         }
         public void HidePopup() => dropDown?.Close();
+        private sealed class OuterClick : IMessageFilter
+        {
+            private readonly ToolStripDropDown dropDown;
+            public OuterClick(ToolStripDropDown dropDown) { this.dropDown = dropDown; }
+            public bool PreFilterMessage(ref Message m)
+            {
+                if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !dropDown.Bounds.Contains(Control.MousePosition)) dropDown.Close();
+                return false;
+            }
+        }
     }
     public class PopupControl : Component { public PopupControl() { } public PopupControl(IContainer c) { c?.Add(this); } }
 
