@@ -62,7 +62,14 @@ namespace Costs.Tools.CustomizableImportFromExcel
                 }
             };
             grid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
+            // Mono's grid hides a row's error tip only on a move inside the grid: one leaving it from the error mark, or the
+            // window closed under the pointer, left the tip on screen
+            grid.MouseLeave += (s, e) => HideErrorTip();
+            grid.HandleCreated += (s, e) => { var form = FindForm(); if (form != null) form.VisibleChanged += (a, b) => HideErrorTip(); };
         }
+
+        private void HideErrorTip() =>
+            typeof(DataGridView).GetMethod("MouseLeftErrorIcon", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.Invoke(grid, new object[] { null });
 
         /// <summary>
         /// Shows the rows again with their current marks and errors and fits the columns to their contents.
