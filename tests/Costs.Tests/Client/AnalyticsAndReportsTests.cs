@@ -232,6 +232,10 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => Shown(shell, лимиты).Contains(1), TimeSpan.FromSeconds(30)),
                     "limits: " + string.Join(",", Shown(shell, лимиты)) + " " + string.Join("; ", shell.UiErrors));
                 Export(лимиты, "510000");
+                // its "График" of the line: the contracts' payment plan 200 000 + 400 000 and the paid sum as figures
+                var chart = (DevExpress.XtraCharts.ChartControl)лимиты.GetType().GetField("chartФактическаяОплата", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(лимиты);
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => chart.Series[2].Points.Concat(chart.Series[3].Points).SelectMany(p => p.Values ?? new double[0]).SequenceEqual(new[] { 600000.0, 510000.0 })), TimeSpan.FromSeconds(10)),
+                    shell.Invoke(() => string.Join("; ", chart.Series.Select(x => string.Join(",", x.Points.SelectMany(p => p.Values ?? new double[0]))))));
 
                 Command(shell, "OpenАналитикаПоПоставкеClicked");
                 var поставки = Opened<Costs.Presentation.Forms.Аналитики.АнализПоставок.АналитикаПоПоставкеView>(shell);

@@ -338,12 +338,26 @@ namespace Costs.Tests.Client
                 var payment = Modal<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаViewModelView>(shell);
                 shell.Invoke(() =>
                 {
+                    payment.НазваниеДокумента.Value = "Платежное поручение";
                     payment.НомерДокумента.Value = "512";
                     payment.ФактическиОплачено.Value = 2250m;
                 });
                 // its Сохранить is not covered by the execution box beside it
                 Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
                 Accept(shell, payment);
+                // the next payment document: a click into its empty name offers the earlier name, and a click on it takes it
+                shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemОплата").PerformClick()));
+                var next = Modal<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаViewModelView>(shell);
+                var nameBox = Field<Control>(next, "названиеДокументаTextEdit");
+                var suggestions = Field<global::Mirivex.Controls.AutoComplete.AutoCompleteControl>(next, "autoCompleteControl");
+                shell.Invoke(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nameBox, new object[] { EventArgs.Empty }));
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => suggestions.IsPopupOpen), TimeSpan.FromSeconds(10)), string.Join("\n", shell.UiErrors));
+                var list = shell.Invoke(() => All(suggestions).OfType<DataGridView>().Single());
+                Assert.Equal("Платежное поручение", shell.Invoke(() => list.Rows[0].Cells[0].Value));
+                shell.Invoke(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new DataGridViewCellEventArgs(0, 0) }));
+                Assert.Equal(("Платежное поручение", false), shell.Invoke(() => (nameBox.Text, suggestions.IsPopupOpen)));
+                shell.Post((Action)(() => All(next).OfType<Button>().First(b => b.Text == "Отмена").PerformClick()));
+                Assert.True(shell.WaitFor(() => !next.Visible, TimeSpan.FromSeconds(30)), string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.Text)));
                 // "Отправить в ЕИС" of the execution grid: the licence check refuses the send (no licence here)
                 shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemВЕис").PerformClick()));
                 shell.Invoke(() => Modal<Costs.Presentation.View.Dialogs.ExportForbiddenDialog>(shell).Close());
