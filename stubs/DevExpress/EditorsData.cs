@@ -642,6 +642,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)PropertiesCore;
         protected override bool AllowTyping => false;
         protected override int DropDownRows => Properties.DropDownRows;
+        // the list opens on the data source's rows as they stand then (a plain List filled in place tells no one)
+        protected override Control CreateInnerControl() { var cb = (ComboBox)base.CreateInnerControl(); cb.DropDown += (s, e) => RefreshEditValue(); return cb; }
         protected override void FillItems()
         {
             rows = Properties.GetRows();

@@ -270,6 +270,25 @@ namespace Costs.Tests.Client
                 SaveAndWaitClosed(shell, editor);
 
                 Assert.Contains(shell.ServiceFactory.GetКБКService().GetAll(), k => k.Код == "90107020000000000244");
+
+                // an expense article put under another one chosen from its "Главная статья" list, and reopened with it
+                var статьи = shell.ServiceFactory.GetСтатьяService();
+                статьи.Add(new Статья("226") { Описание = "Прочие работы, услуги" }, true);
+                editor = AddFromList(shell, "Статьи расходов");
+                Type(shell, Field<Control>(editor, "кодEdit"), "2261");
+                var главная = shell.Invoke(() => All(Field<Control>(editor, "главнаяСтатьяLookup")).OfType<ComboBox>().Single());
+                shell.Invoke(() =>
+                {
+                    главная.DroppedDown = true;
+                    главная.SelectedIndex = главная.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf("226 - Прочие работы, услуги");
+                    главная.DroppedDown = false;
+                });
+                SaveAndWaitClosed(shell, editor);
+                Assert.Equal("226", статьи.GetAll().Single(x => x.Код == "2261").ГлавнаяСтатья?.Код);
+                var doc = shell.Invoke(() => shell.MainForm.DocumentManager.View.Documents.Last());
+                editor = Opens(shell, shell.Invoke(() => MainShellTests.MenuItems(doc.Control).First(i => i.Text == "Открыть")).PerformClick);
+                Assert.Equal("226 - Прочие работы, услуги", shell.Invoke(() => All(Field<Control>(editor, "главнаяСтатьяLookup")).OfType<ComboBox>().Single().Text));
+                shell.Invoke(() => editor.Close());
                 Assert.Empty(shell.UiErrors);
             }
         }

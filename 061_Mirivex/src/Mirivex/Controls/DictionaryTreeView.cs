@@ -32,7 +32,11 @@ namespace Mirivex.Controls
                 FireSelectionChanged();
             };
             treeView.KeyDown += (s, a) => KeyDownHandler(this, a);
+            // Mono's TreeView forgets its selection with its handle, which a modal chooser loses when it closes
+            treeView.HandleDestroyed += (s, a) => selectionAtClose = treeView.SelectedNode;
         }
+
+        private TreeNode selectionAtClose;
 
         public override void AddEntities(IEnumerable<IEntity> entities)
         {
@@ -119,7 +123,7 @@ namespace Mirivex.Controls
             }
         }
 
-        public override IEntity GetFocusedEntity() => GetEntityByNode(treeView.SelectedNode);
+        public override IEntity GetFocusedEntity() => GetEntityByNode(treeView.SelectedNode ?? (treeView.IsHandleCreated ? null : selectionAtClose));
 
         /// <summary>
         /// The tree has a single selection, so the result holds at most the focused entity.
