@@ -289,10 +289,13 @@ for i, (okpd, name, unit, chars) in enumerate(KT):
     for j in range(3):
         code = "%s-%08d" % (okpd, j + 1)
         characteristics = []
+        # as the EIS gives them: a characteristic keeps one code in every position of the KTRU code; the first
+        # position has all its values, each position under it one of them
         for n, (cname, values) in enumerate(chars):
-            characteristics.append({"Код": "%s.%d" % (code[-3:], n + 1), "Наименование": cname, "НаименованиеКакНаFtp": cname,
+            characteristics.append({"Код": "%03d.%d" % (i + 1, n + 1), "Наименование": cname, "НаименованиеКакНаFtp": cname,
                                     "ОбязательнаКПрименению": n == 0,
-                                    "Значения": [{"ТекстовоеОписание": v, "ТекстовоеОписаниеКакВЕис": v} for v in values]})
+                                    "Значения": [{"ТекстовоеОписание": v, "ТекстовоеОписаниеКакВЕис": v}
+                                                 for v in (values if j == 0 else [values[(j - 1) % len(values)]])]})
         ktru.append({"Код": code, "КодОКПД": okpd, "НаименованиеОКПД": name,
                      "Наименование": name + ("" if j == 0 else " тип " + str(j + 1)),
                      "Описание": name + ". Позиция каталога, вариант " + str(j + 1),

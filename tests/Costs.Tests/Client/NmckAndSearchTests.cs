@@ -410,6 +410,22 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => Raise(view, "УточнитьИлиПоказатьХарактеристикиClicked",
                     new Costs.Presentation.Forms.СправочникКТРУ.KtruLinkClickEventArgs(entry.Код)));
                 Assert.True(shell.WaitFor(() => Descendants(view).OfType<Costs.Presentation.Forms.СправочникКТРУ.КарточкаКтруView>().Any(), TimeSpan.FromSeconds(30)));
+
+                // a template's positions (its refinement tab): a characteristic's value keeps the positions having it
+                shell.Invoke(() => Raise(view, "УточнитьИлиПоказатьХарактеристикиClicked",
+                    new Costs.Presentation.Forms.СправочникКТРУ.KtruLinkClickEventArgs("17.12.14.129-00000001")));
+                Costs.Presentation.Forms.СправочникКТРУ.КТРУFilterListControl positions = null;
+                Assert.True(shell.WaitFor(() => (positions = Descendants(view).OfType<Costs.Presentation.Forms.СправочникКТРУ.КТРУFilterListControl>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)));
+                var positionsTree = shell.Invoke(() => Descendants(positions).OfType<DevExpress.XtraTreeList.TreeList>().First());
+                List<string> Codes() => shell.Invoke(() => positionsTree.GetNodeList().Select(n => n.GetDisplayText(positionsTree.Columns[0])).ToList());
+                Assert.Equal(2, Codes().Count);
+                shell.Invoke(() =>
+                {
+                    // "Формат", obligatory, comes first
+                    var формат = Descendants(Descendants(positions).OfType<Costs.Presentation.Forms.СправочникКТРУ.КТРУФильтрыХарактеристикPanel>().Single()).OfType<ComboBox>().First();
+                    формат.SelectedItem = формат.Items.Cast<object>().First(x => x.ToString() == "A4");
+                });
+                Assert.Contains("17.12.14.129-00000002", Assert.Single(Codes()));
                 Assert.Empty(shell.UiErrors);
             }
         }
