@@ -8,6 +8,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Web.Http;
 using Newtonsoft.Json.Linq;
 
@@ -23,7 +24,8 @@ namespace ExternalServices.Controllers
         {
             var okpd = Q("Okpd");
             var name = Q("ProductName");
-            var regions = (Q("CustomerRegions") ?? Q("CustomerRegion") ?? "").Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+            // the client joins several regions' two-digit codes with no separator ("7778": Москва and Санкт-Петербург)
+            var regions = Regex.Matches(Q("CustomerRegions") ?? Q("CustomerRegion") ?? "", @"\d\d").Cast<Match>().Select(m => m.Value).ToArray();
             var stage = Q("ContractStage");
             int stageNo = stage == null ? 0 : (int.TryParse(stage, out var n) ? n : Array.IndexOf(Stages, stage));
             long? fromTicks = long.TryParse(Q("SearchFromDateTicks"), out var f) ? f : (long?)null;

@@ -348,6 +348,18 @@ namespace Costs.Tests.Client
                 Assert.True(found);
                 Assert.All(shell.Invoke(() => Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()),
                     r => Assert.StartsWith("Бумага для офисной техники", r.SupplyName));
+
+                // Москва and Санкт-Петербург ticked in the regions' list, then a name typed: the rows of both
+                var регионы = (DevExpress.XtraEditors.CheckedComboBoxEdit)control.GetType().GetField("checkedComboBoxEditРегионы", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+                shell.Invoke(() =>
+                {
+                    foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in регионы.Properties.Items)
+                        if (item.ToString() == "Москва" || item.ToString() == "Санкт-Петербург")
+                            item.CheckState = CheckState.Checked;
+                    ((Control)control.GetType().GetField("textEditНаименование", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control)).Text = "модель";
+                });
+                Assert.True(shell.WaitFor(() => string.Join(",", Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()
+                    .Select(r => r.CustomerRegion).Distinct().OrderBy(x => x)) == "77,78", TimeSpan.FromSeconds(30)));
                 Assert.Empty(shell.UiErrors);
             }
         }
