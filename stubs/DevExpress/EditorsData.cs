@@ -796,6 +796,8 @@ namespace DevExpress.XtraEditors
             }
             menu.Closing += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.ItemClicked) e.Cancel = true; };
             menu.Closed += (s, e) => { if (IsPopupOpen) DoClosePopup(PopupCloseMode.Normal); };
+            // Mono hides the menu on an item's click even when its closing is cancelled, and raises no Closed then
+            menu.VisibleChanged += (s, e) => { if (!menu.Visible && IsPopupOpen) DoClosePopup(PopupCloseMode.Normal); };
             menu.Show(this, new Point(0, Height));
         }
         protected override object GetPopupValue() => ValueFromChecks();
