@@ -642,6 +642,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)PropertiesCore;
         protected override bool AllowTyping => false;
         protected override int DropDownRows => Properties.DropDownRows;
+        // the list opens on the data source's rows as they stand then (a plain List filled in place tells no one)
+        protected override Control CreateInnerControl() { var cb = (ComboBox)base.CreateInnerControl(); cb.DropDown += (s, e) => RefreshEditValue(); return cb; }
         protected override void FillItems()
         {
             rows = Properties.GetRows();
@@ -794,6 +796,8 @@ namespace DevExpress.XtraEditors
             }
             menu.Closing += (s, e) => { if (e.CloseReason == ToolStripDropDownCloseReason.ItemClicked) e.Cancel = true; };
             menu.Closed += (s, e) => { if (IsPopupOpen) DoClosePopup(PopupCloseMode.Normal); };
+            // Mono hides the menu on an item's click even when its closing is cancelled, and raises no Closed then
+            menu.VisibleChanged += (s, e) => { if (!menu.Visible && IsPopupOpen) DoClosePopup(PopupCloseMode.Normal); };
             menu.Show(this, new Point(0, Height));
         }
         protected override object GetPopupValue() => ValueFromChecks();
