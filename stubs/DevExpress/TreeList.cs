@@ -281,8 +281,10 @@ namespace DevExpress.XtraTreeList
         {
             var cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
             if (cols.Count == 0) return Convert.ToString(n.GetValue(0));
-            return string.Join("   ", cols.Select(c => GetNodeDisplayText(n, c)).Where(s => !string.IsNullOrEmpty(s)));
+            return OneLine(string.Join("   ", cols.Select(c => GetNodeDisplayText(n, c)).Where(s => !string.IsNullOrEmpty(s))));
         }
+        /// <summary>A row is one line high: a cell's line breaks become spaces (else the row shows a slice of its lines).</summary>
+        private static string OneLine(string s) => System.Text.RegularExpressions.Regex.Replace(s, "[\r\n]+", " ");
         private static bool IsHtml(TreeListColumn c) => c.Visible && c.ColumnEdit is XtraEditors.Repository.RepositoryItemRichTextEdit r && r.DocumentFormat == XtraRichEdit.DocumentFormat.Html;
         /// <summary>A row's text where a column shows HTML: drawn piece by piece, the pieces between &lt;b&gt; and &lt;/b&gt; in bold.</summary>
         private void DrawHtmlNode(object sender, DrawTreeNodeEventArgs e)
@@ -300,7 +302,7 @@ namespace DevExpress.XtraTreeList
                 foreach (var part in System.Text.RegularExpressions.Regex.Split(html, "(</?b>)"))
                 {
                     if (part == "<b>" || part == "</b>") { bold = part == "<b>"; continue; }
-                    var text = DxHtml.Strip(part);
+                    var text = OneLine(DxHtml.Strip(part));
                     e.Graphics.DrawString(text, bold ? boldFont : view.Font, brush, x, e.Bounds.Y + 1, format);
                     x += e.Graphics.MeasureString(text, bold ? boldFont : view.Font, PointF.Empty, format).Width;
                 }
