@@ -63,6 +63,25 @@ namespace DevExpress.XtraEditors
         public bool CloseBox { get; set; } = true;
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
+        /// <summary>
+        /// Windows keeps a window within about the screen's size, and Windows Forms' CenterParent, CenterScreen and
+        /// CenterToParent keep it on the working area; Mono does neither, so a dialog its font scaling made larger than
+        /// the screen opened partly off it, its caption above the screen.
+        /// </summary>
+        protected override void OnCreateControl() { base.OnCreateControl(); if (StartPosition == FormStartPosition.CenterParent || StartPosition == FormStartPosition.CenterScreen) KeepOnScreen(); }
+        protected new void CenterToParent() { base.CenterToParent(); KeepOnScreen(); }
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (IsHandleCreated && TopLevel && !IsMdiChild && WindowState == FormWindowState.Normal) { var a = Screen.FromControl(this).WorkingArea; width = Math.Min(width, a.Width); height = Math.Min(height, a.Height); }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+        private void KeepOnScreen()
+        {
+            if (!TopLevel || IsMdiChild || WindowState != FormWindowState.Normal) return;
+            var a = Screen.FromControl(this).WorkingArea;
+            Size = new Size(Math.Min(Width, a.Width), Math.Min(Height, a.Height));
+            Location = new Point(Math.Max(a.X, Math.Min(Left, a.Right - Width)), Math.Max(a.Y, Math.Min(Top, a.Bottom - Height)));
+        }
     }
     public class FormIconOptions { public Image Image { get; set; } public bool ShowIcon { get; set; } = true; public Icon Icon { get; set; } }
 
