@@ -68,6 +68,8 @@ namespace Costs.Server
 				httpSelfHostConfiguration.MaxReceivedMessageSize = int.MaxValue;
 				// Mono's WCF HTTP channel holds a pool thread for each pending receive: the default (100 per core) starves the pool
 				if (MonoRuntimeHelper.IsMonoRuntime) httpSelfHostConfiguration.MaxConcurrentRequests = 16;
+				// and its listener keeps a connection whose request body an action left unread out of step: bodies are read first
+				if (MonoRuntimeHelper.IsMonoRuntime) httpSelfHostConfiguration.MessageHandlers.Add(new RequestBodyReadingHandler());
 				httpSelfHostConfiguration.Services.Replace(typeof(System.Web.Http.Dispatcher.IAssembliesResolver), new ServerAssembliesResolver());
 				httpSelfHostConfiguration.MapHttpAttributeRoutes(new InheritedDirectRouteProvider());
 				httpSelfHostConfiguration.Routes.MapHttpRoute("controller+action", "api/{controller}/{action}");

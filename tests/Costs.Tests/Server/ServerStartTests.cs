@@ -161,6 +161,37 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void A_body_the_action_never_reads_leaves_the_kept_alive_connection_fit_for_the_next_request()
+        {
+            // the customer card asks for the plan-schedules of two years in a row; Mono's HttpClient sends the "" body
+            // of each chunked, its last chunk ("0") apart, and that chunk had been taken for the next request line
+            new Costs.ClientApi.ServerInteraction.Services.TenderPlan20RemoteService(server.Http).GetEISTenderPlans(2025, "03623000087");
+            using (var tcp = new TcpClient("127.0.0.1", new Uri(server.BaseUrl).Port))
+            {
+                var stream = tcp.GetStream();
+                // what comes back until the text "until" (without it: for 2 s, time enough for the server's answer)
+                string Send(string text, string until)
+                {
+                    var bytes = Encoding.ASCII.GetBytes(text);
+                    stream.Write(bytes, 0, bytes.Length);
+                    var answer = "";
+                    for (var i = 0; i < (until == null ? 20 : 100) && (until == null || !answer.Contains(until)); i++)
+                    {
+                        Thread.Sleep(100);
+                        var got = new byte[tcp.Available];
+                        if (got.Length > 0)
+                            answer += Encoding.ASCII.GetString(got, 0, stream.Read(got, 0, got.Length));
+                    }
+                    return answer;
+                }
+                Send("POST /api/tenderplan20eis/ImportTenderPlans20OrgYear?year=2026&organizationId=03623000087 HTTP/1.1\r\nHost: localhost\r\n" +
+                     "Content-Type: application/json\r\nTransfer-Encoding: chunked\r\n\r\n2\r\n\"\"\r\n", null);
+                Send("0\r\n\r\n", "\r\n0\r\n\r\n");
+                Assert.Contains("\"DBVersion\":779", Send("GET /api/ServerState/StateInfo HTTP/1.1\r\nHost: localhost\r\n\r\n", "DBVersion"));
+            }
+        }
+
+        [Fact]
         public void Licence_endpoint_reports_no_licence_on_a_fresh_install()
         {
             var info = server.Get("api/utility/License");
