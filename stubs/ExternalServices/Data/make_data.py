@@ -395,12 +395,13 @@ for i in range(36):
     reg = o["ИНН"][:2]
     price = round((120 + 37 * i) * (1 + (i % 4) / 10), 2)
     vat = [20, 20, 10, 0][i % 4]
+    inn = valid_inn("77%08d" % (1000 + 17 * (i % 9)))
     supplies.append({"OKPD": okpd_, "SupplyName": name + (" модель %d" % (i % 3 + 1)), "OKEI": unit, "Price": price,
                      "PriceWithoutVAT": round(price / (1 + vat / 100), 2), "Quantity": 5 * (1 + i % 7), "VatRate": vat,
                      "CustomerRegion": reg, "Region": reg, "SupplyDate": iso(d(2025, 1 + i % 12, 1 + i % 27)),
                      "CountryFullName": "Россия" if i % 5 else "Китай", "ContractRegNum": "3%s25%06d" % (o["ИНН"], 500 + i),
-                     "SupplierName": "ООО «Снабжение-%d»" % (1 + i % 9), "INN": valid_inn("77%08d" % (1000 + 17 * (i % 9))), "KPP": "770101001",
-                     "INNKPP": valid_inn("77%08d" % (1000 + 17 * (i % 9))) + "/770101001", "Email": "office%d@supply.example" % (1 + i % 9),
+                     "SupplierName": "ООО «Снабжение-%d»" % (1 + i % 9), "INN": inn, "KPP": "770101001",
+                     "INNKPP": inn + "/770101001", "Email": "office%d@supply.example" % (1 + i % 9),
                      "Phone": "+7 495 100-20-%02d" % (i % 9), "Address": CITIES.get(reg, "г. Москва") + ", пр. Мира, д. %d" % (10 + i),
                      "ContractStage": [2, 3, 4][i % 3], "FoundCharacteristicValues": []})
 dump("supplies.json", supplies)
