@@ -1,7 +1,8 @@
 // Stand-in for the EIS data importers service (ImportersUrl): notices, contracts, cancellations
 // and executions of 44-FZ and 223-FZ, their id lookups by customer and dates, plan-schedules,
 // purchase plans and customer cards, all answered from Data/eis44.json, eis223.json,
-// tenderplans.json, purchaseplans223.json and organizations.json. Received 223 saves are stored.
+// tenderplans.json, purchaseplans223.json (keyed by the customer's ИКО, as the 223-FZ registry
+// keys them) and organizations.json. Received 223 saves are stored.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -267,7 +268,7 @@ namespace ExternalServices.Controllers
         private JObject Customer(string id)
         {
             var org = Store.Records("organizations.json").FirstOrDefault(o =>
-                Equal(o["Заказчик"], "РеестровыйНомерВСПЗ", id) || Equal(o["Заказчик"], "ИНН", id));
+                Equal(o["Заказчик"], "РеестровыйНомерВСПЗ", id) || Equal(o["Заказчик"], "ИНН", id) || Equal(o["Заказчик"], "ИКО", id));
             return (JObject)org?["Заказчик"]?.DeepClone();
         }
 

@@ -76,7 +76,17 @@ for i in range(24):
                                      "Телефон": "+7 (%s) 200-%02d-%02d" % (PHONE[reg], i // 10, i % 100), "ЭлектроннаяПочта": "zakupki%d@org.example" % (i + 1)},
             "Бюджеты": [],
         }})
-dump("organizations.json", orgs)
+
+def iko(o):
+    # a 223-FZ customer's ИКО as the EIS registers it (22 digits): its ИКУ (level, ИНН, КПП) and the registration's number
+    return "%d%s%s01" % (o["УровеньОрганизации"], o["ИНН"], o["КПП"])
+
+for org in orgs:
+    if org["Закон"] == 2:
+        org["Заказчик"]["ИКО"] = iko(org["Заказчик"])
+# the first three 44-FZ customers are registered under 223-FZ too (their purchase plans below): the EIS gives one record per law
+both = [{"Закон": 2, "Заказчик": dict(o["Заказчик"], ИКО=iko(o["Заказчик"]))} for o in orgs if o["Закон"] == 3][:3]
+dump("organizations.json", orgs + both)
 
 # ---------------------------------------------------------------- 44-FZ notices and contracts
 SUBJECTS = [("Поставка бумаги для офисной техники", "17.12.14.129", 312400.00),
@@ -280,7 +290,7 @@ for i, org in enumerate(orgs223 + orgs44[:3]):
                               "Спецификации": [{"ОКПД2": okpd, "ОКВЭД2": okpd[:5], "НевозможноОпределитьКоличество": True}],
                               "ПланыОплат": payments(year, round(price * 1.1, 2), 1 + p // 2, lambda sm: {"Сумма": sm})})
         total = round(sum(x["НМЦК"] for x in positions), 2)
-        purchaseplans.append({"OrganizationId": o["ИНН"], "РеестровыйНомер": "%d%s" % (year, o["ИНН"]), "ВерсияЕИС": 1 + i % 3,
+        purchaseplans.append({"OrganizationId": iko(o), "РеестровыйНомер": "%d%s" % (year, o["ИНН"]), "ВерсияЕИС": 1 + i % 3,
                               "ОтчетныйГод": year, "ДатаНачалаДействияПлана": iso(d(year, 1, 1)),
                               "ДатаОкончанияДействияПлана": iso(d(year, 12, 31)), "ДатаУтвержденияВерсии": iso(d(year, 1, 15)),
                               "СовокупныйОбъемЗакупок": total, "Позиции": positions})

@@ -102,8 +102,8 @@ namespace Costs.Tests.Client
                 var search = shell.Invoke(() => (Button)All(editor).First(c => c is Button && c.Text == "Найти в ЕИС по ИНН/КПП"));
                 shell.Post((Action)search.PerformClick);
                 Assert.True(shell.WaitFor(() => After(editor, "Наименование").Text == "МАУК «Дом культуры «Заря»»", Wait), Messages(shell) + string.Join(" | ", shell.UiErrors));
-                Assert.Equal(new[] { "660101001", "1662512085549", "г. Екатеринбург, ул. Гагарина, д. 6" },
-                    shell.Invoke(() => new[] { After(editor, "КПП").Text, After(editor, "ОГРН").Text, After(editor, "Адрес").Text }));
+                Assert.Equal(new[] { "660101001", "1662512085549", "г. Екатеринбург, ул. Гагарина, д. 6", "3662559038666010100101" },
+                    shell.Invoke(() => new[] { After(editor, "КПП").Text, After(editor, "ОГРН").Text, After(editor, "Адрес").Text, After(editor, "ИКО").Text }));
                 // the SGOZ page: a row added per year, its cells typed in
                 var page = Field<TabPage>(editor, "сгозTabPage");
                 shell.Invoke(() => ((TabControl)page.Parent).SelectedTab = page);
@@ -132,6 +132,9 @@ namespace Costs.Tests.Client
                 var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "6625590386");
                 Assert.Equal(("МАУК «Дом культуры «Заря»»", "660101001", "06631001113"), (stored.Наименование, stored.КПП, stored.РеестровыйНомерВСПЗ));
                 Assert.Equal(new[] { (2026, 5000000m), (2027, 6000000m) }, stored.ОбъемыЗакупокНаГод.Select(x => (x.Год, x.Объем)).OrderBy(x => x));
+                // a 223-FZ customer: its purchase plans found in the EIS by its ИКО, as "План закупок (223-ФЗ) ▸ Загрузить из ЕИС" finds them
+                var plans = shell.ServiceFactory.GetPurchasePlan223Service().GetEISPurchasePlans223(stored);
+                Assert.Equal(new[] { (2025, 3), (2026, 3) }, plans.Select(p => (p.ОтчетныйГод, p.Позиции.Count)).OrderBy(x => x));
                 // the own-organization card: the first customer's editor
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));
                 Assert.StartsWith("Заказчик \"", shell.Invoke(() => card.Text));
