@@ -19,7 +19,7 @@ namespace ExternalServices.Controllers
         [HttpGet, Route("eeo/{*path}")]
         public HttpResponseMessage Page(string path = "")
         {
-            path = (path ?? "").TrimStart('/');   // a base address ending in "/" gives "eeo//app/..."
+            path = path ?? "";
             var query = Request.GetQueryNameValuePairs().ToList();
             if (path.StartsWith("app/signin"))
                 Store.Save("web-signins", new JObject { ["path"] = path });

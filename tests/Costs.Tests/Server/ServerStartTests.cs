@@ -74,7 +74,7 @@ namespace Costs.Tests.Server
                 options.PaperDocsGeneratorServiceUrl = options.ScanRecognitionServiceUrl = options.LicenseCheckerUrl =
                 options.CostsAuthServiceUrl = options.BackupStorageServiceUrl = options.ExternalConfigsUrl = outside;
             options.UpdateInfoServerURLCosts = outside + "updates/updateinfo.xml";
-            options.EEOnlineBaseUrl = options.EEOnlineRusBaseUrl = outside + "eeo/";
+            options.EEOnlineBaseUrl = options.EEOnlineRusBaseUrl = outside + "eeo";
             service.Start();
         }
 
