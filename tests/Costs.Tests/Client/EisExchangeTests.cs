@@ -140,9 +140,15 @@ namespace Costs.Tests.Client
         [Fact]
         public void C09_direct_contracts_loaded_from_an_excel_file_are_saved_as_purchases_of_the_customer_and_listed_among_direct_contracts()
         {
-            var path = Workbook(new[] { "Поставщик", "ИНН поставщика", "Номер договора", "Дата заключения", "Наименование", "Сумма" },
-                new object[] { "ООО «Канцтовары»", "7701234560", "П-17/2026", new DateTime(2026, 3, 2), "Бумага офисная А4", 48500.0 },
-                new object[] { "ООО «Чистый дом»", "7702345671", "П-18/2026", new DateTime(2026, 3, 5), "Моющие средства", 32100.0 });
+            // the headers of the program's own sample ("Скачать пример"), two contracts under п.4 ч.1 ст.93 filled in
+            var sample = new NPOI.XSSF.UserModel.XSSFWorkbook(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ClientShell).Assembly.Location),
+                "Отчеты", "Шаблоны", "Прямые договоры 44-ФЗ (пример).xlsx")).GetSheetAt(0).GetRow(0).Cells.Select(c => c.StringCellValue).ToArray();
+            object[] Row(params object[] cells) => sample.Select(h => Array.IndexOf(cells, h) is int i && i >= 0 ? cells[i + 1] : "").ToArray();
+            var path = Workbook(sample,
+                Row("Поставщик", "ООО «Канцтовары»", "ИНН поставщика", "7701234560", "Номер контракта", "П-17/2026", "Дата заключения", new DateTime(2026, 9, 2),
+                    "Наименование", "Бумага офисная А4", "Сумма", 48500.0, "ИКЗ", "263771451032077010100100000000000244", "Основание заключения контракта с ЕП", "п.4 ч.1 ст.93"),
+                Row("Поставщик", "ООО «Чистый дом»", "ИНН поставщика", "7702345672", "Номер контракта", "П-18/2026", "Дата заключения", new DateTime(2026, 9, 5),
+                    "Наименование", "Моющие средства", "Сумма", 32100.0, "ИКЗ", "263771451032077010100100010000000244", "Основание заключения контракта с ЕП", "п.4 ч.1 ст.93"));
             using (var shell = new ClientShell(server))
             {
                 var заказчик = EisCustomer(shell);
@@ -173,6 +179,10 @@ namespace Costs.Tests.Client
                 Assert.Equal(new[] { "П-17/2026", "П-18/2026" }, listed.Select(x => x.Контракт.НомерДоговора).OrderBy(x => x));
                 Assert.All(listed, x => Assert.Equal(заказчик.Id, x.Заказчик.Id));
                 Assert.Equal("7701234560", Assert.Single(listed.Single(x => x.Контракт.НомерДоговора == "П-17/2026").Контракт.Поставщики).ИНН);
+                Assert.Equal(new[] { 48500m, 32100m }, listed.OrderBy(x => x.Контракт.НомерДоговора).Select(x => x.Контракт.ЦенаКонтракта));
+                // the basis read, and no delivery or payment made up from the sample's empty "Поставлено"/"Оплачено"
+                Assert.All(listed, x => Assert.Equal(global::Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600, x.ОснованиеЗаключенияКонтрактаЕП));
+                Assert.All(listed, x => Assert.Empty(x.Контракт.ИнформацияОбИсполнении));
                 Assert.Empty(shell.UiErrors);
             }
         }

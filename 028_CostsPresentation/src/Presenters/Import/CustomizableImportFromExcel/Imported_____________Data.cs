@@ -79,6 +79,8 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
             // are then skipped, and the payment gets no subdivision.
             контракт.Спецификации = new[] { спецификация }
                 .Where(x => x != null && !x.IsEmpty()).Select(x => x.ToСпецификацияКонтракта()).ToList();
+            // The contract price is the sum of its specifications, as the contract card keeps it.
+            контракт.ЦенаКонтракта = контракт.GetСуммаПоСпецификациям();
             контракт.ExplicitSpecifiedПланОплаты = new[] { ПланОплаты1 }
                 .Where(x => x != null && !x.IsEmpty()).Select(x => x.ToПланОплатыКонтракта()).ToList();
             return контракт;
@@ -278,7 +280,8 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
     internal static class ОснованиеЗаключенияКонтрактаЕПRuleHelper
     {
         /// <summary>
-        /// This builds match keys for every nonzero enum value from its description. Values whose
+        /// This builds match keys for every nonzero enum value from its description (a value with
+        /// two names, such as МалыйЗакуп = ЗакупкиДо600, once). Values whose
         /// article numbers coincide, in the same order, are grouped. Words shared by all members of
         /// the group are removed, and the remaining words become extra keys. For example, two
         /// grounds both citing "п. 4 ч. 1 ст. 93" share the keys 4, 1, 93, and each adds only the
@@ -288,6 +291,7 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
         {
             var sources = Enum.GetValues(typeof(ОснованиеЗаключенияКонтрактаЕП))
                 .Cast<ОснованиеЗаключенияКонтрактаЕП>()
+                .Distinct()
                 .Where(x => (int)x != 0)
                 .Select(x => new
                 {

@@ -339,6 +339,10 @@ namespace Costs.Presentation.Presenters.Import.CustomizableImportFromExcel
 
         private ConvertResult ConvertСумма(object obj, string format, IFormatProvider formatProvider)
         {
+            // An empty cell (the sample's "Поставлено" or "Оплачено" left blank) is no sum, not 0.
+            if (ConvertHelper.IsNull(obj))
+                return ConvertResult.Success(null, obj);
+
             // The culture-aware conversion is tried first. The stricter grouped-format parse below
             // only runs when that conversion cannot read the value.
             var result = ConvertHelper.ConvertToDecimal(obj, formatProvider, null);
