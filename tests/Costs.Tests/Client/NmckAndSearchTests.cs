@@ -251,6 +251,10 @@ namespace Costs.Tests.Client
                     TypeCell(grid, 0, "Количество", "10", Keys.None);
                     TypeCell(grid, 0, "НДС, %", "10", Keys.Tab);
                     TypeCell(grid, 1, "Цена 1", "20", Keys.Enter);
+                    TypeCell(grid, 1, "Цена 2", "22", Keys.Tab);
+                    TypeCell(grid, 1, "Цена 3", "24", Keys.Tab);
+                    TypeCell(grid, 1, "Предельная цена", "30", Keys.Tab);
+                    TypeCell(grid, 1, "Оптовая надбавка, %", "20", Keys.Tab);
                     TypeCell(grid, 1, "Количество", "5", Keys.Tab);
                     TypeCell(grid, 1, "НДС, %", "10", Keys.None);
                     grid.CurrentCell = grid[0, 0];
@@ -258,10 +262,12 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => ClickOk(editor));
                 var service = new Costs.Presentation.РасчетНМЦКДляЛекарствRemoteService(shell.ServiceFactory.GetРасчетНмцкЛпDtoRemoteService());
                 var saved = service.Get(service.GetAll().Single(x => x.Название == "ЛП тест").Id);
-                // lowest offer 95, plus 10 % VAT, times 10; the drug from the register 20 plus 10 %, times 5
-                Assert.Equal(new[] { 104.5m, 22m }, saved.Строки.OrderBy(x => x.Order).Select(x => x.ИтоговаяЦена.Value));
+                // lowest offer 95, plus 10 % VAT, times 10; the drug from the register: the lowest of 20, 22, 24 and its limit
+                // price 30, plus 10 % VAT and 20 % wholesale markup, times 5
+                Assert.Equal(new[] { 104.5m, 26.4m }, saved.Строки.OrderBy(x => x.Order).Select(x => x.ИтоговаяЦена.Value));
                 Assert.Equal("Парацетамол", saved.Строки.OrderBy(x => x.Order).Last().ЛекарственныйПрепарат.НаименованиеМНН);
-                Assert.Equal(1155.00m, saved.СуммаНМЦК);
+                Assert.Equal(30m, saved.Строки.OrderBy(x => x.Order).Last().ПредельнаяЦена.РассчитаннаяЦенаЗаЕдиницу);
+                Assert.Equal(1177.00m, saved.СуммаНМЦК);
                 // reopened from the register, and its short justification print form read back
                 shell.Invoke(() => shell.MainForm.DocumentManager.View.ActivateDocument(register));
                 Assert.True(shell.WaitFor(() => Descendants(register).OfType<DataGridView>().Any(g => g.Rows.Count == 1), TimeSpan.FromSeconds(30)));
@@ -269,7 +275,7 @@ namespace Costs.Tests.Client
                 Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКДляЛекарствEditView e && e != editor && e.Строки.Value.Count == 2, TimeSpan.FromSeconds(30)));
                 var report = Print(shell, () => Raise(ActiveScreen(shell), "КраткийОтчетClicked"), "ЛП тест", "Парацетамол", true);
                 Assert.Contains("104.5", report);
-                Assert.Contains("1155", report);
+                Assert.Contains("1177", report);
                 Assert.Empty(shell.UiErrors);
             }
         }
