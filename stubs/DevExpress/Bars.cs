@@ -727,7 +727,7 @@ namespace DevExpress.XtraBars
         public void BeginInit() { }
         public void EndInit() { }
         private ToolStripDropDown dropDown;
-        public PopupControlContainer() { Visible = false; base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
+        public PopupControlContainer() { Visible = false; }
         public BarManager Manager { get; set; }
         public object Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
@@ -746,28 +746,45 @@ namespace DevExpress.XtraBars
             Visible = true;
             Location = Point.Empty; // the drop-down keeps the container where it stood on its form
             if (manager != null && !manager.Popups.Contains(this)) manager.Popups.Add(this);
+            // Mono's grid leaves added rows at the template's height where Windows Forms sizes them by AutoSizeRowsMode (a
+            // container may size itself by its rows)
+            foreach (var list in Controls.OfType<DataGridView>().Where(g => g.AutoSizeRowsMode != DataGridViewAutoSizeRowsMode.None)) list.AutoResizeRows();
             var host = new ToolStripControlHost(this) { AutoSize = false, Size = Size, Margin = System.Windows.Forms.Padding.Empty, Padding = System.Windows.Forms.Padding.Empty };
-            dropDown = new ToolStripDropDown { Padding = System.Windows.Forms.Padding.Empty, AutoClose = CloseOnOuterMouseClick };
+            // the drop-down draws the frame around the container (a border of its own would take its content's room)
+            dropDown = new ToolStripDropDown { Padding = new System.Windows.Forms.Padding(1), AutoClose = CloseOnOuterMouseClick };
             if (!FormMinimumSize.IsEmpty) dropDown.MinimumSize = FormMinimumSize;
             dropDown.Items.Add(host);
-            var outerClick = new OuterClick(dropDown);
-            dropDown.Closed += (s, e) => { Application.RemoveMessageFilter(outerClick); CloseUp?.Invoke(this, EventArgs.Empty); };
+            var input = new DropDownInput(this, dropDown);
+            dropDown.Closed += (s, e) => { Application.RemoveMessageFilter(input); CloseUp?.Invoke(this, EventArgs.Empty); };
             dropDown.Show(screenPoint);
-            // Mono's drop-down takes every key from the editor it opens under: the editor keeps them, and a click outside
-            // the drop-down closes it
+            // Mono's drop-down takes every key from the editor it opens under: the editor keeps them, save the list's keys,
+            // and a click outside the drop-down closes it
             typeof(ToolStrip).GetProperty("KeyboardActive", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(dropDown, false);
-            if (CloseOnOuterMouseClick) Application.AddMessageFilter(outerClick);
+            Application.AddMessageFilter(input);
             Popup?.Invoke(this, EventArgs.Empty);
         }
         public void HidePopup() => dropDown?.Close();
-        private sealed class OuterClick : IMessageFilter
+        private sealed class DropDownInput : IMessageFilter
         {
+            private readonly PopupControlContainer container;
             private readonly ToolStripDropDown dropDown;
-            public OuterClick(ToolStripDropDown dropDown) { this.dropDown = dropDown; }
+            public DropDownInput(PopupControlContainer container, ToolStripDropDown dropDown) { this.container = container; this.dropDown = dropDown; }
             public bool PreFilterMessage(ref Message m)
             {
-                if ((m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !dropDown.Bounds.Contains(Control.MousePosition)) dropDown.Close();
-                return false;
+                if (container.CloseOnOuterMouseClick && (m.Msg == 0x201 || m.Msg == 0x204 || m.Msg == 0x207) && !dropDown.Bounds.Contains(Control.MousePosition)) dropDown.Close();
+                return m.Msg == 0x100 /* WM_KEYDOWN */ && ListKey((Keys)(int)m.WParam & Keys.KeyCode);
+            }
+
+            /// <summary>The list the container holds takes Up and Down (its current row) and Return (the current row, as a click
+            /// takes it); Escape closes the drop-down.</summary>
+            private bool ListKey(Keys key)
+            {
+                var list = container.Controls.OfType<DataGridView>().FirstOrDefault();
+                if (key == Keys.Escape) dropDown.Close();
+                else if (list == null || list.RowCount == 0 || (key != Keys.Up && key != Keys.Down && key != Keys.Return)) return false;
+                else if (key != Keys.Return) list.CurrentCell = list.Rows[Math.Max(0, Math.Min(list.RowCount - 1, (list.CurrentCell?.RowIndex ?? -1) + (key == Keys.Down ? 1 : -1)))].Cells[list.CurrentCell?.ColumnIndex ?? 0];
+                else if (list.CurrentCell != null) typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new DataGridViewCellEventArgs(list.CurrentCell.ColumnIndex, list.CurrentCell.RowIndex) });
+                return true;
             }
         }
     }

@@ -65,7 +65,8 @@ namespace Costs.Tests.Client
         public void C03_register_lists_the_servers_purchases_the_price_request_filter_keeps_its_own_and_the_grid_goes_to_excel()
         {
             var заказчик = AddCustomer("7714000301");
-            var обычная = SavePurchase(заказчик, "0773300002026000301", false);
+            var аукцион = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
+            var обычная = SavePurchase(заказчик, "0773300002026000301", false, аукцион);
             var запрос = SavePurchase(заказчик, "0773300002026000302", true);
             using (var shell = new ClientShell(server))
             {
@@ -88,6 +89,27 @@ namespace Costs.Tests.Client
                         return new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
                 }).Single(x => Enumerable.Range(0, x.GetRow(0).LastCellNum).Any(i => x.GetRow(0).GetCell(i)?.ToString() == "Дата публикации"));
                 Assert.Equal(2, sheet.LastRowNum); // the header and the two purchases
+                // the method column's filter, opened by a click on its header and closed with its title-bar ×, opens again and filters
+                var grid = shell.Invoke(() => Field<DXGridView>(все.view, "pGridView").GetGridView());
+                global::Mirivex.Controls.GroupList.Filters.TextColumnFilterForm filter = null;
+                for (var reopened = 0; reopened < 2; reopened++)
+                {
+                    var header = shell.Invoke(() =>
+                    {
+                        var list = grid.GridControl.Controls.OfType<DataGridView>().Single();
+                        var cell = list.GetCellDisplayRectangle(list.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Способ закупки").Index, -1, true);
+                        return list.PointToScreen(new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+                    });
+                    ClientStartExeTests.Xdotool($"mousemove {header.X} {header.Y} click 1");
+                    Assert.True(shell.WaitFor(() => (filter = Application.OpenForms.OfType<global::Mirivex.Controls.GroupList.Filters.TextColumnFilterForm>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(10)), string.Join("\n", shell.UiErrors));
+                    if (reopened == 0) shell.Invoke(() => filter.Close());
+                }
+                shell.Invoke(() =>
+                {
+                    All(filter).OfType<TextBox>().Single().Text = "Не указано";
+                    All(filter).OfType<Button>().Single(b => b.Text == "Применить").PerformClick();
+                });
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => Enumerable.Range(0, grid.RowCount).Select(i => ((global::Mirivex.Domain.IEntity)grid.GetRow(i)).Id).SequenceEqual(new[] { запрос })), TimeSpan.FromSeconds(10)));
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -333,28 +355,33 @@ namespace Costs.Tests.Client
                 Accept(shell, plan);
                 Assert.Equal(2250m, shell.Invoke(() => PaymentPlanCell(PaymentPlanList(card))));
 
-                // a payment document on the execution tab of the contract, which has no execution record yet
-                shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemОплата").PerformClick()));
-                var payment = Modal<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаViewModelView>(shell);
-                shell.Invoke(() =>
+                // two payment documents on the execution tab of the contract, which has no execution record yet
+                foreach (var (name, number) in new[] { ("Платежное поручение", "512"), ("Счет на оплату", "513") })
                 {
-                    payment.НазваниеДокумента.Value = "Платежное поручение";
-                    payment.НомерДокумента.Value = "512";
-                    payment.ФактическиОплачено.Value = 2250m;
-                });
-                // its Сохранить is not covered by the execution box beside it
-                Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
-                Accept(shell, payment);
-                // the next payment document: a click into its empty name offers the earlier name, and a click on it takes it
+                    shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemОплата").PerformClick()));
+                    var payment = Modal<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаViewModelView>(shell);
+                    shell.Invoke(() =>
+                    {
+                        payment.НазваниеДокумента.Value = name;
+                        payment.НомерДокумента.Value = number;
+                        payment.ФактическиОплачено.Value = 2250m;
+                    });
+                    // its Сохранить is not covered by the execution box beside it
+                    Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
+                    Accept(shell, payment);
+                }
+                // the next payment document: a click into its empty name lists both earlier names, the newest first; Down and Return take the other
                 shell.Post((Action)(() => Field<BarItem>(Field<Control>(Execution(card), "grid"), "barButtonItemОплата").PerformClick()));
                 var next = Modal<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОплатаViewModelView>(shell);
                 var nameBox = Field<Control>(next, "названиеДокументаTextEdit");
                 var suggestions = Field<global::Mirivex.Controls.AutoComplete.AutoCompleteControl>(next, "autoCompleteControl");
-                shell.Invoke(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nameBox, new object[] { EventArgs.Empty }));
+                var at = shell.Invoke(() => nameBox.PointToScreen(new System.Drawing.Point(nameBox.Width / 2, nameBox.Height / 2)));
+                ClientStartExeTests.Xdotool($"mousemove {at.X} {at.Y} click 1");
                 Assert.True(shell.WaitFor(() => shell.Invoke(() => suggestions.IsPopupOpen), TimeSpan.FromSeconds(10)), string.Join("\n", shell.UiErrors));
                 var list = shell.Invoke(() => All(suggestions).OfType<DataGridView>().Single());
-                Assert.Equal("Платежное поручение", shell.Invoke(() => list.Rows[0].Cells[0].Value));
-                shell.Invoke(() => typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new DataGridViewCellEventArgs(0, 0) }));
+                Assert.Equal(("Счет на оплату, Платежное поручение", 2), shell.Invoke(() => (string.Join(", ", list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)), list.DisplayedRowCount(false))));
+                ClientStartExeTests.Xdotool("key Down");
+                ClientStartExeTests.Xdotool("key Return");
                 Assert.Equal(("Платежное поручение", false), shell.Invoke(() => (nameBox.Text, suggestions.IsPopupOpen)));
                 shell.Post((Action)(() => All(next).OfType<Button>().First(b => b.Text == "Отмена").PerformClick()));
                 Assert.True(shell.WaitFor(() => !next.Visible, TimeSpan.FromSeconds(30)), string.Join(" ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.Text)));
@@ -414,7 +441,7 @@ namespace Costs.Tests.Client
                 lines = Grid(Field<Control>(Field<Control>(card, "контрактEditControl"), "спецификацияКонтрактаListControl1")).GetGridView();
                 Assert.Equal(("Российская Федерация", 2), shell.Invoke(() => (lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption.StartsWith("Страна"))), lines.RowCount)));
                 Assert.Equal(код, shell.Invoke(() => lines.GetRowCellDisplayText(0, lines.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().First(c => c.Caption == "ОКПД2/КТРУ"))));
-                Assert.Equal(new[] { "512" }, shell.Invoke(() => Execution(card).ИнформацияОбИсполненииDataSource.Value.SelectMany(x => x.ДокументыОбОплате).Select(x => x.НомерДокумента).ToArray()));
+                Assert.Equal(new[] { "512", "513" }, shell.Invoke(() => Execution(card).ИнформацияОбИсполненииDataSource.Value.SelectMany(x => x.ДокументыОбОплате).Select(x => x.НомерДокумента).ToArray()));
                 Assert.Empty(shell.UiErrors);
             }
         }

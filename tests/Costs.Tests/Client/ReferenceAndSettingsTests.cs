@@ -463,6 +463,8 @@ namespace Costs.Tests.Client
                     return grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, Environment.MachineName)));
                 }, Wait));
                 shell.Invoke(() => dialog.Close());
+                // its layout is kept in a settings file named for it
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(shell.ConfigDir, "ConnectionsView.xml")), string.Join(", ", System.IO.Directory.GetFiles(shell.ConfigDir)));
                 Assert.Empty(shell.UiErrors);
             }
         }

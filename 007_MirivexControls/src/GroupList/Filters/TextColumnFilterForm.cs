@@ -38,6 +38,8 @@ namespace Mirivex.Controls.GroupList.Filters
 				Hide();
 			};
 			Deactivate += (s, e) => Hide();
+			// the title bar's × hides the form as well: it is shown again for the next filter
+			FormClosing += (s, e) => { e.Cancel = e.CloseReason == CloseReason.UserClosing; Hide(); };
 		}
 
 		public event Action OnApplyPressed;

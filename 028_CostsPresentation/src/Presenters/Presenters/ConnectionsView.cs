@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Costs.Licensing;
 using DevExpress.XtraEditors;
+using Mirivex.Controls;
 
 namespace Costs.Presentation.Presenters.Presenters
 {
@@ -11,7 +12,7 @@ namespace Costs.Presentation.Presenters.Presenters
     /// The connections window: the server's address and instance, the clients connected to it and
     /// the licence's workplace limit; "Обновить" asks the presenter to reload.
     /// </summary>
-    public class ConnectionsView : XtraForm, IConnectionsView
+    public class ConnectionsView : BaseView, IConnectionsView
     {
         private readonly LabelControl serviceUrlLabel = new LabelControl { Dock = DockStyle.Top };
         private readonly LabelControl serverInfoLabel = new LabelControl { Dock = DockStyle.Top };
@@ -31,6 +32,7 @@ namespace Costs.Presentation.Presenters.Presenters
 
         public ConnectionsView()
         {
+            Name = "ConnectionsView";
             Text = "Подключения";
             ClientSize = new Size(700, 400);
             StartPosition = FormStartPosition.CenterParent;
