@@ -34,6 +34,8 @@ namespace Mirivex.Controls.GroupList.Filters
 			AcceptButton = applyButton;
 			CancelButton = cancelButton;
 			Deactivate += (s, e) => Hide();
+			// the title bar's × hides the form as well: it is shown again for the next filter
+			FormClosing += (s, e) => { e.Cancel = e.CloseReason == CloseReason.UserClosing; Hide(); };
 		}
 
 		public void Show(Point near, int columnWidth)
