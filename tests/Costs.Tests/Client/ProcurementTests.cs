@@ -204,6 +204,15 @@ namespace Costs.Tests.Client
                 Assert.True(shell.Invoke(() => Field<Costs.Presentation.View.Controls.ЭтапЗакупкиControl>(reopened, "этапЗакупкиControl").ПроведенаCheckEdit.Checked));
                 Assert.Equal(DateTime.Today, shell.Invoke(() => reopened.ДатаПроведения.Value));
                 Assert.True(shell.WaitFor(() => !Application.OpenForms.OfType<DevExpress.XtraSplashScreen.WaitForm>().Any(f => f.Visible), TimeSpan.FromSeconds(10)), "a wait form is left on screen");
+                // "О закупке": the "..." beside the registry number, once the number is emptied, asks for it
+                shell.Invoke(() => Field<DevExpress.XtraTab.XtraTabControl>(reopened, "mainTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(reopened, "xtraTabPageИнфоОЗакупке"));
+                var номер = Field<DevExpress.XtraEditors.ButtonEdit>(Field<Control>(reopened, "инфоОЗакупкеPageControl1"), "buttonEditРеестровыйНомерЗакупк");
+                shell.Invoke(() => номер.EditValue = null);
+                shell.Post((Action)All(номер).OfType<Button>().Single().PerformClick);
+                Form message = null;
+                Assert.True(shell.WaitFor(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm")) != null, TimeSpan.FromSeconds(10)), string.Join("\n", shell.UiErrors));
+                Assert.Equal("Для перехода в ЕИС заполните реестровый номер и способ закупки", shell.Invoke(() => message.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(message)));
+                shell.Invoke(() => message.Close());
 
                 // the customer opened from the customer list and saved: the register's customer box lists it once
                 shell.Invoke(() => MainShellTests.MenuItems(shell.MainForm).First(i => i.Text == "Заказчики").PerformClick());

@@ -251,6 +251,8 @@ namespace Costs.Forms.Закупки
             ИнформацияЗаказчиком.Init(ui);
 
             инфоОЗакупкеPageControl1.Init(ValidateРеестровыйНомерПланаГрафикаЯвный);
+            инфоОЗакупкеPageControl1.РеестровыйНомерИзвещенияLinkClick += (s, a) => РеестровыйНомерИзвещенияLinkClick?.Invoke(this, a);
+            инфоОЗакупкеPageControl1.РеестровыйНомерКонтрактаLinkClick += (s, a) => РеестровыйНомерКонтрактаLinkClick?.Invoke(this, a);
             _оЗакупкеMan.Init(инфоОЗакупкеPageControl1, GetОЗакупкеPageVisible, GetЕИСPageVisible);
 
             autoCompletePresenter = new AutoCompletePresenter(AutoCompleteControl)
