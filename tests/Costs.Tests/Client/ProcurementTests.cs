@@ -449,9 +449,11 @@ namespace Costs.Tests.Client
             var позиция = план.Позиции.Single(x => x.Номер == 1);
             var икз = позиция.Икз;
             System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+            // the register's customer filter on another customer: the purchase is the position's customer's
+            var другой = AddCustomer("7714510321");
             using (var shell = new ClientShell(server))
             {
-                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", другой);
                 // the register's "Создать из ПГ" opens the chooser modally
                 shell.Post((Action)(() => Field<BarItem>(все.view, "создатьИзПг").PerformClick()));
                 Form chooser = null;

@@ -936,7 +936,9 @@ namespace Costs.Presentation.Presenters.Editors
             view.Заказчик.ValueChanged += ЗаказчикOnValueChanged;
             var заказчик = view.Заказчик.Value;
 
-            if (dictionaryPresenter != null)
+            // The register's customer goes into a purchase being added; one made from a plan-schedule
+            // position (opened as an edit) keeps the position's customer.
+            if (dictionaryPresenter != null && Mode == EditorMode.Add)
             {
                 заказчик = dictionaryPresenter.GetSelectedЗаказчик();
                 if (заказчик != null)
