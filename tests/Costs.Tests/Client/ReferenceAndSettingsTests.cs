@@ -127,10 +127,30 @@ namespace Costs.Tests.Client
                         }
                     });
                 }
+                // its level picked in the list of "Уровень организации"
+                var level = Field<ComboBox>(editor, "УровеньОрганизацииComboBox");
+                shell.Invoke(() => level.SelectedIndex = level.FindStringExact("Муниципальный"));
                 SaveAndWaitClosed(shell, editor);
 
                 var stored = shell.ServiceFactory.GetЗаказчикService().GetAll().Single(z => z.ИНН == "6625590386");
                 Assert.Equal(("МАУК «Дом культуры «Заря»»", "660101001", "06631001113"), (stored.Наименование, stored.КПП, stored.РеестровыйНомерВСПЗ));
+                Assert.Equal(global::Mirivex.Domain.Standard_1_2.УровеньОрганизации.Муниципальный, stored.УровеньОрганизации);
+                // opened again from the list, the card draws the level in its box (dark text pixels left of the arrow)
+                var doc = shell.Invoke(() => shell.MainForm.DocumentManager.View.Documents.Last());
+                var list = Field<global::Mirivex.Controls.DXGrid.DXGridView>(doc.Control, "pGridView").GetGridView();
+                Assert.True(shell.WaitFor(() => Enumerable.Range(0, list.RowCount).Any(i => ((Заказчик)list.GetRow(i)).Id == stored.Id), Wait));
+                shell.Invoke(() => list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => ((Заказчик)list.GetRow(i)).Id == stored.Id));
+                var again = Opens(shell, shell.ToolbarButton(doc.Control, "Открыть"));
+                level = Field<ComboBox>(again, "УровеньОрганизацииComboBox");
+                Assert.True(shell.Invoke(() =>
+                {
+                    using (var shot = new System.Drawing.Bitmap(level.Width, level.Height))
+                    {
+                        level.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, level.Width, level.Height));
+                        return Enumerable.Range(0, level.Width - 20).Any(x => Enumerable.Range(0, level.Height).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.3f));
+                    }
+                }), "the level is not shown");
+                shell.Invoke(() => again.Close());
                 Assert.Equal(new[] { (2026, 5000000m), (2027, 6000000m) }, stored.ОбъемыЗакупокНаГод.Select(x => (x.Год, x.Объем)).OrderBy(x => x));
                 // the own-organization card: the first customer's editor
                 var card = Opens(shell, Clicker(shell, "Информация об организации"));

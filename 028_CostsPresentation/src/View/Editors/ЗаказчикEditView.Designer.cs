@@ -41,6 +41,7 @@ namespace Costs.Presentation.View.Editors
             this.оргПравоваяФормаSelectSingleControl = new КлассификаторSelectSingleControl();
             this.классификаторSelectSingleControlТипОрганизации = new КлассификаторSelectSingleControl();
             this.УровеньОрганизацииComboBox = new System.Windows.Forms.ComboBox();
+            this.УровеньОрганизацииComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.публичноПравовоеОбразованиеTextBox = new System.Windows.Forms.TextBox();
             this.руководительTextBox = new System.Windows.Forms.TextBox();
             this.датаПостановкиНаУчетDate = new DateTimeControl();
