@@ -267,7 +267,10 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) : this(value, description, state) { Enabled = enabled; }
         public CheckedListBoxItem(object value, CheckState state) : base(value) { CheckState = state; }
         public string Description { get; set; }
-        public CheckState CheckState { get; set; }
+        private CheckState checkState;
+        public CheckState CheckState { get => checkState; set { if (checkState == value) return; checkState = value; CheckStateChanged?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>Tells the collection holding the item, which raises ItemChanged for it.</summary>
+        internal event EventHandler CheckStateChanged;
         public bool Enabled { get; set; } = true;
         public bool Checked { get => CheckState == CheckState.Checked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         public override string ToString() => Description ?? Convert.ToString(Value);
@@ -275,7 +278,8 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : CollectionBase, IEnumerable<CheckedListBoxItem>
     {
-        public event EventHandler ListChanged;
+        public event ListChangedEventHandler ListChanged;
+        private int updating;
         public CheckedListBoxItem this[int i] { get => (CheckedListBoxItem)List[i]; set => List[i] = value; }
         public CheckedListBoxItem this[object value] { get { foreach (CheckedListBoxItem i in List) if (Equals(i.Value, value)) return i; return null; } }
         public int Add(CheckedListBoxItem item) => List.Add(item);
@@ -291,11 +295,15 @@ namespace DevExpress.XtraEditors.Controls
         public int IndexOf(CheckedListBoxItem item) => List.IndexOf(item);
         public bool Contains(CheckedListBoxItem item) => List.Contains(item);
         public IEnumerable<CheckedListBoxItem> GetCheckedItems() => this.Where(i => i.CheckState == CheckState.Checked);
-        public void BeginUpdate() { }
-        public void EndUpdate() { Raise(); }
-        private void Raise() => ListChanged?.Invoke(this, EventArgs.Empty);
-        protected override void OnInsertComplete(int index, object value) => Raise();
-        protected override void OnRemoveComplete(int index, object value) => Raise();
+        public void BeginUpdate() { updating++; }
+        public void EndUpdate() { if (updating > 0) updating--; Raise(); }
+        private void Raise() => ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
+        /// <summary>An item's check state changed: ItemChanged at its index, held back while the list is updated (EndUpdate raises once).</summary>
+        private void OnItemCheckStateChanged(object item, EventArgs e) { if (updating == 0) ListChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.ItemChanged, List.IndexOf(item))); }
+        protected override void OnInsertComplete(int index, object value) { ((CheckedListBoxItem)value).CheckStateChanged += OnItemCheckStateChanged; Raise(); }
+        protected override void OnRemoveComplete(int index, object value) { ((CheckedListBoxItem)value).CheckStateChanged -= OnItemCheckStateChanged; Raise(); }
+        protected override void OnSetComplete(int index, object oldValue, object newValue) { ((CheckedListBoxItem)oldValue).CheckStateChanged -= OnItemCheckStateChanged; ((CheckedListBoxItem)newValue).CheckStateChanged += OnItemCheckStateChanged; }
+        protected override void OnClear() { foreach (CheckedListBoxItem i in List) i.CheckStateChanged -= OnItemCheckStateChanged; }
         protected override void OnClearComplete() => Raise();
         IEnumerator<CheckedListBoxItem> IEnumerable<CheckedListBoxItem>.GetEnumerator() { foreach (CheckedListBoxItem i in List) yield return i; }
         public new IEnumerator<CheckedListBoxItem> GetEnumerator() { foreach (CheckedListBoxItem x in InnerList) yield return x; }

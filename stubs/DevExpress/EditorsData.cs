@@ -1274,8 +1274,9 @@ namespace DevExpress.XtraEditors
     public class CheckedListBoxControl : CheckedListBox
     {
         private object dataSource;
-        // a bound list shows its data source's rows: its Items collection (cleared, or updated in a batch) leaves them and their ticks as they are
-        public CheckedListBoxControl() { CheckOnClick = true; Items2.ListChanged += (s, e) => { if (dataSource == null) Refill(); }; ItemCheck += (s, e) => { if (e.Index >= 0 && e.Index < itemsShown.Count) { itemsShown[e.Index].CheckState = e.NewValue; } }; }
+        // a bound list shows its data source's rows: its Items collection (cleared, or updated in a batch) leaves them and their ticks as they are;
+        // a tick (an item's ItemChanged) is already shown
+        public CheckedListBoxControl() { CheckOnClick = true; Items2.ListChanged += (s, e) => { if (dataSource == null && e.ListChangedType != ListChangedType.ItemChanged) Refill(); }; ItemCheck += (s, e) => { if (e.Index >= 0 && e.Index < itemsShown.Count) { itemsShown[e.Index].CheckState = e.NewValue; } }; }
         private readonly List<CheckedListBoxItem> itemsShown = new List<CheckedListBoxItem>();
         public new CheckedListBoxItemCollection Items => Items2;
         private CheckedListBoxItemCollection Items2 { get; } = new CheckedListBoxItemCollection();

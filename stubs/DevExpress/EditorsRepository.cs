@@ -624,6 +624,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public bool SingleClick { get; set; }
         public event HyperlinkClickEventHandler OpenHyperlink;
+        internal void RaiseOpenHyperlink(object s, HyperlinkClickEventArgs e) => OpenHyperlink?.Invoke(s, e);
         public override string GetDisplayText(FormatInfo format, object editValue) => RaiseCustomDisplayText(editValue, DxHtml.Strip(Convert.ToString(editValue)));
         public event HyperlinkClickEventHandler HyperlinkClick;
         internal void RaiseHyperlinkClick(object s, HyperlinkClickEventArgs e) => HyperlinkClick?.Invoke(s, e);

@@ -113,7 +113,7 @@ namespace DevExpress.XtraTreeList
             view.KeyPress += (s, e) => OnKeyPress(e);
             view.MouseDown += (s, e) => OnMouseDown(e);
             view.MouseUp += (s, e) => OnMouseUp(e);
-            view.MouseClick += (s, e) => OnMouseClick(e);
+            view.MouseClick += (s, e) => { OpenHyperlinkAt(e); OnMouseClick(e); };
             view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             view.DoubleClick += (s, e) => OnDoubleClick(e);
             view.Click += (s, e) => OnClick(e);
@@ -259,7 +259,7 @@ namespace DevExpress.XtraTreeList
                 view.CheckBoxes = OptionsView.ShowCheckBoxes;
                 view.ShowRootLines = OptionsView.ShowRoot;
                 view.ShowPlusMinus = OptionsView.ShowButtons;
-                view.DrawMode = Columns.Cast<TreeListColumn>().Any(IsHtml) ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
+                view.DrawMode = Columns.Cast<TreeListColumn>().Any(c => IsHtml(c) || IsHypertext(c)) ? TreeViewDrawMode.OwnerDrawText : TreeViewDrawMode.Normal;
                 void Add(TreeNodeCollection target, TreeListNodes source)
                 {
                     foreach (TreeListNode n in source)
@@ -286,26 +286,56 @@ namespace DevExpress.XtraTreeList
         /// <summary>A row is one line high: a cell's line breaks become spaces (else the row shows a slice of its lines).</summary>
         private static string OneLine(string s) => System.Text.RegularExpressions.Regex.Replace(s, "[\r\n]+", " ");
         private static bool IsHtml(TreeListColumn c) => c.Visible && c.ColumnEdit is XtraEditors.Repository.RepositoryItemRichTextEdit r && r.DocumentFormat == XtraRichEdit.DocumentFormat.Html;
-        /// <summary>A row's text where a column shows HTML: drawn piece by piece, the pieces between &lt;b&gt; and &lt;/b&gt; in bold.</summary>
+        private static bool IsHypertext(TreeListColumn c) => c.Visible && c.ColumnEdit is XtraEditors.Repository.RepositoryItemHypertextLabel;
+        /// <summary>A row's text where a column shows HTML or hypertext links: drawn piece by piece, the pieces between &lt;b&gt; and
+        /// &lt;/b&gt; in bold, a link (&lt;href=value&gt;text&lt;/href&gt;) underlined in blue.</summary>
         private void DrawHtmlNode(object sender, DrawTreeNodeEventArgs e)
         {
             if (!(e.Node.Tag is TreeListNode n)) { e.DrawDefault = true; return; }
-            var cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
-            var html = string.Join("   ", cols.Select(c => IsHtml(c) ? Convert.ToString(n.GetValue(c)) : GetNodeDisplayText(n, c)).Where(t => !string.IsNullOrEmpty(t)));
             var selected = (e.State & TreeNodeStates.Selected) != 0;
             if (selected) e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds.X, e.Bounds.Y, view.ClientSize.Width - e.Bounds.X, e.Bounds.Height);
-            var format = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
-            float x = e.Bounds.X;
-            var bold = false;
-            using (var boldFont = new Font(view.Font, FontStyle.Bold))
             using (var brush = new SolidBrush(selected ? SystemColors.HighlightText : view.ForeColor))
-                foreach (var part in System.Text.RegularExpressions.Regex.Split(html, "(</?b>)"))
+            using (var linkBrush = new SolidBrush(selected ? SystemColors.HighlightText : Color.Blue))
+                LayOutHtmlNode(n, e.Graphics, e.Bounds.X, (column, link, text, font, x, width) =>
                 {
-                    if (part == "<b>" || part == "</b>") { bold = part == "<b>"; continue; }
-                    var text = OneLine(DxHtml.Strip(part));
-                    e.Graphics.DrawString(text, bold ? boldFont : view.Font, brush, x, e.Bounds.Y + 1, format);
-                    x += e.Graphics.MeasureString(text, bold ? boldFont : view.Font, PointF.Empty, format).Width;
-                }
+                    e.Graphics.DrawString(text, font, link == null ? brush : linkBrush, x, e.Bounds.Y + 1, HtmlFormat);
+                    return false;
+                });
+        }
+        private static readonly StringFormat HtmlFormat = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces | StringFormatFlags.NoWrap };
+        /// <summary>Lays the row's pieces out from <paramref name="x"/> as <see cref="DrawHtmlNode"/> draws them, handing each to
+        /// <paramref name="piece"/> (its column, its link or null, text, font, left and width) until that returns true.</summary>
+        private void LayOutHtmlNode(TreeListNode n, Graphics g, float x, Func<TreeListColumn, string, string, Font, float, float, bool> piece)
+        {
+            var cols = Columns.Cast<TreeListColumn>().Where(c => c.Visible).OrderBy(c => c.VisibleIndex)
+                .Select(c => Tuple.Create(c, IsHtml(c) || IsHypertext(c) ? Convert.ToString(n.GetValue(c)) : GetNodeDisplayText(n, c))).Where(t => !string.IsNullOrEmpty(t.Item2)).ToList();
+            var bold = false;
+            string link = null;
+            using (var boldFont = new Font(view.Font, FontStyle.Bold))
+            using (var linkFont = new Font(view.Font, FontStyle.Underline))
+                for (var i = 0; i < cols.Count; i++)
+                    foreach (var part in System.Text.RegularExpressions.Regex.Split((i > 0 ? "   " : "") + cols[i].Item2, "(</?b>|<href[^>]*>|</href>)"))
+                    {
+                        if (part == "<b>" || part == "</b>") { bold = part == "<b>"; continue; }
+                        if (part.StartsWith("<href") || part == "</href>") { link = DxHtml.FirstLink(part); continue; }
+                        var text = OneLine(DxHtml.Strip(part));
+                        var font = link != null && IsHypertext(cols[i].Item1) ? linkFont : bold ? boldFont : view.Font;
+                        var width = g.MeasureString(text, font, PointF.Empty, HtmlFormat).Width;
+                        if (piece(cols[i].Item1, IsHypertext(cols[i].Item1) ? link : null, text, font, x, width)) return;
+                        x += width;
+                    }
+        }
+        /// <summary>A click on a link in a hypertext label's cell raises the label's OpenHyperlink with the link's value.</summary>
+        private void OpenHyperlinkAt(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Left || !(view.HitTest(e.Location).Node is TreeNode tn) || !(tn.Tag is TreeListNode n) || view.DrawMode == TreeViewDrawMode.Normal) return;
+            using (var g = view.CreateGraphics())
+                LayOutHtmlNode(n, g, tn.Bounds.X, (column, link, text, font, x, width) =>
+                {
+                    if (link == null || e.X < x || e.X >= x + width) return e.X < x;
+                    ((XtraEditors.Repository.RepositoryItemHypertextLabel)column.ColumnEdit).RaiseOpenHyperlink(this, new HyperlinkClickEventArgs { Link = link, Text = text, MouseArgs = e });
+                    return true;
+                });
         }
         internal void NodeChanged(TreeListNode n) { if (n.ViewNode != null && !muted) { muted = true; try { n.ViewNode.Text = NodeText(n); n.ViewNode.Checked = n.Checked; } finally { muted = false; } } }
         internal void NodeExpandChanged(TreeListNode n) { if (n.ViewNode != null) { if (n.Expanded) n.ViewNode.Expand(); else n.ViewNode.Collapse(); } }

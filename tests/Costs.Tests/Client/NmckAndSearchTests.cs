@@ -349,17 +349,15 @@ namespace Costs.Tests.Client
                 Assert.All(shell.Invoke(() => Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()),
                     r => Assert.StartsWith("Бумага для офисной техники", r.SupplyName));
 
-                // Москва and Санкт-Петербург ticked in the regions' list, then a name typed: the rows of both
+                // a name typed, then Москва ticked in the regions' list, then Санкт-Петербург, then Москва unticked: each tick searches anew
+                shell.Invoke(() => ((Control)control.GetType().GetField("textEditНаименование", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control)).Text = "модель");
                 var регионы = (DevExpress.XtraEditors.CheckedComboBoxEdit)control.GetType().GetField("checkedComboBoxEditРегионы", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
-                shell.Invoke(() =>
+                foreach (var tick in new[] { Tuple.Create(0, "77"), Tuple.Create(1, "77,78"), Tuple.Create(0, "78") })
                 {
-                    foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in регионы.Properties.Items)
-                        if (item.ToString() == "Москва" || item.ToString() == "Санкт-Петербург")
-                            item.CheckState = CheckState.Checked;
-                    ((Control)control.GetType().GetField("textEditНаименование", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control)).Text = "модель";
-                });
-                Assert.True(shell.WaitFor(() => string.Join(",", Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()
-                    .Select(r => r.CustomerRegion).Distinct().OrderBy(x => x)) == "77,78", TimeSpan.FromSeconds(30)));
+                    ClickComboEntry(shell, регионы, tick.Item1);
+                    Assert.True(shell.WaitFor(() => string.Join(",", Grid(control, "gridView").GetItems<Costs.ClientApi.ExternalServices.Interfaces.SupplyRecordBase>()
+                        .Select(r => r.CustomerRegion).Distinct().OrderBy(x => x)) == tick.Item2, TimeSpan.FromSeconds(30)), tick.Item2);
+                }
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -393,12 +391,43 @@ namespace Costs.Tests.Client
                 shell.Invoke(() => Raise(ActiveScreen(shell), "ВернутьсяКСтаройВерсииClicked"));
                 var legacy = Assert.IsType<СтарыйПоискДокументацииВЕисView>(ActiveScreen(shell));
                 shell.Invoke(() => ((Control)legacy.GetType().GetField("наименованиеEdit", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .GetValue(legacy)).Text = "Бумага для офисной техники");
+                    .GetValue(legacy)).Text = "Поставка");
                 var grid = (DevExpress.XtraGrid.GridControl)legacy.GetType().GetField("grid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(legacy);
                 Assert.True(shell.WaitFor(() => (grid.DataSource as System.Collections.IList)?.Count > 0, TimeSpan.FromSeconds(30)));
+                // Москва ticked in the regions' list, then Санкт-Петербург, then Москва unticked: each tick searches anew
+                var регионы = (DevExpress.XtraEditors.CheckedComboBoxEdit)legacy.GetType().GetField("регионыCombo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(legacy);
+                foreach (var tick in new[] { Tuple.Create(0, "77"), Tuple.Create(1, "77,78"), Tuple.Create(0, "78") })
+                {
+                    ClickComboEntry(shell, регионы, tick.Item1);
+                    Assert.True(shell.WaitFor(() => string.Join(",", ((IEnumerable<Costs.ClientApi.ExternalServices.Interfaces.NotificationTZ>)grid.DataSource)
+                        .Select(r => r.КодРегиона).Distinct().OrderBy(x => x)) == tick.Item2, TimeSpan.FromSeconds(30)), tick.Item2);
+                }
                 Assert.Empty(shell.UiErrors);
             }
         }
+        /// <summary>Opens a checked combo's drop-down with the mouse and clicks its <paramref name="index"/>th entry (ticks or unticks it).</summary>
+        private static void ClickComboEntry(ClientShell shell, DevExpress.XtraEditors.CheckedComboBoxEdit combo, int index)
+        {
+            var box = shell.Invoke(() => combo.RectangleToScreen(combo.ClientRectangle));
+            ClientStartExeTests.Xdotool($"mousemove --sync {box.Right - 8} {box.Top + box.Height / 2} click 1");
+            ClientStartExeTests.Xdotool($"mousemove --sync {box.Left + 40} {box.Bottom + 13 + 22 * index} click 1");
+        }
+
+        /// <summary>Clicks with the mouse the link <paramref name="link"/> in the tree's row that starts with <paramref name="row"/>.</summary>
+        private static void ClickLink(ClientShell shell, DevExpress.XtraTreeList.TreeList tree, string row, string link)
+        {
+            var point = shell.Invoke(() =>
+            {
+                var view = (TreeView)tree.Controls[0];
+                var node = view.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(row));
+                using (var g = view.CreateGraphics())
+                using (var format = new System.Drawing.StringFormat(System.Drawing.StringFormat.GenericTypographic) { FormatFlags = System.Drawing.StringFormatFlags.MeasureTrailingSpaces })
+                    return view.PointToScreen(new System.Drawing.Point(node.Bounds.X + 10 + (int)g.MeasureString(node.Text.Substring(0, node.Text.IndexOf(link)), view.Font,
+                        System.Drawing.PointF.Empty, format).Width, node.Bounds.Y + node.Bounds.Height / 2));
+            });
+            ClientStartExeTests.Xdotool($"mousemove --sync {point.X} {point.Y} click 1");
+        }
+
         private static IEnumerable<Control> Descendants(Control root) =>
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
@@ -417,15 +446,14 @@ namespace Costs.Tests.Client
                 var tree = shell.Invoke(() => Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().First());
                 Assert.True(shell.WaitFor(() => tree.GetNodeList().Any(n => n.GetDisplayText(tree.Columns[0]).Contains("17.12.14.129")), TimeSpan.FromSeconds(30)));
 
-                // the entry's characteristics link opens its card in a tab of the classifier
+                // a click on the entry's code (its link) opens its card in a tab of the classifier
                 var entry = found.First(k => !k.ЯвляетсяШаблоном);
-                shell.Invoke(() => Raise(view, "УточнитьИлиПоказатьХарактеристикиClicked",
-                    new Costs.Presentation.Forms.СправочникКТРУ.KtruLinkClickEventArgs(entry.Код)));
+                ClickLink(shell, tree, entry.Код, entry.Код);
                 Assert.True(shell.WaitFor(() => Descendants(view).OfType<Costs.Presentation.Forms.СправочникКТРУ.КарточкаКтруView>().Any(), TimeSpan.FromSeconds(30)));
 
-                // a template's positions (its refinement tab): a characteristic's value keeps the positions having it
-                shell.Invoke(() => Raise(view, "УточнитьИлиПоказатьХарактеристикиClicked",
-                    new Costs.Presentation.Forms.СправочникКТРУ.KtruLinkClickEventArgs("17.12.14.129-00000001")));
+                // a template's positions (its refinement tab, its "Уточнить" link): a characteristic's value keeps the positions having it
+                shell.Invoke(() => Descendants(view).OfType<TabControl>().First().SelectedIndex = 0);
+                ClickLink(shell, tree, "17.12.14.129-00000001", "Уточнить");
                 Costs.Presentation.Forms.СправочникКТРУ.КТРУFilterListControl positions = null;
                 Assert.True(shell.WaitFor(() => (positions = Descendants(view).OfType<Costs.Presentation.Forms.СправочникКТРУ.КТРУFilterListControl>().FirstOrDefault()) != null, TimeSpan.FromSeconds(30)));
                 var positionsTree = shell.Invoke(() => Descendants(positions).OfType<DevExpress.XtraTreeList.TreeList>().First());
