@@ -107,9 +107,9 @@ namespace Costs.Tests.Client
             var client = StartClient(home);
             try
             {
-                var names = WaitForWindow(client, "Лицензия");
-                // the dialog with its key box
-                Assert.Contains("Ключ:", names);
+                // the dialog with its key box (its title can be listed before its boxes)
+                var names = WaitForWindow(client, "Ключ:");
+                Assert.Contains("\"Лицензия\"", names);
             }
             finally
             {
