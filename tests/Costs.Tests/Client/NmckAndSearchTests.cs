@@ -419,7 +419,7 @@ namespace Costs.Tests.Client
             ClientStartExeTests.Xdotool($"mousemove --sync {box.Left + 40} {box.Bottom + 13 + 22 * index} click 1");
         }
 
-        /// <summary>Clicks with the mouse the link <paramref name="link"/> in the tree's row that starts with <paramref name="row"/>.</summary>
+        /// <summary>Clicks with the mouse the link <paramref name="link"/> (its last occurrence) in the tree's row that starts with <paramref name="row"/>.</summary>
         private static void ClickLink(ClientShell shell, DevExpress.XtraTreeList.TreeList tree, string row, string link)
         {
             var point = shell.Invoke(() =>
@@ -428,7 +428,7 @@ namespace Costs.Tests.Client
                 var node = view.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(row));
                 using (var g = view.CreateGraphics())
                 using (var format = new System.Drawing.StringFormat(System.Drawing.StringFormat.GenericTypographic) { FormatFlags = System.Drawing.StringFormatFlags.MeasureTrailingSpaces })
-                    return view.PointToScreen(new System.Drawing.Point(node.Bounds.X + 10 + (int)g.MeasureString(node.Text.Substring(0, node.Text.IndexOf(link)), view.Font,
+                    return view.PointToScreen(new System.Drawing.Point(node.Bounds.X + 10 + (int)g.MeasureString(node.Text.Substring(0, node.Text.LastIndexOf(link)), view.Font,
                         System.Drawing.PointF.Empty, format).Width, node.Bounds.Y + node.Bounds.Height / 2));
             });
             ClientStartExeTests.Xdotool($"mousemove --sync {point.X} {point.Y} click 1");
@@ -472,6 +472,14 @@ namespace Costs.Tests.Client
                     формат.SelectedItem = формат.Items.Cast<object>().First(x => x.ToString() == "A4");
                 });
                 Assert.Contains("17.12.14.129-00000002", Assert.Single(Codes()));
+
+                // the row's ОКПД2 link opens the ОКПД2 classifier, which finds that code in its own reference
+                shell.Invoke(() => Descendants(view).OfType<TabControl>().First().SelectedIndex = 0);
+                ClickLink(shell, tree, "17.12.14.129-00000001", "17.12.14.129");
+                Costs.Tools.ОКПД2View okpd2 = null;
+                Assert.True(shell.WaitFor(() => (okpd2 = ActiveScreen(shell) as Costs.Tools.ОКПД2View) != null, TimeSpan.FromSeconds(30)));
+                var okpd2Tree = shell.Invoke(() => Descendants(okpd2).OfType<DevExpress.XtraTreeList.TreeList>().First());
+                Assert.True(shell.WaitFor(() => okpd2Tree.GetNodeList().Any(n => n.GetDisplayText(okpd2Tree.Columns[0]).StartsWith("17.12.14.129")), TimeSpan.FromSeconds(30)));
                 Assert.Empty(shell.UiErrors);
             }
         }
