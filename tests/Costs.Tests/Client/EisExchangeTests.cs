@@ -64,6 +64,8 @@ namespace Costs.Tests.Client
             return path;
         }
 
+        private static System.Collections.Generic.IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
         /// <summary>The open window of type T (a dialog the step opened).</summary>
         private static T OpenForm<T>(ClientShell shell) where T : Form
         {
@@ -183,6 +185,47 @@ namespace Costs.Tests.Client
                 // the basis read, and no delivery or payment made up from the sample's empty "Поставлено"/"Оплачено"
                 Assert.All(listed, x => Assert.Equal(global::Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП.ЗакупкиДо600, x.ОснованиеЗаключенияКонтрактаЕП));
                 Assert.All(listed, x => Assert.Empty(x.Контракт.ИнформацияОбИсполнении));
+
+                // "Добавить" opens the simplified card: one "Контракт" tab, the simplified page
+                shell.Post(shell.ToolbarButton(register, "Добавить"));
+                var card = OpenForm<Costs.Forms.Закупки.ЗакупкаEditView>(shell);
+                var page = Field<Control>(card, "контрактУпрощенныйEditControl");
+                Assert.Equal(new[] { true }, shell.Invoke(() => ((TabControl)Field<Control>(card, "mainTabControl")).TabPages.Cast<TabPage>()
+                    .Where(p => p.Text == "Контракт").Select(p => p.Contains(page)).ToArray()));
+                var signed = new DateTime(DateTime.Today.Year, 3, 5);
+                shell.Invoke(() =>
+                {
+                    Field<Control>(page, "номерДоговораTextEdit").Text = "ПД-1";
+                    All(Field<Control>(page, "датаЗаключенияDateEdit")).OfType<DateTimePicker>().Single().Value = signed;
+                    Field<Control>(page, "ценаКонтрактаDecimalTextBox").Text = "1500";
+                });
+                // the supplier typed in the dialog of the supplier box's button
+                shell.Post((Action)(() => All(Field<Control>(page, "поставщикButtonEdit")).OfType<Button>().Single().PerformClick()));
+                var supplier = OpenForm<Costs.Forms.Закупки.ПоставщикВКонтрактеEditView>(shell);
+                shell.Invoke(() =>
+                {
+                    var boxes = All(supplier).OfType<DevExpress.XtraEditors.TextEdit>().ToList();
+                    boxes[0].Text = "ООО «Канцтовары»";
+                    boxes[1].Text = "7701234560";
+                    All(supplier).OfType<Button>().Single(b => b.Text == "ОК").PerformClick();
+                });
+                // saved, it is listed with its price as its sum, its payment plan one row of that price for its signing year; its card
+                // reopened ("Открыть") and saved again keeps them
+                var grid = Field<global::Mirivex.Controls.DXGrid.DXGridView>(register, "pGridView").GetGridView();
+                ЗакупкаDto Added() => Enumerable.Range(0, grid.RowCount).Select(i => (ЗакупкаDto)grid.GetRow(i)).FirstOrDefault(x => !listed.Any(l => l.Id == x.Id));
+                int Version() => Added() is ЗакупкаDto row ? shell.ServiceFactory.GetЗакупкаService().Get(row.Id).Version : -1;
+                for (var time = 0; time < 2; time++)
+                {
+                    var version = shell.Invoke(Version);
+                    shell.Post((Action)(() => Field<Button>(card, "simpleButtonSaveЗакупка").PerformClick()));
+                    Assert.True(shell.WaitFor(() => Version() > version, TimeSpan.FromSeconds(40)), string.Join("\n", shell.UiErrors));
+                    Assert.Equal(1500m, shell.Invoke(() => Added().Сумма_контракта));
+                    var контракт = shell.ServiceFactory.GetЗакупкаService().Get(shell.Invoke(() => Added().Id)).Контракт;
+                    Assert.Equal(new[] { (signed.Year, 1500m) }, контракт.ExplicitSpecifiedПланОплаты.Select(x => (x.Год, x.СуммаВРублях)));
+                    shell.Invoke(() => grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).First(i => grid.GetRow(i) == Added()));
+                    shell.Invoke(shell.ToolbarButton(register, "Открыть"));
+                    Assert.True(shell.WaitFor(() => (card = Application.OpenForms.OfType<Costs.Forms.Закупки.ЗакупкаEditView>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(30)));
+                }
                 Assert.Empty(shell.UiErrors);
             }
         }

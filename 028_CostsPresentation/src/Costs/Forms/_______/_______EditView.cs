@@ -153,7 +153,8 @@ namespace Costs.Forms.Закупки
             ЭтапЗапросаЦен = new CheckEditDataSource(этапЗакупкиControl.ЗапросЦенCheckEdit);
             ПланированиеTabVisibleValueSource = new PageVisibleDateSource(xtraTabPageИзвещение, этапЗакупкиControl.ПланируетсяCheckEdit);
             ПроведениеTabVisibleValueSource = new PageVisibleDateSource(извещениеControl1.ПроведениеTabPage, этапЗакупкиControl.ПроведенаCheckEdit);
-            КонтрактTabVisibleValueSource = new PageVisibleDateSource(контрактTabPage, этапЗакупкиControl.КонтрактCheckEdit);
+            // the editor shows the contract tab through this source: in the simplified form that tab is the simplified page
+            КонтрактTabVisibleValueSource = new PageVisibleDateSource(упрощеннаяПанельКонтракта ? контрактУпрощенныйTabPage : контрактTabPage, этапЗакупкиControl.КонтрактCheckEdit);
             КонтрактУпрощенныйTabVisibleValueSource = new PageVisibleDateSource(контрактУпрощенныйTabPage, этапЗакупкиControl.КонтрактCheckEdit);
             ЗапросЦенTabVisibleValueSource = new PageVisibleDateSource(запросЦенTabPage, этапЗакупкиControl.ЗапросЦенCheckEdit);
             ПланированиеTabVisibleValueSource.ValueChanged += PvdsПланирование_ValueChanged;

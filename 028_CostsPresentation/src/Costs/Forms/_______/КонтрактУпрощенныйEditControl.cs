@@ -115,7 +115,8 @@ namespace Costs.Forms.Закупки
         public IDataSource<bool> БанковскоеСопровождение { get; } = new DummyDataSource<bool>();
         public IDataSource<ICollection<МестоПоставкиИКодКладр>> МестаПоставкиИКодыКладр { get; } = new DummyDataSource<ICollection<МестоПоставкиИКодКладр>>(new List<МестоПоставкиИКодКладр>());
         public IDataSource<decimal?> ЯвноУказаннаяСуммаДоДопСоглашений { get; } = new DummyDataSource<decimal?>();
-        public IDataSource<bool> НевозможноОпределитьКоличество { get; } = new DummyDataSource<bool>();
+        // The page takes a price and no lines: the price is the contract's sum (Контракт.GetСуммаКонтракта).
+        public IDataSource<bool> НевозможноОпределитьКоличество { get; } = new LambdaDataSource<bool>(() => true);
         public IDataSource<DateTime?> ДатаПубликации { get; } = new DummyDataSource<DateTime?>();
         public IDataSource<DateTime?> УведомлятьСДаты { get; } = new DummyDataSource<DateTime?>();
         public IDataSource<string> Уведомление { get; } = new DummyDataSource<string>();
