@@ -470,6 +470,16 @@ namespace Costs.Tests.Client
                     РеестровыйНомерКонтракта = "5" + inn + Year + "000077", ПредметКонтракта = "Поставка труб " + inn,
                 },
             };
+            // its supplier, and a line of syringes delivered in April
+            закупка.Контракт.Поставщики.Add(new ПоставщикВКонтракте("ООО «Трубы " + inn + "»") { ИНН = "7703" + inn.Substring(4) });
+            var шприцы = new СпецификацияКонтракта
+            {
+                Описание = "Шприцы 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2, ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 10, Сумма = 10000,
+            };
+            закупка.Контракт.AddСпецификация(шприцы);
+            var поставка = new ДокументОПоставке { Дата = new DateTime(Year, 4, 20), НомерДокумента = "ТН-" + inn };
+            поставка.ОбъемыПоСпецификациям.Add(new ОбъемПоставленногоТовара { GuidСпецификации = шприцы.GUID, ОбъемПоставки = 1000, ПоставленоНаСумму = 10000, СтранаПроиcхождения = new Страна { Код = "643", Наименование = "Россия" } });
+            закупка.Контракт.AddИнформацияОбИсполнении(new ИнформацияОбИсполнении { ДокументыОПоставке = { поставка } });
             var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             // a contract of March, for the second month chosen
@@ -496,6 +506,11 @@ namespace Costs.Tests.Client
                 shell.Post((Action)(() => MainShellTests.MenuItems(расшифровка).First(i => i.Text == "Обновить").PerformClick()));
                 Assert.True(shell.WaitFor(() => расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
                     .Any(x => x.РеестровыйНомерКонтракта == "5" + inn + Year + "000077"), TimeSpan.FromSeconds(30)), "the month's contract is not in the grid");
+                // the goods of Russian origin: the contract's line with its supplier
+                var раздел3 = All(view).OfType<global::Mirivex.Controls.DXGrid.DXGridView>().Single(x => x.Parent.GetType().Name == "ЕжемесячныйОтчет223ФЗGrid");
+                Assert.True(shell.WaitFor(() => раздел3.GetFilteredItems<Costs.Presentation.Forms.Отчеты.ЕжемесячныйОтчет223ФЗ.ЕжемесячныйОтчет223ФЗРаздел3Или4Model>()
+                    .Any(x => x.НомерДоговора == "Д-" + inn && x.Поставщик == "ООО «Трубы " + inn + "»"), TimeSpan.FromSeconds(30)), string.Join("; ", shell.Invoke(() =>
+                    раздел3.GetFilteredItems<Costs.Presentation.Forms.Отчеты.ЕжемесячныйОтчет223ФЗ.ЕжемесячныйОтчет223ФЗРаздел3Или4Model>().Select(x => x.НомерДоговора + " " + x.Поставщик).ToList())));
                 var button = shell.Invoke(() => All(view).OfType<Button>().First(b => b.Text == "Печатная форма"));
                 Assert.True(shell.WaitFor(() => button.Enabled, TimeSpan.FromSeconds(30)), "the print button stayed off");
                 var before = DateTime.UtcNow.AddSeconds(-1);

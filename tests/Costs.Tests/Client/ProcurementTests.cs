@@ -37,11 +37,12 @@ namespace Costs.Tests.Client
             return заказчик;
         }
 
-        private int SavePurchase(Заказчик заказчик, string регНомер, bool запросЦен, СпособЗакупки способ = null)
+        private int SavePurchase(Заказчик заказчик, string регНомер, bool запросЦен, СпособЗакупки способ = null, Costs.Domain.Контракты.Контракт контракт = null)
         {
             var закупка = new Закупка(способ, заказчик, new ПланированиеЗакупки(DateTime.Today, new СпецификацияЗакупки { Описание = "Перчатки смотровые", ЦенаЗаЕдиницу = 12.5m }));
             закупка.SetРеестровыйНомерЗакупки(регНомер);
             if (запросЦен) закупка.ЗапросЦен = new ЗапросЦен { НаименованиеОбъектаЗакупки = "Перчатки" };
+            закупка.Контракт = контракт;
             var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
             Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
             return saved.Закупка.Id;
@@ -66,8 +67,18 @@ namespace Costs.Tests.Client
         {
             var заказчик = AddCustomer("7714000301");
             var аукцион = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
-            var обычная = SavePurchase(заказчик, "0773300002026000301", false, аукцион);
-            var запрос = SavePurchase(заказчик, "0773300002026000302", true);
+            // contracts with suppliers of their own, one with a line of a drug, the other of syringes
+            var лекарство = new Costs.Domain.Контракты.СпецификацияКонтракта { Описание = "Парацетамол таблетки 500 мг", ОКПД = "21.20.10.129", КлассификаторКода = КлассификаторКода.ОКПД2, Количество = 100, ЦенаЗаЕдиницу = 50 };
+            лекарство.ЛекарственныеПрепараты.Add(new Costs.Domain.ЛекарственныеПрепараты.ЛекарственныйПрепарат4Контракт
+            {
+                ТорговоеНаименование = "Парацетамол", НаименованиеМНН = "Парацетамол", ЛекарственнаяФорма = "таблетки", ЗначениеДозировки = 500, НомерРегУдостоверения = "ЛП-000301",
+                ВладелецРегУдостоверения = "АО «Фарм»", Производитель = "АО «Фарм»", СтранаПроизводителя = new Costs.Domain.Страна { Код = "643", Наименование = "Россия" }, НазваниеУпаковки = "Упаковка",
+            });
+            var шприцы = new Costs.Domain.Контракты.СпецификацияКонтракта { Описание = "Шприцы 5 мл", ОКПД = "32.50.13.110", КлассификаторКода = КлассификаторКода.ОКПД2, Количество = 1000, ЦенаЗаЕдиницу = 10 };
+            Costs.Domain.Контракты.Контракт Контракт(string поставщик, string инн, string кпп, Costs.Domain.Контракты.СпецификацияКонтракта спецификация) =>
+                new Costs.Domain.Контракты.Контракт(new Costs.Domain.Контракты.ПоставщикВКонтракте(поставщик) { ИНН = инн, КПП = кпп }, DateTime.Today).AddСпецификация(спецификация);
+            var обычная = SavePurchase(заказчик, "0773300002026000301", false, аукцион, Контракт("ООО «Альфа-Фарм»", "7701000301", "770101001", лекарство));
+            var запрос = SavePurchase(заказчик, "0773300002026000302", true, null, Контракт("ООО «Бета-Мед»", "7702000302", "770201001", шприцы));
             using (var shell = new ClientShell(server))
             {
                 var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
@@ -76,8 +87,18 @@ namespace Costs.Tests.Client
                 var reports = global::Mirivex.Clr.DirectoryAndFileUtilities.ReportsPath;
                 Directory.CreateDirectory(reports);
                 var before = Directory.GetFiles(reports, "*.xlsx");
-                // the register of all purchases shown again, its grid exported as a user does it
+                // the register of all purchases shown again, the suppliers' INN and KPP and the contracts' codes ticked in its
+                // column list, its grid exported as a user does it
                 shell.Invoke(() => shell.MainForm.DocumentManager.View.ActivateDocument(все.view));
+                shell.Invoke(shell.ToolbarButton(все.view, "Добавить/скрыть столбцы"));
+                shell.Invoke(() =>
+                {
+                    var columns = All(все.view).OfType<CheckedListBox>().Single(x => x.Visible);
+                    foreach (var column in new[] { "Информация о поставщике: ИНН поставщика", "Информация о поставщике: КПП поставщика", "Контракт: ОКПД2/КТРУ (Контракт)" })
+                        columns.SetItemChecked(columns.Items.Cast<object>().Select(x => x.ToString()).ToList().IndexOf(column), true);
+                });
+                var grid = shell.Invoke(() => Field<DXGridView>(все.view, "pGridView").GetGridView());
+                Assert.True(shell.WaitFor(() => grid.RowCount == 2 && ((ЗакупкаDto)grid.GetRow(0)).ОкпдИлиКтруИзКонтракта != null, TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
                 shell.Invoke(shell.ToolbarButton(все.view, "Выгрузить в Excel", "Экспортировать в Excel для расчетов"));
 
                 Assert.Equal(new[] { обычная, запрос }, все.ids);
@@ -89,8 +110,18 @@ namespace Costs.Tests.Client
                         return new NPOI.XSSF.UserModel.XSSFWorkbook(file).GetSheetAt(0);
                 }).Single(x => Enumerable.Range(0, x.GetRow(0).LastCellNum).Any(i => x.GetRow(0).GetCell(i)?.ToString() == "Дата публикации"));
                 Assert.Equal(2, sheet.LastRowNum); // the header and the two purchases
+                // each contract's supplier with its INN and KPP, its codes, and the drug flag of the contract with the drug line alone
+                string[] Column(string header)
+                {
+                    var i = Enumerable.Range(0, sheet.GetRow(0).LastCellNum).Single(x => sheet.GetRow(0).GetCell(x)?.ToString() == header);
+                    return new[] { 1, 2 }.Select(r => sheet.GetRow(r).GetCell(i)?.ToString()).ToArray();
+                }
+                Assert.Equal(new[] { "ООО «Альфа-Фарм»", "ООО «Бета-Мед»" }, Column("Поставщики"));
+                Assert.Equal(new[] { "7701000301", "7702000302" }, Column("ИНН поставщика"));
+                Assert.Equal(new[] { "770101001", "770201001" }, Column("КПП поставщика"));
+                Assert.Equal(new[] { "21.20.10.129", "32.50.13.110" }, Column("ОКПД2/КТРУ (Контракт)"));
+                Assert.Equal(new[] { "Да", "Нет" }, Column("Закупка лек.препаратов"));
                 // the method column's filter, opened by a click on its header and closed with its title-bar ×, opens again and filters
-                var grid = shell.Invoke(() => Field<DXGridView>(все.view, "pGridView").GetGridView());
                 global::Mirivex.Controls.GroupList.Filters.TextColumnFilterForm filter = null;
                 for (var reopened = 0; reopened < 2; reopened++)
                 {

@@ -775,6 +775,52 @@ namespace Costs.Domain.Контракты
 			var поставки = GetДокументыОПоставке().Select(x => x.Дата).ToList();
 			cache.ДатаПоследнейПоставки = поставки.Any() ? поставки.Max() : (DateTime?)null;
 			cache.ДатаПолнойОплаты = оплаты.Any() && GetНеоплаченнаяСумма() <= decimal.Zero ? оплаты.Max() : (DateTime?)null;
+			// The rest as the register, the EIS comparison and the monthly 223-FZ report read them: several suppliers'
+			// codes joined with ";" (the register shows them with ", "), their names and contacts with "; ", each cut
+			// to its column; yearly sums as {year: sum} like the purchase's own yearly caches.
+			cache.ЗначениеНДСВРублях = НевозможноОпределитьКоличество ? CalcЗначениеНДСВРубляхПоПланамОплат() : CalcЗначениеНДСВРубляхПоСпецификациям();
+			cache.СуммаПоИтогуРасторжения = расторжение != null ? расторжение.ФактическиОплаченоЗаказчиком ?? GetОплаченнаяСумма() : (decimal?)null;
+			cache.СуммаВозвратов = GetВозвраты().Sum(x => x.Сумма);
+			cache.ЭтапыКонтракта = Csv(ЭтапыИсполнения.WithEnumerable().Select(x => x.ToString()), "; ", 255);
+			cache.ПланОплатыЦелеваяСтатьяНацПроектCsv = Csv(ExplicitSpecifiedПланОплаты.WithEnumerable().Where(x => x.СуммаВРубляхНацПроект > decimal.Zero).Select(x => x.КБК?.TargetArticleOrNull).Distinct(), "; ", 2000);
+			cache.НомерЛицевогоСчетаЗаказчика = GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Заказчик).Select(x => x.НомерЛицевогоСчета).FirstOrDefault(x => !string.IsNullOrWhiteSpace(x)).TrimLength(30);
+			cache.ОкпдКтруCsv = СпецификацияBase.СписокОкпдИлиКтру(Спецификации);
+			cache.СодержитЛП = GetСодержитЛП();
+			cache.СодержитМедИзделие = ЗакупкаМедизделий || Спецификации.WithEnumerable().Any(x => x.МедИзделие == МедИзделиеEnum.МедИзделие);
+			var неустойки = ИнформацияОбИсполнении.WithEnumerable().SelectMany(x => x.Неустойки).ToList();
+			cache.СуммыНачисленнойНеустойкиПоГодамJson = ПоГодамJson(неустойки.Where(x => x.Начисление != null), x => x.Начисление.ДокументОНеустойке?.DocumentDate, x => x.Начисление.Amount);
+			cache.ОплаченннаяНеустойкаПоДатеJson = ПоГодамJson(неустойки.SelectMany(x => x.ОплатаНеустойки.WithEnumerable()), x => x.ДокументОНеустойке?.DocumentDate, x => x.Amount);
+			cache.СписаннаяНеустойкаПоДатеJson = ПоГодамJson(ИнформацияОбИсполнении.WithEnumerable().Select(x => x.СписанияНеустойкиШтрафаПени).Where(x => x != null), x => x.ДатаСписания ?? x.ДатаДокумента, x => x.Сумма);
+			cache.ПоставленоНаСуммуВвыбранномГодуJson = ПоГодамJson(GetДокументыОПоставке(), x => x.Дата, x => x.RoundedПоставленоНаСумму() ?? decimal.Zero);
+			var поставщики = Поставщики.WithEnumerable().ToList();
+			cache.Поставщики_Title = Csv(поставщики.Select(x => x.Наименование.IfNullOrWhiteSpace(x.ToString())), "; ", 255);
+			cache.Поставщики_КраткоеНаименование = Csv(поставщики.Select(x => x.КраткоеИлиПолноеНаименование), "; ", 255);
+			cache.Поставщики_ИНН = Csv(поставщики.Select(x => x.ИНН), ";", 31);
+			cache.Поставщики_КПП = Csv(поставщики.Select(x => x.КПП), ";", 31);
+			cache.Поставщики_ОргПравоваяФормаКод = Csv(поставщики.Select(x => x.ОргПравоваяФормаКод), ";", 11);
+			cache.Поставщики_ТипПоставщика = Csv(поставщики.Select(x => x.ТипОрганизации.GetDescription()).Distinct(), ";", 100);
+			cache.Поставщики_СтатусныеСвойства = Csv(поставщики.SelectMany(x => Enum.GetValues(typeof(СтатусПоставщикаFlags)).Cast<СтатусПоставщикаFlags>()
+				.Where(f => f != СтатусПоставщикаFlags.None && x.СтатусПоставщикаFlags.HasFlag(f)).Select(f => f.GetDescription())).Distinct(), ";", 99);
+			cache.Поставщики_Руководитель = Csv(поставщики.Select(x => x.Руководитель), "; ", 255);
+			cache.Поставщики_Юр_адрес = Csv(поставщики.Select(x => x.Юр_адрес), "; ", 255);
+			cache.Поставщики_Факт_адрес = Csv(поставщики.Select(x => x.АдресМестаНахождения), "; ", 255);
+			cache.Поставщики_Email = Csv(поставщики.Select(x => x.КонтактнаяИнформация.ЭлектроннаяПочта), "; ", 255);
+			cache.Поставщики_Телефон = Csv(поставщики.Select(x => x.КонтактнаяИнформация.Телефон), "; ", 255);
+		}
+
+		/// <summary>The filled values joined, cut to the column's length; null when none is filled.</summary>
+		private static string Csv(IEnumerable<string> значения, string разделитель, int длина)
+		{
+			var заполненные = значения.Where(x => !string.IsNullOrWhiteSpace(x)).ToList();
+			return заполненные.Any() ? string.Join(разделитель, заполненные).TrimLength(длина) : null;
+		}
+
+		/// <summary>Sums by the year of their date, zero years left out; null when none is left.</summary>
+		private static string ПоГодамJson<T>(IEnumerable<T> документы, Func<T, DateTime?> дата, Func<T, decimal> сумма)
+		{
+			var поГодам = документы.Where(x => дата(x).HasValue).GroupBy(x => дата(x).Value.Year)
+				.Select(x => (Год: x.Key, Сумма: x.Sum(сумма))).Where(x => x.Сумма != decimal.Zero).ToDictionary(x => x.Год, x => x.Сумма);
+			return поГодам.Any() ? JsonConvert.SerializeObject(поГодам) : null;
 		}
 
 		public virtual Контракт CreateCopy()

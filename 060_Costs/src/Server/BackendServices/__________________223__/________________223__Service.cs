@@ -2,6 +2,7 @@ namespace Costs.Server.BackendServices.ЕжемесячныйОтчетПо223Ф
 {
     using Mirivex.Clr;
     using Mirivex.Domain;
+    using Mirivex.NHibernate;
     using Costs.Domain;
     using Costs.Domain.Закупки;
     using Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ;
@@ -211,6 +212,7 @@ namespace Costs.Server.BackendServices.ЕжемесячныйОтчетПо223Ф
             }
 
             var raw = result.ResultItems;
+            var поставщики = GetПоставщикиКонтрактов(raw.WithEnumerable().SelectMany(x => x.Details.WithEnumerable()).Select(x => x.КонтрактId).Distinct().ToList());
 
             // Flattens each parent row into its detail rows, so one output item is one contract
             // item. A parent with null or no details contributes nothing, and its
@@ -242,7 +244,7 @@ namespace Costs.Server.BackendServices.ЕжемесячныйОтчетПо223Ф
 
                     ДатаЗаключенияКонтракта = detail.ДатаЗаключенияКонтракта,
                     СтранаПроисхождения = detail.СтранаПроисхождения,
-                    Поставщик = string.Empty,
+                    Поставщик = поставщики.TryGetValue(detail.КонтрактId, out var поставщик) ? поставщик : string.Empty,
 
                     СпособЗакупки = detail.НаименованиеСпособаЗакупки
                 })
@@ -253,6 +255,21 @@ namespace Costs.Server.BackendServices.ЕжемесячныйОтчетПо223Ф
                 .ToList();
 
             return resultItems;
+        }
+
+        /// <summary>
+        /// The contracts' suppliers as their cache holds them (short names), by contract id.
+        /// </summary>
+        private Dictionary<int, string> GetПоставщикиКонтрактов(List<int> контрактIds)
+        {
+            using (var uow = uowFactory.Create())
+            {
+                return uow.Query<Costs.Domain.Контракты.Контракт>()
+                    .Where(x => контрактIds.Contains(x.Id))
+                    .Select(x => new { x.Id, x.КонтрактCache.Поставщики_КраткоеНаименование })
+                    .ToList()
+                    .ToDictionary(x => x.Id, x => x.Поставщики_КраткоеНаименование);
+            }
         }
     }
 }
