@@ -337,7 +337,9 @@ namespace DevExpress.XtraEditors
     /// <summary>A label that looks like a link and raises HyperlinkClick (and Click) when clicked.</summary>
     public class HyperlinkLabelControl : LabelControl
     {
-        public HyperlinkLabelControl() { Cursor = Cursors.Hand; ForeColor = Color.Blue; }
+        public HyperlinkLabelControl() { Cursor = Cursors.Hand; ForeColor = Color.Blue; base.AllowHtmlString = true; }
+        /// <summary>Always true: the label shows its text's HTML (a link's text, not its markup).</summary>
+        public new bool AllowHtmlString { get => true; set { } }
         public Color LinkColor { get => ForeColor; set => ForeColor = value; }
         public Color LinkVisitedColor { get; set; }
         public bool LinkVisited { get; set; }

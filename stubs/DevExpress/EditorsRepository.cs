@@ -624,7 +624,14 @@ namespace DevExpress.XtraEditors.Repository
     {
         public bool SingleClick { get; set; }
         public event HyperlinkClickEventHandler OpenHyperlink;
-        internal void RaiseOpenHyperlink(object s, HyperlinkClickEventArgs e) => OpenHyperlink?.Invoke(s, e);
+        /// <summary>Raises OpenHyperlink; unless a handler set Handled, opens the link in the system's browser (where none can be
+        /// started, the failure goes to the trace, as the client logs its own openings' failures).</summary>
+        internal void RaiseOpenHyperlink(object s, HyperlinkClickEventArgs e)
+        {
+            OpenHyperlink?.Invoke(s, e);
+            if (!e.Handled && !string.IsNullOrEmpty(e.Link))
+                try { System.Diagnostics.Process.Start(e.Link); } catch (Exception x) { System.Diagnostics.Trace.TraceError("OpenHyperlink {0}: {1}", e.Link, x.Message); }
+        }
         public override string GetDisplayText(FormatInfo format, object editValue) => RaiseCustomDisplayText(editValue, DxHtml.Strip(Convert.ToString(editValue)));
         public event HyperlinkClickEventHandler HyperlinkClick;
         internal void RaiseHyperlinkClick(object s, HyperlinkClickEventArgs e) => HyperlinkClick?.Invoke(s, e);

@@ -87,7 +87,8 @@ namespace DevExpress
     internal static class DxHtml
     {
         private static readonly Regex Tags = new Regex("<[^>]*>", RegexOptions.Compiled);
-        private static readonly Regex Href = new Regex("<href\\s*=\\s*\"?([^\">]*)\"?\\s*>", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+        // a link with an address (<href=...>) or without one (<href>, its Link then empty)
+        private static readonly Regex Href = new Regex("<href(?:\\s*=\\s*\"?([^\">]*)\"?)?\\s*>", RegexOptions.Compiled | RegexOptions.IgnoreCase);
         public static string Strip(string s) => string.IsNullOrEmpty(s) ? s ?? "" : System.Net.WebUtility.HtmlDecode(Tags.Replace(s.Replace("<br>", Environment.NewLine).Replace("<br/>", Environment.NewLine), ""));
         public static string FirstLink(string s) { if (string.IsNullOrEmpty(s)) return null; var m = Href.Match(s); return m.Success ? m.Groups[1].Value : null; }
     }

@@ -162,6 +162,8 @@ namespace DevExpress.XtraLayout
         public bool ContentVisible { get; set; } = true;
         internal Label CaptionLabel;
         internal bool? LastHidden;
+        /// <summary>Added by code with no place of its own (not by the designer): where the layout put it.</summary>
+        internal Rectangle? Appended;
     }
 
     public class EmptySpaceItem : LayoutControlItem { public EmptySpaceItem() { TextVisible = false; } public EmptySpaceItem(LayoutControlGroup parent) : this() { } }
@@ -220,7 +222,12 @@ namespace DevExpress.XtraLayout
         {
             private readonly LayoutGroup owner;
             public GroupItems(LayoutGroup owner) { this.owner = owner; }
-            protected override void OnInsertComplete(int index, object value) { ((BaseLayoutItem)value).ParentGroup = owner; owner.Dirty(); }
+            protected override void OnInsertComplete(int index, object value)
+            {
+                ((BaseLayoutItem)value).ParentGroup = owner;
+                if (value is LayoutControlItem i && i.Control != null && i.Bounds.IsEmpty && owner.Owner != null && !owner.Owner.IsUpdateLocked) i.Appended = Rectangle.Empty;
+                owner.Dirty();
+            }
             protected override void OnRemoveComplete(int index, object value) { owner.Dirty(); }
         }
     }
@@ -439,6 +446,19 @@ namespace DevExpress.XtraLayout
             {
                 Capture();
                 var items = Root.Descendants().OfType<LayoutControlItem>().Where(i => i.Control != null).ToList();
+                // an item code added with no place goes at the bottom of its group, a row of its own sized to its caption and
+                // control, as the layout adds it; the design area grows to take it
+                foreach (var item in items.Where(i => i.Appended == i.Bounds))
+                {
+                    var c = item.Control.GetPreferredSize(Size.Empty);
+                    var caption = item.TextVisible && !string.IsNullOrEmpty(item.Text) ? TextWidth(item) + item.TextToControlDistance : 0;
+                    item.Location = new Point(0, item.ParentGroup.Items.Cast<BaseLayoutItem>().TakeWhile(x => x != item).Select(x => x.Location.Y + x.Size.Height).DefaultIfEmpty(0).Max());
+                    item.Size = new Size(Math.Max(item.ParentGroup.Size.Width, caption + c.Width + item.Padding.Width), c.Height + item.Padding.Height);
+                    item.Appended = item.Bounds;
+                    designRects[item.Control] = ComputeRect(item);
+                    var r = ItemRect(item);
+                    designSize = new Size(Math.Max(designSize.Width, r.Right), Math.Max(designSize.Height, r.Bottom));
+                }
                 foreach (var item in items)
                     if (!designRects.ContainsKey(item.Control)) designRects[item.Control] = ComputeRect(item);
                 var W = ClientSize.Width; var H = ClientSize.Height;

@@ -16,3 +16,9 @@ for f in "$samples"/*.cfg "$samples"/*.json; do
   install -m644 "$f" "$SC/$(basename "$f")"
 done
 echo "ServerConfigs written to $SC"
+# the client's payments import sample ("скачать пример"), where the installer puts it: the user's application data
+# (~/.config under Mono), in the program's folder beside ServerConfigs' one
+IN="${XDG_CONFIG_HOME:-$HOME/.config}/Solteno/$(basename "$(dirname "$SC")")/Интеграция/оплаты"
+mkdir -p "$IN"
+install -m644 "$here/../../../028_CostsPresentation/src/Интеграция/оплаты/ОплатыNew.xls" "$IN/ОплатыNew.xls"
+echo "Payments import sample written to $IN"

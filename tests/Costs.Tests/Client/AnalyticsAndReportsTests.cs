@@ -496,6 +496,20 @@ namespace Costs.Tests.Client
                 shell.Post((Action)(() => MainShellTests.MenuItems(расшифровка).First(i => i.Text == "Обновить").PerformClick()));
                 Assert.True(shell.WaitFor(() => расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
                     .Any(x => x.РеестровыйНомерКонтракта == "5" + inn + Year + "000077"), TimeSpan.FromSeconds(30)), "the month's contract is not in the grid");
+                // a figure of the report clicked opens its contracts in the grid: the single-supplier ones (none), then all of them
+                var group = (DevExpress.XtraLayout.LayoutControlGroup)view.GetType().GetField("layoutControlGroupРасшифровка", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var всеCaption = shell.Invoke(() => group.Text);
+                void Figure(string field)
+                {
+                    var label = (Control)view.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                    var at = shell.Invoke(() => label.PointToScreen(new System.Drawing.Point(label.Width / 2, label.Height / 2)));
+                    ClientStartExeTests.Xdotool($"mousemove --sync {at.X} {at.Y} click 1");
+                }
+                Figure("linkЕп");
+                Assert.True(shell.WaitFor(() => group.Text != всеCaption && !расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>().Any(), TimeSpan.FromSeconds(10)), group.Text);
+                Figure("linkAll");
+                Assert.True(shell.WaitFor(() => group.Text == всеCaption && расшифровка.GetFilteredItems<Costs.ClientApi.Interfaces.ЕжемесячныйОтчетПо223ФЗ.Отчет223ЗакупкаDto>()
+                    .Any(x => x.РеестровыйНомерКонтракта == "5" + inn + Year + "000077"), TimeSpan.FromSeconds(10)), group.Text);
                 var button = shell.Invoke(() => All(view).OfType<Button>().First(b => b.Text == "Печатная форма"));
                 Assert.True(shell.WaitFor(() => button.Enabled, TimeSpan.FromSeconds(30)), "the print button stayed off");
                 var before = DateTime.UtcNow.AddSeconds(-1);

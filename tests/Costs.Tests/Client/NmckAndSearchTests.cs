@@ -318,6 +318,39 @@ namespace Costs.Tests.Client
             }
         }
 
+        /// <summary>What the client writes to the trace (where the stand-in grid notes a link it could not open).</summary>
+        private sealed class Traced : System.Diagnostics.TraceListener
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<string> Lines = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            public override void Write(string message) => Lines.Enqueue(message);
+            public override void WriteLine(string message) => Lines.Enqueue(message);
+        }
+
+        [Fact]
+        public void Okpd2_classifier_from_the_ribbon_opens_the_standard_contract_linked_in_a_row()
+        {
+            var traced = new Traced();
+            System.Diagnostics.Trace.Listeners.Add(traced);
+            using (var shell = new ClientShell(server))
+            {
+                // "ОКПД 2 / КТРУ" on the ribbon: the web classifier, whose "Вернуться к старой версии ОКПД2" opens the desktop one
+                shell.Invoke(() => ((DevExpress.XtraBars.BarItem)typeof(Costs.Presentation.MainForm).GetField("окпд2кпес2008ButtonItem", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .GetValue(shell.MainForm)).PerformClick());
+                shell.Invoke(shell.ToolbarButton(ActiveScreen(shell), "Вернуться к старой версии ОКПД2"));
+                Costs.Tools.ОКПД2View view = null;
+                Assert.True(shell.WaitFor(() => (view = ActiveScreen(shell) as Costs.Tools.ОКПД2View) != null, TimeSpan.FromSeconds(30)));
+                var tree = shell.Invoke(() => Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().Single());
+                shell.Invoke(() => view.SearchText = "Компьютер");
+                var rows = (TreeView)tree.Controls[0];
+                Assert.True(shell.WaitFor(() => rows.Nodes.Cast<TreeNode>().Any(n => n.Text.StartsWith("26.20.11") && n.Text.Contains("ТК-02")), TimeSpan.FromSeconds(30)),
+                    shell.Invoke(() => string.Join("\n", rows.Nodes.Cast<TreeNode>().Select(n => n.Text))));
+                // the row's "Типовой контракт" link opens the contract's address (no browser starts here: the attempt is traced)
+                ClickLink(shell, tree, "26.20.11", "ТК-02");
+                Assert.True(shell.WaitFor(() => traced.Lines.Any(l => l.Contains("standardContractId=1400300000118002")), TimeSpan.FromSeconds(10)), string.Join("\n", traced.Lines));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
         [Fact]
         public void Drugs_register_search_from_the_menu_finds_a_drug_by_its_name_on_the_outside_service()
         {
@@ -393,6 +426,21 @@ namespace Costs.Tests.Client
                     Assert.IsAssignableFrom<Costs.Presentation.Forms.WebInstruments.WebView.WebViewBase>(ActiveScreen(shell));
                 }
 
+                // two tools' tabs in sight closed with a middle click (the right one first): each keeps its settings in a file named for it
+                var strip = shell.Invoke(() => Descendants(shell.MainForm).OfType<TabControl>().Single(t => t.TabPages.Cast<TabPage>().Any(p => p.Tag is DevExpress.XtraBars.Docking2010.Views.BaseDocument)));
+                System.Drawing.Rectangle Tab(object doc) => strip.GetTabRect(strip.TabPages.Cast<TabPage>().ToList().FindIndex(p => p.Tag == doc));
+                var closed = shell.Invoke(() => strip.TabPages.Cast<TabPage>().Where(p => p != strip.SelectedTab && ((DevExpress.XtraBars.Docking2010.Views.BaseDocument)p.Tag).Control is Costs.Presentation.Forms.WebInstruments.WebView.WebViewBase
+                    && strip.ClientRectangle.Contains(Tab(p.Tag))).Select(p => p.Tag).Reverse().Take(2).ToList());
+                Assert.Equal(2, closed.Count);
+                foreach (var doc in closed)
+                {
+                    var at = shell.Invoke(() => { var r = Tab(doc); return strip.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2)); });
+                    ClientStartExeTests.Xdotool($"mousemove --sync {at.X} {at.Y} click 2");
+                }
+                var files = closed.Select(d => System.IO.Path.Combine(shell.ConfigDir, ((DevExpress.XtraBars.Docking2010.Views.BaseDocument)d).Control.GetType().Name + ".xml")).ToList();
+                Assert.True(shell.WaitFor(() => files.All(System.IO.File.Exists), TimeSpan.FromSeconds(10)), string.Join(", ", System.IO.Directory.GetFiles(shell.ConfigDir)));
+                Assert.False(System.IO.File.Exists(System.IO.Path.Combine(shell.ConfigDir, ".xml")));
+
                 // the documentation search's "back to the old version": the desktop search, by name through the server
                 shell.Invoke(() => Raise(ActiveScreen(shell), "ВернутьсяКСтаройВерсииClicked"));
                 var legacy = Assert.IsType<СтарыйПоискДокументацииВЕисView>(ActiveScreen(shell));
@@ -408,6 +456,7 @@ namespace Costs.Tests.Client
                     Assert.True(shell.WaitFor(() => string.Join(",", ((IEnumerable<Costs.ClientApi.ExternalServices.Interfaces.NotificationTZ>)grid.DataSource)
                         .Select(r => r.КодРегиона).Distinct().OrderBy(x => x)) == tick.Item2, TimeSpan.FromSeconds(30)), tick.Item2);
                 }
+
                 Assert.Empty(shell.UiErrors);
             }
         }
@@ -472,6 +521,20 @@ namespace Costs.Tests.Client
                     формат.SelectedItem = формат.Items.Cast<object>().First(x => x.ToString() == "A4");
                 });
                 Assert.Contains("17.12.14.129-00000002", Assert.Single(Codes()));
+
+                // an entry under a standard contract: its card shows the contract as a link ("ТК-02", not its markup), and a click
+                // on it opens the contract's address (no browser starts here: the client logs the attempt)
+                var log = new NLog.Targets.MemoryTarget { Layout = "${message}" };
+                NLog.LogManager.Configuration.AddRuleForOneLevel(NLog.LogLevel.Error, log);
+                NLog.LogManager.ReconfigExistingLoggers();
+                shell.Invoke(() => { Descendants(view).OfType<TabControl>().First().SelectedIndex = 0; view.SearchText = "Компьютер"; });
+                Assert.True(shell.WaitFor(() => tree.GetNodeList().Any(n => n.GetDisplayText(tree.Columns[0]).Contains("26.20.15.000-00000002")), TimeSpan.FromSeconds(30)));
+                ClickLink(shell, tree, "26.20.15.000-00000002", "26.20.15.000-00000002");
+                DevExpress.XtraEditors.HyperlinkLabelControl contract = null;
+                Assert.True(shell.WaitFor(() => (contract = Descendants(view).OfType<DevExpress.XtraEditors.HyperlinkLabelControl>().FirstOrDefault(l => l.Visible && l.Text == "ТК-02")) != null, TimeSpan.FromSeconds(30)));
+                var at = shell.Invoke(() => contract.PointToScreen(new System.Drawing.Point(contract.Width / 2, contract.Height / 2)));
+                ClientStartExeTests.Xdotool($"mousemove --sync {at.X} {at.Y} click 1");
+                Assert.True(shell.WaitFor(() => log.Logs.Any(l => l.StartsWith("OpenUrl")), TimeSpan.FromSeconds(10)), string.Join("\n", log.Logs));
                 Assert.Empty(shell.UiErrors);
             }
         }

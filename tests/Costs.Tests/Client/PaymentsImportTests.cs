@@ -73,6 +73,19 @@ namespace Costs.Tests.Client
                     shell.UIFactory.CreateИмпортОплатИзExcelPresenter().Run();
                     return Application.OpenForms.OfType<ИмпортОплатИзExcelView>().Single(f => f.Visible);
                 });
+                // Шаг 1's "(скачать пример)": the sample the installer put in the user's application data is saved where the user says
+                var sample = System.IO.Path.Combine(ApplicationsConstants.CostsPaths.ЭкономЭкспертДоговорыRoamingAppData, "Интеграция", "оплаты", "ОплатыNew.xls");
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(sample));
+                System.IO.File.Copy(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(ClientShell).Assembly.Location), "Интеграция", "оплаты", "ОплатыNew.xls"), sample, true);
+                var example = Field<DevExpress.XtraEditors.LabelControl>(view, "labelControlExcelExample");
+                var at = shell.Invoke(() => example.PointToScreen(new System.Drawing.Point(20, example.Height / 2)));
+                ClientStartExeTests.Xdotool($"mousemove --sync {at.X} {at.Y} click 1");
+                Assert.True(shell.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Text == "Save As"), TimeSpan.FromSeconds(30)), "no save dialog");
+                var copy = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "payments-sample-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".xls");
+                ClientStartExeTests.Xdotool("type --delay 20 " + copy);
+                ClientStartExeTests.Xdotool("key Return");
+                Assert.True(shell.WaitFor(() => System.IO.File.Exists(copy) && System.IO.File.ReadAllBytes(copy).SequenceEqual(System.IO.File.ReadAllBytes(sample)), TimeSpan.FromSeconds(30)), "the sample was not saved");
+
                 shell.Invoke(() =>
                 {
                     var chosen = (MulticastDelegate)typeof(ИмпортОплатИзExcelView).GetField("FileChosen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);

@@ -26,6 +26,8 @@ namespace Costs.Presentation.Forms.WebInstruments.WebView
 
 		protected WebViewBase(string statCategory, bool showReturnToOldVersion, bool showReturnToOldОкпдКтру)
 		{
+			// the view's settings file is named after it (BaseView.ConfigName), one of its own for each tool
+			Name = GetType().Name;
 			_statisticsSender = new WebViewStatisticsSender(statCategory);
 
 			_browserControl = new CefBrowserControl { Dock = DockStyle.Fill };
