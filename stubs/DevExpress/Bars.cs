@@ -8,6 +8,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -115,7 +116,19 @@ namespace DevExpress.XtraBars
         internal bool IsShown => visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
         internal virtual void Changed()
         {
-            foreach (var v in Views.ToList()) UpdateView(v);
+            void Update() { foreach (var v in Views.ToList()) UpdateView(v); }
+            // a change made off the thread that shows the item (a finalizer, a worker) touches no window there: its views
+            // follow on their own thread
+            if (viewThread != null && viewThread != Thread.CurrentThread) viewContext?.Post(_ => Update(), null);
+            else Update();
+        }
+        private Thread viewThread;
+        private WindowsFormsSynchronizationContext viewContext;
+        internal void AddView(ToolStripItem v)
+        {
+            viewThread = Thread.CurrentThread;
+            viewContext = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
+            Views.Add(v);
         }
         internal virtual void UpdateView(ToolStripItem v)
         {
@@ -138,7 +151,7 @@ namespace DevExpress.XtraBars
         {
             v.Tag = this;
             v.Click += (s, e) => OnClick(link);
-            Views.Add(v);
+            AddView(v);
             v.Disposed += (s, e) => Views.Remove(v);
             UpdateView(v);
             if (link != null && link.Alignment == BarItemLinkAlignment.Right) v.Alignment = ToolStripItemAlignment.Right;
@@ -188,7 +201,7 @@ namespace DevExpress.XtraBars
                 split.DropDownOpening += (s, e) => { split.DropDownItems.Clear(); foreach (var i in pm.BuildItems()) split.DropDownItems.Add(i); };
                 split.DropDownItems.Add(new ToolStripMenuItem(""));
                 split.ButtonClick += (s, e) => OnClick(link);
-                split.Tag = this; Views.Add(split); UpdateView(split);
+                split.Tag = this; AddView(split); UpdateView(split);
                 if (link != null && link.Alignment == BarItemLinkAlignment.Right) split.Alignment = ToolStripItemAlignment.Right;
                 return split;
             }
@@ -331,7 +344,7 @@ namespace DevExpress.XtraBars
             editor.Width = EditWidth;
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
             var host = new ToolStripControlHost(editor) { AutoSize = false, Width = EditWidth, Height = 22 };
-            host.Tag = this; Views.Add(host);
+            host.Tag = this; AddView(host);
             return host;
         }
         internal override void UpdateView(ToolStripItem v) { v.Enabled = Enabled; v.Visible = IsShown; }

@@ -1113,7 +1113,8 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A numeric text editor; Value is a decimal.</summary>
+    /// <summary>A numeric text editor; Value is a decimal. As its numeric mask does, it lets only a number in: keys that
+    /// make none are refused, and text that is no number leaves the value as it was.</summary>
     public class CalcEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCalcEdit();
@@ -1121,7 +1122,14 @@ namespace DevExpress.XtraEditors
         protected override object ConvertText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return ParseValue(null);
-            return ParseValue(decimal.TryParse(text.Replace(" ", ""), NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)d : text);
+            var t = text.Replace(" ", "").Replace('.', CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]);
+            return ParseValue(decimal.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out var d) ? (object)d : EditValue);
+        }
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            var c = e.KeyChar;
+            if (!char.IsControl(c) && !char.IsDigit(c) && c != '.' && c != '-' && c != CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0]) e.Handled = true;
+            base.OnKeyPress(e);
         }
         public decimal Value { get => EditValue == null ? 0m : Convert.ToDecimal(EditValue, CultureInfo.CurrentCulture); set => EditValue = value; }
         public event EventHandler ValueChanged { add => Properties.EditValueChanged += value; remove => Properties.EditValueChanged -= value; }

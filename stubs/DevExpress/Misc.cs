@@ -159,6 +159,7 @@ namespace DevExpress.XtraSplashScreen
         private static bool wanted;
         private static Type wantedType;
         private static Form wantedParent;
+        private static Control keptFocus;
         public SplashScreenManager() { }
         public SplashScreenManager(IContainer c) { c?.Add(this); }
         public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { ParentForm = parent; ActiveSplashFormTypeInfo = splashFormType; }
@@ -220,10 +221,17 @@ namespace DevExpress.XtraSplashScreen
             {
                 var f = current;
                 current = null;
+                // on the close Mono hands the focus to the active document's first control: a control that kept it through
+                // the wait keeps it after
+                var kept = keptFocus != null && keptFocus.Focused ? keptFocus : null;
+                keptFocus = null;
                 f.Close();
                 f.Dispose();
+                if (kept != null && !kept.IsDisposed && !kept.Focused) kept.Focus();
                 return;
             }
+            // as the library's, the form takes no focus: the control that has it (a box typed into) keeps it
+            keptFocus = Application.OpenForms.Cast<Form>().Select(XtraTab.XtraTabControl.FocusedIn).FirstOrDefault(c => c != null);
             var form = (Form)Activator.CreateInstance(type);
             form.TopMost = form is WaitForm;
             if (parent != null && !parent.IsDisposed && parent.Visible)
@@ -233,6 +241,7 @@ namespace DevExpress.XtraSplashScreen
             }
             current = form;
             form.Show();
+            if (keptFocus != null && !keptFocus.Focused) keptFocus.Focus();
             form.Refresh();
         }
 

@@ -120,7 +120,7 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get => ShownSelectedTab as XtraTabPage;
-            set { if (value != null && base.TabPages.Contains(value)) base.SelectedTab = value; }
+            set { if (value != null && base.TabPages.Contains(value)) KeepFocus(() => base.SelectedTab = value); }
         }
         public int SelectedTabPageIndex
         {
@@ -165,7 +165,17 @@ namespace DevExpress.XtraTab
                     if (GetTabRect(i).Contains(e.Location)) CloseButtonClick?.Invoke(this, new XtraTab.ViewInfo.ClosePageButtonEventArgs(base.TabPages[i] as XtraTabPage, base.TabPages[i] as XtraTabPage));
         }
         internal List<XtraTabPage> AllPages => allPages;
-        internal void UpdatePageVisibility(XtraTabPage page)
+        /// <summary>Mono's tab control takes the focus when its pages go out, in or over; the library's leaves it where it
+        /// is (a box beside the tabs whose value rebuilds them keeps taking keys).</summary>
+        internal void KeepFocus(Action change)
+        {
+            var focused = FocusedIn(FindForm());
+            change();
+            if (focused != null && focused != this && ContainsFocus && !Contains(focused)) focused.Focus();
+        }
+        /// <summary>The control that has the focus within <paramref name="c"/>, if any.</summary>
+        internal static Control FocusedIn(Control c) => c == null || !c.ContainsFocus ? null : FocusedIn(c.Controls.Cast<Control>().FirstOrDefault(x => x.ContainsFocus)) ?? c;
+        internal void UpdatePageVisibility(XtraTabPage page) => KeepFocus(() =>
         {
             if (page.PageVisible)
             {
@@ -179,7 +189,7 @@ namespace DevExpress.XtraTab
                 if (selected != null && base.SelectedTab != selected) base.SelectedTab = selected;
             }
             else if (base.TabPages.Contains(page)) base.TabPages.Remove(page);
-        }
+        });
         public void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() => SuspendLayout();
@@ -191,6 +201,12 @@ namespace DevExpress.XtraTab
             return hi;
         }
         public bool MakePageVisible(XtraTabPage page) { page.PageVisible = true; return true; }
+        /// <summary>Hidden pages stand outside the tab strip: they go with the control as the shown ones do.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) foreach (var p in allPages.Where(x => !base.TabPages.Contains(x)).ToList()) p.Dispose();
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>All pages of the control (shown or hidden), in their order.</summary>
@@ -207,13 +223,13 @@ namespace DevExpress.XtraTab
         {
             page.owner = owner;
             if (!Pages.Contains(page)) Pages.Add(page);
-            if (page.PageVisible && !owner.BasePages.Contains(page)) owner.BasePages.Add(page);
+            if (page.PageVisible && !owner.BasePages.Contains(page)) owner.KeepFocus(() => owner.BasePages.Add(page));
         }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-        public void Insert(int index, XtraTabPage page) { page.owner = owner; Pages.Remove(page); Pages.Insert(Math.Min(index, Pages.Count), page); if (owner.BasePages.Contains(page)) owner.BasePages.Remove(page); owner.UpdatePageVisibility(page); }
-        public void Remove(XtraTabPage page) { Pages.Remove(page); if (owner.BasePages.Contains(page)) owner.BasePages.Remove(page); }
+        public void Insert(int index, XtraTabPage page) { page.owner = owner; Pages.Remove(page); Pages.Insert(Math.Min(index, Pages.Count), page); if (owner.BasePages.Contains(page)) owner.KeepFocus(() => owner.BasePages.Remove(page)); owner.UpdatePageVisibility(page); }
+        public void Remove(XtraTabPage page) { Pages.Remove(page); if (owner.BasePages.Contains(page)) owner.KeepFocus(() => owner.BasePages.Remove(page)); }
         public void RemoveAt(int index) => Remove(Pages[index]);
-        public void Clear() { Pages.Clear(); owner.BasePages.Clear(); }
+        public void Clear() { Pages.Clear(); owner.KeepFocus(owner.BasePages.Clear); }
         public bool Contains(XtraTabPage page) => Pages.Contains(page);
         public int IndexOf(XtraTabPage page) => Pages.IndexOf(page);
         public void Move(int newIndex, XtraTabPage page) => Insert(newIndex, page);

@@ -167,6 +167,20 @@ namespace Costs.Tests.Client
             });
         }
 
+        /// <summary>Types this year into the screen's Год box, each key of which reloads the screen: the box keeps the
+        /// focus, and the year typed whole.</summary>
+        private static void TypeYear(ClientShell shell, Control view)
+        {
+            var год = shell.Invoke(() => All(view).OfType<ГодЗаказчикFilterControl>().First());
+            var box = shell.Invoke(() => All(год).OfType<SpinEdit>().Single());
+            var at = shell.Invoke(() => box.PointToScreen(new System.Drawing.Point(box.Width / 3, box.Height / 2)));
+            ClientStartExeTests.Xdotool($"mousemove {at.X} {at.Y} click 1");
+            ClientStartExeTests.Xdotool("key ctrl+a");
+            ClientStartExeTests.Xdotool("type " + Year);
+            Loaded(shell);
+            Assert.Equal((Year, Year.ToString()), shell.Invoke(() => (год.Год.Value, All(box).OfType<TextBox>().Single().Text)));
+        }
+
         /// <summary>The rows a grid of the view shows, from its "Показано N из M" line.</summary>
         private static int[] Shown(ClientShell shell, Control view) => shell.Invoke(() => All(view).OfType<LabelControl>()
             .Select(l => Regex.Match(l.Text ?? "", @"^Показано (\d+) из")).Where(m => m.Success)
@@ -322,7 +336,7 @@ namespace Costs.Tests.Client
                 var smp = Opened<Costs.Presentation.View.CustomОтчетСМПView>(shell);
                 Loaded(shell);
                 // the report opens on the previous year
-                shell.Invoke(() => All(smp).OfType<ГодЗаказчикFilterControl>().First().Год.Value = Year);
+                TypeYear(shell, smp);
                 Choose(shell, smp, заказчик);
                 // a tab per line of the year's profile, the hand-entered lines (2.1, 2.2, 2.4, 2.6) on a page of their own
                 Assert.Contains("Стр. 5. Объем закупок, осуществленных у СМП", Texts(shell, smp));
@@ -528,6 +542,7 @@ namespace Costs.Tests.Client
                 Command(shell, "ViewOnCreateОтчетАктСверкиИсполненияClicked");
                 var view = Opened<Costs.Presentation.Forms.Отчеты.АктСверкиИсполнений.ОтчетАктСверкиИсполненияView>(shell);
                 Choose(shell, view, заказчик);
+                TypeYear(shell, view);
                 Assert.True(shell.WaitFor(() => Shown(shell, view).Any(n => n >= 3), TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, view)));
                 // "Построить отчет в Excel" over the contract chosen in the list: its act written to an Excel file, read back
                 var before = DateTime.UtcNow.AddSeconds(-1);

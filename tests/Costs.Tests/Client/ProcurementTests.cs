@@ -373,8 +373,14 @@ namespace Costs.Tests.Client
                     {
                         payment.НазваниеДокумента.Value = name;
                         payment.НомерДокумента.Value = number;
-                        payment.ФактическиОплачено.Value = 2250m;
                     });
+                    // the sum typed in: the letters among its digits are refused
+                    var sum = Field<Control>(payment, "фактическиОплаченоDecimalTextBox");
+                    var box = shell.Invoke(() => sum.PointToScreen(new System.Drawing.Point(sum.Width / 3, sum.Height / 2)));
+                    ClientStartExeTests.Xdotool($"mousemove {box.X} {box.Y} click 1");
+                    ClientStartExeTests.Xdotool("key ctrl+a");
+                    ClientStartExeTests.Xdotool("type 22abc50");
+                    Assert.Equal((2250m, "2250"), shell.Invoke(() => (payment.ФактическиОплачено.Value, All(sum).OfType<TextBox>().Single().Text)));
                     // its Сохранить is not covered by the execution box beside it
                     Reachable(shell, shell.Invoke(() => All(payment).OfType<Button>().First(b => b.Name == "okButton")), payment);
                     Accept(shell, payment);
