@@ -165,7 +165,7 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e) { View?.DoKeyPress(e); if (!e.Handled) owner.RaiseKeyPress(e); if (!e.Handled) base.OnKeyPress(e); }
         /// <summary>The mouse as the grid control's client point (the find panel may sit above this grid).</summary>
         private DXMouseEventArgs ToOwner(MouseEventArgs e) => new DXMouseEventArgs(e.Button, e.Clicks, e.X + Left, e.Y + Top, e.Delta);
-        protected override void OnMouseDown(MouseEventArgs e) { var dx = ToOwner(e); View?.DoMouseDown(dx); if (!dx.Handled) owner.RaiseMouseDown(dx); if (!dx.Handled) base.OnMouseDown(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { var dx = ToOwner(e); View?.DoMouseDown(dx); if (!dx.Handled) owner.RaiseMouseDown(dx); if (!dx.Handled && !(View is GridView g && g.ToggleCheckboxSelector(e))) base.OnMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); var dx = ToOwner(e); View?.DoMouseUp(dx); owner.RaiseMouseUp(dx); }
         protected override void OnMouseMove(MouseEventArgs e) { base.OnMouseMove(e); var dx = ToOwner(e); View?.DoMouseMove(dx); owner.RaiseMouseMove(dx); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); var dx = DXMouseEventArgs.GetMouseArgs(owner, e is MouseEventArgs m ? ToOwner(m) : e); View?.DoDoubleClick(dx); owner.RaiseDoubleClick(dx); }

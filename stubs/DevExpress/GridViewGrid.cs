@@ -316,6 +316,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             this.focusedSourceIndex = focusedSourceIndex;
             var prev = focusedRowHandle;
+            var hadSelection = OptionsSelection.MultiSelect && (dgv == null ? detachedSelection.Count > 0 : dgv.SelectionMode == DataGridViewSelectionMode.FullRowSelect ? dgv.SelectedRows.Count > 0 : dgv.SelectedCells.Count > 0);
             var newHandle = RowCount == 0 ? GridControl.InvalidRowHandle : (focusedSourceIndex >= 0 && Rows.Contains(focusedSourceIndex) ? Rows.IndexOf(focusedSourceIndex) : (OptionsNavigation.AutoFocusNewRow || prev < 0 ? 0 : Math.Min(prev, RowCount - 1)));
             if (dgv != null)
             {
@@ -340,6 +341,22 @@ namespace DevExpress.XtraGrid.Views.Grid
             focusedRowHandle = newHandle;
             var newSource = GetDataSourceRowIndex(newHandle);
             if (prev != newHandle || newSource != focusedSourceIndex) RaiseFocusedRowChanged(prev, newHandle);
+            // the rows selected anew (the focused one) are reported as a user's selection would be
+            if (OptionsSelection.MultiSelect && (hadSelection || newHandle >= 0)) RaiseSelectionChanged(new SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+        }
+        /// <summary>A left press on the check-box selector column ticks or unticks that row alone (and focuses it).</summary>
+        internal bool ToggleCheckboxSelector(MouseEventArgs e)
+        {
+            var t = dgv == null || e.Button != MouseButtons.Left ? null : dgv.HitTest(e.X, e.Y);
+            if (t == null || t.Type != DataGridViewHitTestType.Cell || !IsCheckboxSelector(t.ColumnIndex) || !IsValidRowHandle(t.RowIndex)) return false;
+            var selected = GetSelectedRows();
+            FocusedRowHandle = t.RowIndex; // the grid's current cell moves the selection to its row: the others are ticked again
+            muted = true;
+            try { foreach (var i in selected) dgv.Rows[i].Selected = true; dgv.Rows[t.RowIndex].Selected = !selected.Contains(t.RowIndex); }
+            finally { muted = false; }
+            dgv.Invalidate();
+            RaiseSelectionChanged(new SelectionChangedEventArgs(System.ComponentModel.CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
+            return true;
         }
         private int FirstVisibleDgvColumn() { for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Visible && dgv.Columns[i].Tag != null) return i; return 0; }
         private int IndexOfDgvColumn(GridColumn c) { if (dgv == null) return -1; for (int i = 0; i < dgv.Columns.Count; i++) if (dgv.Columns[i].Tag == c) return i; return -1; }

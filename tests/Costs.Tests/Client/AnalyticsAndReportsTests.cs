@@ -373,6 +373,25 @@ namespace Costs.Tests.Client
                 Thread.Sleep(1000);
                 Assert.DoesNotContain(shell.Invoke(() => Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name).ToList()), n => n.StartsWith("ИсторияВыгрузок"));
 
+                // Стр. 2.3: two purchases ticked in "Выберите закупки" (a click on the second one's box keeps the first)
+                var стр23 = shell.Invoke(() => All(smp).OfType<Costs.Presentation.View.ListControls.CustomОтчетСМПListControl>()
+                    .First(c => c.Name == ПоказательОтчетаСМП.ЕП_выгружаемый_2_3.ToString()));
+                ToolStripItem Action(string text) => MainShellTests.MenuItems(стр23).First(i => i.Text == text);
+                shell.Post((Action)(() => Action("Добавить закупки для учета").PerformClick()));
+                Assert.True(shell.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Выберите закупки"), TimeSpan.FromSeconds(30)), "no chooser");
+                var chooser = shell.Invoke(() => Application.OpenForms.Cast<Form>().First(f => f.Text == "Выберите закупки"));
+                var rows = shell.Invoke(() => All(chooser).OfType<DataGridView>().First());
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => rows.RowCount) >= 2, TimeSpan.FromSeconds(30)), "the chooser lists less than two purchases");
+                var box = shell.Invoke(() => { var r = rows.GetCellDisplayRectangle(0, 1, false); return rows.PointToScreen(new System.Drawing.Point(r.X + r.Width / 2, r.Y + r.Height / 2)); });
+                ClientStartExeTests.Xdotool($"mousemove {box.X} {box.Y} click 1");
+                Click(shell, chooser, "OK");
+                Assert.True(shell.WaitFor(() => Shown(shell, стр23).Contains(2), TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, стр23)));
+                // the row the list selects by itself is one the user can open or leave out at once
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => Action("Открыть").Enabled && Action("Не учитывать закупку").Enabled), TimeSpan.FromSeconds(10)), "Открыть and Не учитывать закупку stay grey");
+                var всего = shell.Invoke(() => стр23.Сумма.Value);
+                shell.Post((Action)(() => Action("Не учитывать закупку").PerformClick()));
+                Assert.True(shell.WaitFor(() => Shown(shell, стр23).Contains(1) && shell.Invoke(() => стр23.Сумма.Value) < всего, TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, стр23)));
+
                 Command(shell, "OpenОтчетСМП223ReportClicked");
                 var smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
                 Choose(shell, smp223, заказчик);
