@@ -74,8 +74,20 @@ namespace Costs.Server.Controllers
                 {
                     throw new Exception(string.Format("No organization with ID = {0}", orgId));
                 }
-                return _отчетСМПRepository.Get(uow, заказчик, year);
+                var отчет = _отчетСМПRepository.Get(uow, заказчик, year);
+                PrepareForReturn(отчет);
+                return отчет;
             }
+        }
+
+        protected override void PrepareForSaving(ОтчетСМП entity)
+        {
+            entity.UpdateSettingsJson();
+        }
+
+        protected override void PrepareForReturn(ОтчетСМП entity)
+        {
+            entity?.RestoreSettingsFromJson();
         }
 
         [HttpPost, Route("SaveOrUpdate")]

@@ -67,6 +67,29 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void Smp_report_keeps_its_corrections_and_manual_sums_through_a_save_an_update_and_a_load()
+        {
+            var service = new ОтчетСМПRemoteService(server.Http);
+            var заказчик = AddCustomer("7714000062");
+            var отчет = new ОтчетСМП { Заказчик = заказчик, Год = 2026, Settings = new ОтчетСМП.ОтчетСмпSettings
+            {
+                Стр_2_3 = new ОтчетСМП.ОтчетСмпSettings.РазделCorrection { Added = new System.Collections.Generic.List<int> { 101, 102 } },
+                Сумма_5 = 12345.67m,
+            } };
+
+            service.SaveOrUpdate(отчет);
+            отчет.Settings.Стр_2_3.Excluded = new System.Collections.Generic.List<int> { 7 };
+            service.SaveOrUpdate(отчет);
+
+            var прочитан = service.Get(заказчик, 2026);
+            Assert.Equal(отчет.Id, прочитан.Id);
+            Assert.Equal(new[] { 101, 102 }, прочитан.Settings.Стр_2_3.Added);
+            Assert.Equal(new[] { 7 }, прочитан.Settings.Стр_2_3.Excluded);
+            Assert.Equal(12345.67m, прочитан.Settings.Сумма_5);
+            Assert.Null(прочитан.Settings.Стр_5);
+        }
+
+        [Fact]
         public void S07_plan_schedule_added_through_the_api_reads_back()
         {
             var service = new TenderPlan20RemoteService(server.Http);
