@@ -160,8 +160,55 @@ namespace Costs.SyncUtility.Models
 			}
 		}
 
+		/// <summary>
+		/// Reads the whole archive without touching the data folder and throws if it is not a
+		/// complete, well-formed backup.
+		/// </summary>
+		private void CheckArchive(CancellationToken cancellationToken)
+		{
+			using (var archiveStream = new FileStream(_archiveFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+			using (var gzipStream = new GZipStream(archiveStream, CompressionMode.Decompress, false))
+			using (var reader = new BinaryReader(gzipStream))
+			{
+				if (SyncUtilityConstants.ArchiveHeader != Encoding.ASCII.GetString(reader.ReadBytes(SyncUtilityConstants.ArchiveHeader.Length)))
+					throw new InvalidDataException();
+				var numOfFiles = reader.ReadInt32();
+				if (numOfFiles < 0 || reader.ReadInt64() < 0)
+					throw new InvalidDataException();
+				for (var i = 0; i < numOfFiles; i++)
+				{
+					if (cancellationToken.IsCancellationRequested)
+						throw new OperationCanceledException("Восстановление резервной копии БД отменено пользователем!");
+					var fileName = reader.ReadString();
+					var fileSize = reader.ReadInt64();
+					if (!IsInsideDataDirectory(_dataDirectoryName + fileName) || fileSize < 0 || fileSize > int.MaxValue)
+						throw new InvalidDataException();
+					var hash = StreamUtility.TransferData(reader.BaseStream, Stream.Null, (int)fileSize);
+					var stored = reader.ReadBytes(hash.Length);
+					if (stored.Length != hash.Length)
+						throw new InvalidDataException();
+					for (var j = 0; j < hash.Length; j++)
+						if (hash[j] != stored[j])
+							throw new InvalidDataException();
+				}
+			}
+		}
+
 		private void LoadAll(CancellationToken cancellationToken)
 		{
+			try
+			{
+				CheckArchive(cancellationToken);
+			}
+			catch(OperationCanceledException)
+			{
+				throw;
+			}
+			catch(Exception)
+			{
+				throw new Exception(cErrorCouldNotReadFile + _archiveFileName + ": файл имеет неверный формат");
+			}
+
 			CreateDirectoryIfNotExists(_dataDirectoryName);
 
 			// Both subfolders are wiped before unpacking, so files absent from the backup do not
@@ -284,10 +331,10 @@ namespace Costs.SyncUtility.Models
 			{
 				var hash = StreamUtility.TransferData(reader.BaseStream, fileStream, (int)fileSize);
 
-				var buffer = new byte[hash.Length];
 				// The stored MD5 follows the file bytes directly and is the same length as the
 				// computed hash.
-				if (reader.Read(buffer, 0, buffer.Length) != buffer.Length)
+				var buffer = reader.ReadBytes(hash.Length);
+				if (buffer.Length != hash.Length)
 					throw new OperationCanceledException(cErrorCouldNotReadFile + fileName + " из резервной копии: неожиданный конец архива.");
 
 				for (var i = 0; i < hash.Length; i++)
