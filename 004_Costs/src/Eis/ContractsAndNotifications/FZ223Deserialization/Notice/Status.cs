@@ -244,7 +244,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ223Deserialization.Notice
 				result.DeliveryStartDateTime = purchaseNoticeData.documentationDelivery?.deliveryStartDateTime;
 			}
 
-			if (lots != null)
+			if (data != null && lots != null)
 			{
 				foreach (var lot in lots)
 				{
