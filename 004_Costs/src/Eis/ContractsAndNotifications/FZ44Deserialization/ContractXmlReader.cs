@@ -2424,7 +2424,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization {
                 ? new decimal?(contract2015TypeProductsProduct.quantity)
                 : new decimal?();
             var nullable1 = contract2015TypeProductsProduct.price.ToDecimalNull();
-            var nullable2 = !невозможноОпределитьКоличество && contract2015TypeProductsProduct.volumeTextFormSpecified 
+            var nullable2 = !невозможноОпределитьКоличество
                 ? contract2015TypeProductsProduct.sum.ToDecimalNull() : new decimal?();
             var value = ParseСтавкаНдс(contract2015TypeProductsProduct.VATRateInfo);
             var item = contract2015TypeProductsProduct.Item as zfcs_contract2015PurchaseObjectInfoTypeKTRU;
