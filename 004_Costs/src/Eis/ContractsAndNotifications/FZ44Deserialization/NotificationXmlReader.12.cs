@@ -82,7 +82,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             bool isMNN = notificationInfo.customerRequirementsInfo != null && notificationInfo.customerRequirementsInfo.Length > 1;
             bool quantityUndefined = notDrug.quantityUndefined;
             //находим цены для заказчика 
-            var customerReq = notificationInfo.customerRequirementsInfo.FirstOrDefault(x => x.customer.regNum == реестровыйНомерВспзЗаказчика) ?? notificationInfo.customerRequirementsInfo.FirstOrDefault();
+            var customerReq = notificationInfo.customerRequirementsInfo?.FirstOrDefault(x => x.customer.regNum == реестровыйНомерВспзЗаказчика) ?? notificationInfo.customerRequirementsInfo?.FirstOrDefault();
             // When the notice marks the quantity as undefined, no quantity lookup is made and the
             // quantity stays null.
             var purchaseQuantity = notDrug.quantityUndefined ? default(decimal?) : GetPurchaseQuantityOld(purchaseObject, реестровыйНомерВспзЗаказчика, isMNN);

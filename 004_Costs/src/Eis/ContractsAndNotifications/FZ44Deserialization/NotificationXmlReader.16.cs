@@ -417,10 +417,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
         private void MergeEZPCustomerRequirements(Закупка mergeIn, customerRequirementEZPType[] customerRequirementsInfo)
         {
-            // The array is not checked for null here, unlike the EZK2020 variant. A notice without
-            // customer requirements throws.
-            var customerWithRegnum = customerRequirementsInfo.FirstOrDefault(x => x.customer.regNum == mergeIn.Заказчик.РеестровыйНомерВСПЗ)
-                                     ?? customerRequirementsInfo.FirstOrDefault();
+            // A notice without customer requirements passes null on, which leaves the purchase unchanged.
+            var customerWithRegnum = customerRequirementsInfo?.FirstOrDefault(x => x.customer.regNum == mergeIn.Заказчик.РеестровыйНомерВСПЗ)
+                                     ?? customerRequirementsInfo?.FirstOrDefault();
             MergeEZPCustomerRequirement(mergeIn, customerWithRegnum);
         }
     }
