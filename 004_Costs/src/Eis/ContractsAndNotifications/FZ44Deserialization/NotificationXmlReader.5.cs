@@ -93,9 +93,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
         protected void EpParseCharacteristicValues(ХарактеристикаОбъектаЗакупки khar,
             manualCharacteristicValueWithSidsType[]? values)
         {
-            // Unlike the KTRU overload there is no null or empty check here; callers must pass a
-            // non-null array or the loop throws.
-            foreach (var x in values!)
+            // As in the KTRU overload, a null array yields no values.
+            if (values == null) return;
+            foreach (var x in values)
             {
                 if (khar.Тип == ТипХарактеристикиКачественнаяКоличественная.Качественная)
                 {
