@@ -210,7 +210,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             }
 
             спецификацияЗакупки.ЕдиницаИзмерения = единицаИзмеренияЗакупкиКОД == null
-                ? _единицаИзмеренияЛекарстваHelper.TryParseFromDosage(drugInfo.dosageInfo.dosageGRLSValue)
+                ? _единицаИзмеренияЛекарстваHelper.TryParseFromDosage(drugInfo.dosageInfo?.dosageGRLSValue)
                 : new Domain.ReadonlyСправочники.ЕдиницаИзмерения(единицаИзмеренияЗакупкиКОД, единицаИзмеренияЗакупкиНаименование);
         }
 
