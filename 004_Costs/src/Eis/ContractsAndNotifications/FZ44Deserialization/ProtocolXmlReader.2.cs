@@ -209,8 +209,9 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 				.Where(x => x.Item1)
 				.OrderBy(x => x.Item2)
 				.FirstOrDefault();
-			if (tryParseDecimal != null)
-				заявкиПоНомерам[tryParseDecimal.Item3].Статус = СтатусЗаявки.Отозвана;
+			var лучшая = tryParseDecimal == null ? null : заявкиПоНомерам.FirstOrDefault(kv => string.Equals(kv.Key, tryParseDecimal.Item3, StringComparison.InvariantCultureIgnoreCase)).Value;
+			if (лучшая != null)
+				лучшая.Статус = СтатусЗаявки.Отозвана;
 		}
 
 		private ИнформацияОЗаявках CreateЗаявкаЭА([CanBeNull] zfcs_protocolEF2TypeProtocolLotApplication protocolEf2Application, zfcs_protocolEF3TypeProtocolLotApplication protocolEf3Application)
