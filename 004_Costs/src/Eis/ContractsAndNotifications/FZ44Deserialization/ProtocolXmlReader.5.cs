@@ -240,7 +240,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 		{
 			// Only single-lot protocols are handled; in any other case the purchase is left
 			// unchanged.
-			if (protcolOKOU2.protocolLots == null || protcolOKOU2.protocolLots.Length != 1 || protcolOKOU3.protocolLots == null || protcolOKOU3.protocolLots.Length != 1)
+			if (protcolOKOU3 == null || protcolOKOU2.protocolLots == null || protcolOKOU2.protocolLots.Length != 1 || protcolOKOU3.protocolLots == null || protcolOKOU3.protocolLots.Length != 1)
 			{
 				return;
 			}
@@ -283,7 +283,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 		/// </summary>
 		private void OKOUРассмотренияЕдинственнойЗаявкиMerge(Закупка закупка, zfcs_protocolOKOU2Type protcolOKOU2, zfcs_protocolOKOUSingleAppType protcolOKOUSingleApp)
 		{
-			if (protcolOKOU2.protocolLots == null || protcolOKOU2.protocolLots.Length != 1 || protcolOKOUSingleApp.protocolLots == null || protcolOKOUSingleApp.protocolLots.Length != 1)
+			if (protcolOKOUSingleApp == null || protcolOKOU2.protocolLots == null || protcolOKOU2.protocolLots.Length != 1 || protcolOKOUSingleApp.protocolLots == null || protcolOKOUSingleApp.protocolLots.Length != 1)
 			{
 				return;
 			}
