@@ -659,7 +659,7 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 return;
             }
 
-            закупка.ExplicitSpecifiedПроведениеЗакупки.Deviations.Add(номерЗаявки);
+            закупка.EnsureExplicitSpecifiedПроведениеЗакупки().Deviations.Add(номерЗаявки);
         }
 
         /// <summary>
