@@ -147,8 +147,8 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
             поставщик.АдресМестаНахождения = participant.factualAddress;
             поставщик.Юр_адрес = participant.postAddress;
             поставщик.КонтактнаяИнформация.Телефон = participant.contactPhone.ReplaceNon1251CharsWithQuestionMark();
-            // The country found from the OKSM code here is always overwritten further down by the
-            // value from the participant type.
+            // The country found from the OKSM code here is kept; the participant type gives the
+            // country further down only when no code is present.
             if (!string.IsNullOrEmpty(participant.country?.countryCode))
             {
                 поставщик.Страна = Fz44XmlReader.GetГосударствоByОКСМ(participant.country.countryCode);
@@ -179,8 +179,11 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
                 }
             }
 
-            // This assignment takes priority over the country code set above.
-            поставщик.Страна = ParticipantTypeConverter.ToГосударство(participant.participantType);
+            // The participant type gives the country only when no country code was set above.
+            if (string.IsNullOrEmpty(participant.country?.countryCode))
+            {
+                поставщик.Страна = ParticipantTypeConverter.ToГосударство(participant.participantType);
+            }
             поставщик.ТипОрганизации = ParticipantTypeConverter.ToТипОрганизации(participant.participantType);
             if (participant.contactInfo != null)
             {
