@@ -196,12 +196,13 @@ namespace Costs.Eis.ContractsAndNotifications.FZ44Deserialization
 
             merged.АдресМестаНахождения = адресМестаНахождения;
             merged.КПП = кпп;
-            merged.Наименование = наименование;
-            merged.КраткоеНаименование = кратКНаим;
+            merged.Наименование = наименование.ReplaceNon1251CharsWithQuestionMark();
+            merged.КраткоеНаименование = кратКНаим.ReplaceNon1251CharsWithQuestionMark();
             merged.ОргПравоваяФормаКод = кодОрганизационноПравовойФормы;
             merged.Филиал = isBranch;
             merged.КппКрупнейшегоНалогоплательщика = supplier.otherInfo?.largestTaxpayerKPP;
 
+            CorrectName(merged);
             return merged;
         }
 
