@@ -73,7 +73,7 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
 			// conduct nor explicit planning data is kept only when it has a contract.
 			List<ImportResultItem> list3 = ((IEnumerable<ImportResultItem>)list2.SelectMany<ImportDocumentPack, ImportResultItem>((Func<ImportDocumentPack, IEnumerable<ImportResultItem>>)(docPack => this.CreateЗакупки(заказчик, docPack.Docs, загружатьЦелевуюСтатью, заказчик.ЧасоваяЗонаMsk))).ToList<ImportResultItem>()).Where<ImportResultItem>((Func<ImportResultItem, bool>)(x => x.УникальныйРеестровыйНомер != null)).Where<ImportResultItem>((Func<ImportResultItem, bool>)(x =>
 			{
-				if (x.ImportedЗакупка.ExplicitSpecifiedПроведениеЗакупки == null && x.ImportedЗакупка.ExplicitSpecifiedПланированиеЗакупки == null)
+				if (x.ImportedЗакупка != null && x.ImportedЗакупка.ExplicitSpecifiedПроведениеЗакупки == null && x.ImportedЗакупка.ExplicitSpecifiedПланированиеЗакупки == null)
 					return x.ImportedЗакупка.Контракт != null;
 				return true;
 			})).ToList<ImportResultItem>();
@@ -146,6 +146,8 @@ namespace Costs.Eis.ContractsAndNotifications.СозданиеЗакупокИз
 		/// </summary>
 		private static string НомерИзвещенияЛотаИКонтракта(Закупка закупка)
 		{
+			if (закупка == null)
+				return "";
 			string lotKey = string.Format("{0}{1}", (object)закупка.ИнформацияОбИнтеграцииСООС.With<ИнформацияОбИнтеграцииСООС, string>((Func<ИнформацияОбИнтеграцииСООС, string>)(x => x.РеестровыйНомерЗакупки)), (object)закупка.НомерЛота);
 			string str = закупка.Контракт.With<Costs.Domain.Контракты.Контракт, string>((Func<Costs.Domain.Контракты.Контракт, string>)(x => x.РеестровыйНомерКонтракта.With<string, string>((Func<string, string>)(y => "contract_" + y)))) ?? "";
 			if (!string.IsNullOrWhiteSpace(lotKey))
