@@ -51,7 +51,9 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             if (контракт.ИнформацияОбИсполнении == null)
                 контракт.ИнформацияОбИсполнении = new List<ИнформацияОбИсполнении>();
 
-            var информацияОбИсполнении = контракт.ИнформацияОбИсполнении.FirstOrDefault(x => x.РеестровыйНомерСведений == importData.registrationNumber);
+            var информацияОбИсполнении = importData.registrationNumber == null
+                ? null
+                : контракт.ИнформацияОбИсполнении.FirstOrDefault(x => x.РеестровыйНомерСведений == importData.registrationNumber);
 
             // Only a strictly newer stored revision causes a skip, so an equal version is applied
             // again. If either version is null, the lifted comparison is false and the import
