@@ -323,7 +323,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 				return;
 			}
 			foreach (zfcs_contractProcedure2015TypeExecutionsExecution item in from x in executions
-				where x.Item is zfcs_contractProcedure2015TypeExecutionsExecutionDocExecution
+				where x.Item is zfcs_contractProcedure2015TypeExecutionsExecutionDocExecution && ContractProcedureParseHelper.CheckCurrency(x.currency)
 				select x)
 			{
 				// An unparsable paid amount is treated as zero, and then no payment is created for
@@ -690,7 +690,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 			объемПоставленногоТовара.КоличествоВУпаковках = settings.ПоставкаЛекарствВУпаковках;
 			decimal? num;
 			// The explicit rate enum takes precedence over the rate reference. If neither yields a
-			// percent, the ruble VAT amount is parsed with the current culture and stored as
+			// percent, the ruble VAT amount is parsed with the invariant culture and stored as
 			// included in the price.
 			if (drugQty.VATRateSpecified)
 			{
@@ -712,7 +712,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
 					СпособРасчетаНДС = СпособРасчетаНДС.Проценты
 				};
 			}
-			else if (decimal.TryParse(drugQty.VATRUR, out var result2))
+			else if (decimal.TryParse(drugQty.VATRUR, NumberStyles.Number, CultureInfo.InvariantCulture, out var result2))
 			{
 				объемПоставленногоТовара.НДС = new НДС
 				{
