@@ -162,7 +162,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                 EndDate = fz223ContractImportData.ДатаОкончанияИсполненияКонтракта
             };
 
-            var спецификации = fz223ContractImportData.Спецификации.Select(GetСпецификацияКонтракта).ToList();
+            var спецификации = fz223ContractImportData.Спецификации?.Select(GetСпецификацияКонтракта).ToList() ?? new List<Costs.Domain.Контракты.СпецификацияКонтракта>();
 
             // All() is true for an empty list, so a contract with no specifications takes the
             // Guid-based merge. Guids win over ordinal numbers only when every position has one. A
@@ -361,7 +361,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
                     // Region codes longer than two characters are cut to the first two.
                     result.Регион = new Регион { КодРегиона = LimitString(ап.regionCode, 2), Название = ап.regionName };
                     result.ТелефонВСтранеРегистрации = ап.Телефон;
-                    result.АдресМестаНахождения = string.Format("г. {0}, ул. {1} д. {2} {3} - {4}", ар.city, ар.street, ар.house, ар.building, ар.office);
+                    result.АдресМестаНахождения = string.Format("г. {0}, ул. {1} д. {2} {3} - {4}", ап.city, ап.street, ап.house, ап.building, ап.office);
                 }
             }
             else if (поставщик.АдресПостояннойРегистрации != null)
