@@ -71,7 +71,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ44.ИзвещенияИК�
             switch (abandonedReason.code.ToUpper())
             {
                 case "ZK20IZKNR":
-                    return РезультатПроведения.КонецПодачиЗаявок;
+                    return РезультатПроведения.РезультатыЕдинственнойЗаявки;
                 case "NS":
                 case "NR":
                 case "NV":
