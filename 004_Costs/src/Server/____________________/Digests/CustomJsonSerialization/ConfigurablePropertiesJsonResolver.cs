@@ -22,9 +22,9 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис.Digests.CustomJs
 			{
 				this.p = p;
 
-				// The lookup is by PropertyName. That name must still be the CLR name when this
-				// runs, so a rename applied earlier makes the lookup fail and throw.
-				pi = p.DeclaringType.GetProperty(p.PropertyName);
+				// The lookup is by UnderlyingName, the CLR member name, so a rename applied
+				// earlier does not affect it.
+				pi = p.DeclaringType.GetProperty(p.UnderlyingName);
 				if (pi == null)
 				{
 					throw new InvalidOperationException();
@@ -71,7 +71,7 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис.Digests.CustomJs
 			return base.CreateProperties(type, memberSerialization)
 				.Where(p =>
 						{
-							MemberInfo[] member = p.DeclaringType?.GetMember(p.PropertyName);
+							MemberInfo[] member = p.DeclaringType?.GetMember(p.UnderlyingName);
 							if (member == null || member.Length != 1) { return false; }
 							MemberInfo m = member[0];
 							if (m.MemberType != MemberTypes.Property) { return false; }
