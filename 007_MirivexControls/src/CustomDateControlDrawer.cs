@@ -184,7 +184,7 @@ namespace Mirivex.Controls
 
         /// <summary>
         /// Set only through the builder. If no font is given it stays null, and month cells are
-        /// then drawn through new Font(null, ...).
+        /// then drawn with the system default font.
         /// </summary>
         private Font _font;
         private Color _holidayForeColor;
@@ -329,7 +329,7 @@ namespace Mirivex.Controls
             {
                 // Selected days are drawn bold. A temporary font is created for each cell and
                 // disposed after drawing.
-                using (Font font = new Font(this._font, e.Selected ? FontStyle.Bold : FontStyle.Regular))
+                using (Font font = new Font(this._font ?? SystemFonts.DefaultFont, e.Selected ? FontStyle.Bold : FontStyle.Regular))
                 {
                     bool isРабочийDay = this.рабочийКалендарь.IsРабочийДень(e.Date);
                     Color color;
