@@ -40,10 +40,11 @@ namespace Mirivex.Controls
         protected override void AddButtons()
         {
             AddExcelButton();
+            AddAnalyzeButton();
             
             // The export button is added before the base buttons, so it comes first in the
             // toolbar.
-            AddToolStripItems(new ToolStripItem[]{_excelButton});
+            AddToolStripItems(new ToolStripItem[]{_excelButton, _analyzeButton});
             
             base.AddButtons();
             UpdateActions();
