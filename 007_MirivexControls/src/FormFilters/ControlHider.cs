@@ -67,7 +67,8 @@ namespace Mirivex.Controls.FormFilters
 
                 // When hiding, the minimum height is lowered before the height, so the smaller
                 // height is not clamped by the old minimum.
-                parent.MinimumSize = new Size(parent.MinimumSize.Width, parent.MinimumSize.Height + delta);
+                if (parent.MinimumSize.Height != 0)
+                    parent.MinimumSize = new Size(parent.MinimumSize.Width, parent.MinimumSize.Height + delta);
                 parent.Height = parent.Height + delta;
 
                 // The loop works on a copied list because changing visibility and position inside
