@@ -41,7 +41,7 @@ namespace Mirivex.Controls.FormFilters
 
         private void OnValueChanged()
         {
-            if (ValueChanged != null)
+            if (ValueChanged != null && IsValueChosen)
             {
                 ValueChanged(this, new ValueEventArgs<String>(ValueState<String>.Valid(Value)));
             }
