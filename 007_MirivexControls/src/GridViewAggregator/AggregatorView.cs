@@ -195,7 +195,7 @@ namespace Mirivex.Controls.GridViewAggregator {
                         // Arguments are key strings, so the axis treats them as categories.
                         series.ArgumentScaleType = ScaleType.Qualitative;
                         series.LabelsVisibility = _labels ? DefaultBoolean.True : DefaultBoolean.False;
-                        chartControl.SeriesTemplate.View.Assign(series.View);
+                        series.View = (SeriesViewBase) chartControl.SeriesTemplate.View.Clone();
                         // Parts of the key are joined with " | ". A key that renders blank becomes
                         // "(пусто)".
                         series.Points.AddRange(
@@ -215,7 +215,7 @@ namespace Mirivex.Controls.GridViewAggregator {
                         var series = new Series();
                         series.Name = record.Key.ToString();
                         series.LabelsVisibility = _labels ? DefaultBoolean.True : DefaultBoolean.False;
-                        chartControl.SeriesTemplate.View.Assign(series.View);
+                        series.View = (SeriesViewBase) chartControl.SeriesTemplate.View.Clone();
 
                         series.Points.AddRange(
                             _aggregator.Facts
