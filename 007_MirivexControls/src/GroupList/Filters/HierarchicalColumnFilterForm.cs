@@ -56,9 +56,9 @@ namespace Mirivex.Controls.GroupList.Filters
 				var nodes = itemsTreeView.Nodes;
 				for (int i = 0; i < item.Count; i++)
 				{
-					// Searches by key on this level only, so equal pieces under the same parent
+					// Searches by exact text on this level only, so equal pieces under the same parent
 					// share one node.
-					var foundNodes = nodes.Find(item[i], false);
+					var foundNodes = nodes.Cast<TreeNode>().Where(n => n.Text == item[i]).ToArray();
 					if (foundNodes.Length > 0)
 					{
 						nodes = foundNodes[0].Nodes;
