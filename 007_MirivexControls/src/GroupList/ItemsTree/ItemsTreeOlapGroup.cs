@@ -25,12 +25,14 @@ namespace Mirivex.Controls.GroupList.ItemsTree {
         public override int CompareTo(ItemsTreeNode other, List<Column> sortColumns, List<object> items) {
             var o = (ItemsTreeOlapGroup)other;
 
-            // Only the first sort column is used; the loop returns on its first pass.
+            // Later sort columns are used only when earlier ones compare equal.
             foreach (Column c in sortColumns) {
                 var countValue = GetValueForCompare(items, c);
                 var otherCountValue = o.GetValueForCompare(items, c);
                 int res = SortHelper.Compare(countValue, otherCountValue);
-                return c.SortOrder == SortOrder.Descending ? -res : res;
+                if (res != 0) {
+                    return c.SortOrder == SortOrder.Descending ? -res : res;
+                }
             }
             return 0;
         }
