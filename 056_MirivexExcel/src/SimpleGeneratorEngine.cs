@@ -63,7 +63,7 @@ namespace Mirivex.Excel
         {
             var заголовок = лист.Header;
 
-            // A null Header throws on the first non-empty line, since column formats come from it.
+            // Column formats come from the header; without one every column takes the plain Custom format.
             for (var i = 0; i < лист.Lines.Count; i++)
             {
                 var строка = лист.Lines[i];
@@ -71,13 +71,13 @@ namespace Mirivex.Excel
                 if (строка.ColumnCount > 0)
                 {
                     // Only the first column gets the line's indent.
-                    var cellFormat = GetФорматПервойКолонкиСтрок(строка.ТипСтроки, заголовок.GetFormat(0), строка.Отступ);
+                    var cellFormat = GetФорматПервойКолонкиСтрок(строка.ТипСтроки, заголовок != null ? заголовок.GetFormat(0) : ТипСтолбцаУпрощенногоОтчета.Custom, строка.Отступ);
                     InsertCell(sheet, i + headerOffset, 0, строка.ТипСтроки, строка[0], cellFormat);
                 }
 
                 for (var col = 1; col < строка.ColumnCount; col++)
                 {
-                    var cellFormat = GetФорматСтрок(строка.ТипСтроки, заголовок.GetFormat(col));
+                    var cellFormat = GetФорматСтрок(строка.ТипСтроки, заголовок != null ? заголовок.GetFormat(col) : ТипСтолбцаУпрощенногоОтчета.Custom);
                     InsertCell(sheet, i + headerOffset, col, строка.ТипСтроки, строка[col], cellFormat);
                 }
             }            

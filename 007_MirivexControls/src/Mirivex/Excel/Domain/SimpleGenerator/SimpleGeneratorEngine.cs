@@ -24,8 +24,8 @@ namespace Mirivex.Excel.Domain.SimpleGenerator
                 ВывестиЗаголовок(заголовок, sheet);
                 headerOffset = 1;
             }
-            // Data rows read column formats from the header, so a sheet with lines but no header
-            // fails inside ВывестиСтроки.
+            // Data rows read column formats from the header. A sheet with lines but no header
+            // uses the string format for every column.
             ВывестиСтроки(лист, sheet, headerOffset);
             if (заголовок!=null)
                 ОтформатироватьСтолбцы(sheet, лист.Header);
@@ -63,13 +63,13 @@ namespace Mirivex.Excel.Domain.SimpleGenerator
                 // первая колонка хранит разные данные, т.е. она индивидуальна
                 if (line.ColumnCount > 0)
                 {
-                    var formatCellCell = GetФорматПервойКолонкиСтрок(line.ТипСтроки, заголовок.GetFormat(0), line.Отступ);
+                    var formatCellCell = GetФорматПервойКолонкиСтрок(line.ТипСтроки, заголовок != null ? заголовок.GetFormat(0) : ТипСтолбцаУпрощенногоОтчета.Строка, line.Отступ);
                     InsertCell(sheet, j + headerOffset, 0, line.ТипСтроки, line[0], formatCellCell);
                 }
                 for (int i = 1; i < line.ColumnCount; i++)
                 {
                     // The header must have a format for every column index the line uses.
-                    var formatCellCell = GetФорматСтрок(line.ТипСтроки, заголовок.GetFormat(i));
+                    var formatCellCell = GetФорматСтрок(line.ТипСтроки, заголовок != null ? заголовок.GetFormat(i) : ТипСтолбцаУпрощенногоОтчета.Строка);
                     InsertCell(sheet, j + headerOffset, i, line.ТипСтроки, line[i], formatCellCell);
                 }
             }
