@@ -444,7 +444,8 @@ namespace Mirivex.Controls
         {
             // On every resize the side panel is held at its minimum width, so any splitter
             // position the user chose is reset.
-            splitContainer1.SplitterDistance = splitContainer1.Width - _minimumSidePanelSize;
+            if (splitContainer1.Width - _minimumSidePanelSize - splitContainer1.SplitterWidth >= splitContainer1.Panel1MinSize)
+                splitContainer1.SplitterDistance = splitContainer1.Width - _minimumSidePanelSize;
         }
 
         private System.ComponentModel.IContainer components = null;
