@@ -29,7 +29,7 @@ namespace Mirivex.Controls.Utility
                     hdc = gfx.GetHdc();
                     int result = Win32API.Gdi.GetClipBox(hdc, out res);
 
-                    return result != 1;
+                    return result > 1 && res.Rect.IntersectsWith(rect.Rect);
                 }
                 finally
                 {
