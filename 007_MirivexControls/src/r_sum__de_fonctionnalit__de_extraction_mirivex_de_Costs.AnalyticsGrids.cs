@@ -131,8 +131,8 @@ namespace Mirivex.Controls
                         _pattern = @"^\d+(?:" + sepD + @"\d{0,2})?$";
                     else
 
-                        _pattern = @"^\d{1,3}" + GroupSeparatorSymbol + @"(\d{3}" + GroupSeparatorSymbol + @")*\d{3}(?:" + sepD +
-                            @"\d{0,2})?|\d{1,3}(?:" + sepD + @"\d{0,2})?$";
+                        _pattern = @"^(?:\d{1,3}" + GroupSeparatorSymbol + @"(\d{3}" + GroupSeparatorSymbol + @")*\d{3}(?:" + sepD +
+                            @"\d{0,2})?|\d{1,3}(?:" + sepD + @"\d{0,2})?)$";
                     break;
                 case MirivexTextBoxType.Decimal:
                     TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -141,8 +141,8 @@ namespace Mirivex.Controls
                         _pattern = @"^[-+]?\d*(?:" + sepD + @"\d{0,2})?$";
                     else
 
-                        _pattern = @"^[-+]?\d{1,3}" + GroupSeparatorSymbol + @"(\d{3}" + GroupSeparatorSymbol + @")*\d{3}(?:" + sepD +
-                           @"\d{0,2})?|\d{1,3}(?:" + sepD + @"\d{0,2})?$";
+                        _pattern = @"^[-+]?(?:\d{1,3}" + GroupSeparatorSymbol + @"(\d{3}" + GroupSeparatorSymbol + @")*\d{3}(?:" + sepD +
+                           @"\d{0,2})?|\d{1,3}(?:" + sepD + @"\d{0,2})?)$";
                     break;
             }
 
