@@ -35,9 +35,8 @@ namespace Costs.NetUtils
         .Where(info => info.GetValue(paramDto, null) != null)
         .ToDictionary(info => info.Name, info =>
         {
-          // Only nullable DateTime is formatted with dateFormat; a non-nullable DateTime falls
-          // through to ToString with the current culture.
-          if (info.PropertyType == typeof (DateTime?))
+          // Both DateTime and nullable DateTime are formatted with dateFormat.
+          if (info.PropertyType == typeof (DateTime) || info.PropertyType == typeof (DateTime?))
             return ((DateTime) info.GetValue(paramDto, null)).ToString(dateFormat);
 
           // Decimals use invariant culture so the separator is always a dot, for example 1.5
