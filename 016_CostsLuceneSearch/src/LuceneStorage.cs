@@ -86,7 +86,7 @@ namespace Costs.LuceneSearch
 
 		public void Commit()
 		{
-			_indexWriter.Commit();
+			_indexWriter?.Commit();
 		}
 
 		public IEnumerable<string> SearchDocs(Query q, int limit)
@@ -105,10 +105,14 @@ namespace Costs.LuceneSearch
 			try {
 				var (xearcher, hits) = GetHits(query, limit);
 				searcher = xearcher;
-				// Only the key field is loaded. A document whose key value was blank has no key
-				// field, so it yields null in the list.
-				var q1 = hits.ScoreDocs.Take(limit).Select(x => searcher.Doc(x.Doc, _keySet)?.Get(_keySet.First()));
-				return q1.ToList();
+				try {
+					// Only the key field is loaded. A document whose key value was blank has no key
+					// field, so it yields null in the list.
+					var q1 = hits.ScoreDocs.Take(limit).Select(x => searcher.Doc(x.Doc, _keySet)?.Get(_keySet.First()));
+					return q1.ToList();
+				} finally {
+					searcher.IndexReader.Dispose();
+				}
 			} catch(ParseException) {
 				return _empty;
 			}
@@ -119,17 +123,23 @@ namespace Costs.LuceneSearch
 		{
 			// A fresh reader is opened on every call, so searches see only documents that have
 			// been committed, not those merely added.
-			var searcher = new IndexSearcher(DirectoryReader.Open(_directory));
-			var queries = query.Parts.Select(x => CreateLuceneQuery(x));
-			var booleanQuery = new BooleanQuery();
-			foreach(var subqr in queries) {
-				// With SHOULD, a document matches if any part matches. More matching parts raise
-				// its score.
-				booleanQuery.Add(subqr, Occur.SHOULD);
-			}
+			var reader = DirectoryReader.Open(_directory);
+			var searcher = new IndexSearcher(reader);
+			try {
+				var queries = query.Parts.Select(x => CreateLuceneQuery(x));
+				var booleanQuery = new BooleanQuery();
+				foreach(var subqr in queries) {
+					// With SHOULD, a document matches if any part matches. More matching parts raise
+					// its score.
+					booleanQuery.Add(subqr, Occur.SHOULD);
+				}
 
-			var hits = searcher.Search(booleanQuery, limit);
-			return (searcher, hits);
+				var hits = searcher.Search(booleanQuery, limit);
+				return (searcher, hits);
+			} catch {
+				reader.Dispose();
+				throw;
+			}
 		}
 
 		private Lucene.Net.Search.Query CreateLuceneQuery(QueryPart part)
@@ -169,11 +179,15 @@ namespace Costs.LuceneSearch
 			var (searcher, hits) = GetHits(query as Query_, 1);
 			// With a limit of 1 there is at most one hit, so null here means no document has that
 			// key.
-			if(hits.ScoreDocs.Length != 1) {
-				return null;
+			try {
+				if(hits.ScoreDocs.Length != 1) {
+					return null;
+				}
+				var doc = searcher.Doc(hits.ScoreDocs[0].Doc);
+				return doc.Get(docFieldName);
+			} finally {
+				searcher.IndexReader.Dispose();
 			}
-			var doc = searcher.Doc(hits.ScoreDocs[0].Doc);
-			return doc.Get(docFieldName);
 		}
 
 		public string GetDocPropertyValue(string keyValue, Expression<Func<T, string>> accessor)
