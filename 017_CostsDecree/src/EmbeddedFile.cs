@@ -143,16 +143,16 @@ namespace Costs.Decree
         /// <param name="assembly">Сборка, в которой был внедрен файл</param>
         /// <returns>Строка из файла</returns>
         /// <exception cref="ArgumentNullException">Аргумент не указан</exception>
-        public static Task<string> ReadAllTextAsync(string file, Assembly assembly)
+        public static async Task<string> ReadAllTextAsync(string file, Assembly assembly)
         {
             if (file == null) throw new ArgumentNullException(nameof(file));
             if (assembly == null) throw new ArgumentNullException(nameof(assembly));
 
-            // The task is returned without awaiting, so the using blocks dispose the reader and
-            // stream as soon as the method returns, while the read may still be running.
+            // The read is awaited, so the using blocks dispose the reader and stream only after
+            // the read has finished.
             using (var stream = Open(file, assembly))
             using (var reader = new StreamReader(stream))
-                return reader.ReadToEndAsync();
+                return await reader.ReadToEndAsync();
         }
 
         /// <summary>
