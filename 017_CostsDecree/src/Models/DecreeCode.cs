@@ -29,6 +29,16 @@ namespace Costs.Decree.Models
             return other != null && Code == other.Code;
         }
 
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as DecreeCode);
+        }
+
+        public override int GetHashCode()
+        {
+            return Code?.GetHashCode() ?? 0;
+        }
+
         /// <summary>
         /// Sets only Code; Guid is fresh and the lists stay empty.
         /// </summary>

@@ -29,6 +29,16 @@ namespace Costs.Decree.Models
             return other != null && Code == other.Code;
         }
 
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as DecreeExcludedCodeData);
+        }
+
+        public override int GetHashCode()
+        {
+            return Code?.GetHashCode() ?? 0;
+        }
+
         public static explicit operator DecreeExcludedCodeData(string code)
         {
             return new DecreeExcludedCodeData {Code = code};

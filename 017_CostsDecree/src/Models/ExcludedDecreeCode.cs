@@ -17,6 +17,16 @@ namespace Costs.Decree.Models
             return other != null && Code == other.Code;
         }
 
+        public override bool Equals(object obj)
+        {
+            return Equals(obj as ExcludedDecreeCode);
+        }
+
+        public override int GetHashCode()
+        {
+            return Code?.GetHashCode() ?? 0;
+        }
+
         /// <summary>
         /// Builds an entry with only Code set.
         /// </summary>
