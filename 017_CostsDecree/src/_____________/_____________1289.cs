@@ -89,6 +89,8 @@ namespace Costs.Decree.Постановления
             // result is overridden after the fact.
             var hasNkmiClassifier = code.Classifiers.Any(x => x.Type == DecreeKtruClassifierCodeType.Nkmi);
             var result = new ПостановлениеCheckerCommonLogic().CheckKtruDecree(Data, code, at, law);
+            if (result == null)
+                return null;
             
             // для НКМИ кодов этот пункт Постановления не должен применяться
             if (hasNkmiClassifier)

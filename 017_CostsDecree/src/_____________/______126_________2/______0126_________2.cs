@@ -94,8 +94,10 @@ namespace Costs.Decree.Постановления.Приказ126нПерече�
 
         public DecreeKtruCheckResult CheckDecree(DecreeKtru code, DateTimeOffset at, ЗаконEnum law = ЗаконEnum.НеУказан)
         {
-            // This result is not checked for null before MatchedComments is read below.
+            // A null result (no applicable revision or match) is returned as is.
             var result = _checkerLogic.CheckKtruDecree(Data, code, at, law);
+            if (result == null)
+                return null;
             
             //add custom comments handling
             var comments = result.MatchedComments?.ToList() ?? new List<MatchedComment>();

@@ -141,6 +141,8 @@ namespace Costs.Decree.Постановления.Постановления3500
         {
             // OriginalKtru is checked in preference to the code itself when it is present.
             var basicResult  = _checkerLogic.CheckKtruDecree(Data,code.OriginalKtru ?? code, at,law);
+            if (basicResult == null)
+                return null;
 
             // Copies the base comments into a new list, so a null MatchedComments becomes an empty
             // list instead of throwing.

@@ -117,6 +117,8 @@ namespace Costs.Decree.Постановления.Постановление617
         {
             var checker = new ПостановлениеCheckerCommonLogic();
             var result = checker.CheckKtruDecree(Data, code, at, law);
+            if (result == null)
+                return null;
 
             // First throws if the embedded data has no custom comment of this type, so the data
             // file must always carry it.
