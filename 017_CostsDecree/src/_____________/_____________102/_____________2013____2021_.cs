@@ -108,7 +108,7 @@ namespace Costs.Decree.Постановления.Постановление102
             // Only the first matched comment is used; no match gives null, not an empty string.
             // The law is always НеУказан here.
             return cl.CheckDecree(Data, code, at, ЗаконEnum.НеУказан)
-                .MatchedComments
+                ?.MatchedComments
                 .FirstOrDefault()
                 ?.Comment
                 .Text;
@@ -120,7 +120,7 @@ namespace Costs.Decree.Постановления.Постановление102
             // year.
             var cl = new ПостановлениеCheckerCommonLogic(new П2014ТоварыCommentsProcessor(Year));
             return cl.CheckDecree(Data, code, at, ЗаконEnum.НеУказан)
-                .MatchedComments
+                ?.MatchedComments
                 .FirstOrDefault()
                 ?.Comment
                 .Text;

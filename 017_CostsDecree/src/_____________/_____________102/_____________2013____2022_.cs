@@ -105,7 +105,7 @@ namespace Costs.Decree.Постановления.Постановление102
             var cl = new ПостановлениеCheckerCommonLogic(new П2014ПроцентыCommentsProcessor(Year));
             // First matched comment only; null when nothing matches. Law is always НеУказан.
             return cl.CheckDecree(Data, code, at, ЗаконEnum.НеУказан)
-                .MatchedComments
+                ?.MatchedComments
                 .FirstOrDefault()
                 ?.Comment
                 .Text;
@@ -116,7 +116,7 @@ namespace Costs.Decree.Постановления.Постановление102
             // Goods processor: the comment text returned is the goods description for 2022.
             var cl = new ПостановлениеCheckerCommonLogic(new П2014ТоварыCommentsProcessor(Year));
             return cl.CheckDecree(Data, code, at, ЗаконEnum.НеУказан)
-                .MatchedComments
+                ?.MatchedComments
                 .FirstOrDefault()
                 ?.Comment
                 .Text;

@@ -105,7 +105,7 @@ namespace Costs.Decree.Постановления.Постановление102
             var cl = new ПостановлениеCheckerCommonLogic(new П2014ПроцентыCommentsProcessor(Year));
             // Takes only the first matched comment; null when none match. Law is always НеУказан.
             return cl.CheckDecree(Data, code, at, ЗаконEnum.НеУказан)
-                .MatchedComments
+                ?.MatchedComments
                 .FirstOrDefault()
                 ?.Comment
                 .Text;
@@ -116,7 +116,7 @@ namespace Costs.Decree.Постановления.Постановление102
             // Goods processor: returns the 2023 goods description text.
             var cl = new ПостановлениеCheckerCommonLogic(new П2014ТоварыCommentsProcessor(Year));
             return cl.CheckDecree(Data, code, at, ЗаконEnum.НеУказан)
-                .MatchedComments
+                ?.MatchedComments
                 .FirstOrDefault()
                 ?.Comment
                 .Text;
