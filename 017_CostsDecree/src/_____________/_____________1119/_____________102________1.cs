@@ -103,7 +103,8 @@ namespace Costs.Decree.Постановления.Постановление1119
             var resultP2 = _постановление102П2.CheckDecree(code, at, law);
             // List 2 overrides only if it is under the decree and at least one match was made by
             // both OKPD and NKMI; a null list 2 result keeps list 1 as is.
-            if (resultP2?.UnderDecree != true
+            if (resultP1 == null
+                || resultP2?.UnderDecree != true
                 || resultP2.MatchedCodes.All(a => a.MatchedBy != CodeMatchedBy.ByOkpdAndNkmi))
             {
                 return resultP1;
