@@ -113,8 +113,8 @@ namespace Costs.Decree.Постановления
                 NearestCode = new КодОкпд2(nearestOkpdCode.Код)
             };
 
-            // Always checks against the current UTC time; the date argument is not used here.
-            return CheckDecree(ktruCode, DateTime.UtcNow, закон).UnderDecree;
+            // Checks against the given date.
+            return CheckDecree(ktruCode, date, закон)?.UnderDecree == true;
         }
 
         /// <summary>
