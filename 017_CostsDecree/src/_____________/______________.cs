@@ -110,9 +110,8 @@ namespace Costs.Decree.Постановления
             // A null list of medical item codes is treated like an empty one, so the check runs on
             // the classification code alone.
             var кодыНКМИNotNull = кодыНКМИ ?? new System.Collections.Generic.List<string>();
-            // The date parameter is never used; the check is always made as of the current UTC
-            // time.
-            var at = DateTime.UtcNow;
+            // The check is made as of the supplied date.
+            var at = date;
             // The nearest existing code is looked up in the ОКПД2_КПЕС2008 directory, and the
             // original code travels with it.
             var nearestCodeString = АлгоритмПоискаБлижайшегоСуществующегоКодаОКПД2.FindNearest(ПостановлениеCheckerCommonLogic.GetСправочник(Okpd2DictionaryType.ОКПД2_КПЕС2008), (string)кодОкпд)
@@ -130,8 +129,8 @@ namespace Costs.Decree.Постановления
             };
 
             DecreeKtruCheckResult result = CheckDecree(code, at, закон);
-            // Unlike GetCommentsСУчетомНКМИ, a null result is not handled here.
-            return result.UnderDecree;
+            // No revision in force at the date gives a null result: the code is not under the decree.
+            return result?.UnderDecree == true;
         }
         
         public System.Collections.Generic.List<string> GetCommentsСУчетомНКМИ(
