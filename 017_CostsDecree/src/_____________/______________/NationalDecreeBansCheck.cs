@@ -17,7 +17,8 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
 
         /// <summary>
         /// Mask of sub-point exceptions under point 5. A rule result is discarded by the NKMI paths
-        /// only when its exception fits entirely inside this mask and its pointer is Section 5.
+        /// only when it has an exception, that exception fits entirely inside this mask and its
+        /// pointer is Section 5.
         /// </summary>
         private const NationalDecreeBansCheckRuleException FishRuleExceptions = NationalDecreeBansCheckRuleException.Подпункт_Г_Пункт_5
                                                                                  | NationalDecreeBansCheckRuleException.Подпункт_Д_Пункт_5
@@ -222,10 +223,9 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
             }
 
             // Drops Section 5 results whose exception is one of the FishRuleExceptions flags.
-            // HasFlag checks that every bit of x.Rule.Exception is in the mask, so an exception of
-            // None (zero) also passes the flag test and is dropped whenever the rule points at
-            // Section 5.
-            rulesResult = rulesResult.Where(x => !(FishRuleExceptions.HasFlag(x.Rule.Exception) && (x.Rule.Pointer.Section == Section.Section_5)))
+            // HasFlag checks that every bit of x.Rule.Exception is in the mask; an exception of
+            // None (zero) is excluded explicitly, so such Section 5 rules are kept.
+            rulesResult = rulesResult.Where(x => !(x.Rule.Exception != 0 && FishRuleExceptions.HasFlag(x.Rule.Exception) && (x.Rule.Pointer.Section == Section.Section_5)))
                                      .ToList();
 
             if (!rulesResult.Any())
@@ -345,7 +345,7 @@ namespace Costs.Decree.Постановления.НацРежимЗапрет
 
             // Same Section 5 filter as the single-NKMI path; both paths must keep the same mask or
             // identical requests will diverge depending on how many NKMI codes they carry.
-            rulesResult = rulesResult.Where(x => !(FishRuleExceptions.HasFlag(x.Rule.Exception) && (x.Rule.Pointer.Section == Section.Section_5)))
+            rulesResult = rulesResult.Where(x => !(x.Rule.Exception != 0 && FishRuleExceptions.HasFlag(x.Rule.Exception) && (x.Rule.Pointer.Section == Section.Section_5)))
                                      .ToList();
 
             if (!rulesResult.Any())
