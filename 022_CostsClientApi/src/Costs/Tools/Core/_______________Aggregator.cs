@@ -95,10 +95,11 @@ namespace Costs.Tools.Core
                     var excludedData = типовыеКонтракты
                         .Where(x => x.ExcludedOKPDs != null && x.ExcludedOKPDs.Any())
                         .SelectManyTuple(z => z.ExcludedOKPDs).Select(x => (x.Item2, x.Item1));
-                    _dictionary = new ОКПДKeyDictionaryService<ТиповойКонтракт>(_окпд2Service);
-                    _dictionary.AddRange(data);
+                    var dictionary = new ОКПДKeyDictionaryService<ТиповойКонтракт>(_окпд2Service);
+                    dictionary.AddRange(data);
                     // Exclusions are applied only after every code has been added.
-                    _dictionary.Exclude(excludedData);
+                    dictionary.Exclude(excludedData);
+                    _dictionary = dictionary;
                 }
                 catch (System.Exception e)
                 {
@@ -116,6 +117,6 @@ namespace Costs.Tools.Core
         private readonly object _lockToken = new object();
         private readonly ILog _log;
         private readonly IОкпд2Service _окпд2Service;
-        private ОКПДKeyDictionaryService<ТиповойКонтракт> _dictionary;
+        private volatile ОКПДKeyDictionaryService<ТиповойКонтракт> _dictionary;
     }
 }
