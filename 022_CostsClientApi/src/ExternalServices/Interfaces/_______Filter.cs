@@ -183,7 +183,7 @@ namespace Costs.ClientApi.ExternalServices.Interfaces
             // builds.
             unchecked
             {
-                var hashCode = Id.GetHashCode();
+                var hashCode = Id != null ? Id.GetHashCode() : 0;
                 hashCode = (hashCode * 397) ^ (РеестровыйНомер != null ? РеестровыйНомер.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (ОКПД != null ? ОКПД.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (НаименованиеЗакупки != null ? НаименованиеЗакупки.GetHashCode() : 0);
