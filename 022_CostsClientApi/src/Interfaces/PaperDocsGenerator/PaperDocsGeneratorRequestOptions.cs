@@ -28,7 +28,7 @@ namespace Costs.ClientApi.Interfaces.PaperDocsGenerator
         public static string GetDescription<TEnum>(TEnum? value)
             where TEnum : struct, Enum
         {
-            return value.GetType()
+            return typeof(TEnum)
                     .GetMember(value.ToString())
                     .FirstOrDefault()
                     ?.GetCustomAttribute<DescriptionAttribute>()
