@@ -25,7 +25,7 @@ namespace Costs.Domain.Закупки
 			// changes the lists.
 			Название = pz.ToString();
 			Год = pz.ОтчетныйГод;
-			Заказчик = Create(pz.Заказчик);
+			Заказчик = EntityDto<Заказчик>.Create(pz.Заказчик);
 			EISNumber = pz.РеестровыйНомерПЗ223;
 			ДатаУтверждения = pz.ДатаУтвержденияВерсии;
 			// Unlike TenderPlanDTO, the creation date comes from the plan's own creation field.
