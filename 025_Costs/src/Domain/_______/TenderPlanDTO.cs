@@ -25,7 +25,7 @@ namespace Costs.Domain.Закупки
 		{
 			Название = pg.ToString();
 			Год = pg.Год;
-			Заказчик = Create(pg.Заказчик);
+			Заказчик = EntityDto<Заказчик>.Create(pg.Заказчик);
 			EISNumber = pg.РеестровыйНомерПГ;
 			ДатаУтверждения = pg.ДатаУтвержденияБазовойВерсии;
 			// The creation date is filled from the base version approval date, so the two fields
