@@ -458,7 +458,8 @@ namespace Costs.Domain.Аналитики.Поставки
 				// Runs the async lookup on the thread pool and blocks on Result, so this method
 				// stays synchronous. Only the ОКПД of the first returned relation is used. With no
 				// relation the code is null, and the hierarchy below is built from a null code.
-				// ОкпдИлиКтру itself is not assigned in this branch.
+				// ОкпдИлиКтру takes the КТРУ code as is in this branch.
+				result.ОкпдИлиКтру = кодОкпдИлиКтру;
 				кодОкпд = Task.Run(() => ктруLookupService.GetOkpdKtruRelationsAsync(new string[] { кодОкпдИлиКтру })).Result?.FirstOrDefault()?.Okpd;
 			}
 			else
