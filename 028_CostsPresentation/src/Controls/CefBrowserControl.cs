@@ -150,7 +150,7 @@ namespace Costs.Presentation.Controls
 
         public Task<LoadUrlAsyncResponse> LoadUrlAsync(string url)
         {
-            return _browser?.LoadUrlAsync(url);
+            return _browser?.LoadUrlAsync(url) ?? Task.FromResult<LoadUrlAsyncResponse>(null);
         }
         #endregion
 
