@@ -19,12 +19,34 @@ namespace Costs.Presentation.Controls
         public event EventHandler NameChanged;
 
         Image image;
+        string name;
+        bool enable = true;
 
         [DefaultValue("")]
-        public string Name { get; set; }
+        public string Name
+        {
+            get { return name; }
+            set {
+                if (name == value) return;
+
+                name = value;
+                EventHandler handler = NameChanged;
+                if (handler != null) handler(this, EventArgs.Empty);
+            }
+        }
 
         [DefaultValue(true)]
-        public bool Enable { get; set; }
+        public bool Enable
+        {
+            get { return enable; }
+            set {
+                if (enable == value) return;
+
+                enable = value;
+                EventHandler handler = EnableChanged;
+                if (handler != null) handler(this, EventArgs.Empty);
+            }
+        }
 
         [
         Editor("DevExpress.Utils.Design.DXImageEditor", typeof(UITypeEditor)),
