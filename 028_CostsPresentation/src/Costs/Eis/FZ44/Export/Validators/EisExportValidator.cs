@@ -808,7 +808,7 @@ namespace Costs.Eis.FZ44.Export.Validators
                 }
 
                 // The second-parts consideration date is required whatever the flag says.
-                if (процедура.РассмотрениеЗаявок.ДатаРассмотренияВторыхЧастейUtc == null)
+                if (процедура.РассмотрениеЗаявок?.ДатаРассмотренияВторыхЧастейUtc == null)
                 {
                     result.AddEntityError(закупка, "Не заполнена Дата рассмотрения и оценки вторых частей заявок на участие в конкурсе");
                 }
