@@ -50,8 +50,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			result.AddValidationResult(закупка, закупка.Контракт.Validate(ValidationPurpose.ExportToEis, null).ErrorsResult);
 			Append(result, ValidateМестоДоставки(закупка));
 			Append(result, ValidateОснованиеЗаключенияЕП(закупка));
-			// A missing customer is reported as an error and its checks are skipped, yet line 64
-			// still reads закупка.Заказчик directly.
+			// A missing customer is reported as an error and its checks are skipped.
 			AppendIfNotNull(закупка, x => x.Заказчик, ValidateЗаказчик, result, "Не указан заказчик");
 			Append(result, new ЭкспортИнформацииСООСValidator().Validate(закупка));
 			Append(result, new ЭкспортУполномоченногоОрганаValidator().Validate(закупка));
@@ -66,7 +65,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			Append(result, ValidateПлатежныеРеквизитыПоставщика(закупка, закупка.Контракт.GetУниверсальныеПлатежныеРеквизиты(НазначениеПлатежныхРеквизитов.Поставщик).ToList()));
 			// The target-article mismatch is only a warning, and only when the customer allows
 			// national projects and the contract is marked as part of one.
-			if (закупка.Заказчик.НацПроектAllowed && закупка.Контракт.ВНацПроект)
+			if (закупка.Заказчик?.НацПроектAllowed == true && закупка.Контракт.ВНацПроект)
 			{
 				// GetTargetArticleChanged may return null; null is treated the same as false.
 				if (закупка.GetTargetArticleChanged() == true)
@@ -84,7 +83,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			var result = new ValidationFailsResult();
 			var контракт = закупка.Контракт;
 
-			if (контракт != null)
+			if (контракт != null && закупка.СпособЗакупки != null)
 			{
 				Append(result, new ЭкспортИнформацииСООСValidator().Validate(контракт, закупка.СпособЗакупки.Закон));
 				Append(result, new ЭкспортПрикрепленныхФайловValidator().ValidateИзменениеКонтракта(закупка));
@@ -98,7 +97,7 @@ namespace Costs.Eis.FZ44.Export.Validators
 			var result = new ValidationFailsResult();
 			var контракт = закупка.Контракт;
 
-			if (контракт != null)
+			if (контракт != null && закупка.СпособЗакупки != null)
 			{
 				Append(result, new ЭкспортИнформацииСООСValidator().Validate(контракт, закупка.СпособЗакупки.Закон));
 			}
