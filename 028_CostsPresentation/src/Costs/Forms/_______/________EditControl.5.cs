@@ -333,10 +333,10 @@ namespace Costs.Forms.Закупки
 			// 
 			this.layoutControlItem15.Control = this.textEditПредметКонтракта;
 			this.layoutControlItem15.Location = new System.Drawing.Point(0, 0);
-			this.layoutControlItem15.MaxSize = new System.Drawing.Size(0, 64);
-			this.layoutControlItem15.MinSize = new System.Drawing.Size(1, 64);
+			this.layoutControlItem15.MaxSize = new System.Drawing.Size(0, 44);
+			this.layoutControlItem15.MinSize = new System.Drawing.Size(1, 44);
 			this.layoutControlItem15.Name = "layoutControlItem15";
-			this.layoutControlItem15.Size = new System.Drawing.Size(976, 64);
+			this.layoutControlItem15.Size = new System.Drawing.Size(976, 44);
 			this.layoutControlItem15.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
 			this.layoutControlItem15.Text = "Предмет контракта";
 			this.layoutControlItem15.TextSize = new System.Drawing.Size(222, 13);

@@ -562,10 +562,10 @@ namespace Costs.Forms.Закупки
             // 
             // textEditПредметКонтракта
             // 
-            this.textEditПредметКонтракта.Location = new System.Drawing.Point(249, 42);
+            this.textEditПредметКонтракта.Location = new System.Drawing.Point(249, 22);
             this.textEditПредметКонтракта.Name = "textEditПредметКонтракта";
             this.textEditПредметКонтракта.Properties.MaxLength = 2000;
-            this.textEditПредметКонтракта.Size = new System.Drawing.Size(747, 60);
+            this.textEditПредметКонтракта.Size = new System.Drawing.Size(747, 40);
             this.textEditПредметКонтракта.StyleController = this.layoutControl4;
             this.textEditПредметКонтракта.TabIndex = 169;
             // 
