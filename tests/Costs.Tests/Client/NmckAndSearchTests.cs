@@ -523,7 +523,8 @@ namespace Costs.Tests.Client
                 Assert.Contains("17.12.14.129-00000002", Assert.Single(Codes()));
 
                 // an entry under a standard contract: its card shows the contract as a link ("ТК-02", not its markup), and a click
-                // on it opens the contract's address (no browser starts here: the client logs the attempt)
+                // on it opens the contract's address (no browser starts here: the client copies the address and says so in its error
+                // window, which the user closes with "Продолжить")
                 var log = new NLog.Targets.MemoryTarget { Layout = "${message}" };
                 NLog.LogManager.Configuration.AddRuleForOneLevel(NLog.LogLevel.Error, log);
                 NLog.LogManager.ReconfigExistingLoggers();
@@ -535,6 +536,15 @@ namespace Costs.Tests.Client
                 var at = shell.Invoke(() => contract.PointToScreen(new System.Drawing.Point(contract.Width / 2, contract.Height / 2)));
                 ClientStartExeTests.Xdotool($"mousemove --sync {at.X} {at.Y} click 1");
                 Assert.True(shell.WaitFor(() => log.Logs.Any(l => l.StartsWith("OpenUrl")), TimeSpan.FromSeconds(10)), string.Join("\n", log.Logs));
+                Exception failed = null;
+                Assert.True(shell.WaitFor(() => shell.UiErrors.TryDequeue(out failed), TimeSpan.FromSeconds(10)));
+                Assert.Contains("скопирована в буфер обмена", failed.Message);
+                shell.Post((Action)(() => typeof(Costs.Presentation.PresentationProgram).GetMethod("ShowUnhandledException", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { failed })));
+                Form error = null;
+                Assert.True(shell.WaitFor(() => (error = Application.OpenForms.OfType<Costs.Tools.ExceptionDialog>().FirstOrDefault(f => f.Visible)) != null, TimeSpan.FromSeconds(10)));
+                var go = shell.Invoke(() => { var b = Descendants(error).OfType<Button>().First(x => x.Text == "Продолжить"); return b.PointToScreen(new System.Drawing.Point(b.Width / 2, b.Height / 2)); });
+                ClientStartExeTests.Xdotool($"mousemove --sync {go.X} {go.Y} click 1");
+                Assert.True(shell.WaitFor(() => !error.Visible, TimeSpan.FromSeconds(10)));
 
                 // a paper row's ОКПД2 link opens the ОКПД2 classifier, which finds that code in its own reference
                 shell.Invoke(() => { Descendants(view).OfType<TabControl>().First().SelectedIndex = 0; view.SearchText = "Бумага"; });

@@ -576,11 +576,14 @@ namespace Costs.Tests.Client
                 Assert.Equal("http://127.0.0.1:33190/eeo/links/44fz/st30", nss.GetUrl(Costs.Domain.Ограничения.СМП)?.ToString());
                 Assert.Equal("http://127.0.0.1:33190/eeo/links/223fz", nss.GetUrl(global::Mirivex.Domain.Standard_1_2.Закон.VO223)?.ToString());
                 // the law the settings hold (44-ФЗ, as the features dialog stores it) resolves to the 44-FZ reference,
-                // which the button's handler opens (in the browser: none on this machine, so nothing is seen here)
+                // which the button's handler opens (in the browser: none on this machine, so the client copies the address and
+                // says so)
                 var law = new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).ИспользуемыйЗакон;
                 Assert.Equal(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, law);
                 Assert.Equal("http://127.0.0.1:33190/eeo/links/44fz", nss.GetUrl(law)?.ToString());
-                shell.Invoke(Clicker(shell, "Справочно-правовая система"));
+                var message = Opens(shell, Clicker(shell, "Справочно-правовая система"));
+                Assert.Equal("Браузер не открывается", shell.Invoke(() => message.Text));
+                shell.Invoke(() => message.Close());
                 Assert.Empty(shell.UiErrors);
             }
         }

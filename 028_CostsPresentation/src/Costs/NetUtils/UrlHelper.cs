@@ -62,13 +62,15 @@ namespace Costs.NetUtils
                 {
                     try
                     {
-                        // Failures here are only logged. The user does not see an error and the
-                        // URL is not copied to the clipboard.
+                        // Failures here are logged. A Win32Exception is passed on to the
+                        // clipboard fallback below.
                         Process.Start(url);
                     }
                     catch (Exception e)
                     {
                         GlobalFormObjects.Log.Error("OpenUrl: {0}", e);
+                        if (e is Win32Exception)
+                            throw;
                     }
                     return;
                 }
@@ -84,9 +86,11 @@ namespace Costs.NetUtils
                 }
                 catch (Exception e)
                 {
-                    // Start failures inside the inner try blocks are caught and logged, so the
-                    // clipboard fallback below only runs for a Win32Exception thrown outside them.
+                    // Start failures inside the inner try blocks are caught and logged; a
+                    // Win32Exception is rethrown so the clipboard fallback below runs.
                     GlobalFormObjects.Log.Error("Failed to start {0}: {1}", startInfo.FileName, e);
+                    if (e is Win32Exception)
+                        throw;
                 }
             }
             catch (Win32Exception)
