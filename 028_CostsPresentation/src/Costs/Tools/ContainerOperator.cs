@@ -128,8 +128,13 @@ namespace Costs.Tools
 
         private void ClearItems()
         {
+            var removedItems = controlItems.ToList();
             controlItems.Clear();
             containerControl.Controls.Clear();
+            foreach (var removedItem in removedItems)
+            {
+                removedItem.Dispose();
+            }
             containerControl.Refresh();
         }
 
