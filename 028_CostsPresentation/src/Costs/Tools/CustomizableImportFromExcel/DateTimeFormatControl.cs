@@ -31,9 +31,10 @@ namespace Costs.Tools.CustomizableImportFromExcel
                 if (formatSettings.FormatProvider.With(x => x.GetFormat(typeof(DateTimeFormatInfo)) as DateTimeFormatInfo) != null)
                 {
                     checkEditУточнитьФормат.Checked = true;
-                    // Matching uses Symbols and Culture. A wrapper built from the format alone has
-                    // culture ru-Ru, so it can match only the ru-Ru entries.
-                    comboBoxShortDatePattern.SelectedItem = new ItemWrapper(formatSettings.Format);
+                    // Matching uses Symbols and Culture. The culture is taken from the provider,
+                    // falling back to ru-Ru when the provider is not a CultureInfo.
+                    var culture = (formatSettings.FormatProvider as CultureInfo)?.Name ?? "ru-Ru";
+                    comboBoxShortDatePattern.SelectedItem = new ItemWrapper(formatSettings.Format, formatSettings.Format, culture);
                 }
             }
             else
@@ -128,7 +129,7 @@ namespace Costs.Tools.CustomizableImportFromExcel
             /// </summary>
             protected bool Equals(ItemWrapper other)
             {
-                return string.Equals(Symbols, other.Symbols) && string.Equals(Culture, other.Culture);
+                return string.Equals(Symbols, other.Symbols) && string.Equals(Culture, other.Culture, StringComparison.OrdinalIgnoreCase);
             }
 
             public override bool Equals(object obj)
