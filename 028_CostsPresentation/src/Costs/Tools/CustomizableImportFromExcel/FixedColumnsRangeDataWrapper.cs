@@ -38,11 +38,11 @@ namespace Costs.Tools.CustomizableImportFromExcel
         /// </summary>
         /// <param name="index">Внешний индекс, который основан на слиянии колонок записей и фиксированных колонок</param>
         /// <returns>Возвращает индекс, отсчитанный относительно только записей</returns>
-        public int GetRecordInnerIndex(int index) => index - 1;
+        public int GetRecordInnerIndex(int index) => index - _fixedColumns.Count();
 
         /// <summary>
-        /// Outer column 0 is not a record column. Outer column n maps to record slot n-1, so column
-        /// 3 reads slot 2.
+        /// Outer columns below the fixed-column count are not record columns. Outer column n maps to
+        /// record slot n minus the fixed-column count.
         /// </summary>
         public bool IsRecordInnerIndex(int index) => GetRecordInnerIndex(index) >= 0;
 
