@@ -76,6 +76,7 @@ namespace Costs.Tools
             if (defaultChosenEntity != null)
                 loopupDefaultChosenElements.Add(defaultChosenEntity);
 
+            chosenElement = null;
             классификаторPresenter.ЭлементChosen += OnКлассификаторPresenterOnЭлементChosen;
             классификаторPresenter.RunAsLookup(loopupDefaultChosenElements, null);
             return chosenElement;
