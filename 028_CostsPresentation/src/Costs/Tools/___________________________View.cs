@@ -52,8 +52,9 @@ namespace Costs.Tools
                 this.hyperlinkLabelControlMemo.Text = null;
                 return;
             }
-            // This path sets only the text. The label's visibility stays as it was, and the
-            // designer creates it hidden.
+            // This path shows and enables the label and sets its text; the designer creates it hidden.
+            this.hyperlinkLabelControlMemo.Visible = true;
+            this.hyperlinkLabelControlMemo.Enabled = true;
             this.hyperlinkLabelControlMemo.Text = "<href=" + рекомендация.СсылкаНаПамятку + ">Открыть памятку</href>";
         }
 
