@@ -92,8 +92,8 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             }
 
             var error = _error ?? "последовательность не содержит нужных элементов";
-            // A run still open at the end of text is kept even if shorter than _minLength.
-            return new CellTextParseResult(new string(sequence.ToArray()), error, () => sequence.Count == 0);
+            // A run still open at the end of text is an error if shorter than _minLength.
+            return new CellTextParseResult(new string(sequence.ToArray()), error, () => sequence.Count == 0 || sequence.Count < _minLength);
         }
     }
 
