@@ -219,7 +219,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                 (sender, args) => ПоказатьСначалаНеСправочные();
 
             // These stay disabled until a table is loaded, and the processed-table buttons stay
-            // disabled until processing starts.
+            // disabled until processing finishes.
             restoreHeadersButton.Enabled = false;
             checkTopTableButton.Enabled = false;
             processDataButton.Enabled = false;
@@ -418,8 +418,8 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             // the worker.
             messageLayoutControlGroup.Expanded = false;
             processedTableLayoutControlGroup.Expanded = true;
-            updateBottomTableButton.Enabled = true;
-            saveButton.Enabled = true;
+            updateBottomTableButton.Enabled = false;
+            saveButton.Enabled = false;
 
             loadedTableLayoutControlGroup.Height = 300;
             // The separator text is read here on the UI thread because ProcessData runs on the
@@ -481,6 +481,8 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             объектыЗакупкиUnboundGridControl.BestFitColumns();
             объектыЗакупкиUnboundGridControl.ShowLoadingPanel(false);
             UpdateRowsStatus();
+            updateBottomTableButton.Enabled = true;
+            saveButton.Enabled = true;
             _log.Debug($"строк в обработанной таблице: {объектыЗакупкиUnboundGridControl.MainView.RowCount}");
         }
 
