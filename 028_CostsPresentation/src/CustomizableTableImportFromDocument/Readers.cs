@@ -343,11 +343,13 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 					if (sheets != null)
 					{
 						// ToList must run inside the using block. The query is lazy and would
-						// otherwise read a disposed document. The table index counts Sheet
-						// elements only.
+						// otherwise read a disposed document. The table index counts
+						// worksheets only.
 						return new ReadTablesResult(sheets
 							.Where(c => c is Sheet)
-							.Select(c => (document.WorkbookPart.GetPartById(((Sheet)c).Id.Value) as WorksheetPart).Worksheet)
+							.Select(c => document.WorkbookPart.GetPartById(((Sheet)c).Id.Value) as WorksheetPart)
+							.Where(c => c != null)
+							.Select(c => c.Worksheet)
 							.Select((c, i) => new ExcelTable(c, i, document.WorkbookPart)).ToList());
 					}
 					else
