@@ -195,10 +195,10 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             }
 
             var tableRows = table.Elements<TableRow>().ToArray();
-            // The item row is the template's third row and the characteristics row its second;
+            // The item row is the template's third row and the characteristics row its fourth;
             // both are cloned later.
             _закупкаTemplateTableRow = tableRows[2];
-            _характеристикиTemplateTableRow = tableRows[1];
+            _характеристикиTemplateTableRow = tableRows[3];
             _runProperties = GetRunPropertiesFromTableCell(table, 0, 1);
 
             _tableToWrite = wordprocessingDocument.MainDocumentPart.Document.Body.Descendants<Table>().First();
