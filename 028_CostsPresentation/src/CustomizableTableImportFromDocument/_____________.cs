@@ -259,10 +259,11 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 			// still match the reference lists.
 			var изValidation = NormalizeClassifierCode(ОКПД2_КТРУ);
 			var foundKtrus = Okpd2Helper.IsKtru(изValidation) ? _поискКТРУService.LookupКтруWoChars(изValidation) : null;
-			var isOkpd2 = Okpd2Helper.IsOkpd2(изValidation) && _окпд2Service.Actual.Contains(изValidation);
+			var isOkpd2 = Okpd2Helper.IsOkpd2(изValidation) && (_окпд2Service == null || _окпд2Service.Actual.Contains(изValidation));
 
 			// A code counts as valid if it is a KTRU found by the lookup or an OKPD2 present in
-			// the current list; an empty code is neither and gets the warning.
+			// the current list (any OKPD2 for a row built from a specification, which has no list);
+			// an empty code is neither and gets the warning.
 			if(foundKtrus == null && !isOkpd2)
 			{
 				_ОКПД2_КТРУWarning = "Не является КТРУ или ОКПД2.";
