@@ -83,6 +83,9 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 
             foreach (var tableRowParseResult in tableParseResult.TableRowParseResultList)
             {
+                if (tableRowParseResult.TableCellParseResultList.All(c => c.IsEmptyValue))
+                    continue;
+
                 var БразецОбъектаЗакупкиCells = tableRowParseResult.ПолучитьЯчейкиПоТипу(ТипЯчейки.ХарактеристикаОбъектаЗакупки).ToArray();
 
                 if (БразецОбъектаЗакупкиCells.Any(c => !c.IsErrorValue))
