@@ -40,6 +40,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         private MessageInfo _значениеХарактеристикиWarningMessageInfo;
         private MessageInfo _инструкцияWarningMessageInfo;
         private bool _типХарактеристикиЗаданВручную;
+        private Action _предупреждениеПоискаЕдизм;
         private bool _значениеСправочнойКачественнойХарактеристикиНеСопоставлено;
         private readonly decimal _допустимыйПроцентОшибкиСправочнойХарактеристики;
 
@@ -207,6 +208,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         {
             if (gridColumn.FieldName == nameof(ЕдиницаИзмерения))
             {
+                _предупреждениеПоискаЕдизм = null;
                 _едизмWarningMessageInfo.Clear();
                 _едизмErrorMessageInfo.Clear();
             }
@@ -244,6 +246,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         /// </summary>
         public void ClearЕдизмWarning()
         {
+            _предупреждениеПоискаЕдизм = null;
             _едизмWarningMessageInfo.Clear();
             UpdateСтатус();
         }
@@ -581,6 +584,9 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                 _едизмErrorMessageInfo.Clear();
                 return;
             }
+            _едизмWarningMessageInfo.Clear();
+            _едизмErrorMessageInfo.Clear();
+            _предупреждениеПоискаЕдизм?.Invoke();
             if (ЕдиницаИзмерения != null && ТипХарактеристикиКачественнаяКоличественная == ТипХарактеристикиКачественнаяКоличественная.Качественная)
             {
                 _едизмWarningMessageInfo.AddMessage("Единицы измерения не применяются к качественным характеристикам, удалите единицы измерения или поменяйте тип на 'Количественная'");
@@ -756,6 +762,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
             var lookUpEditVm = _поискЕдизм.НайтиНаиболееПодходящее(текст, _едизмSeparators);
             ЕдиницаИзмерения = lookUpEditVm.ЕдиницаИзмеренияVm;
             _едизмWarningMessageInfo.AddMessage(lookUpEditVm.ВозможенНеправильныйВыборЕдизмWarning);
+            _предупреждениеПоискаЕдизм = () => _едизмWarningMessageInfo.AddMessage(lookUpEditVm.ВозможенНеправильныйВыборЕдизмWarning);
         }
 
 
@@ -825,7 +832,7 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                     if (характеристикаValue.ТекстовоеОписание != null)
                     {
                         var check = КоличественноеТекстовоеОписаниеСоответствуетЗначению(характеристикаValue.ТекстовоеОписание, значениеХарактеристики, количественноеЗначениеХарактеристики);
-                        if (check && характеристикаValue.ТекстовоеОписание != значениеХарактеристики)
+                        if (check && характеристикаValue.ТекстовоеОписание != значениеХарактеристики && КоличественныеЗначенияParseResults.Count == 1)
                         {
                             // The catalog text matched only in meaning, such as by case or by an
                             // equal concrete number, so its exact wording replaces the cell on
@@ -915,11 +922,6 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
                 return false;
             }
 
-            if (!справочныеЗначения.Any())
-            {
-                return false;
-            }
-
             Func<string, string> prepareString = str =>
             {
                 // Any text that contains both "RJ" and "45" collapses to one token. Spacing and
@@ -943,6 +945,11 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
 
             // Недопустимые значения не сравниваем.
             справочныеЗначения = справочныеЗначения.Where(c => c.ТекстовоеОписание != null).ToList();
+
+            if (!справочныеЗначения.Any())
+            {
+                return false;
+            }
 
             // If any catalog text contains a comma, only ";" splits the entered value, so a
             // catalog phrase such as "a, b" is not cut into pieces. Otherwise both "," and ";"
