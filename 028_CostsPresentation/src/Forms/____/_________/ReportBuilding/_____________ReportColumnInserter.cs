@@ -58,14 +58,18 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ReportBuilding
             for (var dopIndex = 0; dopIndex < maxDopCount; dopIndex++)
             {
                 лист.ColumnsToInsert.Add(_columnToInsertIndex + dopIndex, excelFormatHelper.GetTopHeaderCells(dopIndex));
-                // Counts the registry-number lines added so far in this column. Each one pushes
-                // every later row down by one line.
+                // Counts the registry-number lines in this column so far, skipped rows included.
+                // Each one pushes every later row down by one line.
                 var additionalRows = 0;
                 
                 for (var rowIndex = 0; rowIndex < rows.Length; rowIndex++)
                 {
                     if (rows[rowIndex].ДопЦены.Count < dopIndex + 1)
+                    {
+                        if (IsExistsRegistryNumbers(rows[rowIndex]))
+                            additionalRows += 1;
                         continue;
+                    }
 
                     // A missing price still writes an empty cell, so the row positions below it
                     // stay the same.
