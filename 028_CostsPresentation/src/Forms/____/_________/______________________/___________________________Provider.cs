@@ -287,7 +287,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства.ЗакупкаИ�
 				ДатаОбновленияРегУдостоверения = drugInfo.CertificateUpdateDate?.Date,
 				КолвоУпаковкиПервичное = drugInfo.PrimaryPackagingQuantity,
 				КолвоУпаковкиВторичное = drugInfo.SecondaryPackagingQuantity,
-				ПотребительскаяЕдиницаИзмерения = new ЕдиницаИзмерения(drugInfo.Okei.Code, drugInfo.Okei.Name),
+				ПотребительскаяЕдиницаИзмерения = new ЕдиницаИзмерения(drugInfo.Okei?.Code, drugInfo.Okei?.Name),
 				InterchangeableDrugsGroups = drugInfo.interchangeableDrugsGroups,
 				SelectedInterchangeableDrugsGroup = drugInfo.SelectedInterchangeableDrugsGroup
 			};
