@@ -64,8 +64,8 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
         /// <returns>Если пользователь выбрал позицию и нажал на кнопку "Выбрать" - возвращает предельную цену выбранного лекарственного препарата. В противном случае <see langword="null"/>.</returns>
         public ПредельнаяЦенаДляНМЦК RunDialog(СтрокаРасчетаНМЦКДляЛекарств selectedRow)
         {
-            // A null row falls back to name-and-country columns, but GetArgs(selectedRow) on the
-            // next line still reads the row without a null check.
+            // A null row falls back to name-and-country columns, and GetArgs(selectedRow) on the
+            // next line falls back to default search arguments.
             view.InitColumns(selectedRow?.ВидСледующейЦеныПовторногоРасчета ?? ВидПовторногоРасчетаНмцкПоСледующейЦене.НаименованиеИСтранаПроисхождения);
             view.FillArgs(GetArgs(selectedRow));
             // Any result other than Cancel is read as a choice, so the selected element must exist
@@ -158,6 +158,8 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
         }
         private ПоискПредельныхЦенЛекарствArgs GetArgs(СтрокаРасчетаНМЦКДляЛекарств selectedRow)
         {
+            if (selectedRow == null)
+                return ПоискПредельныхЦенЛекарствArgs.Default();
             // Parameters saved with an earlier chosen price are reused as they are, so the dialog
             // reopens with the previous search.
             if (selectedRow.ПредельнаяЦена?.ПараметрыПриПоиске != null)
