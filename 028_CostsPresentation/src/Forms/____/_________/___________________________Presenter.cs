@@ -20,6 +20,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 		private readonly IПоискТЗView view;
 		private readonly IUIMapper uiMapper;
 		private readonly IПоискТЗService поискТЗRemoteService;
+		private int searchVersion;
 
 		public СтарыйПоискДокументацииВЕисPresenter(
 			PresenterId id,
@@ -36,7 +37,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 			this.defaultFilter = defaultFilter;
 
 			// Every change in the bound filter fields starts a new search, so several searches can
-			// be in flight at once and each one replaces the result list when it finishes.
+			// be in flight at once; only the most recent one replaces the result list when it finishes.
 			uiMapper.DataSourceValueChanged += (s, a) => НайтиAsync();
 
 			view.РеестровыйНомерКонтрактаLinkClick += ViewOnРеестровыйНомерКонтрактаLinkClick;
@@ -45,6 +46,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 
 		private void НайтиAsync()
 		{
+			var version = ++searchVersion;
 			// When the filter fails validation, the result list is cleared (null is passed) rather
 			// than left showing hits for an earlier filter.
 			if (!uiMapper.IsDataSourceValid)
@@ -77,7 +79,12 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 								                      success = success
 							                      });
 					                      return c;
-				                      }).ContinueInUiThread(view, task => view.ОбновитьРезультатыПоиска(task.Result)).ContinueWith(t =>
+				                      }).ContinueInUiThread(view, task =>
+					                                                  {
+						                                                  var result = task.Result;
+						                                                  if (version == searchVersion)
+							                                                  view.ОбновитьРезультатыПоиска(result);
+					                                                  }).ContinueWith(t =>
 					                                                                                                                    {
 						                                                                                                                    var ex = t.Exception;
 					                                                                                                                    }, TaskContinuationOptions.OnlyOnFaulted);
