@@ -90,6 +90,10 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
               });
             }
           }
+          else if (IsExistsRegistryNumbersOrKp(rows[j]))
+          {
+            addedRowsCount++;
+          }
         }
 
         // Borders below the header move down by all data rows plus the added lines; rows above the
