@@ -107,7 +107,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия.Reporting
             var цена2 = приложенныеЦены.ElementAtOrDefault(1)?.Цена;
             var s13 = ОбоснованиеНМЦКМедИзделияReportSettings.GetRegistryNumberOrKpNameInReport(приложенныеЦены.ElementAtOrDefault(2));
             var цена3 = приложенныеЦены.ElementAtOrDefault(2)?.Цена;
-            var ценыОстальные = приложенныеЦены.Skip(3).Select(x => x.Цена);
+            var ценыОстальные = приложенныеЦены.Skip(3).Select(x => x?.Цена);
             var s1Остальные = приложенныеЦены.Skip(3).Select(x => ОбоснованиеНМЦКМедИзделияReportSettings.GetRegistryNumberOrKpNameInReport(x));
 
             // The value of КоэффициентВариации is placed in the СреднееАрефм field; a missing

@@ -94,7 +94,7 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
             var columnCost1 = row.РеестровыеЦены.ElementAtOrDefault(0)?.Цена;
             var columnCost2 = row.РеестровыеЦены.ElementAtOrDefault(1)?.Цена;
             var columnCost3 = row.РеестровыеЦены.ElementAtOrDefault(2)?.Цена;
-            var columnDopCost = row.РеестровыеЦены.Skip(3).Select(x => x.Цена);
+            var columnDopCost = row.РеестровыеЦены.Skip(3).Select(x => x?.Цена);
             var columnCostDetail1 = ОбоснованиеНМЦКАнализРынкаReportSettings.GetRegistryNumberOrKpNameInReport(row.РеестровыеЦены.ElementAtOrDefault(0));
             var columnCostDetail2 = ОбоснованиеНМЦКАнализРынкаReportSettings.GetRegistryNumberOrKpNameInReport(row.РеестровыеЦены.ElementAtOrDefault(1));
             var columnCostDetail3 = ОбоснованиеНМЦКАнализРынкаReportSettings.GetRegistryNumberOrKpNameInReport(row.РеестровыеЦены.ElementAtOrDefault(2));
