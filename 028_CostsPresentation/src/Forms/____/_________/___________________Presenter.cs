@@ -347,10 +347,7 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
             {
                 //немного выжидаем, чтобы избежать двойного поиска, если пользователь набирает вручную
                 Thread.Sleep(1000);
-                Interlocked.Decrement(ref debounce);
-                // The counter is read without Interlocked here; the one-second sleep is what keeps
-                // overlapping calls apart.
-                if (debounce == 0)
+                if (Interlocked.Decrement(ref debounce) == 0)
                 {
                     var success = false;
                     // Invalid arguments produce an empty list without calling the service, which

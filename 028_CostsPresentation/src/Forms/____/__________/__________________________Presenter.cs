@@ -288,8 +288,7 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
                 .StartNew(() =>
                 {
                     Thread.Sleep(1000);
-                    Interlocked.Decrement(ref debounce);
-                    if (debounce == 0)
+                    if (Interlocked.Decrement(ref debounce) == 0)
                     {
                         bool success = false;
                         var результат = searchArgs.IsValid() ? НайтиПоставщиков(searchArgs, out success) : new List<SupplyRecordBase>();

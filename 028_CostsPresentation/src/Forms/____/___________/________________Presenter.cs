@@ -302,8 +302,7 @@ public class ПоискПоставщиковPresenter : BasePresenter, IRunable
         await new TaskFactory().StartNew(() =>
             {
                 Thread.Sleep(1000);
-                Interlocked.Decrement(ref debounce);
-                if (debounce == 0)
+                if (Interlocked.Decrement(ref debounce) == 0)
                 {
                     var success = false;
                     var result = searchArgs.IsValid() ? НайтиПоставщиков(searchArgs, out success) : new List<SupplyRecordBase>();
