@@ -96,6 +96,8 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка.Reporting
                                 });
                         }
                     }
+                    else if (IsExistsRegistryNumbersOrKp(rows[j]))
+                        dopCount++;
 
                 }
 
