@@ -455,12 +455,12 @@ namespace Costs.Presentation.Forms.НМЦК.Лекарства
 			}
 
 			// A replacement row keeps the Order of the row it replaces. A brand-new row takes the
-			// highest Order among the existing rows, or 1 when no row has an Order or the list is
-			// empty.
+			// highest Order among the existing rows + 1, or 1 when no row has an Order or the list
+			// is empty.
 			новаяСтрока.Order = стараяСтрока != null
 				? стараяСтрока.Order
-				: Maybe.WithEnumerable(всеСтроки).Select(y => y?.Order)
-					  .Concat(((int?) null).AsEnumerable()).Max() ??
+				: (Maybe.WithEnumerable(всеСтроки).Select(y => y?.Order)
+					  .Concat(((int?) null).AsEnumerable()).Max() + 1) ??
 				  1;
 
 			if (найденаяСтрока.HasValue)

@@ -369,10 +369,10 @@ namespace Costs.Presentation.Forms.НМЦК.МедИзделия
             }
 
             // The new row keeps the number of the row it replaces; otherwise it gets the current
-            // highest number, or 1 when no row has a number.
+            // highest number + 1, or 1 when no row has a number.
             новаяСтрока.ПорядковыйНомер = стараяСтрока != null
                 ? стараяСтрока.ПорядковыйНомер
-                : Maybe.WithEnumerable(listRows).Select(x => x?.ПорядковыйНомер).Concat(Mirivex.Clr.EnumerableExtensions.AsEnumerable<int?>(null)).Max() ?? 1;
+                : (Maybe.WithEnumerable(listRows).Select(x => x?.ПорядковыйНомер).Concat(Mirivex.Clr.EnumerableExtensions.AsEnumerable<int?>(null)).Max() + 1) ?? 1;
             // если добавляем сохраняем кол-во
             if (стараяСтрока?.Количество != null)
             {

@@ -253,12 +253,12 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
                 строкиРасчета.RemoveAt(indexСтараяСтрока.Value);
             }
 
-            // With no old row, the appended row reuses the largest existing number rather than max
-            // + 1. When no row has a number, the appended null makes Max return null, and the row
+            // With no old row, the appended row takes the largest existing number + 1. When no row
+            // has a number, the appended null makes Max return null, and the row
             // falls back to 1.
             новаяСтрока.ПорядковыйНомер = стараяСтрока != null
                 ? стараяСтрока.ПорядковыйНомер
-                : Maybe.WithEnumerable(строкиРасчета).Select(x => x?.ПорядковыйНомер).Concat(default(int?).AsEnumerable()).Max() ?? 1;
+                : (Maybe.WithEnumerable(строкиРасчета).Select(x => x?.ПорядковыйНомер).Concat(default(int?).AsEnumerable()).Max() + 1) ?? 1;
 
             if (стараяСтрока?.Количество != null)
             {
@@ -323,8 +323,9 @@ namespace Costs.Presentation.Forms.НМЦК.АнализРынка
                 view.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКАнализРынка>();
             }
 
-            // The binding is removed under the pre-decrement count, while the price removal above
-            // uses count - 1. Keep the order of these two lines together with the decrement.
+            // The binding is removed under the pre-decrement count, the one-based number in the
+            // column caption, while the price removal above uses the zero-based count - 1. Keep the
+            // order of these two lines together with the decrement.
             listPresenter.UnbindCollectionElement(количествоСтолбцов);
             количествоСтолбцов--;
 
