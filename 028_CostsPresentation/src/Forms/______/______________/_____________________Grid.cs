@@ -239,8 +239,8 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
 		}
 
 		/// <summary>
-		/// Group rows have negative handles starting at -1, so this walks -1, -2, … until GetRow
-		/// returns null. It returns true at the first collapsed group and false when there are no
+		/// Group rows have negative handles starting at -1, so this walks -1, -2, … until the
+		/// handle is no longer valid. It returns true at the first collapsed group and false when there are no
 		/// groups at all.
 		/// </summary>
 		internal bool HasCollapsedGroups()
@@ -249,7 +249,7 @@ namespace Costs.Presentation.Forms.Отчеты.ДоляРосТоваров
 			while (true)
 			{
 				handle--;
-				if (this.GridView.GetRow(handle) == null)
+				if (!this.GridView.IsValidRowHandle(handle))
 				{
 					break;
 				}
