@@ -44,7 +44,7 @@ namespace Costs.Presentation.Forms.Отчеты.АктСверкиИсполне
 
             // The window title comes from the report service, so the same presenter shows
             // whichever report that service describes.
-            view.Title = отчетПоЗакупкеPresenter.ЗаголовокОкна;
+            view.Title = отчетПоЗакупкеPresenter?.ЗаголовокОкна;
             view.ОбновитьClicked += ViewOnОбновитьClicked;
             // Changing either the year or the customer reloads the list at once; the refresh
             // button does the same on demand.
@@ -112,7 +112,7 @@ namespace Costs.Presentation.Forms.Отчеты.АктСверкиИсполне
             // Year 0 is passed when no year is chosen.
             var provider = закупкаDtoServiceProvider.GetDtoAll(filter, ЗакупкаDtoProperties.All, view.ГодЗаказчикFilter.Год.IsValueChosen ? view.ГодЗаказчикFilter.Год.Value : 0);
             // Only purchases the report service accepts for this report are shown.
-            var закупки = provider.Where(отчетПоЗакупкеPresenter.ПоказыватьДляОтчета).ToList();
+            var закупки = provider.Where(c => отчетПоЗакупкеPresenter == null || отчетПоЗакупкеPresenter.ПоказыватьДляОтчета(c)).ToList();
             view.UpdateList(закупки);
         }
 
