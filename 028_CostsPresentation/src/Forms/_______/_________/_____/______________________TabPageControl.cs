@@ -418,7 +418,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Этапы
 			{
 				// Stages that fail their own validation are skipped, because they have no usable
 				// code to match against the plans.
-				if (этап != null && !этап.IsValid())
+				if (этап == null || !этап.IsValid())
 				{
 					continue;
 				}
