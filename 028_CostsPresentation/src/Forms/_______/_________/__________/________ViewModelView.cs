@@ -248,6 +248,8 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
             // Totals in the group headers are kept current on every change of the grid values, in
             // addition to the refresh in OnShown.
+            InitНалогиTitle();
+            InitНеустойкиTitle();
             суммыУменьшенияНаНалогиGrid.DataSource.ValueChanged += (_, __) => UpdateНалогиTitle();
             суммыУменьшенияНаНеустойкиGrid.DataSource.ValueChanged += (_, __) => UpdateНеустойкиTitle();
 
@@ -326,7 +328,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         }
 
         /// <summary>
-        /// Title bases are captured on first show, before the sums are appended, so the base holds
+        /// Title bases are captured in the constructor, before the sums are appended, so the base holds
         /// the designer text only. Updating before init would print the title with an empty base.
         /// </summary>
         protected override void OnShown(EventArgs e)
@@ -368,12 +370,12 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
         private void InitНалогиTitle()
         {
-            _налогиTitleBase = layoutControlGroupНалоги.Text;
+            _налогиTitleBase = _налогиTitleBase ?? layoutControlGroupНалоги.Text;
         }
 
         private void InitНеустойкиTitle()
         {
-            _неустойкиTitleBase = layoutControlGroupНеустойки.Text;
+            _неустойкиTitleBase = _неустойкиTitleBase ?? layoutControlGroupНеустойки.Text;
         }
 
         /// <summary>
