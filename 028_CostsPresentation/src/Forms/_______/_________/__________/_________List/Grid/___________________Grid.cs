@@ -233,12 +233,12 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
     }
 
     /// <summary>
-    /// RowCount includes group rows, so only data rows are kept. The result follows the current
-    /// filter and sort order and leaves out rows in collapsed groups only if the grid does.
+    /// DataRowCount counts every data row left after filtering, including rows in collapsed
+    /// groups, and only data rows are kept. The result follows the current filter and sort order.
     /// </summary>
     internal ICollection<ДокументИсполненияRowViewModel> GetFilteredItems()
     {
-      var filteredItems = Enumerable.Range(0, gridView.RowCount)
+      var filteredItems = Enumerable.Range(0, gridView.DataRowCount)
         .Where(rowHandle => gridView.IsDataRow(rowHandle))
         .Select(rowHandle => gridView.GetRow(rowHandle))
         .Cast<ДокументИсполненияRowViewModel>()
