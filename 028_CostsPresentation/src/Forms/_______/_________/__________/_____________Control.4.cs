@@ -184,9 +184,9 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 			/// both match. Returns null when nothing matches.
 			/// </summary>
 			public ЛпForОбъемViewModel FindЛпVm(string tradenameExternalCode, string textTradename, string textCertNum) {
-				return dsЛп.Items.FirstOrDefault(x => {
-					return (!string.IsNullOrEmpty(tradenameExternalCode) && tradenameExternalCode == x.TradenameExternalCode) ||
-						(!string.IsNullOrEmpty(textTradename) && textTradename == x.TextTradename && textCertNum == x.НомерРегУдостоверения);
+				var byCode = string.IsNullOrEmpty(tradenameExternalCode) ? null : dsЛп.Items.FirstOrDefault(x => tradenameExternalCode == x.TradenameExternalCode);
+				return byCode ?? dsЛп.Items.FirstOrDefault(x => {
+					return (!string.IsNullOrEmpty(textTradename) && textTradename == x.TextTradename && textCertNum == x.НомерРегУдостоверения);
 				});
 			}
 			void SetЛп(ЛпForОбъемViewModel лпvm)
