@@ -257,12 +257,14 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
          // has no surrounding whitespace.
          descript = descript.Trim();
          var sugestTextForДокPanel = new FlyoutPanel();
+         KeyPressEventHandler keyPressHandler = null;
          // The shown-flag is cleared only here, so it stays set until the panel is actually
          // hidden. Clearing it anywhere else could stack panels. The panel disposes itself here
          // because nothing else keeps a reference to it.
          sugestTextForДокPanel.Hidden += (s, e) =>
             {
                this.sugestTextForДокPanelShown = false;
+               memoEditИнфоИзДок.KeyPress -= keyPressHandler;
                ((FlyoutPanel)s).Dispose();
             };
          // Fixed width of 250; the height doubles for long text. A 231-character description gets
@@ -279,10 +281,11 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
                sugestTextForДокPanel.HideBeakForm(true);
             };
          // Any key typed into the field closes the suggestion without applying it, so a user who
-         // starts typing their own text is not overwritten. A new handler is added each time a
-         // panel is shown.
-         memoEditИнфоИзДок.KeyPress += (_, _) 
+         // starts typing their own text is not overwritten. The handler is removed when the panel
+         // is hidden.
+         keyPressHandler = (_, _) 
             => sugestTextForДокPanel.HideBeakForm(false);
+         memoEditИнфоИзДок.KeyPress += keyPressHandler;
          sugestTextBeakControl.HooverBackColor = Color.AliceBlue;
          sugestTextBeakControl.NormalBackColor = Color.White;
          sugestTextBeakControl.Text = descript;
