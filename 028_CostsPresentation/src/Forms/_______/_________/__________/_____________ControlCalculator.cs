@@ -249,6 +249,7 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
                 объемПоставкиControl.Elements.ПоставкаСуммаChanged += поставкаЦена;
                 объемПоставкиControl.Elements.ПоставкаКоличествоChanged += поставкаЦена;
                 объемПоставкиControl.Elements.УказатьКоличествоВУпаковкахCheckedChanged += поставкаЦена;
+                объемПоставкиControl.Elements.СпецификацияChanged += поставкаЦена;
 
                 var осталосьКоличество = actions.CreateAction(() => UpdateОсталосьКоличество());
                 объемПоставкиControl.Elements.ПоставкаКоличествоChanged     += осталосьКоличество;
