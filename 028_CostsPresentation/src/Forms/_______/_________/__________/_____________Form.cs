@@ -362,12 +362,6 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
         private IList<Domain.Контракты.СпецификацияКонтракта> СпецПоКоторымМожноЗадатьПоставку(string guidВыбраннойСпец)
         {
-            // A null GUID, which is what a new blank object has, returns an empty list.
-            // StartEditor then stops in Add mode.
-            if (guidВыбраннойСпец == null)
-            {
-                return new List<Domain.Контракты.СпецификацияКонтракта>();
-            }
             // All contract lines except those already used in this document. The line being edited
             // is added back so it stays selectable. If the mapper cannot resolve a GUID here, a
             // null entry reaches the list.
@@ -375,6 +369,11 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
                                                                    .Except(guidСпецификацийНаКоторыеЗаведеныОбъемыВТекущемДокументеПоставки)
                                                                    .Select(x => объемПоставкиControlMapper.GetСпецификацияByGuid(x))
                                                                    .ToList();
+            // A null GUID, which is what a new blank object has, has no line to add back.
+            if (guidВыбраннойСпец == null)
+            {
+                return доступныеСпецификации;
+            }
             var выбраннаяСпецификация = объемПоставкиControlMapper.GetСпецификацияByGuid(guidВыбраннойСпец);
             if (выбраннаяСпецификация != null)
             {
