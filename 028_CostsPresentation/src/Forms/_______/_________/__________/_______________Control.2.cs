@@ -25,10 +25,9 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 		public IDataSource<IList<ДокументОПоставке>> ПоставкиDataSource => поставкиLambdaDataSource;
 
 		/// <summary>
-		/// Stays null until a selection is assigned through the data source; ClearSelection and
-		/// UpdateSelection before that would throw.
+		/// Starts empty and is replaced when a selection is assigned through the data source.
 		/// </summary>
-		List<ДокументОПоставке> _selectedПоставки;
+		List<ДокументОПоставке> _selectedПоставки = new List<ДокументОПоставке>();
 
 		List<ПоставкаВОплатеViewModel> allItems = new List<ПоставкаВОплатеViewModel>();
 
