@@ -258,11 +258,12 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 		{
 			get
 			{
-				// Unit price is delivered sum divided by the raw ОбъемПоставки of the entity, e.g.
+				// Unit price is delivered sum divided by the delivered quantity in units (ОбъемПоставки), e.g.
 				// 1500 / 12 = 125. It is null when either value is missing or the quantity is 0,
 				// so there is no division by zero.
-				return объем.ПоставленоНаСумму != null && объем.ОбъемПоставки != null && объем.ОбъемПоставки != 0
-					? объем.ПоставленоНаСумму / объем.ОбъемПоставки
+				var количество = ОбъемПоставки;
+				return объем.ПоставленоНаСумму != null && количество != null && количество != 0
+					? объем.ПоставленоНаСумму / количество
 					: null;
 			}
 		}
