@@ -162,12 +162,6 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 						? 0
 						: (спец.Количество ?? 0) - количествоПоставщено;
 
-					// Taken before recalculating. For a row that already held a non-zero volume,
-					// the whole specification quantity and sum are used below instead of the
-					// remainder.
-					var объемУжеЗаполнен = объем.ОбъемПоставки != null &&
-						объем.ОбъемПоставки != decimal.Zero;
-
 					if (объем.ОбъемПоставки != остатокКоличества)
 					{
 						ЗаполнитьЛпВУпаковкахВОбъемеПоСпецификации(ref объем, спец);
@@ -186,11 +180,6 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 							спецификацииСНулевойУпаковкой.Add(спец);
 						}
 
-						if (объемУжеЗаполнен)
-							остатокКоличества = спец.НевозможноОпределитьКоличество
-								? 0
-								: спец.Количество ?? 0;
-
 						// Example: a remainder of 30 with 10 per package gives 3 packages. A
 						// remainder of 25 gives 2.5, because no rounding is done.
 						объем.ОбъемПоставки = остатокКоличества / количествоВУпаковке;
@@ -206,9 +195,6 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
 
 						поставленоНаСумму = контракт.СуммаПоставленогоТовара(спец, ДокументОПоставке);
 						остатокСуммы = спец.Сумма - поставленоНаСумму;
-
-						if (объемУжеЗаполнен)
-							остатокСуммы = спец.Сумма;
 
 						объем.ПоставленоНаСумму = остатокСуммы;
 						объемРассчитан = true;
