@@ -272,6 +272,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
             }
             vm.Parsed = res;
             vm.ИнструкцияError = GetИнструкцияError(характеристика, ИнструкцияОбязательна);
+            vm.ЗначениеError = "";
             // Text is rewritten in normalised form, so the value the user sees changes after
             // editing.
             vm.Text = res.ToMultiEditString();
