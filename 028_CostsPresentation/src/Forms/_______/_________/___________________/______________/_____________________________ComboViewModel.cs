@@ -60,9 +60,9 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Специ�
                         return false;
                     if (КачественноеValue == kother)
                         return true;
-                    // An item whose description is null throws here when it is compared with
-                    // another item that has a value.
-                    return КачественноеValue.ОписаниеКачественнойХарактеристики.Equals(kother.ОписаниеКачественнойХарактеристики);
+                    // An item whose description is null equals only another item whose
+                    // description is null.
+                    return object.Equals(КачественноеValue.ОписаниеКачественнойХарактеристики, kother.ОписаниеКачественнойХарактеристики);
             }
         }
 
