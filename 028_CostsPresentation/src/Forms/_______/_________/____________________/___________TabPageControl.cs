@@ -174,7 +174,7 @@ namespace Costs.Presentation.Forms.Закупки.Извещения.Обесп�
             , x => { гарантияКачестваActivator.Value = x; });
             AccountBudgetActivator = ObservableValueActionWrapperCreator.And(
                 new ControlObservableValueSource<CheckEdit, bool>(checkEditAccountBudget, x => x.Checked),
-             () => getОбеспечениеTabPageVisible().HasFlag(ОбеспечениеVisibility.ОбеспечениеЗаявок));
+             () => getОбеспечениеTabPageVisible().HasFlag(ОбеспечениеVisibility.AccountBudget));
             AccountBudgetActivator.Sync(ds =>
             {
                 layoutControlItemAccountBudget.SetVisible(ds.Value);
