@@ -469,12 +469,16 @@ namespace Costs.Presentation.Forms.Закупки.Исполнение.Доку�
         public void SetData(IEnumerable<ДетализацияОплатыVm> data, ДетализацияColumns columns)
         {
             // Rows are replaced, not merged. With RaiseListChangedEvents off, the grid is
-            // refreshed by the column adjustment that follows.
+            // refreshed by a reset notification raised once the rows are in place.
             _vmList.Clear();
             foreach (var vm in data)
             {
                 _vmList.Add(vm);
             }
+
+            _vmList.RaiseListChangedEvents = true;
+            _vmList.ResetBindings();
+            _vmList.RaiseListChangedEvents = false;
 
             // The department flag is removed when that column is hidden, so ShowColumns never
             // checks an item that does not exist.
