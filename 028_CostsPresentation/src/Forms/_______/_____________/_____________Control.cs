@@ -23,6 +23,7 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
     public class МестоПоставкиControl : XtraUserControl
     {
         private bool _useГар;
+        private bool _useОктмо;
 
         public MemoEdit МестоПоставкиMemoEdit { get { return местоПоставкиMemoEdit; } }
         public TextEdit КодКладрTextEdit { get { return кодКладрTextEdit; } }
@@ -138,6 +139,7 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
             // has run.
             _кодСтраныНеРФDataSource = new LambdaDataSource<string>(GetКодСтраныНеРФ, SetКодСтраныНеРФ);
             _useГар = useГар;
+            _useОктмо = useОктмо;
 
             // With ОКТМО both code rows are shown together. Otherwise exactly one of КЛАДР or ГАР
             // is visible.
@@ -277,8 +279,11 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
             }
             else
             {
-                // Brings back the КЛАДР-or-ГАР layout chosen from _useГар in Init.
-                SetГарInsteadOfКладрVisible(_useГар);
+                // Brings back the layout chosen from _useОктмо and _useГар in Init.
+                if (_useОктмо)
+                    SetГарAndКладрVisible();
+                else
+                    SetГарInsteadOfКладрVisible(_useГар);
             }
 
             if (!visible)
