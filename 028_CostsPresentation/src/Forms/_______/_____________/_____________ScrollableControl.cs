@@ -66,9 +66,9 @@ namespace Costs.Presentation.Forms.Закупки.МестоПоставки
         {
             var l_result = new МестоПоставкиControl();
 
-            // A new row takes the current GALLAVO setting. The not-in-Russia setting is only pushed to
-            // rows by UpdateVisibilities.
+            // A new row takes the current GALLAVO and not-in-Russia settings.
             l_result.SetГарInsteadOfКладрVisible(_useГар);
+            l_result.SetПоставкаНеВРФVisible(_useПоставкаНеВРФ);
 
             l_result.DeleteClicked += (s, e) =>
                 RemoveМестоПоставкиControl(s as МестоПоставкиControl);
