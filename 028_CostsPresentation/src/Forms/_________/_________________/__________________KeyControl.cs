@@ -243,7 +243,7 @@ namespace Costs.Presentation.Forms.Аналитики.АналитикаЭкон
 		/// </summary>
 		private void toolTipControllerMain_CalcSize(object sender, ToolTipControllerCalcSizeEventArgs e)
 		{
-			var sizes = GetLabels().Where(x => x.Visible).Select(x => x.Size).Union(new[] { new Size() });
+			var sizes = GetLabels().Where(x => x.Visible).Select(x => x.Size).Concat(new[] { new Size() });
 			e.Size = new Size(sizes.Max(x => x.Width) + 3, sizes.Sum(x => x.Height) + 3);
 		}
 
