@@ -351,18 +351,25 @@ namespace Costs.Presentation.Forms.ПланГрафик
             // another load and merge.
             view.SetUpdateBtnEnabled(false);
 
-            var tenderPlan = await ProgressForm.Wait(async () => await GetEisVersionTenderPlan(), "Грузим план-график");
-            var currentTenderPlan = uiMapper.CreateObjectFromDataSource<ПланГрафикЗакупок>();
-
-            // A missing plan re-enables the button here because this path returns early.
-            if (tenderPlan == null)
+            try
             {
-                messageView.Info("План-график не найден в ЕИС");
-                view.SetUpdateBtnEnabled(true);
-                return;
-            }
+                var tenderPlan = await ProgressForm.Wait(async () => await GetEisVersionTenderPlan(), "Грузим план-график");
+                var currentTenderPlan = uiMapper.CreateObjectFromDataSource<ПланГрафикЗакупок>();
 
-            UpdateTenderPlanOnView(GetMergedTenderPlan(currentTenderPlan, tenderPlan));
+                // A missing plan re-enables the button here because this path returns early.
+                if (tenderPlan == null)
+                {
+                    messageView.Info("План-график не найден в ЕИС");
+                    view.SetUpdateBtnEnabled(true);
+                    return;
+                }
+
+                UpdateTenderPlanOnView(GetMergedTenderPlan(currentTenderPlan, tenderPlan));
+            }
+            catch (Exception exception)
+            {
+                messageView.Error($"При загрузке ПГ произошла ошибка. Дополнительная информация: {Environment.NewLine}{exception.Message}");
+            }
             
             view.SetUpdateBtnEnabled(true);
         }
