@@ -57,6 +57,7 @@ namespace Costs.Presentation.Forms.ПланГрафик
                 // The source position is passed because the copy's year was already overwritten
                 // above; the shift must be measured from the original year.
                 ОбновитьГодПланОплатКопииПозиций(копияПозиции, позиция, выбранныйГод);
+                копияПозиции.Номер = nextНомер;
                 копияПозиции.Икз = икзGenerator.Generate(копияПозиции);
                 result.Add(копияПозиции);
                 nextНомер++;
