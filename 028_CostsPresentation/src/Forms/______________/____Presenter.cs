@@ -128,7 +128,7 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
             presenter.Run(parentKtru, control);
         }
 
-        private void View_УточнитьХарактеристикиВсехКТРУClicked(object sender, EventArgs e)
+        private async void View_УточнитьХарактеристикиВсехКТРУClicked(object sender, EventArgs e)
         {
             try
             {
@@ -139,11 +139,9 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
                     view.ShowWait(true);
                 }
 
-                // Busy-waits on the UI thread until the background build sets Inited; if that
-                // build throws, Inited stays false and this loop never exits.
-                while (!filterKtruCash.Inited)
-                {
-                }
+                // Waits without blocking the UI thread until the background build has finished,
+                // whether it succeeded or failed.
+                await filterKtruCash.BuildTask;
 
                 if (filterKtruCash.EmptyFilters)
                 {
@@ -199,6 +197,8 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 
             public bool Inited { get; private set; }
 
+            public Task BuildTask { get; private set; } = Task.FromResult(true);
+
             public bool EmptyFilters
             {
                 // Reports empty only after a finished build, so a build still running is never
@@ -223,6 +223,8 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
             /// </summary>
             public async void CreateNewFiltersAsync(string searchQuery, Action<List<ЗначениеФильтраХарактеристик>, bool> applyFilter)
             {
+                var done = new TaskCompletionSource<bool>();
+                BuildTask = done.Task;
                 try
                 {
                     // The service queries run on a pool thread; after the await, the filter
@@ -233,6 +235,10 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
                 catch (Exception e)
                 {
                     _log.Error(e.ToString());
+                }
+                finally
+                {
+                    done.TrySetResult(true);
                 }
             }
 
