@@ -62,8 +62,8 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
         
         public КТРУUiWrapper(string id, string parentId, IЭлементСправочника ктру, string searchText, OkeiService okeiService) : base(id, parentId, ктру, searchText)
         {
-            // Init expects a КТРУ; if the element is some other type, Init fails on its
-            // non-conditional dereferences.
+            // Init expects a КТРУ; if the element is some other type, Init receives null and
+            // leaves the КТРУ-specific values empty.
             var ktruObject = ктру as КТРУ;
             Init(ktruObject, searchText, okeiService);
         }
@@ -78,8 +78,8 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
             // The shortened text is compared with the full text further down to decide whether a
             // "Показать больше" link is needed.
             РазумноеКоличествоХарактеристикString = ВсеXарактеристикиString.TrimLength(МаксимальнаяДлинаОписания);
-            ПодробноеОписание = ктру.ПодробноеОписание;
-            ЗатравочкаПодробногоОписания = ктру.ПодробноеОписание;       
+            ПодробноеОписание = ктру?.ПодробноеОписание;
+            ЗатравочкаПодробногоОписания = ктру?.ПодробноеОписание;       
             if (!string.IsNullOrEmpty(searchText) && !string.IsNullOrEmpty(ПодробноеОписание))
             {
                 ЗатравочкаПодробногоОписания = ПодробноеОписание.ВыделитьЖирным(searchText);
