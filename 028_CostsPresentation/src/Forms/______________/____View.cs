@@ -398,6 +398,10 @@ namespace Costs.Presentation.Forms.СправочникКТРУ
 			var ктруList = new List<КТРУ>();
 			var root = _окпд2Service.Actual;
 			var okpd2Node = root.GetЭлемент(okpd2Code);
+			if (okpd2Node == null)
+			{
+				return ктруList;
+			}
 			var currentCode = okpd2Node.КодРодителя;
 			while (!ктруList.Any() && root.Contains(currentCode))
 			{
