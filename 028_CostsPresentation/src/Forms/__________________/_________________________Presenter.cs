@@ -277,23 +277,34 @@ namespace Costs.Presentation.Forms.ИмпортЗакупокИзЕис
                 .Where(x => !string.IsNullOrEmpty(x))
                 .ToList();
 
-            if (contractRIs.Any())
+            try
             {
-                withLkInfo = await import223LkService.ProcessContract223Import(
-                    _serverJobId, contractRIs, загрузкаЗакупокИзЕисПоискControl.GetЗаказчик());
-            }
+                if (contractRIs.Any())
+                {
+                    withLkInfo = await import223LkService.ProcessContract223Import(
+                        _serverJobId, contractRIs, загрузкаЗакупокИзЕисПоискControl.GetЗаказчик());
+                }
 
-            // The load reuses the search job id; on success the returned job id replaces it for
-            // polling.
-            _state = State.Saving;
-            _загрузкаJobReport = загрузкаЗакупокИзЕисService.StartЗакупкаLoad(new ЗакупкаLoadParams
+                // The load reuses the search job id; on success the returned job id replaces it for
+                // polling.
+                _state = State.Saving;
+                _загрузкаJobReport = загрузкаЗакупокИзЕисService.StartЗакупкаLoad(new ЗакупкаLoadParams
+                {
+                    ImportGuids = cors.Select(x => x.ЗакупкаИзЕисProjection.ImportResultItemGuid).ToList(),
+                    JobId = _serverJobId,
+                    PartsToImport = e.PartsToImport,
+                    GridFilter = e.GridFilter,
+                    WithLkInfo = withLkInfo
+                });
+            }
+            catch (System.Exception ex)
             {
-                ImportGuids = cors.Select(x => x.ЗакупкаИзЕисProjection.ImportResultItemGuid).ToList(),
-                JobId = _serverJobId,
-                PartsToImport = e.PartsToImport,
-                GridFilter = e.GridFilter,
-                WithLkInfo = withLkInfo
-            });
+                logger.Error("StartSaving exception:{0}", ex);
+                _state = State.SavingFaulted;
+                ShowGlobalError(ex.Message, "Ошибка при сохранении импортируемой закупки");
+                загрузкаЗакупокИзЕисПоискControl.SetVisualState(SearchAndSaveVisualState.SavingFaulted, 0);
+                return;
+            }
 
             if (_загрузкаJobReport.Faulted)
             {
