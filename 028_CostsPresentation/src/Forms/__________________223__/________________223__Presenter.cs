@@ -84,6 +84,7 @@ namespace Costs.Presentation.Forms.ЕжемесячныйОтчетПо223ФЗ
 	        // and then yield no rows.
 	        var rows = await GetРаздел3Items();
             var итоги = await GetItemsРаздел4НакопительнымИтогом();
+            if (_view.Заказчик.Value == null) return;
 	        var reporter = new ЕжемесячныйОтчет223ФЗReporter(_logger, _оргПравоваяФормаService);
             // The report is passed as a factory, so the Excel service decides when the workbook is
             // built.
