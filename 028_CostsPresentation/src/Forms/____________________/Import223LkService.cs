@@ -61,9 +61,9 @@ namespace Costs.Presentation.Forms.ЗагрузкаЗакупокИзЕис
 
         private IntegrationCredentials RetrieveIntegrationCredentialsFor(Заказчик заказчик)
         {
-            // The credentials are cached after the first call, so every later call on this
-            // instance reuses them, whatever customer is passed in.
-            return intCredentials ?? (intCredentials = integrationCredentialsUiRetriever.RetrieveIntegrationCredentialsFor(заказчик));
+            // The credentials are retrieved for the given customer on every call and stored
+            // in the field that both import steps read.
+            return intCredentials = integrationCredentialsUiRetriever.RetrieveIntegrationCredentialsFor(заказчик);
         }
 
         private async Task ProcessContractSupplier223(string jobId, List<string> contractRegNums)
