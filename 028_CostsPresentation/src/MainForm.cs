@@ -421,9 +421,9 @@ namespace Costs.Presentation
                 foreach (var item in btns44)
                     SetVisibility(item, true);
 
-            // Despite its name, btns44or94 is shown only when the law is 223; under 44 or 94 these
-            // buttons stay hidden by the loop above.
-            if (is223)
+            // btns44or94 is shown for every law except 223; under 223 these buttons stay hidden by
+            // the loop above.
+            if (isNot223)
                 foreach (var item in btns44or94)
                     SetVisibility(item, true);
 
