@@ -56,7 +56,7 @@ namespace Mirivex.CustomizableImportFromExcel
                 // Properties already guessed for earlier columns are excluded, so one property is
                 // proposed for at most one column in this pass. Earlier columns get first pick.
                 var unboundProperties =
-                    infoList.Where(x => !bindingsByDataRows.Any(y => ReferenceEquals(y, x))).ToList();
+                    infoList.Where(x => !bindingSettings.ContainsProperty(x) && !bindingsByDataRows.Any(y => ReferenceEquals(y, x))).ToList();
 
                 var propertyInfo = Rules.GuessHeaderByDataRows(columnIndex, data, unboundProperties);
                 bindingsByDataRows[columnIndex] = propertyInfo;
