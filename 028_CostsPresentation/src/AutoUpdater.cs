@@ -71,6 +71,7 @@ namespace Costs.Presentation
 			catch (Exception e)
 			{
 				log.Error("{0}", e);
+				throw;
 			}
 		}
 	}

@@ -791,8 +791,8 @@ namespace Costs.Presentation
                 return false;
             }
 
-            // An installer start failure is only logged and true is still returned, so the client
-            // exits without updating.
+            // An installer start failure is logged and reported, and false is returned, so the
+            // client goes on with the current version.
             try
             {
                 autoUpdater.StartInstaller();
@@ -800,6 +800,10 @@ namespace Costs.Presentation
             catch (Exception e)
             {
                 log.Error("autoUpdater.StartInstaller:{0}", e);
+
+                MessageBox.Show("Не удалось обновить клиент", "Ошибка обновления", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                return false;
             }
 
             return true;
