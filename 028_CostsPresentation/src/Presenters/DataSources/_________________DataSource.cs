@@ -31,6 +31,7 @@ namespace Costs.Presentation.Presenters.DataSources
         public void ResetToDefault()
         {
             list.Clear();
+            FillView();
         }
 
         public void ShowUserValidationResult()
