@@ -262,6 +262,7 @@ namespace Costs.Presentation.Presenters.Dialogs
                     "Загрузка план-графика",
                     $"Не удалось сохранить заказчика. {exception.ValidationResult}",
                     null, _view);
+                return;
             }
             catch (Exception exception)
             {
@@ -269,9 +270,10 @@ namespace Costs.Presentation.Presenters.Dialogs
                     "Загрузка план-графика",
                     $"Не удалось сохранить заказчика. {exception.Message}",
                     exception.ToString(), _view);
+                return;
             }
 
-            // Reached after a save error too, so the dialog closes with the unsaved customer still
+            // Reached only after a successful save, so the dialog closes with the saved customer
             // returned.
             _выбранныйЗаказчик = заказчик;
 
