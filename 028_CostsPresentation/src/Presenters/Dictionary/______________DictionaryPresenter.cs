@@ -41,7 +41,8 @@ namespace Costs.Presentation.Presenters.Dictionary
 			this.entityService = entityService;
 			this.отчетПоЗакупкеPresenter = отчетПоЗакупкеPresenter;
 			this.отправить2ЕИС = отправить2ЕИС;
-			view.Title = отчетПоЗакупкеPresenter.ЗаголовокОкна;
+			if (отчетПоЗакупкеPresenter != null)
+				view.Title = отчетПоЗакупкеPresenter.ЗаголовокОкна;
 
 			view.ОбновитьClicked += ViewOnОбновитьClicked;
 
@@ -109,7 +110,7 @@ namespace Costs.Presentation.Presenters.Dictionary
 			var закупки =
 				закупкаDtoServiceProvider.GetDtoAll(fieldToProperty, ЗакупкаDtoProperties.All,
 						view.ГодЗаказчикFilter.Год.IsValueChosen ? view.ГодЗаказчикFilter.Год.Value : 0)
-					.Where(отчетПоЗакупкеPresenter.ПоказыватьДляОтчета)
+					.Where(c => отчетПоЗакупкеPresenter == null || отчетПоЗакупкеPresenter.ПоказыватьДляОтчета(c))
 					.ToList();
 			view.UpdateList(закупки);
 		}
