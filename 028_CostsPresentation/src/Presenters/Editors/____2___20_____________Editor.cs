@@ -66,6 +66,7 @@ namespace Costs.Presentation.Presenters.Editors
             Mode = EditorMode.Add;
             AddMode = EditorAddMode.Add;
 
+            theChosenOne = null;
             view.PrepareView();
             view.ShowModal();
 
@@ -112,6 +113,7 @@ namespace Costs.Presentation.Presenters.Editors
         /// </summary>
         private void SelectElementAndStart(ОКПД2ППГ20 obj)
         {
+            theChosenOne = null;
             view.PrepareView();
             if (!string.IsNullOrEmpty(obj?.Код))
             {
