@@ -58,8 +58,7 @@ namespace Costs.Presentation.Presenters.Editors
         public override ПланОплатыПГ StartAdd()
         {
             var entity = new ПланОплатыПГ(год.Value, кбкDefaultValueProvider.Value, null);
-            StartAddOnBase(entity.CreateCopy());
-            return entity;
+            return StartAddOnBase(entity.CreateCopy());
         }
 
         /// <summary>
