@@ -40,6 +40,7 @@ namespace Costs.Presentation.Presenters.Editors
             // A new limit starts with the current year, the default customer and an empty list of
             // elements.
             var limitEntity = new ЛимитРасходов { Год = DateTime.Today.Year, Заказчик = _getDefaultЗаказчик(), Лимиты = new List<ЭлементЛимита>()};
+            view.SetЗаказчикEnable(true);
             return modalEditor.StartEdit(limitEntity);
         }
 
