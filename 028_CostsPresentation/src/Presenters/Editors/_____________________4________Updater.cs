@@ -63,7 +63,7 @@ namespace Costs.Presentation.Presenters.Editors
                           from плп in спецификация.ЛекарственныеПрепараты
                           select плп)
       {
-        if(плп.ЗагруженоИзСправочникаЕИС != true) { continue; }
+        if(плп?.ЗагруженоИзСправочникаЕИС != true) { continue; }
         var key = ЛекарственныйПрепаратKey.FromЛекарственныйПрепарат(плп);
         if (!updated.ContainsKey(key)) { continue; }
         плп.AssignFrom(updated[key]);
