@@ -417,7 +417,8 @@ namespace Costs.Presentation.Presenters.Editors
                 // The lookup runs on its own task so validation waits at most 1.11 seconds; when
                 // the wait expires, the template warning is silently skipped rather than blocking
                 // the save.
-                if (checkNoFillAdditionalInfo.Wait(TimeSpan.FromSeconds(1.11)))
+                if (Task.WhenAny(checkNoFillAdditionalInfo, Task.Delay(TimeSpan.FromSeconds(1.11))).Result == checkNoFillAdditionalInfo
+                    && checkNoFillAdditionalInfo.Status == TaskStatus.RanToCompletion)
                 {
                     if (checkNoFillAdditionalInfo.Result?.ЯвляетсяШаблоном ?? false)
                     {
@@ -426,8 +427,8 @@ namespace Costs.Presentation.Presenters.Editors
                 }
                 else
                 {
-                    // Only the timed-out case reaches here: reading t.Exception marks a later
-                    // fault as observed, so a lookup that fails after validation has returned does
+                    // The timed-out or failed case reaches here: reading t.Exception marks a
+                    // fault as observed, so a lookup that fails during or after validation does
                     // not surface as an unobserved task exception.
                     checkNoFillAdditionalInfo.ContinueWith(t =>
                     {
@@ -483,7 +484,7 @@ namespace Costs.Presentation.Presenters.Editors
                     if (!view.ТипОбъектаЗакупки.IsValid || view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.НеВыбрано)
                     {
                         result.AddWarning("Укажите тип объекта закупки");
-                    } else if (view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Работа
+                    } else if (view.ТипОбъектаЗакупки.Value == ТипОбъектаЗакупки.Товар
                                && !GetПоказыватьЛекарства())
                     {
                         if (!view.СтраныПроизводителяТовара.IsValid ||
