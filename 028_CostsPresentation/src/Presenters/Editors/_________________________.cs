@@ -143,7 +143,7 @@ namespace Costs.Presentation.Presenters.Editors
 
                 return genericListView.Result
                                       .FirstOrDefault()
-                                      .Element.Заказчик;
+                                      ?.Element.Заказчик;
             }
         }
     }
