@@ -77,7 +77,7 @@ namespace Costs.Presentation.Presenters
 
 	        // Compares the active tab with the caller's form; once they match the request is
 	        // dropped so the user can switch tabs freely.
-	        if (((TabbedView) documentManager.View)?.ActiveDocument.Control ==
+	        if (((TabbedView) documentManager.View)?.ActiveDocument?.Control ==
 	            (Control) _presenterToActivateOnClose.View)
 	        {
 	            _presenterToActivateOnClose = null;
@@ -147,6 +147,7 @@ namespace Costs.Presentation.Presenters
 		        _presenterCallerMap[presenter] = callerPresenter;
 		    }
 
+			presenter.Opening -= presenter_Opening;
 			presenter.Opening += presenter_Opening;
 			// Modal views do not raise DocumentClosed because they never become tabs.
 			if (!presenter.View.IsModal)
