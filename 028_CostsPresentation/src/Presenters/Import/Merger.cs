@@ -42,7 +42,7 @@ namespace Costs.Presentation.Presenters.Import
 		{
 			// True when some EIS special purchase has no local counterpart matching by payment
 			// plans; the view uses it to decide whether to ask about loading special purchases.
-			var planGraphDontContainsOwnedOrder = !пгЕис.ОсобыеЗакупки.All(x => пгБаза.ОсобыеЗакупки.Any(y => y.РавныПоПланамОплат(x)));
+			var planGraphDontContainsOwnedOrder = пгЕис != null && !пгЕис.ОсобыеЗакупки.All(x => пгБаза.ОсобыеЗакупки.Any(y => y.РавныПоПланамОплат(x)));
 			(ПланГрафикЗакупокMergeType? соединение, bool? необходимоЗагружатьОсобыеЗакупки) = view.ChooseMergeType(пгБаза.Заказчик, planGraphDontContainsOwnedOrder);
 
 			// A cancelled choice or missing EIS schedule leaves the local schedule untouched and
