@@ -66,11 +66,11 @@ namespace Costs.Presentation.Presenters.Отчеты
 							messageView.Error(validationResult.ErrorsToString());
 							return;
 						}
-						// Warnings also end the run here, whatever the answer to the question.
+						// Warnings end the run here unless the user chooses to continue.
 						if (validationResult.HasWarnings())
 						{
-							messageView.Question(validationResult.WarningsToString() + "\r\nПродолжить?", "Мы обнаружили что-то странное", true);
-							return;
+							if (!messageView.Question(validationResult.WarningsToString() + "\r\nПродолжить?", "Мы обнаружили что-то странное", true))
+								return;
 						}
 					}
 				}
