@@ -73,7 +73,7 @@ namespace Costs.Presentation.Presenters.Аналитика
                 _view.AddОплатаDTO(расчетДнейОплат);
 
                 // Excluded payments still appear in the list but are left out of both counters.
-                if (НеПодсвечиватьПоОснованиюЗаключения(расчетДнейОплат.Закупка.ОснованиеЗаключенияКонтрактаЕП))
+                if (НеПодсвечивать(расчетДнейОплат.Закупка))
                 {
                     continue;
                 }
