@@ -76,7 +76,7 @@ namespace Costs.Presentation.Presenters.ОтправкаНаООС
             }
 
             // The change data is validated only in sending-changes mode, which the getter below
-            // currently reports for every defined SendType.
+            // reports for the changes and correction SendTypes, not for a plain contract send.
             if (SendingChangesMode && !измененияUIMapper.IsDataSourceValid)
             {
                 измененияUIMapper.ShowUserValidationResult();
@@ -150,12 +150,12 @@ namespace Costs.Presentation.Presenters.ОтправкаНаООС
         {
             get
             {
-                if (SendType == КонтрактSendTypeEnum.ОтправкаИзмененийКонтракта)
-                    return true;
-                if (SendType == КонтрактSendTypeEnum.ОтправкаКонтракта ||
+                if (SendType == КонтрактSendTypeEnum.ОтправкаИзмененийКонтракта ||
                     SendType == КонтрактSendTypeEnum.ОтправкаИсправленияСведенийКонтракта)
-
                     return true;
+                if (SendType == КонтрактSendTypeEnum.ОтправкаКонтракта)
+
+                    return false;
 
                 throw new InvalidOperationException();
             }
