@@ -162,6 +162,7 @@ namespace Costs.Presentation {
 							} while (Downloaded != ContentLength);
 							if (Downloaded != ContentLength) {
 								_logger.Info("Внимание! кол-во скачанных байт не равно длине файла. Поток считан нештатно.");
+								throw new DownloadException(true, null, "Поток считан не полностью.");
 							}
 						}
 					}
