@@ -36,9 +36,9 @@ namespace Costs.Presentation
 			// The validation context is worked out from способЗакупки, which is fixed when the
 			// editor is created. The presenter below gets a delegate that rebuilds the same
 			// context from the purchase currently on the form, so it follows a change of method
-			// after the editor opens. !способЗакупки.IsEZT2020() is called on a possibly null
-			// value, unlike the null-checked calls next to it.
-			спецификацияEditView.Init(this, new System.Func<Costs.Presentation.Forms.Закупки.Лп.ЛекарственныйПрепарат4ЗакупкаEditor>(this.CreateЛекарственныйПрепарат4ЗакупкаEditor), !способЗакупки.IsEZT2020(), new Costs.Domain.Закупки.СпецификацияЗакупкиValidationContext
+			// after the editor opens. The EZT flag passed to Init is null-checked, like the
+			// calls next to it.
+			спецификацияEditView.Init(this, new System.Func<Costs.Presentation.Forms.Закупки.Лп.ЛекарственныйПрепарат4ЗакупкаEditor>(this.CreateЛекарственныйПрепарат4ЗакупкаEditor), !(способЗакупки != null && способЗакупки.IsEZT2020()), new Costs.Domain.Закупки.СпецификацияЗакупкиValidationContext
 			{
 				isEzt = способЗакупки != null && способЗакупки.IsEZT2020(),
 				isЕППростой = (((способЗакупки != null) ? способЗакупки.IsЕППростой() : (default(bool?)))).GetValueOrDefault()
@@ -64,7 +64,7 @@ namespace Costs.Presentation
 				var закупка = editView.Presenter.GetEntityFromUI();
 				return new Costs.Domain.Закупки.СпецификацияЗакупкиValidationContext
 				{
-					isEzt = закупка != null ? закупка.СпособЗакупки.IsEZT2020() : false,
+					isEzt = закупка?.СпособЗакупки != null ? закупка.СпособЗакупки.IsEZT2020() : false,
 					isЕППростой = закупка?.СпособЗакупки?.IsЕППростой() ?? false
 				};
 			});
