@@ -54,10 +54,13 @@ namespace Costs.Presentation.View.Controls
         {
             var currentValue = Value;
             if (!currentValue.IsNullOrEmpty())
+            {
+                toolTips.Remove(currentValue);
                 toolTips.Insert(0, currentValue);
+            }
 
-            // Duplicates are removed only on the returned sequence; the stored list keeps the
-            // inserted value even if it was already present, so repeated calls let it grow.
+            // An earlier copy of the value is removed before it is inserted at the front, so the
+            // stored list keeps a single entry for it.
             return RemoveEqualsByMaxLength(toolTips);
         }
 

@@ -79,8 +79,8 @@ namespace Costs.Controls
 
 		public IEnumerable<object> UpdateAndGetToolTips()
 		{
-			// Current editor texts go to the front of the list, so repeated calls keep prepending
-			// them. Distinct on return hides the repeats, but the stored list keeps growing.
+			// Current editor texts go to the front of the list; an earlier copy of a text is removed
+			// first, so repeated calls do not let the stored list grow.
 			foreach (var control in _controlList)
 			{
 				AddTooltipFromControl(control);
@@ -145,6 +145,7 @@ namespace Costs.Controls
 			{
 				return;
 			}
+			_toolTipList.Remove(str);
 			_toolTipList.Insert(0, str);
 		}
 	}

@@ -75,11 +75,10 @@ namespace Mirivex.Controls.ControlWrappers
     {
       string newValue = this.GetValue();
 
-      // The current value is put in front each time, even if already present. Distinct keeps the
-      // first occurrence, so the newest copy wins in the result, while the stored list keeps every
-      // copy.
+      // The current value is put in front each time; an earlier copy is removed first, so the
+      // stored list keeps a single entry for it.
       if (!newValue.IsNullOrEmpty())
-      { toolTips.Insert(0, newValue); }
+      { toolTips.Remove(newValue); toolTips.Insert(0, newValue); }
 
       return RemoveEqualsByMaxLength(toolTips);
     }
