@@ -92,9 +92,9 @@ namespace Costs.Presentation.View.Controls {
                 valueEnabled = value;
                 layoutControlItem2.SetVisible(value);
                 if (ValueEnabled) {
-                    // The control's height is infoPanel plus COMMENT_PANEL_HEIGHT; with the 30 px
-                    // info panel that is 80 px.
-                    this.Height = infoPanel.Height + COMMENT_PANEL_HEIGHT;
+                    // The control's height is infoPanel plus NPA_PANEL_HEIGHT; with the 30 px
+                    // info panel that is 230 px.
+                    this.Height = infoPanel.Height + NPA_PANEL_HEIGHT;
                 } else {
                     // One pixel above infoPanel's 30 px, giving 31 px, so only the info row shows.
                     this.Height = infoPanel.Height + 1;
