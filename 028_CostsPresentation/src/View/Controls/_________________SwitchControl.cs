@@ -252,12 +252,12 @@ namespace Costs.Presentation.View.Controls
         }
 
         /// <summary>
-        /// The height is the КТРУ row's top edge, 32 px with the designer layout, and the same size
+        /// The height is the КТРУ row's bottom edge, 57 px with the designer layout, and the same size
         /// is used as both minimum and maximum. Width 0 leaves the width unconstrained.
         /// </summary>
         private Size CalcBestFitSize()
         {
-            return new Size(0, (int)классификаторSelectSingleControlKtru.Top);
+            return new Size(0, layoutControlItemKtru.Location.Y + layoutControlItemKtru.Size.Height);
         }
 
         protected override Size MaxSizeForLayoutControl()
