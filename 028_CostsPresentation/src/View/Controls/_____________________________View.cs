@@ -502,10 +502,10 @@ namespace Costs.Presentation.View.Controls
             if (control != null)
             {
                 control.Show();
-                // Adding a control that is already listed leaves a duplicate entry. Contains only
-                // tests for presence, so filtering is unaffected, but one Remove then leaves the
-                // other entry behind.
-                this.enabled.Add(control);
+                // A control that is already listed is not added again, so a single Remove always
+                // takes it out of the list.
+                if (!this.enabled.Contains(control))
+                    this.enabled.Add(control);
             }
         }
 
@@ -516,7 +516,8 @@ namespace Costs.Presentation.View.Controls
             {
                 var control = this.преференцииPanel.Controls[key];
                 control.Show();
-                this.enabled.Add(control);
+                if (!this.enabled.Contains(control))
+                    this.enabled.Add(control);
             }
         }
 
@@ -527,7 +528,8 @@ namespace Costs.Presentation.View.Controls
             {
                 var control = this.ограниченияPanel.Controls[key];
                 control.Show();
-                this.enabled.Add(control);
+                if (!this.enabled.Contains(control))
+                    this.enabled.Add(control);
             }
         }
 
