@@ -192,8 +192,8 @@ namespace Costs.Presentation.View.Dictionary.ЛекарственныйПреп�
             detailView.SelectionChanged += (s, e) =>
             {
                 // Runs when checkboxes change after a group was picked; it replaces the selected
-                // codes with exactly the checked rows, skipping the invalid handle -1 that group
-                // rows can yield.
+                // codes with exactly the checked rows, skipping group rows, whose handles are
+                // negative.
                 if (Result.First().ВыбраннаяГруппаВзаимозаменяемости == null)
                 {
                     return;
@@ -201,7 +201,7 @@ namespace Costs.Presentation.View.Dictionary.ЛекарственныйПреп�
 
                 var view = s as GridView;
                 Result.First().ВыбраннаяГруппаВзаимозаменяемости.ВыбранныеЛекарстваКодыМНН = view.GetSelectedRows()
-                    .Where(rowIndex => rowIndex != -1)
+                    .Where(rowIndex => rowIndex >= 0)
                     .Select(rowIndex => (view.GetRow(rowIndex) as ЛекарствоИзГруппыВзаимозаменяемости).SmnnCode)
                     .ToList();
             };
