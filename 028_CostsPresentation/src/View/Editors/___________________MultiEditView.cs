@@ -126,8 +126,8 @@ namespace Costs.Presentation.View.Editors
         {
             InitializeComponent();
 
-            поискКтруService = ui.ServiceFactory.GetПоискКТРУService();
-            окпд2Service = ui.ServiceFactory.GetОкпд2Service();
+            поискКтруService = ui?.ServiceFactory.GetПоискКТРУService();
+            окпд2Service = ui?.ServiceFactory.GetОкпд2Service();
 
             base.BindAutoSize(rootLayoutControl, 100);
 

@@ -134,8 +134,9 @@ namespace Costs.Presentation.View.Editors
     {
       InitializeComponent();
 
-      // ui is dereferenced here and again inside the classifier adapters, so it must be non-null.
-      поискКтруService = ui.ServiceFactory.GetПоискКТРУService();
+      // ui is null when the form is created through the parameterless constructor; the classifier
+      // adapters dereference it again when they resolve codes.
+      поискКтруService = ui?.ServiceFactory.GetПоискКТРУService();
 
       // Fits the form size to the root layout control.
       this.BindAutoSize(rootLayoutControl, 100);
