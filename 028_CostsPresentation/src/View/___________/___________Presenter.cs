@@ -165,12 +165,15 @@ namespace Costs.Presentation.View.Уведомления
             // UpdateItems on the UI thread never sees a half-filled one.
             var refreshTask = System.Threading.Tasks.Task.Factory.StartNew(() => _items = ToDictionary(_notificationService.GetAll()));
             refreshTask
-            .ContinueInUiThread(_view, _ =>
+            .ContinueInUiThread(_view, task =>
             {
                 UpdateItems();
+                // This continuation runs whether or not the fetch threw; a failed fetch keeps the
+                // previous items and is reported before the next refresh may start.
+                if (task.IsFaulted)
+                    System.Windows.Forms.MessageBox.Show(
+                        @"Не удалось обновить уведомления: " + task.Exception.GetBaseException().Message);
                 _view.Refreshing = false;
-                // Refreshing stays true if the fetch throws, because this continuation never runs
-                // the reset and later refreshes return early.
                 _timer.Enabled = true;
             })
             .ContinueWith(t => {
