@@ -97,10 +97,6 @@ namespace Costs.Presentation.View.ВводИсполненияLight
                             x.Сумма = item.ПоставленоНаСумму;
                         }
 
-                        // Inside the Select, ValueSet is raised once per row before the final
-                        // raise below, so handlers run rows plus one times.
-                        ValueSet.InvokeHandler(this, null);
-
                         return x;
                     })
                     .ToList();
