@@ -124,7 +124,7 @@ namespace Costs.Presentation
         private void SetListToCache(IEnumerable<string> коды)
         {
             foreach (var x in коды.ToList().Select(к => _service.FindFullКтру(к)).Where(к => к != null))
-                _lastQueryCache.Add(x.Код, x);
+                _lastQueryCache[x.Код] = x;
         }
     }
 }

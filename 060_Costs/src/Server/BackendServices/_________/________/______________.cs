@@ -221,8 +221,7 @@ namespace Costs.Server.BackendServices.Аналитики.Поставки
 			var melanges = _service.FindKtruListByCodesList(коды.ToList(), true);
 			foreach (var melange in melanges.WithEnumerable())
 			{
-				// Add throws if the service returns the same code twice.
-				_lastQueryCache.Add(melange.Код, melange);
+				_lastQueryCache[melange.Код] = melange;
 			}
 		}
 	}
