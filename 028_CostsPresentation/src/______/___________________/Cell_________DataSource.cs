@@ -20,8 +20,8 @@ namespace Costs.Presentation.Отчеты.АктСверкиИсполнений
 		public decimal ИтогоПоставленоНаСумму { get; set;}
 		public decimal ИтогоЗадолженность { get; set; }
 		/// <summary>
-		/// Filled with the same value as ИтогоЗадолженность, including 0 when debt cannot be
-		/// determined; it is never left null.
+		/// Null when the purchase quantity cannot be determined, so the table total cell stays
+		/// empty while ИтогоЗадолженность is still filled.
 		/// </summary>
 		public decimal? ИтогоЗадолженностьИтогТаблицы { get; set; }
 
