@@ -141,6 +141,9 @@ namespace Costs.Presentation.Контроль44 {
                         смпTable.HideTable();
                         view.ShowHint(e.ТипПараметра);
                         break;
+                    case DrillDownType.УчитываемыйОбъемСмп:
+                        смпTable.HideTable();
+                        break;
                     case DrillDownType.СмпЕПКромеМалогоОбъема:
                         смпTable.ShowData(значенияИРасшифровки.Расшифровки.ФормулаСмп.СмпЕп);
                         break;
