@@ -42,8 +42,9 @@ namespace Costs.Presentation.ИмпортОплат
 
 		public void UpdateAsync(Func<IEnumerable<ДокументОбОплатеDto>> itemsProvider, ОплатаDtoUniqueKeySettings uniqueKeySettings)
 		{
-			 // Read without the lock; it is only a baseline for the check below.
-			 long revisionOnStart = _revision;
+			 // Starting a rebuild bumps the revision; it is the baseline for the check below.
+			 long revisionOnStart;
+			 lock (_lock) revisionOnStart = ++_revision;
 			 Task.Factory
 				.StartNew(() =>
 				{
