@@ -302,14 +302,14 @@ namespace Costs.Presentation.ИмпортОплат
             if (result.Выбрано)
             {
                 IEnumerable<ДокументОбОплатеDto> records;
-                // "Apply to similar" gives the chosen contract to every row that has no manual
-                // choice yet and matches the focused row on each search field the focused row has
-                // filled. If the focused row has no search fields, this covers all rows that have
-                // no choice.
+                // "Apply to similar" gives the chosen contract to the focused row and to every row
+                // that has no manual choice yet and matches the focused row on each search field
+                // the focused row has filled. If the focused row has no search fields, this covers
+                // all rows that have no choice.
                 if (result.ПрименитьКПохожим)
                 {
                     records = _view.GetAllData<ДокументОбОплатеDto>()
-                        .Where(x => !_overrides.ContainsKey(x.RecordIndex));
+                        .Where(x => x.RecordIndex == focusedRecord.RecordIndex || !_overrides.ContainsKey(x.RecordIndex));
                     // This test uses the raw ИНН, but the comparison uses the corrected value, the
                     // same way the automatic matching does.
                     if (!focusedRecord.ИннПоставщика.IsNullOrEmpty())
