@@ -118,7 +118,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 				view.SetVisibleIdВерсииНеПрошедшейКонтроль(view.ВерсияНеПрошедшаяКонтроль.IsValid && view.ВерсияНеПрошедшаяКонтроль.Value);
 			view.DialogClosing += OnClosing;
 			// Only this overload unsubscribes its closing handler in finally; the bulk-edit
-			// handler stays attached after the dialog closes.
+			// handler is removed there as well.
 			view.EditSeveral += ViewOnEditSeveral;
 			view.ДатаУтвержденияВерсии.Value = tenderPlan?.ДатаУтвержденияВерсии;
 			if (tenderPlan?.ExtId != 0) view.IDВерсииНеПрошедшейКонтроль.Value = tenderPlan?.ExtId;//подставляем в поле ID версии ПГ на которую был ответ с ошибкой
@@ -140,6 +140,7 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 			finally
 			{
 				view.DialogClosing -= OnClosing;
+				view.EditSeveral -= ViewOnEditSeveral;
 			}
 		}
 
@@ -168,6 +169,8 @@ namespace Costs.Presentation.ПланГрафикЗакупокExport
 			if (selectedRows == null) return;
 			// Setting the list again makes the grid show the changed values.
 			позицииListPresenter.Value = pairs;
+			ПересчитатьИОтобразитьКоличествоПозицийКвыгрузке();
+			ОбновитьДанныеИтоговыхПоказателей();
 		}
 
 		private void OnClosing(object sender, FormClosingEventArgs args)
