@@ -268,8 +268,8 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоОп�
 			{
 				ВсегоОплаченоЗаПредыдущиеПериоды += документОбОплате.ФактическиОплачено;
 			}
-			// Takes the note of the last document offered, whether or not it matched.
-			Примечание = keyPayDoc.Примечание;
+			// Takes the note of the matching document only.
+			if (keyPayDoc.Equals(Key)) Примечание = keyPayDoc.Примечание;
 		}
 
 		DateTime GetДатаНачалаПериода(Key key)
