@@ -96,7 +96,7 @@ namespace Costs.Domain
 		[Description("Шри-Ланкийская рупия")]
 		LKR = 144,
 		[Description("Чилийское песо")]
-		CLР = 152,
+		CLP = 152,
 		[Description("Юань")]
 		CNY = 156,
 		[Description("Колумбийское песо")]
@@ -242,7 +242,7 @@ namespace Costs.Domain
 		[Description("Новый соль")]
 		PEN = 604,
 		[Description("Филиппинское песо")]
-		PНP = 608,
+		PHP = 608,
 		[Description("Катарский риал")]
 		QAR = 634,
 		[Description("Франк Руанды")]
@@ -288,7 +288,7 @@ namespace Costs.Domain
 		[Description("Денар")]
 		MKD = 807,
 		[Description("Египетский фунт")]
-		ЕGP = 818,
+		EGP = 818,
 		[Description("Фунт стерлингов")]
 		GBP = 826,
 		[Description("Танзанийский шиллинг")]
