@@ -10,6 +10,7 @@ namespace Costs.Domain
     {
         private ValidationResult _validationResult = new ValidationResult();
         private CostsValidationResults _validationResults = new CostsValidationResults();
+        private bool _isSuccess;
 
         public EntityActionResult()
         {
@@ -30,10 +31,10 @@ namespace Costs.Domain
         public int? Id { get; set; }
 
         /// <summary>
-        /// Success depends only on a set Id. Success() without an id and both Fail overloads leave
-        /// Id null.
+        /// Success depends on a set Id or on being created by Success() without an id. Both Fail
+        /// overloads leave Id null.
         /// </summary>
-        public bool IsFail => !Id.HasValue;
+        public bool IsFail => !Id.HasValue && !_isSuccess;
 
         public static EntityActionResult Success(int id)
         {
@@ -42,7 +43,7 @@ namespace Costs.Domain
 
         public static EntityActionResult Success()
         {
-            return new EntityActionResult();
+            return new EntityActionResult { _isSuccess = true };
         }
 
         public static EntityActionResult Fail(ValidationResult validationResult)
