@@ -53,8 +53,8 @@ namespace Costs.Domain.ReadonlyСправочники
                 .Where(IsActual).ToList();
 
             // Keys are built only from the actual elements. If a parentId points at an inactive or
-            // absent entry, the lookup below throws KeyNotFoundException. A duplicate or missing
-            // id throws here as well. Because this is an iterator, all of these errors surface on
+            // absent entry, the lookup below yields no parent. A duplicate or missing id still
+            // throws here. Because this is an iterator, such errors surface on
             // enumeration, not when the method is called. Each new enumeration re-reads the
             // document.
             var idToCodeMap = elements.ToDictionary(
@@ -67,7 +67,8 @@ namespace Costs.Domain.ReadonlyСправочники
                 var code = ReadОКВЭДCode(node);
                 // The id-based parent is used only for codes of two characters or fewer. Longer
                 // codes get their parent by trimming the code itself.
-                var parentCode = CalcParentCode(code, parentId.IsNullOrEmpty() ? null : idToCodeMap[parentId]);
+                var parentCode = CalcParentCode(code,
+                    !parentId.IsNullOrEmpty() && idToCodeMap.TryGetValue(parentId, out var parentCodeById) ? parentCodeById : null);
 
                 yield return new ОКВЭД(code,
                     parentCode,
