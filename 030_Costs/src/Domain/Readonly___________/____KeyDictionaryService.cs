@@ -68,8 +68,8 @@ namespace Costs.Domain.ReadonlyСправочники
         }
 
         /// <summary>
-        /// Removes value from the code and from each code GetChilds returns for it, without
-        /// recursing further.
+        /// Removes value from the code and, by recursion, from every code below it that
+        /// GetChilds reports.
         /// </summary>
         private void Remove(string окпдCode, T value)
         {
@@ -77,7 +77,7 @@ namespace Costs.Domain.ReadonlyСправочники
             var childs = _окпд2Service.All.GetChilds(окпдCode);
             foreach (var child in childs)
             {
-                InnerRemove(child, value);
+                Remove(child, value);
             }
         }
 
