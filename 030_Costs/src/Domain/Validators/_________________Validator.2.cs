@@ -71,8 +71,8 @@ public class ХарактеристикиТруValidator
         ValidateТипГраничногоЗначенияХарактеристик(vr, спецификация.Характеристики, спецификация, printedСпец);
         ValidateУникальностьНаименованийХарактеристик(vr, спецификация, printedСпец);
 
-        // Unlike the loop in Validate, this one does not skip null characteristics.
-        foreach (var характеристика in спецификация.Характеристики)
+        // Like the loop in Validate, this one skips null characteristics.
+        foreach (var характеристика in спецификация.Характеристики.Where(x => x != null))
         {
             var наименованиеХар = getХарактеристикаName.Invoke(характеристика);
             ValidateХарактеристикаОкпд2ИКтру(vr, характеристика, спецификация, наименованиеХар, printedСпец);
@@ -158,7 +158,7 @@ public class ХарактеристикиТруValidator
         // Only characteristics not taken from the directory are checked. A range bound with a
         // value but no limit type is counted, e.g. Max = 10 with no MaxLimit.
         var любоеЗначениеНепредусмотренноеОгранничение = характеристики
-            .Where(x => !x.ИзСправочника)
+            .Where(x => x != null && !x.ИзСправочника)
             .SelectWithMany(x => x.КоличественныеЗначения)
             .Where(x => x.УказанДиапазон)
             .SelectWith(x => x.ДиапазонЗначений)
