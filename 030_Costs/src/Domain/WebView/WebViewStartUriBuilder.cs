@@ -7,9 +7,9 @@ public static class WebViewStartUriBuilder
     public static string BuildEedSignInUri(string eeOnlineBaseUrl, Guid  userId, string redirectUri, string query)
     {
         var q2 = AppendQueryParameters(redirectUri, query);
-        // The redirect URI and its appended query go in as they are, unescaped, so any '&' in them
-        // reads as a separate parameter of the sign-in URL.
-        return eeOnlineBaseUrl.TrimEnd('/') + "/app/signin/eed" + userId.ToString("N") + "?headerHidden=1&mainMenuHidden=1&redirectUri=" + q2;
+        // The redirect URI and its appended query are escaped as one value, so any '&' in them
+        // stays part of the redirect target.
+        return eeOnlineBaseUrl.TrimEnd('/') + "/app/signin/eed" + userId.ToString("N") + "?headerHidden=1&mainMenuHidden=1&redirectUri=" + Uri.EscapeDataString(q2);
     }
 
     public static string AppendQueryParameters(string startUrl, string query)
