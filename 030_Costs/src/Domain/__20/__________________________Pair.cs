@@ -320,7 +320,9 @@ namespace Costs.Domain.ПГ20 {
                 if (x.ОКПД2 == null || y.ОКПД2 == null || !x.ОКПД2.Any(xx=>xx.Код.StartsWith("21.20")) ||
                     !y.ОКПД2.Any(yy => yy.Код.StartsWith("21.20")))
                 {
-                    fieldsEquals = !x.ОКПД2.Select(xx => xx.Код).Except(y.ОКПД2.Select(yy => yy.Код)).Any();
+                    var xКоды = x.ОКПД2 == null ? Enumerable.Empty<string>() : x.ОКПД2.Select(xx => xx.Код);
+                    var yКоды = y.ОКПД2 == null ? Enumerable.Empty<string>() : y.ОКПД2.Select(yy => yy.Код);
+                    fieldsEquals = !xКоды.Except(yКоды).Any() && !yКоды.Except(xКоды).Any();
                 }
             }
 
