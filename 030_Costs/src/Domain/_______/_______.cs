@@ -1859,7 +1859,7 @@ namespace Costs.Domain.Закупки
             var target1 = ExplicitSpecifiedПланированиеЗакупки.GetКБКList()
                 .Where(x => x.IsValid && !x.TargetArticleIsEmpty).Select(x => x.TargetArticle).Distinct();
             var target2 = Контракт.ExplicitSpecifiedПланОплаты
-                .Select(x => x.КБК).Where(x => x.IsValid && !x.TargetArticleIsEmpty).Select(x => x.TargetArticle).Distinct()
+                .Select(x => x.КБК).Where(x => x != null && x.IsValid && !x.TargetArticleIsEmpty).Select(x => x.TargetArticle).Distinct()
                 .ToSet();
             // True when the target-article sets of planning and contract differ in either
             // direction. For example, {A,B} against {B,C} leaves {A,C}, so the result is true. It

@@ -316,9 +316,9 @@ namespace Costs.Domain.Закупки
             {
                 specs = new List<СпецификацияЗакупки>();
             }
-            // The filter is lazy and runs during the loop below. Passing the same collection that
-            // is held here would clear it before the loop reads it.
-            specs = specs.Where(x => !ReferenceEquals(x, null));
+            // The filtered items are copied to a list first, so passing the same collection that
+            // is held here does not lose them when it is cleared.
+            specs = specs.Where(x => !ReferenceEquals(x, null)).ToList();
             if (спецификации == null)
             {
                 спецификации = specs.ToList();
@@ -635,7 +635,7 @@ namespace Costs.Domain.Закупки
                                                                    .Where(x => x.IsValid && !x.TargetArticleIsEmpty)
                                                                    .Select(x => x.TargetArticle).Distinct();
                             var targetArticlesИзвещения = ExplicitSpecifiedПланыОплаты.Select(x => x.КБК)
-                                                                        .Where(x => x.IsValid && !x.TargetArticleIsEmpty)
+                                                                        .Where(x => x != null && x.IsValid && !x.TargetArticleIsEmpty)
                                                                         .Select(x => x.TargetArticle).Distinct().ToSet();
                             targetArticlesИзвещения.SymmetricExceptWith(targetArticlesПлана);
                             if (targetArticlesИзвещения.Count > 0)

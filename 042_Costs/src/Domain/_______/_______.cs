@@ -1709,7 +1709,7 @@ namespace Costs.Domain.Закупки
             var контрактПланыОплат = Контракт.ПланыОплатИзБюджетныхСредств().ToList();
 
             var rawНцпArticles = ExplicitSpecifiedПланированиеЗакупки.GetКБККоды().Select(x => КБК.GetTargetArticle(x)).Where(x => !string.IsNullOrEmpty(x)).Distinct();
-            var контрактAfterChangesArticles = Контракт.ExplicitSpecifiedПланОплаты.Select(x => x.КБК).Where(x => x.IsValid && !x.TargetArticleIsEmpty).Select(x => x.TargetArticle).Distinct().ToSet();
+            var контрактAfterChangesArticles = Контракт.ExplicitSpecifiedПланОплаты.Select(x => x.КБК).Where(x => x != null && x.IsValid && !x.TargetArticleIsEmpty).Select(x => x.TargetArticle).Distinct().ToSet();
 
             контрактAfterChangesArticles.SymmetricExceptWith(rawНцпArticles);
 
