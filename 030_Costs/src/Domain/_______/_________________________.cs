@@ -22,7 +22,7 @@ namespace Costs.Domain.Закупки
 			// Null items and empty codes both hash to 0.
 			if (string.IsNullOrEmpty(x?.Код))
 				return 0;
-			return x.Код.GetHashCode();
+			return StringComparer.InvariantCultureIgnoreCase.GetHashCode(x.Код);
 		}
 	}
 

@@ -103,7 +103,7 @@ namespace Costs.Domain.Закупки
         {
             // A null country or a null or empty code hashes to 0, so this method does not throw on
             // null input.
-            return string.IsNullOrEmpty(x?.Код) ? 0 : x.Код.GetHashCode();
+            return string.IsNullOrEmpty(x?.Код) ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(x.Код);
         }
     }
 }
