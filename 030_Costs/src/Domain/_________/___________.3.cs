@@ -110,7 +110,7 @@ namespace Costs.Domain.Контракты {
 		protected bool Equals( Расторжение other )
 		{
 			// Equality uses only the paid amount and the termination date; Id, reasons and files
-			// are ignored. GetHashCode is not overridden here to match.
+			// are ignored. GetHashCode uses the same two fields.
 			return Equals( ФактическиОплаченоЗаказчиком, other.ФактическиОплаченоЗаказчиком ) && ДатаРасторженияКонтракта.Equals( other.ДатаРасторженияКонтракта );
 		}
 
@@ -121,6 +121,14 @@ namespace Costs.Domain.Контракты {
 			// Exact type check, so subclasses never compare equal to the base type.
 			if ( obj.GetType() != this.GetType() ) return false;
 			return Equals( (Расторжение)obj );
+		}
+
+		public override int GetHashCode()
+		{
+			unchecked
+			{
+				return ( ФактическиОплаченоЗаказчиком.GetHashCode() * 397 ) ^ ДатаРасторженияКонтракта.GetHashCode();
+			}
 		}
 	}
 }
