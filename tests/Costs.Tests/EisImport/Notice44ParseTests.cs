@@ -1,5 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
+using Costs.Domain.ReadonlyСправочники;
 using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
 using Costs.Eis.Scheme.Fz44;
 using Xunit;
@@ -32,6 +34,18 @@ namespace Costs.Tests.EisImport
             Assert.True(notice.commonInfo.publishDTInEISSpecified);
             Assert.Equal(3, info.PublishUtcOffset);
             Assert.Equal("hash", info.XmlFileHash);
+        }
+
+        [Fact]
+        public void ContractProduct_WithNumericQuantity_KeepsItsSum()
+        {
+            var reader = new ContractXmlReader(null, null, null, new OkeiService(() => new List<ЕдиницаИзмеренияTreeElementBase>()));
+            var product = new zfcs_contract2015TypeProductsProduct { name = "Бумага", quantity = 10m, quantitySpecified = true, price = "250.00", sum = "2500.00" };
+
+            var спецификация = reader.GetСпецификацияКонтракта(product, false);
+
+            Assert.Equal(10m, спецификация.Количество);
+            Assert.Equal(2500m, спецификация.Сумма);
         }
     }
 }
