@@ -50,6 +50,19 @@ namespace Costs.Tests.EisImport
         }
 
         [Fact]
+        public void Import_Performance223_WithoutRegistrationNumberBecomesANewEntry()
+        {
+            var закупка = Purchase("5800000001");
+            закупка.Контракт.ИнформацияОбИсполнении = new List<ИнформацияОбИсполнении> { new ИнформацияОбИсполнении { НомерРедакции = 5 } };
+            var xml = PerformanceXml.Replace("<registrationNumber>58000000001000001</registrationNumber>", "");
+
+            new Исполнения223Merger().Merge(закупка, new List<XDocument> { XDocument.Parse(xml) });
+
+            Assert.Equal(2, закупка.Контракт.ИнформацияОбИсполнении.Count);
+            Assert.Contains(закупка.Контракт.ИнформацияОбИсполнении, x => x.НомерРедакции == 2);
+        }
+
+        [Fact]
         public void Import_Performance223_OtherCustomersDocumentIsRefused()
         {
             var закупка = Purchase("7700000002");
