@@ -32,5 +32,13 @@ namespace Costs.Tests.Infrastructure
             Assert.Equal(new[] { "10.11.11" }, byCode);
             Assert.Empty(none);
         }
+
+        [Fact]
+        public void Commit_with_nothing_added_does_nothing()
+        {
+            var storage = new LuceneStorage<Item>().SetKeyField(x => x.Код).AddStringField(x => x.Код);
+
+            storage.Commit();
+        }
     }
 }
