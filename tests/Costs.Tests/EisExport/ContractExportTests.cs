@@ -1,6 +1,9 @@
 using System;
 using System.Xml.Linq;
+using Costs.Domain;
+using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
+using Costs.Eis.FZ44.Export.Validators;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 using Xunit;
 
@@ -34,6 +37,16 @@ namespace Costs.Tests.EisExport
             Assert.Equal("Соглашение о расторжении контракта", (string)doc.Element(Types + "name"));
             Assert.Equal("С-12", (string)doc.Element(Types + "documentNum"));
             Assert.Null(termination.Element(Types + "decisionDate"));
+        }
+
+        [Fact]
+        public void ContractChange_WithoutPurchaseMethod_ReportsTheMissingMethod()
+        {
+            var закупка = new Закупка(null, new Заказчик { Наименование = "ГБУ Библиотека" }, new Контракт());
+
+            var result = new ЭкспортКонтрактаValidator(null, null).ValidateИзменениеКонтракта(закупка);
+
+            Assert.Contains("Не указан способ закупки", result.ToValidationResult().ErrorsToString());
         }
     }
 }
