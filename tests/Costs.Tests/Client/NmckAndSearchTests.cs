@@ -218,6 +218,42 @@ namespace Costs.Tests.Client
             }
         }
         [Fact]
+        public void Market_analysis_print_form_puts_an_extra_offer_on_its_own_row_below_a_row_with_offer_details()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                shell.Invoke(() => shell.UIFactory.CreateРасчетНМЦКАнализРынкаDictionary().RunAsDictionary(false));
+                shell.Post(shell.ToolbarButton(ActiveScreen(shell), "Добавить"));
+                Assert.True(shell.WaitFor(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Any(), TimeSpan.FromSeconds(30)));
+                shell.Invoke(() => Application.OpenForms.OfType<ИнструкцияПоРасчёту>().Single().Close());
+                Assert.True(shell.WaitFor(() => ActiveScreen(shell) is РасчетНМЦКАнализРынкаEditView, TimeSpan.FromSeconds(30)));
+                var market = (РасчетНМЦКАнализРынкаEditView)ActiveScreen(shell);
+                // the first row: three offers named by their commercial offers (a detail line under it); the second: four
+                shell.Invoke(() =>
+                {
+                    market.Название.Value = "АР строки";
+                    market.СтрокиРасчета.Value = new List<СтрокаРасчетаНМЦКАнализРынка>
+                    {
+                        new СтрокаРасчетаНМЦКАнализРынка
+                        {
+                            ПорядковыйНомер = 1, НаименованиеТРУ = "Бумага", Количество = 1m,
+                            РеестровыеЦены = new[] { 120m, 100m, 110m }
+                                .Select((x, i) => new РеестроваяЦенаАнализРынка { Цена = x, КоммерческоеПредложение = "КП " + (i + 1) }).ToList()
+                        },
+                        new СтрокаРасчетаНМЦКАнализРынка
+                        {
+                            ПорядковыйНомер = 2, НаименованиеТРУ = "Ручки", Количество = 1m,
+                            РеестровыеЦены = new[] { 20m, 21m, 22m, 47.77m }.Select(x => new РеестроваяЦенаАнализРынка { Цена = x }).ToList()
+                        }
+                    };
+                });
+                var report = Print(shell, () => Raise(market, "ExoprtToExcelClicked"), "АР строки", "Ручки", true);
+                // the second row's fourth offer stands on the second row's line, not on the first row's detail line
+                Assert.True(report.IndexOf("Ручки") < report.FindIndex(c => c.StartsWith("47")), string.Join(" | ", report));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+        [Fact]
         public void Drugs_primary_calculation_takes_the_lowest_offer_with_VAT_and_is_saved_on_the_server()
         {
             using (var shell = new ClientShell(server))
