@@ -86,5 +86,40 @@ namespace Costs.Tests.Presentation
                 Assert.Same(ktru, view.Ktru);
             }
         }
+
+        [Fact]
+        public void Full_delivery_gives_a_row_that_already_held_a_volume_only_the_remainder_left_by_other_documents()
+        {
+            var спец = new СпецификацияКонтракта { Описание = "Бумага офисная", Количество = 100, ЦенаЗаЕдиницу = 10, Сумма = 1000 };
+            var контракт = new Контракт();
+            контракт.AddСпецификация(спец);
+            var прежняя = new ДокументОПоставке { НомерДокумента = "ТН-1" };
+            прежняя.ОбъемыПоСпецификациям.Add(new ОбъемПоставленногоТовара { GuidСпецификации = спец.GUID, ОбъемПоставки = 40, ПоставленоНаСумму = 400 });
+            var текущая = new ДокументОПоставке { НомерДокумента = "ТН-2" };
+            var исполнение = new ИнформацияОбИсполнении();
+            исполнение.ДокументыОПоставке.Add(прежняя);
+            исполнение.ДокументыОПоставке.Add(текущая);
+            контракт.AddИнформацияОбИсполнении(исполнение);
+            GlobalFormObjects.SyncContext = GlobalFormObjects.SyncContext ?? new WindowsFormsSynchronizationContext();
+            using (var list = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ОбъемПоставленногоТовараListControl())
+            {
+                var calculator = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.АвтовычисляемыеПоляCalculator(
+                    () => контракт.ИнформацияОбИсполнении, () => new ДокументОПоставке[0], () => false);
+                list.Init(calculator, () => new[] { спец }, new DummyDataSource<Costs.Domain.СпособЗакупки>(), () => контракт,
+                    new DummyDataSource<global::Mirivex.Domain.Standard_1_2.ОснованиеЗаключенияКонтрактаЕП>(), () => false, () => текущая,
+                    () => контракт.ИнформацияОбИсполнении, () => new ДокументОПоставке[0], null, () => new List<Страна>());
+                // The row of this document already holds the whole specification, as typed by hand.
+                list.ОбъемыПоставленногоТовараDataSource.Value = new List<ОбъемПоставленногоТовара>
+                {
+                    new ОбъемПоставленногоТовара { GuidСпецификации = спец.GUID, ОбъемПоставки = 100, ПоставленоНаСумму = 1000 }
+                };
+
+                list.Presenter.OnПолнаяПоставка();
+
+                var объем = list.ОбъемыПоставленногоТовараDataSource.Value.Single();
+                Assert.Equal(60m, объем.ОбъемПоставки);
+                Assert.Equal(600m, объем.ПоставленоНаСумму);
+            }
+        }
     }
 }
