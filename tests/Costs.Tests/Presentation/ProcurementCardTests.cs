@@ -121,5 +121,16 @@ namespace Costs.Tests.Presentation
                 Assert.Equal(600m, объем.ПоставленоНаСумму);
             }
         }
+
+        [Fact]
+        public void The_deliveries_of_a_payment_fill_and_clear_before_any_selection_was_assigned()
+        {
+            using (var control = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкиВОплатеControl())
+            {
+                control.FillList(new ДокументОПоставке[0], x => 0);
+                control.ClearSelection();
+                Assert.Empty(control.ПоставкиDataSource.Value);
+            }
+        }
     }
 }
