@@ -1,11 +1,19 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
 using System.Xml.Linq;
+using Costs.ClientApi;
+using Costs.ClientApi.Interfaces;
+using Costs.ClientApi.Interfaces.ИмпортЗакупокИзЕис;
+using Costs.ClientApi.ServerInteraction.Services.Interfaces;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
+using Costs.Domain.ИнтеграцияООС;
 using Costs.Eis.ContractsAndNotifications.FZ223Deserialization.PerformanceContract;
 using Costs.Eis.ContractsAndNotifications.FZ223Merge;
+using Costs.Presentation.Forms.ЗагрузкаЗакупокИзЕис;
 using Costs.Presentation.ИмпортИзЕис.FZ223.PerformanceContract;
 using Costs.Server.Services.Imports;
 using Mirivex.Domain.Standard_1_2;
@@ -75,6 +83,59 @@ namespace Costs.Tests.EisImport
             Assert.True(result.HasErrors());
             Assert.Contains("другого ИНН", string.Join(" ", result.Errors.Select(x => x.Message)));
             Assert.Empty(закупка.Контракт.ИнформацияОбИсполнении ?? new List<ИнформацияОбИсполнении>());
+        }
+
+        [Fact]
+        public async Task Import_FromLk223_EachCustomersContractsAreFetchedWithItsOwnLogin()
+        {
+            var lk = new FakeLk();
+            var service = new Import223LkService(lk, lk, lk, lk, lk);
+
+            await service.ProcessContract223Import("job1", new List<string> { "1" }, new Заказчик { ИНН = "5800000001" });
+            await service.ProcessContract223Import("job2", new List<string> { "2" }, new Заказчик { ИНН = "7700000002" });
+
+            Assert.Equal(new[] { "5800000001", "7700000002" }, lk.LoginsUsed);
+        }
+
+        private class FakeLk : IЗагрузкаИсполнения223Service, IЗагрузкаПоставщиков223Service, IIntegrationCredentialsUiRetriever,
+            IЗагрузкаЗакупокИзЕисService, IObjectLoggingService
+        {
+            public readonly List<string> LoginsUsed = new List<string>();
+
+            public IntegrationCredentials RetrieveIntegrationCredentialsFor(Заказчик заказчик) => new IntegrationCredentials
+            {
+                ЗаказчикCredentials = new ЗаказчикCredentials { Credentials223Fz = new OosCredentials { Login = заказчик.ИНН } }
+            };
+
+            public XDocument GetКонтракт(OosCredentials credentials, X509Certificate2 cert, string contractGuid, string contractRegNum)
+            {
+                LoginsUsed.Add(credentials.Login);
+                return new XDocument();
+            }
+
+            public Task<List<Contract223Ids>> GetContract223Guids(List<string> contractRegNums) =>
+                Task.FromResult(contractRegNums.Select(x => new Contract223Ids { RegNum = x, Guid = x }).ToList());
+
+            public List<ContractPerformance223Ids> GetИсполнение223Guids(List<string> contractRegNum) => new List<ContractPerformance223Ids>();
+            public ContractPerformance223ExtractionResult GetИсполнения(OosCredentials credentials, X509Certificate2 cert, string contractRegNum, List<string> contractPerformanceGuids) => null;
+            public Task SaveContracts223() => Task.CompletedTask;
+            public Task SaveContractPerformances223() => Task.CompletedTask;
+            public Task MergeContractSupplierInfo(string jobId, string contractRegNum, XDocument контракт) => Task.CompletedTask;
+            public Task MergeContractPerformanceInfo(string jobId, string contractRegNum, List<XDocument> исполнения) => Task.CompletedTask;
+            public Task AddImportErrors(string jobId, List<ImportКонтракта223ErrorInfo> errorInfos) => Task.CompletedTask;
+            public void Warmup() { }
+            public ПоискЗакупокResult StartЗакупкаSearch(ЗакупкаSearchParams filter) => null;
+            public Task DiscardAsync(string jobId) => Task.CompletedTask;
+            public void Discard(string jobId) { }
+            public Task<ПоискЗакупокResult> GetSearchResultAsync(string jobId) => null;
+            public ЗагрузкаЗакупокJobReport StartЗакупкаLoad(ЗакупкаLoadParams pars) => null;
+            public Task<ЗагрузкаЗакупокJobReport> GetLoadResultAsync(string jobId) => null;
+            public void InitDataFromLogsExtractor() { }
+            public global::Mirivex.Helpers.IDataFromLogsExtractor DataFromLogsExtractor => null;
+            public void LogJsonObject<T>(string message, T objectToJson, params object[] args) { }
+            public void LogZipObject<T>(string message, T objectToJson, params object[] args) { }
+            public void LogStringObject(string message, string objectToLog, params object[] args) { }
+            public void Log(string message, params object[] args) { }
         }
     }
 }
