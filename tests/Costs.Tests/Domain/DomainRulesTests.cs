@@ -65,5 +65,17 @@ namespace Costs.Tests.Domain
                 x => x.Message.Contains("Ожидается детализация"));
             Assert.Empty(Costs.Domain.КлассификаторКодаValidationHelper.ValidateОКПД2ForExport("26.20.11.110").Errors);
         }
+
+        // Purchase planning: setting its own specifications again keeps them.
+        [Fact]
+        public void Planning_SetItsOwnSpecifications_KeepsThem()
+        {
+            var планирование = new Costs.Domain.Закупки.ПланированиеЗакупки(new DateTime(2025, 1, 20),
+                new Costs.Domain.Закупки.СпецификацияЗакупки(), new Costs.Domain.Закупки.СпецификацияЗакупки());
+
+            планирование.SetСпецификации(планирование.Спецификации);
+
+            Assert.Equal(2, планирование.Спецификации.Count);
+        }
     }
 }
