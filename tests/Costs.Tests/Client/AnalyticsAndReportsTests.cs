@@ -310,6 +310,27 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C25_44fz_control_drills_down_into_the_counted_smp_volume()
+        {
+            var заказчик = Seed();
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "OpenКонтроль44Clicked");
+                var view = Opened<Costs.Presentation.Контроль44.Контроль44View>(shell);
+                shell.Invoke(() => view.Заказчик.Value = shell.ServiceFactory.GetЗаказчикService().Get(заказчик.Id));
+                Assert.True(shell.WaitFor(() => Texts(shell, view).Contains("вычислен"), TimeSpan.FromSeconds(30)), Texts(shell, view));
+                // the counted SMP volume's link in the СМПиСОНО section
+                shell.Invoke(() =>
+                {
+                    var section = All(view).OfType<Costs.Presentation.Контроль44.Контроль44РазделControl>().Single(x => x.Раздел.ToString() == "СМПиСОНО");
+                    var link = (Control)section.GetType().GetField("linkУчитываемыйОбъем", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(section);
+                    typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(link, new object[] { EventArgs.Empty });
+                });
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
         public void C26_quarterly_report_is_written_to_an_excel_file()
         {
             var заказчик = Seed();
