@@ -173,12 +173,12 @@ namespace Costs.Domain.Контракты
 		}
 
 		/// <summary>
-		/// The hash comes from the base class while equality compares dates. Stages with equal
-		/// dates can hash differently, so hash-based collections may not find them.
+		/// The hash is built from the start and end dates, matching equality, so stages with equal
+		/// dates hash the same.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return unchecked((StartDate.GetHashCode() * 397) ^ EndDate.GetHashCode());
 		}
 
 		public virtual void EnsureExternalSid()
