@@ -78,7 +78,7 @@ namespace Costs.Domain.Контракты
                 return 0;
             }
 
-            return КодБюджетныхСредств.GetHashCode();
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(КодБюджетныхСредств);
         }
     }
 }
