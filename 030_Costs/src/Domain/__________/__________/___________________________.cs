@@ -68,9 +68,9 @@ namespace Costs.Domain.РасчетНМЦК.МедИзделия
                 {
                     реестровыеЦены = new List<РеестроваяЦенаМедИзделия>();
                 }
-                реестровыеЦены.Clear();
                 if (String.IsNullOrWhiteSpace(value))
                 {
+                    реестровыеЦены.Clear();
                     return;
                 }
                 try
@@ -78,8 +78,12 @@ namespace Costs.Domain.РасчетНМЦК.МедИзделия
                     var result =
                         РеестроваяЦенаМедИзделияForJson.FromJsonObjects(
                             JsonConvert.DeserializeObject<List<РеестроваяЦенаМедИзделияForJson>>(value, jsonSettings)
-                        );
-                    ((List<РеестроваяЦенаМедИзделия>) реестровыеЦены).AddRange(result);
+                        ).ToList();
+                    реестровыеЦены.Clear();
+                    foreach (var цена in result)
+                    {
+                        реестровыеЦены.Add(цена);
+                    }
                 }
                 catch
                 {

@@ -66,18 +66,20 @@ namespace Costs.Domain.РасчетНМЦК.АнализРынка
                     реестровыеЦены = new List<РеестроваяЦенаАнализРынка>();
                 }
 
-                // The clear happens before parsing, so malformed JSON is swallowed and leaves an
-                // empty collection, not the old one.
-                реестровыеЦены.Clear();
-                if (string.IsNullOrWhiteSpace(value)) return;
+                if (string.IsNullOrWhiteSpace(value))
+                {
+                    реестровыеЦены.Clear();
+                    return;
+                }
 
                 try
                 {
-                    // The cast assumes the backing collection is a List. Assigning another
-                    // ICollection type through РеестровыеЦены would make this throw, and the catch
-                    // below would hide it.
-                    var list = JsonConvert.DeserializeObject<List<РеестроваяЦенаАнализРынка>>(value, jsonSettings);
-                    ((List<РеестроваяЦенаАнализРынка>) реестровыеЦены).AddRange(list);
+                    var list = JsonConvert.DeserializeObject<List<РеестроваяЦенаАнализРынка>>(value, jsonSettings).ToList();
+                    реестровыеЦены.Clear();
+                    foreach (var цена in list)
+                    {
+                        реестровыеЦены.Add(цена);
+                    }
                 }
                 catch
                 {
