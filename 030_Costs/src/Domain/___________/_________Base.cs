@@ -289,13 +289,13 @@ namespace Costs.Domain.Справочники
         /// </summary>
         public virtual СтатусПоставщикаFlags СтатусПоставщикаFlags
         {
-            // СубъектСреднегоПредпринимательства is not read here, so the ССП flag never appears
-            // in this value even though ApplyСтатусПоставщикаFlags sets it; a round trip through
-            // these two members clears that property.
+            // Every flag that ApplyСтатусПоставщикаFlags sets is read here, so a round trip through
+            // these two members keeps those properties.
             get
             {
                 var status = СтатусПоставщикаFlags.None;
                 if (СубъектМалогоПредпринимательства) status |= СтатусПоставщикаFlags.СМП;
+                if (СубъектСреднегоПредпринимательства) status |= СтатусПоставщикаFlags.ССП;
                 if (УчреждениеУИС) status |= СтатусПоставщикаFlags.УчреждениеИсправительнойСистемы;
                 if (СОНО) status |= СтатусПоставщикаFlags.СОНО;
                 if (ОрганизацияИнвалидов) status |= СтатусПоставщикаFlags.ОрганизацияИнвалидов;
