@@ -93,9 +93,9 @@ namespace Costs.Domain
             node223ФЗ.Expanded = используемыйЗакон == Закон.ФЗ_223;
             var node94ФЗ = allNodes[Закон.ФЗ_94];
             node94ФЗ.Expanded = используемыйЗакон == Закон.ФЗ_94;
-            // The commercial entry is a single leaf, not a group. If no permanent commercial
-            // method exists, this lookup throws.
-            var nodeПерманентные = allNodes[Закон.КоммерческаяЗакупка];
+            // The commercial entry is a single leaf, not a group, and is left out when no
+            // permanent commercial method exists.
+            var nodeПерманентные = allNodes.ContainsKey(Закон.КоммерческаяЗакупка) ? allNodes[Закон.КоммерческаяЗакупка] : null;
             switch (используемыйЗакон)
             {
                 case Закон.ФЗ_223:
@@ -118,6 +118,7 @@ namespace Costs.Domain
                     result.Add(nodeПерманентные);
                     break;
             }
+            result.RemoveAll(x => x == null);
 
             return result;
         }
@@ -137,7 +138,7 @@ namespace Costs.Domain
             node94ФЗ.Expanded = используемыйЗакон == Закон.ФЗ_94;
             var node223ФЗ = allNodes[Закон.ФЗ_223];
             node223ФЗ.Expanded = используемыйЗакон == Закон.ФЗ_223;
-            var nodeПерманентные = allNodes[Закон.КоммерческаяЗакупка];
+            var nodeПерманентные = allNodes.ContainsKey(Закон.КоммерческаяЗакупка) ? allNodes[Закон.КоммерческаяЗакупка] : null;
 
             if (используемыйЗакон == Закон.КоммерческаяЗакупка)
             {
@@ -167,6 +168,7 @@ namespace Costs.Domain
                 result.Add(node44ФЗ);
                 result.Add(node94ФЗ);
             }
+            result.RemoveAll(x => x == null);
             return result;
         }
 
