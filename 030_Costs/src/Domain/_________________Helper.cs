@@ -37,8 +37,8 @@ namespace Costs.Domain
 
         public static bool ОтправлятьИтогиПоСоглашениям([NotNull]Заказчик заказчик)
         {
-            // Unlike the lists, this checks only "05", so a type stored as "5" gives false.
-            return заказчик.ТипОрганизации == "05";
+            // Like the lists, this accepts both "05" and "5".
+            return заказчик.ТипОрганизации == "05" || заказчик.ТипОрганизации == "5";
         }
 
         public static bool ОтправлятьВнебюджетныхСредств([NotNull]Заказчик заказчик)
