@@ -193,7 +193,7 @@ namespace Costs.Domain
             if (ктру.IsNullOrEmpty())
                 result.AddError("Укажите КТРУ");
             else if (!Окпд2илиКтруFormat.IsValidКТРУ(ктру))
-                result.AddWarning("Неверный формат КТРУ (" + ктру + "). Должен быть: 'XX.XX.XX.XXX-XXXXX', где X - любая цифра");
+                result.AddError("Неверный формат КТРУ (" + ктру + "). Должен быть: 'XX.XX.XX.XXX-XXXXX', где X - любая цифра");
 
             return result;
         }
