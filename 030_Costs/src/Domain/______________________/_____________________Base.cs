@@ -333,14 +333,14 @@ namespace Costs.Domain.ЛекарственныеПрепараты
 		}
 
 		/// <summary>
-		/// Mixes three fields into the base hash, multiplying by the prime 397 before each XOR.
+		/// Mixes the fields that Equals compares for the product's kind, multiplying by the prime 397 before each XOR.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			var result = base.GetHashCode();
-			result = (result * 397) ^ (ВнешнийКодМНН != null ? ВнешнийКодМНН.GetHashCode() : 0);
-			result = (result * 397) ^ (ВнешнийКодТН != null ? ВнешнийКодТН.GetHashCode() : 0);
-			result = (result * 397) ^ (НаименованиеМНН != null ? НаименованиеМНН.GetHashCode() : 0);
+			var result = 0;
+			result = (result * 397) ^ (ЗагруженоИзСправочникаЕИС ? ВнешнийКодМНН.GetHashCode() : 0);
+			result = (result * 397) ^ (ЗагруженоИзСправочникаЕИС && ВнешнийКодТН != null ? ВнешнийКодТН.GetHashCode() : 0);
+			result = (result * 397) ^ (!ЗагруженоИзСправочникаЕИС && НаименованиеМНН != null ? НаименованиеМНН.GetHashCode() : 0);
 
 			return result;
 		}
