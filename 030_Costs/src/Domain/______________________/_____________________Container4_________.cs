@@ -19,11 +19,11 @@ namespace Costs.Domain.ЛекарственныеПрепараты {
         public virtual bool НеобходимоУказатьСведенияОбУпаковке { get; set; }
 
         /// <summary>
-        /// When ЛекарственныйПрепарат is null, this returns a fresh object but does not store it,
-        /// so the property stays null and changes to the result are not kept.
+        /// When ЛекарственныйПрепарат is null, this creates a fresh object, stores it in the
+        /// property and returns it, so changes to the result are kept.
         /// </summary>
         public virtual ЛекарственныйПрепарат4Закупка EnsureЛекарственныйПрепарат() {
-            return ЛекарственныйПрепарат ?? new ЛекарственныйПрепарат4Закупка();
+            return ЛекарственныйПрепарат ?? (ЛекарственныйПрепарат = new ЛекарственныйПрепарат4Закупка());
         }
 
         public ЛекарственныйПрепаратContainer4Извещение CreateCopy() {
