@@ -144,11 +144,11 @@ namespace Costs.Domain.ЛекарственныеПрепараты
 		public string GetДозировкаInfo(ЛекарственныйПрепарат4Контракт препарат)
 		{
 			if (препарат == null) return null;
-			// The unit lookup runs first, so an unresolved unit code hides the dosage entirely.
+			// The unit lookup runs first; an unresolved unit code hides only a dosage built from value and unit.
 			var eи = _okeiService.FindЕдиницаИзмерения(препарат.ЕдиницаИзмеренияДозировкиКодОКЕИ);
-			if (eи == null) return null;
+			if (eи == null && (string.IsNullOrEmpty(препарат.ПолнаяФормаДозировки) || препарат.ПолнаяФормаДозировки.ToLower().Equals("не указано"))) return null;
 			// Unlike the other overload, a unit that is not found in the classifier returns null
-			// here even when a full-form text is present.
+			// here when no full-form text is present.
 			if (string.IsNullOrEmpty(препарат.ПолнаяФормаДозировки) || препарат.ПолнаяФормаДозировки.ToLower().Equals("не указано"))
 				//дозировку выбирали из справочника, когда лекарственный препарат еще черновик (старый рабочий вариант)
 				return препарат.ЗначениеДозировки != 0
