@@ -231,7 +231,7 @@ namespace Costs.Server.Контроль44
 					.Select(x => new РасшифровкаСмп()
 						{
 							ПгKind = inputData.ПгKind,
-							ПгId = inputData.tenderPlanId,
+							ПгId = GetTenderPlanId(),
 							ПпгId = x.Id,
 							Этап = ЭтапЗакупки.ПланГрафик,
 							НачальнаяЦена = x.CalculateНМЦК(),
