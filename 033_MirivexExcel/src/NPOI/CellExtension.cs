@@ -27,8 +27,11 @@ namespace Mirivex.Excel.NPOI
                 case CellType.Formula:
                     return cell.CellFormula;
 
+                case CellType.Error:
+                    return cell.ErrorCellValue;
+
                 default:
-                    // Blank and error cells fall through to the string value.
+                    // Blank cells fall through to the string value.
                     return cell.StringCellValue;
             }
         }
