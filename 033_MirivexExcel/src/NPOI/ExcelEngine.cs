@@ -27,11 +27,20 @@ namespace Mirivex.Excel.NPOI
 
             foreach (var mergedRange in mergedRanges)
             {
-                sheet.AddMergedRegion(mergedRange);
+                if (!IsMerged(sheet, mergedRange))
+                    sheet.AddMergedRegion(mergedRange);
             }
 
             for (var rowIndex = 0; rowIndex < rowsCount; rowIndex++)
             {
+                if (rows[startRow + rowIndex] == null)
+                {
+                    var oldRow = sheet.GetRow(newStartIndex + rowIndex);
+                    if (oldRow != null)
+                        sheet.RemoveRow(oldRow);
+                    continue;
+                }
+
                 CopyRowToCustom(rows[startRow + rowIndex], newStartIndex + rowIndex);
 
                 var newRow = sheet.GetRow(newStartIndex + rowIndex);
@@ -44,6 +53,12 @@ namespace Mirivex.Excel.NPOI
             var rowsCount = endRow - startRow + 1;
             for (var rowIndex = 0; rowIndex < rowsCount; rowIndex++)
             {
+                if (rows[startRow + rowIndex] == null)
+                {
+                    sheet.CreateRow(newStartIndex + rowIndex);
+                    continue;
+                }
+
                 CopyRowToCustom(rows[startRow + rowIndex], newStartIndex + rowIndex);
 
                 var newRow = sheet.GetRow(newStartIndex + rowIndex);
@@ -186,13 +201,13 @@ namespace Mirivex.Excel.NPOI
         public void RemoveRow(ISheet sheet, int rowIndex)
         {
             // Removing a row is done by pulling every following row up by one.
-            ShiftRowsWithMergedCells(sheet, rowIndex + 1, sheet.PhysicalNumberOfRows, -1);
+            ShiftRowsWithMergedCells(sheet, rowIndex + 1, sheet.LastRowNum + 1, -1);
         }
 
         public void RemoveRows(ISheet sheet, int startIndex, int endIndex)
         {
             // Rows after endIndex move up by the block length; for rows 3..5 they shift by -3.
-            ShiftRowsWithMergedCells(sheet, endIndex + 1, sheet.PhysicalNumberOfRows, startIndex - endIndex - 1);
+            ShiftRowsWithMergedCells(sheet, endIndex + 1, sheet.LastRowNum + 1, startIndex - endIndex - 1);
         }
 
         public void RemoveColumn(ISheet sheet, int colIndex)
@@ -273,7 +288,7 @@ namespace Mirivex.Excel.NPOI
 
             if (srcRow.IsFormatted)
             {
-                dstRow.RowStyle.CloneStyleFrom(srcRow.RowStyle);
+                dstRow.RowStyle?.CloneStyleFrom(srcRow.RowStyle);
             }
 
             for (var cellIndex = 0; cellIndex < srcRow.Cells.Count; cellIndex++)
@@ -288,9 +303,9 @@ namespace Mirivex.Excel.NPOI
      
         private void CopyCell(ICell oldCell, ICell newCell)
         {
-            // Style is cloned into the new cell's own style object, then borders are cleared at
-            // the end of this method.
-            newCell.CellStyle.CloneStyleFrom(oldCell.CellStyle);
+            // The new cell shares the source cell's style; the workbook's default style is not
+            // touched.
+            newCell.CellStyle = oldCell.CellStyle;
           
             switch (oldCell.CellType)
             {
@@ -316,11 +331,6 @@ namespace Mirivex.Excel.NPOI
                 default:
                     break;
             }
-
-            newCell.CellStyle.BorderBottom = BorderStyle.None;
-            newCell.CellStyle.BorderLeft = BorderStyle.None;
-            newCell.CellStyle.BorderRight = BorderStyle.None;
-            newCell.CellStyle.BorderTop = BorderStyle.None;
         }
 
         private void ApplyStyle(RowStyle srcRow, IRow dstRow)
@@ -465,6 +475,18 @@ namespace Mirivex.Excel.NPOI
             } while (finded);
         }
 
+        private bool IsMerged(ISheet sheet, CellRangeAddress range)
+        {
+            for (var i = 0; i < sheet.NumMergedRegions; i++)
+            {
+                var r = sheet.GetMergedRegion(i);
+                if (r != null && r.FirstRow == range.FirstRow && r.LastRow == range.LastRow &&
+                    r.FirstColumn == range.FirstColumn && r.LastColumn == range.LastColumn)
+                    return true;
+            }
+            return false;
+        }
+
         private void MovePicturesFromStartColumn(ISheet sheet, int startCol, int count)
         {
             var drawing = (XSSFDrawing)sheet.DrawingPatriarch;
@@ -489,7 +511,7 @@ namespace Mirivex.Excel.NPOI
                 throw new ArgumentException();
             }
 
-            for (var rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+            for (var rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
             {
                 var row = sheet.GetRow(rowIndex);
                 if (row == null)
@@ -499,19 +521,19 @@ namespace Mirivex.Excel.NPOI
 
                 // Walks from the right end so values are copied before their source column is
                 // overwritten.
-                for (var colIndex = endCol + count; colIndex > startCol; colIndex--)
+                for (var colIndex = endCol + count; colIndex >= startCol + count; colIndex--)
                 {
                     MoveCellValue(row, colIndex, colIndex - count);
                 }
             }
 
-            for (var colIndex = endCol + count; colIndex > startCol; colIndex--)
+            for (var colIndex = endCol + count; colIndex >= startCol + count; colIndex--)
             {
                 var width = sheet.GetColumnWidth(colIndex - count);
                 sheet.SetColumnWidth(colIndex, width);
             }
 
-            for (var rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+            for (var rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
             {
                 var row = sheet.GetRow(rowIndex);
                 if (row == null)
@@ -535,7 +557,7 @@ namespace Mirivex.Excel.NPOI
                 throw new ArgumentException();
             }
 
-            for (var rowIndex = 0; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+            for (var rowIndex = 0; rowIndex <= sheet.LastRowNum; rowIndex++)
             {
                 var row = sheet.GetRow(rowIndex);
                 if (row == null)
@@ -560,7 +582,7 @@ namespace Mirivex.Excel.NPOI
             // Trailing columns are cleared after the move, pulling in the next column beyond the
             // used area where present.
             var columnsCount = GetColumnsCount(sheet);
-            var rowsCount = sheet.PhysicalNumberOfRows;
+            var rowsCount = sheet.LastRowNum + 1;
             for (var rowIndex = 0; rowIndex < rowsCount; rowIndex++)
             {
                 var row = sheet.GetRow(rowIndex);

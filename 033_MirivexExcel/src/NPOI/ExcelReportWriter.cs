@@ -214,7 +214,7 @@ namespace Mirivex.Excel.NPOI
 
 			// Rows below the template are moved down first so the copied blocks land in free rows
 			// directly under the template.
-			engine.ShiftRowsWithMergedCells(sheet, table.TemplateBottom + 1, (sheet.PhysicalNumberOfRows + count), count); //место для добавления строк сдвигаем
+			engine.ShiftRowsWithMergedCells(sheet, table.TemplateBottom + 1, (sheet.LastRowNum + 1 + count), count); //место для добавления строк сдвигаем
 
 			var regions = data.Select(x => x.TemplateRange).Select(x => new { x.StartRowIndex, x.EndRowIndex }).Distinct().ToList(); //уникальные регионы шаблона которые будут добавляться многократно
 
