@@ -27,7 +27,7 @@ namespace Mirivex.Excel.NPOI
 			IWorkbook book = CreateWorkbookFromTemplate(_templateFilePath, outputFilePath, отчет);
 			FillBook(book, !отчет.CopyTemplateSheets, отчет);
 
-			using (var fileData = File.OpenWrite(outputFilePath))
+			using (var fileData = File.Create(outputFilePath))
 			{
 				book.Write(fileData, false);
 			}
