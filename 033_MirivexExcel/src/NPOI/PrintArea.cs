@@ -47,8 +47,13 @@ namespace Mirivex.Excel.NPOI
 		private int? ParsePrintArea(Match match, string name)
 		{
 			int colRow;
-			if (!int.TryParse(match.Groups[name].Value, out colRow))
-				return null;
+			string value = match.Groups[name].Value;
+			if (!int.TryParse(value, out colRow))
+			{
+				if (value.Length == 0 || !value.All(c => c >= 'A' && c <= 'Z'))
+					return null;
+				colRow = LetterToInt(value);
+			}
 
 			// One-based Excel numbers become zero-based indexes: row "20" gives 19.
 			return colRow - 1;
