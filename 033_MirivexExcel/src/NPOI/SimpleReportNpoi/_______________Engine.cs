@@ -61,6 +61,8 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
             {
                 _currentSheet = _workbook.CreateSheet(лист.ИмяЛиста);
                 _currentЛист = лист;
+                _стилиПервойКолонки.Clear();
+                _стилиНеПервойКолонки.Clear();
 
                 int headerOffset = 0;
                 if(лист.Header != null)
@@ -103,9 +105,8 @@ namespace Mirivex.Excel.NPOI.SimpleReportNpoi
 
         private ICellStyle CreateНеПервыйСтолбецStyle(ТипСтрокиУпрощенногоОтчета типСтроки, int columnIndex)
         {
-            // The cache is shared across all sheets, so a key created on one sheet is reused on
-            // later sheets. The date format comes from whichever sheet's heading was current when
-            // the style was first created.
+            // The cache is cleared for each sheet, so a key created on one sheet is not reused on
+            // later sheets. The date format comes from the current sheet's heading.
             var key = (типСтроки, columnIndex);
             ICellStyle outStyle;
             if (_стилиНеПервойКолонки.TryGetValue(key, out outStyle))
