@@ -133,14 +133,15 @@ select LAST_INSERT_ID();");
             private void InsertPrice(int parentId, OldFormatRaschetPrice price)
             {
                 ISQLQuery query;
-                // A missing price still yields a row with Istochnik 0 and a null
-                // StrokaRaschetaNmckId, so it is not linked to the calculation row.
+                // A missing price still yields a row with Istochnik 0 and empty values, linked to
+                // the calculation row.
                 if (price == null)
                 {
                     query = CreateQuery(session, @"insert into ReestrovayaCena
 (Version, Cena, ReestroviyNomer, KommercheskoePredlozhenie, CenaIzKontrakta, Istochnik, StrokaRaschetaNmckId)
-values (1, null, null, null, null, 0, null);
+values (1, null, null, null, null, 0, :parentId);
 select LAST_INSERT_ID();");
+                    query.SetParameter("parentId", parentId);
                 }
                 else
                 {
