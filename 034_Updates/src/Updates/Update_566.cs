@@ -248,7 +248,7 @@ where id = @rid";
                     @"insert into prikreplenniyfaylvpostavke(Description,TipPrikreplennogoDokumentaObIspolnenii,
 Name,Hash,Size,DokumentOPostavkeId)
 values (@Description,@TipPrikreplennogoDokumentaObIspolnenii,
-@Name,@Hash,@Size,@DokumentOPostavkeId)", newFile);
+@Name,@Hash,@Size,@DokumentOPostavkeId)", newFile, _tx);
             }
 
             private void InsertФайлВОплату(OldFile of, int оплатаId)
@@ -264,7 +264,7 @@ values (@Description,@TipPrikreplennogoDokumentaObIspolnenii,
 
                 con.Execute(
                     @"insert into prikreplenniyfaylvoplate(Description, Name,Hash,Size,DokumentObOplateId)
-values (@Description, @Name,@Hash,@Size,@DokumentObOplateId)", newFile);
+values (@Description, @Name,@Hash,@Size,@DokumentObOplateId)", newFile, _tx);
             }
 
             private void InsertФайлВРасторжение(OldFile of, int rastorgenieId)
@@ -280,7 +280,7 @@ values (@Description, @Name,@Hash,@Size,@DokumentObOplateId)", newFile);
 
                 con.Execute(
                     @"insert into prikreplenniyfaylvrastorgenii(Description, Name,Hash,Size,RastorgenieId)
-values (@Description, @Name, @Hash, @Size, @RastorgenieId)", newFile);
+values (@Description, @Name, @Hash, @Size, @RastorgenieId)", newFile, _tx);
             }
 
             /// <summary>
@@ -293,7 +293,7 @@ values (@Description, @Name, @Hash, @Size, @RastorgenieId)", newFile);
                     values (@Version, @Data, @InformaciyaObIspolneniiId);
                     select LAST_INSERT_ID()";
 
-                var id = con.QuerySingle<int>(sql, пустаяПоставка);
+                var id = con.QuerySingle<int>(sql, пустаяПоставка, _tx);
                 return id;
             }
 
