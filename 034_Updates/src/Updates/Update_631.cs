@@ -52,7 +52,7 @@ join etapispolneniya on etapispolneniya.id=planoplatizakupki.EtapIspolneniyaId",
             {
                 var etapCode = row.ToCode();
                 conn.Execute("update planoplatizakupki set EtapCode = @cod where id = @id",
-                    new { id = row.planoplatizakupkiId, cod = etapCode });
+                    new { id = row.planoplatizakupkiId, cod = etapCode }, tx);
             }
         }
 
