@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Mirivex.Helpers
@@ -47,7 +48,7 @@ namespace Mirivex.Helpers
                 return null;
 
             // Without a multiplier the number is used as is; e.g. "2,5" with a matched multiplier
-            // of 1000 gives 2500 when the current culture reads ',' as the separator.
+            // of 1000 gives 2500.
             return match.Number.Value * (match.MultiplierNumber ?? 1);
         }
         
@@ -64,9 +65,8 @@ namespace Mirivex.Helpers
 
                         var numberIndsides = Regex.Match(match.Value, _numberPattern, RegexOptions.Singleline).Value;
 
-            // Parsed with the current culture, so whether '.' or ',' is read as the decimal
-            // separator depends on the machine.
-            var parsedNumber = decimal.TryParse(numberIndsides, out var number) ? (decimal?) number : null;
+            // Both '.' and ',' are read as the decimal separator, whatever the machine's culture.
+            var parsedNumber = decimal.TryParse(numberIndsides.Replace(',', '.'), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out var number) ? (decimal?) number : null;
 
             result.Number = parsedNumber;
         
