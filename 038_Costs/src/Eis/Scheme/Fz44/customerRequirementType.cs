@@ -41,7 +41,7 @@ namespace Costs.Eis.Scheme.Fz44
         {
             get
             {
-                return this.notificationInfo;
+                return null;
             }
         }
 
