@@ -30,7 +30,7 @@ namespace Costs.Eis.Scheme.Fz44 {
                 else
                     return null;
             }
-            set { Item = value; }
+            set { Item = value; ItemElementName = ItemChoiceType14.position2020Number; }
         }
 
         public string ExtPositionNumber
@@ -42,7 +42,7 @@ namespace Costs.Eis.Scheme.Fz44 {
                 else
                     return null;
             }
-            set { Item = value; }
+            set { Item = value; ItemElementName = ItemChoiceType14.position2020ExtNumber; }
         }
 
         public Costs.Domain.Закупки.ТипПланаГрафика ТипПГ { get { return Costs.Domain.Закупки.ТипПланаГрафика.С2020года; } }
