@@ -29,7 +29,7 @@ namespace Costs.Eis.Scheme.Fz44 {
                 else
                     return null;
             }
-            set { Item = value; }
+            set { Item = value; ItemElementName = ItemChoiceType13.position2017Number; }
         }
 
         public string ExtPositionNumber
@@ -41,7 +41,7 @@ namespace Costs.Eis.Scheme.Fz44 {
                 else
                     return null;
             }
-            set { Item = value; }
+            set { Item = value; ItemElementName = ItemChoiceType13.position2017ExtNumber; }
         }
 
         public Costs.Domain.Закупки.ТипПланаГрафика ТипПГ { get { return Costs.Domain.Закупки.ТипПланаГрафика.С2017года; } }
