@@ -177,8 +177,8 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
         private decimal totalRubField;
         private bool totalRubFieldSpecified;
 
-        public string country_code => Maybe.WithEnumerable(contractPosition.countriesOfOrigin).FirstOrDefault()?.digitalCode;
-        public string country_name => Maybe.WithEnumerable(contractPosition.countriesOfOrigin).FirstOrDefault()?.name;
+        public string country_code => Maybe.WithEnumerable(contractPosition?.countriesOfOrigin).FirstOrDefault()?.digitalCode;
+        public string country_name => Maybe.WithEnumerable(contractPosition?.countriesOfOrigin).FirstOrDefault()?.name;
         public string _code => code.GetAttribute<System.Xml.Serialization.XmlEnumAttribute>()?.Name;
 
         public string contractPosition_guid => contractPosition?.guid;
@@ -190,8 +190,8 @@ namespace Costs.Eis.Scheme.Scheme223.Current {
         public string contractPosition_okpd2 => contractPosition?.Items?.OfType<okpd2ProductType>().FirstOrDefault()?.code;
 
         public string okei_code => okei?.code;
-        public decimal? unitprice => this.unitPrice;
-        public decimal? totalrub => this.totalRub;
+        public decimal? unitprice => this.unitPriceSpecified ? this.unitPrice : (decimal?)null;
+        public decimal? totalrub => this.totalRubSpecified ? this.totalRub : (decimal?)null;
 
         public long ordinal { get { return ordinalField; } set { ordinalField = value; } }
 
