@@ -404,9 +404,8 @@ namespace Costs.Infrastructure.ИнтеграцияООС.FZ44.CodesMapping
 				return null;
 			}
 
-			// preferenseRequirementInfo is dereferenced without a null check here. The overloads
-			// that follow use ?. instead.
-			var преференцияИлиТребование = GetТребованиеИлиПреференция(requirementType.preferenseRequirementInfo.shortName);
+			// preferenseRequirementInfo is read with ?. here, as in the overloads that follow.
+			var преференцияИлиТребование = GetТребованиеИлиПреференция(requirementType.preferenseRequirementInfo?.shortName);
 			if (преференцияИлиТребование is Преференции)
 			{
 				return new PreferenceInfo { Value = 0, Преференция = (Преференции)преференцияИлиТребование };
