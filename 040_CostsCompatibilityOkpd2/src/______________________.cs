@@ -68,10 +68,10 @@ namespace Costs.CompatibilityOkpd2
                 })
                 .ToList();
 
-            // Specs with an empty result list, not those with only non-national results, land in
-            // the uncovered row.
+            // Specs with no result flagged IsNationalDecree, including those with an empty result
+            // list, land in the uncovered row.
             var specsWithEmptyCheckResults =_specsWithCheckResults
-                .Where(x => x.NationalDecreeCheckResults.Count == 0)
+                .Where(x => !x.NationalDecreeCheckResults.Any(y => y.IsNationalDecree))
                 .ToList();
 
             // The uncovered row is added only when at least one such spec exists, and it always
