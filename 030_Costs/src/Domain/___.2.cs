@@ -195,12 +195,11 @@ namespace Costs.Domain
         }
 
         /// <summary>
-        /// The copy keeps only Код; Название is not copied and ТипКБК falls back to the constructor
-        /// default.
+        /// The copy keeps Код, Название and ТипКБК.
         /// </summary>
         public virtual КБК CreateCopy()
         {
-            return new КБК(Код);
+            return new КБК(Код) { ТипКБК = ТипКБК, Название = Название };
         }
 
         /// <summary>

@@ -235,7 +235,7 @@ namespace Costs.Domain
         { }
 
         /// <summary> Создать копию. </summary>
-        public virtual КБК CreateCopy() { return new КБК(Код); }
+        public virtual КБК CreateCopy() { return new КБК(Код) { ТипКБК = ТипКБК, Название = Название }; }
 
         /// <summary> Проверить корректность. </summary>
         public virtual ValidationResult Validate()
