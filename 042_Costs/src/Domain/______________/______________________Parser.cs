@@ -87,7 +87,7 @@ namespace Costs.Domain.Характеристики
 		/// A space-free piece that looks like a number, optionally starting with a comparison sign.
 		/// Used to glue digit groups such as "1 000" back into "1000".
 		/// </summary>
-		private const string _numberPart = @"^(([<>≤≥˂˃]))?[+-]?\d[\d.,]*$";
+		private const string _numberPart = @"^(([<>˂˃]=|[<>≤≥˂˃]))?[+-]?\d[\d.,]*$";
 
 		public static (Side side, bool isIncluded) ParseSide(string cmp)
 		{
