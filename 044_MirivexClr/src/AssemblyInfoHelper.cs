@@ -35,7 +35,7 @@ namespace Mirivex.Clr
 		public string Copyright => GetAssemblyAttribute<AssemblyCopyrightAttribute>(x => x.Copyright);
 
 
-		public string Version => GetAssemblyAttribute<AssemblyVersionAttribute>(x => x.Version);
+		public string Version => _assembly.GetName().Version?.ToString();
 
 		public string FileVersion => GetAssemblyAttribute<AssemblyFileVersionAttribute>(x => x.Version);
 
