@@ -28,6 +28,10 @@ namespace Mirivex.Clr
 
 		private readonly bool skipEvents;
 
+		private readonly object syncRoot = new object();
+
+		private volatile bool stopRequested;
+
 	    #endregion
 
 	    #region Constructors and Destructors
@@ -111,7 +115,11 @@ namespace Mirivex.Clr
 			{
 				NextTimeStamp = DateTimeOffset.UtcNow.Add(interval);
 			}
-			timer.Start();
+			lock (syncRoot)
+			{
+				stopRequested = false;
+				timer.Start();
+			}
 		}
 
 		/// <summary>
@@ -119,7 +127,11 @@ namespace Mirivex.Clr
 		/// </summary>
 		public void Stop()
 		{
-			timer.Stop();
+			lock (syncRoot)
+			{
+				stopRequested = true;
+				timer.Stop();
+			}
 		}
 
 		#endregion
@@ -147,23 +159,35 @@ namespace Mirivex.Clr
 			// The next due time counts from the scheduled time, not from when the handler ends, so
 			// handler duration does not shift the schedule.
 			var nextTimeStampFromLast = lastTimeStamp.Add(interval);
-			Elapsed(this, null);
-			if (DateTimeOffset.UtcNow > nextTimeStampFromLast)
+			try
 			{
-				//пропускаем фреймы.
-				var now = DateTimeOffset.UtcNow;
-                // Example: with a 10 s interval and the handler done 35 s after due time T, 35/10
-                // rounds up to 4. With skipEvents the next tick is T+40, the first future slot.
-                // Without it the next tick is T+30, already due, so one missed tick fires at the
-                // next poll.
-                var currentDelay = TimeSpan.FromMilliseconds((Math.Ceiling((now - NextTimeStamp).Value.TotalMilliseconds / interval.TotalMilliseconds) + (skipEvents ? 0 : -1)) * interval.TotalMilliseconds);
-				NextTimeStamp = NextTimeStamp.Value.Add(currentDelay);
+				Elapsed(this, null);
 			}
-			else
+			finally
 			{
-				NextTimeStamp = nextTimeStampFromLast;
+				if (DateTimeOffset.UtcNow > nextTimeStampFromLast)
+				{
+					//пропускаем фреймы.
+					var now = DateTimeOffset.UtcNow;
+					// Example: with a 10 s interval and the handler done 35 s after due time T, 35/10
+					// rounds up to 4. With skipEvents the next tick is T+40, the first future slot.
+					// Without it the next tick is T+30, already due, so one missed tick fires at the
+					// next poll.
+					var currentDelay = TimeSpan.FromMilliseconds((Math.Ceiling((now - NextTimeStamp).Value.TotalMilliseconds / interval.TotalMilliseconds) + (skipEvents ? 0 : -1)) * interval.TotalMilliseconds);
+					NextTimeStamp = NextTimeStamp.Value.Add(currentDelay);
+				}
+				else
+				{
+					NextTimeStamp = nextTimeStampFromLast;
+				}
+				lock (syncRoot)
+				{
+					if (!stopRequested)
+					{
+						timer.Start();
+					}
+				}
 			}
-			timer.Start();
 		}
 
 		#endregion
