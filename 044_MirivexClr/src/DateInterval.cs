@@ -55,7 +55,7 @@ namespace Mirivex.Clr
 
         public override int GetHashCode()
         {
-	        return base.GetHashCode();
+	        return unchecked(StartDate.Ticks.GetHashCode() * 397 ^ EndDate.Ticks.GetHashCode());
         }
 
 		#endregion
