@@ -24,7 +24,7 @@ namespace Mirivex.Clr
         private void CreatePathIfNotExists()
         {
             var directoryName = Path.GetDirectoryName(_configFilePath);
-            if (!Directory.Exists(directoryName))
+            if (!string.IsNullOrEmpty(directoryName) && !Directory.Exists(directoryName))
             {
                 Directory.CreateDirectory(directoryName);
             }
