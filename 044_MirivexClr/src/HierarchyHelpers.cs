@@ -138,6 +138,7 @@ namespace Mirivex.Clr
         public static bool HasLoop(this IHierarchyItem item)
         {
             var candidate = item;
+            var visited = new HashSet<IHierarchyItem>();
             while (true)
             {
                 candidate = candidate.Parent;
@@ -147,6 +148,10 @@ namespace Mirivex.Clr
                     return true;
                 }                
                 if (candidate == null) { break; }
+                if (!visited.Add(candidate))
+                {
+                    return true;
+                }
             }
             return false;
         }
@@ -158,6 +163,7 @@ namespace Mirivex.Clr
         public static bool IsParent(IHierarchyItem parentCandidate, IHierarchyItem item)
         {
             var nextItem = item;
+            var visited = new HashSet<IHierarchyItem>();
             while (true)
             {
                 nextItem = nextItem.Parent;
@@ -166,6 +172,7 @@ namespace Mirivex.Clr
                     return true;
                 }
                 if (nextItem == null) { break; }
+                if (!visited.Add(nextItem)) { break; }
             }
             return false;
         }
