@@ -15,13 +15,13 @@ namespace Mirivex.Clr
             // removed so no word gets wrapped twice.
             var words = Regex.Split(wordsSource, @"\W+").Where(x => !string.IsNullOrEmpty(x)).Distinct().ToList();
             var result = self;
-            foreach (var word in words)
+            if (words.Count > 0)
             {
                 // The match is case-insensitive, and the wrapped text keeps its case from the
                 // source.
                 result = Regex.Replace(
                     result,
-                    word,
+                    string.Join("|", words.OrderByDescending(x => x.Length).Select(x => Regex.Escape(x))),
                     m => "<b>" + m.Value + "</b>",
                     RegexOptions.IgnoreCase);
             }
