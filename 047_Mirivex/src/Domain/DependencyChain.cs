@@ -66,7 +66,7 @@ namespace Mirivex.Domain
 
         protected static object FirstOfType(IEnumerable<object> entities, Type type)
         {
-            return Maybe.WithEnumerable(entities).FirstOrDefault(x => x.GetType().IsAssignableFrom(type));
+            return Maybe.WithEnumerable(entities).FirstOrDefault(x => x != null && type.IsAssignableFrom(x.GetType()));
         }
 
         /// <summary>
