@@ -46,7 +46,7 @@ namespace Mirivex.Domain.Отчеты.Common
 					log.Error("Невозможно создать выходной файл {0}\n{1}", filePath, ex);
 					// A path picked by the user is tried again by the same loop, so an existing
 					// file there is numbered too.
-					filePath = reportCreatorUi.AskDifferentLocation(filePath, "Невозможно создать файл " + filePath + ". Выбрерите другое имя файла или папку для сохранения");
+					filePath = preferedFilePath = reportCreatorUi.AskDifferentLocation(filePath, "Невозможно создать файл " + filePath + ". Выбрерите другое имя файла или папку для сохранения");
 				}
 
 				// A null from the prompt ends the loop and the method returns null with no file
