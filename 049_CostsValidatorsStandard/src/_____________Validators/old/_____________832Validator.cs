@@ -117,7 +117,7 @@ namespace Costs.ПостановленияValidators.Standard.Постановл
                 // no warning.
                 var notMatcheds = извещение
                     ?.Спецификации
-                    .Where(x =>
+                    ?.Where(x =>
                     {
                         if (x.СтраныПроизводителяТовара != null)
                         {
