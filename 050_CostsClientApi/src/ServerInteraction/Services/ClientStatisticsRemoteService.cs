@@ -31,7 +31,7 @@ namespace Costs.ClientApi.ServerInteraction.Services
      */
     public async Task SendEvent(ClientStatisticsRequest req)
     {
-      await SendEvent_(req);
+      await SendEvent_(req).ConfigureAwait(false);
     }
 
     private async Task SendEvent_(ClientStatisticsRequest req)
