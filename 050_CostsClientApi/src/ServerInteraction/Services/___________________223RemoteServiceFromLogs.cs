@@ -28,7 +28,7 @@ namespace Costs.ClientApi.ServerInteraction.Services {
         var logLines = _objectLoggingService.DataFromLogsExtractor.GetGuids("Contract223Ids");
         // Only the first logged (request, response) pair is used. Its Contract223Ids are filtered
         // down to the requested registry numbers.
-        return Task.FromResult(_objectLoggingService.DataFromLogsExtractor.ReadFromFiles<(List<string>, List<Contract223Ids>)>(logLines).FirstOrDefault().Item2.Where(c => contractRegNums.Contains(c.RegNum)).ToList());
+        return Task.FromResult(_objectLoggingService.DataFromLogsExtractor.ReadFromFiles<(List<string>, List<Contract223Ids>)>(logLines).FirstOrDefault().Item2?.Where(c => contractRegNums.Contains(c.RegNum)).ToList() ?? new List<Contract223Ids>());
       }
       return Task.FromResult(new List<Contract223Ids>());
     }
