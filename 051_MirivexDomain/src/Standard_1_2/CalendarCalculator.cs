@@ -24,12 +24,15 @@ namespace Mirivex.Domain.Standard_1_2
             if (n == 0)
                 return (DateTimeOffset)date;
 
-            // Only the start year's calendar is used, so days that run into the next year are
-            // checked against this year's rules.
+            // The calendar is reloaded at each new year, so days that run into the next year are
+            // checked against that year's rules.
             var календарьГода = календарь.Get(date.Year, РабочаяНеделяТип.Пятидневка);
             do
             {
                 date = date.AddDays(1);
+
+                if (date.Month == 1 && date.Day == 1)
+                    календарьГода = календарь.Get(date.Year, РабочаяНеделяТип.Пятидневка);
 
                 if (календарьГода.IsРабочийДень(date))
                     n--;
