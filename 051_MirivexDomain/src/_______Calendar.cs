@@ -181,7 +181,7 @@ namespace Mirivex.Domain
             if (переносВыходныхДней.Any(p => p.Item2 == дата.TruncateTime()))
                 return false;
 
-            return дата.DayOfWeek != DayOfWeek.Saturday;
+            return дата.DayOfWeek != DayOfWeek.Sunday;
         }
 
         public bool IsСокращенныйДень(DateTime дата)
