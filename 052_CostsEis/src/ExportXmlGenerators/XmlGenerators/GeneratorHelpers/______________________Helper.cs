@@ -40,9 +40,9 @@ namespace Costs.Eis.ExportXmlGenerators.XmlGenerators.GeneratorHelpers
 
 		public static void WriteМестаПоставки(this XmlConstructor constructor, Закупка закупка)
 		{
-			// Unlike the line below, this has no null checks, so a null planning block throws here
-			// before the date fallback is reached.
-			var items = закупка.ExplicitSpecifiedПланированиеЗакупки.МестаПоставкиИКодыКладр;
+			// Like the line below, this is null-safe, so a missing planning block yields no items
+			// and no delivery places are written.
+			var items = закупка?.ExplicitSpecifiedПланированиеЗакупки?.МестаПоставкиИКодыКладр;
 			// A missing planning block or publication date counts as DateTime.MaxValue, so such
 			// purchases get the GALLAVO-based layout introduced from 1 January 2025.
 			var is2025Format = (закупка?.ExplicitSpecifiedПланированиеЗакупки?.ДатаПубликации ?? DateTime.MaxValue) >= new DateTime(2025, 1, 1);
