@@ -36,9 +36,8 @@ namespace Costs.Eis.FZ44
 		private static readonly Dictionary<string, List<Enum>> PreferencePlacingWayTable = new Dictionary<string, List<Enum>>();
 
 		/// <summary>
-		/// Fills a static table from an instance constructor: each new instance adds its entries
-		/// again, so lists can hold duplicates, and the static Dictionary is not guarded for
-		/// concurrent construction.
+		/// Fills a static table from an instance constructor: each new instance adds only entries
+		/// not yet present, under a lock on the static Dictionary.
 		/// </summary>
 		private static void InitTable(IСпособЗакупкиService способЗакупкиService)
 		{
@@ -134,9 +133,9 @@ namespace Costs.Eis.FZ44
 			// With no publication date, no year filter is applied.
 			if (датаПубликации is { } pub)
 			{
-				// Before 2022 the economically developed regions preference is removed from the
+				// From 2022 the economically developed regions preference is removed from the
 				// list.
-				if (pub.Year < 2022)
+				if (pub.Year >= 2022)
 				{
 					// №12 для ФЗ-044 "Преимущества экономически развитым регионам РФ" с 1-го января 2022 года 
 					// переходит в ООС "Ограничения допуска товаров, происходящих из иностранных государств, 
@@ -153,8 +152,8 @@ namespace Costs.Eis.FZ44
 
 			if (датаПубликации is { } pub)
 			{
-				// From 2022 the foreign goods restriction is removed from the list.
-				if (pub.Year >= 2022)
+				// Before 2022 the foreign goods restriction is removed from the list.
+				if (pub.Year < 2022)
 				{
 					// №12 для ФЗ-044 "Преимущества экономически развитым регионам РФ" с 1-го января 2022 года 
 					// переходит в ООС "Ограничения допуска товаров, происходящих из иностранных государств, 
@@ -203,11 +202,17 @@ namespace Costs.Eis.FZ44
 
 		private static void Allow(string способЗакупки, Enum преференция)
 		{
-			if (PreferencePlacingWayTable.ContainsKey(способЗакупки) == false)
+			lock (PreferencePlacingWayTable)
 			{
-				PreferencePlacingWayTable.Add(способЗакупки, new List<Enum>());
+				if (PreferencePlacingWayTable.ContainsKey(способЗакупки) == false)
+				{
+					PreferencePlacingWayTable.Add(способЗакупки, new List<Enum>());
+				}
+				if (PreferencePlacingWayTable[способЗакупки].Contains(преференция) == false)
+				{
+					PreferencePlacingWayTable[способЗакупки].Add(преференция);
+				}
 			}
-			PreferencePlacingWayTable[способЗакупки].Add(преференция);
 		}
 	}
 }
