@@ -412,7 +412,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers
                 {
                     constructor.NodeValue("docName", решениеСуда.НаименованиеДокумента)
                     .NodeValue("docNumber", решениеСуда.НомерДокумента)
-                    .Date("docDate", решениеСуда.ДатаДокумента ?? new DateTime(2022, 1, 1));
+                    .Date("docDate", решениеСуда.ДатаДокумента ?? throw new InvalidOperationException("Не указана дата решения суда"));
                 }
             }
 
