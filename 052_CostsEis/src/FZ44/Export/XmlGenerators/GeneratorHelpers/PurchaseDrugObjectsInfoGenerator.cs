@@ -254,8 +254,8 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers
 			{
 				constructor.NodeValue("isInterchange", true);
 
-				// The main variant and every extra variant all get the dosage computed from the
-				// main drug, never from the extra variant itself.
+				// The main variant and every extra variant each get the dosage computed from
+				// their own drug.
 				СведенияОВариантеПоставкиDrugInfoManual(спецификация,
 					спецификация.ЛекарственныйПрепаратContainer.ЛекарственныйПрепарат,
 					true,
@@ -269,7 +269,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.GeneratorHelpers
 						доп,
 						false,
 						выводитьТорговоеНаименование,
-						getДозировка(спецификация.ЛекарственныйПрепаратContainer.ЛекарственныйПрепарат),
+						getДозировка(доп),
 						true);
 				}
 			}
