@@ -269,9 +269,9 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.ПГ20
 				return;
 			}
 
-			// Payments are grouped by their KBK instance, so each distinct KBK gets one KBKInfo
+			// Payments are grouped by KBK code and type, so each distinct KBK gets one KBKInfo
 			// with its own year sums.
-			var проверяемыеОбъекты = иппг.ПланыОплаты.WithEnumerable().GroupBy(x => x.КБК).ToList();
+			var проверяемыеОбъекты = иппг.ПланыОплаты.WithEnumerable().GroupBy(x => x.КБК, new KBKEqualityComparer()).ToList();
 
 			// The whole KBKsInfo block is written only when at least one KBK has detailing. Once
 			// it is, every KBK group is written, including those without detailing.
