@@ -70,7 +70,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 
 			// Children of notificationInfo are emitted in this fixed sequence: procedure, contract
 			// conditions, customer requirements, purchase objects, criteria, preferences,
-			// requirements, flags. The sequence must match the schema order.
+			// requirements, restrictions, flags. The sequence must match the schema order.
 			using (constructor.AutoTag(ProvisionXmlSchemas.Elements.EpNotification2020.notificationInfo))
 			{
 				ProcedureInfo(отправкаЗакупки);
@@ -80,6 +80,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 				CriteriaInfo(отправкаЗакупки);
 				PreferencesInfo(отправкаЗакупки);
 				RequirementsInfo(отправкаЗакупки);
+				RestrictionsInfo(отправкаЗакупки);
 				Flags(отправкаЗакупки);
 			}
 			// Written after notificationInfo closes, so modificationInfo is a sibling of

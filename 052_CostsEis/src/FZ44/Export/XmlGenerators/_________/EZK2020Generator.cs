@@ -80,6 +80,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators.Извещения
 				PurchaseObjectsInfo(отправкаЗакупки);
 				PreferencesInfo(отправкаЗакупки);
 				RequirementsInfo(отправкаЗакупки);
+				RestrictionsInfo(отправкаЗакупки);
 			}
 		}
 
