@@ -47,6 +47,8 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
 
         private void AppendReasonNode(ПричинаРасторженияКонтракта причина)
         {
+            if (причина == null)
+                return;
             _outputConstructor.OpenTag("reason");
             _outputConstructor.NodeValue("code", причина.Code);
             _outputConstructor.NodeValue("name", причина.Name);
