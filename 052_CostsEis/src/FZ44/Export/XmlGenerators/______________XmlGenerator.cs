@@ -203,8 +203,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
             {
                 xmlConstructor.OpenTag("quantityContractSubject");
                 // If the GUID does not match any specification, the specification stays null. The
-                // branches below that read спецификация without a null check depend on that flag
-                // not being set for such volumes.
+                // branches below check for null before they read спецификация.
                 var спецификация = спецификации.WithEnumerable().FirstOrDefault(x => x.GUID == объем.GuidСпецификации);
                 
                 SidOrProductInfoHelper.SidOrProductInfoChoice(спецификация, невозможноОпределитьКоличество, xmlConstructor);
@@ -214,7 +213,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                 // present, no volume element is written.
                 if (невозможноОпределитьКоличество)
                 {
-                    if (объем.ОбъемПоставки != null && (спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар ||
+                    if (объем.ОбъемПоставки != null && спецификация != null && (спецификация.ТипОбъектаЗакупки == ТипОбъектаЗакупки.Товар ||
                                                         спецификация.ОбъемМожетБытьУказанВКоличественномВыражении == true))
                     {
                         xmlConstructor.Decimal11Digits("quantity", объем.ОбъемПоставки);
@@ -300,7 +299,7 @@ namespace Costs.Eis.FZ44.Export.XmlGenerators
                 xmlConstructor.Decimal("fulfilledCost", объем.ПоставленоНаСумму);
                 xmlConstructor.Decimal("fulfilmentCostRUR", объем.ПоставленоНаСумму);
 
-                if (невозможноОпределитьКоличество)
+                if (невозможноОпределитьКоличество && спецификация != null)
                 {
                     // The unit price is written only when the quantity cannot be determined and
                     // the subject is a service or research. It is skipped when no price is set.
