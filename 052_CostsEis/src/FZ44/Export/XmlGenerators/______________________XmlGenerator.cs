@@ -79,10 +79,9 @@ public class ИнформацияОбИсполненииXmlGenerator
         ПрикрепленныйДокументОбИсполненииListXmlGenerator документыGenerator)
     {
         // Files are deduplicated by hash and the first occurrence in the filter order wins. Every
-        // file with no FileInfo or no hash falls under the same empty key, so only the first of
-        // them is kept.
+        // file with no FileInfo or no hash gets its own key, so each of them is kept.
         var документабщегоВладения = FilterФайлыНеДляПриемки(@params.Исполнение)
-            .DistinctBy(x => x.FileInfo?.Hash ?? "");
+            .DistinctBy(x => string.IsNullOrEmpty(x.FileInfo?.Hash) ? new object() : x.FileInfo!.Hash);
 
         документыGenerator.GenerateNodes(документабщегоВладения);
     }
