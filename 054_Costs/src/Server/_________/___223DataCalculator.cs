@@ -103,7 +103,7 @@ namespace Costs.Server.ОтчетыСмп
         {
             // Purchases with payments in the year come first, then those whose contract was
             // concluded in the year.
-            return ЗакупкиЗаказчикаПо223ФЗСКонтрактомСОплатами().Concat(
+            return ЗакупкиЗаказчикаПо223ФЗСКонтрактомСОплатами().Union(
                 ЗакупкиЗаказчикаПо223ФЗСКонтрактомЗаключённымВГоду());
         }
 
