@@ -454,7 +454,7 @@ namespace Costs.Server.ОтчетыСмп
 			var result = this.ЗакупкиЗаказчикаПо44ФЗсКонтрактомСОплатамиВНужныйГодСФильтромПоМинимальномуОбъёмуЗакупок(
 				predicate, минимальныйОбъёмЗакупок);
 
-			if (!(result.Count() > 0))
+			if (result.Count() > 0)
 			{
 				result = result.Except(this.ЗакупкиУСМПInternal());
 			}
