@@ -56,7 +56,7 @@ namespace Mirivex.Clr
 
             // A lone \n becomes \r\n and a lone \r becomes \r\n. Existing \r\n pairs match neither
             // pattern and stay as they are.
-            var r1 = new Regex(@"(?<g1>[^\r])\n");
+            var r1 = new Regex(@"(?<g1>(?<!\r))\n");
             var r2 = new Regex(@"\r(?<g1>[^\n])");
             var result = r1.Replace(str, x =>
             {
