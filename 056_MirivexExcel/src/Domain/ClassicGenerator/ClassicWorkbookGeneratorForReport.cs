@@ -22,13 +22,8 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
         
         protected ClassicWorkbookGeneratorForReport(string outputFilePath, string templateFilePath)
         {
-            // The existence check uses the path as given, while the open below resolves relative
-            // paths against the assembly directory.
-            if (!File.Exists(templateFilePath))
-            {
-                throw new FileNotFoundException("Не найден файл шаблона отчета", templateFilePath);
-            }
-
+            // The existence check and the open below both use the path resolved against the
+            // assembly directory.
             OutputFilePath = outputFilePath;
             TemplateFilePath = templateFilePath;
             // Relative template paths are resolved against the executing assembly's folder, not
@@ -36,6 +31,11 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
             var absoluteTemplateFilePath = Path.IsPathRooted(TemplateFilePath)
                 ? TemplateFilePath
                 : Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), TemplateFilePath);
+            if (!File.Exists(absoluteTemplateFilePath))
+            {
+                throw new FileNotFoundException("Не найден файл шаблона отчета", templateFilePath);
+            }
+
             _templateWorkbook = Workbook.getWorkbook(File.OpenRead(absoluteTemplateFilePath));
         }
        
