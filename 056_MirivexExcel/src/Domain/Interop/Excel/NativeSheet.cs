@@ -38,7 +38,7 @@ namespace Mirivex.Excel.Domain.Interop.Excel
 
         public override int GetHashCode()
         {
-            return _impl.GetHashCode();
+            return _impl.DeRef().GetHashCode();
         }
     }
 }
