@@ -52,11 +52,11 @@ namespace Costs.Eis.Upload
 			XElement body,
 			IEnumerable<XElement> itemResults)
 		{
-			// With no itemResults, the body-level result is used instead; when items exist, the
-			// body result is still evaluated and must be present, or GetResult throws.
-			var results = itemResults
-				.Select(x => GetResult(x.Element(Namespace + "result")))
-				.DefaultIfEmpty(GetResult(body.Element(Namespace + "result")));
+			// With no itemResults, the body-level result is used instead; it must then be
+			// present, or GetResult throws.
+			var results = itemResults.Any()
+				? itemResults.Select(x => GetResult(x.Element(Namespace + "result")))
+				: new[] { GetResult(body.Element(Namespace + "result")) };
 
 			// Worst result wins: a processing error outranks violations, which outrank success.
 			// For example, success, violations, success combine to violations.
