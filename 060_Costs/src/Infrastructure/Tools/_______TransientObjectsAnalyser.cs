@@ -85,7 +85,7 @@ namespace Costs.Infrastructure.Tools
 			// specification, so one purchase can contribute several drugs per position.
 			лп1 = лп1.Concat(закупки
 				.SelectWith(x => x.ExplicitSpecifiedПланированиеЗакупки)
-				.SelectMany(x => x.Спецификации)
+				.SelectWithMany(x => x.Спецификации)
 				.SelectWithMany(x => x.ЛекарственныйПрепаратContainer.With(xx => xx.ДополнительныеВариантыПоставки)));
 			лекарственныеПрепараты = лп1.ToList();
 			var s1 = закупки.SelectWith(x => x.СпособЗакупки).Where(x => (object)x != null);
