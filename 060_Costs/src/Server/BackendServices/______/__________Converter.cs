@@ -8,6 +8,7 @@ using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.РасчетНМЦК.Лекарства;
 using Costs.NH.Models.НмцкЛп;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Mirivex.Clr;
 
 namespace Costs.Server.BackendServices.НмцкЛп
@@ -193,9 +194,9 @@ namespace Costs.Server.BackendServices.НмцкЛп
 
 		/// <summary>
 		/// Reads a price stored as a bare JSON number into a price whose source is Исходная, for
-		/// example 12.5 becomes Цена 12.5. Any other token, including an object, yields null, as
-		/// does a failed conversion. This converter is used only on the lenient read pass, and it
-		/// never writes.
+		/// example 12.5 becomes Цена 12.5. An object is read as a price object. Any other token
+		/// yields null, as does a failed conversion. This converter is used only on the lenient
+		/// read pass, and it never writes.
 		/// </summary>
 		private class ЦенаЛпPersistentJsonConverter : JsonConverter
 		{
@@ -214,15 +215,19 @@ namespace Costs.Server.BackendServices.НмцкЛп
 				try
 				{
 					object value = reader.Value;
-					if (value is double)
+					if (value is double || value is long)
 					{
-						var d = (double)value;
+						var d = Convert.ToDouble(value);
 						var цена = new ЦенаЛпPersistent
 						{
 							Источник = ИсточникЦеныPersistent.Исходная,
 							Цена = (decimal)d
 						};
 						return цена;
+					}
+					else if (reader.TokenType == JsonToken.StartObject)
+					{
+						return JObject.Load(reader).ToObject<ЦенаЛпPersistent>();
 					}
 					else
 					{
