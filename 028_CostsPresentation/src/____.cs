@@ -90,7 +90,7 @@ namespace Costs.Presentation
         public List<IЭлементСправочника> GetListByCodes(IList<string> коды)
         {
             // Distinct keeps repeated input codes from being fetched and added to the cache twice.
-            var track = коды.WithEnumerable().Distinct().Where(x => !_lastQueryCache.ContainsKey(x));
+            var track = коды.WithEnumerable().Distinct().Where(x => x != null && !_lastQueryCache.ContainsKey(x));
             SetListToCache(track);
             // The result follows the input order and repeats duplicates. Blank codes and codes the
             // service did not return are dropped.

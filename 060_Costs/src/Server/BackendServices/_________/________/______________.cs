@@ -199,7 +199,7 @@ namespace Costs.Server.BackendServices.Аналитики.Поставки
 		public List<IЭлементСправочника> GetListByCodes(IList<string> коды)
 		{
 			//Кэширование только для полей, которые небыли получены при последнем запросе.
-			var кэшируеиMelanges = коды.WithEnumerable().Distinct().Where(x => !_lastQueryCache.ContainsKey(x));
+			var кэшируеиMelanges = коды.WithEnumerable().Distinct().Where(x => x != null && !_lastQueryCache.ContainsKey(x));
 			// Requests only distinct codes not already cached; the query runs lazily once the list
 			// is built.
 			SetListToCache(кэшируеиMelanges);
