@@ -103,7 +103,8 @@ namespace Costs.Server.Core.BackendServices.Аналитики.Оплаты
 				result.КонтрактЗакрытВЕИС = zUpdated.Контракт.ЗакрытНаСайтеГосЗакупок;
 				result.ПредметКонтракта = zUpdated.Контракт.ПредметКонтракта;
 				result.РазмерАванса = zUpdated.Контракт.GetРазмерАванса(ЕдиницаИзмеренияРазмераАванса.Проценты);
-				result.СуммаКонтрактаСУчетомРасторжения = zUpdated.Контракт.GetЭкономияПриРасторжении();
+				var расторжение = zUpdated.Контракт.GetРасторжение();
+				result.СуммаКонтрактаСУчетомРасторжения = расторжение != null ? расторжение.ФактическиОплаченоЗаказчиком ?? zUpdated.Контракт.GetОплаченнаяСумма() : (decimal?)null;
 				result.НМЦК = zUpdated.Контракт.GetНачальнаяСуммаКонтракта();
 			}
 			// The purchase name is preferred. Failing that, the first specification with a
