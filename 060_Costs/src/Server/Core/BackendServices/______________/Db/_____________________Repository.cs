@@ -67,7 +67,6 @@ namespace Costs.Server.Core.BackendServices.ДоляРосТоваров.Db
                 .JoinAlias(x => x.Контракт, () => контрактAlias)
                 .Where(x => закупкаAlias.Заказчик.Id == filter.ЗаказчикId &&
                             контрактAlias.ИсточникДанных != ИсточникДанныхEnum.ЕИС)
-                .JoinAlias(x => контрактAlias.ИнформацияОбИсполнении, () => информацияОбИсполненииAlias)
                 .JoinAlias(x => x.СпособЗакупки, () => способЗакупкиAlias)
                 .JoinAlias(x => контрактAlias.Спецификации, () => спецификацияКонтрактаAlias)
                 .JoinAlias(x => контрактAlias.КонтрактCache, () => контрактCacheAlias)
