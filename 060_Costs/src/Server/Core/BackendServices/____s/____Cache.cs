@@ -298,7 +298,7 @@ namespace Costs.Server.Core.BackendServices.Ктруs
         /// <summary>
         /// Copies the list, so later changes to the caller's list do not reach the cache.
         /// </summary>
-        public void CacheChildren(string код, IList<string> children) => CacheEntry(_cacheChildren, код, children.ToList(), ChildrenLifeSpan);
+        public void CacheChildren(string код, IList<string> children) => CacheEntry<IList<string>>(_cacheChildren, код, children.ToList(), ChildrenLifeSpan);
 
         public IList<Domain.ReadonlyСправочники.КТРУ> FindFullByOkpd2(string окпд) => FindEntryNullable<IList<Domain.ReadonlyСправочники.КТРУ>>(окпд, _cacheFullByOkpd2);
 
