@@ -58,7 +58,14 @@ namespace Costs.Server.Core.ExternalServices
                 var evt = await _channel.Reader.ReadAsync(cancellationToken);
                 // Awaited one at a time, so events are posted in queue order and never in
                 // parallel.
-                await SendEvent(evt.label, evt.urlParams);
+                try
+                {
+                    await SendEvent(evt.label, evt.urlParams);
+                }
+                catch (Exception e)
+                {
+                    _log.Error("error sending stat: {0}", e);
+                }
             }
         }
 
