@@ -636,11 +636,11 @@ namespace Costs.Server.Repositories
 			{
 				var основания = ЕдинственныйПоставщикHelper.КонтрактыНеВыгружаютсяНаООС().ToArray();
 				закупки =
-					закупки.Where(x => !x.Контракт.ЗакрытНаСайтеГосЗакупок && !x.Контракт.ИнформацияОбИсполнении.Any(y => y.ИсполнениеЗавершено) || (int)x.СпособЗакупки.ТипРазмещения == (int)ТипРазмещения.ЕдинственныйПоставщик && !основания.Contains(x.ОснованиеЗаключенияКонтрактаЕП));
+					закупки.Where(x => !x.Контракт.ЗакрытНаСайтеГосЗакупок && !x.Контракт.ИнформацияОбИсполнении.Any(y => y.ИсполнениеЗавершено) && !((int)x.СпособЗакупки.ТипРазмещения == (int)ТипРазмещения.ЕдинственныйПоставщик && основания.Contains(x.ОснованиеЗаключенияКонтрактаЕП)));
 			}
 
 			// True keeps contracts that have executions with at least one unpublished payment or
-			// delivery document. False keeps contracts that have executions where either list is
+			// delivery document. False keeps contracts that have executions where both lists are
 			// fully published.
 			if (filter.СНеопубликованнымиИсполнениями == true)
 			{
@@ -654,7 +654,7 @@ namespace Costs.Server.Repositories
 				закупки =
 					закупки.Where(x => x.Контракт.ИнформацияОбИсполнении.Any()
 						&& (x.Контракт.ИнформацияОбИсполнении.SelectMany(y => y.ДокументыОбОплате).All(z => z.ДатаПубликации != null)
-							|| x.Контракт.ИнформацияОбИсполнении.SelectMany(y => y.ДокументыОПоставке).All(z => z.ДатаПубликации != null)));
+							&& x.Контракт.ИнформацияОбИсполнении.SelectMany(y => y.ДокументыОПоставке).All(z => z.ДатаПубликации != null)));
 			}
 			
 			if (filter.Закон != null)
