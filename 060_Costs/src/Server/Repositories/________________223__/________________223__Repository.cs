@@ -141,9 +141,10 @@ namespace Costs.Server.Repositories.ЕжемесячныйОтчет223ФЗ
 			IEnumerable<string>        спецификацияGuids,
 			DateTime                   началоМесяца)
 		{
-			// Unlike the monthly query, the bounds here are inclusive end-of-month dates, so a
-			// signing time later than midnight on the last day is left out.
+			// The contract bound is the inclusive end-of-month date; delivery dates, as in the
+			// monthly query, end before the next month start.
 			var   конецПериода = началоМесяца.AddMonths(1).AddDays(-1);
+			var   началоСледующегоМесяца = началоМесяца.AddMonths(1);
 			var   началоГода   = new DateTime(началоМесяца.Year, 1, 1);
 			var   session      = NHQuery.GetSession(uow);
 
@@ -164,8 +165,8 @@ namespace Costs.Server.Repositories.ЕжемесячныйОтчет223ФЗ
 			alloc.WhereRestrictionOn(x => объемПоставленногоТовараAlias.GuidСпецификации).IsIn(спецификацияGuids.ToArray());
 			alloc.Where(x => контрактAlias.ДатаЗаключения >= new DateTime(2021, 1, 1));
 			alloc.Where(x => контрактAlias.ДатаЗаключения <= конецПериода);
-			alloc.Where(x => документОПоставкеAlias.ДатаПодписания >= началоГода && документОПоставкеAlias.ДатаПодписания <= конецПериода ||
-			                 (документОПоставкеAlias.ДатаПодписания == null && документОПоставкеAlias.Дата >= началоГода && документОПоставкеAlias.Дата <= конецПериода));
+			alloc.Where(x => документОПоставкеAlias.ДатаПодписания >= началоГода && документОПоставкеAlias.ДатаПодписания < началоСледующегоМесяца ||
+			                 (документОПоставкеAlias.ДатаПодписания == null && документОПоставкеAlias.Дата >= началоГода && документОПоставкеAlias.Дата < началоСледующегоМесяца));
 
 			return alloc.TransformUsing(Transformers.AliasToBean<ЕжемесячныйОтчет223ФЗПоставкаRow>()).List<ЕжемесячныйОтчет223ФЗПоставкаRow>();
 		}
