@@ -108,6 +108,8 @@ namespace Costs.Server.Services
 			// the code, name and contract numbers.
 			var с = dtos
 				.Where(x => x.ПоставленоAllУслуга > 0)
+				.OrderBy(x => GetКодИНаименованиеИзПриложения(x.Details.Where(d => !d.Товар)).Item1)
+				.ThenBy(x => GetКодИНаименованиеИзПриложения(x.Details.Where(d => !d.Товар)).Item2)
 				.Select((x,i) => new Пп1875УслугиRow
 				{
 					Наименование = GetКодИНаименованиеИзПриложения(x.Details.Where(d => !d.Товар)).Item2,
@@ -116,7 +118,7 @@ namespace Costs.Server.Services
 					ОКПД2 = GetКодИНаименованиеИзПриложения(x.Details.Where(d => !d.Товар)).Item1,
 					ПоставленоВсего = x.ПоставленоAllУслуга,
 					ПоставленоРф = x.ПоставленоРфУслуга
-				}).OrderBy(x => x.ОКПД2).ThenBy(x => x.Наименование).ToList();
+				}).ToList();
 			return с;
 		}
 
