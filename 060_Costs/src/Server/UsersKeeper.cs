@@ -104,9 +104,12 @@ namespace Costs.Server
 
 		public bool IsSessionAlive(string sessionId)
 		{
-			// Reads the dictionary without the lock, and also returns true for an expired entry
-			// that the timer has not yet removed.
-			return sessionId != null && _connections.ContainsKey(sessionId);
+			// Also returns true for an expired entry that the timer has not yet removed.
+			if (sessionId == null)
+				return false;
+
+			lock (_lock)
+				return _connections.ContainsKey(sessionId);
 		}
 
 		public IList<ЗапущенныйЭкзмеплярRecord> GetConnections()
