@@ -100,9 +100,9 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 
 			recognizedЗакупки44 = закупкаRepository.GetEisProjectionsByRegnums(uow, pn44, cn44, заказчикId, Закон.ФЗ_44);
 
-			var recPns44 = new HashSet<string>(res.RecognizedЗакупки.Select(x => x.Извещение?.РеестровыйНомерЗакупки).Where(x => !string.IsNullOrEmpty(x)));
+			var recPns44 = new HashSet<string>(recognizedЗакупки44.Select(x => x.Извещение?.РеестровыйНомерЗакупки).Where(x => !string.IsNullOrEmpty(x)));
 
-			var recCns44 = new HashSet<string>(res.RecognizedЗакупки.Select(x => x.Контракт?.РеестровыйНомерКонтракта).Where(x => !string.IsNullOrEmpty(x)));
+			var recCns44 = new HashSet<string>(recognizedЗакупки44.Select(x => x.Контракт?.РеестровыйНомерКонтракта).Where(x => !string.IsNullOrEmpty(x)));
 
 
 			// The blank-number query runs only if at least one pair is matched by neither its
@@ -125,9 +125,9 @@ namespace Costs.Server.ЗагрузкаЗакупокИзЕис
 
 			recognizedЗакупки223 = закупкаRepository.GetEisProjectionsByRegnums(uow, pn223, cn223, заказчикId, Закон.ФЗ_223);
 
-			var recPns223 = new HashSet<string>(res.RecognizedЗакупки.Select(x => x.Извещение?.РеестровыйНомерЗакупки).Where(x => !string.IsNullOrEmpty(x)));
+			var recPns223 = new HashSet<string>(recognizedЗакупки223.Select(x => x.Извещение?.РеестровыйНомерЗакупки).Where(x => !string.IsNullOrEmpty(x)));
 
-			var recCns223 = new HashSet<string>(res.RecognizedЗакупки.Select(x => x.Контракт?.РеестровыйНомерКонтракта).Where(x => !string.IsNullOrEmpty(x)));
+			var recCns223 = new HashSet<string>(recognizedЗакупки223.Select(x => x.Контракт?.РеестровыйНомерКонтракта).Where(x => !string.IsNullOrEmpty(x)));
 
 
 			if (purchaseAndContract223Regnums.WithEnumerable().Where(x => !recCns223.Contains(x.cn) && !recPns223.Contains(x.pn)).Any())
