@@ -16,10 +16,10 @@ namespace Costs.Controls.DXGrid.DXGridCustomization {
 		}
 
 		public static void EndRowSizing(GridView gridView, GridViewInfo viewInfo, GridPainter painter) {
-			// A positive index means a data row is being resized; anything else is treated as the
+			// A non-negative index means a data row is being resized; anything else is treated as the
 			// column header panel.
 			int row = (int) painter.ReSizingObject;
-			if (row > 0) {
+			if (row >= 0) {
 				GridRowInfo rowInfo = viewInfo.GetGridRowInfo(row);
 				if (rowInfo == null) return;
 				// The dragged height is spread over the row's lines, e.g. 60 px dragged over 3
