@@ -72,7 +72,11 @@ namespace Costs.Controls
 			var vr = GetValidationResult(_model);
 			// With neither errors nor warnings, one OK click commits and closes.
 			if (!vr.HasErrorsOrWarnings()) {
-				_commit?.Invoke(_model, true, false);
+				var vrCommit = _commit?.Invoke(_model, true, false);
+				if (vrCommit?.HasErrors() == true) {
+					ByErrors(vrCommit);
+					return;
+				}
 				_view.CloseDialog(System.Windows.Forms.DialogResult.OK);
 				return;
 			}
@@ -199,8 +203,14 @@ namespace Costs.Controls
 					GlobalFormObjects.ShowErrors(vr);
 					if (!_view.IsContinueBecauseWarnings("Предупреждения"))
 						return;
-					else
-						_commit?.Invoke(_model, true, false);
+					else {
+						var vrCommit = _commit?.Invoke(_model, true, false);
+						if (vrCommit?.HasErrors() == true) {
+							GlobalFormObjects.ShowErrors(vrCommit);
+							_view.InformAboutErrors();
+							return;
+						}
+					}
 				}
 			}
 			GlobalFormObjects.ShowErrors(ValidationResult.Ok); 
