@@ -160,10 +160,12 @@ namespace Costs.Controls
 
             this.selectedRows.Clear();
 
-            // An empty or null list leaves the selection cleared, but Text and the grid selection
-            // are not updated in that case.
+            // An empty or null list leaves the selection cleared, and Text and the grid selection
+            // are cleared with it.
             if (value == null || !value.Any())
             {
+                this.Text = string.Empty;
+                this.RestoreSelection();
                 return;
             }
 
