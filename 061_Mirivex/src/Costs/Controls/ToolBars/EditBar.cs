@@ -146,8 +146,9 @@ namespace Costs.Controls.ToolBars
 
         private void AddButton(BarButtonItem b)
         {
-            LinkPersistInfo linkPersistInfo = new LinkPersistInfo(b, beginGroup);
-            bar1.LinksPersistInfo.Add(linkPersistInfo);
+            barManager1.Items.Add(b);
+            BarItemLink link = bar1.AddItem(b);
+            link.BeginGroup = beginGroup;
             // Reset so that only the first button after AddSplitter gets the separator.
             beginGroup = false;
         }
