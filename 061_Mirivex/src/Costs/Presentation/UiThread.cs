@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Threading;
 using System.Threading.Tasks;
 using JetBrains.Annotations;
 
@@ -23,9 +24,9 @@ namespace Costs.Presentation
 				throw new ArgumentNullException(nameof(synchronizeInvoke));
 			}
 
-			// StartNew uses the current scheduler, which is the thread pool unless this is called
-			// from inside a task on another scheduler.
-			var task = Task.Factory.StartNew(action);
+			// StartNew is given the default scheduler, so the action runs on the thread pool even
+			// when this is called from inside a task on another scheduler.
+			var task = Task.Factory.StartNew(action, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default);
 
 			// ContinueWith with no options runs the continuation whether the task succeeded,
 			// faulted or was cancelled, so the continuation must check the task's state.
@@ -47,7 +48,7 @@ namespace Costs.Presentation
 				throw new ArgumentNullException(nameof(synchronizeInvoke));
 			}
 
-			var task = Task.Factory.StartNew(func);
+			var task = Task.Factory.StartNew(func, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default);
 
 			return continuation == null
 				? task
@@ -179,8 +180,12 @@ namespace Costs.Presentation
 
 			protected override bool TryExecuteTaskInline(Task task, bool taskWasPreviouslyQueued)
 			{
-				ExecuteTask(task);
-				return true;
+				if (_synchronizeInvoke.InvokeRequired)
+				{
+					return false;
+				}
+
+				return TryExecuteTask(task);
 			}
 
 			protected override IEnumerable<Task> GetScheduledTasks()
