@@ -127,7 +127,17 @@ namespace Mirivex.Controls.ControlWrappers
     private void ComboOnKeyDown(object sender, KeyEventArgs args)
     {
       if (args.KeyCode == Keys.Delete)
-        ResetControl();
+      {
+        // Selection is changed without suppression so subscribers see the user's change.
+        if (!allowNotSelected && Items.Count() > 0)
+        {
+          combo.SelectedIndex = 0;
+        }
+        else
+        {
+          combo.SelectedIndex = -1;
+        }
+      }
     }
 
     public override void ResetControl()
