@@ -297,17 +297,20 @@ namespace Mirivex.Controls.ControlWrappers.DateTimeWrappers
 
         public void SetValue(DateTime? value)
         {
-            // Null is ignored, so the editor keeps its previous date when null is written.
-            if (value == null)
-            {
-                return;
-            }
+            // Null clears the editor.
             // The counter blocks the user-change event during programmatic writes. Using a counter
             // keeps nested writes safe.
             _supressEvents++;
             try
             {
-                dateEdit.DateTime = value.Value;
+                if (value == null)
+                {
+                    dateEdit.EditValue = null;
+                }
+                else
+                {
+                    dateEdit.DateTime = value.Value;
+                }
             }
             finally
             {
