@@ -187,11 +187,8 @@ namespace Mirivex.Controls.ControlWrappers
           // text falls through to parsing.
           if (string.IsNullOrEmpty(textBox.Text) && allowNulls)
             return ValueState<long?>.Valid(null);
-          // A parse failure is reported only when nulls are not allowed. When they are,
-          // non-numeric text falls through with valueToSet set to 0 and is checked as 0. For
-          // example, with Min 5 that gives a "не меньше 5" error, and with no limits it gives a
-          // valid 0.
-          if (!long.TryParse(textBox.Text, out valueToSet) && !allowNulls)
+          // A parse failure is reported as an error whether or not nulls are allowed.
+          if (!long.TryParse(textBox.Text, out valueToSet))
             return ValueState<long?>.NotValid("Поле должно содержать число", valueToSet);
           if (Max.HasValue && valueToSet > Max)
             return ValueState<long?>.NotValid("Число должно быть не больше " + Max, valueToSet);
