@@ -341,6 +341,8 @@ namespace Mirivex.Controls.DXGrid
         private Dictionary<string, ColumnWrapper> columnWrappers =
             new Dictionary<string, ColumnWrapper>();
 
+        private readonly List<Action> initHandlerRemovers = new List<Action>();
+
         private RepositoryItemHyperLinkEditMultiselectClickable defaultLinkEdit;
         private RepositoryItemImageComboBox     defaultImageEdit;
         private RepositoryItemRichTextEdit      defaultHtmlEdit;
@@ -596,7 +598,8 @@ namespace Mirivex.Controls.DXGrid
         {
             if (DragOverVisibleColumnIndex.HasValue)
             {
-                gridView.InvalidateColumnHeader(gridView.VisibleColumns[DragOverVisibleColumnIndex.Value]);
+                if (DragOverVisibleColumnIndex < gridView.VisibleColumns.Count)
+                    gridView.InvalidateColumnHeader(gridView.VisibleColumns[DragOverVisibleColumnIndex.Value]);
                 // A marker at index i also draws on header i-1, as an "insert after" mark, so that
                 // header is invalidated too.
                 if (DragOverVisibleColumnIndex > 0)
@@ -951,8 +954,8 @@ namespace Mirivex.Controls.DXGrid
             var items = sourceList.Cast<T>();
             foreach (var item in items)
             {
-                if (func(item))
-                    gridView.SelectRow(GetRowHandle(item).Value);
+                if (func(item) && GetRowHandle(item) is int handle)
+                    gridView.SelectRow(handle);
             }
         }
 
@@ -1029,6 +1032,9 @@ namespace Mirivex.Controls.DXGrid
                 initializationPending++;
                 this.idAccessor = o => idAccessor((T) o);
                 DisposeWrappers();
+                foreach (var removeHandler in initHandlerRemovers)
+                    removeHandler();
+                initHandlerRemovers.Clear();
                 columnWrappers = new Dictionary<string, ColumnWrapper>();
                 IList rows = null;
                 // A new BindingList is made when there is no list yet, when the item type changes,
@@ -1072,6 +1078,7 @@ namespace Mirivex.Controls.DXGrid
                 }
                 Multiselect = multiselect;
                 gridView.Columns.Clear();
+                gridView.GroupSummary.Clear();
                 columnWrappers.Clear();
                 foreach (var column in columnBuilder.Columns)
                 {
@@ -1116,8 +1123,8 @@ namespace Mirivex.Controls.DXGrid
                         if (columnWrapper.LinkForce)
                         {
                             // A handler is added on every Init for each forced-link column and is
-                            // never removed. Calling Init again adds more handlers.
-                            gridView.MouseUp += (s, e) =>
+                            // removed by the next Init.
+                            System.Windows.Forms.MouseEventHandler linkMouseUp = (s, e) =>
                             {
                                 var info = gridView.CalcHitInfo(e.Location);
                                 if (e.Button != MouseButtons.Left || !info.InRowCell)
@@ -1128,6 +1135,8 @@ namespace Mirivex.Controls.DXGrid
                                     (gridView.ActiveEditor as HyperLinkEdit).ShowBrowser();
                                 }
                             };
+                            gridView.MouseUp += linkMouseUp;
+                            initHandlerRemovers.Add(() => gridView.MouseUp -= linkMouseUp);
                         }
 
                         if (!columnWrapper.LinkIsConditional)
@@ -1139,7 +1148,7 @@ namespace Mirivex.Controls.DXGrid
                             // Conditional links swap in the link editor per cell, and only for
                             // data rows, since group rows have negative handles, where the
                             // predicate accepts the row object.
-                            gridView.CustomRowCellEdit += (sender, e) =>
+                            CustomRowCellEditEventHandler linkCellEdit = (sender, e) =>
                             {
                                 var view = sender as GridView;
 
@@ -1154,6 +1163,8 @@ namespace Mirivex.Controls.DXGrid
                                     e.RepositoryItem = DefaultLinkEdit;
                                 }
                             };
+                            gridView.CustomRowCellEdit += linkCellEdit;
+                            initHandlerRemovers.Add(() => gridView.CustomRowCellEdit -= linkCellEdit);
                         }
                     }
                     else if (columnWrapper.Html)
@@ -1563,8 +1574,10 @@ namespace Mirivex.Controls.DXGrid
                     foreach (int controllerRow in gridView.GetSelectedRows())
                     {
                         var sourceIndex = gridView.GetDataSourceRowIndex(controllerRow);
-                        // GetDataSourceRowIndex on a group row gives a negative index, which this
-                        // indexer does not guard against.
+                        // GetDataSourceRowIndex on a group row gives a negative index, and such
+                        // rows are skipped.
+                        if (sourceIndex < 0)
+                            continue;
                         selectedObjects.Add(idAccessor(sourceList[sourceIndex]));
                     }
                     EntityIdSelectedEventArgs args = new EntityIdSelectedEventArgs(selectedObjects);
@@ -1989,8 +2002,8 @@ namespace Mirivex.Controls.DXGrid
             // The text box is inset by 3 pixels horizontally and 1 vertically inside the footer
             // cell.
             bounds.Inflate(-3, -1);
-            // This throws for a footer cell whose column has no wrapper.
-            var bc = columnWrappers[e.Column.FieldName].SummaryBackColor;
+            // A footer cell whose column has no wrapper gets no back colour.
+            var bc = GetColumnWrapperByGridColumn(e.Column)?.SummaryBackColor ?? Color.Empty;
             if (bc != Color.Empty)
                 e.Cache.Graphics.FillRectangle(e.Cache.GetSolidBrush(bc), bounds);
             e.Appearance.DrawString(e.Cache, e.Info.DisplayText, bounds, font, format);
@@ -2684,9 +2697,9 @@ namespace Mirivex.Controls.DXGrid
                 var viewInfo = gridView.GetViewInfo() as GridViewInfo;
                 if (viewInfo != null)
                 {
-                    // RowsInfo is indexed by the target row handle, which counts on the handle
-                    // matching the row's position in the info list.
-                    GridRowInfo targetRow = viewInfo.RowsInfo[_targetRowHandle];
+                    // The target row is looked up in the info list by its row handle, and is
+                    // null when that row is not on screen.
+                    GridRowInfo targetRow = viewInfo.RowsInfo.FirstOrDefault(r => r.RowHandle == _targetRowHandle);
                     if (targetRow != null)
                     {
                         // A 2-pixel dark red line is drawn at the top edge of the target row,
