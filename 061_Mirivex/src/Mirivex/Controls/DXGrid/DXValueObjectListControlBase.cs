@@ -693,9 +693,9 @@ namespace Mirivex.Controls.DXGrid
             dxGridView.ExportToExcelEnabled = !(multiselectButton?.Down ?? false);
             dxGridView.RowPopupMenu = (multiselectButton?.Down ?? false) ? null : popupMenu;
 
-            // MultiselectButtonDown has no default handler, so a subscriber is required before the
-            // button is clicked. The event args are null.
-            MultiselectButtonDown(this, null);
+            // MultiselectButtonDown has no default handler, so it is raised only when it has a
+            // subscriber. The event args are null.
+            MultiselectButtonDown?.Invoke(this, null);
         }
 
         /// <summary>
