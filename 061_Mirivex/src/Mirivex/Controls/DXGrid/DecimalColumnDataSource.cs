@@ -10,12 +10,14 @@ namespace Mirivex.Controls.DXGrid
 	class DecimalColumnDataSource : ColumnDataSource<decimal>
 	{
 		private string rawValue;
+		private object valueAtEdit;
 
 		protected override void SetEditedValue(object aValue)
 		{
 			// Null counts as empty text, which fails validation as a required field.
 			rawValue = aValue == null ? "" : aValue.ToString();
 			TryParseAndSetValue(rawValue);
+			valueAtEdit = Value;
 		}
 
 		private void TryParseAndSetValue(string strNumber)
@@ -35,6 +37,9 @@ namespace Mirivex.Controls.DXGrid
 
 		protected override CheckResult InternalValidate()
 		{
+			// The raw text only describes Value while Value is still what the last edit left.
+			if (rawValue == null || !Equals(Value, valueAtEdit))
+				return base.InternalValidate();
 			if (string.IsNullOrEmpty(rawValue))
 				return CheckResult.Fail("Поле обязательно к заполнению");
 			decimal tmpDec;
