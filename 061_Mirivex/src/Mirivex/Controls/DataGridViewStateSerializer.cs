@@ -37,7 +37,7 @@ namespace Mirivex.Controls
                     column.Width = int.Parse(parameters[1]);
                     // Malformed numbers throw FormatException, which leaves the grid partly
                     // updated.
-                    column.DisplayIndex = int.Parse(parameters[2]);
+                    column.DisplayIndex = Math.Min(int.Parse(parameters[2]), dataGridView.Columns.Count - 1);
                 }
             }
         }
