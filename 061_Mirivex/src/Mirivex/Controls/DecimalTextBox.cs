@@ -79,12 +79,12 @@ namespace Mirivex.Controls
                 if (!value)
                 {
                     decimal d;
-                    if (Decimal.TryParse(Text, out d))
+                    if (Decimal.TryParse(base.Text, out d))
                     {
                         // Turning AllowNull off rewrites the value at once with a fixed fraction.
                         // If the text does not parse, it becomes zero with РазмерДробнойЧасти
                         // zeros, for example "0,00" for 2.
-                        Text = d.ToString("N" + РазмерДробнойЧасти.ToString());
+                        base.Text = d.ToString("N" + РазмерДробнойЧасти.ToString());
                     }
                     else
                     {
@@ -161,7 +161,7 @@ namespace Mirivex.Controls
                 // Converts the culture's separators and sign to the fixed internal characters. All
                 // editing code below can then compare against DecimalSeparator, GroupSeparator and
                 // NegativeSign only.
-                return base.Text.Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, DecimalSeparator.ToString()).Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, GroupSeparator.ToString()).Replace(NumberFormatInfo.CurrentInfo.NegativeSign, NegativeSign.ToString());
+                return base.Text.Replace(NumberFormatInfo.CurrentInfo.NumberGroupSeparator, GroupSeparator.ToString()).Replace(NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, DecimalSeparator.ToString()).Replace(NumberFormatInfo.CurrentInfo.NegativeSign, NegativeSign.ToString());
             }
             set
             {
@@ -248,7 +248,7 @@ namespace Mirivex.Controls
 
             // The decimal separator is kept unless this keystroke itself erases it. That happens
             // with Backspace just after it, or Delete just before it.
-            decimalSeparatorFound = decimalSeparatorFound && (e.KeyCode == Keys.Back && SelectionStart > 0 && Text[SelectionStart - 1] != DecimalSeparator || e.KeyCode == Keys.Delete && SelectionStart <= Text.Length && (SelectionStart == Text.Length || Text[SelectionStart] != DecimalSeparator));
+            decimalSeparatorFound = decimalSeparatorFound && (e.KeyCode == Keys.Back && (SelectionStart == 0 || Text[SelectionStart - 1] != DecimalSeparator) || e.KeyCode == Keys.Delete && SelectionStart <= Text.Length && (SelectionStart == Text.Length || Text[SelectionStart] != DecimalSeparator));
 
             if (SelectionLength > 0)
             {
@@ -363,7 +363,7 @@ namespace Mirivex.Controls
             sb2.Append(sb.Replace(NegativeSign.ToString(), ""));
             // When the separator has been dropped, the fraction digits move into the integer part.
             // That part is then grouped again and written in place of the former integer digits.
-            if (!decimalSeparatorFound && sbfr.Length > 0)
+            if (AllowNull && !decimalSeparatorFound && sbfr.Length > 0)
             {
                 sb2.Append(sbfr);
                 res.Remove(res.Length - sbfr.Length, sbfr.Length);
@@ -633,7 +633,10 @@ namespace Mirivex.Controls
                     // Cut copies the value and then clears the whole text, even when only part of
                     // it is selected.
                     WmCopy();
-                    ResetText();
+                    if (!ReadOnly)
+                    {
+                        ResetText();
+                    }
                     retValue = true;
                 }
                 else if (keyData == (Keys.A | Keys.Control))
@@ -659,7 +662,10 @@ namespace Mirivex.Controls
                     break;
                 case WM_CUT:
                     WmCopy();
-                    ResetText();
+                    if (!ReadOnly)
+                    {
+                        ResetText();
+                    }
                     break;
                 // The context menu is swallowed, so clipboard access goes only through the
                 // shortcuts and messages handled above. 8465 is swallowed as well.
