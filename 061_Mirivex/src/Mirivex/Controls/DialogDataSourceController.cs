@@ -62,14 +62,14 @@ namespace Mirivex.Controls {
             var set = ReflectionHelper.FindConcreteInterfaceForGeneric(t, typeof(ISet<>))
                                       .With(x => x.GetGenericArguments()).WithEnumerable()
                                       .FirstOrDefault();
-            if (set != null) {
+            if (set != null && t.IsAssignableFrom(typeof(HashSet<>).MakeGenericType(set))) {
                 return (T) Activator.CreateInstance(typeof(HashSet<>).MakeGenericType(set));
             }
 
             var list = ReflectionHelper.FindConcreteInterfaceForGeneric(t, typeof(ICollection<>))
                                        .With(x => x.GetGenericArguments()).WithEnumerable()
                                        .FirstOrDefault();
-            if (list != null) {
+            if (list != null && t.IsAssignableFrom(typeof(List<>).MakeGenericType(list))) {
                 return (T) Activator.CreateInstance(typeof(List<>).MakeGenericType(list));
             }
 
