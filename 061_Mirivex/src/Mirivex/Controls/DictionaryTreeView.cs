@@ -90,7 +90,7 @@ namespace Mirivex.Controls
 
         private IEntity GetEntityByNode(TreeNode node) => node?.Tag as IEntity;
 
-        private TreeNode GetNodeByEntity(IEntity entity) => treeView.Nodes
+        private TreeNode GetNodeByEntity(IEntity entity) => entity == null ? null : treeView.Nodes
             .Find(GetEntityKey(entity), true).FirstOrDefault();
 
         /// <summary>
