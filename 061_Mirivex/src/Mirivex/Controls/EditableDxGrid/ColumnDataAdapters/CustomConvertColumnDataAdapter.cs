@@ -37,9 +37,9 @@ namespace Mirivex.Controls.EditableDxGrid.ColumnDataAdapters
             {
                 return valueState.Value;
             }
-            // The raw value may be a string that could not be parsed; the cast then throws
-            // InvalidCastException.
-            return (TElement) valueState.RawValue;
+            // The raw value may be a string that could not be parsed; then there is no typed value
+            // and the default is returned.
+            return valueState.RawValue is TElement ? (TElement) valueState.RawValue : default(TElement);
         }
 
         public object GetValue(string caption, object row)
