@@ -766,7 +766,7 @@ namespace Mirivex.Controls.EditableDxGrid
 
         private void GridViewOnShowingEditor(object sender, CancelEventArgs args)
         {
-            CancelShowEditorArgs cancelArgs = new CancelShowEditorArgs(GetRow(gridView.FocusedRowHandle), gridView.FocusedColumn.FieldName);
+            CancelShowEditorArgs cancelArgs = new CancelShowEditorArgs(GetRow(gridView.GetFocusedDataSourceRowIndex()), gridView.FocusedColumn.FieldName);
             ShowEditor(this, cancelArgs);
             args.Cancel = cancelArgs.Cancel;
         }
@@ -831,7 +831,7 @@ namespace Mirivex.Controls.EditableDxGrid
                 e.Appearance.Font = boldFont;
             }
             int sourceIndex = gridView.GetDataSourceRowIndex(e.RowHandle);
-            if (sourceIndex < 0 || sourceIndex >= gridView.RowCount) return;
+            if (sourceIndex < 0 || sourceIndex >= ((IBindingList) gridControl.DataSource).Count) return;
 
             var args = new GetCellStyleArgs(GetRow(sourceIndex), e.Column.Caption);
             GetCellStyle(this, args);
