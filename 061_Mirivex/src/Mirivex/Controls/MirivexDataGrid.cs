@@ -164,10 +164,10 @@ namespace Mirivex.Controls
         /// </summary>
         public int? НайтиИндекс(int index)
         {
-            // Every row must have a non-null int Tag here, because of the unboxing cast. The first
+            // Rows with a null Tag never match. The first
             // matching row wins, and null means no row has that Tag.
             for (var i = 0; i < Rows.Count; i++)
-                if ((int) Rows[i].Tag == index)
+                if ((int?) Rows[i].Tag == index)
                     return i;
             return null;
         }
