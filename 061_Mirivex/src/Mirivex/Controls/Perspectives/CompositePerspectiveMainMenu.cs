@@ -49,7 +49,7 @@ namespace Mirivex.Controls.Perspectives
             var appearance = gallery.Appearance.ItemCaptionAppearance;
             // Despite the name the font is Regular; it is applied to every link state so captions
             // keep one style on hover and press.
-            using (var boldFont = new System.Drawing.Font(appearance.Normal.Font, System.Drawing.FontStyle.Regular))
+            var boldFont = new System.Drawing.Font(appearance.Normal.Font, System.Drawing.FontStyle.Regular);
                 foreach (BarLinkState barLinkState in Enum.GetValues(typeof(BarLinkState)))
                 {
                     var barAppearance = appearance.GetAppearance(barLinkState);
