@@ -50,6 +50,8 @@ namespace Mirivex.Controls.Perspectives
             this.editPerspectiveTextBox.Edit = this.repositoryItemTextEdit;
             this.editPerspectiveTextBox.Name = "editPerspectiveTextBox";
             this.editPerspectiveTextBox.SetVisible(false);
+            toolStrip.ItemLinks.Add(this.perspectivesToolStripButton);
+            toolStrip.ItemLinks.Add(this.editPerspectiveTextBox);
         }
 
         private void PerspectiveItemTextEditOnLeave(object sender, EventArgs eventArgs)
