@@ -27,7 +27,7 @@ namespace Mirivex.Controls
         /// href value stay in the link. For &lt;a href=C:\docs&gt;Отчёт&lt;/a&gt;, link is C:\docs
         /// and text is Отчёт.
         /// </summary>
-        private Regex linkRegex = new Regex("<a\\s(.*\\s)?href=(?<link>.*?)(\\s.*)?>(?<text>.*?)<\\/a>", RegexOptions.Compiled);
+        private Regex linkRegex = new Regex("<a\\s([^>]*\\s)?href=(?<link>[^>]*?)(\\s[^>]*)?>(?<text>.*?)<\\/a>", RegexOptions.Compiled);
 
         public RichEditLinkedControl()
         {
@@ -57,11 +57,11 @@ namespace Mirivex.Controls
                 var linkTitle = match.Groups["text"].Value;
 
                 // The markup is replaced by its title, and that range becomes the hyperlink. The
-                // new hyperlink is taken to be the last one in Hyperlinks.
+                // new hyperlink is the one returned by Create.
                 d.Replace(foundRange, linkTitle);
 
-                d.Hyperlinks.Create(foundRange);
-                d.Hyperlinks[d.Hyperlinks.Count - 1].NavigateUri = linkText;
+                var hyperlink = d.Hyperlinks.Create(foundRange);
+                hyperlink.NavigateUri = linkText;
             }
 
             TextChanged += RichEditLinkedControl_TextChanged;
