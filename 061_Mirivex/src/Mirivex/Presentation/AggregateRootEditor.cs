@@ -192,6 +192,11 @@ namespace Mirivex.Presentation
             _log.Debug("StartView of {0}", _viewName);
 
             var editedEntity = LoadEntity(id);
+            if (editedEntity == null)
+            {
+                ViewShownCanceled?.Invoke(this, null);
+                return;
+            }
 
             ShowEditor(editedEntity, EditorMode.View);
         }
