@@ -49,8 +49,8 @@ namespace Mirivex.Presentation.ListPresenters
 
         protected override void StartView(int id)
         {
-            // The view editor is requested with add set to true, the same flag used for adding.
-            GetEditor(add: true).StartView(id);
+            // The view editor is requested with add left null, unlike the flags used for adding and editing.
+            GetEditor(add: null).StartView(id);
         }
 
         protected override void StartEdit(int id, Action<T> onFinished)
