@@ -36,8 +36,9 @@ namespace Mirivex.UICommon
 
             // Copies the items rather than keeping the caller's collection, so later changes to it
             // are not seen.
+            var items = new List<T>(collection);
             _valueList.Clear();
-            _valueList.AddRange(collection);
+            _valueList.AddRange(items);
 
             _collectionDataSourceConsumer?.SetValues(_valueList);
         }
