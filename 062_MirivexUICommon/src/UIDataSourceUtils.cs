@@ -70,7 +70,7 @@ namespace Mirivex.UICommon
                 {
                     // Writing to the target fires its ValueChanged, which comes back here and
                     // returns early because _syncing is set.
-                    target.Value = source.Value;
+                    target.Value = args.ValueState.Value;
                 }
                 finally
                 {
