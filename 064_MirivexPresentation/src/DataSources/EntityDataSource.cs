@@ -60,8 +60,8 @@ namespace Mirivex.Presentation.DataSources
 			set
 			{
 				// The edited entity is stored before OnSettingValue runs, so overrides see its
-				// identity; setting null only clears its Id and does not clear the screen.
-				_editedEntity = value;
+				// identity; setting null starts a fresh entity and clears the screen.
+				_editedEntity = value ?? new T();
 				OnSettingValue(value);
 				if (value == null)
 					ResetToDefault();
@@ -75,13 +75,14 @@ namespace Mirivex.Presentation.DataSources
 		public void ResetToDefault()
 		{
 			EntityUtils.ZeroId(_editedEntity);
+			uiMapper.FillDataSource(new T());
 		}
 
 		public void ShowUserValidationResult()
 		{
 			// Errors are shown only while active, which matches ValueState treating an inactive
 			// source as valid with null.
-			if (this.entityActivator.Value)
+			if (this.entityActivator?.Value ?? true)
 				uiMapper.ShowUserValidationResult();
 		}
 
@@ -103,7 +104,7 @@ namespace Mirivex.Presentation.DataSources
 			{
 				// While inactive the value is null and always valid, so nothing is read from the
 				// UI.
-				if (!this.entityActivator.Value)
+				if (!(this.entityActivator?.Value ?? true))
 					return ValueState<T>.Valid(null);
 				var entity = this.uiMapper.CreateObjectFromDataSource<T>();
 				EntityUtils.CopyEntityId(entity, _editedEntity);
