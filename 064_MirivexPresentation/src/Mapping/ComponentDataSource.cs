@@ -50,7 +50,7 @@ namespace Mirivex.Presentation.Mapping
 
 		public ObservableValueWrapper(IObservableValueSource<bool>  internalValueSource)
 		{
-			this.internalValueSource = internalValueSource;
+			InternalValueSource = internalValueSource;
 		}
 
 		private void InternalValueSourceOnValueChanged(object sender, ValueEventArgs<bool> valueEventArgs)
