@@ -14,7 +14,7 @@ namespace Costs.Server
 			return base.SendAsync(request, cancellationToken)
 				.ContinueWith((responseToCompleteTask) =>
 				{
-					HttpResponseMessage response = responseToCompleteTask.Result;
+					HttpResponseMessage response = responseToCompleteTask.GetAwaiter().GetResult();
 
 					if (request.Headers.AcceptEncoding.Count > 0 && response.Content != null)
 					{
@@ -23,7 +23,7 @@ namespace Costs.Server
 					}
 
 					return response;
-				}, TaskContinuationOptions.OnlyOnRanToCompletion);
+				}, TaskContinuationOptions.ExecuteSynchronously);
 		}
     }
 }
