@@ -1,5 +1,6 @@
 using System;
 using System.Net.Http;
+using System.Threading.Tasks;
 using System.Web.Http;
 using Costs.ClientApi.Exceptions;
 using Costs.ClientApi.Interfaces;
@@ -18,14 +19,14 @@ namespace Costs.Server.Controllers
         }
         
         /// <summary>
-        /// async void: the request finishes without waiting for SendLead, and a failure in sending
-        /// cannot reach the caller.
+        /// The request finishes only after SendLead completes, and a failure in sending
+        /// reaches the caller.
         /// </summary>
         [HttpPost]
         [Route("send")]
-        public async void Send([FromBody] Lead lead)
+        public void Send([FromBody] Lead lead)
         {
-            await _leadsExternalService.SendLead(lead);
+            Task.Run(() => _leadsExternalService.SendLead(lead)).GetAwaiter().GetResult();
         }
     }
 }
