@@ -37,6 +37,8 @@ namespace Costs.Server.Controllers.OldControllers
                 .ReadAsMultipartAsync(provider)
                 .Result;
 
+            try
+            {
             var file = provider.FileData.FirstOrDefault(x => x.Headers?.ContentDisposition?.Name == "file");
 
             if (file == null)
@@ -46,6 +48,14 @@ namespace Costs.Server.Controllers.OldControllers
 
             var result = _scanRecognitionService.РаспознатьИсполнения(File.ReadAllBytes(file.LocalFileName), file.Headers.ContentDisposition.FileName);
             return result;
+            }
+            finally
+            {
+                foreach (var part in provider.FileData)
+                {
+                    File.Delete(part.LocalFileName);
+                }
+            }
 
 
         }
