@@ -225,6 +225,14 @@ namespace Costs.Server.Controllers
             }
 
             CheckUpdateRights(закупка.Id, закупка.Заказчик);
+            if (!закупка.IsTransient())
+            {
+                using (BeginTransaction(TransactionMode.ReadOnly))
+                {
+                    var сохраненная = _закупкаRepository.Get(uow, закупка.Id);
+                    CheckUpdateRights(закупка.Id, сохраненная?.Заказчик);
+                }
+            }
 
             PrepareForSaving(закупка);
             using (var uow2 = uowFactory.Create())
