@@ -145,6 +145,37 @@ namespace Costs.Tests.Excel
             }
         }
 
+        /// <summary>
+        /// A column that is a date only on the second sheet: its cells there get the date format.
+        /// </summary>
+        [Fact]
+        public void SimpleReport_DateColumnOnSecondSheetOnly_IsWritten()
+        {
+            var отчет = new УпрощенныйОтчет("Сводка");
+            var первый = отчет.ДобавитьЛист("Количество", 3);
+            первый.ДобавитьЗаголовок()[2] = "Контрактов";
+            var строка = первый.ДобавитьСтроку();
+            строка[0] = "ООО Ромашка";
+            строка[2] = 12;
+            var второй = отчет.ДобавитьЛист("Даты", 3);
+            var header = второй.ДобавитьЗаголовок();
+            header[2] = "Дата";
+            header.SetFormat(2, ТипСтолбцаУпрощенногоОтчета.ShortDate);
+            строка = второй.ДобавитьСтроку();
+            строка[0] = "ООО Ромашка";
+            строка[2] = new DateTime(2025, 3, 14);
+            var output = Path.Combine(_dir, "two-sheets.xlsx");
+
+            new УпрощенныйОтчетNpoiGenerator().Generate(output, отчет);
+
+            using (var file = File.OpenRead(output))
+            {
+                var book = WorkbookFactory.Create(file);
+                Assert.Equal(12, book.GetSheet("Количество").GetRow(1).GetCell(2).NumericCellValue);
+                Assert.Equal(new DateTime(2025, 3, 14), book.GetSheet("Даты").GetRow(1).GetCell(2).DateCellValue);
+            }
+        }
+
         [Fact]
         public void SimpleReport_XlsThroughJExcelSurface_ReadsBack()
         {
