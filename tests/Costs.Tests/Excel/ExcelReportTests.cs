@@ -84,6 +84,43 @@ namespace Costs.Tests.Excel
             }
         }
 
+        /// <summary>
+        /// A blank row (never written to the file) between the table and the total: the total still moves with
+        /// the lines and loses the service column like every other row.
+        /// </summary>
+        [Fact]
+        public void TemplateReport_BlankRowBeforeTotal_TotalFollowsTheLines()
+        {
+            var template = Path.Combine(_dir, "gap.xlsx");
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("Шаблон");
+            sheet.CreateRow(0).CreateCell(1).SetCellValue("{Заголовок}");
+            var line = sheet.CreateRow(1);
+            line.CreateCell(0).SetCellValue("Позиция");
+            line.CreateCell(1).SetCellValue("{Наименование}");
+            sheet.CreateRow(3).CreateCell(1).SetCellValue("Итого: {Итого} руб.");
+            using (var file = File.Create(template)) book.Write(file);
+            var отчет = new ОбычныйОтчет();
+            var лист = new ЛистОбычногоОтчета { Name = "Отчет", Global = new ReflectionReportDataSource(new { Заголовок = "Закупки", Итого = 350 }) };
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Бумага" }), "Позиция");
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Картридж" }), "Позиция");
+            отчет.Sheets.Add(лист);
+            var output = Path.Combine(_dir, "gap-out.xlsx");
+            var ui = new RecordingUi();
+
+            new ExcelNPOIGeneratorService(new DummyLogger(), ui).Run(template, отчет, output, false);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var read = new XSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal("Бумага", read.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal("Картридж", read.GetRow(2).GetCell(0).StringCellValue);
+                Assert.Equal("Итого: 350 руб.", read.GetRow(4)?.GetCell(0)?.StringCellValue);
+                Assert.Null(read.GetRow(5));
+            }
+        }
+
         [Fact]
         public void TemplateReport_UnknownLineTag_IsReportedAndNoFileWritten()
         {
