@@ -48,11 +48,13 @@ namespace Costs.Domain.Закупки
 		}
 
 		/// <summary>
-		/// Equality holds only against a Страна object, compared by code ignoring case; comparing
-		/// against another СтранаПроизводителяТовара always gives false.
+		/// Equality holds against a СтранаПроизводителяТовара or a Страна object, compared by code
+		/// ignoring case.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
+			if (obj is СтранаПроизводителяТовара other)
+				return string.Equals(Код, other.Код, StringComparison.InvariantCultureIgnoreCase);
 			var страна = obj as Страна;
 			if (страна == null)
 				return false;
@@ -63,7 +65,7 @@ namespace Costs.Domain.Закупки
 		{
 			if (string.IsNullOrEmpty(Код))
 				return 0;
-			return Код.GetHashCode();
+			return StringComparer.InvariantCultureIgnoreCase.GetHashCode(Код);
 		}
 
 		public static СтранаПроизводителяТовара FromСтрана(Страна страна)

@@ -52,8 +52,13 @@ namespace Costs.Domain.Закупки
 
         public override bool Equals(object obj)
         {
-            // Equality is checked only against Страна instances. Code case is ignored, so "ru" and
-            // "RU" are equal.
+            // Equality is checked against СтранаПроизводителяТовара and Страна instances. Code case
+            // is ignored, so "ru" and "RU" are equal.
+            if (obj is СтранаПроизводителяТовара other)
+            {
+                return string.Equals(Код, other.Код, StringComparison.InvariantCultureIgnoreCase);
+            }
+
             if (!(obj is Страна cmp))
             {
                 return false;
@@ -65,7 +70,7 @@ namespace Costs.Domain.Закупки
         public override int GetHashCode()
         {
             // A null or empty code hashes to 0.
-            return string.IsNullOrEmpty(Код) ? 0 : Код.GetHashCode();
+            return string.IsNullOrEmpty(Код) ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(Код);
         }
 
         public static СтранаПроизводителяТовара FromСтрана(Страна страна)
