@@ -71,6 +71,21 @@ namespace Costs.Tests.EisImport
         }
 
         [Fact]
+        public void Import_Performance223_DeliveryDocumentWithoutContractPositionIsImported()
+        {
+            var закупка = Purchase("5800000001");
+            var xml = PerformanceXml.Replace("</performanceContractData>",
+                "<positions><position><ordinal>1</ordinal><docs><doc><ordinal>1</ordinal><code/><name>Товарная накладная</name>" +
+                "<number>15</number><qty>3</qty></doc></docs></position></positions></performanceContractData>");
+
+            new Исполнения223Merger().Merge(закупка, new List<XDocument> { XDocument.Parse(xml) });
+
+            var исполнение = Assert.Single(закупка.Контракт.ИнформацияОбИсполнении);
+            var документ = Assert.Single(исполнение.ДокументыОПоставке);
+            Assert.Equal("15", документ.НомерДокумента);
+        }
+
+        [Fact]
         public void Import_Performance223_OtherCustomersDocumentIsRefused()
         {
             var закупка = Purchase("7700000002");
