@@ -17,6 +17,23 @@ namespace Costs.Tests.Mirivex
         }
 
         [Fact]
+        public void NumberFromTextExtractor_ReadsCommaAsDecimalSeparatorOnADotCultureMachine()
+        {
+            var extractor = new NumberFromTextExtractor("более", "руб.");
+            extractor.AddMultiplier("млн", 1000000);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.GetCultureInfo("en-US");
+            try
+            {
+                Assert.Equal(2500000m, extractor.ExtractNumber("Закупка на сумму более 2,5 млн руб."));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void SimpleDate_ReadsOnlyTheExactIsoForm()
         {
             Assert.Equal("2024-03-07", SimpleDate.TryParse("2024-03-07").Value.ToString());
