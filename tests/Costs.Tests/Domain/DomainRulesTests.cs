@@ -57,6 +57,32 @@ namespace Costs.Tests.Domain
             Assert.Throws<NullReferenceException>(() => results.GetComments());
         }
 
+        // OKPD2 compatibility check sheet: a spec whose results are all outside the national regime is listed as uncovered.
+        [Fact]
+        public void CompatibilitySheet_SpecWithOnlyNonNationalResults_IsListedAsUncovered()
+        {
+            var spec = new Costs.CompatibilityOkpd2.Models.SpecWithCheckResults<object>
+            {
+                Spec = new Costs.CompatibilityOkpd2.Models.CompSpec<object> { Code = "10.11.11.110" },
+                NationalDecreeCheckResults = new List<Costs.CompatibilityOkpd2.Models.NationalDecreeCheckResult>
+                {
+                    new Costs.CompatibilityOkpd2.Models.NationalDecreeCheckResult
+                    {
+                        IsNationalDecree = false,
+                        CheckResult = new CompoundDecreeCheckResult
+                        {
+                            CheckResult = new DecreeCheckResult { DecreeInfo = new DecreeInfo { Guid = Guid.NewGuid() }, MatchedComments = new List<MatchedComment>() },
+                        },
+                    },
+                },
+            };
+
+            var строки = new Costs.CompatibilityOkpd2.ГенераторЛистаПроверки<object>(
+                new List<Costs.CompatibilityOkpd2.Models.SpecWithCheckResults<object>> { spec }).СоздатьСтрокиЛистаПроверки();
+
+            Assert.Contains(строки, x => x.КодыИзСпецификаций.Contains("10.11.11.110"));
+        }
+
         // Classifier code (030 Domain): an export needs ОКПД2 down to the category; a group-level code is an error.
         [Fact]
         public void Okpd2ForExport_GroupLevelCode_IsAnError()
