@@ -48,6 +48,27 @@ namespace Costs.Tests.Domain
             Assert.Throws<ArgumentOutOfRangeException>(() => ЗаконEnumMapper.Map(Закон.ФЗ_94));
         }
 
+        // Law validator (049): a quotation-session purchase with neither contract nor planning record is
+        // checked without a crash and gets no price-limit warning.
+        [Fact]
+        public void Law44Validator_QuotationSessionWithoutPlanning_ValidatesWithoutWarning()
+        {
+            var закупка = new Costs.Domain.Закупки.Закупка
+            {
+                СпособЗакупки = new Costs.Domain.СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.КотировочнаяСессия),
+            };
+            var validator = new ЗаконValidator_44ФЗ_Закупка(null, null, new NoDecreeFindings());
+
+            global::Mirivex.Clr.Standard.ValidationResult result = validator.Validate(закупка, null);
+
+            Assert.Empty(result.Warnings);
+        }
+
+        private class NoDecreeFindings : Costs.DecreeValidation.IПостановленияValidatorService
+        {
+            public void Validate(Costs.Domain.Закупки.Закупка закупка, global::Mirivex.Clr.Standard.ValidationResult result) { }
+        }
+
         // OKPD2 compatibility comments: a check result with neither part is an error.
         [Fact]
         public void CompatibilityComments_EmptyCheckResult_Throws()
