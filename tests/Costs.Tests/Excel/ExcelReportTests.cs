@@ -138,6 +138,37 @@ namespace Costs.Tests.Excel
             Assert.False(File.Exists(output));
         }
 
+        private class PickOnceUi : IReportCreatorUi
+        {
+            private string _picked;
+            public PickOnceUi(string picked) => _picked = picked;
+            public void ReportFailure(string message) { }
+            public string AskDifferentLocation(string defaultPath, string message)
+            {
+                var picked = _picked;
+                _picked = null;
+                return picked;
+            }
+            public void ShowGenerationWarnings(string msg) { }
+        }
+
+        /// <summary>
+        /// The first place cannot take the file, and the user picks a name already taken in another
+        /// folder: the file is numbered in the folder picked.
+        /// </summary>
+        [Fact]
+        public void OutputFile_TakenNameInTheFolderPicked_IsNumberedThere()
+        {
+            var picked = Path.Combine(_dir, "Отчет.xlsx");
+            File.WriteAllText(picked, "");
+
+            var path = global::Mirivex.Domain.Отчеты.Common.ReportOutputFileCreator.CreateOutputFile(
+                Path.Combine(_dir, "нет такой папки", "Отчет.xlsx"), new PickOnceUi(picked), new DummyLogger());
+
+            Assert.Equal(Path.Combine(_dir, "Отчет (1).xlsx"), path);
+            Assert.True(File.Exists(path));
+        }
+
         private static УпрощенныйОтчет MakeSimpleReport()
         {
             var отчет = new УпрощенныйОтчет("Поставщики");
