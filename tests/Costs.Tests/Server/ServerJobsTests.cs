@@ -67,6 +67,37 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void Payments_analysis_shows_a_terminated_contracts_sum_as_what_was_paid_up_to_the_termination()
+        {
+            var заказчик = AddCustomer("7714000067");
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll()
+                .First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44 && x.ТипРазмещения == global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион);
+            var контракт = new Costs.Domain.Контракты.Контракт { ЦенаКонтракта = 200000m, ДатаЗаключения = new DateTime(2026, 2, 15), НомерДоговора = "Д-67" };
+            контракт.AddСпецификация(new Costs.Domain.Контракты.СпецификацияКонтракта
+            {
+                Описание = "Бумага офисная А4", ОКПД = "17.12.14.129", КлассификаторКода = КлассификаторКода.ОКПД2,
+                ТипОбъектаЗакупки = Costs.Domain.Контракты.ТипОбъектаЗакупки.Товар, Количество = 1000, ЦенаЗаЕдиницу = 200, Сумма = 200000,
+            });
+            var исполнение = new Costs.Domain.Контракты.ИнформацияОбИсполнении
+            {
+                Расторжение = new Costs.Domain.Контракты.Расторжение { ДатаРасторженияКонтракта = new DateTime(2026, 4, 1) },
+            };
+            исполнение.ДокументыОбОплате.Add(new Costs.Domain.Контракты.ДокументОбОплате { Дата = new DateTime(2026, 3, 10), ФактическиОплачено = 150000m });
+            контракт.AddИнформацияОбИсполнении(исполнение);
+            var закупка = new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(2026, 1, 20), new СпецификацияЗакупки()))
+            {
+                ExplicitSpecifiedПроведениеЗакупки = new ПроведениеЗакупки(new DateTime(2026, 2, 1), РезультатПроведения.КонтрактБудетЗаключенСПобедителем),
+                Контракт = контракт,
+            };
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+
+            var row = Assert.Single(new АналитикаПоОплатамRemoteService(server.Http).GetAll(заказчик, 2026));
+
+            Assert.Equal(150000m, row.СуммаКонтрактаСУчетомРасторжения);
+        }
+
+        [Fact]
         public void Smp_report_keeps_its_corrections_and_manual_sums_through_a_save_an_update_and_a_load()
         {
             var service = new ОтчетСМПRemoteService(server.Http);
