@@ -121,6 +121,24 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void Drug_calculation_rows_stored_with_whole_number_prices_beside_price_objects_read_back_with_every_price()
+        {
+            var converterType = typeof(Costs.Server.CostsService).Assembly.GetType("Costs.Server.BackendServices.НмцкЛп.РасчетНМЦКConverter", true);
+            var converter = Unity.UnityContainerExtensions.Resolve(server.Container, converterType);
+            // an older row: its first price a bare whole number, its second already a price object
+            var stored = "[{\"НаименованиеТРУ\":\"Парацетамол\",\"Цена1\":12,\"Цена2\":{\"Цена\":15.5},\"Количество\":10}]";
+
+            var rows = (System.Collections.Generic.IList<Costs.ClientApi.Interfaces.РасчетНмцкЛп.СтрокаРасчетаНМЦКДляЛекарствDto>)
+                converterType.GetMethod("DeserializeToНМЦКДляЛекарствRows").Invoke(converter, new object[] { stored });
+
+            var row = Assert.Single(rows);
+            Assert.Equal("Парацетамол", row.НаименованиеТРУ);
+            Assert.Equal(12m, row.Цена1?.Цена);
+            Assert.Equal(15.5m, row.Цена2?.Цена);
+            Assert.Equal(10m, row.Количество);
+        }
+
+        [Fact]
         public void S07_plan_schedule_added_through_the_api_reads_back()
         {
             var service = new TenderPlan20RemoteService(server.Http);
