@@ -192,6 +192,18 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void Ktru_children_of_a_code_are_found_again_once_the_server_has_cached_them()
+        {
+            var service = new ПоискКТРУRemoteService(server.Http);
+
+            var first = service.FindChildren("17.12.14.129-00000001", false);
+            var again = service.FindChildren("17.12.14.129-00000001", false);
+
+            Assert.Equal(new[] { "17.12.14.129-00000002", "17.12.14.129-00000003" }, first.Select(x => x.Код).OrderBy(x => x));
+            Assert.Equal(new[] { "17.12.14.129-00000002", "17.12.14.129-00000003" }, again.Select(x => x.Код).OrderBy(x => x));
+        }
+
+        [Fact]
         public void S11_simple_report_comes_back_as_a_workbook_with_the_given_sheet()
         {
             var отчет = new УпрощенныйОтчет("Отчёт (тест)");
