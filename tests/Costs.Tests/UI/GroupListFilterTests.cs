@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using Mirivex.Controls.GroupList;
 using Mirivex.Controls.GroupList.Filters;
 using Mirivex.UICommon;
@@ -41,6 +42,19 @@ namespace Costs.Tests.UI
             protected override decimal? ParseItem(string item) => decimal.TryParse(item, out var d) ? d : (decimal?)null;
             protected override string FilterName => "DecimalFilterState";
             public override IColumnFilter CreateEmptyCopy() => new DecimalIntervalFilter(new IntervalForm());
+        }
+
+        [Fact]
+        public void RichEditLinkedControl_TwoLinksOnOneLine_KeepsBothTitlesAndAddresses()
+        {
+            using (var rich = new global::Mirivex.Controls.RichEditLinkedControl())
+            {
+                rich.Text = "См. <a href=C:\\docs\\616.pdf>Постановление</a> и <a href=C:\\docs\\прим.doc>Примечание</a>.";
+
+                Assert.Equal("См. Постановление и Примечание.", rich.Text);
+                Assert.Equal(new[] { "C:\\docs\\616.pdf", "C:\\docs\\прим.doc" },
+                    rich.Document.Hyperlinks.Select(h => h.NavigateUri));
+            }
         }
 
         [Fact]
