@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Mirivex.Domain;
 using Mirivex.Domain.Standard_1_2;
+using Mirivex.Presentation.DataSources;
 using Mirivex.Presentation.ListPresenters;
+using Mirivex.Presentation.Mapping;
 using Mirivex.UICommon;
 using Xunit;
 
@@ -48,6 +50,29 @@ namespace Costs.Tests.UI
             public event EventHandler DeleteSeveralClicked;
             public event EventHandler RowsOrderChanged;
             public void ClickDelete() => DeleteClicked?.Invoke(this, EventArgs.Empty);
+        }
+
+        private sealed class Карточка : IVersionedEntity
+        {
+            public int Id { get; set; }
+            public int Version { get; set; }
+            public string Наименование { get; set; }
+        }
+
+        [Fact]
+        public void EntityDataSource_SetToNullAfterAnEntity_ClearsTheScreenAndReadsAnEmptyNewEntity()
+        {
+            var наименование = new DummyDataSource<string>();
+            var source = new EntityDataSource<Карточка>(new UIMapper<Карточка>(m => m.Bind(x => x.Наименование, наименование)));
+            source.Value = new Карточка { Id = 7, Version = 2, Наименование = "Бумага" };
+            Assert.Equal("Бумага", наименование.Value);
+
+            source.Value = null;
+
+            var fresh = source.Value;
+            Assert.Null(наименование.Value);
+            Assert.Equal(0, fresh.Id);
+            Assert.Null(fresh.Наименование);
         }
 
         [Fact]
