@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Costs.ClientApi.ExternalServices.Interfaces;
 using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Domain;
@@ -147,6 +148,20 @@ namespace Costs.Tests.EisExport
             {
                 listener.Close();
             }
+        }
+
+        [Fact]
+        public void A_223_protocol_with_item_results_and_no_body_result_is_read()
+        {
+            XNamespace ns = "http://zakupki.gov.ru/223fz/types/1";
+            var document = new XDocument(new XElement(ns + "confirmation", new XElement(ns + "body",
+                new XElement(ns + "itemResults", new XElement(ns + "itemResult",
+                    new XElement(ns + "refguid", "r-1"), new XElement(ns + "result", "ЗагрузкаДанныхОбеспечена"))))));
+
+            var protocol = UploadProtocol223.Deserialize(document);
+
+            Assert.Equal(UploadProtocolResult.ЗагрузкаДанныхОбеспечена, protocol.Result);
+            Assert.Equal("r-1", protocol.RefGuid);
         }
 
         [Fact]
