@@ -40,6 +40,23 @@ namespace Costs.Tests.EisExport
         }
 
         [Fact]
+        public void ContractTermination_WithUnknownReasonCode_IsWrittenWithoutReason()
+        {
+            var constructor = new XmlConstructor();
+            constructor.CreateRootNode("contractProcedure");
+            new РасторжениеXmlGenerator(constructor).GenerateNode(new Расторжение
+            {
+                ФактическиОплаченоЗаказчиком = 100m,
+                ДатаРасторженияКонтракта = new DateTime(2023, 6, 1),
+                ПричинаРасторженияКонтрактаCode = "нет такой причины",
+            });
+
+            var termination = XDocument.Parse(constructor.Document.OuterXml).Root.Element(Types + "termination");
+            Assert.Equal("100.00", (string)termination.Element(Types + "paid"));
+            Assert.Null(termination.Element(Types + "reason"));
+        }
+
+        [Fact]
         public void ContractChange_WithoutPurchaseMethod_ReportsTheMissingMethod()
         {
             var закупка = new Закупка(null, new Заказчик { Наименование = "ГБУ Библиотека" }, new Контракт());
