@@ -36,6 +36,21 @@ namespace Costs.Tests.Server
             Assert.Equal(150000m, calculator.ОбъемЗакупокУСМП());
         }
 
+        [Fact]
+        public void Smp223_contract_concluded_and_paid_in_the_year_is_counted_once()
+        {
+            var заказчик = new Заказчик("Школа № 1");
+            var исполнение = new ИнформацияОбИсполнении();
+            исполнение.ДокументыОбОплате.Add(new ДокументОбОплате { Дата = new DateTime(2025, 3, 10), ФактическиОплачено = 150000m });
+            var контракт = new Контракт { ДатаЗаключения = new DateTime(2025, 2, 1) };
+            контракт.AddИнформацияОбИсполнении(исполнение);
+            var закупка = new Закупка(new СпособЗакупки(Закон.ФЗ_223, ТипРазмещения.Аукцион), заказчик, контракт) { Id = 1 };
+
+            var calculator = new СМП223DataCalculator(заказчик, 2025, new List<Закупка> { закупка });
+
+            Assert.Equal(new[] { 1 }, calculator.GetЗакупкаIdsПоПоказателю(ПоказательОтчетаСМП223.ВсеДоговорыБезИсключений));
+        }
+
         static Закупка Закупка(int id, Заказчик заказчик, bool смп, DateTime оплачено)
         {
             var планирование = new ПланированиеЗакупки(new DateTime(2025, 1, 20), new СпецификацияЗакупки());
