@@ -40,6 +40,55 @@ namespace Costs.Tests.UI
             public string Наименование { get; set; }
         }
 
+        // a plain editor form: OK is clicked as soon as it is shown, and it reports how it was closed
+        private sealed class EditorForm : System.Windows.Forms.Form, IEditorViewOk
+        {
+            public System.Windows.Forms.DialogResult Result { get; private set; }
+            public bool ErrorsReported { get; private set; }
+            public event EventHandler OkClicked;
+            public event EventHandler CancelClicked { add { } remove { } }
+            public void CloseDialog(System.Windows.Forms.DialogResult dialogResult) => Result = dialogResult;
+            public bool OkEnabled { get; set; }
+            public void ShowEditor(EditorMode editorMode) { }
+            public bool IsContinueBecauseWarnings(string caption = "Предупреждения") => true;
+            public void InformAboutErrors() => ErrorsReported = true;
+            public bool IsModal => true;
+            public void ShowInTab() { }
+            public System.Windows.Forms.DialogResult ShowModal(bool notDispose = false) { OkClicked?.Invoke(this, EventArgs.Empty); return Result; }
+            public string Title { get => Text; set => Text = value; }
+        }
+
+        private sealed class Mapper : global::Mirivex.Presentation.Mapping.IUIMapper
+        {
+            public event EventHandler DataSourceValueChanged { add { } remove { } }
+            public event EventHandler DataSourceValueSet { add { } remove { } }
+            public void FillDataSource(object obj) { }
+            public void FillObject(object obj) { }
+            public void ShowUserValidationResult() { }
+            public bool IsDataSourceValid => true;
+            public global::Mirivex.Presentation.Mapping.IUIMapper SetVisibility(IDataSource dataSource, Func<bool> isVisible, object valueWhenHidden) => this;
+        }
+
+        [Fact]
+        public void Warnings_confirmed_but_the_save_refused_keeps_the_editor_open()
+        {
+            GlobalFormObjects.SyncContext = GlobalFormObjects.SyncContext ?? new System.Windows.Forms.WindowsFormsSynchronizationContext(); // the main window sets it on load
+            using (var view = new EditorForm())
+            {
+                // the first save stops at a warning; confirmed, the save is refused by the server
+                var editor = new MappedEditViewEditor<Card>(view, new Mapper(), null,
+                    (model, ignoreWarnings, dryRun) => ignoreWarnings
+                        ? new ValidationResult().AddError("Запись изменена другим пользователем")
+                        : new ValidationResult().AddWarning("Наименование совпадает с другой записью"));
+
+                var saved = editor.Edit(new Card { Наименование = "Бумага офисная" }, EditorMode.Edit);
+
+                Assert.Null(saved);
+                Assert.NotEqual(System.Windows.Forms.DialogResult.OK, view.Result);
+                Assert.True(view.ErrorsReported);
+            }
+        }
+
         [Fact]
         public void OkWithEmptyRequiredField_ShowsErrorAndBlocksOk_FilledFieldCloses()
         {
