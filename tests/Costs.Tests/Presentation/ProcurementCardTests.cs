@@ -88,6 +88,26 @@ namespace Costs.Tests.Presentation
         }
 
         [Fact]
+        public void Producer_countries_set_to_none_clear_the_text_of_the_box()
+        {
+            var countries = new List<Страна> { new Страна { Код = "643", Наименование = "Россия" }, new Страна { Код = "112", Наименование = "Беларусь" } };
+            GlobalFormObjects.SyncContext = GlobalFormObjects.SyncContext ?? new WindowsFormsSynchronizationContext(); // the main window sets it on load
+            using (var view = new SpecView())
+            {
+                new СпецификацияЗакупкиMultiEditor(view, null, id => null, id => null, countries);
+                var offered = (IEnumerable<СтранаПроизводителяТовара>)view.CountriesLookup.GridControl.DataSource;
+                view.СтраныПроизводителяControlDataSource.Value = offered.Where(c => c.Код == "643").ToList();
+                Assert.Equal("Россия", view.CountriesLookup.Text);
+
+                // another row with no countries is shown in the same box
+                view.СтраныПроизводителяControlDataSource.Value = new List<СтранаПроизводителяТовара>();
+
+                Assert.Equal("", view.CountriesLookup.Text);
+                Assert.Empty(view.СтраныПроизводителяControlDataSource.Value);
+            }
+        }
+
+        [Fact]
         public void Full_delivery_gives_a_row_that_already_held_a_volume_only_the_remainder_left_by_other_documents()
         {
             var спец = new СпецификацияКонтракта { Описание = "Бумага офисная", Количество = 100, ЦенаЗаЕдиницу = 10, Сумма = 1000 };
