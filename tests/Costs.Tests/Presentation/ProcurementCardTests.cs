@@ -143,6 +143,35 @@ namespace Costs.Tests.Presentation
         }
 
         [Fact]
+        public void Backspace_at_the_start_of_a_penalty_sum_with_kopecks_keeps_the_sum()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+            try
+            {
+                using (var control = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.НачислениеНеустойкиControl())
+                {
+                    control.Init();
+                    control.Amount.Value = 12.34m;
+                    var box = (global::Mirivex.Controls.DecimalTextBox)typeof(Costs.Presentation.Forms.Закупки.Контракты.Исполнение.НачислениеНеустойкиControl)
+                        .GetField("amountDecimalTextBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+
+                    // the caret before the first digit: Backspace has nothing to erase
+                    box.SelectionStart = 0;
+                    box.SelectionLength = 0;
+                    typeof(TextBox).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(box, new object[] { new KeyEventArgs(Keys.Back) });
+
+                    Assert.Equal(12.34m, control.Amount.Value);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void The_deliveries_of_a_payment_fill_and_clear_before_any_selection_was_assigned()
         {
             using (var control = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкиВОплатеControl())
