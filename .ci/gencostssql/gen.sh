@@ -1,12 +1,12 @@
 #!/usr/bin/env bash
-# Regenerates the DB updater's init script 034_Updates/src/Resources/costs.sql from the Costs.NH mappings:
+# Regenerates the DB updater's init script projects/Updates/Resources/costs.sql from the Costs.NH mappings:
 # its header (comment, CREATE DATABASE, USE) is kept, the tables and keys come from NHibernate's schema export,
 # and the dbversion row is the version the server checks. Run from anywhere; needs the .NET SDK, mono and the local
 # MariaDB up (the export asks it for its reserved words, to quote names that are keywords).
 set -euo pipefail
 cd "$(dirname "$0")"
 root=../..
-out=$root/034_Updates/src/Resources/costs.sql
+out=$root/projects/Updates/Resources/costs.sql
 export MONO_IOMAP=all
 dotnet build gencostssql.csproj -nologo -v q >/dev/null
 body=$(mktemp)

@@ -20,5 +20,5 @@ echo "ServerConfigs written to $SC"
 # (~/.config under Mono), in the program's folder beside ServerConfigs' one
 IN="${XDG_CONFIG_HOME:-$HOME/.config}/Solteno/$(basename "$(dirname "$SC")")/Интеграция/оплаты"
 mkdir -p "$IN"
-install -m644 "$here/../../../028_CostsPresentation/src/Интеграция/оплаты/ОплатыNew.xls" "$IN/ОплатыNew.xls"
+install -m644 "$here/../../../projects/Costs.Presentation/Интеграция/оплаты/ОплатыNew.xls" "$IN/ОплатыNew.xls"
 echo "Payments import sample written to $IN"
