@@ -1,7 +1,0 @@
-namespace Costs.Domain
-{
-    public interface IItemFilter<in T>
-    {
-        bool Подходит(T item);
-    }
-}
