@@ -18,7 +18,7 @@ using Newtonsoft.Json;
 namespace Costs.Domain.Контракты
 {
 	/// <summary>
-	/// Контракт (договор), заключенный по закупке. The stored fields follow КонтрактMap (048); the
+	/// Контракт (договор), заключенный по закупке. The stored fields follow КонтрактMap (Costs.NH); the
 	/// sums, periods and lists below are derived from the contract's own collections.
 	/// </summary>
 	[Description("Контракт")]

@@ -48,7 +48,7 @@ namespace Costs.Tests.Domain
             Assert.Throws<ArgumentOutOfRangeException>(() => ЗаконEnumMapper.Map(Закон.ФЗ_94));
         }
 
-        // Law validator (049): a quotation-session purchase with neither contract nor planning record is
+        // Law validator: a quotation-session purchase with neither contract nor planning record is
         // checked without a crash and gets no price-limit warning.
         [Fact]
         public void Law44Validator_QuotationSessionWithoutPlanning_ValidatesWithoutWarning()

@@ -25,7 +25,7 @@ namespace Costs.ClientApi.ServerInteraction.Services {
     /// This uses the "Ex" endpoint, not the default entity path that the other methods use through
     /// entityService.
     /// </summary>
-    public bool Exists() => Exist(); // the built IЗаказчикService (030) names it Exists
+    public bool Exists() => Exist(); // the built IЗаказчикService names it Exists
 
     public bool Exist() {
       lock (this.syncRoot) {
