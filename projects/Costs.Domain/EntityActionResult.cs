@@ -8,8 +8,8 @@ using Mirivex.Clr.Standard;
 namespace Costs.Domain
 {
   /// <summary>
-  /// Success depends only on Id: with an Id the result succeeds and without one it fails, whatever
-  /// ValidationResults hold.
+  /// Success depends only on Id or on being made by Success() without an id: otherwise the result
+  /// fails, whatever ValidationResults hold.
   /// </summary>
   public class EntityActionResult
   {
@@ -20,7 +20,8 @@ namespace Costs.Domain
 
     public int? Id { get; set; }
     public bool IsSuccess => !IsFail;
-    public bool IsFail => !Id.HasValue;
+    public bool IsFail => !Id.HasValue && !_isSuccess;
+    private bool _isSuccess;
 
     /// <summary>
     /// Starts as an empty collection, so GetValidationResults does not return null unless this is
@@ -40,7 +41,7 @@ namespace Costs.Domain
 
     public static EntityActionResult Success()
     {
-      return new();
+      return new() { _isSuccess = true };
     }
 
     public static EntityActionResult Fail(ValidationResult validationResult)

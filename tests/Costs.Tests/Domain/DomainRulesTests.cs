@@ -124,5 +124,15 @@ namespace Costs.Tests.Domain
 
             Assert.Equal(2, планирование.Спецификации.Count);
         }
+
+        // Entity action result: the success helper without an id reports success.
+        [Fact]
+        public void EntityActionResult_SuccessWithoutId_IsSuccess()
+        {
+            var result = Costs.Domain.EntityActionResult.Success();
+
+            Assert.True(result.IsSuccess);
+            Assert.False(result.IsFail);
+        }
     }
 }

@@ -3,6 +3,7 @@ using System.Xml.Linq;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
+using Costs.Domain.Справочники;
 using Costs.Eis.FZ44.Export.Validators;
 using Costs.Eis.FZ44.Export.XmlGenerators;
 using Xunit;
@@ -64,6 +65,27 @@ namespace Costs.Tests.EisExport
             var result = new ЭкспортКонтрактаValidator(null, null).ValidateИзменениеКонтракта(закупка);
 
             Assert.Contains("Не указан способ закупки", result.ToValidationResult().ErrorsToString());
+        }
+
+        [Fact]
+        public void SupplierValidator_ReusedForAValidSupplier_ReportsNoErrorsOfThePreviousOne()
+        {
+            var validator = new ЭкспортПоставщикValidator(null);
+            var неверный = new Поставщик { Страна = ГосударствоПоставщика.РоссийскаяФедерация, ТипОрганизации = ТипОрганизацииПоставщика.ФизическоеЛицо };
+            var верный = new Поставщик
+            {
+                Страна = ГосударствоПоставщика.РоссийскаяФедерация,
+                ТипОрганизации = ТипОрганизацииПоставщика.ФизическоеЛицо,
+                АдресМестаНахождения = "г. Москва, ул. Тверская, 1",
+                ИНН = "500100732259",
+                ДатаПостановкиНаУчет = new DateTime(2015, 3, 1),
+                КонтактнаяИнформация = new КонтактнаяИнформация { Имя = "Иван", Фамилия = "Петров", ЭлектроннаяПочта = "ip@example.ru", Телефон = "+74950000000" },
+            };
+
+            Assert.True(validator.Validate(неверный).HasErrors());
+            var result = validator.Validate(верный);
+
+            Assert.False(result.HasErrors(), result.ToString());
         }
     }
 }

@@ -38,11 +38,12 @@ namespace Costs.Eis.FZ44.Export.Validators
 		}
 
 		/// <summary>
-		/// Findings accumulate in the shared result and are not cleared here, so reusing one
-		/// instance for several suppliers mixes their errors.
+		/// The shared result is cleared first, so reusing one instance for several suppliers does
+		/// not mix their errors.
 		/// </summary>
 		public ValidationFailsResult Validate(ПоставщикBase поставщик)
 		{
+			ClearResult();
 			// Every supplier whose type is not a legal entity is checked as an individual,
 			// whatever other type values exist.
 			if (поставщик.Страна == ГосударствоПоставщика.РоссийскаяФедерация)
