@@ -35,19 +35,20 @@ namespace Costs.Presentation.CustomizableTableImportFromDocument
         /// </summary>
         private IEnumerable<TableColumnParseResult> RowsToColumns(IEnumerable<TableRowParseResult> rows)
         {
-            // Keyed by ColumnIndex, so cells with the same index from different rows land in one
-            // column in row order. A row missing a cell leaves that column shorter.
-            var resultTableColumnParseResults = new Dictionary<int, TableColumnParseResult>();
+            // Keyed by caption, so each caption's cells from different rows land in one column in
+            // row order, also when captions share a ColumnIndex. A row missing a cell leaves that
+            // column shorter.
+            var resultTableColumnParseResults = new Dictionary<ValuableColumnCaptionParseSettings, TableColumnParseResult>();
             foreach (TableRowParseResult tableRowParseResult in rows)
             {
                 foreach (TableCellParseResult tableCellParseResult in tableRowParseResult.TableCellParseResultList)
                 {
-                    var columnIndex = tableCellParseResult.ValuableColumnCaptionParseSettings.ColumnIndex;
-                    if (resultTableColumnParseResults.ContainsKey(columnIndex) == false)
+                    var caption = tableCellParseResult.ValuableColumnCaptionParseSettings;
+                    if (resultTableColumnParseResults.ContainsKey(caption) == false)
                     {
-                        resultTableColumnParseResults.Add(columnIndex, new TableColumnParseResult());
+                        resultTableColumnParseResults.Add(caption, new TableColumnParseResult());
                     }
-                    resultTableColumnParseResults[columnIndex].AddTableCellParseResult(tableCellParseResult);
+                    resultTableColumnParseResults[caption].AddTableCellParseResult(tableCellParseResult);
                 }
             }
             // Column order follows dictionary enumeration and is not sorted by ColumnIndex.

@@ -16,6 +16,8 @@ namespace Mirivex.Controls
     public class EditorAggView : XtraForm
     {
         IContainer components = null;
+        PanelControl buttonPanel;
+        OkCancelControl okCancelControl;
 
         /// <summary>
         /// Event for OK button.
@@ -333,18 +335,52 @@ namespace Mirivex.Controls
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(EditorAggView));
+            this.buttonPanel = new DevExpress.XtraEditors.PanelControl();
+            this.okCancelControl = new Mirivex.Controls.OkCancelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.buttonPanel)).BeginInit();
+            this.buttonPanel.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // buttonPanel
+            // 
+            this.buttonPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.buttonPanel.Controls.Add(this.okCancelControl);
+            this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.buttonPanel.Location = new System.Drawing.Point(0, 221);
+            this.buttonPanel.Name = "buttonPanel";
+            this.buttonPanel.Size = new System.Drawing.Size(292, 45);
+            this.buttonPanel.TabIndex = 999;
+            // 
+            // okCancelControl
+            // 
+            this.okCancelControl.AutoSize = true;
+            this.okCancelControl.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.okCancelControl.Dock = System.Windows.Forms.DockStyle.Right;
+            this.okCancelControl.Location = new System.Drawing.Point(77, 0);
+            this.okCancelControl.MinimumSize = new System.Drawing.Size(215, 42);
+            this.okCancelControl.Name = "okCancelControl";
+            this.okCancelControl.OkButtonEnabled = true;
+            this.okCancelControl.Size = new System.Drawing.Size(215, 45);
+            this.okCancelControl.TabIndex = 0;
+            this.okCancelControl.OkClicked +=
+                new System.EventHandler(this.окButton_Click);
+            this.okCancelControl.CancelClicked +=
+                new System.EventHandler(this.отменитьButton_Click);
             // 
             // EditorView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(292, 266);
+            this.Controls.Add(this.buttonPanel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
             this.Name = "EditorAggView";
             this.Text = "EditorView";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EditorView_KeyDown);
+            ((System.ComponentModel.ISupportInitialize)(this.buttonPanel)).EndInit();
+            this.buttonPanel.ResumeLayout(false);
+            this.buttonPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }

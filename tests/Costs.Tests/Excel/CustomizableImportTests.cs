@@ -6,6 +6,7 @@ using System.Linq.Expressions;
 using System.Windows.Forms;
 using Costs.Controls;
 using Costs.Domain.Справочники;
+using Costs.Presentation.CustomizableTableImportFromDocument;
 using Costs.Presentation.Presenters.Import.CustomizableImportFromExcel;
 using Mirivex.Clr.Standard;
 using Costs.Tools.CustomizableImportFromExcel;
@@ -218,6 +219,36 @@ namespace Costs.Tests.Excel
 
             Assert.Single(messages.Errors);
             Assert.False(view.Loaded);
+        }
+
+        /// <summary>
+        /// The table import from a document: two captions mapped to one document column, one line each, come out as
+        /// a column per caption.
+        /// </summary>
+        [Fact]
+        public void TableImport_TwoCaptionsInOneColumn_ExtractedAsColumnPerCaption()
+        {
+            var path = Path.Combine(_dir, "objects.xlsx");
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("Лист1");
+            sheet.CreateRow(0).CreateCell(0).SetCellValue("шт\n5");
+            sheet.CreateRow(1).CreateCell(0).SetCellValue("кг\n2");
+            using (var file = File.Create(path)) book.Write(file);
+            var reader = new ExcelDocumentReader();
+            Assert.True(reader.TrySetFilePath(path));
+            var table = reader.ReadTables(new DocumentReaderParams()).Tables.Single();
+            var settings = BuildersHelper.BuildValuableColumnCaptionParseSettingsCollection();
+            // a saved mapping: both captions in column A, the unit on the first line of the cell and the quantity on the second
+            var unit = settings.Single(c => c.Caption == "Единица измерения объекта закупки");
+            unit.Deserialize("{\"ColumnIndex\":0,\"IndexInsideColumn\":0}");
+            var quantity = settings.Single(c => c.Caption == "Количество");
+            quantity.Deserialize("{\"ColumnIndex\":0,\"IndexInsideColumn\":1}");
+
+            var columns = new TableColumnsExtractor().ExtractColumns(new TableParser().ParseTable(table, settings));
+
+            Assert.Equal(2, columns.Length);
+            Assert.Equal(new[] { "шт", "кг" }, columns.Single(c => c.ValuableColumnCaptionParseSettings == unit).ColumnTableCellParseResultList.Select(c => c.Value));
+            Assert.Equal(new[] { "5", "2" }, columns.Single(c => c.ValuableColumnCaptionParseSettings == quantity).ColumnTableCellParseResultList.Select(c => c.Value));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Costs.ClientApi.Core.ServerInteraction.Interfaces;
 using Costs.Controls;
@@ -80,6 +81,26 @@ namespace Costs.Tests.UI
                 Assert.Equal(new[] { "AAAABBBB" }, server.KeysSent);
                 Assert.False(dialog.LastKeyValid);
                 Assert.Equal(new[] { "Неверный ключ" }, messages.Errors);
+            }
+        }
+
+        [Fact]
+        public void RenewalRequestForm_DefaultsButton_KeepsTypedInnAndCustomer()
+        {
+            using (var form = new Costs.Presentation.Forms.PaperDocsGenerator.PaperDocsGeneratorForm())
+            {
+                form.Show();
+                Control Find(string name) => form.Controls.Find(name, true).Single();
+                Find("innTextBox").Text = "7707083893";
+                Find("customerTextBox").Text = "ГБУ \"Школа № 1\"";
+
+                ((Button)Find("simpleButtonDefaults")).PerformClick();
+
+                Assert.Equal("7707083893", Find("innTextBox").Text);
+                Assert.Equal("ГБУ \"Школа № 1\"", Find("customerTextBox").Text);
+                var request = form.CollectRequest();
+                Assert.Equal("7707083893", request.Inn);
+                Assert.Equal(12, request.LicenseDurationMonths);
             }
         }
     }

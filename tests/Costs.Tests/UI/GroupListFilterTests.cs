@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Mirivex.Controls.GroupList;
 using Mirivex.Controls.GroupList.Filters;
 using Mirivex.UICommon;
@@ -81,6 +83,50 @@ namespace Costs.Tests.UI
 
             filter.Clear();
             Assert.True(column.ColumnFilter.Check(new Row { Сумма = 99m }));
+        }
+
+        [Fact]
+        public void IntervalFilter_NewBoundsAppliedToEnabledFilter_RaisesFilterChangedAgain()
+        {
+            var form = new IntervalForm();
+            var filter = new DecimalIntervalFilter(form);
+            var column = new Column("Сумма", "Сумма", 120, x => (IComparable)((Row)x).Сумма, typeof(Row)) { ColumnFilter = filter };
+            var changes = 0;
+            filter.FilterChanged += () => changes++;
+            filter.Show(Point.Empty, 100);
+            form.From.Value = 10m;
+            form.IntervalChoosed = true;
+            form.PressApply();
+
+            filter.Show(Point.Empty, 100);
+            form.From.Value = 50m;
+            form.PressApply();
+
+            // the grid refilters its rows on FilterChanged
+            Assert.Equal(2, changes);
+            Assert.False(column.ColumnFilter.Check(new Row { Сумма = 20m }));
+        }
+
+        [Fact]
+        public void EditorAggView_AutoShowDialog_OkButtonConfirms()
+        {
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // the user presses the dialog's OK button; a dialog without one is closed
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<global::Mirivex.Controls.EditorAggView>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    var ok = All(dialog).OfType<Button>().FirstOrDefault(b => b.Visible && b.Text == "Сохранить");
+                    if (ok != null) ok.PerformClick(); else dialog.Close();
+                };
+                timer.Start();
+                var result = global::Mirivex.Controls.EditorAggView.AutoShowDialog(new TextBox { Text = "Комментарий" }, "Комментарий", new Size(300, 200));
+                Assert.Equal(DialogResult.OK, result);
+            }
         }
     }
 }

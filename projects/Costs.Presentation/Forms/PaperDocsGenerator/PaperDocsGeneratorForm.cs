@@ -210,11 +210,12 @@ namespace Costs.Presentation.Forms.PaperDocsGenerator
 
         /// <summary>
         /// Only the contract options, the workplace count and the licence term are set here. Inn,
-        /// Kpp, Customer, Amount and the organisation details keep their values in the shared
-        /// request.
+        /// Kpp, Customer, Amount and the organisation details keep what is on screen, since the
+        /// editors are first copied into the shared request.
         /// </summary>
         private void SimpleButtonDefaultsClick(object sender, EventArgs e)
         {
+            _uiMapper.FillObject(_paperDocsGeneratorRequest);
             _paperDocsGeneratorRequest.Counterparty = CounterpartyOption.Gov;
             _paperDocsGeneratorRequest.Product = ProductOption.EeoWithLp;
             _paperDocsGeneratorRequest.Law = LawOption.Fz44;

@@ -26,12 +26,12 @@ namespace Costs.Forms.Закупки
 
         private bool уплаченоПоБанковскомуСопровождениюVisible()
         {
-            return ControlHelper.GetVisible(layoutControlItemКазначСопровождение);
+            return ControlHelper.GetVisible(layoutControlItemБанковскоеСопровождение);
         }
 
         private bool уплаченоПоКазначейскомуСопровождениюVisible()
         {
-            return ControlHelper.GetVisible(layoutControlItemБанковскоеСопровождение);
+            return ControlHelper.GetVisible(layoutControlItemКазначСопровождение);
         }
 
         private bool ОбеспечениеИсполненияКонтрактаVisible()

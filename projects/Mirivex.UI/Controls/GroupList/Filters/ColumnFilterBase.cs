@@ -127,14 +127,13 @@ namespace Mirivex.Controls.GroupList.Filters
 		private void OnFormApplyPressed()
 		{
 			ReadFilterDataFromForm();
-			// Apply enables the filter only when it was disabled and FilterChanged has a
-			// subscriber. With no subscriber it stays disabled.
-			if (_enabled == false)
-				if (FilterChanged != null)
-				{
-					_enabled = true;
-					FilterChanged();
-				}
+			// Apply enables the filter and raises FilterChanged, also when it was enabled already,
+			// so new values reach the list. With no subscriber it stays as it was.
+			if (FilterChanged != null)
+			{
+				_enabled = true;
+				FilterChanged();
+			}
 		}
 
 		public void Serialize(XmlTextWriter tw)
