@@ -441,6 +441,50 @@ namespace Costs.Tests.Client
             }
         }
 
+        [Fact]
+        public void C27_smp_report_223_figures_follow_a_purchase_left_out_of_a_line()
+        {
+            var inn = "77160" + (Interlocked.Increment(ref innCounter) + 70 + Environment.TickCount % 800).ToString("D5");
+            var заказчик = new Заказчик("АО «Комбинат " + inn + "»") { ИНН = inn, КПП = "770101001" };
+            Assert.False(new ЗаказчикRemoteService(server.Http).Add(заказчик, true).IsFail);
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First(x => x.Закон == Закон.ФЗ_223);
+            // a 223-FZ contract of 150 000 concluded and paid this year
+            var исполнение = new ИнформацияОбИсполнении();
+            исполнение.ДокументыОбОплате.Add(new ДокументОбОплате { Дата = new DateTime(Year, 3, 10), ФактическиОплачено = 150000m });
+            var контракт = new Контракт { ЦенаКонтракта = 150000m, ДатаЗаключения = new DateTime(Year, 2, 15), НомерДоговора = "Д-" + inn, ПредметКонтракта = "Поставка кранов " + inn };
+            контракт.AddИнформацияОбИсполнении(исполнение);
+            var saved = new ЗакупкаRemoteService(server.Http).Save(new Закупка(способ, заказчик, new ПланированиеЗакупки(new DateTime(Year, 1, 20), new СпецификацияЗакупки())) { Контракт = контракт }, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            using (var shell = new ClientShell(server))
+            {
+                Command(shell, "OpenОтчетСМП223ReportClicked");
+                var smp223 = Opened<Costs.Presentation.View.CustomОтчетСМП223View>(shell);
+                Loaded(shell);
+                TypeYear(shell, smp223);
+                Choose(shell, smp223, заказчик);
+                Loaded(shell);
+                // the contract added by hand to the SMSP line "without restrictions" counts in the SMSP volume...
+                var стр32 = shell.Invoke(() => (Control)smp223.GetПоказательControl(ПоказательОтчетаСМП223.ДоговорыСмспБезОграничений));
+                ToolStripItem Action(string text) => MainShellTests.MenuItems(стр32).First(i => i.Text == text);
+                Func<string> объемСмсп = () => shell.Invoke(() => All(smp223).OfType<LabelControl>().First(l => l.Name == "label_1").Text);
+                shell.Post((Action)(() => Action("Добавить закупки для учета").PerformClick()));
+                Assert.True(shell.WaitFor(() => Application.OpenForms.Cast<Form>().Any(f => f.Text == "Выберите закупки"), TimeSpan.FromSeconds(30)), "no chooser");
+                var chooser = shell.Invoke(() => Application.OpenForms.Cast<Form>().First(f => f.Text == "Выберите закупки"));
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => All(chooser).OfType<DataGridView>().First().RowCount) >= 1, TimeSpan.FromSeconds(30)), "the chooser lists nothing");
+                Click(shell, chooser, "OK");
+                Assert.True(shell.WaitFor(() => Shown(shell, стр32).Contains(1), TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, стр32)) + " " + string.Join("; ", shell.UiErrors));
+                var сто50 = "\t " + shell.Invoke(() => 150000m.ToString("N2"));
+                Assert.True(shell.WaitFor(() => объемСмсп().EndsWith(сто50), TimeSpan.FromSeconds(10)), объемСмсп());
+                // ...and left out again, no longer
+                Assert.True(shell.WaitFor(() => shell.Invoke(() => Action("Не учитывать закупку").Enabled), TimeSpan.FromSeconds(10)), "Не учитывать закупку stays grey");
+                shell.Post((Action)(() => Action("Не учитывать закупку").PerformClick()));
+                Assert.True(shell.WaitFor(() => Shown(shell, стр32).Contains(0), TimeSpan.FromSeconds(30)), string.Join(",", Shown(shell, стр32)));
+                Assert.Equal(0m, shell.Invoke(() => smp223.GetПоказательControl(ПоказательОтчетаСМП223.ДоговорыСмспБезОграничений).Сумма.Value));
+                Assert.EndsWith("\t " + shell.Invoke(() => 0m.ToString("N2")), объемСмсп());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
         private static void Check(TreeNode node)
         {
             node.Checked = true;

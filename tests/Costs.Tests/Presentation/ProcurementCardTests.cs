@@ -181,5 +181,34 @@ namespace Costs.Tests.Presentation
                 Assert.Empty(control.ПоставкиDataSource.Value);
             }
         }
+
+        /// <summary>The delivery dialog, answered with the document the user filled in.</summary>
+        private sealed class DeliveryDialog : ModalEditorPresenter<Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкаViewModel>
+        {
+            private readonly Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкаViewModel filled;
+            public DeliveryDialog(IEditorViewOk view, Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкаViewModel filled) : base(view, null) => this.filled = filled;
+            protected override Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкаViewModel CreateEntityOnAddNew() => filled;
+            public override Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкаViewModel StartAdd() => filled;
+        }
+
+        [Fact]
+        public void A_delivery_added_through_its_dialog_shows_the_documents_own_identifier_not_the_execution_records()
+        {
+            // the execution record came from the EIS (it has a SID); the new delivery document has none yet
+            var исполнение = new ИнформацияОбИсполнении { SID = 555 };
+            var комбо = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.common.ИИComboItem(исполнение, false, "");
+            GlobalFormObjects.SyncContext = GlobalFormObjects.SyncContext ?? new WindowsFormsSynchronizationContext();
+            using (var view = new SpecView())
+            {
+                var dialog = new DeliveryDialog(view, new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкаViewModel { Entity = new ДокументОПоставке { НомерДокумента = "ТН-5" }, ИнформацияОбИсполненииComboItem = комбо });
+                var editor = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ДокументыList.ПоставкаRowViewModelEditor(
+                    x => исполнение, false, dialog, () => new СпецификацияКонтракта[0], new ТипДокументаИсполненияКонтрактаService(() => new ТипДокументаИсполненияКонтракта[0]), x => "");
+
+                var row = editor.StartAdd();
+
+                Assert.Equal("ТН-5", row.НомерДокумента);
+                Assert.Equal("", row.SIDstring);
+            }
+        }
     }
 }

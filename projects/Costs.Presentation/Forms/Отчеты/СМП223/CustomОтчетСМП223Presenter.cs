@@ -388,8 +388,6 @@ namespace Costs.Presentation.Forms.Отчеты.СМП223
             var сurrentDetailsData = _dataManager.GetDetails(показательОтчетаСМП);
             control.UpdateList(сurrentDetailsData);
 
-            показателиManager.OnДобавлениеИлиУдалениеКонтракта();
-
             // When the shown sum is valid, it is reduced by the removed rows rather than
             // recomputed, so a manual sum stays as an adjusted override. For example, 100 minus
             // removed rows worth 30 gives 70. An invalid sum is rebuilt from the remaining rows.
@@ -397,6 +395,8 @@ namespace Costs.Presentation.Forms.Отчеты.СМП223
                 control.Сумма.Value -= selectedDetails.Sum(x => x.GetСуммаПоПоказателю(показательОтчетаСМП));
             else
                 control.Сумма.Value = сurrentDetailsData.Sum(x => x.GetСуммаПоПоказателю(показательОтчетаСМП));
+
+            показателиManager.OnДобавлениеИлиУдалениеКонтракта();
         }
 
         private void ПоказательControlOnRefreshClicked(ПоказательОтчетаСМП223 показательОтчетаСМП, bool clearCorrections)

@@ -47,6 +47,6 @@ namespace Costs.Presentation.Forms.Закупки.Контракты.Испол�
         /// each record it is attached to, all sharing the same vm.Entity.
         /// </summary>
         protected override ДокументИсполненияRowViewModel CreateVmRow(ПоставкаViewModel vm, bool многоЭтапов, ИнформацияОбИсполнении ии)
-            => new ПоставкаRowViewModel(ии, vm.Entity, многоЭтапов, _спецификацииProvider, _типДокументаИсполненияКонтрактаService, GetЭтапCaptionByИИ(ии), ии.SID);
+            => new ПоставкаRowViewModel(ии, vm.Entity, многоЭтапов, _спецификацииProvider, _типДокументаИсполненияКонтрактаService, GetЭтапCaptionByИИ(ии), vm.Entity.SID);
     }
 }
