@@ -568,6 +568,34 @@ namespace Costs.Tests.Client
             планы.Delete(план.Id);
         }
 
+        /// <summary>The entries a user sees in the drop-down of the toolbar button <paramref name="text"/> on <paramref name="screen"/>.</summary>
+        private static string[] DropDownEntries(ClientShell shell, Control screen, string text) => shell.Invoke(() =>
+        {
+            var button = All(screen).OfType<ToolStrip>().Where(s => s.Visible).SelectMany(s => s.Items.Cast<ToolStripItem>()).OfType<ToolStripDropDownItem>().First(i => i.Text == text && i.Available);
+            button.ShowDropDown();
+            var entries = button.DropDownItems.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text).ToArray();
+            button.HideDropDown();
+            return entries;
+        });
+
+        [Fact]
+        public void C03_under_44fz_alone_the_direct_contracts_register_offers_no_223_report_and_no_repeat_placement()
+        {
+            var заказчик = AddCustomer("7714000321");
+            using (var shell = new ClientShell(server))
+            {
+                Assert.Equal(global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44, new Costs.Infrastructure.Настройки.ModuleSettings(shell.ServiceFactory.GetKeyValueStorage()).ИспользуемыйЗакон);
+                var прямые = OpenRegister(shell, "barButtonItemПрямыеДоговоры", "Прямые договоры", заказчик);
+                var отчеты = DropDownEntries(shell, прямые.view, "Отчеты");
+                Assert.Contains("Пост-отчет по закупкам малого объема", отчеты);
+                Assert.DoesNotContain("Ежемесячный отчет по 223-ФЗ", отчеты);
+                var добавить = DropDownEntries(shell, прямые.view, "Добавить");
+                Assert.DoesNotContain("Повторное размещение", добавить);
+                Assert.DoesNotContain("Контракт до 600 тыс.", добавить);
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
         [Fact]
         public void C05_with_no_plan_schedule_position_of_the_year_the_command_opens_a_notice_bound_to_no_position()
         {

@@ -172,6 +172,45 @@ namespace Costs.Tests.Presentation
         }
 
         [Fact]
+        public void A_code_typed_into_a_national_regime_row_is_tidied_after_the_pause_on_the_screens_thread()
+        {
+            using (var form = new Form())
+            {
+                var list = new Costs.Presentation.Forms.СовместимостьОКПД2.СпецификацияПозицииНацРежимListControl { Dock = DockStyle.Fill };
+                form.Controls.Add(list);
+                var factory = new СпецификацияПозицииНацРежим.Factory();
+                var presenter = new Costs.Presentation.Forms.СовместимостьОКПД2.СпецификацияПозицииНацРежимListPresenter(list, () => null, () => null, () => null, factory);
+                form.Show();
+                var пшеница = factory.Create();
+                пшеница.Описание = "Пшеница";
+                пшеница.ОКПД = "01.11.11";
+                presenter.Value = new List<СпецификацияПозицииНацРежим> { пшеница };
+                Application.DoEvents();
+                var changed = 0;
+                presenter.окпдВСтрокеChanged += (s, e) => changed++;
+                DevExpress.XtraGrid.Views.Grid.GridView grid = null;
+                list.SetupDevexpressGridView(g => grid = g);
+                // the user types the code with spaces into the row's code cell
+                grid.FocusedRowHandle = 0;
+                grid.FocusedColumn = grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "ОКПД2/КТРУ");
+                grid.ShowEditor();
+                grid.ActiveEditor.EditValue = " 01.11 .12 ";
+                var row = (global::Mirivex.Controls.EditableDxGrid.DomainObjectRow<СпецификацияПозицииНацРежим>)list.GetRow(0);
+                // the screen's thread stays busy past the pause: the row is the screen's, nothing else may change it meanwhile
+                System.Threading.Thread.Sleep(2500);
+                Assert.NotEqual("01.11.12", row.Value.Код);
+                var end = DateTime.UtcNow.AddSeconds(10);
+                while (changed == 0 && DateTime.UtcNow < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(1, changed);
+                Assert.Equal("01.11.12", row.Value.Код);
+            }
+        }
+
+        [Fact]
         public void The_deliveries_of_a_payment_fill_and_clear_before_any_selection_was_assigned()
         {
             using (var control = new Costs.Presentation.Forms.Закупки.Контракты.Исполнение.ПоставкиВОплатеControl())

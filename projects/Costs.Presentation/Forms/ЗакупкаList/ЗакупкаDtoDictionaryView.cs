@@ -148,6 +148,8 @@ namespace Costs.Presentation.Forms.ЗакупкаList
             // the configuration.
             ConfigurationRegistry.Register(годЗаказчикFilterView);
 
+            InitButtonsInView();
+
             // The monthly 223-ФЗ report is offered when 223-ФЗ is in use alone or together with
             // 44-ФЗ.
             ежемесячныйОтчет223ФЗButton.SetVisible(moduleSettings.ИспользуемыйЗакон == Закон.ФЗ_223 || moduleSettings.ИспользуемыйЗакон == Закон.Оба);
@@ -175,8 +177,6 @@ namespace Costs.Presentation.Forms.ЗакупкаList
             отчетыButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
 
             вводИсполненияButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
-
-            InitButtonsInView();
         }
 
         /// <summary>
@@ -421,8 +421,8 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         }
 
         /// <summary>
-        /// Lists without the execution and report menus get plainer captions for the export and
-        /// column buttons.
+        /// Lists without the execution menu get plainer captions for the export and column
+        /// buttons.
         /// </summary>
         private bool IsSimpleExportCaptionsRequired()
         {

@@ -98,13 +98,12 @@ namespace Costs.Presentation.Forms.СовместимостьОКПД2
                 // zero or both miss it; the correction itself is harmless to repeat.
                 if (debounce == 0)
                 {
-                    // Runs on a pool thread, not the UI thread; only the event below is marshalled
-                    // through the view.
-                    CorrectCodeInRow(row, s);
-                    // Invoke blocks this pool thread until the UI thread runs the handler, and it
-                    // throws if the view's handle is gone by then.
+                    // The row and the event are marshalled through the view. Invoke blocks this
+                    // pool thread until the UI thread runs them, and it throws if the view's
+                    // handle is gone by then.
                     view.Invoke(new Action(() =>
                     {
+                        CorrectCodeInRow(row, s);
                         if (окпдВСтрокеChanged != null)
                         {
                             окпдВСтрокеChanged(this, EventArgs.Empty);
