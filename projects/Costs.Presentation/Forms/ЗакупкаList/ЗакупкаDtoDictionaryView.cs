@@ -174,7 +174,7 @@ namespace Costs.Presentation.Forms.ЗакупкаList
 
             печатнаяФормаButton.SetVisible(filter.Тип == PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
 
-            отчетыButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
+            отчетыButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223 && IsОтчетыMenuButtonVisible());
 
             вводИсполненияButton.SetVisible(filter.Тип != PredefinedЗакупкаDtoFilterType.ПланированиеПо223);
         }
@@ -421,8 +421,8 @@ namespace Costs.Presentation.Forms.ЗакупкаList
         }
 
         /// <summary>
-        /// Lists without the execution menu get plainer captions for the export and column
-        /// buttons.
+        /// Lists without the execution and report menus get plainer captions for the export and
+        /// column buttons.
         /// </summary>
         private bool IsSimpleExportCaptionsRequired()
         {
