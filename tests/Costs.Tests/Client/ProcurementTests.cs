@@ -592,6 +592,8 @@ namespace Costs.Tests.Client
                 var добавить = DropDownEntries(shell, прямые.view, "Добавить");
                 Assert.DoesNotContain("Повторное размещение", добавить);
                 Assert.DoesNotContain("Контракт до 600 тыс.", добавить);
+                var все = OpenRegister(shell, "извещенияИКонтрактыButtonItem", "Все закупки", заказчик);
+                Assert.False(shell.Invoke(() => All(все.view).OfType<ToolStrip>().Where(s => s.Visible).SelectMany(s => s.Items.Cast<ToolStripItem>()).Any(i => i.Text == "Отчеты" && i.Available)));
                 Assert.Empty(shell.UiErrors);
             }
         }
