@@ -205,7 +205,7 @@ vulkan-1.dll
             if(settings.LoadIntValue("AcceptAllCertificates", 0) != 0)
             {
                 ServicePointManager.ServerCertificateValidationCallback 
-                    = new RemoteCertificateValidationCallback((object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) => true);
+                    = new RemoteCertificateValidationCallback((object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors) => errors == SslPolicyErrors.None);
             }
         }
     }

@@ -183,7 +183,7 @@ vulkan-1.dll
             {
                 ServicePointManager.ServerCertificateValidationCallback =
                     (object obj, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
-                    => true;
+                    => errors == SslPolicyErrors.None;
             }
         }
     }

@@ -85,6 +85,25 @@ namespace Costs.Tests.UI
         }
 
         [Fact]
+        public void Start_AcceptAllCertificatesSetting_StillRefusesAnInvalidServerCertificate()
+        {
+            var settings = new Costs.KeyValueLib.KeyValueRegistryStorage();
+            settings.SaveIntValue("AcceptAllCertificates", 1);
+            try
+            {
+                typeof(Costs.Default.Program).GetMethod("SetupSsl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+                var check = System.Net.ServicePointManager.ServerCertificateValidationCallback;
+                Assert.False(check(null, null, null, System.Net.Security.SslPolicyErrors.RemoteCertificateChainErrors));
+                Assert.True(check(null, null, null, System.Net.Security.SslPolicyErrors.None));
+            }
+            finally
+            {
+                settings.SaveIntValue("AcceptAllCertificates", 0);
+                System.Net.ServicePointManager.ServerCertificateValidationCallback = null;
+            }
+        }
+
+        [Fact]
         public void RenewalRequestForm_DefaultsButton_KeepsTypedInnAndCustomer()
         {
             using (var form = new Costs.Presentation.Forms.PaperDocsGenerator.PaperDocsGeneratorForm())
