@@ -51,12 +51,12 @@ namespace Mirivex.Domain
 		}
 
 		/// <summary>
-		/// Only the five-day key is checked. Get inserts a calendar for any year it is asked about,
-		/// so after any lookup for a year this returns true for it.
+		/// Only the five-day key is checked. Get inserts an empty calendar for any year it is asked
+		/// about, so a year counts as filled only when its calendar holds holidays.
 		/// </summary>
 		public bool КалендарьЗаполнен(int год)
 		{
-			return calendars.ContainsKey((год, РабочаяНеделяТип.Пятидневка));
+			return calendars.TryGetValue((год, РабочаяНеделяТип.Пятидневка), out var calendar) && calendar.ПраздничныеДни.Any();
 		}
 
 		/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using Mirivex.Domain;
+using Mirivex.Domain.Standard_1_2;
 using Xunit;
 
 namespace Costs.Tests.Mirivex
@@ -30,6 +31,22 @@ namespace Costs.Tests.Mirivex
             // Thursday 9 January 2025 + 3 working days: Thu, Fri, Mon.
             Assert.Equal(new DateTime(2025, 1, 13), calendar.ПоследнийРабочийДень(new DateTime(2025, 1, 9), 3));
             Assert.Throws<ArgumentOutOfRangeException>(() => calendar.ПоследнийРабочийДень(new DateTime(2025, 1, 9), 0));
+        }
+
+        /// <summary>
+        /// 2028 has no data. Counting from the last working day of 2027 runs into it, and after that
+        /// a count that starts in 2028 is still refused instead of being made without its holidays.
+        /// </summary>
+        [Fact]
+        public void CalendarCalculator_YearWithoutData_StaysRefusedAfterACountRanIntoIt()
+        {
+            var calculator = new CalendarCalculator();
+            Assert.Equal(new DateTime(2025, 1, 10), calculator.AddWorkingDays(new DateTime(2025, 1, 9), 1).DateTime);
+
+            calculator.AddWorkingDays(new DateTime(2027, 12, 30), 1);
+
+            var ex = Assert.Throws<Exception>(() => calculator.AddWorkingDays(new DateTime(2028, 1, 3), 1));
+            Assert.Contains("2028", ex.Message);
         }
     }
 }
