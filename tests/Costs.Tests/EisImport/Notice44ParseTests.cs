@@ -1,8 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 using Costs.Domain.ReadonlyСправочники;
+using Costs.Domain.Закупки;
+using Costs.Domain.Контракты;
+using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
+using Costs.Eis.ContractsAndNotifications.СлияниеСЗакупкамиВБазе;
 using Costs.Eis.Scheme.Fz44;
 using Xunit;
 
@@ -46,6 +51,43 @@ namespace Costs.Tests.EisImport
 
             Assert.Equal(10m, спецификация.Количество);
             Assert.Equal(2500m, спецификация.Сумма);
+        }
+
+        /// <summary>
+        /// A contract item whose drug was entered by hand (not picked from the EIS drug register)
+        /// keeps the ОКПД stored for it when the contract is loaded again from the EIS.
+        /// </summary>
+        [Fact]
+        public void ContractMerge_ItemWithHandEnteredDrug_KeepsItsStoredOkpd()
+        {
+            var хранимая = new СпецификацияКонтракта { Описание = "Парацетамол таблетки 500 мг", ОКПД = "21.20.10.129", Количество = 100 };
+            хранимая.ЛекарственныеПрепараты.Add(new ЛекарственныйПрепарат4Контракт { НаименованиеМНН = "Парацетамол", ТорговоеНаименование = "Парацетамол" });
+            var контракт = new Контракт();
+            контракт.Спецификации.Add(хранимая);
+            var загруженная = new СпецификацияКонтракта { Описание = "Парацетамол таблетки 500 мг", ОКПД = "21.20.10.190", Количество = 100 };
+            загруженная.ЛекарственныеПрепараты.Add(new ЛекарственныйПрепарат4Контракт { НаименованиеМНН = "Парацетамол", ТорговоеНаименование = "Парацетамол" });
+
+            СпецификацииMerger.MergeСпецификацииКонтракта(контракт, new[] { загруженная }, false);
+
+            Assert.Same(хранимая, Assert.Single(контракт.Спецификации));
+            Assert.Equal("21.20.10.129", хранимая.ОКПД);
+        }
+
+        /// <summary>
+        /// The same for a notice item whose loaded drug is not from the EIS drug register.
+        /// </summary>
+        [Fact]
+        public void NoticeMerge_ItemWithDrugNotFromTheRegister_KeepsItsStoredOkpd()
+        {
+            var хранимая = new СпецификацияЗакупки { Описание = "Парацетамол таблетки 500 мг", ОКПД = "21.20.10.129", Количество = 100 };
+            var планирование = new ПланированиеЗакупки(new DateTime(2024, 3, 5), хранимая);
+            var загруженная = new СпецификацияЗакупки { Описание = "Парацетамол таблетки 500 мг", ОКПД = "21.20.10.190", Количество = 100 };
+            загруженная.ЛекарственныйПрепаратContainer = new ЛекарственныйПрепаратContainer4Извещение { ЛекарственныйПрепарат = new ЛекарственныйПрепарат4Закупка { НаименованиеМНН = "Парацетамол" } };
+
+            СпецификацииMerger.MergeСпецификацииЗакупки(планирование, new[] { загруженная }, false);
+
+            Assert.Same(хранимая, Assert.Single(планирование.Спецификации));
+            Assert.Equal("21.20.10.129", хранимая.ОКПД);
         }
     }
 }

@@ -199,6 +199,7 @@ namespace Costs.Eis.ContractsAndNotifications.СлияниеСЗакупками
             to.SID = from.SID;
             to.ExternalSid = from.ExternalSid;
 
+            var oldОКПД = to.ОКПД;
             UpdateСпецификацияBase(to, from, толькоСиды);
             if (толькоСиды)
             {
@@ -206,7 +207,6 @@ namespace Costs.Eis.ContractsAndNotifications.СлияниеСЗакупками
             }
             to.УточнениеОКПД2 = from.УточнениеОКПД2;
 
-            var oldОКПД = to.ОКПД;
             // replaceОКПД is true only when the loaded drug exists and did not come from the
             // registry reference book. In that case the stored ОКПД is kept and the stored drug is
             // not touched. A missing container or drug gives false through the ?? fallback.
@@ -323,14 +323,13 @@ namespace Costs.Eis.ContractsAndNotifications.СлияниеСЗакупками
         {
             dst.SID = src.SID;
 
+            // Read before UpdateСпецификацияBase copies src.ОКПД into dst, so writing it back later
+            // restores the value stored before this call.
+            var oldОКПД = dst.ОКПД;
+
             UpdateСпецификацияBase(dst, src, toЛькоСиды);
 
             dst.PurchaseObjectSid = src.PurchaseObjectSid;
-
-            // This reads dst.ОКПД after UpdateСпецификацияBase has run, so outside the SID-only
-            // mode it already holds src.ОКПД. Writing it back later does not restore the value
-            // stored before this call.
-            var oldОКПД = dst.ОКПД;
 
             if (toЛькоСиды)
             {
