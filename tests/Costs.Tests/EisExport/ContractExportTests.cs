@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.Linq;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
+using Costs.Domain.ПланыОплат;
 using Costs.Domain.Справочники;
 using Costs.Eis.FZ44.Export.Validators;
 using Costs.Eis.FZ44.Export.XmlGenerators;
@@ -84,6 +86,27 @@ namespace Costs.Tests.EisExport
 
             Assert.True(validator.Validate(неверный).HasErrors());
             var result = validator.Validate(верный);
+
+            Assert.False(result.HasErrors(), result.ToString());
+        }
+
+        [Fact]
+        public void PaymentPlanValidator_ReusedForAValidContract_ReportsNoErrorsOfThePreviousOne()
+        {
+            var validator = new ЭкспортПланаОплатКонтрактаValidator();
+            var безПлана = new Контракт { ДатаЗаключения = new DateTime(2025, 1, 20) };
+            var этап = new ЭтапИсполненияВКонтракте { StartDate = new DateTime(2025, 2, 1), EndDate = new DateTime(2025, 6, 30) };
+            var сПланом = new Контракт { ДатаЗаключения = new DateTime(2025, 1, 20), ЭтапыИсполнения = new List<ЭтапИсполненияВКонтракте> { этап } };
+            сПланом.ExplicitSpecifiedПланОплаты.Add(new ПланОплатыКонтракта
+            {
+                Год = 2025,
+                Месяц = 3,
+                СуммаВРублях = 1000m,
+                ЭтапKey = new ПланОплатыКонтракта.ПланОплатыКонтрактаЭтапKey { StartDate = этап.StartDate, EndDate = этап.EndDate },
+            });
+
+            Assert.True(validator.Validate(безПлана).HasErrors());
+            var result = validator.Validate(сПланом);
 
             Assert.False(result.HasErrors(), result.ToString());
         }

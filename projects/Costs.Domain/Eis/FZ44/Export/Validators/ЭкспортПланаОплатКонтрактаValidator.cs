@@ -19,6 +19,9 @@ namespace Costs.Eis.FZ44.Export.Validators
 		/// <returns>Результат валидации</returns>
 		public ValidationFailsResult Validate(Контракт контракт)
 		{
+			// The shared result is cleared first, so reusing one instance for several contracts does
+			// not mix their errors.
+			ClearResult();
 			// Only an explicitly specified payment plan is checked; without one the contract fails
 			// immediately and no further checks run.
 			var планОплат = контракт.ExplicitSpecifiedПланОплаты;
