@@ -56,6 +56,8 @@ namespace Costs.Domain.ИнтеграцияООС {
                             return "Есть версия на подготовке. Идет отправка в ЕИС";
                         case ИсполнениеEisUploadCorrectionKind.НеПройденКонтроль:
                             return "Был не пройден контроль. Идет отправка в ЕИС";
+                        case ИсполнениеEisUploadCorrectionKind.НеПройденКонтрольНомерВерсии:
+                            return "Был не пройден контроль номера версии. Идет отправка в ЕИС";
                         default:
                             throw new NotSupportedException($"CorrectionKind {task.CorrectionKind}");
                     }

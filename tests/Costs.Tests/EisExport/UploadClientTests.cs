@@ -151,6 +151,15 @@ namespace Costs.Tests.EisExport
         }
 
         [Fact]
+        public void A_task_being_resent_after_a_failed_version_number_control_has_a_status_text()
+        {
+            var task = NewTask();
+            task.CorrectionKind = ИсполнениеEisUploadCorrectionKind.НеПройденКонтрольНомерВерсии;
+
+            Assert.Equal("Был не пройден контроль номера версии. Идет отправка в ЕИС", task.UploadTaskStateToString());
+        }
+
+        [Fact]
         public void A_223_protocol_with_item_results_and_no_body_result_is_read()
         {
             XNamespace ns = "http://zakupki.gov.ru/223fz/types/1";
