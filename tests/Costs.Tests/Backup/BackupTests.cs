@@ -112,6 +112,18 @@ namespace Costs.Tests.Backup
                 CostsDbConnectivityConfiguration.MysqlToolsSettings, mode, db.ConnectionString("src"), log);
 
         [Fact]
+        public void Dump_arguments_carry_single_transaction_only_while_it_is_on()
+        {
+            var builder = MySqlCommandLineBuilder.Create(db.ConnectionString("src")).DefaultDumpConfiguration();
+            Assert.Contains(" --single-transaction", builder.GetDumpArgs());
+
+            builder.SetSingleTransaction(false);
+
+            Assert.DoesNotContain("--single-transaction", builder.GetDumpArgs());
+            Assert.DoesNotContain("--single-transaction", builder.GetSqlCmdArgs());
+        }
+
+        [Fact]
         public void Manual_backup_makes_an_archive_that_restores_into_a_fresh_database_with_the_same_rows()
         {
             var folder = Path.Combine(db.Folder, "manual");

@@ -207,9 +207,8 @@ namespace Costs.BackupManager.Core
                 args.AppendFormat(" --port={0}", MysqlPort);
             if (MaxAllowedPacketMegaBytes.HasValue)
                 args.AppendFormat(" --max_allowed_packet={0}M", MaxAllowedPacketMegaBytes);
-            // Any non-null value, false included, adds --single-transaction, because only HasValue
-            // is checked.
-            if (SingleTransaction.HasValue)
+            // Only true adds --single-transaction; null or false leaves it out.
+            if (SingleTransaction.GetValueOrDefault(false))
                 args.Append(" --single-transaction");
 
             if (!string.IsNullOrWhiteSpace(SqlSourceFile))
@@ -249,7 +248,7 @@ namespace Costs.BackupManager.Core
             if (MaxAllowedPacketMegaBytes.HasValue)
                 args.AppendFormat(" --max_allowed_packet={0}M", MaxAllowedPacketMegaBytes);
 
-            if (SingleTransaction.HasValue)
+            if (SingleTransaction.GetValueOrDefault(false))
                 args.Append(" --single-transaction");
 
             if (!string.IsNullOrWhiteSpace(SqlSourceFile))
