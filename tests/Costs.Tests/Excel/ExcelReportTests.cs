@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using CSharpJExcel.Jxl;
 using Mirivex.Clr;
 using Mirivex.Excel;
@@ -298,6 +299,31 @@ namespace Costs.Tests.Excel
                 Assert.Equal("Закупки", read.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal("Бумага", read.GetRow(1).GetCell(0).StringCellValue);
                 Assert.Equal("Картридж", read.GetRow(2).GetCell(0).StringCellValue);
+            }
+        }
+
+        /// <summary>
+        /// A report of sheets copied from template sheets that names no sheet keeps the template's sheets as they are.
+        /// </summary>
+        [Fact]
+        public void ClassicReport_CopiedSheetsReportWithoutSheets_KeepsTheTemplateSheets()
+        {
+            var template = Path.Combine(_dir, "template.xls");
+            var book = new HSSFWorkbook();
+            book.CreateSheet("Титул").CreateRow(0).CreateCell(0).SetCellValue("Отчет о закупках");
+            book.CreateSheet("Приложение").CreateRow(0).CreateCell(0).SetCellValue("Перечень");
+            using (var file = File.Create(template)) book.Write(file);
+            var output = Path.Combine(_dir, "copied.xls");
+            var ui = new RecordingUi();
+
+            new ОбычныйОтчетHandler(new DummyLogger(), ui).Run(template, new ОтчетСЛистамиДляКопирования(), output);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var read = new HSSFWorkbook(file);
+                Assert.Equal(new[] { "Титул", "Приложение" }, Enumerable.Range(0, read.NumberOfSheets).Select(i => read.GetSheetName(i)));
+                Assert.Equal("Отчет о закупках", read.GetSheet("Титул").GetRow(0).GetCell(0).StringCellValue);
             }
         }
     }

@@ -24,11 +24,11 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
             Jxl.Workbook copiedTemplate;
             {
                 var workbook = Jxl.Workbook.CreateWorkbook(new FileInfo(filepath), template);
+                // A report with no sheets keeps the template sheets unchanged.
+                if (!_report.Sheets.Any()) return workbook;
+
                 try
                 {
-                    // A report with no sheets keeps the template sheets unchanged.
-                    if (!_report.Sheets.Any()) return workbook;
-
                     var templateSheets = workbook.getSheets();
                     var templateIndexByName = GetSheetIndexByNameMap(templateSheets);
                     // Copies are appended after the existing sheets, so the template sheets keep
