@@ -32,7 +32,7 @@ namespace Costs.Domain.ИнтеграцияООС
 
         [Description("Отчет СМП")] ОтчетСМП = 12,
 
-        [Description("Запрос цен")] ЗапросЦен = 12
+        [Description("Запрос цен")] ЗапросЦен = 14
     }
     
     /// <summary>Последняя ошибка загрузки документа</summary>
