@@ -298,7 +298,7 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 			var КонтрактНеБудетЗаключен = АналитикаПоЛимитамCalculator.КонтрактНеБудетЗаключен(закупка);
 			var ЭтоЗакупкаАПЗ20 = закупка.СпособЗакупки?.ТипРазмещения == ТипРазмещения.ЕдинственныйПоставщик && ОснованиеЗаключенияКонтрактаЕПToТипИтоговойПозицииMapping.Get(закупка.ОснованиеЗаключенияКонтрактаЕП).HasValue;
 
-			var planirovaniyeSums = ExtractСуммыПланОплатыИзвещения(год, закупка);
+			var planirovaniyeSums = ExtractСуммыПланОплатыИзвещения(год, закупка, сОтмененнымиИНесостоявшимися: true);
 			AddDetails(res, planirovaniyeSums, Fact.ПланОплатыВсехИзвещений, new SourceInfo(закупка));
 			if (закупка.ЗакупкаОтменена)
 			{
@@ -404,17 +404,17 @@ namespace Costs.Domain.Caculators.Аналитика.АналитикаПоЛи�
 				.ToDictionary(x => x.Key, y => y.Sum(x => x.СуммаВРублях));
 		}
 
-		private static Dictionary<Key, decimal> ExtractСуммыПланОплатыИзвещения(int? год, Закупка закупка)
+		private static Dictionary<Key, decimal> ExtractСуммыПланОплатыИзвещения(int? год, Закупка закупка, bool сОтмененнымиИНесостоявшимися = false)
 		{
-			if (закупка.ЗакупкаОтменена)
+			if (закупка.ЗакупкаОтменена && !сОтмененнымиИНесостоявшимися)
 			{
 				return new Dictionary<Key, decimal>();
 			}
 
 			var проведениеЗакупки = закупка.ExplicitSpecifiedПроведениеЗакупки;
-			// When the result says no contract will be concluded, no notice sums are returned.
-			// This also means no planned sums are reported for it.
-			if (проведениеЗакупки?.РезультатПроведения.КонтрактТочноНеБудетЗаключен() == true)
+			// When the result says no contract will be concluded, no notice sums are returned
+			// unless the cancelled and failed ones are asked for, as the notice facts need them.
+			if (проведениеЗакупки?.РезультатПроведения.КонтрактТочноНеБудетЗаключен() == true && !сОтмененнымиИНесостоявшимися)
 			{
 				return new Dictionary<Key, decimal>();
 			}
