@@ -132,8 +132,8 @@ namespace Costs.Domain
                 if (ДатаПостановкиНаУчет != null) return false;
                 if (КонтактнаяИнформация != null && !КонтактнаяИнформация.IsEmpty) return false;
                 if (ОбъемыЗакупокНаГод != null && ОбъемыЗакупокНаГод.Any()) return false;
-                // The constructor sets the role to Заказчик, so a freshly constructed customer is
-                // not empty by this check.
+                // The constructor sets the role to Заказчик, so only another role makes a customer
+                // non-empty by this check.
                 if (УполномоченныйОрган != null && УполномоченныйОрган.Роль != РольОрганизации.Заказчик) return false;
                 if (УровеньОрганизации != null) return false;
                 if (ЧасоваяЗонаMsk != null) return false;

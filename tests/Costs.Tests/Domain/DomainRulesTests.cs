@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Costs.CompatibilityOkpd2.Extensions;
 using Costs.Decree.Models;
+using Costs.Domain.ПланыОплат;
 using Costs.Domain.Validators;
 using Costs.ПостановленияValidators.Standard;
 using Mirivex.Domain.Standard_1_2;
@@ -133,6 +134,41 @@ namespace Costs.Tests.Domain
 
             Assert.True(result.IsSuccess);
             Assert.False(result.IsFail);
+        }
+
+        // Customer: a new customer with no data set counts as empty; a name makes it non-empty.
+        [Fact]
+        public void Customer_NewWithNoData_IsEmpty_WithAName_IsNot()
+        {
+            Assert.True(new Costs.Domain.Заказчик().IsEmpty);
+            Assert.False(new Costs.Domain.Заказчик("ГБУЗ «Больница»").IsEmpty);
+        }
+
+        // Limits analytics: the notice payment plans of a failed and of a cancelled procurement show as their savings,
+        // and what is planned in procurements keeps only the one still going.
+        [Fact]
+        public void LimitsAnalytics_FailedAndCancelledNotices_ShowTheirPlannedSumsAsSavings()
+        {
+            var заказчик = new Costs.Domain.Заказчик("ГБУЗ «Больница»");
+            Costs.Domain.Закупки.Закупка Notice(decimal сумма)
+            {
+                var планирование = new Costs.Domain.Закупки.ПланированиеЗакупки(new DateTime(2025, 1, 20), new Costs.Domain.Закупки.СпецификацияЗакупки());
+                планирование.ExplicitSpecifiedПланыОплаты.Add(new ПланОплатыЗакупки(2025, null, null).AddЭлементЛимита(сумма));
+                return new Costs.Domain.Закупки.Закупка(new Costs.Domain.СпособЗакупки(Закон.ФЗ_44, ТипРазмещения.Аукцион), заказчик, планирование);
+            }
+            var идет = Notice(1000m);
+            var несостоялась = Notice(300m);
+            несостоялась.ExplicitSpecifiedПроведениеЗакупки = new Costs.Domain.Закупки.ПроведениеЗакупки(new DateTime(2025, 2, 1),
+                Costs.Domain.Закупки.РезультатПроведения.КонтрактНеБудетЗаключенНетДопущенныхЗаявок);
+            var отменена = Notice(200m);
+            отменена.ЗакупкаОтменена = true;
+
+            var record = Assert.Single(Costs.Domain.Caculators.Аналитика.АналитикаПоЛимитам.АналитикаПоЛимитамCalculator.CreateАналитикаЭкономия(
+                null, new[] { идет, несостоялась, отменена }, null, 2025, код => null));
+
+            Assert.Equal(300m, record.ЭкономияПоНесостояшимсяЗакупкам);
+            Assert.Equal(200m, Assert.Single(record.Details, x => x.Fact == Costs.ClientApi.Interfaces.АналитикаЭкономия.Fact.ЗапланированоВОтмененныхЗакупках).Value);
+            Assert.Equal(1000m, record.ЗапланированоВЗакупках);
         }
     }
 }
