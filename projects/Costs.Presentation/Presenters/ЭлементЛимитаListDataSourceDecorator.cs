@@ -35,6 +35,16 @@ namespace Costs.Presentation.Presenters
             this.innerDateSource = innerDateSource ?? throw new ArgumentNullException(nameof(innerDateSource));
             this.transformerProvider =
                 transformerProvider ?? throw new ArgumentNullException(nameof(transformerProvider));
+            // The inner source announces its aggregated items; subscribers get them de-aggregated,
+            // as Value shows them.
+            this.innerDateSource.ValueChanged += (sender, args) =>
+            {
+                var transformer = transformerProvider.CreateЭлементЛимитаTransformer();
+                var deaggregate = new List<ЭлементЛимита>(transformer.Deaggregate(args.ValueState.Value));
+                ValueChanged?.Invoke(this, new ValueEventArgs<ICollection<ЭлементЛимита>>(args.ValueState.IsValid
+                    ? ValueState<ICollection<ЭлементЛимита>>.Valid(deaggregate)
+                    : ValueState<ICollection<ЭлементЛимита>>.NotValid(args.ValueState.ErrorMessage, deaggregate)));
+            };
         }
 
         #region Implementation of IObservableValueProvider
@@ -44,11 +54,7 @@ namespace Costs.Presentation.Presenters
             innerDateSource.FireValueChanged();
         }
 
-        public event ValueActionHandler<ICollection<ЭлементЛимита>> ValueChanged
-        {
-            add { innerDateSource.ValueChanged += value; }
-            remove { innerDateSource.ValueChanged -= value; }
-        }
+        public event ValueActionHandler<ICollection<ЭлементЛимита>> ValueChanged;
 
         #endregion
 

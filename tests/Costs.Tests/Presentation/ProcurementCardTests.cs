@@ -249,5 +249,44 @@ namespace Costs.Tests.Presentation
                 Assert.Equal("", row.SIDstring);
             }
         }
+
+        [Fact]
+        public void A_payment_plans_period_amount_typed_in_announces_the_months_the_plan_shows()
+        {
+            using (var form = new Form())
+            {
+                // the settings plan the limits on the year; the plan's amounts are read by months
+                var amounts = new Costs.Presentation.Forms.ЛимитыРасходов.ЭлементЛимитаGridControl { Dock = DockStyle.Fill };
+                amounts.Init(new Costs.Presentation.Forms.ЛимитыРасходов.НастройкиЭлементЛимитаTransformerProvider(
+                    new Costs.Infrastructure.Настройки.ModuleSettings { СпособРаспределенияЛимитов = Costs.Domain.Лимиты.СпособРаспределенияЛимитов.НаГод }));
+                form.Controls.Add(amounts);
+                form.Show();
+                amounts.Лимиты.Value = new List<ЭлементЛимита> { new ЭлементЛимита(300m, global::Mirivex.Domain.Standard.Периоды.ЧастьГода.Январь) };
+                Application.DoEvents();
+                ICollection<ЭлементЛимита> announced = null;
+                amounts.Лимиты.ValueChanged += (s, e) => announced = e.ValueState.Value;
+
+                // the user types the year's new amount into its row
+                DevExpress.XtraGrid.Views.Grid.GridView grid = null;
+                ((global::Mirivex.Controls.EditableDxGrid.EditableDXGridView)typeof(Costs.Presentation.Forms.ЛимитыРасходов.ЭлементЛимитаGridControl)
+                    .GetField("editableDXGridViewЛимиты", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(amounts))
+                    .SetupDevexpressGridView(g => grid = g);
+                grid.FocusedRowHandle = 0;
+                grid.FocusedColumn = grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Single(c => c.Caption == "Сумма");
+                grid.ShowEditor();
+                var cells = Descendants(amounts).OfType<DataGridView>().Single();
+                cells.EditingControl.Text = (200m).ToString("N2");
+                grid.CloseEditor();
+                Application.DoEvents();
+
+                Assert.NotNull(announced);
+                Assert.Equal(amounts.Лимиты.Value.Select(x => (x.ЧастьГода, x.Сумма)), announced.Select(x => (x.ЧастьГода, x.Сумма)));
+                Assert.Equal(12, announced.Count);
+                Assert.Equal(200m, announced.First().Сумма);
+            }
+        }
+
+        private static IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
     }
 }
