@@ -21,7 +21,6 @@ namespace Costs.Presentation.Forms
 		private readonly IПоискЛекарственногоПрепаратаВЕИСView view;
 		private int debounce;
 		private readonly ILog logger;
-		private object lockObject = new object();
 		private readonly IОкпд2Service _окпд2Service;
 
 		public ПоискЛекарственногоПрепаратаВЕИСPresenter(IMessageView messageView, IПоискЛекарственногоПрепаратаВЕИСView view,
@@ -87,13 +86,6 @@ namespace Costs.Presentation.Forms
 					// be stale, so it is dropped and the token cancelled.
 					if (debounce == localDebounce)
 					{
-						lock (lockObject)
-						{
-							// Resetting to zero under the lock restarts the counter once the
-							// newest search finishes; a request started meanwhile already holds a
-							// nonzero value and no longer matches.
-							debounce = 0;
-						}
 						if(!searchArgs.IsEmpty())
 						logger.Debug("поиск ЛП завершен");
 						return rows;

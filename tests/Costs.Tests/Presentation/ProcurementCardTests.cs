@@ -2,12 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Costs.ClientApi.ExternalServices.Interfaces;
+using Costs.ClientApi.Interfaces;
+using Costs.ClientApi.ServerInteraction.Services;
 using Costs.Controls;
 using Costs.Domain;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
+using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Справочники;
+using Costs.Presentation.Forms;
 using Costs.Presentation.Presenters.Editors;
 using Mirivex.Presentation;
 using Mirivex.UICommon;
@@ -288,5 +293,85 @@ namespace Costs.Tests.Presentation
 
         private static IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        /// <summary>The drug search screen as the presenter sees it: the searches it is asked for and the lists it is given.</summary>
+        private sealed class DrugSearchView : IПоискЛекарственногоПрепаратаВЕИСView
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<string> Filled = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            public event EventHandler<ЛекарственныеПрепаратыEventArgs> OnFind;
+            public event EventHandler<ПолучитьЛекарстваПоМннEventArgs> ПолучитьЛекарстваПоМнн { add { } remove { } }
+            public void Type(string text) => OnFind?.Invoke(this, new ЛекарственныеПрепаратыEventArgs(text, "", "", "", false));
+            public void Fill(IEnumerable<ЛекарственныйПрепаратDto> items, bool extendedColumns, bool showNothingFoundMessage) =>
+                Filled.Enqueue(string.Join(", ", items.Select(x => x.НаименованиеМНН)));
+            public void SetSearchText(string searchText) => Type(searchText);
+            public bool Multiselect { get; set; }
+            public DialogResult ShowDialog() => DialogResult.None;
+            public void ShowMdi() { }
+            public IList<ЛекарственныйПрепаратDto> Result => null;
+            public IDataSource<bool> ShowТнChecked { get; } = new DummyDataSource<bool>();
+            public void ShowLoadingPanel() { }
+            public void HideLoadingPanel() { }
+            public void TriggerSearch() { }
+            public void НастроитьВыводЭквивалентов() { }
+            public bool InvokeRequired => false;
+            public object Invoke(Delegate method, object[] args) => method.DynamicInvoke(args);
+            public IAsyncResult BeginInvoke(Delegate method, object[] args) => throw new NotSupportedException();
+            public object EndInvoke(IAsyncResult result) => throw new NotSupportedException();
+        }
+
+        /// <summary>The drugs register: a search for "Аспирин" answers only when released, any other at once.</summary>
+        private sealed class DrugsRegister : IПоискЛекарственныхПрепаратовRemoteService
+        {
+            public readonly System.Threading.ManualResetEventSlim SlowAsked = new System.Threading.ManualResetEventSlim();
+            public readonly System.Threading.ManualResetEventSlim SlowReleased = new System.Threading.ManualResetEventSlim();
+            public IList<ЛекарственныйПрепаратDto> Search(ЛекарственныеПрепаратыArgs args) => SearchAggregated(args);
+            public IList<ЛекарственныйПрепаратDto> SearchAggregated(ЛекарственныеПрепаратыArgs args)
+            {
+                if (args.Наименование == "Аспирин")
+                {
+                    SlowAsked.Set();
+                    SlowReleased.Wait();
+                }
+                return new List<ЛекарственныйПрепаратDto> { new ЛекарственныйПрепаратDto { НаименованиеМНН = args.Наименование } };
+            }
+            public IList<ЛекарственныйПрепаратDto> GetExactRevision(List<ЛекарственныйПрепаратKey> drugsCodes) => throw new NotSupportedException();
+            public IList<ActualRevisionInfo> GetActualRevision(List<ЛекарственныйПрепаратKey> drugsCodes) => throw new NotSupportedException();
+            public IList<ЛекарственныйПрепаратDto> GetDrugsWithoutTnByCode(GetDrugsWithoutTnByCodeArgs getDrugsWithoutTnByCodeArgs) => throw new NotSupportedException();
+        }
+
+        [Fact]
+        public void A_drug_search_answered_late_is_not_shown_over_the_newest_search_typed_after_another_one_finished()
+        {
+            var context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+            try
+            {
+                var view = new DrugSearchView();
+                var register = new DrugsRegister();
+                new ПоискЛекарственногоПрепаратаВЕИСPresenter(null, view, register, new global::Mirivex.Clr.DummyLogger(),
+                    new Окпд2Service(() => new Costs.Decree.Dictionary.ОКПД2_КПЕС2008[0], () => new Dictionary<string, КлассификацияМедИзделия>()));
+
+                // the first search waits on the register; meanwhile another is typed and shown
+                view.Type("Аспирин");
+                Assert.True(register.SlowAsked.Wait(TimeSpan.FromSeconds(10)));
+                view.Type("Анальгин");
+                var end = DateTime.UtcNow.AddSeconds(10);
+                while (view.Filled.IsEmpty && DateTime.UtcNow < end)
+                    System.Threading.Thread.Sleep(10);
+                // then the newest one is typed, and the register answers the first one at last
+                view.Type("Парацетамол");
+                register.SlowReleased.Set();
+                end = DateTime.UtcNow.AddSeconds(5);
+                while (view.Filled.Count < 2 && DateTime.UtcNow < end)
+                    System.Threading.Thread.Sleep(10);
+                System.Threading.Thread.Sleep(500);
+
+                Assert.Equal(new[] { "Анальгин", "Парацетамол" }, view.Filled.ToArray());
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
     }
 }
