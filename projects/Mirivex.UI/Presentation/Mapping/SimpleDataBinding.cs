@@ -76,10 +76,7 @@ namespace Mirivex.Presentation.Mapping
 			dataSource.ShowUserValidationResult();
 		}
 
-		/// <summary>
-		/// Always true. The data source's own validity is not consulted here.
-		/// </summary>
-		public bool IsDataSourceValid => true;
+		public bool IsDataSourceValid => dataSource.IsValid;
 
 		public override string ToString()
 		{
