@@ -52,6 +52,13 @@ namespace Costs.Tests.UI
             public void ClickDelete() => DeleteClicked?.Invoke(this, EventArgs.Empty);
         }
 
+        private sealed class Строка
+        {
+            public decimal? Цена { get; set; }
+            public bool Повторный { get; set; }
+            public bool Закрыта { get; set; }
+        }
+
         private sealed class Карточка : IVersionedEntity
         {
             public int Id { get; set; }
@@ -105,6 +112,39 @@ namespace Costs.Tests.UI
             Assert.Equal(new[] { бумага, ручки }, presenter.DataSource.Value);
             Assert.Equal(new[] { "Ручки", "Бумага" }, view.Shown.Select(x => x.item.Наименование));
             Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void EditableGrid_ClosedRowMatchingACellColour_GreysOnlyItsOwnCell()
+        {
+            IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var grid = new global::Mirivex.Controls.EditableDxGrid.EditableDXGridView { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(grid);
+                var presenter = new global::Mirivex.Controls.EditableDxGrid.EditableObjectListPresenter<Строка>(grid)
+                    .Decimal("Цена", x => x.Цена).CellBackColorIf(System.Drawing.Color.LightPink, x => x.Повторный).DisableIf(x => x.Закрыта);
+                presenter.Value = new List<Строка>
+                {
+                    new Строка { Цена = 10m, Повторный = true, Закрыта = true },
+                    new Строка { Цена = 20m, Повторный = true },
+                };
+                form.Show();
+                var cells = All(grid).OfType<System.Windows.Forms.DataGridView>().First();
+                var цена = cells.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.HeaderText == "Цена").Index;
+                var painted = new Dictionary<int, System.Windows.Forms.DataGridViewCellStyle>();
+                cells.CellFormatting += (s, e) => { if (e.ColumnIndex == цена) painted[e.RowIndex] = e.CellStyle.Clone(); };
+                cells.ClearSelection();
+
+                // the grid paints the closed row first, then the open one
+                _ = cells.Rows[0].Cells[цена].FormattedValue;
+                _ = cells.Rows[1].Cells[цена].FormattedValue;
+
+                Assert.Equal(System.Drawing.Color.Gray, painted[0].BackColor);
+                Assert.Equal(System.Drawing.Color.LightGray, painted[0].ForeColor);
+                Assert.Equal(System.Drawing.Color.LightPink, painted[1].BackColor);
+                Assert.NotEqual(System.Drawing.Color.LightGray, painted[1].ForeColor);
+            }
         }
     }
 }

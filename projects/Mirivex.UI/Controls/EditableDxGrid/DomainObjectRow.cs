@@ -238,11 +238,9 @@ namespace Mirivex.Controls.EditableDxGrid
 
             if (!gridConfiguration.IsCellEditorDisabled(columnCaption, valueState.Value)) return style;
 
-            if (style == null)
-                style = new StyleInfo();
-
-            // Disabled cells are greyed. When a column style matched, this changes the shared
-            // StyleInfo of that ColumnStyle.
+            // Disabled cells are greyed in a StyleInfo of their own, so the shared StyleInfo of a
+            // matched ColumnStyle keeps its colours.
+            style = new StyleInfo();
             style.ForeColor = Color.LightGray;
             style.BackgroundColor = Color.Gray;
 
