@@ -128,5 +128,36 @@ namespace Costs.Tests.UI
                 Assert.Equal(DialogResult.OK, result);
             }
         }
+
+        [Fact]
+        public void OlapRow_OverDeliveredDocumentInALaterRunOfTheContract_ShowsOverDelivered()
+        {
+            using (var list = new MirivexGroupList())
+            {
+                var columns = new ColumnBuilder<Costs.Domain.Аналитики.Поставки.АналитикаПоПоставкеDto>()
+                    .String("Номер контракта", x => x.НомерКонтракта)
+                    .DecimalSumm("Поставлено на сумму", x => x.ПоставленоНаСумму)
+                    .Bool("Перепоставлено", x => x.Перепоставлено).AfterAggregationValueUpdater(new Costs.Presentation.Forms.Аналитики.АнализПоставок.ПерепоставленоValueUpdater()).HideByDefault();
+                list.Init(columns, (a, b) => 0, x => x);
+                list.OlapMode = true;
+                // contract 1 has three delivery documents: one, then contract 2's, then two more of which the first is over-delivered
+                foreach (var (контракт, сумма, перепоставлено) in new[] { ("1", 100m, false), ("2", 50m, false), ("1", 80m, true), ("1", 20m, false) })
+                    list.AddItem(new Costs.Domain.Аналитики.Поставки.АналитикаПоПоставкеDto { НомерКонтракта = контракт, ПоставленоНаСумму = сумма, Перепоставлено = перепоставлено });
+
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var shown = (List<object>)typeof(MirivexGroupList).GetMethod("MergeOlapRows", flags).Invoke(list, null);
+                var items = (List<object>)typeof(MirivexGroupList).GetField("items", flags).GetValue(list);
+                var merged = (System.Collections.IDictionary)typeof(MirivexGroupList).GetField("olapRows", flags).GetValue(list);
+                string Shown(object row, string caption)
+                {
+                    var merge = merged[row];
+                    return (string)merge.GetType().GetMethod("GetValueString").Invoke(merge, new object[] { items, columns.Columns.Single(c => c.Caption == caption) });
+                }
+
+                Assert.Equal(2, shown.Count);
+                Assert.Equal("Да", Shown(shown[0], "Перепоставлено"));
+                Assert.Equal("Нет", Shown(shown[1], "Перепоставлено"));
+            }
+        }
     }
 }

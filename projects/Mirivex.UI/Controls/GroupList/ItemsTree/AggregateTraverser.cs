@@ -19,6 +19,11 @@ namespace Mirivex.Controls.GroupList.ItemsTree {
         /// passed in.
         /// </summary>
         private Dictionary<Column, int> aggregatorIndexMap;
+        /// <summary>
+        /// Rows of the leaves in visiting order, so the rows under a container are those added
+        /// while its children were visited.
+        /// </summary>
+        private readonly List<object> visitedRows = new List<object>();
 
         public AggregateTraverser(ColumnList columns, List<object> items) {
             this.items = items;
@@ -56,6 +61,7 @@ namespace Mirivex.Controls.GroupList.ItemsTree {
                 AggregateItemPerColumn(ref result, items, index);
                 itemsOnLast.Add(items[index]);
             }
+            visitedRows.AddRange(itemsOnLast);
             // Non-aggregated columns take the value of the leaf's first row.
             SetAggregationResult(ref result, items, item.ItemsStart);
 
@@ -63,10 +69,9 @@ namespace Mirivex.Controls.GroupList.ItemsTree {
                 var c = kvp.Key;
                 var index = kvp.Value;
                 if (c.AfterAggregationValueUpdater != null) {
-                    // The updater counts as in use only when the leaf covers more than one row,
-                    // e.g. ItemsStart 4 and ItemsEnd 6 give three rows, so it is used; a
-                    // single-row leaf turns it off.
-                    c.AfterAggregationValueUpdater.Используется = itemsOnLast.Count > 1;
+                    // The flag is shared by every node of the column, so it is in use for every
+                    // leaf, whatever its row count; over one row the updater totals that row alone.
+                    c.AfterAggregationValueUpdater.Используется = true;
                     if (c.AfterAggregationValueUpdater.Используется) {
                         // When in use, the updater's value replaces the aggregated value for that
                         // column.
@@ -128,6 +133,7 @@ namespace Mirivex.Controls.GroupList.ItemsTree {
             ss.Add("3 = " + sw.ElapsedMilliseconds.ToString());
 
             sw.Restart();
+            var firstRow = visitedRows.Count;
             foreach (var child in item.Childs) {
                 // Children are aggregated first (post-order); this also stores each child's own
                 // values.
@@ -154,6 +160,11 @@ namespace Mirivex.Controls.GroupList.ItemsTree {
                         }
                     }
                 }
+            }
+            // The updater's value over every row under this container replaces the last child's
+            // value.
+            foreach (var kvp in aggregatorIndexMap.Where(x => x.Key.AfterAggregationValueUpdater != null && x.Key.AfterAggregationValueUpdater.Используется)) {
+                result[kvp.Value] = kvp.Key.AfterAggregationValueUpdater.UpdateValue(visitedRows.GetRange(firstRow, visitedRows.Count - firstRow));
             }
             ss.Add("4 = " + sw.ElapsedMilliseconds.ToString());
 
