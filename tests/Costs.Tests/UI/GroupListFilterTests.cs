@@ -17,6 +17,11 @@ namespace Costs.Tests.UI
             public object Сумма { get; set; }
         }
 
+        private sealed class Позиция
+        {
+            public string Наименование { get; set; }
+        }
+
         private sealed class FormValue : IFormFilter<decimal>
         {
             private decimal? value;
@@ -126,6 +131,38 @@ namespace Costs.Tests.UI
                 timer.Start();
                 var result = global::Mirivex.Controls.EditorAggView.AutoShowDialog(new TextBox { Text = "Комментарий" }, "Комментарий", new Size(300, 200));
                 Assert.Equal(DialogResult.OK, result);
+            }
+        }
+
+        [Fact]
+        public void GridCellToolTip_MouseOnAnotherControlOfTheSameController_KeepsThatControlsTip()
+        {
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            using (var form = new Form { Size = new Size(500, 300) })
+            using (var tips = new DevExpress.Utils.ToolTipController())
+            {
+                var grid = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ToolTipController = tips };
+                var поиск = new TextBox { Dock = DockStyle.Top };
+                var подпись = new Label { Dock = DockStyle.Top, Text = "Позиции" };
+                form.Controls.Add(grid);
+                form.Controls.Add(подпись);
+                form.Controls.Add(поиск);
+                grid.DataSource = new List<Позиция> { new Позиция { Наименование = "Бумага" }, new Позиция { Наименование = "Ручки" } };
+                // the search box's own tip comes from another handler of the same controller
+                var подсказкаПоиска = new DevExpress.Utils.ToolTipControlInfo(поиск, "Введите наименование");
+                tips.GetActiveObjectInfo += (s, e) => { if (e.SelectedControl == поиск) e.Info = подсказкаПоиска; };
+                global::Mirivex.Controls.DXGrid.ToolTipExtension.ShowCellToolTip(grid, (row, column) => "Строка " + (row + 1));
+                form.Show();
+                Application.DoEvents();
+                var cells = All(grid).OfType<DataGridView>().First();
+                var cell = cells.GetCellDisplayRectangle(0, 0, false);
+                var query = typeof(DevExpress.Utils.ToolTipController).GetMethod("QueryInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                DevExpress.Utils.ToolTipControlInfo Hover(Control c, Point p) => (DevExpress.Utils.ToolTipControlInfo)query.Invoke(tips, new object[] { c, p });
+
+                // the mouse rests on the first cell, then moves on to the search box and to the label
+                Assert.Equal("Строка 1", Hover(grid, new Point(cells.Left + cell.X + 3, cells.Top + cell.Y + 3))?.Text);
+                Assert.Same(подсказкаПоиска, Hover(поиск, new Point(3, 3)));
+                Assert.Null(Hover(подпись, new Point(3, 3)));
             }
         }
 

@@ -78,12 +78,10 @@ namespace Mirivex.Controls.DXGrid
 								}
 								catch { }
 							}
+							e.Info = lastInfo;
 						}
 					}
 				}
-				// Also overwrites e.Info set by other handlers when the mouse is over another
-				// control.
-				e.Info = lastInfo;
 			}
 
 			private ToolTipControlInfo lastInfo;
