@@ -20,12 +20,11 @@ namespace Mirivex.Controls
         }
 
         /// <summary>
-        /// Alpha is clamped to 0..100, not 0..255, so any color with alpha above 100 comes back at
-        /// most 100 even with no offset.
+        /// Each channel, alpha included, is shifted by its offset and clamped to 0..255.
         /// </summary>
         public static Color Offset(this Color color, int alpha = 0, int red = 0, int green = 0, int blue = 0)
         {
-            return Color.FromArgb(Cut100(color.A + alpha), Cut255(color.R + red), Cut255(color.G + green), Cut255(color.B + blue));
+            return Color.FromArgb(Cut255(color.A + alpha), Cut255(color.R + red), Cut255(color.G + green), Cut255(color.B + blue));
         }
 
         private static int Cut(int value, int min, int max)

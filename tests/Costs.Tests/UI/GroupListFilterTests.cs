@@ -135,6 +135,14 @@ namespace Costs.Tests.UI
         }
 
         [Fact]
+        public void ColorOffset_OnAnOpaqueColour_KeepsItOpaque()
+        {
+            var lighter = global::Mirivex.Controls.ColorHelper.Offset(Color.SteelBlue, red: 20, green: 20, blue: 20);
+
+            Assert.Equal(Color.FromArgb(255, 90, 150, 200), lighter);
+        }
+
+        [Fact]
         public void GridCellToolTip_MouseOnAnotherControlOfTheSameController_KeepsThatControlsTip()
         {
             IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
