@@ -206,7 +206,7 @@ namespace Mirivex.Controls
 
     class HeightFixedControlDesigner : ControlDesigner
     {
-        HeightFixedControlDesigner()
+        public HeightFixedControlDesigner()
         {
             AutoResizeHandles = true;
         }
