@@ -17,6 +17,11 @@ namespace Costs.Tests.UI
             public object Сумма { get; set; }
         }
 
+        private sealed class Позиция
+        {
+            public string Наименование { get; set; }
+        }
+
         private sealed class FormValue : IFormFilter<decimal>
         {
             private decimal? value;
@@ -126,6 +131,77 @@ namespace Costs.Tests.UI
                 timer.Start();
                 var result = global::Mirivex.Controls.EditorAggView.AutoShowDialog(new TextBox { Text = "Комментарий" }, "Комментарий", new Size(300, 200));
                 Assert.Equal(DialogResult.OK, result);
+            }
+        }
+
+        [Fact]
+        public void ColorOffset_OnAnOpaqueColour_KeepsItOpaque()
+        {
+            var lighter = global::Mirivex.Controls.ColorHelper.Offset(Color.SteelBlue, red: 20, green: 20, blue: 20);
+
+            Assert.Equal(Color.FromArgb(255, 90, 150, 200), lighter);
+        }
+
+        [Fact]
+        public void GridCellToolTip_MouseOnAnotherControlOfTheSameController_KeepsThatControlsTip()
+        {
+            IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            using (var form = new Form { Size = new Size(500, 300) })
+            using (var tips = new DevExpress.Utils.ToolTipController())
+            {
+                var grid = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill, ToolTipController = tips };
+                var поиск = new TextBox { Dock = DockStyle.Top };
+                var подпись = new Label { Dock = DockStyle.Top, Text = "Позиции" };
+                form.Controls.Add(grid);
+                form.Controls.Add(подпись);
+                form.Controls.Add(поиск);
+                grid.DataSource = new List<Позиция> { new Позиция { Наименование = "Бумага" }, new Позиция { Наименование = "Ручки" } };
+                // the search box's own tip comes from another handler of the same controller
+                var подсказкаПоиска = new DevExpress.Utils.ToolTipControlInfo(поиск, "Введите наименование");
+                tips.GetActiveObjectInfo += (s, e) => { if (e.SelectedControl == поиск) e.Info = подсказкаПоиска; };
+                global::Mirivex.Controls.DXGrid.ToolTipExtension.ShowCellToolTip(grid, (row, column) => "Строка " + (row + 1));
+                form.Show();
+                Application.DoEvents();
+                var cells = All(grid).OfType<DataGridView>().First();
+                var cell = cells.GetCellDisplayRectangle(0, 0, false);
+                var query = typeof(DevExpress.Utils.ToolTipController).GetMethod("QueryInfo", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                DevExpress.Utils.ToolTipControlInfo Hover(Control c, Point p) => (DevExpress.Utils.ToolTipControlInfo)query.Invoke(tips, new object[] { c, p });
+
+                // the mouse rests on the first cell, then moves on to the search box and to the label
+                Assert.Equal("Строка 1", Hover(grid, new Point(cells.Left + cell.X + 3, cells.Top + cell.Y + 3))?.Text);
+                Assert.Same(подсказкаПоиска, Hover(поиск, new Point(3, 3)));
+                Assert.Null(Hover(подпись, new Point(3, 3)));
+            }
+        }
+
+        [Fact]
+        public void OlapRow_OverDeliveredDocumentInALaterRunOfTheContract_ShowsOverDelivered()
+        {
+            using (var list = new MirivexGroupList())
+            {
+                var columns = new ColumnBuilder<Costs.Domain.Аналитики.Поставки.АналитикаПоПоставкеDto>()
+                    .String("Номер контракта", x => x.НомерКонтракта)
+                    .DecimalSumm("Поставлено на сумму", x => x.ПоставленоНаСумму)
+                    .Bool("Перепоставлено", x => x.Перепоставлено).AfterAggregationValueUpdater(new Costs.Presentation.Forms.Аналитики.АнализПоставок.ПерепоставленоValueUpdater()).HideByDefault();
+                list.Init(columns, (a, b) => 0, x => x);
+                list.OlapMode = true;
+                // contract 1 has three delivery documents: one, then contract 2's, then two more of which the first is over-delivered
+                foreach (var (контракт, сумма, перепоставлено) in new[] { ("1", 100m, false), ("2", 50m, false), ("1", 80m, true), ("1", 20m, false) })
+                    list.AddItem(new Costs.Domain.Аналитики.Поставки.АналитикаПоПоставкеDto { НомерКонтракта = контракт, ПоставленоНаСумму = сумма, Перепоставлено = перепоставлено });
+
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var shown = (List<object>)typeof(MirivexGroupList).GetMethod("MergeOlapRows", flags).Invoke(list, null);
+                var items = (List<object>)typeof(MirivexGroupList).GetField("items", flags).GetValue(list);
+                var merged = (System.Collections.IDictionary)typeof(MirivexGroupList).GetField("olapRows", flags).GetValue(list);
+                string Shown(object row, string caption)
+                {
+                    var merge = merged[row];
+                    return (string)merge.GetType().GetMethod("GetValueString").Invoke(merge, new object[] { items, columns.Columns.Single(c => c.Caption == caption) });
+                }
+
+                Assert.Equal(2, shown.Count);
+                Assert.Equal("Да", Shown(shown[0], "Перепоставлено"));
+                Assert.Equal("Нет", Shown(shown[1], "Перепоставлено"));
             }
         }
     }
