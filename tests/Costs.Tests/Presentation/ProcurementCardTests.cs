@@ -249,5 +249,38 @@ namespace Costs.Tests.Presentation
                 Assert.Equal("", row.SIDstring);
             }
         }
+
+        private sealed class NoLegalLinks : Costs.Presentation.Presenters.Presenters.IНССPresenter
+        {
+            public void Open(object bookmark) { }
+            public Uri GetUrl(object bookmark) => null;
+        }
+
+        [Fact]
+        public void A_security_panel_of_44_fz_shows_from_the_start_the_allowed_range_of_its_own_kind()
+        {
+            using (var исполнения = new Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl())
+            using (var безВида = new Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl())
+            {
+                // the kind, the law and the size in percent are set before the panel is initialised
+                foreach (var control in new[] { исполнения, безВида })
+                {
+                    control.Закон = global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44;
+                    control.ТипРазмераОбеспечения.Value = ТипРазмераОбеспечения.Проценты;
+                }
+                исполнения.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.ОбеспечениеИсполнения;
+
+                foreach (var control in new[] { исполнения, безВида })
+                    control.InitComponent(new global::Mirivex.Presentation.Mapping.ConstantValueActivator(true), () => null, id => new ПлатежныеРеквизитыЗаказчика[0], () => null, new NoLegalLinks());
+
+                Control Label(Control c) => (Control)c.GetType().GetField("допустимыйДиапазонLinkLabel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(c);
+                bool RangeShown(Control c) => global::Mirivex.Controls.Utility.ControlHelper.GetVisible((DevExpress.XtraLayout.LayoutControlItem)c.GetType().GetField("layoutControlItemДопустимыйДиапазон", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(c));
+                // the contract-performance range, not the range for bids
+                Assert.True(RangeShown(исполнения));
+                Assert.Contains("ч. 6 ст. 96", Label(исполнения).Text);
+                // a panel of no kind shows no range
+                Assert.False(RangeShown(безВида));
+            }
+        }
     }
 }

@@ -189,12 +189,9 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
             // while it is false.
             initialized = true;
 
-            // Every recalculation runs once after initialization. Each one overwrites the label,
-            // so the last call decides the text until a setter triggers
-            // ПересчитатьДопустимыйДиапазон again.
+            // The range is recalculated once after initialization, for the security kind, placement
+            // type and date set so far.
             ПересчитатьДопустимыйДиапазон();
-            ПересчитатьДопустимыйДиапазонДляЗаявокДоИюля2018();
-            ПересчитатьДопустимыйДиапазонДляЗаявокПослеИюля2018();
 
             RefreshПлатежныеРеквизитыList();
         }
