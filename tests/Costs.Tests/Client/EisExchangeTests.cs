@@ -275,6 +275,48 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void C08_a_delivery_document_from_a_file_is_saved_with_its_file_as_the_acceptance_document()
+        {
+            var path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "eis-exchange-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt");
+            System.IO.File.WriteAllText(path, "Товарная накладная № 77 от 15.04.2026\nПоставщик: ООО «Канцтовары»\nИНН 7701234560 КПП 770101001\n"
+                                              + "по договору № К-89/2026 от 02.03.2026\nИтого: 8 400,00\n");
+            using (var shell = new ClientShell(server))
+            {
+                var заказчик = EisCustomer(shell);
+                var register = shell.Invoke(() => { var r = shell.UIFactory.CreateOrReuseЗакупкаDictionary(PredefinedЗакупкаDtoFilter.Все, false); r.RunAsDictionary(false); return r; });
+                var способ = shell.ServiceFactory.GetСпособЗакупкиService().GetAll().First(x => x.Закон == global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44);
+                var закупка = new Закупка(способ, заказчик, new Costs.Domain.Контракты.Контракт(null, new DateTime(2026, 3, 2)) { НомерДоговора = "К-89/2026" });
+                var saved = shell.ServiceFactory.GetЗакупкаService().Save(закупка, true);
+                Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+
+                // register ▸ Исполнение, the waybill's file picked
+                shell.Post((Action)(() => register.GetType().GetMethod("ViewOnВводИсполненияClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(register, new object[] { null, EventArgs.Empty })));
+                var dialog = OpenForm<Costs.Presentation.View.ВводИсполненияLight.ВводИсполненияLightView>(shell);
+                var add = (MulticastDelegate)dialog.GetType().GetField("AddFileFromDisk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                shell.Invoke(() => add.DynamicInvoke(dialog, new Costs.Presentation.View.ВводИсполненияLight.SelectFilesEventArgs(new[] { path })));
+                Assert.True(shell.WaitFor(() => dialog.Исполнения.Value?.Count(x => x.Закупка?.Id == saved.Закупка.Id) == 1, TimeSpan.FromSeconds(60)),
+                    string.Join("\n", shell.UiErrors) + string.Join("|", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+
+                // its kind of delivery document chosen in the box "Тип документа", then "Сохранить"
+                shell.Invoke(() =>
+                {
+                    var caption = All(dialog).OfType<DevExpress.XtraEditors.LabelControl>().Single(l => l.Text == "Тип документа");
+                    var box = caption.Parent.Controls.Cast<Control>().TakeWhile(c => c != caption).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Last().Controls.OfType<ComboBox>().Single();
+                    box.SelectedIndex = Enumerable.Range(0, box.Items.Count).First(i => box.Items[i].ToString() == "Товарная накладная");
+                });
+                shell.Post((Action)shell.Invoke(() => MainShellTests.Buttons(dialog).Single(b => b.Text == "Сохранить")).PerformClick);
+
+                Assert.True(shell.WaitFor(() => !dialog.Visible, TimeSpan.FromSeconds(30)), "still open: " + shell.Invoke(() => string.Join(";", dialog.GetВсеИсполнения().Select(x => x.Выбрано + ":" + ((global::Mirivex.Clr.Standard.ValidationResult)x.Validate()).ErrorsToString()))) + string.Join("\n", shell.UiErrors));
+                Assert.True(shell.WaitFor(() => shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.Any(), TimeSpan.FromSeconds(30)), string.Join("\n", shell.UiErrors));
+                var поставки = shell.ServiceFactory.GetЗакупкаService().Get(saved.Закупка.Id).Контракт.ИнформацияОбИсполнении.SelectMany(x => x.ДокументыОПоставке).ToList();
+                Assert.Equal(new[] { "77" }, поставки.Select(x => x.НомерДокумента));
+                // the waybill is an acceptance document: its file counts as one for the EIS
+                Assert.Equal(new[] { nameof(Costs.Domain.Контракты.ТипПрикрепленногоДокументаОбИсполнении.Приемка) }, поставки.SelectMany(x => x.Файлы).Select(x => x.ТипПрикрепленногоДокументаОбИсполнении.ToString()));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
         public void C06_upload_history_opened_from_the_main_window_lists_the_users_upload_task_as_the_latest()
         {
             using (var shell = new ClientShell(server))
