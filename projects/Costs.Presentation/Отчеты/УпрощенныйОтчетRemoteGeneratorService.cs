@@ -54,11 +54,9 @@ namespace Costs.Presentation.Отчеты
 
                         if (token.Type == TokenParsedType.String)
                         {
-                            // Cells that are already strings are kept as they are; other cells
-                            // recognized as a token are replaced by the token value, which becomes
-                            // null when that value is not a string.
-                            if (!(cell is string))
-                                line[i] = token.Value as string;
+                            // Every cell recognized as a text token is replaced by the token value:
+                            // its text, cut to what a spreadsheet cell holds.
+                            line[i] = token.Value as string;
                         }
                         else if (token.Type == TokenParsedType.Blank)
                         {

@@ -225,6 +225,34 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void S11_simple_report_sent_by_the_clients_generator_cuts_a_text_longer_than_a_cell_holds()
+        {
+            var отчет = new УпрощенныйОтчет("Отчёт (тест)");
+            var лист = отчет.ДобавитьЛист("Закупки", 2);
+            лист.ДобавитьЗаголовок();
+            var строка = лист.ДобавитьСтроку();
+            строка[0] = "Бумага";
+            строка[1] = new string('а', 40000);
+            var output = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "simple-report-" + Guid.NewGuid().ToString("N") + ".xlsx");
+
+            try
+            {
+                new Costs.Presentation.Отчеты.УпрощенныйОтчетRemoteGeneratorService(new УпрощенныйОтчетRemoteService(server.Http)).Generate(output, отчет);
+
+                using (var workbook = NPOI.SS.UserModel.WorkbookFactory.Create(output))
+                {
+                    var cell = Enumerable.Range(0, workbook.GetSheet("Закупки").LastRowNum + 1).Select(workbook.GetSheet("Закупки").GetRow)
+                        .Where(r => r != null).SelectMany(r => r.Cells).Single(c => c.ToString().StartsWith("ааа"));
+                    Assert.Equal(new string('а', 32764) + "...", cell.StringCellValue);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(output);
+            }
+        }
+
+        [Fact]
         public void S12_web_frame_script_is_served_and_its_page_is_refused_without_a_licence()
         {
             var script = server.Http.GetAsync("eed/app.js?view=1").Result;
