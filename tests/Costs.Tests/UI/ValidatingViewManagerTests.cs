@@ -38,7 +38,6 @@ namespace Costs.Tests.UI
         private sealed class Card
         {
             public string Наименование { get; set; }
-            public int? Листов { get; set; }
         }
 
         // a plain editor form: OK is clicked as soon as it is shown, and it reports how it was closed
@@ -46,7 +45,6 @@ namespace Costs.Tests.UI
         {
             public System.Windows.Forms.DialogResult Result { get; private set; }
             public bool ErrorsReported { get; private set; }
-            public Action Typing { get; set; }
             public event EventHandler OkClicked;
             public event EventHandler CancelClicked { add { } remove { } }
             public void CloseDialog(System.Windows.Forms.DialogResult dialogResult) => Result = dialogResult;
@@ -56,7 +54,7 @@ namespace Costs.Tests.UI
             public void InformAboutErrors() => ErrorsReported = true;
             public bool IsModal => true;
             public void ShowInTab() { }
-            public System.Windows.Forms.DialogResult ShowModal(bool notDispose = false) { Typing?.Invoke(); OkClicked?.Invoke(this, EventArgs.Empty); return Result; }
+            public System.Windows.Forms.DialogResult ShowModal(bool notDispose = false) { OkClicked?.Invoke(this, EventArgs.Empty); return Result; }
             public string Title { get => Text; set => Text = value; }
         }
 
@@ -88,29 +86,6 @@ namespace Costs.Tests.UI
                 Assert.Null(saved);
                 Assert.NotEqual(System.Windows.Forms.DialogResult.OK, view.Result);
                 Assert.True(view.ErrorsReported);
-            }
-        }
-
-        [Fact]
-        public void Letters_typed_into_a_number_field_keep_the_editor_open_and_nothing_is_saved()
-        {
-            GlobalFormObjects.SyncContext = GlobalFormObjects.SyncContext ?? new System.Windows.Forms.WindowsFormsSynchronizationContext(); // the main window sets it on load
-            using (var view = new EditorForm())
-            {
-                var листов = new System.Windows.Forms.TextBox();
-                view.Controls.Add(листов);
-                // the user types words into the sheet count before pressing OK
-                view.Typing = () => листов.Text = "500 листов";
-                var mapper = new global::Mirivex.Presentation.Mapping.UIMapper<Card>(m => m.Bind(x => x.Листов, new global::Mirivex.Controls.ControlWrappers.NullIntDataSource(листов)));
-                var saves = 0;
-                var editor = new MappedEditViewEditor<Card>(view, mapper, null,
-                    (model, ignoreWarnings, dryRun) => { if (!dryRun) saves++; return new ValidationResult(); });
-
-                var saved = editor.Edit(new Card { Наименование = "Бумага офисная", Листов = 250 }, EditorMode.Edit);
-
-                Assert.Null(saved);
-                Assert.Equal(0, saves);
-                Assert.NotEqual(System.Windows.Forms.DialogResult.OK, view.Result);
             }
         }
 

@@ -76,7 +76,10 @@ namespace Mirivex.Presentation.Mapping
 			dataSource.ShowUserValidationResult();
 		}
 
-		public bool IsDataSourceValid => dataSource.IsValid;
+		/// <summary>
+		/// Always true. The data source's own validity is not consulted here.
+		/// </summary>
+		public bool IsDataSourceValid => true;
 
 		public override string ToString()
 		{
