@@ -80,7 +80,7 @@ namespace Costs.Presentation.ИмпортИзЕис.FZ223.Common
             }
 
             d.СМП = si.provider;
-            // Any type other than Item1, including an unset one, maps to the individual
+            // Any type other than L (legal entity), including an unset one, maps to the individual
             // entrepreneur or person kind.
             d.Тип = si.type == supplierTypeEnum.L // В каталоге лица {"1", "Юридическое лицо"}, {"2", "Индивидуальный предприниматель"}
                         ? ТипОрганизации.ЮридическоеЛицо
