@@ -59,6 +59,11 @@ namespace Costs.Tests.UI
             public bool Закрыта { get; set; }
         }
 
+        private sealed class Этап
+        {
+            public DateTime? Начало { get; set; }
+        }
+
         private sealed class Карточка : IVersionedEntity
         {
             public int Id { get; set; }
@@ -144,6 +149,41 @@ namespace Costs.Tests.UI
                 Assert.Equal(System.Drawing.Color.LightGray, painted[0].ForeColor);
                 Assert.Equal(System.Drawing.Color.LightPink, painted[1].BackColor);
                 Assert.NotEqual(System.Drawing.Color.LightGray, painted[1].ForeColor);
+            }
+        }
+
+        [Fact]
+        public void EditableGrid_DateColumn_SortsByDateAndKeepsATypedDate()
+        {
+            IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control c) => c.Controls.Cast<System.Windows.Forms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+            using (var form = new System.Windows.Forms.Form())
+            {
+                var grid = new global::Mirivex.Controls.EditableDxGrid.EditableDXGridView { Dock = System.Windows.Forms.DockStyle.Fill };
+                form.Controls.Add(grid);
+                var presenter = new global::Mirivex.Controls.EditableDxGrid.EditableObjectListPresenter<Этап>(grid).DateTime("Начало", x => x.Начало);
+                presenter.Value = new List<Этап>
+                {
+                    new Этап { Начало = new DateTime(2023, 1, 15) },
+                    new Этап { Начало = new DateTime(2022, 2, 1) },
+                    new Этап { Начало = new DateTime(2024, 1, 3) },
+                };
+                form.Show();
+                var cells = All(grid).OfType<System.Windows.Forms.DataGridView>().First();
+                var начало = cells.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Single(c => c.HeaderText == "Начало").Index;
+
+                // the column's header clicked: the stages in date order, not in the order of their text
+                typeof(System.Windows.Forms.DataGridView).GetMethod("OnColumnHeaderMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(cells, new object[] { new System.Windows.Forms.DataGridViewCellMouseEventArgs(начало, -1, 1, 1, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 1, 1, 0)) });
+                Assert.Equal(new[] { new DateTime(2022, 2, 1), new DateTime(2023, 1, 15), new DateTime(2024, 1, 3) }.Select(d => d.ToString("d")),
+                    Enumerable.Range(0, 3).Select(i => Convert.ToString(cells.Rows[i].Cells[начало].FormattedValue)));
+
+                // a date typed into a stage's cell is the stage's date
+                var typed = new DateTime(2021, 5, 20);
+                cells.CurrentCell = cells.Rows[1].Cells[начало];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = typed.ToString("d");
+                cells.EndEdit();
+                Assert.Contains(typed, presenter.Value.Select(x => x?.Начало));
             }
         }
     }

@@ -374,7 +374,7 @@ namespace Mirivex.Controls.EditableDxGrid
 		public IColumnDataBinder<DateTime?> AddDateTimeColumn(string caption)
 		{
 			var column = AddColumn(caption, HorzAlignment.Far, true);
-            column.UnboundType = UnboundColumnType.String;
+            column.UnboundType = UnboundColumnType.DateTime;
             AddRepositoryItem(new RepositoryItemDateEdit(), column);
             var dataAdapter = new SimpleColumnDataAdapter<DateTime?>();
             columnAdaptersMap.Add(caption, dataAdapter);
