@@ -143,6 +143,31 @@ namespace Costs.Tests.UI
         }
 
         [Fact]
+        public void Win32Input_KeyPress_LaidOutAsTheNativeInputOfThisProcess()
+        {
+            var input = new global::Mirivex.Controls.Utility.Win32API.INPUT { type = global::Mirivex.Controls.Utility.Win32API.INPUTTYPE.KEYBOARD };
+            input.u.ki.wVk = 0x41; // A
+            input.u.ki.dwFlags = 2; // KEYEVENTF_KEYUP
+
+            var size = System.Runtime.InteropServices.Marshal.SizeOf(input);
+            var native = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+            try
+            {
+                System.Runtime.InteropServices.Marshal.StructureToPtr(input, native, false);
+
+                // the native union follows the type at pointer alignment: 28 bytes in all in a 32-bit process, 40 in a 64-bit one
+                Assert.Equal(IntPtr.Size == 8 ? 40 : 28, size);
+                Assert.Equal(1, System.Runtime.InteropServices.Marshal.ReadInt32(native, 0));
+                Assert.Equal(0x41, System.Runtime.InteropServices.Marshal.ReadInt16(native, IntPtr.Size));
+                Assert.Equal(2, System.Runtime.InteropServices.Marshal.ReadInt32(native, IntPtr.Size + 4));
+            }
+            finally
+            {
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(native);
+            }
+        }
+
+        [Fact]
         public void GridCellToolTip_MouseOnAnotherControlOfTheSameController_KeepsThatControlsTip()
         {
             IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));

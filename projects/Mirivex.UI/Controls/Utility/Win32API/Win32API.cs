@@ -143,19 +143,25 @@ namespace Mirivex.Controls.Utility.Win32API
 	}
 
 	/// <summary>
-	/// The three input members overlap as a union after the type field. Set type to match the
-	/// member that is filled in.
+	/// The three input members overlap as a union after the type field, aligned as the native
+	/// union is (offset 4 in a 32-bit process, 8 in a 64-bit one). Set type to match the member
+	/// that is filled in.
 	/// </summary>
-	[StructLayoutAttribute(LayoutKind.Explicit)]
+	[StructLayoutAttribute(LayoutKind.Sequential)]
 	public struct INPUT
 	{
-		[FieldOffset(0)]
 		public INPUTTYPE type;
-		[FieldOffset(4)] 
+		public INPUTUNION u;
+	}
+
+	[StructLayoutAttribute(LayoutKind.Explicit)]
+	public struct INPUTUNION
+	{
+		[FieldOffset(0)] 
 		public MOUSEINPUT mi;
-		[FieldOffset(4)] 
+		[FieldOffset(0)] 
 		public KEYBDINPUT ki;
-		[FieldOffset(4)] 
+		[FieldOffset(0)] 
 		public HARDWAREINPUT hi;
 	}
 	#endregion
