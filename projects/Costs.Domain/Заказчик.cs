@@ -442,8 +442,8 @@ namespace Costs.Domain
                 this.КонтактнаяИнформация = emptyКонтактнаяИнформация;
             }
             // Budgets are replaced entirely, not merged, and only when the source has any; a null
-            // source list throws here.
-            if (source.Бюджеты.Any())
+            // source list counts as none.
+            if (source.Бюджеты != null && source.Бюджеты.Any())
             {
                 Бюджеты = source.Бюджеты.Select(e => new БюджетЗаказчика(e.Код, e.Название)).ToList();
             }

@@ -144,6 +144,20 @@ namespace Costs.Tests.Domain
             Assert.False(new Costs.Domain.Заказчик("ГБУЗ «Больница»").IsEmpty);
         }
 
+        // Customer: merging from a customer whose budget list is null takes its other data and keeps the own budgets.
+        [Fact]
+        public void Customer_FillFromSourceWithNullBudgets_TakesItsDataAndKeepsOwnBudgets()
+        {
+            var заказчик = new Costs.Domain.Заказчик("ГБУЗ «Больница»");
+            заказчик.Бюджеты.Add(new Costs.Domain.БюджетЗаказчика("01", "Федеральный бюджет"));
+            var источник = new Costs.Domain.Заказчик("ГБУЗ «Городская больница»") { ИНН = "7701234567", Бюджеты = null };
+
+            заказчик.FillFrom(источник);
+
+            Assert.Equal("7701234567", заказчик.ИНН);
+            Assert.Equal("01", Assert.Single(заказчик.Бюджеты).Код);
+        }
+
         // Limits analytics: the notice payment plans of a failed and of a cancelled procurement show as their savings,
         // and what is planned in procurements keeps only the one still going.
         [Fact]
