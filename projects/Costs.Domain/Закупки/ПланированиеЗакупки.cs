@@ -513,9 +513,9 @@ namespace Costs.Domain.Закупки
                 case ЕдиницаИзмеренияРазмераАванса.Рубли:
                     var rub = РазмерАванса;
                     var nmck = CalculateНМЦК();
-                    // The result is not rounded. If the price works out to zero, the decimal
-                    // division throws DivideByZeroException.
-                    return (rub / nmck) * 100; //100%
+                    // The result is not rounded. If the price works out to zero, there is no
+                    // percentage, so null is returned.
+                    return nmck == decimal.Zero ? (decimal?)null : (rub / nmck) * 100; //100%
                 default:
                     throw new ArgumentOutOfRangeException();
             }

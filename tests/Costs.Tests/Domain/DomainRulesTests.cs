@@ -126,6 +126,18 @@ namespace Costs.Tests.Domain
             Assert.Equal(2, планирование.Спецификации.Count);
         }
 
+        // Purchase planning: an advance set in roubles while the price is still zero has no percentage yet.
+        [Fact]
+        public void Planning_AdvanceInRoublesWithZeroPrice_HasNoPercentage()
+        {
+            var планирование = new Costs.Domain.Закупки.ПланированиеЗакупки(new DateTime(2025, 1, 20), new Costs.Domain.Закупки.СпецификацияЗакупки());
+            планирование.ЕдиницаИзмеренияРазмераАванса = Costs.Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Рубли;
+            планирование.РазмерАванса = 5000m;
+
+            Assert.Null(планирование.GetРазмерАванса(Costs.Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты));
+            Assert.Equal(5000m, планирование.GetРазмерАванса(Costs.Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Рубли));
+        }
+
         // Entity action result: the success helper without an id reports success.
         [Fact]
         public void EntityActionResult_SuccessWithoutId_IsSuccess()
