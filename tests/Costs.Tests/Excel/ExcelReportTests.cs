@@ -303,6 +303,34 @@ namespace Costs.Tests.Excel
         }
 
         /// <summary>
+        /// A report with more sheets than its template has, and no list creator to add them: the template's sheet is
+        /// filled as with one report sheet, and the sheet the template lacks is left out instead of failing the report.
+        /// </summary>
+        [Fact]
+        public void ClassicReport_MoreReportSheetsThanTemplateSheets_FillsTheTemplateSheets()
+        {
+            var template = Path.Combine(_dir, "template.xls");
+            var book = new HSSFWorkbook();
+            book.CreateSheet("Шаблон").CreateRow(0).CreateCell(1).SetCellValue("{Заголовок}");
+            using (var file = File.Create(template)) book.Write(file);
+            var отчет = new ОбычныйОтчет();
+            отчет.Sheets.Add(new ЛистОбычногоОтчета { Name = "Отчет", Global = new ReflectionReportDataSource(new { Заголовок = "Закупки" }) });
+            отчет.Sheets.Add(new ЛистОбычногоОтчета { Name = "Итоги", Global = new ReflectionReportDataSource(new { Заголовок = "Итоги" }) });
+            var output = Path.Combine(_dir, "classic.xls");
+            var ui = new RecordingUi();
+
+            new ОбычныйОтчетHandler(new DummyLogger(), ui).Run(template, отчет, output);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var read = new HSSFWorkbook(file);
+                Assert.Equal(1, read.NumberOfSheets);
+                Assert.Equal("Закупки", read.GetSheetAt(0).GetRow(0).GetCell(0).StringCellValue);
+            }
+        }
+
+        /// <summary>
         /// A report of sheets copied from template sheets that names no sheet keeps the template's sheets as they are.
         /// </summary>
         [Fact]

@@ -17,16 +17,16 @@ namespace Mirivex.Excel.Domain.ClassicGenerator
         }
 
         /// <summary>
-        /// The copy with any added sheets is first saved to disk. Each report sheet is then filled
-        /// in its own pass: the pass reopens the file, fills one sheet and writes the file again,
-        /// so every pass builds on the result of the previous one.
+        /// The copy with any added sheets is first saved to disk. Each report sheet that the workbook
+        /// has a sheet for is then filled in its own pass: the pass reopens the file, fills one
+        /// sheet and writes the file again, so every pass builds on the result of the previous one.
         /// </summary>
         protected override void GenerateImpl(WritableWorkbook writableWorkbook, List<SheetInfo> sheetInfo, string outputFilePath)
         {
             // Для того, что бы Jexcel мог удалить лишние листы, или добавить новый
             writableWorkbook.write();
             writableWorkbook.close();
-            for (int sheetIndex = 0; sheetIndex < ЛистыОбычногоОтчета.Length; sheetIndex++)
+            for (int sheetIndex = 0; sheetIndex < System.Math.Min(writableWorkbook.getSheets().Length, ЛистыОбычногоОтчета.Length); sheetIndex++)
             {
                 // The file is read into memory first, because the same file is the target of the
                 // writable workbook created from it.
