@@ -54,11 +54,15 @@ namespace Costs.Domain.Закупки
 
             set
             {
-                // Setting the home code leaves any earlier foreign code in place; setting null
-                // clears it, so the getter falls back to "643".
+                // Setting the home code or null clears any earlier foreign code, so the getter
+                // falls back to "643".
                 if (value != _кодРФ)
                 {
                     КодСтраныНеРФ = value;
+                }
+                else
+                {
+                    КодСтраныНеРФ = null;
                 }
             }
         }
