@@ -126,6 +126,18 @@ namespace Costs.Tests.Domain
             Assert.Equal(2, планирование.Спецификации.Count);
         }
 
+        // Purchase planning: an advance set in roubles while the price is still zero has no percentage yet.
+        [Fact]
+        public void Planning_AdvanceInRoublesWithZeroPrice_HasNoPercentage()
+        {
+            var планирование = new Costs.Domain.Закупки.ПланированиеЗакупки(new DateTime(2025, 1, 20), new Costs.Domain.Закупки.СпецификацияЗакупки());
+            планирование.ЕдиницаИзмеренияРазмераАванса = Costs.Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Рубли;
+            планирование.РазмерАванса = 5000m;
+
+            Assert.Null(планирование.GetРазмерАванса(Costs.Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Проценты));
+            Assert.Equal(5000m, планирование.GetРазмерАванса(Costs.Domain.ПГ.ЕдиницаИзмеренияРазмераАванса.Рубли));
+        }
+
         // Entity action result: the success helper without an id reports success.
         [Fact]
         public void EntityActionResult_SuccessWithoutId_IsSuccess()
@@ -142,6 +154,20 @@ namespace Costs.Tests.Domain
         {
             Assert.True(new Costs.Domain.Заказчик().IsEmpty);
             Assert.False(new Costs.Domain.Заказчик("ГБУЗ «Больница»").IsEmpty);
+        }
+
+        // Customer: merging from a customer whose budget list is null takes its other data and keeps the own budgets.
+        [Fact]
+        public void Customer_FillFromSourceWithNullBudgets_TakesItsDataAndKeepsOwnBudgets()
+        {
+            var заказчик = new Costs.Domain.Заказчик("ГБУЗ «Больница»");
+            заказчик.Бюджеты.Add(new Costs.Domain.БюджетЗаказчика("01", "Федеральный бюджет"));
+            var источник = new Costs.Domain.Заказчик("ГБУЗ «Городская больница»") { ИНН = "7701234567", Бюджеты = null };
+
+            заказчик.FillFrom(источник);
+
+            Assert.Equal("7701234567", заказчик.ИНН);
+            Assert.Equal("01", Assert.Single(заказчик.Бюджеты).Код);
         }
 
         // Limits analytics: the notice payment plans of a failed and of a cancelled procurement show as their savings,
