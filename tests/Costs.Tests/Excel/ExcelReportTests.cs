@@ -139,6 +139,40 @@ namespace Costs.Tests.Excel
             Assert.False(File.Exists(output));
         }
 
+        /// <summary>
+        /// A column the report removes (not the first): the columns to its right move left into its place.
+        /// </summary>
+        [Fact]
+        public void TemplateReport_ColumnToRemove_FollowingColumnsMoveLeft()
+        {
+            var template = Path.Combine(_dir, "columns.xlsx");
+            var book = new XSSFWorkbook();
+            var sheet = book.CreateSheet("Шаблон");
+            var line = sheet.CreateRow(0);
+            line.CreateCell(0).SetCellValue("Позиция");
+            line.CreateCell(1).SetCellValue("{Наименование}");
+            line.CreateCell(2).SetCellValue("{Код}");
+            line.CreateCell(3).SetCellValue("{Сумма}");
+            using (var file = File.Create(template)) book.Write(file);
+            var отчет = new ОбычныйОтчет();
+            var лист = new ЛистОбычногоОтчета { Name = "Отчет", Global = new ReflectionReportDataSource(new { }) };
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Бумага", Код = "17.12", Сумма = 100.5 }), "Позиция");
+            лист.ColumnsToRemove.Add(1);
+            отчет.Sheets.Add(лист);
+            var output = Path.Combine(_dir, "columns-out.xlsx");
+            var ui = new RecordingUi();
+
+            new ExcelNPOIGeneratorService(new DummyLogger(), ui).Run(template, отчет, output, false);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var read = new XSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal("Бумага", read.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal(100.5, read.GetRow(0).GetCell(1)?.NumericCellValue);
+            }
+        }
+
         private class PickOnceUi : IReportCreatorUi
         {
             private string _picked;

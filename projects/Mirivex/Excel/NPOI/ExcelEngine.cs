@@ -223,9 +223,9 @@ namespace Mirivex.Excel.NPOI
                 }
             }
 
-            // Only the first column also shifts the remaining columns left; for other indexes the
-            // cells are just cleared.
-            if (colIndex == 0)
+            // The columns to its right shift left. Past the last column with text, a column other
+            // than the first is just cleared, since the shift would clear that last column too.
+            if (colIndex == 0 || colIndex < GetColumnsCount(sheet))
             {
                 ShiftColumnsWithMergedCells(sheet, colIndex + 1, GetColumnsCount(sheet), -1);
             }
