@@ -41,7 +41,7 @@ namespace Mirivex.Excel
                 return _map2Accessors[keyIndex.Value](param);
             }
 
-            throw new ApplicationException(string.Format("Не найдено значение '{0}'  в датасурсе '{1}'", tag, GetType()));
+            throw new InvalidDataSourceTagException(string.Format("Не найдено значение '{0}'  в датасурсе '{1}'", tag, GetType()));
         }
 
         protected void AddMap(string key, Func<string> accessor)

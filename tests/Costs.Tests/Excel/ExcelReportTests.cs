@@ -139,6 +139,36 @@ namespace Costs.Tests.Excel
             Assert.False(File.Exists(output));
         }
 
+        private class TitleDataSource : ExtendedReportDataSourceBase
+        {
+            public TitleDataSource() => AddMap("Заголовок", () => "Закупки 2025");
+        }
+
+        /// <summary>
+        /// Globals from a data source of registered tags that does not know the total's tag: the tag in the
+        /// mixed-text total is left as written, as with the other data sources, and the report is written.
+        /// </summary>
+        [Fact]
+        public void TemplateReport_TagUnknownToRegisteredTagsSource_IsLeftInMixedText()
+        {
+            var отчет = new ОбычныйОтчет();
+            var лист = new ЛистОбычногоОтчета { Name = "Отчет", Global = new TitleDataSource() };
+            лист.AddLine(new ReflectionReportDataSource(new { Наименование = "Бумага", Сумма = 100.5 }), "Позиция");
+            отчет.Sheets.Add(лист);
+            var output = Path.Combine(_dir, "registered.xlsx");
+            var ui = new RecordingUi();
+
+            new ExcelNPOIGeneratorService(new DummyLogger(), ui).Run(WriteTemplate(), отчет, output, false);
+
+            Assert.Empty(ui.Failures);
+            using (var file = File.OpenRead(output))
+            {
+                var sheet = new XSSFWorkbook(file).GetSheetAt(0);
+                Assert.Equal("Закупки 2025", sheet.GetRow(0).GetCell(0).StringCellValue);
+                Assert.Equal("Итого: {Итого} руб.", sheet.GetRow(2).GetCell(0).StringCellValue);
+            }
+        }
+
         /// <summary>
         /// A column the report removes (not the first): the columns to its right move left into its place.
         /// </summary>
