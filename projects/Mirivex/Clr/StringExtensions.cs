@@ -275,10 +275,12 @@ namespace Mirivex.Clr
             , string _5_6_7_8_9_0_ending
             , int number)
         {
-            // Only the last digit decides. 1 gives the first form, 2–4 the second, 0 and 5–9 the
-            // third, so 23 gives the second. A negative number has a negative remainder and
-            // reaches the final return.
-            var last = number % 10;
+            // The last digit decides, by magnitude: 1 gives the first form, 2–4 the second, 0 and
+            // 5–9 the third, so 23 gives the second; 11–14 in the last two digits give the third.
+            var last = Math.Abs(number % 10);
+
+            if (Math.Abs(number % 100) >= 11 && Math.Abs(number % 100) <= 14)
+                return _5_6_7_8_9_0_ending;
 
             if (last == 1)
                 return _1_ending;

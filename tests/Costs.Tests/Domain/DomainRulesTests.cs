@@ -126,6 +126,21 @@ namespace Costs.Tests.Domain
             Assert.Equal(2, планирование.Спецификации.Count);
         }
 
+        // Contract stage: a stage of 11 calendar to 14 working days after a date names its days in the plural "many" form,
+        // and so does a negative count of five.
+        [Fact]
+        public void ContractStage_ElevenToFourteenDays_TakeTheManyForm()
+        {
+            var этап = new Costs.Domain.Закупки.ЭтапИсполненияЗакупки
+            {
+                StartDateOffset = 11, StartDateOffsetType = Costs.Domain.Закупки.ТипДней.Календарные,
+                EndDateOffset = 14, EndDateOffsetType = Costs.Domain.Закупки.ТипДней.Рабочие,
+            };
+
+            Assert.Equal("11 календарных дней - 14 рабочих дней", этап.ToString());
+            Assert.Equal("дней", global::Mirivex.Clr.StringExtensions.Склонение("день", "дня", "дней", -5));
+        }
+
         // Entity action result: the success helper without an id reports success.
         [Fact]
         public void EntityActionResult_SuccessWithoutId_IsSuccess()
