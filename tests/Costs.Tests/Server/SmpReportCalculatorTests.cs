@@ -13,7 +13,8 @@ namespace Costs.Tests.Server
     /// <summary>
     /// S11: the SMP report's details (SmpController.GetDetails picks the 2025 calculator by name):
     /// a 44-ФЗ purchase placed among SMP/SONO and won, with a payment in the report year, lands on
-    /// line 5 with that payment; an unflagged or not-paid-that-year purchase does not.
+    /// line 5 with that payment; an unflagged or not-paid-that-year purchase does not. Also the share of
+    /// Russian goods report's calculator.
     /// </summary>
     public class SmpReportCalculatorTests
     {
@@ -49,6 +50,46 @@ namespace Costs.Tests.Server
             var calculator = new СМП223DataCalculator(заказчик, 2025, new List<Закупка> { закупка });
 
             Assert.Equal(new[] { 1 }, calculator.GetЗакупкаIdsПоПоказателю(ПоказательОтчетаСМП223.ВсеДоговорыБезИсключений));
+        }
+
+        [Fact]
+        public void Share_of_russian_goods_counts_a_delivery_once_for_a_specification_spread_over_two_rows()
+        {
+            // the report's calculator (ДоляРоссийскихТоваровService) over the rows its repository reads:
+            // one specification of a banned code in two rows (its Russian and its other part) and one delivery
+            var server = typeof(Costs.Server.CostsService).Assembly;
+            var db = "Costs.Server.Core.BackendServices.ДоляРосТоваров.Db.";
+            var specType = server.GetType(db + "ДоляРосТоваровСпецификацияКонтрактаRow", true);
+            var поставкаType = server.GetType(db + "ДоляРосТоваровОбъемПоставкиRow", true);
+            object Row(Type type, object values)
+            {
+                var row = Activator.CreateInstance(type);
+                foreach (var p in values.GetType().GetProperties())
+                    type.GetProperty(p.Name).SetValue(row, p.GetValue(values));
+                return row;
+            }
+            object Spec(decimal сумма, bool еаэс) => Row(specType, new
+            {
+                ЗакупкаId = 1, КонтрактId = 1, СпецификацияId = 1, СпецификацияGuid = "spec-1", Окпд2 = "13.20.20.120",
+                КлассификаторКода = КлассификаторКода.ОКПД2, ТипОбъектаЗакупки = ТипОбъектаЗакупки.Товар, Сумма = сумма,
+                Еаэс = (bool?)еаэс, ДатаЗаключенияКонтракта = new DateTime(2025, 2, 1), СтатусИсполнения = (СтатусИсполнения?)СтатусИсполнения.Исполнение,
+            });
+            var specs = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(specType));
+            specs.Add(Spec(600m, true));
+            specs.Add(Spec(400m, false));
+            var поставки = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(поставкаType));
+            поставки.Add(Row(поставкаType, new { СпецификацияGuid = "spec-1", ЕАЭС = true, ПоставленоНаСумму = (decimal?)500m, Дата = new DateTime(2025, 3, 1) }));
+            var calculatorType = server.GetType("Costs.Server.Services.ДоляРосТоваров.ДоляРосТоваровCalculator", true);
+            var calculator = Activator.CreateInstance(calculatorType, new ПП1875Service());
+
+            calculatorType.GetMethod("SetСпецификации").Invoke(calculator, new object[] { specs, Costs.ClientApi.Interfaces.ДоляРосТоваровРежим.ФЗ44 });
+            calculatorType.GetMethod("FilterByИзвещения").Invoke(calculator, new[] { Activator.CreateInstance(
+                typeof(Dictionary<,>).MakeGenericType(typeof(long), server.GetType(db + "ДоляРосТоваровСпецификацияИзвRow", true))) });
+            var доли = (ICollection<Costs.ClientApi.Interfaces.ДоляРосТоваровDto>)calculatorType.GetMethod("CalcДоляРосТоваровDtos").Invoke(calculator, new object[] { поставки, 2025 });
+
+            var доля = Assert.Single(доли);
+            Assert.Equal(1000m, доля.ЗапланированоAll);
+            Assert.Equal(500m, доля.ПоставленоAllТовар);
         }
 
         static Закупка Закупка(int id, Заказчик заказчик, bool смп, DateTime оплачено)

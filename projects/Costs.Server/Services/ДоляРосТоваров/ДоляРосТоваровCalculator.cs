@@ -281,10 +281,10 @@ namespace Costs.Server.Services.ДоляРосТоваров
 
         List<ДоляРосТоваровDto.DetailsDto> CalcDetailsФакт(List<ДоляРосТоваровОбъемПоставкиRow> объемыПоставки)
         {
-            // An inner join: each delivery row is matched to every specification row with the same
-            // GUID, so a specification spread over several rows counts the same delivery once per
-            // row.
+            // An inner join against one row per GUID: each delivery row is matched once, even when
+            // a specification is spread over several rows sharing that GUID.
             var detailsDtosФакт = _спецификацииRows
+                .DistinctBy(x => x.СпецификацияGuid)
                 .Join(объемыПоставки,
                     спец => спец.СпецификацияGuid,
                     объем => объем.СпецификацияGuid,
