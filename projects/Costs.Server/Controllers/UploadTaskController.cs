@@ -59,10 +59,12 @@ namespace Costs.Server.Controllers
 			{
                 return null;
 			}
-			Stream fileBody = fileStorageService.GetFileBodyByHash(speicalDocumentHash);
-            MemoryStream memoryStream = new MemoryStream();
-            fileBody.CopyTo(memoryStream);
-			return memoryStream.ToArray();
+			using (Stream fileBody = fileStorageService.GetFileBodyByHash(speicalDocumentHash))
+			{
+				MemoryStream memoryStream = new MemoryStream();
+				fileBody.CopyTo(memoryStream);
+				return memoryStream.ToArray();
+			}
 		}
 		
 		private string GetDocumentHash(int taskId, UploadTaskContentKind content)

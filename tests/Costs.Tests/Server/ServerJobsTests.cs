@@ -183,6 +183,36 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void S09_upload_task_document_read_through_the_api_comes_back_and_its_stored_file_is_closed()
+        {
+            var body = System.Text.Encoding.UTF8.GetBytes("<notice>s09 content</notice>");
+            var hash = Unity.UnityContainerExtensions.Resolve<Costs.Server.Core.BackendServices.FileStore.IFileStorageService>(server.Container).WriteFileGetHash(body);
+            var task = server.Http.Post("api/uploadtask/write", new UploadTask
+            {
+                UserId = "s09-content-user",
+                RequestDocumentInfo = new AttachedFileInfo("notice.xml", hash, body.Length),
+                Created = DateTime.Now,
+                Modified = DateTime.Now,
+            }).GetContent<UploadTask>();
+            var service = new UploadTaskRemoteService(server.Http, new DummyUploadService(), new UtilityRemoteService(server.Http),
+                new Costs.Infrastructure.NLogLogger("server-tests"));
+
+            Assert.Equal(body, service.GetContentAsync(task.Id, UploadTaskContentKind.Request).Result);
+            // the server's open files (this process's descriptors): none is the stored document any more
+            Assert.DoesNotContain(System.IO.Directory.GetFiles("/proc/self/fd").Select(ReadLink), x => x.EndsWith(hash));
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "readlink")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        private static string ReadLink(string path)
+        {
+            var buffer = new byte[4096];
+            var length = readlink(path, buffer, buffer.Length);
+            return length > 0 ? System.Text.Encoding.UTF8.GetString(buffer, 0, length) : "";
+        }
+
+        [Fact]
         public void S10_ktru_position_is_found_by_its_code_through_the_catalogue_service()
         {
             var ктру = new ПоискКТРУRemoteService(server.Http).FindFullКтру("17.12.14.129-00000001");
