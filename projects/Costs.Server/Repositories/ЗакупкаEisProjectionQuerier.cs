@@ -84,6 +84,7 @@ namespace Costs.Server.Repositories
 				ЗакупкаId = b.ЗакупкаId,
 				ИКЗ = b.Икз,
 				Извещение = ConvertBeanToИзвещениеEisProjection(b),
+				ПланОплатыСумма = b.Извещение_ПланОплатыСумма,
 				Контракт = ConvertBeanToКонтрактEisProjection(b),
 				СпособЗакупки = ConvertBeanToСпособЗакупкиEisProjection(b),
 				ПриостановленаЗагрузка = b.ПриостановленаЗагрузка,

@@ -152,6 +152,31 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void S08_purchase_projected_for_matching_with_eis_data_keeps_its_notice_payment_plan_sum()
+        {
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First();
+            var закупка = new Закупка(способ, AddCustomer("7714000059"), new ПланированиеЗакупки(new DateTime(2026, 1, 20), new СпецификацияЗакупки()));
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            var uowFactory = Unity.UnityContainerExtensions.Resolve<global::Mirivex.Domain.IUnitOfWorkFactory>(server.Container);
+            // the notice's payment-plan sum as its cache row holds it
+            using (var uow = uowFactory.Create())
+            using (var transaction = uow.BeginTransaction(global::Mirivex.Domain.TransactionMode.Inherits))
+            {
+                global::Mirivex.NHibernate.UnitOfWorkExtensions.GetSession(uow).Get<Закупка>(saved.Закупка.Id).ExplicitSpecifiedПланированиеЗакупки.ПланированиеCache.ПланОплатыСумма = 1500m;
+                transaction.Commit();
+            }
+
+            using (var uow = uowFactory.Create())
+            {
+                var projection = Assert.Single(Unity.UnityContainerExtensions.Resolve<IЗакупкаRepository>(server.Container)
+                    .GetEisProjectionsWithBlankRegnums(uow, new ЗакупкаEisProjectionFilter { ЗакупкаIds = new[] { saved.Закупка.Id } }));
+
+                Assert.Equal(1500m, projection.ПланОплатыСумма);
+            }
+        }
+
+        [Fact]
         public void S08_customer_card_is_loaded_from_eis_data_by_its_registry_number()
         {
             var заказчик = new ЗагрузкаЗаказчикаService(server.Http).SearchByRegNum("07731000000").Result;
