@@ -152,6 +152,31 @@ namespace Costs.Tests.Server
         }
 
         [Fact]
+        public void S08_purchase_projected_for_matching_with_eis_data_keeps_its_notice_payment_plan_sum()
+        {
+            var способ = new EntityRemoteService<СпособЗакупки>(server.Http, "api/SposobZakupki").GetAll().First();
+            var закупка = new Закупка(способ, AddCustomer("7714000059"), new ПланированиеЗакупки(new DateTime(2026, 1, 20), new СпецификацияЗакупки()));
+            var saved = new ЗакупкаRemoteService(server.Http).Save(закупка, true);
+            Assert.False(saved.Errors.HasErrors(), ((global::Mirivex.Clr.Standard.ValidationResult)saved.Errors).ErrorsToString());
+            var uowFactory = Unity.UnityContainerExtensions.Resolve<global::Mirivex.Domain.IUnitOfWorkFactory>(server.Container);
+            // the notice's payment-plan sum as its cache row holds it
+            using (var uow = uowFactory.Create())
+            using (var transaction = uow.BeginTransaction(global::Mirivex.Domain.TransactionMode.Inherits))
+            {
+                global::Mirivex.NHibernate.UnitOfWorkExtensions.GetSession(uow).Get<Закупка>(saved.Закупка.Id).ExplicitSpecifiedПланированиеЗакупки.ПланированиеCache.ПланОплатыСумма = 1500m;
+                transaction.Commit();
+            }
+
+            using (var uow = uowFactory.Create())
+            {
+                var projection = Assert.Single(Unity.UnityContainerExtensions.Resolve<IЗакупкаRepository>(server.Container)
+                    .GetEisProjectionsWithBlankRegnums(uow, new ЗакупкаEisProjectionFilter { ЗакупкаIds = new[] { saved.Закупка.Id } }));
+
+                Assert.Equal(1500m, projection.ПланОплатыСумма);
+            }
+        }
+
+        [Fact]
         public void S08_customer_card_is_loaded_from_eis_data_by_its_registry_number()
         {
             var заказчик = new ЗагрузкаЗаказчикаService(server.Http).SearchByRegNum("07731000000").Result;
@@ -180,6 +205,36 @@ namespace Costs.Tests.Server
                 new Costs.Infrastructure.NLogLogger("server-tests"));
             Assert.Contains(service.GetRecent("s09-user"), x => x.Id == id);
             Assert.Contains(service.GetUnsent("s09-user"), x => x.Id == id && x.UploadState == UploadTaskState.WaitToRun);
+        }
+
+        [Fact]
+        public void S09_upload_task_document_read_through_the_api_comes_back_and_its_stored_file_is_closed()
+        {
+            var body = System.Text.Encoding.UTF8.GetBytes("<notice>s09 content</notice>");
+            var hash = Unity.UnityContainerExtensions.Resolve<Costs.Server.Core.BackendServices.FileStore.IFileStorageService>(server.Container).WriteFileGetHash(body);
+            var task = server.Http.Post("api/uploadtask/write", new UploadTask
+            {
+                UserId = "s09-content-user",
+                RequestDocumentInfo = new AttachedFileInfo("notice.xml", hash, body.Length),
+                Created = DateTime.Now,
+                Modified = DateTime.Now,
+            }).GetContent<UploadTask>();
+            var service = new UploadTaskRemoteService(server.Http, new DummyUploadService(), new UtilityRemoteService(server.Http),
+                new Costs.Infrastructure.NLogLogger("server-tests"));
+
+            Assert.Equal(body, service.GetContentAsync(task.Id, UploadTaskContentKind.Request).Result);
+            // the server's open files (this process's descriptors): none is the stored document any more
+            Assert.DoesNotContain(System.IO.Directory.GetFiles("/proc/self/fd").Select(ReadLink), x => x.EndsWith(hash));
+        }
+
+        [System.Runtime.InteropServices.DllImport("libc", EntryPoint = "readlink")]
+        private static extern int readlink(string path, byte[] buffer, int size);
+
+        private static string ReadLink(string path)
+        {
+            var buffer = new byte[4096];
+            var length = readlink(path, buffer, buffer.Length);
+            return length > 0 ? System.Text.Encoding.UTF8.GetString(buffer, 0, length) : "";
         }
 
         [Fact]
