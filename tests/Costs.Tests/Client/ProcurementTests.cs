@@ -316,6 +316,27 @@ namespace Costs.Tests.Client
             return card;
         }
 
+        [Fact]
+        public void C04_the_first_digit_typed_into_the_purchase_code_of_a_card_is_taken_and_the_year_then_sets_the_plan_type()
+        {
+            var заказчик = AddCustomer("7714000403");
+            SavePurchase(заказчик, "0773300002026000403", false);
+            using (var shell = new ClientShell(server))
+            {
+                var card = OpenCard(shell, заказчик);
+                // "О закупке": the purchase code box, typed into one character at a time
+                shell.Invoke(() => Field<DevExpress.XtraTab.XtraTabControl>(card, "mainTabControl").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(card, "xtraTabPageИнфоОЗакупке"));
+                var икз = Field<DevExpress.XtraEditors.TextEdit>(Field<Control>(card, "инфоОЗакупкеPageControl1"), "textEditИКЗ");
+                Reachable(shell, икз, card);
+                foreach (var typed in new[] { "1", "16" })
+                    shell.Post((Action)(() => икз.MaskBox.Text = typed));
+                // the first digit alone is no year yet; the two of 2016 give the plan type of before 2017
+                Assert.True(shell.WaitFor(() => card.ИнформацияОбИнтеграцииСООСEditView.ТипПланаГрафика.Value == ТипПланаГрафика.До2017года, TimeSpan.FromSeconds(10)),
+                    string.Join("\n", shell.UiErrors));
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
         /// <summary>The notice's specification list and payment plan list (value-object lists over a grid) and the execution tab.</summary>
         private static Control SpecificationList(Costs.Forms.Закупки.ЗакупкаEditView card) =>
             Field<Control>(Field<Control>(Field<Control>(card, "извещениеControl1"), "спецификацияЗакупкаTabPageControl1"), "спецификацияЗакупкиListControl");

@@ -2981,8 +2981,11 @@ namespace Costs.Presentation.Presenters.Editors
 
             // The first two characters of the ИКЗ are read as a two-digit year. For example, "21…"
             // gives 2021 and plan type ПланГрафик2020. Fewer than two characters, or non-digits,
-            // make Substring or int.Parse throw.
-            var годИкз = 2000 + int.Parse(интеграцияView.ИКЗ.Value.Substring(0, 2));
+            // leave the plan type as it is.
+            int двеЦифрыГода;
+            if (интеграцияView.ИКЗ.Value.Length < 2 || !int.TryParse(интеграцияView.ИКЗ.Value.Substring(0, 2), out двеЦифрыГода))
+                return;
+            var годИкз = 2000 + двеЦифрыГода;
             // Years before 2017 map to the oldest plan type, and 2017–2019 map to ПланГрафик2017.
             if (годИкз < 2017)
             {
