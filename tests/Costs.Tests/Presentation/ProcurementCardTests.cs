@@ -406,5 +406,27 @@ namespace Costs.Tests.Presentation
                 Assert.False(RangeShown(безВида));
             }
         }
+
+        [Fact]
+        public void A_bid_security_panel_of_an_auction_whose_publication_date_is_not_filled_in_shows_the_current_range()
+        {
+            using (var заявок = new Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl())
+            {
+                заявок.Закон = global::Mirivex.Domain.Standard_1_2.Закон.ФЗ_44;
+                заявок.ТипРазмераОбеспечения.Value = ТипРазмераОбеспечения.Проценты;
+                заявок.ВидОбеспеченияЗакупки = Costs.Presentation.View.Controls.ОбеспечениеЗакупкиControl.ВидОбеспечения.ОбеспечениеЗаявок;
+                заявок.ТипРазмещенияЗаявки = global::Mirivex.Domain.Standard_1_2.ТипРазмещения.Аукцион;
+                заявок.InitComponent(new global::Mirivex.Presentation.Mapping.ConstantValueActivator(true), () => null, id => new ПлатежныеРеквизитыЗаказчика[0], () => null, new NoLegalLinks());
+                Control Label() => (Control)заявок.GetType().GetField("допустимыйДиапазонLinkLabel", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(заявок);
+
+                // an auction of 2 000 000 whose publication date is not filled in yet: the range of today's rules
+                заявок.СуммаПоСпецификациям = 2000000m;
+                заявок.ДатаПубликацииЗаявки = null;
+                Assert.Contains("п. 1 ч. 16 ст. 44", Label().Text);
+                // one published before July 2018 keeps the rules of its time
+                заявок.ДатаПубликацииЗаявки = new DateTime(2018, 6, 1);
+                Assert.Contains("ч. 14 ст. 44", Label().Text);
+            }
+        }
     }
 }

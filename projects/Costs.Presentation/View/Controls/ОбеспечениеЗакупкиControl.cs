@@ -330,8 +330,8 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
 			{
 				if(ТипРазмещенияЗаявки == ТипРазмещения.НеУказан || ТипРазмещенияЗаявки == ТипРазмещения.Аукцион)
 				{
-					// A missing publication date is handled by the pre-July-2018 bid rules.
-					if (!ДатаПубликацииЗаявки.HasValue || ДатаПубликацииЗаявки.Value < new DateTime(2018, 7, 1))
+					// A missing publication date is handled by the current, post-July-2018 bid rules.
+					if (ДатаПубликацииЗаявки.HasValue && ДатаПубликацииЗаявки.Value < new DateTime(2018, 7, 1))
 					{
 						ПересчитатьДопустимыйДиапазонДляЗаявокДоИюля2018();
                     }
@@ -346,7 +346,7 @@ public class ОбеспечениеЗакупкиControl : DevExpress.XtraEditor
 				if (ТипРазмещенияЗаявки == ТипРазмещения.НеУказан || ТипРазмещенияЗаявки == ТипРазмещения.Аукцион)
 				{
 					// A missing publication date falls under the post-July-2020 performance rules,
-					// which is the opposite default from the bid branch above.
+					// the current ones, as in the bid branch above.
 					if (!ДатаПубликацииЗаявки.HasValue || ДатаПубликацииЗаявки.Value >= new DateTime(2020, 7, 1))
 					{
 						ПересчитатьДопустимыйДиапазонДляИсполненияПослеИюля2020();
