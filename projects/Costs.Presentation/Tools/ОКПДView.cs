@@ -9,6 +9,8 @@ using Costs.Decree.Постановления.Постановление656;
 using Costs.Decree.Постановления.Постановления3500;
 using Costs.Decree.Постановления.Постановление1221;
 using Costs.Decree.Постановления.Постановление102;
+using Costs.Decree.Постановления.Постановление1119;
+using Costs.Decree.Постановления.Постановление471;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.NetUtils;
 using Costs.Tools.Core.ReadonlyСправочники;
@@ -99,12 +101,15 @@ namespace Costs.Tools
             public Row(string id, string parentId, IЭлементСправочника окпд) :
                 base(id, parentId, окпд, "")
             {
-                // Three rule objects are created for every row, so a tree of 1000 codes creates
-                // 3000.
+                // Six rule objects are created for every row, so a tree of 1000 codes creates
+                // 6000.
                 var Organizations = new Постановление3500ОрганизацииИнвалидов();
                 var Пенитенциарка = new Постановление3500УИС();
                 var 
                     Запрет656 = new Постановление656ОЗапретеЗарубежныхТоваровМашиностроения();
+                var Аукцион471 = new Постановление471();
+                var Перечень102_2 = new Постановление102Перечень2();
+                var Перечень102_1 = new Постановление102Перечень1(Перечень102_2);
                 // This is the local clock, not UTC, and not IDecreeClock.
                 var date = DateTime.Now;
                 var zakon = ЗаконEnum.ФЗ_44;
@@ -126,6 +131,18 @@ namespace Costs.Tools
                     = Пенитенциарка.КодПодпадаетПодПостановление(
                         new КодОкпд2(окпд.Код), date, zakon) 
                     ? "Да" : null; 
+
+                // Checked with the 471-р auction list, which replaced order 2019.
+                ПопадаетПодПостановление2019
+                    = Аукцион471.КодПодпадаетПодПостановление(
+                        new КодОкпд2(окпд.Код), date, zakon)
+                    ? "Да" : null;
+
+                // Either list of decree 102 restricts the medical devices of the code.
+                ВидыИзделийПостановление102
+                    = Перечень102_1.КодПодпадаетПодПостановление(new КодОкпд2(окпд.Код), date, zakon)
+                      || Перечень102_2.КодПодпадаетПодПостановление(new КодОкпд2(окпд.Код), date, zakon)
+                    ? "Да" : null;
             }
         }
     }

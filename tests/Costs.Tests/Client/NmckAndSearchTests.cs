@@ -388,6 +388,33 @@ namespace Costs.Tests.Client
         }
 
         [Fact]
+        public void Okpd_view_marks_a_code_of_the_auction_list_and_a_medical_device_code_of_decree_102()
+        {
+            using (var shell = new ClientShell(server))
+            {
+                // the OKPD tree with a column per rule, over the classifier and the OKPD2 service the client has
+                var view = shell.Invoke(() =>
+                {
+                    var okpd = new Costs.Tools.ОКПДView(new Costs.Tools.ОКПДViewOptions(Costs.Tools.Okpd2LawMode.ВсеЗаконы), shell.ServiceFactory.GetОкпд2Service(),
+                        ((Costs.Presentation.UIFactory)shell.UIFactory).GetОкпд2WarehouseНсиService().Warehouse);
+                    okpd.Show();
+                    return okpd;
+                });
+                var rows = shell.Invoke(() => (TreeView)Descendants(view).OfType<DevExpress.XtraTreeList.TreeList>().Single().Controls[0]);
+                IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) => nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+                // a computer (auction list) and a medical device (decree 102): each row shows "Да" in its rule's column
+                foreach (var code in new[] { "26.20.11", "32.50.13.110" })
+                {
+                    shell.Invoke(() => view.SearchText = code);
+                    Assert.True(shell.WaitFor(() => Nodes(rows.Nodes).Any(n => n.Text.StartsWith(code + " ") && n.Text.EndsWith(" Да")), TimeSpan.FromSeconds(30)),
+                        shell.Invoke(() => string.Join("\n", Nodes(rows.Nodes).Select(n => n.Text))));
+                }
+                shell.Invoke(() => view.Close());
+                Assert.Empty(shell.UiErrors);
+            }
+        }
+
+        [Fact]
         public void Drugs_register_search_from_the_menu_finds_a_drug_by_its_name_on_the_outside_service()
         {
             using (var shell = new ClientShell(server))
