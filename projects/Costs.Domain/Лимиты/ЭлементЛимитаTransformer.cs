@@ -74,16 +74,16 @@ namespace Costs.Domain.Лимиты
 			var элементыЛимита = лимиты as List<ЭлементЛимита> ?? лимиты.ToList();
 			var newList = new List<ЭлементЛимита>();
 
-			var new1Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_1)).Sum(x => x.Сумма);
-			var new2Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_2)).Sum(x => x.Сумма);
-			var new3Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_3)).Sum(x => x.Сумма);
-			var new4Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_4)).Sum(x => x.Сумма);
+			var new1Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_1, ЧастьГода.Январь, ЧастьГода.Февраль, ЧастьГода.Март)).Sum(x => x.Сумма);
+			var new2Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_2, ЧастьГода.Апрель, ЧастьГода.Май, ЧастьГода.Июнь)).Sum(x => x.Сумма);
+			var new3Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_3, ЧастьГода.Июль, ЧастьГода.Август, ЧастьГода.Сентябрь)).Sum(x => x.Сумма);
+			var new4Квартал = элементыЛимита.Where(x => x.ЧастьГода.Is(ЧастьГода.Квартал_4, ЧастьГода.Октябрь, ЧастьГода.Ноябрь, ЧастьГода.Декабрь)).Sum(x => x.Сумма);
 			// Amounts with no part of the year set are added to the first quarter; for example 100
 			// undefined plus 50 in Q1 gives Q1 = 150.
 			var new5Квартал = элементыЛимита.Where(x => x.ЧастьГода == ЧастьГода.НеДефинировано).Sum(x => x.Сумма);
 
 			// The result always has exactly four quarters, zero-filled where empty; month elements
-			// are not counted in any quarter.
+			// are counted in their quarter.
 			newList.Add(new ЭлементЛимита(new1Квартал + new5Квартал, ЧастьГода.Квартал_1));
 			newList.Add(new ЭлементЛимита(new2Квартал, ЧастьГода.Квартал_2));
 			newList.Add(new ЭлементЛимита(new3Квартал, ЧастьГода.Квартал_3));

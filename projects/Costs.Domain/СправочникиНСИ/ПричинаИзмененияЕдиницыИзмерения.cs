@@ -33,7 +33,7 @@ namespace Costs.Domain.СправочникиНСИ
             {
                 // The range is bounded by the first and last members. A new member added after the
                 // last needs this bound moved.
-                if (codeInt >= (int)ПричинаИзмененияЕдиницыИзмерения.ПереходнаяЕдиницаИзмерения && codeInt <= (int)ПричинаИзмененияЕдиницыИзмерения.ТребованияРегламентаГоссудрственнойСтатистики)
+                if (codeInt >= (int)ПричинаИзмененияЕдиницыИзмерения.ПереходнаяЕдиницаИзмерения && codeInt <= (int)ПричинаИзмененияЕдиницыИзмерения.Другое)
                 {
                     return (ПричинаИзмененияЕдиницыИзмерения)codeInt;
                 }

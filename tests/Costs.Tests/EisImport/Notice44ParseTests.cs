@@ -5,6 +5,7 @@ using System.Xml.Linq;
 using Costs.Domain.ReadonlyСправочники;
 using Costs.Domain.Закупки;
 using Costs.Domain.Контракты;
+using Costs.Domain.СправочникиНСИ;
 using Costs.Domain.ЛекарственныеПрепараты;
 using Costs.Eis.ContractsAndNotifications.FZ44Deserialization;
 using Costs.Eis.ContractsAndNotifications.СлияниеСЗакупкамиВБазе;
@@ -51,6 +52,22 @@ namespace Costs.Tests.EisImport
 
             Assert.Equal(10m, спецификация.Количество);
             Assert.Equal(2500m, спецификация.Сумма);
+        }
+
+        /// <summary>
+        /// The "other" reason for not using the KTRU unit, with its text, as the contract export writes it.
+        /// </summary>
+        [Fact]
+        public void ContractProduct_WithOtherKtruNotUsingReason_KeepsTheReason()
+        {
+            var reader = new ContractXmlReader(null, null, null, new OkeiService(() => new List<ЕдиницаИзмеренияTreeElementBase>()));
+            var product = new zfcs_contract2015TypeProductsProduct { name = "Бумага", quantity = 10m, quantitySpecified = true, price = "250.00", sum = "2500.00" };
+            product.KTRUNotUsingReason = new zfcs_contract2015TypeProductsProductKTRUNotUsingReason { code = ПричинаИзмененияЕдиницыИзмерения.Другое.GetCode(), anotherKTRUNotUsingReason = "Упаковка поставщика" };
+
+            var спецификация = reader.GetСпецификацияКонтракта(product, false);
+
+            Assert.Equal(ПричинаИзмененияЕдиницыИзмерения.Другое, спецификация.ПричинаИзмененияЕдизм);
+            Assert.Equal("Упаковка поставщика", спецификация.ИнаяПричинаИзмененияЕдизм);
         }
 
         /// <summary>

@@ -291,6 +291,26 @@ namespace Costs.Tests.Presentation
             }
         }
 
+        [Fact]
+        public void A_payment_plans_months_show_in_their_quarters_under_the_quarterly_setting()
+        {
+            using (var form = new Form())
+            {
+                // the plan keeps its amounts by months, as the grid announces them when typed in by quarters
+                var amounts = new Costs.Presentation.Forms.ЛимитыРасходов.ЭлементЛимитаGridControl { Dock = DockStyle.Fill };
+                amounts.Init(new Costs.Presentation.Forms.ЛимитыРасходов.НастройкиЭлементЛимитаTransformerProvider(
+                    new Costs.Infrastructure.Настройки.ModuleSettings { СпособРаспределенияЛимитов = Costs.Domain.Лимиты.СпособРаспределенияЛимитов.Поквартально }));
+                form.Controls.Add(amounts);
+                form.Show();
+
+                amounts.Лимиты.Value = new List<ЭлементЛимита> { new ЭлементЛимита(300m, global::Mirivex.Domain.Standard.Периоды.ЧастьГода.Январь), new ЭлементЛимита(100m, global::Mirivex.Domain.Standard.Периоды.ЧастьГода.Май) };
+                Application.DoEvents();
+
+                Assert.Equal(new[] { (global::Mirivex.Domain.Standard.Периоды.ЧастьГода.Январь, 300m), (global::Mirivex.Domain.Standard.Периоды.ЧастьГода.Апрель, 100m) },
+                    amounts.Лимиты.Value.Where(x => x.Сумма != 0).Select(x => (x.ЧастьГода, x.Сумма)));
+            }
+        }
+
         private static IEnumerable<Control> Descendants(Control control) =>
             control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
